@@ -1,0 +1,416 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using Drives;
+using DriveDetection;
+using PortableDevices;
+using DeviceModel;
+using DeviceContent;
+using NativeApi;
+using MainForms;
+namespace DriveWatching
+{
+	public partial class RemovableDrivesWatcher : IDisposable
+	{
+		/// <summary>
+		/// Private marker exception with no message; nothing in this file throws it.
+		/// </summary>
+		private class  WatcherException : Exception
+		{
+			
+			public	WatcherException() : base()
+			{
+			}
+		}
+		
+		/// <summary>
+		/// Shared with the caller through GetDrives; every read or write goes under lock(drives),
+		/// since the poll thread and UI callers touch it together.
+		/// </summary>
+		private readonly List<RemovableDriveInfo>	drives;
+		
+		/// <summary>
+		/// Per-drive readiness state machine: Unchecked -&gt; Checking (task queued) -&gt;
+		/// Ready/NotReady (set by the task) -&gt; Unchecked again after the next pass acts on it.
+		/// Written from both the poll thread and pool tasks without a lock.
+		/// </summary>
+		private readonly Dictionary<string,DriveState>	driveStates	= new Dictionary<string,DriveState>();
+		
+		/// <summary>
+		/// Single process-wide watcher; null means stopped.
+		/// </summary>
+		private static RemovableDrivesWatcher	instance;
+		
+		private Thread	thread;
+		
+		private bool	isFirstRun	= true;
+		
+		private bool	stopRequested	= false;
+		
+		[System.Diagnostics.DebuggerBrowsable ( System.Diagnostics.DebuggerBrowsableState.Never )]
+		private EventHandler	drivesChanged;
+		
+		/// <summary>
+		/// The portable device manager must be initialised before the first Refresh asks it for
+		/// devices.
+		/// </summary>
+		private RemovableDrivesWatcher()
+		{
+			this.drives	=  new List<RemovableDriveInfo> ( ) ;
+			PortableDeviceManager.Initialize();
+		}
+		
+		/// <summary>
+		/// Idempotent: a second call while running does nothing.
+		/// </summary>
+		public static void Start()
+		{
+			if ( RemovableDrivesWatcher.GetInstance ( ) ==  null )
+			{
+				RemovableDrivesWatcher.instance	=  new RemovableDrivesWatcher ( ) ;
+				RemovableDrivesWatcher.instance.StartThread();
+			}
+		}
+		
+		/// <summary>
+		/// Dispose only asks the loop to stop, so the thread may still finish one more pass after
+		/// the instance is cleared.
+		/// </summary>
+		public static void Stop()
+		{
+			if ( RemovableDrivesWatcher.GetInstance ( ) !=  null )
+			{
+				RemovableDrivesWatcher.GetInstance().Dispose ( ) ;
+				RemovableDrivesWatcher.instance	= null;
+			}
+		}
+		
+		public void StartThread()
+		{
+			this.thread	=  new Thread ( this.ThreadLoop ) ;
+			// STA is kept because the portable device and shell calls made from this thread run
+			// here rather than on the UI thread.
+			this.thread.SetApartmentState ( ApartmentState.STA ) ;
+			this.thread.Start ( ) ;
+		}
+		
+		/// <summary>
+		/// Polls once a second until RequestStop; a failed pass is logged and the loop carries on.
+		/// </summary>
+		private void ThreadLoop()
+		{
+			do
+			{
+				try
+				{
+					this.Refresh ( this.isFirstRun ) ;
+				}
+				catch ( Exception	ex )
+				{
+					ExceptionReporter.ErrorLogger.LogException(ex, "RemovableDrivesWatcher - TimerCallback Exception", null);
+				}
+				finally
+				{
+					// Only the very first pass, even if it threw, marks drives found as present at
+					// start-up.
+					this.isFirstRun	= false;
+				}
+				Thread.Sleep ( 1000 ) ;
+			}
+			while ( ! this.stopRequested ) ;
+		}
+		
+		/// <summary>
+		/// Each drive takes at least two passes to appear: one queues a readiness check, a later
+		/// one reads its result and adds or drops the drive.
+		/// </summary>
+		public void Refresh(bool isInit)
+		{
+			DeviceDriveInfo[]	array	= DeviceDriveInfo.GetDrives();
+			bool	flag	= false;
+			lock(drives)
+			{
+				// Index advances only when nothing is removed, so RemoveAt does not skip the
+				// following entry.
+				for ( int	i	= 0 ; i < this.drives.Count ; )
+				{
+					RemovableDriveInfo	known	= this.drives [ i ] ;
+					if ( array.All ( ( DeviceDriveInfo dr ) =>  dr.Name != known.GetDriveName() ) ) 
+					{
+						this.drives.RemoveAt ( i ) ;
+						flag	= true;
+					}
+					else
+					{
+						i++;
+					}
+				}
+			}
+			if ( flag && this.drivesChanged !=  null ) 
+			{
+				MainForm.EventPublisher.Invoke ( this.drivesChanged , new object[] { this, EventArgs.Empty } ) ;
+			}
+			
+			DeviceDriveInfo[]	array2	= array;
+			for ( int	j	= 0 ; j < array2.Length ; j++ )
+			{
+				DeviceDriveInfo	drive	= array2 [ j ];
+				// Stop scanning drives as soon as a shutdown or restart is pending.
+				if ( ShutdownService.SecurityPolicy.IsShutdownPending() || ShutdownService.SecurityPolicy.IsRestartPending() ) 
+				{
+					break;
+				}
+				// Names starting with A or B are skipped unless they are portable devices, so
+				// floppy letters are never probed.
+				if ( ( drive.Name.StartsWith ( "A" , StringComparison.InvariantCultureIgnoreCase ) || drive.Name.StartsWith ( "B" , StringComparison.InvariantCultureIgnoreCase ) ) && drive.DriveType != DeviceDriveInfo.DeviceDriveType.PortableDevice ) 
+				{
+					continue;
+				}
+
+				if ( drive.DriveType == DeviceDriveInfo.DeviceDriveType.Removable || drive.DriveType == DeviceDriveInfo.DeviceDriveType.CDRom || drive.DriveType == DeviceDriveInfo.DeviceDriveType.PortableDevice ) 
+				{
+					DriveState state = DriveState.Unchecked;
+					if ( this.driveStates.ContainsKey ( drive.Name ) ) 
+					{
+						state = this.driveStates [ drive.Name ];
+						// A readiness task is still running for this drive; leave it alone this
+						// pass.
+						if ( state == DriveState.Checking ) 
+						{
+							continue;
+						}
+					}
+					else
+					{
+						this.driveStates.Add ( drive.Name , state ) ;
+					}
+					if ( state == DriveState.Unchecked ) 
+					{
+						this.driveStates [ drive.Name ]	= DriveState.Checking;
+						// IsReady can block on slow media, so it runs off the poll thread and the
+						// result is picked up next pass.
+						Task.Factory.StartNew(CheckDriveReady, drive);
+					}
+					else
+					{
+						try
+						{
+							if ( state == DriveState.Ready )
+							{
+								RemovableDriveInfo	rdinfo;
+								lock(drives)
+								{
+									rdinfo	= this.drives.Find ( d =>  d.GetDriveName() == drive.Name ) ;
+								}
+								if ( rdinfo ==  null ) 
+								{
+									if ( drive.DriveType == DeviceDriveInfo.DeviceDriveType.PortableDevice ) 
+									{
+										this.AddPortableDevice ( drive , isInit ) ;
+									}
+									else
+									{
+										this.AddDiskDrive ( drive , isInit ) ;
+									}
+								}
+							}
+							else
+							{
+								// Flag is reused here for this single drive's removal only.
+								flag	= false;
+								lock(drives)
+								{
+									RemovableDriveInfo	rdinfo2	= this.drives.Find ( rdi =>  rdi.GetDriveName() == drive.Name ) ;
+									if ( rdinfo2 !=  null ) 
+									{
+										this.drives.Remove ( rdinfo2 ) ;
+										flag	= true;
+									}
+								}
+								if ( flag && this.drivesChanged !=  null ) 
+								{
+									MainForm.EventPublisher.Invoke ( this.drivesChanged , new object[] { this, EventArgs.Empty } ) ;
+								}
+							}
+						}
+						catch ( Exception	ex )
+						{
+							ExceptionReporter.ErrorLogger.LogException(ex, "RemovableDrivesWatcher - Refresh (ContinueWith) Exception", null);
+						}
+						finally
+						{
+							// Whatever the outcome, the drive is rechecked on the following pass.
+							this.driveStates [ drive.Name ]	= DriveState.Unchecked;
+						}
+					}
+				}
+			}
+		}
+		
+		/// <summary>
+		/// Adds a camera entry with the count of all files under its root, recursive; an unknown
+		/// device id adds nothing.
+		/// </summary>
+		private void AddPortableDevice(DeviceDriveInfo driveInfo, bool isInit)
+		{
+			PortableDevice	device	= PortableDeviceManager.GetInstance().FindDevice ( driveInfo.GetDeviceId() ) ;
+			if ( device !=  null ) 
+			{
+				List<PortableDeviceObject>	list	= device.Root.GetFiles ( true ) ;
+				Bitmap	bitmap	= PluginLoader.ThemeProvider.GetBitmap ( "PhotoForm_Button_Camera" ) ;
+				lock(drives)
+				{
+					this.drives.Add ( new RemovableDriveInfo ( driveInfo.Name , driveInfo.IsReady() ? driveInfo.VolumeName : string.Empty , bitmap , string.Format ( "{0} ({1})" , driveInfo.Name , driveInfo.Description ) , false , driveInfo.IsReady() , isInit , driveInfo.DriveType == DeviceDriveInfo.DeviceDriveType.Removable , driveInfo.DriveType == DeviceDriveInfo.DeviceDriveType.PortableDevice , driveInfo.GetDeviceId ( ) , list.Count ) ) ;
+					this.drives.Sort ( ) ;
+				}
+				if ( this.drivesChanged !=  null ) 
+				{
+					MainForm.EventPublisher.Invoke ( this.drivesChanged , new object[] { this, EventArgs.Empty } ) ;
+				}
+			}
+		}
+		
+		/// <summary>
+		/// Adds a disk entry with the shell's icon and display name; if the shell lookup fails the
+		/// drive is left out and retried on later passes.
+		/// </summary>
+		private void AddDiskDrive(DeviceDriveInfo driveInfo, bool isInit)
+		{
+			List<string>	list	= this.GetImageFiles ( driveInfo ) ;
+			Win32.SHFILEINFO	shfileinfo	=  new Win32.SHFILEINFO { szDisplayName = string.Empty , szTypeName = string.Empty } ;
+			if ( Win32.GetFileInfo ( driveInfo.Name , ref shfileinfo ) ) 
+			{
+				Icon	icon	= Icon.FromHandle ( shfileinfo.hIcon ) ;
+				lock(drives)
+				{
+					this.drives.Add ( new RemovableDriveInfo ( driveInfo.Name , driveInfo.IsReady() ? driveInfo.VolumeName : string.Empty , icon.ToBitmap ( ) , shfileinfo.szDisplayName , false , driveInfo.IsReady() , isInit , driveInfo.DriveType == DeviceDriveInfo.DeviceDriveType.Removable , driveInfo.DriveType == DeviceDriveInfo.DeviceDriveType.PortableDevice , string.Empty , list.Count ) ) ;
+					this.drives.Sort ( ) ;
+				}
+				// The bitmap copy is kept, so the icon wrapper can go once the entry is built.
+				icon.Dispose ( ) ;
+				if ( this.drivesChanged !=  null ) 
+				{
+					MainForm.EventPublisher.Invoke ( this.drivesChanged , new object[] { this, EventArgs.Empty } ) ;
+				}
+			}
+		}
+		
+		/// <summary>
+		/// Collects image paths on the whole drive, one search per extension. A pattern whose
+		/// search fails is logged and skipped, so a partial list can come back.
+		/// </summary>
+		private List<string> GetImageFiles(DeviceDriveInfo driveInfo)
+		{
+			List<string>	list	=  new List<string> ( ) ;
+			string[]	array	=  new string[]
+			{
+				"*.bmp",
+				"*.jpg",
+				"*.jpe",
+				"*.jpeg",
+				"*.png",
+				"*.tif",
+				"*.tiff",
+				"*.psc",
+				"*.sps"
+			};
+			string[]	array2	= array;
+			for ( int	i	= 0 ; i < array2.Length ; i++ )
+			{
+				string	searchPattern	= array2 [ i ];
+				try
+				{
+					string[]	files	= Directory.GetFiles(driveInfo.Name, searchPattern, SearchOption.AllDirectories);
+					list.AddRange ( files ) ;
+				}
+				catch ( Exception	e )
+				{
+					// Logging is marshalled to the UI thread because this runs on the poll thread.
+					MainForm.EventPublisher.Invoke ( new MethodInvoker ( ( ) => ExceptionReporter.ErrorLogger.LogException ( e , "RemovableDrivesWatcher - Refresh (ContinueWith) Exception" , null ) ) ) ;
+				}
+			}
+			list.Sort ( ) ;
+			return list;
+		}
+		
+		public void RequestStop()
+		{
+			this.stopRequested	= true;
+		}
+		
+		public static RemovableDrivesWatcher GetInstance()
+		{
+			return RemovableDrivesWatcher.instance;
+		}
+		
+		public static bool IsRunning()
+		{
+			return RemovableDrivesWatcher.GetInstance() !=  null;
+		}
+		
+		/// <summary>
+		/// Lock-free add: retries until no other thread swapped the delegate in between.
+		/// </summary>
+		public void AddDrivesChangedHandler(EventHandler value)
+		{
+			EventHandler	eventHandler	= this.drivesChanged;
+			EventHandler	eventHandler2;
+			do
+			{
+				eventHandler2 = eventHandler ;
+				EventHandler	value2	= (EventHandler)Delegate.Combine ( eventHandler2 , value ) ;
+				eventHandler = Interlocked.CompareExchange<EventHandler>(ref this.drivesChanged , value2 , eventHandler2 ) ;
+			}
+			while ( eventHandler !=  eventHandler2 ) ;
+		}
+		
+		/// <summary>
+		/// Lock-free remove, same retry as adding.
+		/// </summary>
+		public void RemoveDrivesChangedHandler(EventHandler value)
+		{
+			EventHandler	eventHandler	= this.drivesChanged;
+			EventHandler	eventHandler2;
+			do
+			{
+				eventHandler2 = eventHandler ;
+				EventHandler	value2	= (EventHandler)Delegate.Remove ( eventHandler2 , value ) ;
+				eventHandler = Interlocked.CompareExchange<EventHandler>(ref this.drivesChanged , value2 , eventHandler2 ) ;
+			}
+			while ( eventHandler !=  eventHandler2 ) ;
+		}
+		
+		public void Dispose()
+		{
+			this.RequestStop();
+		}
+		
+		private void CheckDriveReady(object	ddriveInfo)
+		{
+			DeviceDriveInfo	driveInfo	= ddriveInfo as DeviceDriveInfo;
+			if ( driveInfo ==  null ) 
+			{
+				throw new NullReferenceException ( "pxDriveInfo in IsReady Task is NULL" ) ;
+			}
+			bool	flag	= driveInfo.IsReady();
+			// Publishes the result for the poll thread to act on next pass.
+			this.driveStates [ driveInfo.Name ]	= (flag ? DriveState.Ready : DriveState.NotReady);
+		}
+		
+		/// <summary>
+		/// Returns a snapshot copy, so callers can enumerate it while the list changes.
+		/// </summary>
+		public RemovableDriveInfo[] GetDrives()
+		{
+			lock(drives)
+			{
+				return this.drives.ToArray();
+			}
+		}
+	}
+}

@@ -1,0 +1,43 @@
+namespace IdPhotos.Api1
+{
+    using Newtonsoft.Json;
+
+    /// <summary>
+    /// A named file content sent with a feedback message.
+    /// </summary>
+    public class FeedbackAttachment
+    {
+        private string name;
+        private byte[] content;
+
+        /// <summary>
+        /// Not serialized. A slot is empty only when both name and content are null.
+        /// </summary>
+        [JsonIgnore]
+        public bool IsEmpty
+        {
+            get
+            { 
+                return (this.name == null) && (this.content == null); 
+            }
+        }
+
+        public string Name
+        {
+            get { return this.name; }
+            set { this.name = value; }
+        }
+
+        public byte[] Content
+        {
+            get { return this.content; }
+            set { this.content = value; }
+        }
+
+        public void Set(string name, byte[] content)
+        {
+            this.name = name;
+            this.content = content;
+        }
+    }
+}

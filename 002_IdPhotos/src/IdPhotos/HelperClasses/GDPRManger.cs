@@ -1,0 +1,379 @@
+using Language; using ExtensionHelpers;
+using MelnoLia.GUI;
+using System.Windows.Forms;
+using MelnoLia.IndependentDataRepository;
+using MelnoLia.SystemUtilities;
+using System.Windows;
+using MelnoLia.InternalDebug;
+using System.Runtime.CompilerServices;
+using System.Xml.Serialization;
+using NLog;
+using System.Diagnostics;
+
+namespace IdPhotos.HelperClasses
+{
+    /// <summary>
+    /// Holds the data-protection settings (retention days, export channels, program access and SCS
+    /// use) together with a temporary override mode.
+    /// </summary>
+    public class GDPRManger
+    {
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private bool isInTemporaryMode = false;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private bool? softwareInTheNewestVersion = null;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private bool isFullVersion = false;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private bool? subscriptionActive = null;
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public GDPRManger()
+        {
+        }
+
+        public static bool FirstRun
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get
+            {
+                // This always reports true, so first-run handling runs on every start.
+                return true;
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void Reload()
+        {
+        }
+
+        /// <summary>
+        /// A value of -1 marks a setting as not yet loaded or set, matching
+        /// ExportSelectType.Undefinied.
+        /// </summary>
+        private int assistantMode = -1;
+        private int accessToProgram = -1;
+        private int inArchiveDays = -1;
+        private int anonymousStatsDays = -1;
+        private int inRepositoryDays = -1;
+        private int exportToFile = -1;
+        private int sendByEmail = -1;
+        private int burnOnCd = -1;
+        private int useScs = -1;
+        /// <summary>
+        /// Null means the integrity state has not been determined yet.
+        /// </summary>
+        private bool? integrityKept = null;
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void SetTemporaryValue(PropType type, int value)
+        {
+        }
+
+        /// <summary>
+        /// Single shared instance. Instance returns null here, so callers must check the result
+        /// before use.
+        /// </summary>
+        private static GDPRManger instance = null;
+        public static GDPRManger Instance
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get
+            {
+                return null;
+            }
+        }
+
+        public bool IsInTemporaryMode
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get
+            {
+                // This always returns true. The private setter keeps no value, so the mode cannot
+                // be left from outside.
+                return true;
+            }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            private set
+            { }
+        }
+
+        public bool? SoftwareInTheNewestVersion
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get
+            {
+                return null;
+            }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set
+            {
+            }
+        }
+
+        public bool IsFullVersion
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get
+            {
+                return true;
+            }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set
+            {
+            }
+        }
+
+        public bool? SubscriptionActive
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get
+            {
+                return null;
+            }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set
+            {
+            }
+        }
+
+        public bool? IntegrityKept
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get
+            {
+                // This is the only getter here that returns its backing field. With no setter, it
+                // changes only inside the class and stays null until integrity is determined.
+                return integrityKept;
+            }
+        }
+
+        public bool IsWorking
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get 
+            {
+                return true;
+            }
+        }
+
+        public bool Undefinied
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get 
+            {
+                return true;
+            }
+        }
+
+        public int AssistantMode
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get
+            {
+                // This always returns 0, whatever is assigned through the setter.
+                return 0;
+            }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set
+            {
+            }
+        }
+
+        public bool IsScsDefaultUpload
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get
+            {
+                return true;
+            }
+        }
+
+        #region Descriptions
+
+        public static string GDPRAssistant
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get
+            {
+                return null;
+            }
+        }
+
+        public static string GDPRAssistantInfo
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get
+            {
+                return null;
+            }
+        }
+
+        public static string IntegrityRecommendation
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get
+            {
+                return null;
+            }
+        }
+
+        public static string SWVersionRecommendation
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get
+            {
+                return null;
+            }
+        }
+
+        public static string AccessToProgramRecommendation
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get
+            {
+                return null;
+            }
+        }
+
+        public static string InRepositoryDaysRecommendation
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get
+            {
+                return null;
+            }
+        }
+
+        public static string InArchiveDaysRecommendation
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get
+            {
+                return null;
+            }
+        }
+
+        public static string AnonumousStatsRecommendation
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get
+            {
+                return null;
+            }
+        }
+
+        public static string ExportToFileRecommendation
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get
+            {
+                return null;
+            }
+        }
+
+        public static string SendByEmailRecommendation
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get
+            {
+                return null;
+            }
+        }
+
+        public static string BurnOnCdRecommendation
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get
+            {
+                return null;
+            }
+        }
+
+        #endregion
+
+        #region Messages
+
+        public static string UseSCSMessage
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get
+            {
+                return null;
+            }
+        }
+
+        public static string ExportToFileMessage
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get
+            {
+                return null;
+            }
+        }
+
+        public static string SendByEmailMessage
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get
+            {
+                return null;
+            }
+        }
+
+        public static string BurnOnCdMessage
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get
+            {
+                return null;
+            }
+        }
+
+        #endregion
+
+        /// <summary>
+        /// Keys for SetTemporaryValue. Values 0 to 9 are consecutive. Enabled sits apart at 999, so
+        /// new settings can be appended without colliding with it.
+        /// </summary>
+        public enum PropType
+        {
+            Integrity = 0,
+            SoftwareVersion,
+            AccessToProgram,
+            InRepositoryDays,
+            InArchiveDays,
+            AnonymousStatsDays,
+            ExportToFile,
+            SendByEmail,
+            BurnOnCd,
+            UseScs,
+            Enabled = 999
+        }
+
+        /// <summary>
+        /// Levels are ordered by severity from 0 to 2. Unknown is 3, so it compares above HighRisk
+        /// rather than below Safe.
+        /// </summary>
+        public enum RiskType
+        {
+            Safe = 0,
+            Risk = 1,
+            HighRisk = 2,
+            Unknown = 3
+        }
+
+        /// <summary>
+        /// Undefinied is -1 to match the -1 defaults of the setting fields. The other values run
+        /// from most permissive (0) to Deny (2).
+        /// </summary>
+        public enum ExportSelectType
+        {
+            Undefinied = -1,
+            Allowed = 0,
+            AllowedWithPrompt = 1,
+            Deny = 2
+        }
+    }
+
+}

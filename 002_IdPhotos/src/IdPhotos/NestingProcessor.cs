@@ -1,0 +1,354 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Drawing;
+using System.Drawing.Drawing2D;
+using System.Drawing.Imaging;
+using System.Drawing.Text;
+using System.Runtime.CompilerServices;
+using IdPhotos.HelperClasses;
+using IdPhotos.Nesting;
+using IdPhotos.Package;
+using MelnoLia.Imaging;
+using MelnoLia.Units;
+
+namespace IdPhotos
+{
+    /// <summary>
+    /// Renders a nesting layout of ID photos onto a Graphics or a new Bitmap at a given DPI, and
+    /// caches source images, processed pictures and colour transforms between renders. Dispose it
+    /// to release those caches.
+    /// </summary>
+    public class NestingProcessor : IDisposable
+    {
+        /// <summary>
+        /// Cache key and result for one processed picture. Equality and the hash code cover the
+        /// settings that shape the output (file, fit size, DPI, colour mode, cut margin, fit mode,
+        /// rotation, face mask, printer profile), so a picture is reused only when all of them
+        /// match.
+        /// </summary>
+        private class ProcessedPicInfo : IEquatable<NestingProcessor.ProcessedPicInfo>, IDisposable
+        {
+            /// <summary>
+            /// Owned by this entry and released through its Dispose, so a bitmap taken from the
+            /// cache must not be disposed by the caller.
+            /// </summary>
+            public Bitmap ProcessedImage;
+
+            public BitmapCorrections ColorCorrections;
+
+            [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+            private IDPhotoFile idFile;
+
+            [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+            private Size? fitToContainerSize;
+
+            [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+            private decimal drawDpi;
+
+            [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+            private IdPhotoData.ColorModes colorMode;
+
+            [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+            private UnitValue cutMargin;
+
+            [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+            private bool fitToMode;
+
+            [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+            private bool rotated;
+
+            [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+            private bool drawFaceMask;
+
+            [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+            private PrinterProfile printProfile;
+
+            public IDPhotoFile IDFile
+            {
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                get
+                {
+                    return default(IDPhotoFile);
+                }
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                set
+                {
+                }
+            }
+
+            public Size? FitToContainerSize
+            {
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                get
+                {
+                    return default(Size?);
+                }
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                set
+                {
+                }
+            }
+
+            public decimal DrawDpi
+            {
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                get
+                {
+                    return default(decimal);
+                }
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                set
+                {
+                }
+            }
+
+            public IdPhotoData.ColorModes ColorMode
+            {
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                get
+                {
+                    return default(IdPhotoData.ColorModes);
+                }
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                set
+                {
+                }
+            }
+
+            public UnitValue CutMargin
+            {
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                get
+                {
+                    return default(UnitValue);
+                }
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                set
+                {
+                }
+            }
+
+            public bool FitToMode
+            {
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                get
+                {
+                    return true;
+                }
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                set
+                {
+                }
+            }
+
+            public bool Rotated
+            {
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                get
+                {
+                    return true;
+                }
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                set
+                {
+                }
+            }
+
+            public bool DrawFaceMask
+            {
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                get
+                {
+                    return true;
+                }
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                set
+                {
+                }
+            }
+
+            public PrinterProfile PrintProfile
+            {
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                get
+                {
+                    return default(PrinterProfile);
+                }
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                set
+                {
+                }
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            public override int GetHashCode()
+            {
+                return default(int);
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            public bool Equals(NestingProcessor.ProcessedPicInfo other)
+            {
+                return true;
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            public override bool Equals(object obj)
+            {
+                return true;
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            public void Dispose()
+            {
+            }
+        }
+
+        /// <summary>
+        /// Source bitmaps keyed by path, so a file placed several times on a sheet is decoded once.
+        /// </summary>
+        private Dictionary<string, Bitmap> imagesCache;
+
+        private List<NestingProcessor.ProcessedPicInfo> procPics;
+
+        /// <summary>
+        /// Fixed at construction; lets a preview render take different choices from a print render.
+        /// </summary>
+        private readonly bool isPreviewRender;
+
+        private bool isDisposed;
+
+        /// <summary>
+        /// Last font size chosen by GetFont, kept so the next search can start near the previous
+        /// result.
+        /// </summary>
+        private float lastFontSize;
+
+        /// <summary>
+        /// One ICM transform per printer profile, because building a colour transform costs far
+        /// more than applying it.
+        /// </summary>
+        private Dictionary<PrinterProfile, IcmTransform> icmTransformsCache;
+
+        private Bitmap liSymbol_g;
+
+        private Bitmap liSymbol_r;
+
+        /// <summary>
+        /// Builds the key describing how one photo must be processed for this DPI and printer
+        /// profile. forceUsingCutMargin and disableFaceMask override the per-photo settings.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static NestingProcessor.ProcessedPicInfo CreateRequiredProcessedPicInfo(IdPhotoData idpData, IDPhotoClassCollection idFiles, decimal drawDpi, PrinterProfile printProfile, bool forceUsingCutMargin, bool disableFaceMask)
+        {
+            return default(NestingProcessor.ProcessedPicInfo);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void drawText(Graphics gr, Rectangle rect, TextContentProperties tcProp, string text, Color backColor, bool isCertificate)
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private Size CalcZoomPreviewParams(Size containerSize, Size photoSize)
+        {
+            return default(Size);
+        }
+
+        /// <summary>
+        /// Measures text with the given font on this Graphics and reports whether it fits inside
+        /// myArea; GetFont relies on it to shrink text until it fits.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static bool IsTextInside(Graphics gr, string text, Font font, Rectangle myArea)
+        {
+            return true;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private Font GetFont(Graphics gr, string text, Rectangle area)
+        {
+            return default(Font);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private Bitmap getCompanyLogoBitmap(IdPhotoData idpData)
+        {
+            return default(Bitmap);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public NestingProcessor(bool isPreviewRender)
+        {
+        }
+
+        /// <summary>
+        /// Drops cached images and processed pictures so the next render rebuilds them, for example
+        /// after source files or settings change.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void Clear()
+        {
+        }
+
+        /// <summary>
+        /// rotateType, format and fillBkg all affect the returned bitmap, yet the cache is keyed by
+        /// path only.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public Bitmap GetImageFromCache(string imgPath, RotateFlipType rotateType, PixelFormat format = PixelFormat.Format24bppRgb, bool fillBkg = true)
+        {
+            return default(Bitmap);
+        }
+
+        /// <summary>
+        /// A transform depends on both profiles, but the cache is keyed by printer profile only, so
+        /// the monitor profile is assumed to stay the same for the life of this instance.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public IcmTransform GetIcmTransformFromCache(PrinterProfile printerProfile, MonitorProfile monitorProfile)
+        {
+            return default(IcmTransform);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void RenderToGraphic(Graphics gr, NestingObject nObj, IDPhotoClassCollection idFiles, decimal drawDpi, string userText, AdditionalParams additionalParams, bool forceDrawCutLines, bool forceDrawCenterLines, bool forceUsingCutMargin, bool disableFaceMask, string printerName, string formatName)
+        {
+        }
+
+        /// <summary>
+        /// Same as the shorter overload, but can also check photo sizes and draw a warning sign. It
+        /// returns allSizesValid and the rectangle where each content was placed, keyed by its
+        /// Guid, for hit testing.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void RenderToGraphic(Graphics gr, NestingObject nObj, IDPhotoClassCollection idFiles, decimal drawDpi, string userText, AdditionalParams additionalParams, bool forceDrawCutLines, bool forceDrawCenterLines, bool forceUsingCutMargin, bool disableFaceMask, string printerName, string formatName, bool validateSizesAndDrawWarningSignIfNeeded, out bool allSizesValid, out Dictionary<Guid, Rectangle> contentsLocation)
+        {
+            allSizesValid = default(bool);
+            contentsLocation = default(Dictionary<Guid, Rectangle>);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public Bitmap RenderToBitmap(NestingObject nObj, IDPhotoClassCollection idFiles, decimal drawDpi, Color bkColor, string userText, AdditionalParams additionalParams, bool forceDrawCutLines, bool forceDrawCenterLines, bool forceUsingCutLines, bool disableFaceMask, string printerName, string formatName)
+        {
+            return default(Bitmap);
+        }
+
+        /// <summary>
+        /// The bitmap is created by this method and belongs to the caller, who must dispose it.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public Bitmap RenderToBitmap(NestingObject nObj, IDPhotoClassCollection idFiles, decimal drawDpi, Color bkColor, string userText, AdditionalParams additionalParams, bool forceDrawCutLines, bool forceDrawCenterLines, bool forceUsingCutLines, bool disableFaceMask, string printerName, string formatName, bool validateSizesAndDrawWarningSignIfNeeded, out bool allSizesValid, out Dictionary<Guid, Rectangle> contentsLocation)
+        {
+            allSizesValid = default(bool);
+            contentsLocation = default(Dictionary<Guid, Rectangle>);
+            return default(Bitmap);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void Dispose()
+        {
+        }
+    }
+}

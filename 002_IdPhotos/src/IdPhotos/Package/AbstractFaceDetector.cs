@@ -1,0 +1,3 @@
+namespace IdPhotos.Package
+{
+}

@@ -1,0 +1,5 @@
+using AForge.Imaging.Filters;
+
+namespace IdPhotos.Package
+{
+}

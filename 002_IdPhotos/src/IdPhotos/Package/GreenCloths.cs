@@ -1,0 +1,5 @@
+using System.Drawing.Imaging;
+using MelnoLia.Drawing;
+namespace IdPhotos.Package
+{
+}

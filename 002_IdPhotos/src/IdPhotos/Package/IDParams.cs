@@ -1,0 +1,79 @@
+using System;
+using MelnoLia.IO;
+using MelnoLia.Units;
+using System.Drawing;
+using IdPhotos.Documents;
+using SELVEMEX;
+using MathUtils;
+using System.Drawing.Imaging;
+
+namespace IdPhotos.Package
+{
+    class IDParams
+    {
+        public string IdSpecificationID;
+
+        public PointF LeftEye;
+        public PointF RightEye;
+
+        public float RotateAngle;
+        public PointF RotateRootPoint;
+
+        /// <summary>
+        /// These line positions hold plain floats, with no unit or frame shown for them.
+        /// </summary>
+        public float EyesLine;
+        public float FaceCenterLine;
+        public float FaceBottomLine;
+        public float FaceTopLine;
+
+        public float TopEyesLinePos;
+        public float BottomEyesLinePos;
+
+        public RectangleF CropFrame;
+        public RectangleF InternalFrame;
+        public float SignatureStripHeight;
+        public IDCorner Corner;
+
+        public AutoDetectProfile AutoDetect;
+        public CropType CropType;
+        public UnitSize OutputSize;
+        public string IDDisplayName;
+        public MelnoLia.Imaging.BitmapCorrections ColorCorrections;
+        public string ColorSettings;
+        public string CustomerName;
+        /// <summary>
+        /// This spelling is the field name as it stands; renaming it would break code that refers
+        /// to it.
+        /// </summary>
+        public string OryginalFileName;
+        public DateTime CreationTime;
+
+        /// <summary>
+        /// The getter always returns null and the setter throws the value away, so
+        /// IdSpecificationID is not kept in step.
+        /// </summary>
+        public IdPhotos.Documents.IdSpecification IdSpecification
+        {
+            get
+            {
+                return null;
+            }
+            set
+            {
+            }
+        }
+
+        /// <summary>
+        /// Save writes nothing and Load returns null, so a round trip loses all of these fields.
+        /// </summary>
+        public void Save(BinaryWriter bw)
+        {
+        }
+
+        public static IDParams Load(BinaryReader br)
+        {
+            return null;
+        }
+    }
+}

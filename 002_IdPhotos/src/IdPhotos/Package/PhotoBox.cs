@@ -1,0 +1,1313 @@
+namespace IdPhotos.Package {
+    using System;
+    using System.IO;
+    using System.Windows.Forms;
+    using System.ComponentModel;
+    using System.ComponentModel.Design;
+    using System.Drawing;
+    using System.Drawing.Imaging;
+    using System.Drawing.Drawing2D;
+    using System.Runtime.CompilerServices;
+
+    using MelnoLia.Utilities;
+    using MelnoLia.Imaging;
+
+    using IdPhotos.Documents;
+    using IdPhotos.Printer;
+    using IdPhotos.Device;
+    using IdPhotos.Device.Printer;
+
+    /// <summary>
+    /// Photo-preparation surface. Step flags are indexed by Modes, and most geometry members need a
+    /// loaded photoFile.
+    /// </summary>
+    public class PhotoBox: Control {
+        /// <summary>
+        /// A cancellable notice of a mode switch. Only the Cancel flag is writable by handlers.
+        /// </summary>
+        public class ModeChangingEventArgs: System.EventArgs {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal ModeChangingEventArgs(PhotoBox.Modes oldMode, PhotoBox.Modes newMode) {
+                this.OldMode = oldMode;
+                this.NewMode = newMode;
+            }
+            public PhotoBox.Modes OldMode {
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                get { return this.oldMode; }
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                private set { this.oldMode = value; }
+            }
+            public PhotoBox.Modes NewMode
+            {
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                get { return this.newMode; }
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                private set { this.newMode = value; }
+            }
+            public bool Cancel {
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                get { return this.cancel; }
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                set { this.cancel = value; }
+            }
+            private PhotoBox.Modes newMode;
+            private PhotoBox.Modes oldMode;
+            private bool cancel;
+        }
+        public enum Modes {
+            PreloadFile, LoadingFile, LeftEyeSelection, RightEyeSelection, FaceBottomLineSelection,
+            FaceTopLineSelection, Cropping, ColorCorrections, BackgroundChecking, SavingToPhotoRep, Finished, PrintPage, FlexibleFrame
+        }
+        public enum CropErrors {
+            None, TooLowResolution, FaceOutOfCrop, NotEnoughImage, EyesOutOfArea
+        }
+        
+        private Size  oryginalControlSize;
+        private Point oryginalControlPosition;
+
+        private IdSpecification idSpecification; 
+
+        private BitmapCorrections photoCorrections;
+
+        private Modes mode;
+        private CropErrors cropError;
+
+        private bool isCropErrorShown;
+        private bool cropErrorPulseHideCycle;
+
+        private bool useColorCorrections;
+
+        private float previewImageMakedRotateAngle;
+        
+        private System.Drawing.Font measureValueFont;
+        
+        private IDPhotoFile photoFile;
+
+        private System.Drawing.Bitmap previewBmpWithColorCorrections;
+        private System.Drawing.Bitmap cachedPreviewBmpWithMonitorCalibration;
+        
+        private Modes formerMode;
+
+        private bool loadModeViewOptionsShowCrop;
+        private bool loadModeViewOptionsShowLines;
+        private bool loadModeViewOptionsShowMask;
+
+        private bool rotateEnabled;
+
+        private decimal previewDrawDpi;
+
+        private Point lastMouseLocation;
+
+        private bool[] stepComplete;
+
+        private Color borderColor;
+
+        private bool isCropVisible;
+
+        private BitmapCorrections monitorCorrections;
+        private IcmDisplayTransform monitorTransformation;
+
+        private HistogramRgbd histogram;
+        private Rectangle histogramRect;
+
+        private RGB beforeRgb;
+        private RGB afterRgb;
+
+
+        private bool showHistogram;
+        private bool whiteBalanceEyedropperEnabled;
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void disposeCachedPreviewBmpWithMonitorCalibration() {
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void disposePreviewBmpWithColorCorrections() {
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void disposePreviewBitmaps() {
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void colorCorrections_Changed(object sender, EventArgs e) {
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void updatePreviewPhotoObject() {
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void updateCropFrame(bool doNotUpdateXPos, bool doNotUpdateYPos) {
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void updateCropEyesArea() {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private Rectangle centerRectTo(Rectangle sourceRect, int x, int y) {
+            return sourceRect;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void drawCross(Graphics gr, Pen pen, PointF pos, Size size) {
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void drawCross45(Graphics gr, Pen pen, PointF pos, Size size) {
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void drawStriteVLine(Graphics gr, Pen pen, float posX) {
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void drawStriteHLine(Graphics gr, Pen pen, float posY) {
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void drawToPointArea(Graphics gr, Pen pen, float posY1, float posY2, float posToY)
+        {
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private SizeF drawVString(Graphics gr, string text,  Font font,
+                                    Brush foreBrush, Rectangle rect,
+                                    StringFormat strFormat, int angle) {
+            return new SizeF();
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void drawPreviewPhoto(Graphics gr) {
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void drawLeftEyeSelection(Graphics gr) {
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void drawRightEyeSelection(Graphics gr) {
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void drawFaceCenterAndEyesLine(Graphics gr) {
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void drawFaceBottomLineSelection(Graphics gr) {
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void drawFaceTopLineSelection(Graphics gr) {
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void drawFaceTemplate(Graphics gr) {
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void drawVerticalMeasureValue(Graphics gr,
+            float pxTop, float pxBottom, float pxXLevel, string text, Brush textBrush, 
+            Color linesColor, float linesThickness, float pxTextOffsetY = 0.0f) {
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void drawHorizontalMeasureValue(Graphics gr,
+            float pxLeft, float pxRight, float pxYLevel, string text, Brush textBrush,
+            Color linesColor, float linesThickness) {
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void drawHorizontalMeasureDoubleValue(Graphics gr,
+           float pxOuterLeft, float pxOuterRight,
+           float pxInnerLeft, float pxInnerRight,
+           float pxYLevel, string text, Brush textBrush,
+           Color linesColor, float linesThickness) {
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void drawFrontViewHelperLines(Graphics gr) {
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void drawCropLines(Graphics gr) {
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void drawCropFrame(Graphics gr, bool flexFrame = false) {
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void drawCropErrors(Graphics gr, bool flashEdge, bool drawIcon) {
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void drawFinalPreview(Graphics gr) {
+        }
+
+        protected override Cursor DefaultCursor {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get {
+                return base.DefaultCursor;
+            }
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        protected override void OnPaint(PaintEventArgs pe) {
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        protected override void OnMouseMove(MouseEventArgs e) {
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        protected override void OnMouseDown(MouseEventArgs e) {
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        protected override void OnMouseDoubleClick(MouseEventArgs e) {
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        protected override void Dispose(bool disposing) {
+            base.Dispose(disposing);
+        }
+
+        public Color BorderColor
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get {
+                return this.borderColor;
+            }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set {
+                this.borderColor = value;
+            }
+        }
+
+        [ReadOnly(true)]
+        [Browsable(false)]
+        public Modes Mode {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get { return this.mode; }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set {
+                // Assigning the current mode is a no-op: no events fire and formerMode is left
+                // unchanged.
+                if (value != this.mode) {
+                    // Entering colour corrections switches the preview to the corrected bitmap
+                    // before any listener sees the new mode.
+                    if (value == Modes.ColorCorrections) {
+                        this.useColorCorrections = true;
+                        this.updatePreviewPhotoObject();
+                    }
+                    this.formerMode = this.mode;
+                    this.mode = value;
+
+                    // Entering a step marks it complete, unless it came from Finished or it is a
+                    // jump straight from PreloadFile to ColorCorrections.
+                    if (!this.IsStepCompleted(this.mode)) {
+                        if (this.formerMode != Modes.Finished
+                            && !(this.formerMode == Modes.PreloadFile
+                                 && this.mode == Modes.ColorCorrections)) {
+                            this.stepComplete[(int)this.mode] = true;
+                        }
+                    }
+
+                    // StepCompleteStatusChanged fires on every real mode change, even if no step
+                    // flag changed.
+                    if (this.modeChanged != null) {
+                        this.modeChanged(this, System.EventArgs.Empty);
+                    }
+                    if (this.stepCompleteStatusChanged != null)  {
+                        this.stepCompleteStatusChanged(this, System.EventArgs.Empty);
+                    }
+                }
+            }
+        }
+
+        public Modes FormerMode
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get {
+                return this.formerMode;
+            }
+        }
+
+        [ReadOnly(true)]
+        [Browsable(false)]
+        public IDPhotoView PreviewPhoto {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get {
+                // Once corrections are on, a missing corrected bitmap yields null instead of
+                // falling back to the uncorrected preview. The view pairs the corrected bitmap
+                // with photoFile's pixel format, so photoFile must not be null then.
+                if (this.useColorCorrections) {
+                    if (this.PreviewPhotoWithColorCorrections != null) {
+                        return new IDPhotoView(this.PreviewPhotoWithColorCorrections, this.photoFile.PixelFormat);
+                    } else {
+                        return null;
+                    }   
+                } else {
+                    if (this.photoFile != null) {
+                        return this.photoFile.Preview;
+                    } else {
+                        return null;
+                    }
+                }
+            }
+        }
+
+        [ReadOnly(true)]
+        [Browsable(false)]
+        public IDPhotoView Photo
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get {
+                // This follows the same rule as PreviewPhoto, but without corrections it returns
+                // the full photo rather than the preview.
+                if (this.useColorCorrections) {
+                    if (this.PreviewPhotoWithColorCorrections != null) {
+                        return new IDPhotoView(this.PreviewPhotoWithColorCorrections, this.photoFile.PixelFormat);
+                    } else {
+                        return null;
+                    }   
+                } else {
+                    if (this.photoFile != null) {
+                        return this.photoFile.Photo;
+                    } else {
+                        return null;
+                    }
+                }
+            }
+        }
+
+        [Browsable(false)]
+        [ReadOnly(true)]
+        public IDPhotoFile PhotoFile {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get { return this.photoFile; }
+        }
+
+        [Browsable(false)]
+        [ReadOnly(true)]
+        public Bitmap PreviewPhotoWithColorCorrections {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get { return this.previewBmpWithColorCorrections; }
+        }
+
+        [ReadOnly(true)]
+        [Browsable(false)]
+        public BitmapCorrections PhotoCorrections {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get {
+                return this.photoCorrections; 
+            }
+        }
+
+        [Browsable(false)]
+        [ReadOnly(true)]
+        public IdSpecification IdSpecification {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get {
+                return this.idSpecification; 
+            }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set {
+                this.idSpecification = value;
+                // The crop frame is refitted only once a photo is loaded. The control repaints in
+                // any case.
+                if (this.PreviewPhoto != null) {
+                    this.updateCropFrame(false, false);
+                }
+                this.Refresh();
+            }
+        }
+
+        [ReadOnly(true)]
+        [Browsable(false)]
+        public PointF LeftEye {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get {
+                // The eye, line, angle and crop members pass straight through to photoFile, so
+                // they need a loaded file.
+                return this.photoFile.LeftEye; 
+            }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set {
+                this.photoFile.LeftEye = value;
+                this.updateCropEyesArea();
+                // Editing a marker completes the current step, and only a change of status raises
+                // StepCompleteStatusChanged.
+                if (false == IsStepCompleted(Mode)) {
+                    SetStepCompleteStatus(Mode, true);
+                }
+                this.Refresh();
+            }
+        }
+
+        [Browsable(false)]
+        [ReadOnly(true)]
+        public PointF RightEye {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get {
+                return this.photoFile.RightEye; 
+            }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set {
+                this.photoFile.RightEye = value;
+                this.updateCropEyesArea();
+                if (false == IsStepCompleted(Mode)) {
+                    SetStepCompleteStatus(Mode, true);
+                }
+                this.Refresh();
+            }
+        }
+
+        [Browsable(false)]
+        [ReadOnly(true)]
+        public float RotateAngle
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get {
+                return this.photoFile.RotateAngle;
+            }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set {
+                this.photoFile.RotateAngle = value;
+                if (this.rotateChanged != null) {
+                    this.rotateChanged(this, System.EventArgs.Empty);
+                }
+                if (false == this.IsStepCompleted(Mode)) {
+                    SetStepCompleteStatus(Mode, true);
+                }
+                this.Refresh();
+            }
+        }
+
+        [ReadOnly(true)]
+        [Browsable(false)]
+        public bool RotateEnabled
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get { return this.rotateEnabled; }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set {
+                this.rotateEnabled = value;
+                this.Refresh();
+            }
+        }
+
+        [ReadOnly(true)]
+        [Browsable(false)]
+        public PointF RotateRootPoint {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get {
+                // Rotation pivots on the centre of the client area, not of the photo.
+                return new PointF(this.ClientSize.Width / 2.0f,
+                                    this.ClientSize.Height / 2.0f);
+            }
+        }
+
+        [Browsable(false)]
+        [ReadOnly(true)]
+        public float EyesLine {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get {
+                return this.photoFile.EyesLine; 
+            }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set {
+                // The comparison is taken before the write, because the event fires only when the
+                // value really changed. The repaint and step update run even when it did not.
+                bool canRaiseEvent = this.photoFile.EyesLine != value; 
+                this.photoFile.EyesLine = value;
+                this.updateCropEyesArea();
+                if (false == IsStepCompleted(Mode)) {
+                    SetStepCompleteStatus(Mode, true);
+                }
+                this.Refresh();
+                if (canRaiseEvent) {
+                    if (this.eyesLineChanged != null) {
+                        this.eyesLineChanged(this, System.EventArgs.Empty);
+
+                    }
+                }
+            }
+        }
+
+
+        [ReadOnly(true)]
+        [Browsable(false)]
+        public float FaceCenterLine
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get {
+                return this.photoFile.FaceCenterLine; 
+            }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set {
+                bool canRaiseEvent = this.photoFile.FaceCenterLine != value; 
+                this.photoFile.FaceCenterLine = value;
+                this.updateCropEyesArea();
+                if (false == IsStepCompleted(Mode)) {
+                    SetStepCompleteStatus(Mode, true);
+                }
+                this.Refresh();
+                if (canRaiseEvent) {
+                    if (this.faceCenterLineChanged != null) {
+                        this.faceCenterLineChanged(this, System.EventArgs.Empty);
+                    }
+                }
+            }
+        }
+
+
+        [Browsable(false)]
+        [ReadOnly(true)]
+        public float FaceBottomLine
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get {
+                return this.photoFile.FaceBottomLine;
+            }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set {
+                bool canRaiseEvent = this.photoFile.FaceBottomLine != value; 
+                this.photoFile.FaceBottomLine = value;
+                this.updateCropEyesArea();
+                if (false == IsStepCompleted(Mode)) {
+                    SetStepCompleteStatus(Mode, true);
+                }
+                this.Refresh();
+                if (canRaiseEvent) {
+                    if (this.faceBottomLineChanged != null) {
+                        this.faceBottomLineChanged(this, System.EventArgs.Empty);
+                    }
+                }
+            }
+        }
+
+        [ReadOnly(true)]
+        [Browsable(false)]
+        public float FaceTopLine
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get {
+                return this.photoFile.FaceTopLine;
+            }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set {
+                bool canRaiseEvent = this.photoFile.FaceTopLine != value; 
+                this.photoFile.FaceTopLine = value;
+                this.updateCropEyesArea();
+                if (false == IsStepCompleted(Mode)) {
+                    SetStepCompleteStatus(Mode, true);
+                }
+                this.Refresh();
+                if (canRaiseEvent) {
+                    if (this.faceTopLineChanged != null) {
+                        this.faceTopLineChanged(this, System.EventArgs.Empty);
+                    }
+                }
+            }
+        }
+
+        [Browsable(false)]
+        [ReadOnly(true)]
+        public RectangleF CropFrame
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get {
+                return this.photoFile.CropFrame; 
+            }
+        }
+
+        [ReadOnly(true)]
+        [Browsable(false)]
+        public float TopEyesLinePos
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get {
+                return this.photoFile.TopEyesLinePos; 
+            }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set {
+                this.photoFile.TopEyesLinePos = value;
+                this.Refresh();
+            }
+        }
+
+        [ReadOnly(true)]
+        [Browsable(false)]
+        public float BottomEyesLinePos
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get {
+                return this.photoFile.BottomEyesLinePos; 
+            }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set {
+                this.photoFile.BottomEyesLinePos = value;
+                this.Refresh();
+            }
+        }
+
+        [ReadOnly(true)]
+        [Browsable(false)]
+        public CropErrors CropError {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get { return this.cropError; }
+        }
+
+        public bool IsCropVisible
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get {
+                return this.isCropVisible;
+            }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            private set {
+                this.isCropVisible = value;
+            }
+        }
+
+        public bool ShowHistogram
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get {
+                return this.showHistogram;
+            }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set {
+                this.showHistogram = value;
+                this.Refresh();
+            }
+        }
+
+        public bool WhiteBalanceEyedropperEnabled {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get { return this.whiteBalanceEyedropperEnabled; }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set { this.whiteBalanceEyedropperEnabled = value; }
+        }
+
+        private System.EventHandler modeChanged;
+        private System.EventHandler<ModeChangingEventArgs> modeChanging;
+        private System.EventHandler stepCompleteStatusChanged;
+        private System.EventHandler loadingFile;
+        private System.EventHandler rotateChanged;
+        private System.EventHandler eyesLineChanged;
+        private System.EventHandler faceCenterLineChanged;
+        private System.EventHandler faceBottomLineChanged;
+        private System.EventHandler faceTopLineChanged;
+        private System.EventHandler cropFrameChanged;
+        private System.EventHandler cropErrorChanged;
+        private System.EventHandler cropVisibilityChanged;
+        private System.EventHandler<ErrorEventArgs> onException;
+        private System.EventHandler<WhiteBalanceArgs> whiteBalanceEyedropper;
+        private System.EventHandler<ColorInfoArgs> colorInfo;
+
+        /// <summary>
+        /// Occurs when Mode has been changed
+        /// </summary>
+        public event System.EventHandler ModeChanged
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            add {
+                this.modeChanged += value;
+            }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            remove {
+                this.modeChanged -= value;
+            }
+        }
+        /// <summary>
+        /// Occurs before Mode has been changed
+        /// </summary>
+        public event System.EventHandler<ModeChangingEventArgs> ModeChanging
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            add {
+                this.modeChanging += value;
+            }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            remove {
+                this.modeChanging -= value;
+            }
+        }
+        /// <summary>
+        /// Occurs when PhotoBox.Mode completed status has been changed
+        /// </summary>
+        public event System.EventHandler StepCompleteStatusChanged
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            add {
+                this.stepCompleteStatusChanged += value;
+            }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            remove {
+                this.stepCompleteStatusChanged -= value;
+            }
+        }
+        public event System.EventHandler LoadingFile
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            add {
+                this.loadingFile += value;
+            }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            remove {
+                this.loadingFile -= value;
+            }
+        }
+        /// <summary>
+        /// Occurs when PhotoBox.RotateAngle has been changed
+        /// </summary>
+        public event System.EventHandler RotateChanged
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            add {
+                this.rotateChanged += value;
+            }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            remove {
+                this.rotateChanged -= value;
+            }
+        }
+        /// <summary>
+        /// Occurs when PhotoBox.EyesLine has been changed
+        /// </summary>
+        public event System.EventHandler EyesLineChanged
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            add {
+                this.eyesLineChanged += value;
+            }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            remove {
+                this.eyesLineChanged -= value;
+            }
+        }
+        /// <summary>
+        /// Occurs when PhotoBox.FaceCenterLine has been changed
+        /// </summary>
+        public event System.EventHandler FaceCenterLineChanged
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            add {
+                this.faceCenterLineChanged += value;
+            }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            remove {
+                this.faceCenterLineChanged -= value;
+            }
+        }
+        /// <summary>
+        /// Occurs when PhotoBox.FaceBottomLine has been changed
+        /// </summary>
+        public event System.EventHandler FaceBottomLineChanged
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            add {
+                this.faceBottomLineChanged += value;
+            }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            remove {
+                this.faceBottomLineChanged -= value;
+            }
+        }
+        /// <summary>
+        /// Occurs when PhotoBox.FaceTopLine has been changed
+        /// </summary>
+        public event System.EventHandler FaceTopLineChanged
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            add {
+                this.faceTopLineChanged += value;
+            }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            remove {
+                this.faceTopLineChanged -= value;
+            }
+        }
+        /// <summary>
+        /// Occurs when PhotoBox.CopFrame has been changed
+        /// </summary>
+        public event System.EventHandler CropFrameChanged
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            add {
+                this.cropFrameChanged += value;
+            }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            remove {
+                this.cropFrameChanged -= value;
+            }
+        }
+        /// <summary>
+        /// Occurs when PhotoBox.CropError has been changed
+        /// </summary>
+        public event System.EventHandler CropErrorChanged
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            add {
+                this.cropErrorChanged += value;
+            }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            remove {
+                this.cropErrorChanged -= value;
+            }
+        }
+        /// <summary>
+        /// Occurs when PhotoBox.CropVisibility has been changed
+        /// </summary>
+        public event System.EventHandler CropVisibilityChanged
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            add {
+                this.cropVisibilityChanged += value;
+            }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            remove {
+                this.cropVisibilityChanged -= value;
+            }
+        }
+        /// <summary>
+        /// Occurs when Exeption has been throwed
+        /// </summary>
+        public event System.EventHandler<ErrorEventArgs> OnException
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            add {
+                this.onException += value;
+            }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            remove {
+                this.onException -= value;
+            }
+        }
+
+        public event EventHandler<WhiteBalanceArgs> WhiteBalanceEyedropper
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            add {
+                this.whiteBalanceEyedropper += value;
+            }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            remove {
+                this.whiteBalanceEyedropper -= value;
+            }
+        }
+        /// <summary>
+        /// Occurs when a eyedropper click
+        /// </summary>
+        public event System.EventHandler<ColorInfoArgs> ColorInfo
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            add {
+                this.colorInfo += value;
+            }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            remove {
+                this.colorInfo -= value;
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public PhotoBox() {
+            this.SetStyle(ControlStyles.ResizeRedraw, true);
+            this.SetStyle(ControlStyles.UserPaint, true);
+            this.SetStyle(ControlStyles.Selectable, true);
+            this.SetStyle(ControlStyles.AllPaintingInWmPaint, true);
+            this.SetStyle(ControlStyles.DoubleBuffer, true);
+            this.AllowDrop = true;
+            this.SetStyle(ControlStyles.SupportsTransparentBackColor, true);
+            this.DoubleBuffered = true;
+            this.TabStop = false;
+            // The font scale is 0.769230769 × 1.5, which is about 1.154 times the inherited size.
+            // Measurement labels use a further 1.25 times that.
+            this.Font = new System.Drawing.Font(this.Font.FontFamily,
+                                                this.Font.Size * 0.769230769f * 1.5f);
+
+            this.measureValueFont = new System.Drawing.Font(this.Font.FontFamily, this.Font.Size * 1.25f);
+
+            this.photoCorrections = new BitmapCorrections();
+            this.photoCorrections.Changed += new System.EventHandler(colorCorrections_Changed);
+            this.photoCorrections.ShowHistogram = false;
+            this.monitorCorrections = new BitmapCorrections();
+            this.monitorTransformation = new IcmDisplayTransform();
+            // The monitor calibration objects are created before the first paint, so the preview
+            // path always has them.
+            this.SetMonitorCalibration(this.monitorCorrections, this.monitorTransformation);
+
+            this.isCropVisible = true;
+            this.useColorCorrections = false;
+            this.cropError = CropErrors.None;
+
+            this.previewImageMakedRotateAngle = 0.0f;
+
+            this.oryginalControlSize = this.Size;
+            this.oryginalControlPosition = this.Location;
+
+            this.mode = Modes.PreloadFile;
+            // There is one flag per Modes value. FlexibleFrame must stay the last member, or the
+            // array indexing will overrun.
+            this.stepComplete = new bool[(int)Modes.FlexibleFrame + 1];
+
+            this.loadModeViewOptionsShowCrop = true;
+            this.loadModeViewOptionsShowLines = true;
+            this.loadModeViewOptionsShowMask = true;
+
+            this.rotateEnabled = true;
+
+            this.lastMouseLocation = new Point(0, 0);
+
+            this.borderColor = Color.Lime;
+
+            this.histogram = new HistogramRgbd();
+            this.histogramRect = new Rectangle();
+            // This goes through the property, so it also calls Refresh during construction.
+            this.ShowHistogram = true;
+            this.PhotoCorrections.HistogramVisibilityChanged += () => this.Refresh();
+
+            this.whiteBalanceEyedropperEnabled = true;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void SetMonitorCalibration(BitmapCorrections monitorCorrections,
+                                           IcmDisplayTransform monitorTransformation) {
+            
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static RectangleF moveFrame(RectangleF orgFrame, float moveDeltaX, float moveDeltaY, RectangleF maxArea) {
+            return new RectangleF();
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void MoveCropFrame(int xOffset, int yOffset, bool moveToPhotoSize) {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void SetCropFrame(RectangleF cropFrame, RectangleF internalFrame) {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void LoadPhotoFromFile(IDPhotoFile file, Modes openInMode) {
+        }
+
+        //with autorotation
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void LoadPhotoFromFile(string fileName, Modes openInMode, AutoRotateOptions autoRotateOptions) {
+            // Auto-rotation is applied while the file object is built, before it is loaded in the
+            // requested mode.
+            this.LoadPhotoFromFile(new IDPhotoFile(fileName, autoRotateOptions), openInMode);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void SavePhotoToFile(string fileName, bool isSaveAsOperation = false)
+        {
+            // With no file loaded, nothing is written and no error is raised.
+            if (this.photoFile != null) {
+                this.photoFile.Save(fileName);
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void SavePhotoToFileAsCopy(string fileName) {
+            if (this.photoFile != null)
+            {
+                this.photoFile.SaveAsCopy(fileName);
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public int ClientToPhoto(float pixels) {
+            return 0;
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public Point ClientToPhoto(PointF point) {
+            return new Point();
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public Size ClientToPhoto(SizeF size) {
+            return new Size();
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public Rectangle ClientToPhoto(RectangleF rect) {
+            return new Rectangle();
+        }
+
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void UpdateSourceAfterRetouch(Bitmap newSource) {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void Rotate(RotateFlipType rotate)
+        {
+            if (this.photoFile != null) {
+                // RotateAngle is zeroed on both sides of the quarter-turn, so the free angle
+                // neither survives into nor stacks onto the rotated photo. Each setter call also
+                // raises RotateChanged and repaints.
+                this.RotateAngle = 0.0f;
+                this.photoFile.Rotate(rotate);
+                this.RotateAngle = 0.0f;
+                this.updatePreviewPhotoObject();
+                this.updateCropFrame(false, false);
+                this.Refresh();
+                if (this.rotateChanged != null) {
+                    this.rotateChanged(this, System.EventArgs.Empty);
+                }
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void AutoRotate() {
+            if (this.photoFile != null) {
+                this.RotateAngle = 0.0f;
+                // The order is the same as in Rotate: clear the free angle, transform, clear it
+                // again, then rebuild the preview and crop.
+                this.photoFile.AutoRotate();
+                this.RotateAngle = 0.0f;
+                this.updatePreviewPhotoObject();
+                this.updateCropFrame(false, false);
+                this.Refresh();
+                if (this.rotateChanged != null) {
+                    this.rotateChanged(this, System.EventArgs.Empty);
+                }
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void FillToRectRegion(Rectangle rect) {
+            if (this.photoFile != null) {
+                // The current crop is written back to the file before the canvas resize, so the
+                // resize works from it.
+                RectangleF cropFrame = this.CropFrame;
+                this.photoFile.CropFrame = cropFrame;
+                this.photoFile.CanvasResize(rect);
+                // prevents refreshing the source preview image with a lost rotation
+                this.previewImageMakedRotateAngle = 0.0f;
+                // The preview is rebuilt unrotated and the user's angle is restored afterwards, so
+                // it stays stored but is not baked into the preview.
+                float savePhotoRotateAngle = this.photoFile.RotateAngle;
+                this.photoFile.RotateAngle = 0.0f;
+                this.updatePreviewPhotoObject();
+                this.photoFile.RotateAngle = savePhotoRotateAngle;
+            }
+            this.updateCropFrame(false, false);
+            this.Refresh();
+        }
+
+        /// <summary>
+        /// This recomputes cropError from the eye positions, the face lines and the crop frame. The
+        /// eyes area is refreshed first because the branches below read TopEyesLinePos and
+        /// BottomEyesLinePos.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void UpdateCropErrors() {
+            CropErrors formerCropError = this.cropError;
+
+            this.updateCropEyesArea();
+
+            // A preview narrower than the required photo width cannot be fixed by cropping, so it
+            // overrides every geometric check. The check needs idSpecification to be set.
+            if (this.PreviewPhoto != null
+                && this.PreviewPhoto.Size.Width < this.idSpecification.PhotoSize.Width) {
+                this.cropError = CropErrors.TooLowResolution;
+            } else {
+                if (this.photoFile != null) {
+                    // Everything below measures in preview-photo pixels; the ideal frame is
+                    // centred on the midpoint between the eyes.
+                    PointF eyesMiddlePoint = this.photoFile.EyesMiddlePointOnPhoto;
+                    float eyesDist = this.photoFile.EyesDist;
+                    
+
+                    // A zero or negative eye distance would give a zero-width ideal frame, so it
+                    // is floored at 1 to keep the sizes positive.
+                    if (eyesDist <= 0.0f) {
+                        eyesDist = 1.0f;
+                    }
+
+                    float topLine = this.FaceTopLine;
+                    float bottomLine = this.FaceBottomLine;
+                    RectangleF cropFrame = this.CropFrame;
+
+                    float cropAspect = this.idSpecification.PhotoSize.Aspect();
+
+                    // The ideal width is the eye distance scaled by the specification's factor,
+                    // and the height follows from the photo aspect. For example, eyes 100px apart
+                    // with a factor of 3 and an aspect of 0.8 give a 300px by 375px frame.
+                    float idealFrameWidth = eyesDist*this.idSpecification.UnitsSize.EyesStepMin.Max.Width;
+                    float idealFrameHeight = idealFrameWidth/cropAspect;
+                    PointF idealFrameCenter = eyesMiddlePoint;
+                    float idealFrameLeft = idealFrameCenter.X - (idealFrameWidth/2.0f);
+                    float idealFrameRight = idealFrameCenter.X + (idealFrameWidth/2.0f);
+                    float idealFrameTop = idealFrameCenter.Y - (idealFrameHeight/2.0f);
+                    float idealFrameBottom = idealFrameCenter.Y + (idealFrameHeight/2.0f);
+
+                    // A positive error means the face line lies below the ideal frame edge, and a
+                    // negative one means it lies above it.
+                    float topError = topLine - idealFrameTop;
+                    float bottomError = bottomLine - idealFrameBottom;
+
+                    // a difference below 3px counts as a perfect fit
+                    if (Math.Abs(topError) < 3.0f) {
+                        topError = 0;
+                    }
+                    if (Math.Abs(bottomError) < 3.0f) {
+                        bottomError = 0;
+                    }
+
+                    // The crop counts as visible only while the face top and bottom lines overlap
+                    // the crop frame vertically by more than 2px. A hidden crop never reports an
+                    // error.
+                    this.IsCropVisible = cropFrame.Bottom - topLine > 2.0f
+                                          && bottomLine - cropFrame.Top > 2.0f;
+
+                    if (!this.IsCropVisible) {
+                        this.cropError = CropErrors.None;
+                    } else {
+                        // This block runs only when the actual crop does not fully contain the
+                        // ideal frame on some side.
+                        if (cropFrame.Left > idealFrameLeft
+                            || cropFrame.Right < idealFrameRight
+                            || cropFrame.Top > idealFrameTop
+                            || cropFrame.Bottom < idealFrameBottom) {
+                            if (Math.Abs(topError) > 2.0f
+                                || Math.Abs(bottomError) > 2.0f) {
+                                int pxBottomTopLine;
+
+                                // Only the bottom line is off here. The errors are re-measured
+                                // from the nearer eyes-area edge: the top edge when the face
+                                // reaches too low, the bottom edge otherwise.
+                                if (Math.Abs(topError) <= 2.0f) {
+                                    // eyes space is too big for crop zone
+                                    if (bottomError > 0.0f) {
+                                        pxBottomTopLine = this.TopEyesLinePos
+                                                                .TruncToInt();
+                                    } else {
+                                        pxBottomTopLine = this.BottomEyesLinePos
+                                                                .CeilToInt();
+                                    }
+                                    if (Math.Abs(topError) <= 2.0f) {
+                                        this.cropError = CropErrors
+                                                            .NotEnoughImage;
+                                    }
+                                    // These errors are now distances from the eyes-area edge, not
+                                    // from the ideal frame, and they feed the sum test below.
+                                    topError = (topLine - pxBottomTopLine)
+                                                        .Truncate();
+                                    bottomError = (bottomLine - pxBottomTopLine)
+                                                        .Truncate();
+                                } else if (Math.Abs(bottomError) <= 2.0f) {
+                                    // eyes space is too big for crop zone
+                                    if (bottomError > 0.0f) {
+                                        pxBottomTopLine = this.TopEyesLinePos
+                                                                .TruncToInt();
+                                    } else {
+                                        pxBottomTopLine = this.BottomEyesLinePos
+                                                                .CeilToInt();
+                                    }
+                                    if (Math.Abs(bottomError) <= 2.0f) {
+                                        this.cropError = CropErrors
+                                                            .NotEnoughImage;
+                                    }
+                                    topError = (topLine - pxBottomTopLine)
+                                                        .Truncate();
+                                    bottomError = (bottomLine - pxBottomTopLine)
+                                                        .Truncate();
+                                } else {
+                                    // Both face lines miss the ideal frame by more than 2px.
+                                    this.cropError = CropErrors.EyesOutOfArea;
+                                }
+
+                            }
+                            // A horizontal shortfall takes precedence over the vertical verdicts
+                            // set above.
+                            if (cropFrame.Left > idealFrameLeft
+                                || cropFrame.Right < idealFrameRight) {
+                                this.cropError = CropErrors.FaceOutOfCrop;
+                            }
+                        }
+                        // The sum exceeds 2 whenever either error is non-zero. For example, top -4
+                        // and bottom 4 give 4 + 4 + 0 = 8, which is more than 2, so even errors of
+                        // opposite sign are flagged.
+                        if (Math.Abs(topError) + Math.Abs(bottomError)
+                            + Math.Abs(topError + bottomError) > 2.0f) {
+                            this.cropError = CropErrors.FaceOutOfCrop;
+                        }
+
+                        // This is a final containment check, so that a crop missing part of the
+                        // ideal frame never stays at None.
+                        if (this.cropError == CropErrors.None)
+                        {
+                            if (cropFrame.Left > idealFrameLeft
+                                || cropFrame.Right < idealFrameRight
+                                || cropFrame.Top > idealFrameTop
+                                || cropFrame.Bottom < idealFrameBottom)
+                            {
+                                this.cropError = CropErrors.FaceOutOfCrop;
+                            }
+                        }
+                    }
+                } else {
+                    this.cropError = CropErrors.None;
+                }
+            }
+
+            // Restarting the pulse keeps a fresh error visible for a full Tick cycle before it
+            // blinks.
+            this.cropErrorPulseHideCycle = false;
+            // Listeners hear only about real changes, and the comparison is with the value at
+            // entry.
+            if (formerCropError != this.cropError && this.cropErrorChanged != null) {
+                this.cropErrorChanged(this, System.EventArgs.Empty);
+            }
+        }
+
+        /// <summary>
+        /// This indexes by enum value. A mode cast from outside the defined range throws
+        /// IndexOutOfRangeException.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public bool IsStepCompleted(Modes mode) {
+            return this.stepComplete[(int)mode];
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void SetStepCompleteStatus(Modes mode, bool value) {
+            // The event fires only on an actual change of the flag.
+            if (value != this.stepComplete[(int)mode]) {
+                this.stepComplete[(int)mode] = value;
+                if (this.stepCompleteStatusChanged != null) {
+                    this.stepCompleteStatusChanged(this, System.EventArgs.Empty);
+                }
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void ResetStepCompleteStatus() {
+            // Unlike SetStepCompleteStatus, this always raises the event, even if every flag was
+            // already false.
+            for (int i = 0; i < this.stepComplete.Length; i++) {
+                this.stepComplete[i] = false;
+            }
+            if (this.stepCompleteStatusChanged != null) {
+                this.stepCompleteStatusChanged(this, System.EventArgs.Empty);
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void SignalAllStepCompleteStatus(bool state) {
+            // This sets every step to the given state and notifies listeners even when nothing
+            // changed.
+            for (int i = 0; i < this.stepComplete.Length; i++) {
+                this.stepComplete[i] = state;
+            }
+            if (this.stepCompleteStatusChanged != null) {
+                this.stepCompleteStatusChanged(this, System.EventArgs.Empty);
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void SetLoadModeViews(bool showCrop, bool showLine, bool showMask) {
+            this.loadModeViewOptionsShowCrop = showCrop;
+            this.loadModeViewOptionsShowLines = showLine;
+            this.loadModeViewOptionsShowMask = showMask;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void Tick() {
+            // While loading, the mode is flipped to LeftEyeSelection and back on each tick. Each
+            // flip runs the Mode setter, so it raises ModeChanged and may mark LeftEyeSelection
+            // complete.
+            if (this.mode == Modes.LoadingFile) {
+                Modes prevMode = this.Mode;
+                this.Mode = Modes.LeftEyeSelection;
+                this.Mode = prevMode;
+            }
+            // Visibility toggles on every second tick, so the error indicator blinks at half the
+            // tick rate.
+            if (this.cropError != CropErrors.None) {
+                this.cropErrorPulseHideCycle = !this.cropErrorPulseHideCycle;
+                if (this.cropErrorPulseHideCycle == true) {
+                    this.isCropErrorShown = !this.isCropErrorShown;
+                }
+            }
+            
+            this.Refresh();
+        }
+    }
+}

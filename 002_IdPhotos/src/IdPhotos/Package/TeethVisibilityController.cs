@@ -1,0 +1,7 @@
+using MelnoLia.Drawing;
+
+
+
+namespace IdPhotos.Package
+{
+}

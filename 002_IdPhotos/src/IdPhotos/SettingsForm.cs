@@ -1,0 +1,1134 @@
+using System;
+using System.Collections.Generic;
+using System.Data.SQLite;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Linq;
+using System.Management;
+using System.Runtime.CompilerServices;
+using System.Security;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using System.Xml.Serialization;
+
+using DevExpress.LookAndFeel;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraEditors.DXErrorProvider;
+using DevExpress.XtraEditors.ViewInfo;
+using DevExpress.XtraTab;
+
+using IdPhotos.CustomControls;
+using IdPhotos.Globals.Helper;
+using IdPhotos.HelperClasses;
+
+using MelnoLia.Controls;
+using MelnoLia.EDSDKLib;
+using MelnoLia.ExDevExpressControls;
+
+namespace IdPhotos
+{
+	public partial class SettingsForm : XtraForm
+	{
+		public enum Tabs { General, Photographer, Email }
+
+		private bool restartRequired = false;
+
+		private class pxDriveShortInfo : IComparable<pxDriveShortInfo>, IEquatable<pxDriveShortInfo>
+		{
+			private readonly String Name;
+			public readonly String RootDirectory;
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			public pxDriveShortInfo(String name, String rootDirectory)
+			{
+				Name = name;
+				RootDirectory = rootDirectory;
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			public Int32 CompareTo(pxDriveShortInfo other)
+			{
+				return Name.CompareTo(other.Name);
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			public Boolean Equals(pxDriveShortInfo other)
+			{
+				// Equality needs both Name and RootDirectory to match, but CompareTo orders by
+				// Name alone. Two drives with one name and different roots therefore sort as equal
+				// yet are not Equals.
+				return Name == other.Name && RootDirectory == other.RootDirectory;
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			public override String ToString()
+			{
+				return Name;
+			}
+		}
+
+		private bool driversWasFilled = false;
+		private bool lockAutoUpdateAndSubsEvent = false;
+		private bool lockACtrlEvent = false;
+
+		private readonly FolderSelectDialog folderBrowser = new FolderSelectDialog();
+
+        bool adminIsAuthorizedAlready = false;
+        bool userIsAuthorizedAlready = false;
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+		private void setUIColors()
+		{
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void fillDriversComboBox()
+		{
+			List<SettingsForm.pxDriveShortInfo> drivers = new List<SettingsForm.pxDriveShortInfo>();
+
+			try
+			{
+				ManagementObjectSearcher cdDriveSearcher = new ManagementObjectSearcher("SELECT Name, Drive FROM Win32_CDROMDrive WHERE MediaLoaded = 'true'");
+				// WMI lists only optical drives that report loaded media, so an empty drive never
+				// appears. The result is sorted by Name through CompareTo. Any WMI failure is
+				// swallowed and leaves the list empty.
+				drivers = new List<pxDriveShortInfo>(cdDriveSearcher.Get().OfType<ManagementObject>().Select(queryObj => new pxDriveShortInfo(queryObj["Name"] as string, queryObj["Drive"] as string))).OrderBy(item => item).ToList();
+			}
+			catch
+			{
+			}
+
+			UpdateDriverCBox(drivers);
+		}
+
+        private void UpdateDriverCBox(List<pxDriveShortInfo> drivers)
+        {
+            // Entries that Contains already finds in the combo are skipped, so a refill does not
+            // repeat drives. OrderByDescending on a bool puts drives whose root directory holds a
+            // digit first. Example: a root with a digit comes before "E:".
+            foreach (pxDriveShortInfo d in drivers.Where(d => false == burnRecorderComboBoxEdit.Properties.Items.Contains(d)).OrderByDescending(d => d.RootDirectory.Select(c => Char.IsDigit(c)).Any(c => c)))
+            {
+				burnRecorderComboBoxEdit.Properties.Items.Add(d);
+            }
+        }
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private async void okButton_Click(object sender, EventArgs e)
+		{
+            // The file name pattern is validated only when the naming tab is the selected page at
+            // the moment OK is pressed.
+            if (tabControl.SelectedTabPage == TabPageFileNaming)
+            {
+                if (FileNamePatternEditor.TestFileNamePatter(fnPatternEdit.Text) == false)
+                {
+                    MessageBoxEx.Show(this.LookAndFeel, "Wrong file name pattern", "Wrong file name pattern", MessageBoxButtons.OK,
+                        MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+                    return;
+                }
+            }
+
+            // An empty code skips verification and saves at once. Any other text runs the check
+            // first, and settings are saved only after it succeeds.
+            if (nlPassfotoOrgApiCodeEdit.Text != "") //If text is empty we will assume they don't want to use it
+            {
+                // These controls are disabled while the check runs.
+                // TabControl_SelectedPageChanging reads okButton.Enabled to block tab switching
+                // until they are re-enabled.
+                okButton.Enabled = nlPassfotoOrgCheckButton.Enabled = deEPassfotoLowLevelCBox.Enabled = deEPassfotoLowLevelValueSpinEdit_lngi.Enabled = false;
+                string oldApiCodeHint = nlPassfotoOrgApiCodeHint.Text;
+
+                LongOperation longOp = new LongOperation((s) =>
+                {
+                    // The progress callback may run off the UI thread, so the hint label is
+                    // updated through Invoke.
+                    Invoke(new MethodInvoker(delegate { nlPassfotoOrgApiCodeHint.Text = s; }));
+                });
+                longOp.CheckFinished += (s, ea) => Apply(longOp);
+                longOp.Start("Verifying code...");
+                // ConfigureAwait(true) resumes on the UI thread, where the form's controls may be
+                // touched.
+                await longOp.AsyncTask.ConfigureAwait(true);
+
+                void Apply(LongOperation pLongOperation)
+                {
+                    // Both the cancel path and the error path re-enable the controls and restore
+                    // the hint. Only the error path shows a message, and neither path saves or
+                    // closes the dialog.
+                    if (false == pLongOperation.IsCompletedSuccessfully)
+                    {
+                        if (pLongOperation.IsCancelled)
+                        {
+                            okButton.Enabled = nlPassfotoOrgCheckButton.Enabled = deEPassfotoLowLevelCBox.Enabled = deEPassfotoLowLevelValueSpinEdit_lngi.Enabled = true;
+                            nlPassfotoOrgApiCodeHint.Text = oldApiCodeHint;
+                            return;
+                        }
+
+                        okButton.Enabled = nlPassfotoOrgCheckButton.Enabled = deEPassfotoLowLevelCBox.Enabled = deEPassfotoLowLevelValueSpinEdit_lngi.Enabled = true;
+                        nlPassfotoOrgApiCodeHint.Text = oldApiCodeHint;
+                        XtraMessageBox.Show("An error occurred while verifying the passfoto.org API code.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        return;
+                    }
+
+                    nlPassfotoOrgApiCodeHint.Text = "";
+                    okButton.Enabled = nlPassfotoOrgCheckButton.Enabled = deEPassfotoLowLevelCBox.Enabled = deEPassfotoLowLevelValueSpinEdit_lngi.Enabled = true;
+                    // Settings reach GlobalsConfig only here. Setting DialogResult then closes the
+                    // modal form.
+                    saveSettings();
+                    DialogResult = DialogResult.OK;
+                }
+            }
+            else
+            {
+                saveSettings();
+                DialogResult = DialogResult.OK;
+            }
+        }
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public static DialogResult Execute(System.Windows.Forms.Form parent, SettingsForm.Tabs tab = SettingsForm.Tabs.General)
+		{
+			// The form is disposed when the using block ends. GlobalsConfig is written to disk
+			// only when the dialog returns OK.
+			using (var form = new SettingsForm())
+			{
+				form.LookAndFeel.ParentLookAndFeel = pxColors.MYLOOK;
+				form.Icon = parent.Icon;
+				form.loadSettings();
+				DialogResult result = form.ShowDialog(parent);
+
+				if (result == DialogResult.OK)
+				{
+					GlobalsConfig.SaveConfig();
+				}
+
+				return result;
+			}
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void loadSettings()
+		{
+			TalbeTec raldeZoHelper = TalbeTec.Instance;
+			raldeZoHelper.ApiCode = GlobalsConfig.nlPassfotoOrgApiCode;
+			nlPassfotoOrgApiCodeEdit.Text = GlobalsConfig.nlPassfotoOrgApiCode; 
+
+			deEPassfotoLowLevelCBox.Checked = GlobalsConfig.deEPassfotoLowLevel;
+			deEPassfotoLowLevelValueSpinEdit_lngi.Value = GlobalsConfig.deEPassfotoLowLevelValue;
+			// The low level value can be edited only while its checkbox is checked. The checkbox
+			// handler keeps this in sync.
+			deEPassfotoLowLevelValueSpinEdit_lngi.Enabled = deEPassfotoLowLevelCBox.Checked;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void saveSettings()
+		{
+				GlobalsConfig.nlPassfotoOrgApiCode = nlPassfotoOrgApiCodeEdit.Text;
+
+				GlobalsConfig.deEPassfotoLowLevel = deEPassfotoLowLevelCBox.Checked;
+				// The spin value is truncated to int for storage.
+				GlobalsConfig.deEPassfotoLowLevelValue = (int)deEPassfotoLowLevelValueSpinEdit_lngi.Value;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void poRotateCheckBox_CheckedChanged(object sender, EventArgs e)
+		{
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void spDrawBorderCBox_CheckedChanged(object sender, EventArgs e)
+		{
+			spDrawBorderColorEdit_lngi.Enabled = spDrawBorderWidthComboEdit_lngi.Enabled = spDrawBorderCBox.Checked;
+		}
+
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void spDrawCutLinesCBox_CheckedChanged(object sender, EventArgs e)
+		{
+			spDrawCutLinesColorEdit_lngi.Enabled = spDrawCutLinesWidthComboEdit_lngi.Enabled = spDrawCutLinesCBox.Checked;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void spDrawCenterLinesCBox_CheckedChanged(object sender, EventArgs e)
+		{
+			spDrawCenterLinesColorEdit_lngi.Enabled = spDrawCenterLinesWidthComboEdit_lngi.Enabled = spDrawCenterLinesCBox.Checked;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void photoEditorEdit_Properties_ButtonClick(object sender, ButtonPressedEventArgs e)
+		{
+			if (openFileDialog.ShowDialog() == DialogResult.OK && File.Exists(openFileDialog.FileName))
+			{
+				this.photoEditorEdit.EditValue = openFileDialog.FileName;
+			}
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void driveWatcherEnableCBox_CheckedChanged(object sender, EventArgs e)
+		{
+			if (driveWatcherEnableCBox.Checked)
+			{
+				driveWatcherEnableCBox.ForeColor = System.Drawing.SystemColors.WindowText;
+				borderedPanel2.Enabled = true;
+			}
+			else
+			{
+				driveWatcherEnableCBox.ForeColor = System.Drawing.SystemColors.GrayText;
+				borderedPanel2.Enabled = false;
+			}
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void lngi_FileNamingKeyword_Click(object sender, EventArgs e)
+		{
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void fileNamingPatternEdit_EditValueChanged(object sender, EventArgs e)
+		{
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+		private void watchedFolderEnabledCheckBox_CheckedChanged(object sender, EventArgs e)
+		{
+			watchedFolderPanel2.Enabled = watchedFolderEnabledCheckBox.Checked;
+			if (watchedFolderEnabledCheckBox.Checked)
+			{
+				watchedFolderEnabledCheckBox.ForeColor = System.Drawing.SystemColors.WindowText;
+			}
+			else
+			{
+				watchedFolderEnabledCheckBox.ForeColor = System.Drawing.SystemColors.GrayText;
+			}
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void watchedFolderEdit_lngi_Properties_Click(object sender, ButtonPressedEventArgs e)
+		{
+			folderBrowser.SelectedPath = watchedFolderEdit_lngi.Text;
+			if (folderBrowser.ShowDialog() == DialogResult.OK)
+			{
+				watchedFolderEdit_lngi.Text = folderBrowser.SelectedPath;
+			}
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void eyefiEnabledCBox_CheckedChanged(object sender, EventArgs e)
+		{
+			eyefiPanel2.Enabled = eyefiEnabledCBox.Checked;
+			if (eyefiEnabledCBox.Checked)
+			{
+				eyefiEnabledCBox.ForeColor = System.Drawing.SystemColors.WindowText;
+			}
+			else
+			{
+				eyefiEnabledCBox.ForeColor = System.Drawing.SystemColors.GrayText;
+			}
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void eyefiFolderEdit_lngi_Properties_Click(object sender, ButtonPressedEventArgs e)
+		{
+			folderBrowser.SelectedPath = eyefiFolderEdit_lngi.Text;
+			if (folderBrowser.ShowDialog() == DialogResult.OK)
+			{
+				eyefiFolderEdit_lngi.Text = folderBrowser.SelectedPath;
+			}
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void repositoryFolderButtonEdit_Properties_ButtonClick(object sender, ButtonPressedEventArgs e)
+		{
+			folderBrowser.SelectedPath = repositoryFolderEdit_lngi.Text;
+			if (folderBrowser.ShowDialog() == DialogResult.OK)
+			{
+				repositoryFolderEdit_lngi.Text = folderBrowser.SelectedPath;
+			}
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void layoutsFolderEdit_lngi_Properties_ButtonClick(object sender, ButtonPressedEventArgs e)
+		{
+			folderBrowser.SelectedPath = layoutsFolderEdit_lngi.Text;
+			if (folderBrowser.ShowDialog() == DialogResult.OK)
+			{
+				layoutsFolderEdit_lngi.Text = folderBrowser.SelectedPath;
+			}
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void enableFileArchiveCBox_CheckedChanged(object sender, EventArgs e)
+		{
+			fileArchiveEdit_lngi.Enabled = enableFileArchiveCBox.Checked;
+			// In C#, 010 is decimal 10, since the language has no octal literals. The day limit
+			// shows only when archiving is on and locGdprCreate equals 10.
+			arch_gdprArchiveEdit.Visible = maxDaysInArchriveLabel.Visible = ( enableFileArchiveCBox.Checked && 010 == GlobalsConfig.locGdprCreate);
+			if (enableFileArchiveCBox.Checked)
+			{
+				enableFileArchiveCBox.ForeColor = System.Drawing.SystemColors.WindowText;
+				fileArchivePathLabel.ForeColor = System.Drawing.SystemColors.WindowText;
+			}
+			else
+			{
+				enableFileArchiveCBox.ForeColor = System.Drawing.SystemColors.GrayText;
+				fileArchivePathLabel.ForeColor = System.Drawing.SystemColors.GrayText;
+
+			}
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void fileArchiveEdit_lngi_Properties_ButtonClick(object sender, ButtonPressedEventArgs e)
+		{
+			folderBrowser.SelectedPath = fileArchiveEdit_lngi.Text;
+			if (folderBrowser.ShowDialog() == DialogResult.OK)
+			{
+				fileArchiveEdit_lngi.Text = folderBrowser.SelectedPath;
+			}
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void archiveEdit_EditValueChanged(object sender, EventArgs e)
+		{
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void repositoryDaysEdit_EditValueChanged(object sender, EventArgs e)
+		{
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void refreshAccessCtrls(bool onlyPassInfo)
+		{
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void actrlSettingPassChangeButton_Click(object sender, EventArgs e)
+		{
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void actrlSettingUserPassChangeButton_Click(object sender, EventArgs e)
+		{
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void passwordCBox_SelectedIndexChanged(object sender, EventArgs e)
+		{
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void backupButton_Click(object sender, EventArgs e)
+		{
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void restoreButton_Click(object sender, EventArgs e)
+		{
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void refreshAutoStateControls()
+		{
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void changeAutoSettings(bool showDisablingWarning)
+		{
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void autoUpdateCBox_CheckedChanged(object sender, EventArgs e)
+		{
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void autoStateCBox_CheckedChanged(object sender, EventArgs e)
+		{
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private string FormatMessage(string cusName)
+		{
+			return null;
+		}
+
+
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void emailTestButton_Click(object sender, EventArgs e)
+		{
+		}
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void keywordsMenuItem_Click(object sender, EventArgs e)
+		{
+			// The keyword is wrapped in percent signs and inserted at the caret position of the
+			// template.
+			emailTemplateMemoEdit.Text = emailTemplateMemoEdit.Text.Insert(emailTemplateMemoEdit.SelectionStart, "%" + ((ToolStripItem)sender).Tag.ToString() + "%");
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void enableEmailCBox_CheckedChanged(object sender, EventArgs e)
+		{
+			revEmailTextEdit.Visible = enableEmailCBox.Checked;
+			revEmailLabel.Visible = enableEmailCBox.Checked;
+		}
+
+
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void keywordsLabel_MouseDown(object sender, MouseEventArgs e)
+		{
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private bool ValidateEmailFields()
+		{
+			return true;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void smtpServerTextEdit_EditValueChanged(object sender, EventArgs e)
+		{
+		}
+
+
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void refreshLayoutCustomise()
+		{
+		}
+
+        #region UIManager Actions
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private bool IsAnyChangesInUIManagers()
+        {
+            return HelperClasses.UICustomiseManager.UIManagers.Values.Any(manager => manager.IsChanged);
+        }
+
+        enum UIManagerAction { reset, froze, undo, apply }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void ApplyForAllUIManagers(UIManagerAction action)
+        {
+            // Managers that report IsAvailable false are skipped by every action.
+            HelperClasses.UICustomiseManager.UIManagers.Where(manager => manager.Value.IsAvailable).ToList()
+                                                        .ForEach(manager =>
+                                                        {
+                                                            // AllowChanges is opened only around each manager
+                                                            // call and is always left false afterwards. Undo
+                                                            // passes true to ApplyManagerChanges; apply uses the
+                                                            // default.
+                                                            switch (action)
+                                                            {
+                                                            	case UIManagerAction.reset:
+																	manager.Value.AllowChanges = true;
+																	manager.Value.ResetManagerChanges();
+																	manager.Value.AllowChanges = false;
+                                                                    break;
+                                                            	case UIManagerAction.froze:
+																	manager.Value.AllowChanges = false;
+																	break;
+                                                            	case UIManagerAction.undo:
+																	manager.Value.AllowChanges = true;
+																	manager.Value.ApplyManagerChanges(true);
+																	manager.Value.ResetManagerChanges();
+																	manager.Value.AllowChanges = false;
+																	break;
+                                                            	case UIManagerAction.apply:
+																	manager.Value.AllowChanges = true;
+																	manager.Value.ApplyManagerChanges();
+																	manager.Value.ResetManagerChanges();
+																	manager.Value.AllowChanges = false;
+																	break;
+                                                            	default:
+																	throw new ArgumentOutOfRangeException(nameof(action), action, null);
+                                                            }
+                                                        });
+        }
+
+        #endregion
+        private void uiComponentContainer_OnPositionChange(bool up, int currentPositionId, HelperClasses.UICustomiseManager.UICusManagerTypes type)
+        {          
+            foreach (var c in HelperClasses.UICustomiseManager.UIManagers[type].RePositionElements)
+            {
+                ComponentPositionContainer cpos = (c as ComponentPositionContainer);
+                if (null == cpos)
+					continue;
+
+                // A move swaps with the single neighbour at the adjacent position. The loop stops
+                // after the first match, so one call shifts one neighbour.
+                if (up && cpos.CurrentPos == currentPositionId - 1)
+                {
+                    cpos.PosDown();
+                    break;
+                }
+                
+                if (up==false && cpos.CurrentPos== currentPositionId+1)
+                {
+                    cpos.PosUp();
+                    break;
+                }
+            }
+            this.Refresh();
+        }
+
+        private void uiComponentContainer_OnVisibilityChange(bool isVisible, int currentPositionId, HelperClasses.UICustomiseManager.UICusManagerTypes managerType)
+        {
+            int newPosId = currentPositionId;
+            // When an element is hidden, visible elements after it are renumbered in ascending
+            // order from its old position to close the gap. Example: hiding position 3 with others
+            // at 4 and 5 moves them to 3 and 4.
+            if (isVisible == false)
+            {
+                //Выставляем невидимую кнопку в конец.
+                foreach (var c in HelperClasses.UICustomiseManager.UIManagers[managerType].VisibleElements.Where(c =>
+                {
+                    ComponentPositionContainer cpos = c as ComponentPositionContainer;
+                    if (cpos == null)
+                        return false;
+
+                    return cpos.CurrentPos > currentPositionId;
+                }).OrderBy(c =>
+                {
+                    ComponentPositionContainer cpos = c as ComponentPositionContainer;
+                    if (cpos == null)
+                        return int.MaxValue;
+
+                    return cpos.CurrentPos;
+                }))
+                {
+                    ComponentPositionContainer cpos = c as ComponentPositionContainer;
+                    if (null == cpos)
+                        continue;
+
+                    cpos.CurrentPos = newPosId++;
+                }
+            }
+            else
+            {
+                //Выставляем кнопку сразу за кнопкой позволяющей как-то ее переместить.                
+                foreach (var c in HelperClasses.UICustomiseManager.UIManagers[managerType].VisibleElements.Where(c =>
+                {
+                    ComponentPositionContainer cpos = c as ComponentPositionContainer;
+                    if (cpos == null)
+                        return false;
+
+                    return cpos.CurrentPos >= currentPositionId;
+                }).OrderByDescending( c =>
+                {
+                    ComponentPositionContainer cpos = c as ComponentPositionContainer;
+                    if (cpos == null)
+                        return int.MaxValue;
+
+                    return cpos.CurrentPos;
+                }))
+                {
+                    ComponentPositionContainer cpos = c as ComponentPositionContainer;
+                    if (null == cpos)
+                        continue;
+
+                    // Elements at or after the shown position get numbers from currentPositionId +
+                    // 1 upward, taken in descending order of their current position.
+                    cpos.CurrentPos = ++newPosId;
+                }
+            }           
+            this.Refresh();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+		private void resetButton_Click(object sender, EventArgs e)
+		{ 
+        }
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void stats_Clear_SimpleButton_Click(object sender, EventArgs e)
+		{
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void stats_enableCheckBox_CheckedChanged(object sender, EventArgs e)
+		{
+			stats_Panel.Enabled = stats_enableCheckBox.Checked;
+			// The same rule as the archive: the day editor shows only when statistics are on and
+			// locGdprCreate equals 10.
+			stats_gdprStatsEdit.Visible = stats_daysLabel.Visible = (stats_enableCheckBox.Checked && 010==GlobalsConfig.locGdprCreate);
+
+			// A null sender and null args let the shared handler refresh state without a real
+			// value change.
+			statsEdit_EditValueChanged(null, null);
+			if (!stats_enableCheckBox.Checked)
+			{
+				stats_enableCheckBox.ForeColor = System.Drawing.SystemColors.GrayText;
+				stats_CollectThumbnailCBox.Enabled = false;
+				stats_currentDBInfoPanel.Enabled = false;
+			}
+			else
+			{
+				stats_enableCheckBox.ForeColor = System.Drawing.SystemColors.WindowText;
+				stats_CollectThumbnailCBox.Enabled = true;
+				stats_currentDBInfoPanel.Enabled = true;
+			}
+
+            // The clear button is always disabled after toggling. gdprStatsEdit_EditValueChanged
+            // can enable it again.
+            stats_Clear_SimpleButton.Enabled = false;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void stats_CheckBoxesClick(object sender, EventArgs e)
+		{
+			statsEdit_EditValueChanged(sender, null);
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void statsEdit_EditValueChanged(object sender, EventArgs e)
+		{
+		}
+
+		
+
+
+		public bool RestartRequired
+		{
+			get
+			{
+				return restartRequired;
+			}
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void resetSimpleButton_Click(object sender, EventArgs e)
+		{
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void layoutsFolderEdit_lngi_EditValueChanged(object sender, EventArgs e)
+		{
+		}
+		
+
+
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void ephotoWacomTabletCBox_CheckedChanged(object sender, EventArgs e)
+		{
+		}
+
+		
+        [MethodImpl(MethodImplOptions.NoInlining)]
+		private void enableCanonTetheredCheckBox_CheckedChanged(object sender, EventArgs e)
+		{
+			if (enableCanonTetheredCheckBox.Checked)
+			{
+				tetheredSettingsReadOnlyCBox.Image = global::IdPhotos.pxIcons_22.settings;
+			}
+			else
+			{
+				tetheredSettingsReadOnlyCBox.Image = global::IdPhotos.pxIcons_22.settings_gray;
+			}
+			tetheredSettingsReadOnlyCBox.Enabled = enableCanonTetheredCheckBox.Checked;
+			tetheredHoldTimeSpinEdit_lngi.Enabled = enableCanonTetheredCheckBox.Checked;
+			tetheredStorageTextEdit.Enabled = enableCanonTetheredCheckBox.Checked;
+			tetheredHoldTimeLabel.Enabled = enableCanonTetheredCheckBox.Checked;
+			tetheredStorageLabel.Enabled = enableCanonTetheredCheckBox.Checked;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void TabControl_SelectedPageChanging(object sender, TabPageChangingEventArgs e)
+        {
+            // The tab switch is cancelled while OK is disabled, which happens during code
+            // verification.
+            if (okButton.Enabled == false)
+                e.Cancel = true;
+        }
+		
+        [MethodImpl(MethodImplOptions.NoInlining)]
+		private void ForwardValuesToGdprTab()
+		{
+			gdprEnableCheckBox_lngi.Checked = GlobalsConfig.gdprEnable;
+			gdprStartProgramCBox.SelectedItem = GlobalsConfig.gdprStartProg;
+			gdprSoftwareVersionTextBox.Text = GlobalsConfig.gdprSoftwareVersion;
+
+			// Each GDPR editor has a twin on another tab. Both receive the same Enabled state and
+			// value so the two pages agree.
+			gdprStatsEdit.Enabled = stats_gdprStatsEdit.Enabled = GlobalsConfig.gdprStats;
+			gdprStatsEdit.Value = stats_gdprStatsEdit.Value = GlobalsConfig.gdprStatsVal;
+
+			gdprArchiveEdit.Enabled = arch_gdprArchiveEdit.Enabled = GlobalsConfig.gdprArchive;
+			gdprArchiveEdit.Value = arch_gdprArchiveEdit.Value = GlobalsConfig.gdprArchiveVal;
+
+			gdprRepositoryDaysEdit.Enabled = arch_gdprRepositoryDaysEdit.Enabled = GlobalsConfig.gdprReposit;
+			gdprRepositoryDaysEdit.Value = arch_gdprRepositoryDaysEdit.Value = GlobalsConfig.gdprRepositoryVal;
+
+			gdprExportCBox.SelectedItem = GlobalsConfig.gdprExport;
+			gdprMailCBox.SelectedItem = GlobalsConfig.gdprMail;
+			gdprCDCBox.SelectedItem = GlobalsConfig.gdprCD;
+			gdprSCSCBox.SelectedItem = GlobalsConfig.gdprSCS;
+		}
+
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void ForwardValuesFromGdprTab()
+		{
+			GlobalsConfig.gdprEnable = gdprEnableCheckBox_lngi.Checked;
+			GlobalsConfig.gdprStartProg = gdprStartProgramCBox.SelectedItem as string;
+			GlobalsConfig.gdprSoftwareVersion = gdprSoftwareVersionTextBox.Text;
+
+			// The stats, archive and repository flags all follow the main GDPR checkbox. Their day
+			// values come from the twin editors on the statistics and archive tabs.
+			GlobalsConfig.gdprStats = gdprEnableCheckBox_lngi.Checked;
+
+			GlobalsConfig.gdprStatsVal = stats_gdprStatsEdit.Value;
+			GlobalsConfig.gdprArchive = gdprEnableCheckBox_lngi.Checked;
+			GlobalsConfig.gdprArchiveVal = arch_gdprArchiveEdit.Value;
+			GlobalsConfig.gdprReposit = gdprEnableCheckBox_lngi.Checked;
+			GlobalsConfig.gdprRepositoryVal= arch_gdprRepositoryDaysEdit.Value;
+		}
+
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private System.Drawing.Bitmap getButtonImage( HelperClasses.GDPRManger.RiskType risk)
+		{
+			// A risk outside Low, Middle and High yields null, which leaves the image empty.
+			switch (risk)
+			{
+				case HelperClasses.GDPRManger.RiskType.Low:
+				{
+						return Properties.Resources.efix_info_green;
+				}
+				case HelperClasses.GDPRManger.RiskType.Middle:
+				{
+						return Properties.Resources.efix_info_grey;
+				}
+				case HelperClasses.GDPRManger.RiskType.High:
+				{
+						return Properties.Resources.efix_info_red;
+				}
+				default:
+					break;
+			}
+			return null;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private System.Drawing.Bitmap getStatusImage(HelperClasses.GDPRManger.RiskType risk)
+		{
+			switch (risk)
+			{
+				case HelperClasses.GDPRManger.RiskType.Low:
+				{
+						return Properties.Resources.green_cosines_30x30;
+				}
+				case HelperClasses.GDPRManger.RiskType.Middle:
+				{
+						return Properties.Resources.gray_cosines_30x30;
+				}
+				case HelperClasses.GDPRManger.RiskType.High:
+				{
+						return Properties.Resources.red_attention_30x30;
+				}
+				default:
+					break;
+			}
+			return null;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private string getStatusInfo(HelperClasses.GDPRManger.RiskType risk)
+		{
+			switch (risk)
+			{
+				case HelperClasses.GDPRManger.RiskType.Low:
+				{
+					return "All parameters are \nconfigured according to \nthe GDPR recommendations.";
+				}
+				case HelperClasses.GDPRManger.RiskType.Middle:
+				{
+					return "Not all parameters are \nconfigured according to \nthe GDPR recommendations.\nPlease consult with the manufacturer of the \nsoftware to identify possible risks.";
+				 }
+				case HelperClasses.GDPRManger.RiskType.High:
+				{
+						return "Warning! Position change will increase\nthe risk of personal data leakage;\nproceed carefully.";
+				}
+				default:
+					break;
+			}
+			return null;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void actualizeGdprStatuses()
+		{
+			{
+				HelperClasses.GDPRManger.RiskType risk = GDPRManager.Risk(GDPRManager.gdpr_Access);
+
+				if (GlobalsConfig.gdprEnable == false)
+				{
+					// With GDPR mode off, the access row always shows High risk, whatever
+					// GDPRManager reports.
+					risk = HelperClasses.GDPRManger.RiskType.High;
+				}
+				pictureBox2.Image = getStatusImage(risk);
+				gdprFixInfo1_lngi.Image = getButtonImage(risk);
+				gdprAccessInfo_lngi.Text = getStatusInfo(risk);
+
+
+			}
+
+			{
+				HelperClasses.GDPRManger.RiskType risk = GDPRManager.Risk(GDPRManager.gdpr_Reposit);
+				gdprRepositoryInfoImage.Image = getStatusImage(risk);
+				gdprFixInfo6_lngi.Image = getButtonImage(risk);
+				gdprRepositoryInfo_lngi.Text = getStatusInfo(risk);
+			}
+			{
+				HelperClasses.GDPRManger.RiskType risk = GDPRManager.Risk(GDPRManager.gdpr_Archive);
+				gdprArchiveInfoImage.Image = getStatusImage(risk);
+				gdprFixInfo5_lngi.Image = getButtonImage(risk);
+				gdprArchiveInfo_lngi.Text = getStatusInfo(risk);
+			}
+			{
+				HelperClasses.GDPRManger.RiskType risk = GDPRManager.Risk(GDPRManager.gdpr_Stats);
+				gdprStatsInfoImage.Image = getStatusImage(risk);
+				gdprFixInfo3_lngi.Image = getButtonImage(risk);
+				gdprStatsInfo_lngi.Text = getStatusInfo(risk);
+			}
+			{
+				HelperClasses.GDPRManger.RiskType risk = GDPRManager.Risk(GDPRManager.gdpr_Export);
+				gdprExportInfoImage.Image = getStatusImage(risk);
+				gdprFixInfo4_lngi.Image = getButtonImage(risk);
+				gdprExportInfo_lngi.Text = getStatusInfo(risk);
+			}
+			{
+				HelperClasses.GDPRManger.RiskType risk = GDPRManager.Risk(GDPRManager.gdpr_Mail);
+				gdprEmailInfoImage.Image = getStatusImage(risk);
+				gdprFixInfo7_lngi.Image = getButtonImage(risk);
+				gdprEmailInfo_lngi.Text = getStatusInfo(risk);
+			}
+			{
+				HelperClasses.GDPRManger.RiskType risk = GDPRManager.Risk(GDPRManager.gdpr_CD);
+				gdprBurnInfoImage.Image = getStatusImage(risk);
+				gdprFixInfo8_lngi.Image = getButtonImage(risk);
+				gdprBurnInfo_lngi.Text = getStatusInfo(risk);
+			}
+			{
+				HelperClasses.GDPRManger.RiskType risk = GDPRManager.Risk(GDPRManager.gdpr_SCS);
+				gdprSCSInfoImage.Image = getStatusImage(risk);
+				gdprFixInfo9_lngi.Image = getButtonImage(risk);
+				gdprSCSInfo_lngi.Text = getStatusInfo(risk);
+			}
+			{
+				HelperClasses.GDPRManger.RiskType risk = GDPRManager.Risk(GDPRManager.gdpr_Integrity);
+				gdprIntegrityInfoImage.Image = getStatusImage(risk);
+				gdprFixInfo0_lngi.Image = getButtonImage(risk);
+				gdprIntegrityInfo_lngi.Text = getStatusInfo(risk);
+			}
+		}
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+		private void gdprEdit_Properties_ButtonClick(object sender, ButtonPressedEventArgs e)
+		{
+		}
+		
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void gdprStatsEdit_EditValueChanged(object sender, EventArgs e)
+		{
+			stats_gdprStatsEdit.Value = gdprStatsEdit.Value;
+			// Clearing is allowed only while the stats editor is enabled and the repository folder
+			// exists on disk.
+			stats_Clear_SimpleButton.Enabled = gdprStatsEdit.Enabled && Directory.Exists(GlobalsConfig.locGeneralRepositoryFolder);
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void gdprArchiveEdit_EditValueChanged(object sender, EventArgs e)
+		{
+			arch_gdprArchiveEdit.Value = gdprArchiveEdit.Value;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void gdprRepositoryDaysEdit_EditValueChanged(object sender, EventArgs e)
+		{
+			arch_gdprRepositoryDaysEdit.Value = gdprRepositoryDaysEdit.Value;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void gdprExportCBox_SelectedIndexChanged(object sender, EventArgs e)
+		{ // 010 - >> 030
+			// Only the first three characters of each item are compared. The warning appears when
+			// the stored value starts "030", the new one starts "010", and GDPR mode is on. The
+			// new selection is stored either way.
+			if (null != gdprExportCBox.SelectedItem && "010" == (gdprExportCBox.SelectedItem as String).Substring(0, 3) && "030" == GlobalsConfig.gdprExport.Substring(0, 3))
+			{
+				if (true == GlobalsConfig.gdprEnable)
+				{
+					XtraMessageBox.Show("The antiviral on the computer detected a potentially dangerous situation.\nWarning! The action poses a risk to personal data!");
+				}
+			}
+			// This writes GlobalsConfig immediately, not through saveSettings, so it takes effect
+			// even if the dialog is cancelled.
+			GlobalsConfig.gdprExport = gdprExportCBox.SelectedItem.ToString();
+		}
+
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void gdprMailCBox_SelectedIndexChanged(object sender, EventArgs e)
+		{
+			if (null != gdprMailCBox.SelectedItem && "010" == (gdprMailCBox.SelectedItem as String).Substring(0, 3) && "030" == GlobalsConfig.gdprMail.Substring(0, 3))
+			{
+				if (true == GlobalsConfig.gdprEnable)
+				{
+					XtraMessageBox.Show("The antiviral on the computer detected a potentially dangerous situation.\nWarning! The action poses a risk to personal data!");
+				}
+			}
+			// Written to GlobalsConfig at once, as for export.
+			GlobalsConfig.gdprMail = gdprMailCBox.SelectedItem.ToString();
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void gdprCDCBox_SelectedIndexChanged(object sender, EventArgs e)
+		{
+			if (null != gdprCDCBox.SelectedItem && "010" == (gdprCDCBox.SelectedItem as String).Substring(0, 3) && "030" == GlobalsConfig.gdprCD.Substring(0, 3))
+			{
+				if (true == GlobalsConfig.gdprEnable)
+				{
+					XtraMessageBox.Show("The antiviral on the computer detected a potentially dangerous situation.\nWarning! The action poses a risk to personal data!");
+				}
+			}
+			// Written to GlobalsConfig at once, as for export.
+			GlobalsConfig.gdprCD = gdprCDCBox.SelectedItem.ToString();
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void gdprSCSCBox_SelectedIndexChanged(object sender, EventArgs e)
+		{
+			if (null != gdprSCSCBox.SelectedItem && "010" == (gdprSCSCBox.SelectedItem as String).Substring(0, 3) && "030" == GlobalsConfig.gdprSCS.Substring(0, 3))
+			{
+				if (true == GlobalsConfig.gdprEnable)
+				{
+					XtraMessageBox.Show("The antiviral on the computer detected a potentially dangerous situation.\nWarning! The action poses a risk to personal data!");
+				}
+			}
+			// Written to GlobalsConfig at once, as for export.
+			GlobalsConfig.gdprSCS = gdprSCSCBox.SelectedItem.ToString();
+		}
+
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void gdprFix_Click(object sender, EventArgs e)
+		{
+            // This opens a second, nested settings dialog on the General tab. If it returns OK, it
+            // saves GlobalsConfig on its own.
+            SettingsForm.Execute(this, SettingsForm.Tabs.General);
+		}
+		
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void gdprEnableCheckBox_CheckedChanged(object sender, EventArgs e)
+		{
+			if (gdprEnableCheckBox_lngi.Checked)
+			{
+				// The checkbox caption switches between enable and disable wording to match its
+				// state. The start program choice is editable only while the box is checked.
+				gdprEnableCheckBox_lngi.Text = "Enable GDPR compliance mode";
+				gdprEnableCheckBox_lngi.ForeColor = System.Drawing.SystemColors.WindowText;
+				gdprStartProgramCBox.Enabled = true;
+			}
+			else
+			{
+				gdprEnableCheckBox_lngi.Text = "Disable GDPR compliance mode";
+				gdprEnableCheckBox_lngi.ForeColor = System.Drawing.SystemColors.GrayText;
+				gdprStartProgramCBox.Enabled = false;
+			}
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void gdprEnableCheckBox_CheckStateChanged(object sender, EventArgs e)
+		{
+			if (gdprEnableCheckBox_lngi.Checked)
+			{
+				gdprEnableCheckBox_lngi.Text = "Enable GDPR compliance mode";
+				gdprEnableCheckBox_lngi.ForeColor = System.Drawing.SystemColors.WindowText;
+				gdprStartProgramCBox.Enabled = true;
+			}
+			else
+			{
+				gdprEnableCheckBox_lngi.Text = "Disable GDPR compliance mode";
+				gdprEnableCheckBox_lngi.ForeColor = System.Drawing.SystemColors.GrayText;
+				gdprStartProgramCBox.Enabled = false;
+			}
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void gdprShowExpertiseBtn_Click(object sender, EventArgs e)
+		{
+			GdprSettingsForm.Execute(this);
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void enableEosCheckBox_CheckedChanged(object sender, EventArgs e)
+		{
+			EosUtilityButtonEdit.Enabled = eosUtilityPathLabel.Enabled = enableEosCheckBox.Checked;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private async void nlPassfotoOrgCheckButton_Click(object sender, EventArgs e)
+		{
+			nlPassfotoOrgCheckButton.Enabled = false;
+
+			TalbeTec.CheckApiCodeResponse result = null;
+
+			LongOperation longOp = new LongOperation((s) =>
+			{
+				// The check runs inside the long operation. Its response is stored in result and
+				// is read only in Apply after a successful finish.
+				result = TalbeTec.CheckApiCode(nlPassfotoOrgApiCodeEdit.Text);
+			});
+			longOp.CheckFinished += (s, ea) => Apply(longOp);
+			longOp.Start("Verifying code...");
+			await longOp.AsyncTask.ConfigureAwait(true);
+
+			void Apply(LongOperation pLongOperation)
+			{
+				if (false == pLongOperation.IsCompletedSuccessfully)
+				{
+					nlPassfotoOrgCheckButton.Enabled = true;
+
+					if (pLongOperation.IsCancelled)
+						return;
+
+					XtraMessageBox.Show("An error occurred while communicating with the server.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+					return;
+				}
+
+				nlPassfotoOrgCheckButton.Enabled = true;
+
+				// A valid code is written to GlobalsConfig right away, before OK is pressed, so
+				// Cancel does not undo it.
+				if (true == result.Ok)
+				{
+					XtraMessageBox.Show("The passfoto.org API code is correct.", "API code verification", MessageBoxButtons.OK, MessageBoxIcon.Information);
+					GlobalsConfig.nlPassfotoOrgApiCode = nlPassfotoOrgApiCodeEdit.Text;
+					return;
+				}
+				// The error box appears only for non-empty text. The stored code is cleared in
+				// both cases.
+				if (false == string.IsNullOrEmpty(nlPassfotoOrgApiCodeEdit.Text))
+				{
+					XtraMessageBox.Show("The entered passfoto.org API code is invalid.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+				}
+				GlobalsConfig.nlPassfotoOrgApiCode = "";
+			}
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void EosUtilityButtonEdit_Properties_ButtonClick(object sender, ButtonPressedEventArgs e)
+		{
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void deEPassfotoLowLevelCBox_CheckedChanged(object sender, EventArgs e)
+		{
+			deEPassfotoLowLevelValueSpinEdit_lngi.Enabled = deEPassfotoLowLevelCBox.Checked;
+		}
+	}
+
+}

@@ -1,0 +1,54 @@
+using System;
+
+namespace IdPhotos.Statistics
+{
+    /// <summary>
+    /// Row for the per-day print summary: count per printer and format pair on one Day.
+    /// </summary>
+    public class PrintsDateAgrSummaryItem
+    {
+        private DateTime day;
+        private int sumCount;
+        private string printerFormatStr;
+
+        public DateTime Day
+        {
+            get
+            {
+                return day;
+            }
+            set
+            {
+                this.day = value;
+            }
+        }
+
+        public int SumCount
+        {
+            get
+            {
+                return sumCount;
+            }
+            set
+            {
+                this.sumCount = value;
+            }
+        }
+
+        /// <summary>
+        /// Same "Printer-PrintFormat" key as the total print summary, so both views group
+        /// identically.
+        /// </summary>
+        public string PrinterFormatStr
+        {
+            get
+            {
+                return printerFormatStr;
+            }
+            set
+            {
+                printerFormatStr = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,46 @@
+namespace IdPhotos.Statistics
+{
+    /// <summary>
+    /// Row for the order-count summary: total orders per order type.
+    /// </summary>
+    public class TotalSummaryItem
+    {
+        private int sumCount;
+        private int orderTypeId;
+        public int SumCount
+        {
+            get
+            {
+                return sumCount;
+            }
+            set
+            {
+                this.sumCount = value;
+            }
+        }
+
+        public int OrderTypeId
+        {
+            get
+            {
+                return orderTypeId;
+            }
+            set
+            {
+                this.orderTypeId = value;
+            }
+        }
+
+        /// <summary>
+        /// Display name for OrderTypeId. IDPOTO is passed as the second argument to GetType,
+        /// alongside the stored id.
+        /// </summary>
+        public string OrderTypeStr
+        {
+            get
+            {
+                return Utils.ORDER_TYPE.GetType<Utils.ORDER_TYPE>(orderTypeId, Utils.ORDER_TYPE.IDPOTO);
+            }
+        }
+    }
+}

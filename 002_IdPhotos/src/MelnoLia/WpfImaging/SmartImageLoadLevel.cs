@@ -1,0 +1,18 @@
+using System.Windows;
+using MelnoLia.WpfImaging.Gestures;
+using static System.Net.Mime.MediaTypeNames;
+
+
+namespace MelnoLia.WpfImaging
+{
+    /// <summary>
+    /// Levels rise in order of detail, from None up to Full.
+    /// </summary>
+    public enum SmartImageLoadLevel
+    {
+        None,
+        Thumbnail,
+        Preview,
+        Full,
+    }
+}

@@ -1,0 +1,4 @@
+namespace SELVEMEX
+{
+    public delegate byte CustomFilterDelegate(byte pixelValue);
+}
