@@ -20,17 +20,12 @@ namespace MelnoLia.ExDevExpressControls
     ///  * ExEditorButtonPainter.BackgroundColorForFlats: The backgroundcolor to paint if ButtonStyle is not Normal
     ///  * ExEditorButtonPainter.BorderColor: The bordercolor to paint if ButtonStyle is Flat
     ///</summary>
-    public class ExEditorButtonPainter : SkinEditorButtonPainter
+    public partial class ExEditorButtonPainter : SkinEditorButtonPainter
     {
         /// <summary>
         /// This is static, so it switches the dark pressed look for every painter instance at once.
         /// </summary>
         public static bool IsDarkTheme;
-        public ExEditorButtonPainter(ISkinProvider provider)
-            : base(provider)
-        {
-            
-        }
 
         public enum ExButtonStyles
         {

@@ -21,39 +21,5 @@ namespace MelnoLia.ExDevExpressControls
 
         #endregion
 
-        #region Methods
-
-        /// <summary>
-        /// Returns the default colour, which is empty, instead of a computed text colour.
-        /// </summary>
-        protected override System.Drawing.Color GetForeColor(EditorButtonObjectInfoArgs e)
-        {
-            return default(Color);
-        }
-
-        /// <summary>
-        /// Draws nothing, so buttons using this painter render no base skin.
-        /// </summary>
-        public override void DrawObject(ObjectInfoArgs e)
-        {            
-        }
-
-        #endregion
-
-        #region Properties
-
-        /// <summary>
-        /// These style settings mirror those on ExSimpleButtonViewInfo and are set on the painter,
-        /// not read from the skin.
-        /// </summary>
-        public Color BorderColor { get; set; }
-        public ExButtonStyles ExButtonStyle { get; set; }
-        public bool InvertTextColorIfNotOver { get; set; }
-        public Color InvertedForeColor { get; set; }
-        public Color BackgroundColorForFlats { get; set; }
-        public bool CustomPressedColor { get; set; }
-
-        #endregion
-
     }
 }

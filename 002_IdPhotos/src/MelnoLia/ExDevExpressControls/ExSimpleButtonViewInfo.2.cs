@@ -7,7 +7,7 @@ using DevExpress.XtraEditors.Drawing;
 
 namespace MelnoLia.ExDevExpressControls
 {
-    public class ExSimpleButtonViewInfo : SimpleButtonViewInfo
+    public partial class ExSimpleButtonViewInfo : SimpleButtonViewInfo
     {
         private Color borderColor;
 
@@ -19,10 +19,6 @@ namespace MelnoLia.ExDevExpressControls
         private Color customBackgroundForPressedFlats;
         private bool customPressedColor;
 
-        public ExSimpleButtonViewInfo(SimpleButton button)
-            : base(button)
-        {
-        }
         protected override DevExpress.XtraEditors.Drawing.EditorButtonPainter GetButtonPainter()
         {
             return exEditorButtonPainter ??

@@ -6,7 +6,7 @@ using DevExpress.XtraEditors.Drawing;
 
 namespace MelnoLia.ExDevExpressControls
 {
-    public class ExSimpleButtonViewInfo : SimpleButtonViewInfo
+    public partial class ExSimpleButtonViewInfo : SimpleButtonViewInfo
     {
         #region Constructors
 
@@ -17,33 +17,6 @@ namespace MelnoLia.ExDevExpressControls
             : base(owner)
         {
         }
-
-        #endregion
-
-        #region Methods
-
-        /// <summary>
-        /// Returns null instead of a painter, so the base class gets no button painter from here.
-        /// </summary>
-        protected override EditorButtonPainter GetButtonPainter()
-        {
-            return null;
-        }
-
-        #endregion
-
-        #region Properties
-
-        /// <summary>
-        /// Holds the same style settings as ExEditorButtonPainter under the same names, so a
-        /// setting added to one needs adding to the other.
-        /// </summary>
-        public Color BorderColor { get; set; }
-        public ExEditorButtonPainter.ExButtonStyles ExButtonStyle { get; set; }
-        public bool InvertTextColorIfNotOver { get; set; }
-        public Color InvertedForeColor { get; set; }
-        public Color BackgroundColorForFlats { get; set; }
-        public bool CustomPressedColor { get; set; }
 
         #endregion
     }
