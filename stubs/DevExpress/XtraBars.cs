@@ -1,15 +1,29 @@
-// Stand-in for the DevExpress WinForms library: DevExpress.XtraBars (bar manager, bar items, ribbon) over Windows Forms.
+// Stand-in for the DevExpress WinForms library: DevExpress.XtraBars (bar manager, bar items, menus, ribbon) over Windows Forms menus.
 using System;
+using System.Collections;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
+using DevExpress.Utils;
 
 namespace DevExpress.XtraBars
 {
     public enum BarItemVisibility { Always, Never, OnlyInCustomizing, OnlyInRuntime }
     public enum MenuDrawMode { Default, SmallImagesText, LargeImagesText }
 
+    /// <summary>Holds the bar items of a form and its dock controls.</summary>
     public class BarManager : Component
+    {
+        public BarManager() { }
+        public BarManager(IContainer container) { container?.Add(this); }
+        public Control Form { get; set; }
+        public Bar StatusBar { get; set; }
+        public BarDockControls DockControls { get; } = new BarDockControls();
+        public List<BarItem> Items { get; } = new List<BarItem>();
+    }
+
+    public class BarDockControls : List<BarDockControl>
     {
     }
 
@@ -21,34 +35,126 @@ namespace DevExpress.XtraBars
     {
     }
 
+    /// <summary>A command; shown as a menu item wherever it is linked, clicking it raises ItemClick.</summary>
     public class BarItem : Component
     {
+        string caption = "";
+        Image glyph;
+        bool enabled = true;
+        BarItemVisibility visibility;
+        readonly List<ToolStripMenuItem> views = new List<ToolStripMenuItem>();
+
+        public event ItemClickEventHandler ItemClick;
+        public string Name { get; set; }
+        public int Id { get; set; }
+        public string Hint { get; set; }
+        public int ImageIndex { get; set; } = -1;
+        public Guid CategoryGuid { get; set; }
+        public string Caption { get { return caption; } set { caption = value; Update(); } }
+        public Image Glyph { get { return glyph; } set { glyph = value; Update(); } }
+        public bool Enabled { get { return enabled; } set { enabled = value; Update(); } }
+        public BarItemVisibility Visibility { get { return visibility; } set { visibility = value; Update(); } }
+
+        public void PerformClick() { ItemClick?.Invoke(this, new ItemClickEventArgs(this, null)); }
+
+        /// <summary>A menu item showing this item; new for every place it is linked.</summary>
+        internal virtual ToolStripMenuItem CreateMenuItem()
+        {
+            var mi = new ToolStripMenuItem();
+            mi.Click += (s, e) => { if (!(this is BarSubItem)) ItemClick?.Invoke(this, new ItemClickEventArgs(this, null)); };
+            views.Add(mi);
+            Update();
+            return mi;
+        }
+
+        void Update()
+        {
+            foreach (var mi in views)
+            {
+                mi.Text = caption; mi.Image = glyph; mi.Enabled = enabled; mi.ToolTipText = Hint;
+                mi.Visible = visibility != BarItemVisibility.Never && visibility != BarItemVisibility.OnlyInCustomizing;
+            }
+        }
     }
 
     public class BarButtonItem : BarItem
     {
+        public BarButtonItem() { }
+        public BarButtonItem(BarManager manager, string caption) { Caption = caption; manager?.Items.Add(this); }
     }
 
+    /// <summary>Links of items in a menu; shown as menu items of the menu it belongs to.</summary>
+    public class BarItemLinkCollection : IEnumerable<BarItem>
+    {
+        readonly List<BarItem> items = new List<BarItem>();
+        readonly ToolStripItemCollection menu;
+        internal BarItemLinkCollection(ToolStripItemCollection menu) { this.menu = menu; }
+        public int Count { get { return items.Count; } }
+        public BarItem this[int index] { get { return items[index]; } }
+        public void Add(BarItem item) { Add(item, false); }
+        public void Add(BarItem item, bool beginGroup)
+        {
+            if (beginGroup && menu.Count > 0) menu.Add(new ToolStripSeparator());
+            items.Add(item);
+            menu.Add(item.CreateMenuItem());
+        }
+        public void Clear() { items.Clear(); menu.Clear(); }
+        public IEnumerator<BarItem> GetEnumerator() { return items.GetEnumerator(); }
+        IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
+    }
+
+    public class LinkPersistInfo
+    {
+        public LinkPersistInfo(BarItem item) : this(item, false) { }
+        public LinkPersistInfo(BarItem item, bool beginGroup) { Item = item; BeginGroup = beginGroup; }
+        public BarItem Item { get; }
+        public bool BeginGroup { get; }
+    }
+
+    public class LinksInfo
+    {
+        readonly BarItemLinkCollection links;
+        internal LinksInfo(BarItemLinkCollection links) { this.links = links; }
+        public void AddRange(LinkPersistInfo[] infos) { foreach (var i in infos) links.Add(i.Item, i.BeginGroup); }
+    }
+
+    /// <summary>An item holding other items: a menu item with a submenu.</summary>
     public class BarLinkContainerItem : BarItem
     {
+        readonly ToolStripDropDownMenu dropDown = new ToolStripDropDownMenu();
+        public BarLinkContainerItem() { ItemLinks = new BarItemLinkCollection(dropDown.Items); LinksPersistInfo = new LinksInfo(ItemLinks); }
+        public BarItemLinkCollection ItemLinks { get; }
+        public LinksInfo LinksPersistInfo { get; }
+        internal override ToolStripMenuItem CreateMenuItem()
+        {
+            var mi = base.CreateMenuItem();
+            mi.DropDownOpening += (s, e) => { mi.DropDownItems.Clear(); foreach (var item in ItemLinks) mi.DropDownItems.Add(item.CreateMenuItem()); };
+            mi.DropDownItems.Add(new ToolStripMenuItem());
+            return mi;
+        }
     }
 
     public class BarSubItem : BarLinkContainerItem
     {
     }
 
-    public class LinkPersistInfo
-    {
-    }
-
     public class ItemClickEventArgs : EventArgs
     {
+        public ItemClickEventArgs(BarItem item, object link) { Item = item; Link = link; }
+        public BarItem Item { get; }
+        public object Link { get; }
     }
 
     public delegate void ItemClickEventHandler(object sender, ItemClickEventArgs e);
 
-    public class PopupControlContainer : Panel
+    /// <summary>A panel shown as a popup.</summary>
+    public class PopupControlContainer : DevExpress.XtraEditors.PanelControl, ISupportInitialize
     {
+        public PopupControlContainer() { }
+        public PopupControlContainer(IContainer container) { container?.Add(this); }
+        public void HidePopup() { Visible = false; }
+        public void BeginInit() { }
+        public void EndInit() { }
     }
 }
 
@@ -56,11 +162,47 @@ namespace DevExpress.XtraBars.Ribbon
 {
     public enum RibbonQuickAccessToolbarLocation { Default, Above, Below, Hidden }
 
-    public class RibbonControl : Control
+    public class RibbonControl : Control, ISupportInitialize
     {
+        public BarManager Manager { get; } = new BarManager();
+        public BarItem ExpandCollapseItem { get; } = new BarButtonItem();
+        public List<BarItem> Items { get { return Manager.Items; } }
+        public List<DevExpress.XtraEditors.Repository.RepositoryItem> RepositoryItems { get; } = new List<DevExpress.XtraEditors.Repository.RepositoryItem>();
+        public ApplicationMenu ApplicationButtonDropDownControl { get; set; }
+        public string ApplicationButtonKeyTip { get; set; }
+        public string ApplicationButtonText { get; set; }
+        public int MaxItemId { get; set; }
+        public RibbonQuickAccessToolbarLocation ToolbarLocation { get; set; }
+        public void BeginInit() { }
+        public void EndInit() { }
     }
 
-    public class ApplicationMenu : Component
+    public class MenuAppearance
     {
+        public AppearanceObject MenuCaption { get; } = new AppearanceObject();
+    }
+
+    /// <summary>The application menu: a context menu of bar items.</summary>
+    public class ApplicationMenu : Component, ISupportInitialize
+    {
+        readonly ContextMenuStrip menu = new ContextMenuStrip();
+        public ApplicationMenu() : this(null) { }
+        public ApplicationMenu(IContainer container)
+        {
+            container?.Add(this);
+            ItemLinks = new BarItemLinkCollection(menu.Items);
+            AppearanceMenu.MenuCaption.Changed += (s, e) => { if (!AppearanceMenu.MenuCaption.BackColor.IsEmpty) menu.BackColor = AppearanceMenu.MenuCaption.BackColor; if (!AppearanceMenu.MenuCaption.ForeColor.IsEmpty) menu.ForeColor = AppearanceMenu.MenuCaption.ForeColor; };
+        }
+        public BarItemLinkCollection ItemLinks { get; }
+        public MenuAppearance AppearanceMenu { get; } = new MenuAppearance();
+        public MenuDrawMode MenuDrawMode { get; set; }
+        public string Name { get; set; }
+        public RibbonControl Ribbon { get; set; }
+        /// <summary>The menu now open, or null.</summary>
+        public ApplicationMenu OpenedMenu { get { return menu.Visible ? this : null; } }
+        public void HidePopup() { menu.Close(); }
+        public void BeginInit() { }
+        public void EndInit() { }
+        protected override void Dispose(bool disposing) { if (disposing) menu.Dispose(); base.Dispose(disposing); }
     }
 }
