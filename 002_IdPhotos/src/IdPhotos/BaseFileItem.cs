@@ -52,6 +52,10 @@ namespace IdPhotos
 			}
 		}
 
+		public string FilePath => path;
+
+		public string FileName => System.IO.Path.GetFileName(path);
+
 		public string RelativePath
 		{
 			get
@@ -197,34 +201,50 @@ namespace IdPhotos
 		}
 
 		internal BaseFileItem(string path)
+			: this(path, DateTime.Now)
 		{
 		}
-
 		internal BaseFileItem(string path, DateTime addToFolderTime)
 		{
+			this.path = path;
+			AddToFolderTime = addToFolderTime;
 		}
-
+		/// <summary>
+		/// Orders by the time the file came into the folder, newest first, and falls back to the
+		/// path so two files added at the same instant still get a stable, distinct order.
+		/// </summary>
 		public int CompareTo(BaseFileItem other)
 		{
-			return 0;
+			if (other.AddToFolderTime.Equals(AddToFolderTime))
+			{
+				return Path.CompareTo(other.Path);
+			}
+			return other.AddToFolderTime.CompareTo(AddToFolderTime);
 		}
-
 		public bool Equals(BaseFileItem other)
 		{
-			return false;
+			return path.Equals(other.path);
 		}
-
 		public override string ToString()
 		{
-			return null;
+			return path;
 		}
-
 		public void Dispose()
 		{
+			if (Thumbnail != null)
+			{
+				Thumbnail.Dispose();
+				Thumbnail = null;
+			}
+			ClearPreviewImage();
 		}
-
 		public void ClearPreviewImage()
 		{
+			if (PreviewImage != null)
+			{
+				PreviewImage.Dispose();
+				PreviewImage = null;
+			}
 		}
 	}
 }

@@ -4,6 +4,8 @@ using System.ComponentModel;
 using System.Diagnostics;
 using System.Drawing;
 using System.IO;
+using System.Linq;
+using System.Threading;
 
 namespace IdPhotos
 {
@@ -13,11 +15,11 @@ namespace IdPhotos
 	/// </summary>
 	public class FolderWatcher : IDisposable
 	{
-		public delegate void SignalNewFileAppearDelegate(FolderWatcher sender, BaseFileItem newFile);
+		public delegate void SignalNewFileAppearDelegate(BaseFileItem newFile, bool isNewest);
 
-		public delegate void SignalDeleteFileDelegate(FolderWatcher sender, BaseFileItem deletedFile);
+		public delegate void SignalDeleteFileDelegate(BaseFileItem deletedFile);
 
-		public delegate void SignalUnmountFolderDelegate(FolderWatcher sender, string WatchedPath);
+		public delegate void SignalUnmountFolderDelegate();
 
 		private string watchedPath;
 
@@ -56,6 +58,15 @@ namespace IdPhotos
 		private int fileLimit;
 
 		private readonly string[] imgExtentions;
+
+		/// <summary>
+		/// Paths of the registered files the user has already seen; the others count as unread.
+		/// </summary>
+		private readonly HashSet<string> readedFiles = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
+
+		private readonly SynchronizationContext syncContext;
+
+		private bool scanFinished;
 
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private SignalNewFileAppearDelegate SignalNewFileAppear;
@@ -154,6 +165,7 @@ namespace IdPhotos
 			}
 			set
 			{
+				watchedPath = value;
 			}
 		}
 
@@ -208,83 +220,222 @@ namespace IdPhotos
 
 		private FolderWatcher(bool enabled, string watchedPath, int fileLimit)
 		{
+			this.watchedPath = watchedPath;
+			this.fileLimit = fileLimit;
+			thumbainMaxWidth = 160;
+			m_isThumbnailLoadingEnabled = true;
+			imgExtentions = new[] { ".jpg", ".jpeg", ".png", ".bmp", ".tif", ".tiff" };
+			registeredFiles = new List<BaseFileItem>();
+			syncContext = SynchronizationContext.Current;
+			fileWatcher = new FileSystemWatcher();
+			fileWatcher.Created += fileWatcher_OnNotify;
+			fileWatcher.Deleted += fileWatcher_OnNotify;
+			fileWatcher.Renamed += fileWatcher_Renamed;
+			mainWatcherThread = new BackgroundWorker();
+			mainWatcherThread.DoWork += mainWatherThread_DoWork;
+			Enabled = enabled;
 		}
 
 		private static bool isFileLocked(string filePath)
 		{
-			return false;
+			try
+			{
+				using (File.Open(filePath, FileMode.Open, FileAccess.Read, FileShare.None))
+				{
+					return false;
+				}
+			}
+			catch (IOException)
+			{
+				return true;
+			}
 		}
 
 		private IList<BaseFileItem> getNotCompletedItems()
 		{
-			return null;
+			lock (registeredFiles)
+			{
+				return registeredFiles.Where(item => item.IsHeaderOnly).ToList();
+			}
 		}
 
 		private void AddFilesInfoToList(FileInfo[] files)
 		{
+			foreach (FileInfo file in files.Where(f => IsImageFileType(f.Extension)).OrderBy(f => f.LastWriteTime).Skip(Math.Max(0, files.Length - fileLimit)))
+			{
+				BaseFileItem item = new BaseFileItem(file.FullName, file.LastWriteTime);
+				item.CreateTime = file.CreationTime;
+				item.SizeInBytes = file.Length;
+				AddOneFileInfoToList(item);
+				readedFiles.Add(item.Path);
+			}
 		}
 
 		private void InitializeRegisteredFiles()
 		{
+			lock (registeredFiles)
+			{
+				registeredFiles.Clear();
+				readedFiles.Clear();
+			}
+			AddFilesInfoToList(new DirectoryInfo(watchedPath).GetFiles());
+			areAnyItemsWithHeaderStatus = getNotCompletedItems().Count > 0;
 		}
 
 		private bool IsImageFileType(string ext)
 		{
-			return false;
+			return Array.IndexOf(imgExtentions, ext.ToLowerInvariant()) >= 0;
 		}
 
 		private void StopMonitoring()
 		{
+			fileWatcher.EnableRaisingEvents = false;
+			isActive = false;
 		}
 
 		private void StartMonitoring()
 		{
+			if (string.IsNullOrEmpty(watchedPath) || !Directory.Exists(watchedPath))
+			{
+				raise(() => SignalUnmountFolder?.Invoke());
+				return;
+			}
+			InitializeRegisteredFiles();
+			fileWatcher.Path = watchedPath;
+			fileWatcher.EnableRaisingEvents = true;
+			isActive = true;
+			scanFinished = true;
 		}
 
 		private SizeF CalculateSize(int orgWidth, int orgHeight)
 		{
-			return default(SizeF);
+			if (orgWidth <= thumbainMaxWidth)
+			{
+				return new SizeF(orgWidth, orgHeight);
+			}
+			return new SizeF(thumbainMaxWidth, (float)orgHeight * thumbainMaxWidth / orgWidth);
 		}
 
 		private void fillFilesInformation()
 		{
+			foreach (BaseFileItem item in getNotCompletedItems())
+			{
+				try
+				{
+					using (Image image = Image.FromFile(item.Path))
+					{
+						SizeF size = CalculateSize(image.Width, image.Height);
+						UpdatePathInfo(item.Path, item.CreateTime, item.AddToFolderTime, item.SizeInBytes, image.Width, image.Height,
+							m_isThumbnailLoadingEnabled ? new Bitmap(image, Size.Round(size)) : null, false);
+					}
+				}
+				catch (Exception)
+				{
+					item.IsCorrupted = true;
+				}
+			}
+			areAnyItemsWithHeaderStatus = false;
 		}
 
 		private void mainWatherThread_DoWork(object sender, DoWorkEventArgs e)
 		{
+			fillFilesInformation();
 		}
 
 		private void loadFileInfo(string path)
 		{
+			for (int i = 0; i < 50 && isFileLocked(path); i++)
+			{
+				Thread.Sleep(100);
+			}
+			FileInfo file = new FileInfo(path);
+			BaseFileItem item = new BaseFileItem(path, DateTime.Now);
+			item.CreateTime = file.CreationTime;
+			item.SizeInBytes = file.Length;
+			item.IsFromFileWatcherNotifyEvent = isFileWatcherEventNotyfi;
+			AddOneFileInfoToList(item);
+			raise(() => SignalNewFileAppear?.Invoke(item, true));
 		}
 
 		private void fileWatcher_OnNotify(object _sender, FileSystemEventArgs _e)
 		{
+			if (!IsImageFileType(Path.GetExtension(_e.FullPath)))
+			{
+				return;
+			}
+			isFileWatcherEventNotyfi = true;
+			if (_e.ChangeType == WatcherChangeTypes.Created)
+			{
+				loadFileInfo(_e.FullPath);
+				return;
+			}
+			BaseFileItem item = GetPathInfo(_e.FullPath);
+			if (item != null)
+			{
+				lock (registeredFiles)
+				{
+					registeredFiles.Remove(item);
+				}
+				raise(() => SignalDeleteFile?.Invoke(item));
+			}
 		}
 
 		private void fileWatcher_Renamed(object sender, RenamedEventArgs e)
 		{
+			fileWatcher_OnNotify(sender, new FileSystemEventArgs(WatcherChangeTypes.Deleted, Path.GetDirectoryName(e.OldFullPath), e.OldName));
+			fileWatcher_OnNotify(sender, new FileSystemEventArgs(WatcherChangeTypes.Created, Path.GetDirectoryName(e.FullPath), e.Name));
 		}
 
 		private void UpdatePathInfo(string path, DateTime createDate, DateTime addToFolderTime, long sizeInByte, int width, int height, Bitmap thumbnail, bool isCorrupted)
 		{
+			BaseFileItem item = GetPathInfo(path);
+			if (item == null)
+			{
+				return;
+			}
+			item.CreateTime = createDate;
+			item.AddToFolderTime = addToFolderTime;
+			item.SizeInBytes = sizeInByte;
+			item.Width = width;
+			item.Height = height;
+			item.Thumbnail = thumbnail;
+			item.IsCorrupted = isCorrupted;
 		}
 
 		private void AddOneFileInfoToList(BaseFileItem fileInfo)
 		{
+			CheckForFreeListSpace(1);
+			lock (registeredFiles)
+			{
+				registeredFiles.Add(fileInfo);
+				registeredFiles.Sort();
+			}
 		}
 
 		private BaseFileItem GetPathInfo(string path)
 		{
-			return null;
+			lock (registeredFiles)
+			{
+				return registeredFiles.FirstOrDefault(item => string.Equals(item.Path, path, StringComparison.OrdinalIgnoreCase));
+			}
 		}
 
 		private void CheckForFreeListSpace()
 		{
+			CheckForFreeListSpace(0);
 		}
 
 		private void CheckForFreeListSpace(int quantLeaveFree)
 		{
+			lock (registeredFiles)
+			{
+				while (registeredFiles.Count > 0 && registeredFiles.Count + quantLeaveFree > fileLimit)
+				{
+					BaseFileItem oldest = registeredFiles[registeredFiles.Count - 1];
+					registeredFiles.Remove(oldest);
+					oldest.Dispose();
+				}
+			}
 		}
 
 		private bool ThumbnailCallback()
@@ -292,36 +443,126 @@ namespace IdPhotos
 			return false;
 		}
 
+		/// <summary>
+		/// Runs the handlers on the thread that created the watcher (the UI thread), as the windows
+		/// that listen update their controls.
+		/// </summary>
+		private void raise(Action signal)
+		{
+			if (syncContext != null)
+			{
+				syncContext.Post(state => signal(), null);
+			}
+			else
+			{
+				signal();
+			}
+		}
+
 		public BaseFileItem GetNextFileItem(string path)
 		{
-			return null;
+			List<BaseFileItem> list = GetFileItemList();
+			int index = list.FindIndex(item => item.Path == path);
+			return index > 0 ? list[index - 1] : null;
 		}
 
 		public BaseFileItem GetOlderFileItem(string path)
 		{
-			return null;
+			List<BaseFileItem> list = GetFileItemList();
+			int index = list.FindIndex(item => item.Path == path);
+			return index >= 0 && index < list.Count - 1 ? list[index + 1] : null;
 		}
 
 		public BaseFileItem GetNewestFileItem()
 		{
-			return null;
+			return GetFileItemList().FirstOrDefault();
 		}
 
 		public void StopAndRelease()
 		{
+			StopMonitoring();
+			lock (registeredFiles)
+			{
+				registeredFiles.ForEach(item => item.Dispose());
+				registeredFiles.Clear();
+			}
 		}
 
 		public List<BaseFileItem> GetFileItemList()
 		{
-			return null;
+			lock (registeredFiles)
+			{
+				return new List<BaseFileItem>(registeredFiles);
+			}
 		}
 
 		public void Dispose()
 		{
+			StopAndRelease();
+			fileWatcher.Dispose();
+			mainWatcherThread.Dispose();
+		}
+
+		public bool IsValidFolder => Directory.Exists(watchedPath);
+
+		public string FullFolderPath => watchedPath;
+
+		public bool ScanFinished => scanFinished;
+
+		public int Count => GetFileItemList().Count;
+
+		public int UnReadedFiles => GetFileItemList().Count(item => !readedFiles.Contains(item.Path));
+
+		public int ReadedFiles => Count - UnReadedFiles;
+
+		public List<BaseFileItem> GetCurrentFiles(int cameraType)
+		{
+			return GetFileItemList();
+		}
+
+		/// <summary>
+		/// Reads the folder again.
+		/// </summary>
+		public void ScanFolder()
+		{
+			scanFinished = false;
+			StartMonitoring();
+			if (!mainWatcherThread.IsBusy)
+			{
+				mainWatcherThread.RunWorkerAsync();
+			}
+		}
+
+		/// <summary>
+		/// Marks every registered file as read.
+		/// </summary>
+		public void Reset()
+		{
+			GetFileItemList().ForEach(item => readedFiles.Add(item.Path));
+		}
+
+		/// <summary>
+		/// Hands the unread files to the callback, oldest first, and marks each as read; the
+		/// callback returns true to stop.
+		/// </summary>
+		public void ResetGetUnreadedFirst(Func<BaseFileItem, bool> callback)
+		{
+			List<BaseFileItem> list = GetFileItemList();
+			list.Reverse();
+			foreach (BaseFileItem item in list.Where(item => !readedFiles.Contains(item.Path)))
+			{
+				readedFiles.Add(item.Path);
+				if (callback(item))
+				{
+					break;
+				}
+			}
 		}
 
 		public static void InitializeAndStartWatcherFolder(bool enabled, string watchedPath, int fileLimit)
 		{
+			WatchedFolderInstance?.Dispose();
+			WatchedFolderInstance = new FolderWatcher(enabled, watchedPath, fileLimit);
 		}
 
 		public static FolderWatcher WatchedFolderInstance
@@ -338,6 +579,8 @@ namespace IdPhotos
 
 		public static void InitializeAndStartEyeFi(bool enabled, string watchedPath, int fileLimit)
 		{
+			EyeFiInstance?.Dispose();
+			EyeFiInstance = new FolderWatcher(enabled, watchedPath, fileLimit);
 		}
 
 		public static FolderWatcher EyeFiInstance
@@ -354,6 +597,8 @@ namespace IdPhotos
 
 		public static void InitializeAndStartCamera(bool enabled, string watchedPath, int fileLimit)
 		{
+			CameraInstance?.Dispose();
+			CameraInstance = new FolderWatcher(enabled, watchedPath, fileLimit);
 		}
 
 		public static FolderWatcher CameraInstance

@@ -116,17 +116,17 @@ namespace IdPhotos
         #region Event Handlers
         private void WatchedFolderChildForm_Activated(object sender, EventArgs e)
         {
-            this.folderWatcher.MakeFolderChanged += FolderWatcher_OnSignalNewFileAppear;
-            this.folderWatcher.DeleteFolderChanged += FolderWatcher_OnSignalDeleteFile;
-            this.folderWatcher.UnmounedFolder += FolderWatcher_OnSignalUnmountFolder;
+            this.folderWatcher.OnSignalNewFileAppear += FolderWatcher_OnSignalNewFileAppear;
+            this.folderWatcher.OnSignalDeleteFile += FolderWatcher_OnSignalDeleteFile;
+            this.folderWatcher.OnSignalUnmountFolder += FolderWatcher_OnSignalUnmountFolder;
         }
 
         private void WatchedFolderChildForm_Deactivate(object sender, EventArgs e)
         {
             if (previewBkWorker.IsBusy)
                 previewBkWorker.CancelAsync();
-            this.folderWatcher.MakeFolderChanged -= FolderWatcher_OnSignalNewFileAppear;
-            this.folderWatcher.DeleteFolderChanged -= FolderWatcher_OnSignalDeleteFile;
+            this.folderWatcher.OnSignalNewFileAppear -= FolderWatcher_OnSignalNewFileAppear;
+            this.folderWatcher.OnSignalDeleteFile -= FolderWatcher_OnSignalDeleteFile;
         }
 
         private void WatchedFolderChildForm_FormClosed(object sender, FormClosedEventArgs e)
