@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.Utils.Paint;
 using DevExpress.XtraEditors.ViewInfo;
-using MelnoLia.Utilities;
 using DevExpress.Utils.Drawing;
 
 namespace MelnoLia.ExDevExpressControls

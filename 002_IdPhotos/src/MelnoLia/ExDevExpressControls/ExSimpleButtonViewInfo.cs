@@ -19,5 +19,11 @@ namespace MelnoLia.ExDevExpressControls
         }
 
         #endregion
+
+        /// <summary>
+        /// Shared by every button: a paint whose clip equals it only recalculates the layout
+        /// (see ExSimpleButton.OnPaint).
+        /// </summary>
+        public static Rectangle LayoutChangedRect;
     }
 }
