@@ -60,7 +60,7 @@ namespace DevExpress.XtraEditors
     /// <summary>A button that draws itself through the painter its view info gives, or as a plain button when there is none.</summary>
     public class SimpleButton : Button
     {
-        BaseStyleControlViewInfo viewInfo;
+        internal BaseStyleControlViewInfo viewInfo;
         bool hot, pressed;
 
         public SimpleButton()
@@ -198,6 +198,8 @@ namespace DevExpress.XtraEditors
         }
 
         protected override void OnGotFocus(EventArgs e) { base.OnGotFocus(e); Editor.Focus(); }
+        // Mono keeps a multiline TextBox at the height last set explicitly, not the docked one.
+        protected override void OnSizeChanged(EventArgs e) { base.OnSizeChanged(e); if (Editor is TextBoxBase t && t.Multiline) t.Height = ClientSize.Height; }
         protected override void OnBackColorChanged(EventArgs e) { base.OnBackColorChanged(e); Editor.BackColor = BackColor; }
         protected override void OnForeColorChanged(EventArgs e) { base.OnForeColorChanged(e); Editor.ForeColor = ForeColor; }
         public void BeginInit() { }
@@ -228,7 +230,7 @@ namespace DevExpress.XtraEditors
 
     public class MemoEdit : TextEdit
     {
-        public MemoEdit() : base(new TextBox { Multiline = true, ScrollBars = ScrollBars.Vertical, AcceptsReturn = true, BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle }) { }
+        public MemoEdit() : base(new TextBox { AutoSize = false, Multiline = true, ScrollBars = ScrollBars.Vertical, AcceptsReturn = true, BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle }) { }
         public new RepositoryItemMemoEdit Properties { get { return (RepositoryItemMemoEdit)base.Properties; } }
         protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemMemoEdit(this); }
         public bool UseOptimizedRendering { get; set; }
@@ -1032,7 +1034,12 @@ namespace DevExpress.XtraEditors.ViewInfo
     /// <summary>Layout information of a control; the button's view info gives the painter it draws with.</summary>
     public class BaseStyleControlViewInfo
     {
-        public BaseStyleControlViewInfo(Control owner) { OwnerControl = owner; }
+        /// <summary>A button's view info is its view info from construction on, so CreateViewInfo may read it while setting it up.</summary>
+        public BaseStyleControlViewInfo(Control owner)
+        {
+            OwnerControl = owner;
+            if (owner is SimpleButton b && b.viewInfo == null) b.viewInfo = this;
+        }
         public Control OwnerControl { get; }
         public Rectangle Bounds { get; private set; }
         public virtual void CalcViewInfo() { Bounds = OwnerControl.ClientRectangle; }
