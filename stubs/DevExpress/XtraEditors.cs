@@ -78,6 +78,8 @@ namespace DevExpress.XtraEditors
         public bool AllowFocus { get { return GetStyle(ControlStyles.Selectable); } set { SetStyle(ControlStyles.Selectable, value); } }
         public DefaultBoolean AllowHtmlDraw { get; set; }
         public bool ShowToolTips { get; set; } = true;
+        static readonly System.Windows.Forms.ToolTip toolTips = new System.Windows.Forms.ToolTip();
+        public string ToolTip { get { return toolTips.GetToolTip(this); } set { toolTips.SetToolTip(this, value); } }
         public bool AllowCustomLayout { get; set; }
         public new BorderStyles BorderStyle { get; set; }
         public BorderStyles ButtonStyle { get; set; }
@@ -1107,11 +1109,13 @@ namespace DevExpress.XtraEditors.Drawing
                 bool left = b.ImageLocation == ImageLocation.MiddleLeft || !string.IsNullOrEmpty(b.Text) && b.ImageLocation == ImageLocation.Default;
                 bool right = b.ImageLocation == ImageLocation.MiddleRight;
                 int x = left ? r.Left : right ? r.Right - img.Width : r.Left + (r.Width - img.Width) / 2;
-                int y = b.ImageLocation == ImageLocation.TopCenter || b.ImageLocation == ImageLocation.TopLeft ? r.Top : r.Top + (r.Height - img.Height) / 2;
+                bool top = b.ImageLocation == ImageLocation.TopCenter || b.ImageLocation == ImageLocation.TopLeft, bottom = b.ImageLocation == ImageLocation.BottomCenter;
+                int y = top ? r.Top : bottom ? r.Bottom - img.Height : r.Top + (r.Height - img.Height) / 2;
                 e.Graphics.DrawImage(img, x, y, img.Width, img.Height);
                 if (left) r = Rectangle.FromLTRB(r.Left + img.Width + 2, r.Top, r.Right, r.Bottom);
                 else if (right) r = Rectangle.FromLTRB(r.Left, r.Top, r.Right - img.Width - 2, r.Bottom);
-                else if (y == r.Top) r = Rectangle.FromLTRB(r.Left, r.Top + img.Height, r.Right, r.Bottom);
+                else if (top) r = Rectangle.FromLTRB(r.Left, r.Top + img.Height, r.Right, r.Bottom);
+                else if (bottom) r = Rectangle.FromLTRB(r.Left, r.Top, r.Right, r.Bottom - img.Height);
             }
             if (string.IsNullOrEmpty(b.Text)) return;
             using (var f = b.Appearance.GetStringFormat())

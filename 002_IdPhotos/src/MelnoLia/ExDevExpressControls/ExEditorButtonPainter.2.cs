@@ -31,7 +31,8 @@ namespace MelnoLia.ExDevExpressControls
         {
             Normal = 0,
             Flat = 1,
-            FlatBorderless = 2
+            FlatBorderless = 2,
+            Small = 3
         }
 
         private Pen borderPen = null;

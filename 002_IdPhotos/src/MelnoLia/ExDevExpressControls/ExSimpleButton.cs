@@ -76,6 +76,7 @@ namespace MelnoLia.ExDevExpressControls
             else
             {
                 base.OnPaint(e);
+                DrawIndicatorIcon(e.Graphics);
             }
         }
 
@@ -126,6 +127,51 @@ namespace MelnoLia.ExDevExpressControls
         }
 
         #endregion Public Properties
+
+        #region Colours, check state and indicator
+
+        private Color buttonColor, mouseOverButtonColor, textColor, mouseOverTextColor, disabledBackColor;
+        private bool isChecked, showIndicatorIcon, mouseOver;
+
+        /// <summary>Back and text colours, and their hovered versions; an empty colour leaves the current one.</summary>
+        public Color ButtonColor { get { return buttonColor; } set { buttonColor = value; ApplyColors(); } }
+        public Color MouseOverButtonColor { get { return mouseOverButtonColor; } set { mouseOverButtonColor = value; ApplyColors(); } }
+        public Color TextColor { get { return textColor; } set { textColor = value; ApplyColors(); } }
+        public Color MouseOverTextColor { get { return mouseOverTextColor; } set { mouseOverTextColor = value; ApplyColors(); } }
+        public Color ShadowColor { get; set; }
+        public Color TextShadowColor { get; set; }
+        public Color DisabledBackColor { get { return disabledBackColor; } set { disabledBackColor = value; ApplyColors(); } }
+
+        /// <summary>A checked button paints pressed.</summary>
+        public bool Checked { get { return isChecked; } set { isChecked = value; Invalidate(); } }
+
+        /// <summary>Shows a dot in the top right corner (new files waiting).</summary>
+        public bool ShowIndicatorIcon { get { return showIndicatorIcon; } set { showIndicatorIcon = value; Invalidate(); } }
+
+        protected override DevExpress.Utils.Drawing.ObjectState PaintState
+        {
+            get { return isChecked ? base.PaintState | DevExpress.Utils.Drawing.ObjectState.Pressed : base.PaintState; }
+        }
+
+        private void ApplyColors()
+        {
+            Color back = !Enabled && !disabledBackColor.IsEmpty ? disabledBackColor : mouseOver && !mouseOverButtonColor.IsEmpty ? mouseOverButtonColor : buttonColor;
+            Color fore = mouseOver && !mouseOverTextColor.IsEmpty ? mouseOverTextColor : textColor;
+            if (!back.IsEmpty) BackColor = back;
+            if (!fore.IsEmpty) ForeColor = fore;
+        }
+
+        protected override void OnMouseEnter(EventArgs e) { mouseOver = true; ApplyColors(); base.OnMouseEnter(e); }
+        protected override void OnMouseLeave(EventArgs e) { mouseOver = false; ApplyColors(); base.OnMouseLeave(e); }
+        protected override void OnEnabledChanged(EventArgs e) { ApplyColors(); base.OnEnabledChanged(e); }
+
+        private void DrawIndicatorIcon(Graphics g)
+        {
+            if (showIndicatorIcon)
+                g.FillEllipse(Brushes.OrangeRed, Width - 12, 3, 8, 8);
+        }
+
+        #endregion
 
         #region Private Methods
 
