@@ -62,7 +62,7 @@ namespace DevExpress.Skins
     {
         public static SkinManager Default { get; } = new SkinManager();
         public static void EnableFormSkins() { }
-        public System.Collections.Generic.List<Assembly> Assemblies { get; } = new System.Collections.Generic.List<Assembly>();
+        internal System.Collections.Generic.List<Assembly> Assemblies { get; } = new System.Collections.Generic.List<Assembly>();
         public void RegisterAssembly(Assembly assembly) { if (!Assemblies.Contains(assembly)) Assemblies.Add(assembly); }
     }
 }

@@ -24,7 +24,6 @@ namespace DevExpress.Utils
         public bool UseBackColor { get; set; }
         public bool UseBorderColor { get; set; }
         public bool UseTextOptions { get; set; }
-        public bool UseImage { get; set; }
     }
 
     public class TextOptions
@@ -38,26 +37,26 @@ namespace DevExpress.Utils
     public class AppearanceObject
     {
         Font font; Color foreColor, backColor, borderColor; Image image;
-        public event EventHandler Changed;
+        internal event EventHandler Changed;
         public AppearanceOptions Options { get; } = new AppearanceOptions();
         public TextOptions TextOptions { get; } = new TextOptions();
         public Font Font { get { return font; } set { font = value; Options.UseFont = true; OnChanged(); } }
         public Color ForeColor { get { return foreColor; } set { foreColor = value; Options.UseForeColor = true; OnChanged(); } }
         public Color BackColor { get { return backColor; } set { backColor = value; Options.UseBackColor = true; OnChanged(); } }
         public Color BorderColor { get { return borderColor; } set { borderColor = value; Options.UseBorderColor = true; OnChanged(); } }
-        public Image Image { get { return image; } set { image = value; Options.UseImage = true; OnChanged(); } }
+        public Image Image { get { return image; } set { image = value; OnChanged(); } }
         public Color BackColor2 { get; set; }
-        protected void OnChanged() { Changed?.Invoke(this, EventArgs.Empty); }
+        void OnChanged() { Changed?.Invoke(this, EventArgs.Empty); }
 
         /// <summary>Puts the set values onto a Windows Forms control.</summary>
-        public void ApplyTo(Control c)
+        internal void ApplyTo(Control c)
         {
             if (font != null && Options.UseFont) c.Font = font;
             if (!foreColor.IsEmpty && Options.UseForeColor) c.ForeColor = foreColor;
             if (!backColor.IsEmpty && Options.UseBackColor) c.BackColor = backColor;
         }
 
-        public StringFormat GetStringFormat()
+        internal StringFormat GetStringFormat()
         {
             var f = new StringFormat();
             f.Alignment = TextOptions.HAlignment == HorzAlignment.Center ? StringAlignment.Center : TextOptions.HAlignment == HorzAlignment.Far ? StringAlignment.Far : StringAlignment.Near;
@@ -89,8 +88,7 @@ namespace DevExpress.Utils
 
     public class KeyShortcut
     {
-        public KeyShortcut(Keys key) { Key = key; }
-        public Keys Key { get; }
+        public KeyShortcut(Keys key) { }
     }
 
     /// <summary>Shows tool tips through a Windows Forms ToolTip.</summary>

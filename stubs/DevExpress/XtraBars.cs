@@ -55,8 +55,6 @@ namespace DevExpress.XtraBars
         public bool Enabled { get { return enabled; } set { enabled = value; Update(); } }
         public BarItemVisibility Visibility { get { return visibility; } set { visibility = value; Update(); } }
 
-        public void PerformClick() { ItemClick?.Invoke(this, new ItemClickEventArgs(this, null)); }
-
         /// <summary>A menu item showing this item; new for every place it is linked.</summary>
         internal virtual ToolStripMenuItem CreateMenuItem()
         {
@@ -107,8 +105,8 @@ namespace DevExpress.XtraBars
     {
         public LinkPersistInfo(BarItem item) : this(item, false) { }
         public LinkPersistInfo(BarItem item, bool beginGroup) { Item = item; BeginGroup = beginGroup; }
-        public BarItem Item { get; }
-        public bool BeginGroup { get; }
+        internal BarItem Item { get; }
+        internal bool BeginGroup { get; }
     }
 
     public class LinksInfo

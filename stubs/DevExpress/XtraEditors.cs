@@ -30,8 +30,6 @@ namespace DevExpress.XtraEditors
         void RemoveNavigator(INavigatorOwner owner);
         void DoAction(NavigatorButtonType type);
         bool IsActionEnabled(NavigatorButtonType type);
-        int Position { get; }
-        int RecordCount { get; }
     }
     public interface INavigatorOwner { }
 
@@ -90,11 +88,9 @@ namespace DevExpress.XtraEditors
             get
             {
                 var s = !Enabled ? ObjectState.Disabled : pressed ? ObjectState.Pressed : hot ? ObjectState.Hot : ObjectState.Normal;
-                return IsSelectedState ? s | ObjectState.Selected : s;
+                return Focused ? s | ObjectState.Selected : s;
             }
         }
-
-        protected virtual bool IsSelectedState { get { return Focused; } }
 
         protected override void OnMouseEnter(EventArgs e) { hot = true; Invalidate(); base.OnMouseEnter(e); }
         protected override void OnMouseLeave(EventArgs e) { hot = false; Invalidate(); base.OnMouseLeave(e); }
@@ -184,17 +180,15 @@ namespace DevExpress.XtraEditors
         }
 
         /// <summary>The Windows Forms editor shown.</summary>
-        public Control Editor { get; }
+        internal Control Editor { get; }
         public event EventHandler EditValueChanged;
         public RepositoryItem Properties { get { return properties ?? (properties = CreateRepositoryItem()); } }
-        protected virtual RepositoryItem CreateRepositoryItem() { return new RepositoryItem(this); }
+        internal virtual RepositoryItem CreateRepositoryItem() { return new RepositoryItem(this); }
         public virtual object EditValue { get { return Editor.Text; } set { Editor.Text = value == null ? "" : Convert.ToString(value); } }
         public override string Text { get { return Editor.Text; } set { Editor.Text = value; } }
-        public bool IsModified { get; set; }
 
         protected void OnEditValueChanged()
         {
-            IsModified = true;
             EditValueChanged?.Invoke(this, EventArgs.Empty);
             Properties.RaiseEditValueChanged(this);
         }
@@ -213,9 +207,9 @@ namespace DevExpress.XtraEditors
     {
         public TextEdit() : this(new TextBox { BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle }) { }
         protected TextEdit(Control editor) : base(editor) { editor.TextChanged += (s, e) => OnTextEditValueChanged(); }
-        protected virtual void OnTextEditValueChanged() { OnEditValueChanged(); }
+        internal virtual void OnTextEditValueChanged() { OnEditValueChanged(); }
         public new RepositoryItemTextEdit Properties { get { return (RepositoryItemTextEdit)base.Properties; } }
-        protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemTextEdit(this); }
+        internal override RepositoryItem CreateRepositoryItem() { return new RepositoryItemTextEdit(this); }
         TextBoxBase Box { get { return Editor as TextBoxBase; } }
         public int SelectionStart
         {
@@ -234,7 +228,7 @@ namespace DevExpress.XtraEditors
     {
         public MemoEdit() : base(new TextBox { AutoSize = false, Multiline = true, ScrollBars = ScrollBars.Vertical, AcceptsReturn = true, BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle }) { }
         public new RepositoryItemMemoEdit Properties { get { return (RepositoryItemMemoEdit)base.Properties; } }
-        protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemMemoEdit(this); }
+        internal override RepositoryItem CreateRepositoryItem() { return new RepositoryItemMemoEdit(this); }
         public bool UseOptimizedRendering { get; set; }
     }
 
@@ -246,7 +240,7 @@ namespace DevExpress.XtraEditors
         protected ButtonEdit(Control editor) : base(editor) { }
         public event ButtonPressedEventHandler ButtonClick;
         public new RepositoryItemButtonEdit Properties { get { return (RepositoryItemButtonEdit)base.Properties; } }
-        protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemButtonEdit(this); }
+        internal override RepositoryItem CreateRepositoryItem() { return new RepositoryItemButtonEdit(this); }
 
         internal void LayoutButtons()
         {
@@ -264,7 +258,7 @@ namespace DevExpress.XtraEditors
             Editor.BringToFront();
         }
 
-        protected virtual void OnButtonClick(EditorButton button) { ButtonClick?.Invoke(this, new ButtonPressedEventArgs(button)); }
+        internal virtual void OnButtonClick(EditorButton button) { ButtonClick?.Invoke(this, new ButtonPressedEventArgs(button)); }
     }
 
     public class PopupBaseEdit : ButtonEdit
@@ -280,17 +274,17 @@ namespace DevExpress.XtraEditors
         public PopupContainerEdit() : base(new TextBox { ReadOnly = true, BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle }) { Properties.Buttons.Add(new EditorButton(ButtonPredefines.Combo)); }
         public event CancelEventHandler QueryPopUp;
         public new RepositoryItemPopupContainerEdit Properties { get { return (RepositoryItemPopupContainerEdit)base.Properties; } }
-        protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemPopupContainerEdit(this); }
-        protected override void OnTextEditValueChanged() { }
+        internal override RepositoryItem CreateRepositoryItem() { return new RepositoryItemPopupContainerEdit(this); }
+        internal override void OnTextEditValueChanged() { }
         public override object EditValue
         {
             get { return editValue; }
             set { editValue = value; Editor.Text = value == null ? "" : Convert.ToString(value); OnEditValueChanged(); }
         }
 
-        protected override void OnButtonClick(EditorButton button) { base.OnButtonClick(button); ShowPopup(); }
+        internal override void OnButtonClick(EditorButton button) { base.OnButtonClick(button); ShowPopup(); }
 
-        public void ShowPopup()
+        void ShowPopup()
         {
             var c = Properties.PopupControl;
             if (c == null || popup != null) return;
@@ -325,8 +319,8 @@ namespace DevExpress.XtraEditors
         public event EventHandler SelectedIndexChanged;
         ComboBox Combo { get { return (ComboBox)Editor; } }
         public new RepositoryItemComboBox Properties { get { return (RepositoryItemComboBox)base.Properties; } }
-        protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemComboBox(this); }
-        protected override void OnTextEditValueChanged() { if (Combo.SelectedIndex < 0) OnEditValueChanged(); }
+        internal override RepositoryItem CreateRepositoryItem() { return new RepositoryItemComboBox(this); }
+        internal override void OnTextEditValueChanged() { if (Combo.SelectedIndex < 0) OnEditValueChanged(); }
         public int SelectedIndex { get { return Combo.SelectedIndex; } set { Combo.SelectedIndex = value; } }
         public object SelectedItem { get { return Combo.SelectedItem; } set { Combo.SelectedItem = value; } }
         public override object EditValue
@@ -358,8 +352,8 @@ namespace DevExpress.XtraEditors
         public event EventHandler Popup;
         public event CloseUpEventHandler CloseUp;
         public new RepositoryItemLookUpEdit Properties { get { return (RepositoryItemLookUpEdit)base.Properties; } }
-        protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemLookUpEdit(this); }
-        protected override void OnTextEditValueChanged() { }
+        internal override RepositoryItem CreateRepositoryItem() { return new RepositoryItemLookUpEdit(this); }
+        internal override void OnTextEditValueChanged() { }
         public override object EditValue { get { return ((ComboBox)Editor).SelectedItem; } set { ((ComboBox)Editor).SelectedItem = value; } }
     }
 
@@ -381,8 +375,8 @@ namespace DevExpress.XtraEditors
         public event EventHandler ValueChanged;
         NumericUpDown Spin { get { return (NumericUpDown)Editor; } }
         public new RepositoryItemSpinEdit Properties { get { return (RepositoryItemSpinEdit)base.Properties; } }
-        protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemSpinEdit(this); }
-        protected override void OnTextEditValueChanged() { }
+        internal override RepositoryItem CreateRepositoryItem() { return new RepositoryItemSpinEdit(this); }
+        internal override void OnTextEditValueChanged() { }
         public decimal Value { get { return Spin.Value; } set { Spin.Value = Math.Max(Spin.Minimum, Math.Min(Spin.Maximum, value)); } }
         public override object EditValue { get { return Spin.Value; } set { Value = Convert.ToDecimal(value ?? 0m); } }
     }
@@ -392,8 +386,7 @@ namespace DevExpress.XtraEditors
     {
         public DateEdit() : base(new DateTimePicker { Format = DateTimePickerFormat.Short }) { Picker.ValueChanged += (s, e) => OnEditValueChanged(); }
         DateTimePicker Picker { get { return (DateTimePicker)Editor; } }
-        protected override void OnTextEditValueChanged() { }
-        public DateTime DateTime { get { return Picker.Value; } set { Picker.Value = value; } }
+        internal override void OnTextEditValueChanged() { }
         public override object EditValue { get { return Picker.Value; } set { if (value is DateTime d) Picker.Value = d; } }
     }
 
@@ -402,10 +395,10 @@ namespace DevExpress.XtraEditors
     {
         Color color;
         public ColorEdit() : base(new TextBox { ReadOnly = true, BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle }) { Properties.Buttons.Add(new EditorButton(ButtonPredefines.Ellipsis)); }
-        protected override void OnTextEditValueChanged() { }
-        public Color Color { get { return color; } set { color = value; Editor.BackColor = value.IsEmpty ? SystemColors.Window : Color.FromArgb(255, value); Editor.Text = value.IsEmpty ? "" : value.IsNamedColor ? value.Name : ColorTranslator.ToHtml(value); OnEditValueChanged(); } }
+        internal override void OnTextEditValueChanged() { }
+        Color Color { get { return color; } set { color = value; Editor.BackColor = value.IsEmpty ? SystemColors.Window : Color.FromArgb(255, value); Editor.Text = value.IsEmpty ? "" : value.IsNamedColor ? value.Name : ColorTranslator.ToHtml(value); OnEditValueChanged(); } }
         public override object EditValue { get { return color; } set { Color = value is Color c ? c : Color.Empty; } }
-        protected override void OnButtonClick(EditorButton button)
+        internal override void OnButtonClick(EditorButton button)
         {
             base.OnButtonClick(button);
             using (var d = new ColorDialog { Color = color })
@@ -423,9 +416,8 @@ namespace DevExpress.XtraEditors
         public event EventHandler CheckedChanged;
         CheckBox Box { get { return (CheckBox)Editor; } }
         public new RepositoryItemCheckEdit Properties { get { return (RepositoryItemCheckEdit)base.Properties; } }
-        protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemCheckEdit(this); }
+        internal override RepositoryItem CreateRepositoryItem() { return new RepositoryItemCheckEdit(this); }
         public bool Checked { get { return Box.Checked; } set { Box.Checked = value; } }
-        public CheckState CheckState { get { return Box.CheckState; } set { Box.CheckState = value; } }
         public override object EditValue { get { return Box.Checked; } set { Box.Checked = value is bool b && b; } }
     }
 
@@ -436,7 +428,7 @@ namespace DevExpress.XtraEditors
         public RadioGroup() : base(new Panel()) { Editor.Resize += (s, e) => BuildButtons(); }
         public event EventHandler SelectedIndexChanged;
         public new RepositoryItemRadioGroup Properties { get { return (RepositoryItemRadioGroup)base.Properties; } }
-        protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemRadioGroup(this); }
+        internal override RepositoryItem CreateRepositoryItem() { return new RepositoryItemRadioGroup(this); }
 
         public int SelectedIndex
         {
@@ -477,8 +469,6 @@ namespace DevExpress.XtraEditors
     public class PictureEdit : BaseEdit
     {
         public PictureEdit() : base(new PictureBox { SizeMode = PictureBoxSizeMode.Zoom }) { }
-        public Image Image { get { return ((PictureBox)Editor).Image; } set { ((PictureBox)Editor).Image = value; OnEditValueChanged(); } }
-        public override object EditValue { get { return Image; } set { Image = value as Image; } }
     }
     /// <summary>A progress bar whose Position is its value and whose Properties hold range and title.</summary>
     public class ProgressBarControl : ProgressBar
@@ -521,14 +511,14 @@ namespace DevExpress.XtraEditors
         public TrackBarControl() { ValueChanged += (s, e) => EditValueChanged?.Invoke(this, EventArgs.Empty); }
         public event EventHandler EditValueChanged;
         public RepositoryItemTrackBar Properties { get { return properties ?? (properties = CreateProperties()); } }
-        protected virtual RepositoryItemTrackBar CreateProperties() { return new RepositoryItemTrackBar(this); }
+        internal virtual RepositoryItemTrackBar CreateProperties() { return new RepositoryItemTrackBar(this); }
         public object EditValue { get { return Value; } set { Value = Math.Max(Minimum, Math.Min(Maximum, Convert.ToInt32(value ?? 0))); } }
     }
 
     public class ZoomTrackBarControl : TrackBarControl
     {
         public new RepositoryItemZoomTrackBar Properties { get { return (RepositoryItemZoomTrackBar)base.Properties; } }
-        protected override RepositoryItemTrackBar CreateProperties() { return new RepositoryItemZoomTrackBar(this); }
+        internal override RepositoryItemTrackBar CreateProperties() { return new RepositoryItemZoomTrackBar(this); }
     }
 
     public class HScrollBar : System.Windows.Forms.HScrollBar
@@ -568,9 +558,8 @@ namespace DevExpress.XtraEditors
             AppearanceCaption.Changed += (s, e) => { PerformLayout(); Invalidate(); };
         }
         public AppearanceObject AppearanceCaption { get; } = new AppearanceObject();
-        public bool ShowCaption { get; set; } = true;
         Font CaptionFont { get { return AppearanceCaption.Font ?? Font; } }
-        int CaptionHeight { get { return ShowCaption ? CaptionFont.Height + 6 : 0; } }
+        int CaptionHeight { get { return CaptionFont.Height + 6; } }
         public override Rectangle DisplayRectangle
         {
             get { var r = base.DisplayRectangle; return new Rectangle(r.X + 2, r.Y + CaptionHeight, Math.Max(0, r.Width - 4), Math.Max(0, r.Height - CaptionHeight - 2)); }
@@ -579,7 +568,6 @@ namespace DevExpress.XtraEditors
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
-            if (!ShowCaption) return;
             var r = new Rectangle(0, 0, Width, CaptionHeight);
             e.Graphics.FillRectangle(SystemBrushes.ControlLight, r);
             e.Graphics.DrawLine(SystemPens.ControlDark, 0, r.Bottom, Width, r.Bottom);
@@ -650,7 +638,7 @@ namespace DevExpress.XtraEditors
     public class NavigatorButton
     {
         internal NavigatorButton(NavigatorButtonType type) { ButtonType = type; }
-        public NavigatorButtonType ButtonType { get; }
+        internal NavigatorButtonType ButtonType { get; }
         public bool Visible { get; set; } = true;
     }
 
@@ -742,7 +730,6 @@ namespace DevExpress.XtraEditors.Controls
     {
         public CloseUpEventArgs(object value) { Value = value; }
         public object Value { get; set; }
-        public bool AcceptValue { get; set; } = true;
     }
 
     public delegate void CloseUpEventHandler(object sender, CloseUpEventArgs e);
@@ -833,9 +820,9 @@ namespace DevExpress.XtraEditors.Repository
             Owner = owner;
             Appearance.Changed += (s, e) => { Appearance.ApplyTo(Owner); if (Editor != Owner) Appearance.ApplyTo(Editor); Owner.Invalidate(); };
         }
-        protected Control Owner { get; }
+        internal Control Owner { get; }
         /// <summary>The Windows Forms control that edits: the hosted editor, or the owner itself.</summary>
-        protected Control Editor { get { return (Owner as BaseEdit)?.Editor ?? Owner; } }
+        internal Control Editor { get { return (Owner as BaseEdit)?.Editor ?? Owner; } }
         public event EventHandler EditValueChanged;
         public event KeyPressEventHandler KeyPress { add { if (Owner != null) Owner.KeyPress += value; } remove { if (Owner != null) Owner.KeyPress -= value; } }
         public event KeyEventHandler KeyDown { add { if (Owner != null) Owner.KeyDown += value; } remove { if (Owner != null) Owner.KeyDown -= value; } }
@@ -848,7 +835,7 @@ namespace DevExpress.XtraEditors.Repository
         public string AccessibleName { get { return Owner?.AccessibleName; } set { if (Owner != null) Owner.AccessibleName = value; } }
         public BorderStyles BorderStyle { get; set; }
         public bool ReadOnly { get { return readOnly; } set { readOnly = value; OnReadOnlyChanged(); } }
-        protected virtual void OnReadOnlyChanged()
+        internal virtual void OnReadOnlyChanged()
         {
             if (Editor is TextBoxBase t) t.ReadOnly = ReadOnly;
             else if (Editor is NumericUpDown n) n.ReadOnly = ReadOnly;
@@ -886,7 +873,6 @@ namespace DevExpress.XtraEditors.Repository
     {
         readonly ButtonEdit owner;
         internal EditorButtonCollection(ButtonEdit owner) { this.owner = owner; }
-        public EditorButton this[int index] { get { return (EditorButton)List[index]; } }
         public int Add(EditorButton button) { return List.Add(button); }
         public void AddRange(EditorButton[] buttons) { foreach (var b in buttons) List.Add(b); }
         protected override void OnInsertComplete(int index, object value) { owner?.LayoutButtons(); }
@@ -930,9 +916,6 @@ namespace DevExpress.XtraEditors.Repository
         public void AddRange(IEnumerable values) { foreach (var v in values) items.Add(v); }
         public void Clear() { items.Clear(); }
         public bool Contains(object item) { return items.Contains(item); }
-        public int IndexOf(object item) { return items.IndexOf(item); }
-        public void Remove(object item) { items.Remove(item); }
-        public void Insert(int index, object item) { items.Insert(index, item); }
         public IEnumerator GetEnumerator() { return items.GetEnumerator(); }
     }
 
@@ -974,16 +957,14 @@ namespace DevExpress.XtraEditors.Repository
         internal RepositoryItemCheckEdit(Control owner) : base(owner) { }
         public string Caption { get { return Editor?.Text; } set { if (Editor != null) Editor.Text = value; } }
         public bool AutoWidth { get; set; }
-        protected override void OnReadOnlyChanged() { if (Editor is CheckBox c) c.AutoCheck = !ReadOnly; }
+        internal override void OnReadOnlyChanged() { if (Editor is CheckBox c) c.AutoCheck = !ReadOnly; }
     }
 
     public class RadioGroupItemCollection : List<RadioGroupItem>
     {
         readonly RadioGroup owner;
         internal RadioGroupItemCollection(RadioGroup owner) { this.owner = owner; }
-        public new void Add(RadioGroupItem item) { base.Add(item); owner.BuildButtons(); }
         public new void AddRange(IEnumerable<RadioGroupItem> items) { base.AddRange(items); owner.BuildButtons(); }
-        public new void Clear() { base.Clear(); owner.BuildButtons(); }
     }
 
     public class RepositoryItemRadioGroup : RepositoryItem
@@ -1023,7 +1004,6 @@ namespace DevExpress.XtraEditors.Repository
         public int Minimum { get { return Bar.Minimum; } set { Bar.Minimum = value; } }
         public int Maximum { get { return Bar.Maximum; } set { Bar.Maximum = value; } }
         public int SmallChange { get { return Bar.SmallChange; } set { Bar.SmallChange = value; } }
-        public int LargeChange { get { return Bar.LargeChange; } set { Bar.LargeChange = value; } }
     }
 
     public class RepositoryItemZoomTrackBar : RepositoryItemTrackBar
@@ -1042,7 +1022,7 @@ namespace DevExpress.XtraEditors.ViewInfo
             OwnerControl = owner;
             if (owner is SimpleButton b && b.viewInfo == null) b.viewInfo = this;
         }
-        public Control OwnerControl { get; }
+        internal Control OwnerControl { get; }
         public Rectangle Bounds { get; private set; }
         public virtual void CalcViewInfo() { Bounds = OwnerControl.ClientRectangle; }
     }
@@ -1130,8 +1110,7 @@ namespace DevExpress.XtraEditors.Drawing
     /// <summary>The skinned button painter; here it draws like the plain painter.</summary>
     public class SkinEditorButtonPainter : EditorButtonPainter
     {
-        public SkinEditorButtonPainter(DevExpress.Skins.ISkinProvider provider) { Provider = provider; }
-        public DevExpress.Skins.ISkinProvider Provider { get; }
+        public SkinEditorButtonPainter(DevExpress.Skins.ISkinProvider provider) { }
     }
 }
 

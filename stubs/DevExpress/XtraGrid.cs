@@ -215,7 +215,6 @@ namespace DevExpress.XtraGrid.Views.Grid
     public class GridColumnCollection : CollectionBase
     {
         public GridColumn this[int index] { get { return (GridColumn)List[index]; } }
-        public GridColumn this[string fieldName] { get { return List.Cast<GridColumn>().FirstOrDefault(c => c.FieldName == fieldName); } }
         public int Add(GridColumn column) { return List.Add(column); }
         public void AddRange(GridColumn[] columns) { foreach (var c in columns) List.Add(c); }
     }

@@ -165,6 +165,22 @@ namespace MelnoLia.ExDevExpressControls
         protected override void OnMouseLeave(EventArgs e) { mouseOver = false; ApplyColors(); base.OnMouseLeave(e); }
         protected override void OnEnabledChanged(EventArgs e) { ApplyColors(); base.OnEnabledChanged(e); }
 
+        /// <summary>Makes this the OK button of its form: Enter presses it and it closes the form with OK.</summary>
+        public void setAsPresetAcceptButton()
+        {
+            DialogResult = DialogResult.OK;
+            Form form = FindForm();
+            if (form != null) form.AcceptButton = this;
+        }
+
+        /// <summary>Makes this the Cancel button of its form: Escape presses it and it closes the form with Cancel.</summary>
+        public void setAsPresetCancelButton()
+        {
+            DialogResult = DialogResult.Cancel;
+            Form form = FindForm();
+            if (form != null) form.CancelButton = this;
+        }
+
         private void DrawIndicatorIcon(Graphics g)
         {
             if (showIndicatorIcon)
