@@ -1,7 +1,7 @@
 using System;
 using MelnoLia.Units;
 
-namespace UnitArea
+namespace UnitAreaValues
 {
 	/// <summary>
 	/// Compares by area only, so two sizes with swapped width and height count as equal; units are

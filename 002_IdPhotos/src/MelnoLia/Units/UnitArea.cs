@@ -16,21 +16,25 @@ namespace MelnoLia.Units
 
         public UnitArea(decimal from, decimal to, Unit unit) : this()
         {
+            this.from = new UnitValue(from, unit);
+            this.to = new UnitValue(to, unit);
         }
 
         public UnitArea(UnitValue from, UnitValue to) : this()
         {
+            this.from = from;
+            this.to = to;
         }
 
 
-        public override string ToString() { return null; }
+        public override string ToString() { return from.Value.ToString("0.##") + " - " + to.Value.ToString("0.##") + " " + to.Unit.Symbol; }
 
         /// <summary>
         /// The result is a new value, so the caller must assign it.
         /// </summary>
         public UnitArea ConvertTo(Unit newUnit)
         {
-            return default;
+            return new UnitArea(from.ConvertTo(newUnit), to.ConvertTo(newUnit));
         }
 
         /// <summary>
@@ -38,7 +42,7 @@ namespace MelnoLia.Units
         /// </summary>
         public UnitArea Round(int decimals = 0)
         {
-            return default;
+            return new UnitArea(from.Round(decimals), to.Round(decimals));
         }
 
 
@@ -48,19 +52,19 @@ namespace MelnoLia.Units
         /// </summary>
         [XmlElement("From")]
         public UnitValue From {
-			get {return default(UnitValue);}
-			set{}
+			get {return from;}
+			set{from = value;}
 		}
         
 		
         [XmlElement("To")]
         public UnitValue To {
-			get {return default(UnitValue);}
-			set{}
+			get {return to;}
+			set{to = value;}
 		}
 
         [XmlIgnore]
-        public bool IsEmpty { get {return true;} }
+        public bool IsEmpty { get {return from.Value == 0m && to.Value == 0m;} }
 
         // Summary:
         //     Get an empty instance of this type

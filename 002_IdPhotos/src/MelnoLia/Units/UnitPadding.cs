@@ -1,7 +1,6 @@
 using System.Drawing.Printing;
 using System.Xml.Serialization;
 using System.Resources;
-using MelnoLia.Utilities;
 namespace MelnoLia.Units
 {
     public struct UnitPadding
@@ -50,14 +49,12 @@ namespace MelnoLia.Units
 
         public override string ToString()
         {
-            return null;
+            return $"({Left.Value},{Top.Value},{Right.Value},{Bottom.Value} {Left.Unit.Symbol})";
         }
-        /// <summary>
-        /// As written this returns the default padding and does not read newUnit.
-        /// </summary>
+
         public UnitPadding ConvertTo(Unit newUnit)
         {
-            return default(UnitPadding);
+            return new UnitPadding(uvLeft.ConvertTo(newUnit), uvTop.ConvertTo(newUnit), uvRight.ConvertTo(newUnit), uvBottom.ConvertTo(newUnit));
         }
 
         /// <summary>
@@ -69,10 +66,11 @@ namespace MelnoLia.Units
         {
             get
             {
-                return default(UnitValue);
+                return uvLeft;
             }
             set
             {
+                uvLeft = value;
             }
         }
 
@@ -81,10 +79,11 @@ namespace MelnoLia.Units
         {
             get
             {
-                return default(UnitValue);
+                return uvRight;
             }
             set
             {
+                uvRight = value;
             }
         }
 
@@ -93,10 +92,11 @@ namespace MelnoLia.Units
         {
             get
             {
-                return default(UnitValue);
+                return uvTop;
             }
             set
             {
+                uvTop = value;
             }
         }
 
@@ -105,10 +105,11 @@ namespace MelnoLia.Units
         {
             get
             {
-                return default(UnitValue);
+                return uvBottom;
             }
             set
             {
+                uvBottom = value;
             }
         }
 
@@ -116,16 +117,19 @@ namespace MelnoLia.Units
         {
             get
             {
-                return default(Unit);
+                return uvLeft.Unit;
             }
         }
 
         /// <summary>
-        /// As written this returns the default padding; offsets and unit are not read.
+        /// Adds offX to Left and Right and offY to Top and Bottom, read in the given unit (or the
+        /// unit of Left).
         /// </summary>
         public UnitPadding OffsetBy(decimal offX, decimal offY, Unit? unit = null)
         {
-            return default(UnitPadding);
+            UnitPadding p = this;
+            if (unit != null && unit != Left.Unit) { p = ConvertTo(unit.Value); }
+            return new UnitPadding(p.Left.Value + offX, p.Top.Value + offY, p.Right.Value + offX, p.Bottom.Value + offY, p.Unit);
         }
 
         static UnitPadding()

@@ -31,5 +31,30 @@ namespace MelnoLia.Units
 			this.width = width;
 			this.height = height;
 		}
+
+		public UnitSize(decimal width, decimal height, Unit unit)
+			: this(new UnitValue(width, unit), new UnitValue(height, unit))
+		{
+		}
+
+		public static UnitSize Empty { get { return default(UnitSize); } }
+
+		[XmlIgnore]
+		public bool IsEmpty { get { return width.Value == 0m && height.Value == 0m; } }
+
+		public UnitSize ConvertTo(Unit newUnit)
+		{
+			return new UnitSize(width.ConvertTo(newUnit), height.ConvertTo(newUnit));
+		}
+
+		public override string ToString()
+		{
+			return width.Value.ToString("0.##") + " x " + height.Value.ToString("0.##") + " " + width.Unit.Symbol;
+		}
+
+		public static explicit operator System.Drawing.Size(UnitSize size)
+		{
+			return new System.Drawing.Size((int)size.width, (int)size.height);
+		}
 	}
 }
