@@ -12,16 +12,12 @@ using Azure.Storage.Blobs.Specialized;
 using Azure.Storage.Sas;
 using Azure;
 using Azure.Core;
-using MelnoLia.EDSDKLib;
 using System.Drawing;
-using DevExpress.XtraEditors;
 using System.Security.Policy;
 using System.Net.Http;
 using Ionic.Zip;
 using System.Security.Cryptography;
 using System.Net.Mail;
-using MelnoLia.QRCodeLib;
-using AForge;
 using System.IO.Compression;
 
 namespace IdPhotos.Documents

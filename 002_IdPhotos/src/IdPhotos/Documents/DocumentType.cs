@@ -25,7 +25,7 @@ public sealed class DocumentType : IComparable<DocumentType>
     {
         // The display name is the translation of TypeId, so it follows the active language while
         // TypeId itself stays fixed.
-        return Form1.LaTranslate(TypeId);
+        return PTLang.GetText(TypeId);
     }
 
     public override int GetHashCode()
@@ -40,6 +40,15 @@ public sealed class DocumentType : IComparable<DocumentType>
 
         return Equals((DocumentType) obj);
     }
+
+    /// <summary>
+    /// The three kinds the document factories name. Same TypeIds as DocumentTypes.Passport, IdCard
+    /// and Other, so they compare equal to those; the icons come from DocumentTypes.
+    /// </summary>
+    private static DocumentType passport, idCard, other;
+    public static DocumentType Passport => passport ?? (passport = new DocumentType("Passport", null));
+    public static DocumentType IDCard => idCard ?? (idCard = new DocumentType("IdCard", null));
+    public static DocumentType Other => other ?? (other = new DocumentType("Other", null));
 
     #region Public Props
     /// <summary>

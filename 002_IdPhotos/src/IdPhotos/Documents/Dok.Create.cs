@@ -1,5 +1,4 @@
 using System;
-using MelnoLia.Settings.Model;
 
 namespace IdPhotos.Documents
 {

@@ -133,7 +133,7 @@ namespace IdPhotos.Documents
 			UnitValue unitValue = new UnitValue(headHeight.Value, headHeight.Unit);
 			// Head height is converted to the mask unit so the arrow length matches the oval
 			// sizes.
-			unitValue.ConvertTo(base.InnerHeight.Unit);
+			unitValue = unitValue.ConvertTo(base.InnerHeight.Unit);
 			VerticalAlignment verticalAlignment = VerticalAlignment.Bottom;
 			int x3 = xCenterLinePos - 4;
 			int y = yTopLinePos - (int)unitValue.Value;
@@ -159,6 +159,26 @@ namespace IdPhotos.Documents
 	[Serializable]
 	public abstract class FaceMask
 	{
+		protected FaceMask()
+		{
+		}
+
+		/// <summary>
+		/// A mask given by its heights only (widths zero), offsets zero.
+		/// </summary>
+		protected FaceMask(UnitValue innerHeight, UnitValue outerHeight)
+			: this(innerHeight, outerHeight, new UnitValue(0m, outerHeight.Unit), new UnitValue(0m, outerHeight.Unit))
+		{
+		}
+
+		protected FaceMask(UnitValue innerHeight, UnitValue outerHeight, UnitValue innerOffset, UnitValue outerOffset)
+		{
+			this.innerHeight = innerHeight;
+			this.outerHeight = outerHeight;
+			this.innerOffset = innerOffset;
+			this.outerOffset = outerOffset;
+		}
+
 		protected UnitValue outerHeight;
 
 		protected UnitValue innerHeight;
@@ -180,15 +200,15 @@ namespace IdPhotos.Documents
 			set
 			{
 				// Any unit other than millimetre, inch or pixel leaves the field unchanged.
-				switch (value.Unit)
+				switch (value.Unit.Kind)
 				{
-				case MelnoLia.Units.Unit.Millimeter:
-				case MelnoLia.Units.Unit.Inch:
+				case UnitKind.Mm:
+				case UnitKind.Inch:
 					outerHeight = value;
 					break;
 				// Pixel values are converted using the printer DPI and 25.4 mm per inch so the
 				// mask stays in physical units.
-				case MelnoLia.Units.Unit.Pixel:
+				case UnitKind.Pixel:
 					outerHeight = new UnitValue(value, PixelModel.Printer.DPI, 25.4m);
 					break;
 				}
@@ -203,13 +223,13 @@ namespace IdPhotos.Documents
 			}
 			set
 			{
-				switch (value.Unit)
+				switch (value.Unit.Kind)
 				{
-				case MelnoLia.Units.Unit.Millimeter:
-				case MelnoLia.Units.Unit.Inch:
+				case UnitKind.Mm:
+				case UnitKind.Inch:
 					innerHeight = value;
 					break;
-				case MelnoLia.Units.Unit.Pixel:
+				case UnitKind.Pixel:
 					innerHeight = new UnitValue(value, PixelModel.Printer.DPI, 25.4m);
 					break;
 				}
@@ -224,13 +244,13 @@ namespace IdPhotos.Documents
 			}
 			set
 			{
-				switch (value.Unit)
+				switch (value.Unit.Kind)
 				{
-				case MelnoLia.Units.Unit.Millimeter:
-				case MelnoLia.Units.Unit.Inch:
+				case UnitKind.Mm:
+				case UnitKind.Inch:
 					outerWidth = value;
 					break;
-				case MelnoLia.Units.Unit.Pixel:
+				case UnitKind.Pixel:
 					outerWidth = new UnitValue(value, PixelModel.Printer.DPI, 25.4m);
 					break;
 				}
@@ -245,13 +265,13 @@ namespace IdPhotos.Documents
 			}
 			set
 			{
-				switch (value.Unit)
+				switch (value.Unit.Kind)
 				{
-				case MelnoLia.Units.Unit.Millimeter:
-				case MelnoLia.Units.Unit.Inch:
+				case UnitKind.Mm:
+				case UnitKind.Inch:
 					innerWidth = value;
 					break;
-				case MelnoLia.Units.Unit.Pixel:
+				case UnitKind.Pixel:
 					innerWidth = new UnitValue(value, PixelModel.Printer.DPI, 25.4m);
 					break;
 				}
@@ -266,13 +286,13 @@ namespace IdPhotos.Documents
 			}
 			set
 			{
-				switch (value.Unit)
+				switch (value.Unit.Kind)
 				{
-				case MelnoLia.Units.Unit.Millimeter:
-				case MelnoLia.Units.Unit.Inch:
+				case UnitKind.Mm:
+				case UnitKind.Inch:
 					innerOffset = value;
 					break;
-				case MelnoLia.Units.Unit.Pixel:
+				case UnitKind.Pixel:
 					innerOffset = new UnitValue(value, PixelModel.Printer.DPI, 25.4m);
 					break;
 				}
@@ -287,13 +307,13 @@ namespace IdPhotos.Documents
 			}
 			set
 			{
-				switch (value.Unit)
+				switch (value.Unit.Kind)
 				{
-				case MelnoLia.Units.Unit.Millimeter:
-				case MelnoLia.Units.Unit.Inch:
+				case UnitKind.Mm:
+				case UnitKind.Inch:
 					outerOffset = value;
 					break;
-				case MelnoLia.Units.Unit.Pixel:
+				case UnitKind.Pixel:
 					outerOffset = new UnitValue(value, PixelModel.Printer.DPI, 25.4m);
 					break;
 				}
@@ -320,13 +340,13 @@ namespace IdPhotos.Documents
 		/// </summary>
 		public void InplaceConvertTo(Unit unit, int roundDecimals)
 		{
-			outerHeight.ConvertTo(unit);
+			outerHeight = outerHeight.ConvertTo(unit);
 			outerHeight.Value = Math.Round(outerHeight.Value, roundDecimals);
-			innerHeight.ConvertTo(unit);
+			innerHeight = innerHeight.ConvertTo(unit);
 			innerHeight.Value = Math.Round(innerHeight.Value, roundDecimals);
-			outerWidth.ConvertTo(unit);
+			outerWidth = outerWidth.ConvertTo(unit);
 			outerWidth.Value = Math.Round(outerWidth.Value, roundDecimals);
-			innerWidth.ConvertTo(unit);
+			innerWidth = innerWidth.ConvertTo(unit);
 			innerWidth.Value = Math.Round(innerWidth.Value, roundDecimals);
 		}
 	}
@@ -404,7 +424,7 @@ namespace IdPhotos.Documents
 				DashStyle = System.Drawing.Drawing2D.DashStyle.Solid
 			}, xCenterLinePos - 12, yBottomLinePos, xCenterLinePos + 12, yBottomLinePos);
 			UnitValue unitValue = new UnitValue(headHeight.Value, headHeight.Unit);
-			unitValue.ConvertTo(unit);
+			unitValue = unitValue.ConvertTo(unit);
 			VerticalAlignment verticalAlignment = VerticalAlignment.Bottom;
 			int x = xCenterLinePos - 4;
 			int y = yTopLinePos - (int)unitValue.Value;

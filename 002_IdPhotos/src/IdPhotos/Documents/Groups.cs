@@ -18,7 +18,7 @@ namespace IdPhotos.Documents
             get
             {
                 if (studentGroup == null)
-                    studentGroup = new Group("id.group.student");
+                    studentGroup = new Group("SIC", PTLang.GetText("id.group.student"), null);
 
                 return studentGroup;
             }
@@ -33,7 +33,7 @@ namespace IdPhotos.Documents
             get
             {
                 if (jobApplication == null)
-                    jobApplication = new Group("id.group.jobapplication");
+                    jobApplication = new Group("JOA", PTLang.GetText("id.group.jobapplication"), null);
 
                 return jobApplication;
             }
@@ -44,7 +44,7 @@ namespace IdPhotos.Documents
             get
             {
                 if (jobApplication == null)
-                    jobApplication = new Group("id.group.jobapplication");
+                    jobApplication = new Group("JOA", PTLang.GetText("id.group.jobapplication"), null);
 
                 return jobApplication;
             }
@@ -55,7 +55,7 @@ namespace IdPhotos.Documents
             get
             {
                 if (otherGroup == null)
-                    otherGroup = new Group("id.group.other");
+                    otherGroup = new Group("OTH", PTLang.GetText("id.group.other"), null);
 
                 return otherGroup;
             }
@@ -68,7 +68,7 @@ namespace IdPhotos.Documents
             get
             {
                 if (schoolGroup == null)
-                    schoolGroup = new Group("id.group.school");
+                    schoolGroup = new Group("SCH", PTLang.GetText("id.group.school"), null);
 
                 return schoolGroup;
             }
@@ -79,7 +79,7 @@ namespace IdPhotos.Documents
             get
             {
                 if (jailerGroup == null)
-                    jailerGroup = new Group("id.group.jailer");
+                    jailerGroup = new Group("JAI", PTLang.GetText("id.group.jailer"), null);
 
                 return jailerGroup;
             }

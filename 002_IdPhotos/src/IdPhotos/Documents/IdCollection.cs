@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using IdPhotos.Documents.Selecting;
-using MelnoLia.QRCodeLib;
 
 namespace IdPhotos.Documents
 {

@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Xml.Serialization;
 using System.Collections.Generic;
-using IdPhotos.Data;
 using MelnoLia.Units;
 
 namespace IdPhotos.Documents

@@ -1,6 +1,5 @@
 using System;
 using System.Management;
-using IdPhotos.Shared;
 
 namespace IdPhotos.Documents
 {
@@ -24,13 +23,20 @@ namespace IdPhotos.Documents
         #region Constructors
         /// <summary>
         /// Every argument is optional: by default the format is offered in all modes, with no
-        /// language or licence restriction and not flagged beta or legancy.
+        /// language or licence restriction and not flagged beta or legancy. showCountries,
+        /// cultureName and lang name the UI languages that enable the format, as uiLangEnabled does;
+        /// hideCountries those that disable it, as uiLangDisabled does.
         /// </summary>
-        public IdSpecMethodAttribute(ProgramModes programModes = ProgramModes.All, string uiLangEnabled = null, string uiLangDisabled = null, bool betaFormat = false, bool legancyFormat = false, string[] licSNumbersEnabled = null, string[] licDealersEnabled = null)
+        public IdSpecMethodAttribute(ProgramModes programModes = ProgramModes.All, string uiLangEnabled = null, string uiLangDisabled = null, bool betaFormat = false, bool legancyFormat = false, string[] licSNumbersEnabled = null, string[] licDealersEnabled = null,
+            bool requireManualCrop = false, bool additionalEqualizerFilters = false, bool hasCustomSize = false,
+            string showCountries = null, string hideCountries = null, string cultureName = null, string lang = null)
         {
             this.ProgramModes = programModes;
-            this.UILangEnabled = uiLangEnabled;
-            this.UILangDisabled = uiLangDisabled;
+            this.UILangEnabled = uiLangEnabled ?? showCountries ?? cultureName ?? lang;
+            this.UILangDisabled = uiLangDisabled ?? hideCountries;
+            this.RequireManualCrop = requireManualCrop;
+            this.AdditionalEqualizerFilters = additionalEqualizerFilters;
+            this.HasCustomSize = hasCustomSize;
             this.BetaFormat = betaFormat;
             this.LegancyFormat = legancyFormat;
             this.LicSNumbersEnabled = licSNumbersEnabled;
@@ -81,6 +87,9 @@ namespace IdPhotos.Documents
             get { return licDealersEnabled; }
             private set { licDealersEnabled = value; }
         }
+        public bool RequireManualCrop { get; private set; }
+        public bool AdditionalEqualizerFilters { get; private set; }
+        public bool HasCustomSize { get; private set; }
         #endregion
 
     }

@@ -1,12 +1,9 @@
-using MelnoLia.Calculations;
 using MelnoLia.Imaging;
-using MelnoLia.QRCodeLib;
 using MelnoLia.Units;
 using System;
 using System.Diagnostics.CodeAnalysis;
 using System.Linq;
 using System.Runtime.CompilerServices;
-using static MelnoLia.QRCodeLib.QRCodeGen;
 
 namespace IdPhotos.Documents
 {

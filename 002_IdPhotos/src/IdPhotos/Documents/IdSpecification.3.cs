@@ -1,5 +1,4 @@
 using System;
-using IdPhotos.Documents.PhotoCorrections;
 using System.Runtime.CompilerServices;
 
 namespace IdPhotos.Documents

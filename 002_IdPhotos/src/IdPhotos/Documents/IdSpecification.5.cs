@@ -2,9 +2,6 @@ namespace IdPhotos.Documents;
 
 #nullable enable
 
-using IdPhotos.DeviceControl;
-using IdPhotos.Infrastructure;
-using IdPhotos.Views;
 using System;
 using System.Runtime.CompilerServices;
 

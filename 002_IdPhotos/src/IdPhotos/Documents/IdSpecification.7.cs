@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using IdPhotos.Helpers;
 using IdPhotos.Properties;
 
 // Работаем здесь с разделом документов

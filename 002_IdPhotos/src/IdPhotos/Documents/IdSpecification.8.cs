@@ -1,10 +1,7 @@
 using System;
 using System.Xml.Serialization;
-using MelnoLia.Utilities;
 namespace IdPhotos.Documents
 {
-    using IdPhotos.Configuration;
-    using MelnoLia.Print;
     using System.Resources;
     public partial class IdSpecification : IComparable<IdSpecification>
     {

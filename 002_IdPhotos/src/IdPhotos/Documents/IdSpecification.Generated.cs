@@ -1,7 +1,7 @@
 using System;
 using System.Linq;
 using MelnoLia.Units;
-using MelnoLia.PhotoProcessor;
+using LengthUnit = MelnoLia.Units.Unit;
 using MelnoLia.Imaging;
 
 namespace IdPhotos.Documents
@@ -847,7 +847,7 @@ namespace IdPhotos.Documents
         {
             // The output type here is read from apps.OutputType when the method runs. The
             // resulting specification can therefore differ between calls if that setting changes.
-            return base_AU_Citizenship(new UnitSize(35, 45, LengthUnit.Millimeter), JpegSize.Original, apps.OutputType);
+            return base_AU_Citizenship(new UnitSize(35, 45, LengthUnit.Millimeter), JpegSize.NoLimit, apps.OutputType);
         }
 
         [IdSpecMethod(ProgramModes.All), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -855,7 +855,7 @@ namespace IdPhotos.Documents
         {
             // The output type is fixed to DigitalVersion whatever the current setting is.
             // showDPIandMMSizeInDigi is false, so DpiAndMmSize stays unset.
-            return base_AU_Citizenship(new UnitSize(12000, 1600, LengthUnit.Pixel), JpegSize.Original, OutputType.DigitalVersion, showDPIandMMSizeInDigi: false);
+            return base_AU_Citizenship(new UnitSize(12000, 1600, LengthUnit.Pixel), JpegSize.NoLimit, OutputType.DigitalVersion, showDPIandMMSizeInDigi: false);
         }
 
         [IdSpecMethod(ProgramModes.All), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

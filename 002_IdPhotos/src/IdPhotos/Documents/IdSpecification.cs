@@ -7,8 +7,6 @@ using System.Windows.Media;
 using System.ComponentModel;
 using IdPhotos.Documents;
 using System.Drawing;
-using MelnoLia.Utilities;
-using MelnoLia.Utilities.Crypto;
 using Newtonsoft.Json;
 using System.Text.RegularExpressions;
 
@@ -101,9 +99,9 @@ namespace IdPhotos.Documents
         public OutputType Output;
 
         /// <summary>
-        /// Starts as JpegSize.Zero, so a specification that never sets it keeps that value.
+        /// Starts as JpegSize.Unset, so a specification that never sets it keeps that value.
         /// </summary>
-        public JpegSize JpegFileSize = JpegSize.Zero;
+        public JpegSize JpegFileSize = JpegSize.Unset;
         public int JpegQuality;
         public bool NoMetadataExif;
 

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using MelnoLia.Units;
 using MelnoLia.Geometry;
+using System.Drawing;
 
 namespace IdPhotos.Documents
 {

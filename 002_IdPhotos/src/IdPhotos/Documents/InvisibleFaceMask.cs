@@ -15,7 +15,7 @@ namespace IdPhotos.Documents
         /// ignored.
         /// </summary>
         public InvisibleFaceMask(UnitSize size)
-            : base(new UnitValue(Convert.ToDecimal(size.Height / 2), size.Unit), new UnitValue(Convert.ToDecimal(size.Height), size.Unit))
+            : base(new UnitValue(Convert.ToDecimal(size.Height.Value / 2), size.Unit), new UnitValue(Convert.ToDecimal(size.Height.Value), size.Unit))
         {
 
 

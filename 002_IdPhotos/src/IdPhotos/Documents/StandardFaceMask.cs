@@ -21,8 +21,8 @@ namespace IdPhotos.Documents
         /// outerSize only, so innerSize must use the same unit. For example, inner 30x32 and outer
         /// 34x36 give (30, 34, 32, 36, unit).
         /// </summary>
-        public StandardFaceMask(UnitSize outerSize, UnitSize innerSize) : this(innerSize.Width, outerSize.Width,
-            innerSize.Height, outerSize.Height, outerSize.Unit)
+        public StandardFaceMask(UnitSize outerSize, UnitSize innerSize) : this(innerSize.Width.Value, outerSize.Width.Value,
+            innerSize.Height.Value, outerSize.Height.Value, outerSize.Unit)
         {
 
         }

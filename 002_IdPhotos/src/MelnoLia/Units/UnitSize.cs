@@ -39,6 +39,33 @@ namespace MelnoLia.Units
 
 		public static UnitSize Empty { get { return default(UnitSize); } }
 
+		/// <summary>The unit of the width (the height is taken to share it).</summary>
+		[XmlIgnore]
+		public Unit Unit { get { return width.Unit; } }
+
+		[XmlIgnore]
+		public UnitValue LengthMM { get { return width.ConvertTo(Unit.Mm); } }
+
+		[XmlIgnore]
+		public UnitValue HeightMM { get { return height.ConvertTo(Unit.Mm); } }
+
+		/// <summary>"35x45mm": the size in its own unit, without spaces.</summary>
+		public string GetSizeString()
+		{
+			return width.Value.ToString("0.##", System.Globalization.CultureInfo.InvariantCulture) + "x" + height.Value.ToString("0.##", System.Globalization.CultureInfo.InvariantCulture) + width.Unit.Symbol;
+		}
+
+		/// <summary>
+		/// Converts value between millimetres and pixels at dpi: to pixels when metric is pixel,
+		/// to millimetres when it is MM. length is the length the value is measured on; the
+		/// conversion keeps its ratio to the value, so it does not enter the result.
+		/// </summary>
+		public static int Convert(double length, double value, int dpi, EnumMetric metric, EnumUnitConversionMode mode)
+		{
+			double result = metric == EnumMetric.pixel ? value / 25.4 * dpi : value * 25.4 / dpi;
+			return (int)System.Math.Round(result, System.MidpointRounding.AwayFromZero);
+		}
+
 		[XmlIgnore]
 		public bool IsEmpty { get { return width.Value == 0m && height.Value == 0m; } }
 
