@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
 
 namespace IdPhotos.Documents
 {
@@ -37,6 +39,74 @@ namespace IdPhotos.Documents
         /// <param name="licDealerCode">IdPhotos license dealer code. May be null.</param>
         public static void Initialize(bool isDevMode, String licSNumber, String licDealerCode, params String[] uiLang)
         {
+            // Replaces the shared list, so formats from an earlier call are dropped.
+            Instance = new IdCollection();
+            ProgramModes modes = CurrentProgramModes();
+            foreach (MethodInfo m in typeof(IdSpecification).GetMethods(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static | BindingFlags.DeclaredOnly))
+            {
+                IdSpecMethodAttribute attr = m.GetCustomAttributes(typeof(IdSpecMethodAttribute), false).FirstOrDefault() as IdSpecMethodAttribute;
+                // Only factories with the attribute, offered in a mode of this program, count;
+                // beta formats only in development mode, and licence-bound ones only for their
+                // serial numbers or dealers.
+                if (attr == null || m.GetParameters().Length != 0 || (attr.ProgramModes & modes) == 0 || (attr.BetaFormat && !isDevMode))
+                    continue;
+                if (attr.LicSNumbersEnabled != null && attr.LicSNumbersEnabled.Length > 0 && !attr.LicSNumbersEnabled.Contains(licSNumber))
+                    continue;
+                if (attr.LicDealersEnabled != null && attr.LicDealersEnabled.Length > 0 && !attr.LicDealersEnabled.Contains(licDealerCode))
+                    continue;
+
+                IdSpecification spec;
+                try
+                {
+                    spec = (IdSpecification)m.Invoke(null, null);
+                }
+                catch (Exception ex)
+                {
+                    throw new Exception("Internal Error during invoke: " + m.Name, ex);
+                }
+                // Factories still without a body give no format.
+                if (spec == null)
+                    continue;
+                if (spec.ComplianceCertificates == null && spec.DocumentType == DocumentType.Passport)
+                    spec.ComplianceCertificates = new CertificateType[] { CertificateType.ICAO_PASSPORT };
+                if (spec.CloudCertificates == null)
+                    spec.CloudCertificates = new CertificateType[] { CertificateType.SCS_GENERIC };
+
+                if (!isDevMode)
+                {
+                    // A format disabled for a UI language is left out; one enabled only for some
+                    // languages is kept only when one of them is in use.
+                    if (attr.UILangDisabled != null && uiLang.Any(l => attr.UILangDisabled.Contains(l)))
+                        continue;
+                    if (attr.UILangEnabled != null && !uiLang.Any(l => attr.UILangEnabled.Contains(l)))
+                        continue;
+                }
+                else
+                {
+                    // Development mode lists every format, marked with its language condition.
+                    if (attr.UILangDisabled != null)
+                        spec.DocumentName += " [~" + attr.UILangDisabled + "]";
+                    else if (attr.UILangEnabled != null)
+                        spec.DocumentName += " [" + attr.UILangEnabled + "]";
+                }
+                Instance.Add(spec);
+            }
+            Instance.Sort();
+        }
+
+        /// <summary>
+        /// The editions this program runs as (ProgramMode).
+        /// </summary>
+        private static ProgramModes CurrentProgramModes()
+        {
+            ProgramModes modes = ProgramModes.None;
+            if (ProgramMode.IsIdPhotosNormal) modes |= ProgramModes.IdPhotosNormal;
+            if (ProgramMode.IsIDPassExpress) modes |= ProgramModes.IDPassportExpress;
+            if (ProgramMode.IsProPassportPhotoStudio) modes |= ProgramModes.ProPassportPhotoStudio;
+            if (ProgramMode.IsDokNormal) modes |= ProgramModes.DokNormal;
+            if (ProgramMode.IsDokEvderix) modes |= ProgramModes.DokEvderix;
+            if (ProgramMode.IsDokSolrinia) modes |= ProgramModes.DokForSolrinia;
+            return modes;
         }
 
         /// <summary>
@@ -44,9 +114,10 @@ namespace IdPhotos.Documents
         /// </summary>
         public static IdCollection GetListOfAllFormats()
         {
-            // As written, this returns null whatever the collection holds, so callers must handle
-            // a null result.
-            return null;
+            IdCollection copy = new IdCollection();
+            if (Instance != null)
+                copy.AddRange(Instance);
+            return copy;
         }
 
 
@@ -55,6 +126,44 @@ namespace IdPhotos.Documents
         /// </summary>
         public static void InitializeIdSelectorManager(String xml, String defCountryCode)
         {
+            IdSelectorManager = IdSelectorManager.LoadOrCreateFromXml(xml);
+            // Formats already in the tree are updated first; the rest are added once every
+            // other is in place.
+            List<IdSpecification> pending = new List<IdSpecification>();
+            foreach (IdSpecification spec in Instance)
+            {
+                if (!IdSelectorManager.AddOrUpdateElement(spec, false, true))
+                    pending.Add(spec);
+            }
+            foreach (IdSpecification spec in pending)
+            {
+                IdSelectorManager.AddOrUpdateElement(spec, false, false);
+            }
+            IdSelectorManager.RemoveNotUsed(null);
+
+            // A new tree (no saved one) starts with the home country: for Poland the national
+            // documents are favourites, any other country is pinned.
+            if (string.IsNullOrEmpty(xml) && !string.IsNullOrEmpty(defCountryCode))
+            {
+                IdSelectorElement country = IdSelectorManager.AllCountries.Childer.FirstOrDefault(c => c.ObjectId.Equals(defCountryCode));
+                if (defCountryCode == "PL" && ProgramMode.IsDokumentyFamily && country != null)
+                {
+                    string[] favIds = ProgramMode.IsDokSolrinia ? new[] { "PL_ORLENID" } :
+                        new[] { "PL_PASSPORT", "PL_PASSPORT_2015", "PL_PASSPORT_2015_CHD", "PL_PASSPORT_2015_BYB", "PL_ID", "PL_ID_2015", "PL_ID_2015_CHD", "PL_ID_2015_BYB", "PL_DRIVINGLICENCE", "SCH", "SIC" };
+                    foreach (string id in favIds)
+                    {
+                        IdSelectorElement element = country.Childer.FirstOrDefault(c => c.ObjectId.Equals(id));
+                        if (element != null)
+                            IdSelectorManager.AddToFavorites(element);
+                    }
+                    if (!ProgramMode.IsDokSolrinia)
+                        IdSelectorManager.AddToFavorites(country);
+                }
+                else if (country != null)
+                {
+                    IdSelectorManager.PinGroup(country);
+                }
+            }
         }
 
         /// <summary>
@@ -62,8 +171,9 @@ namespace IdPhotos.Documents
         /// </summary>
         public IdSpecification FindByID(String documentID)
         {
-            // Every ID, including null or an unknown one, currently gives null.
-            return null;
+            // An obsolete ID is looked up under its current one.
+            documentID = IdSpecification.UpdateDocumentSpecID(documentID);
+            return Find(p => p.ID == documentID);
         }
 
         /// <summary>
@@ -71,9 +181,7 @@ namespace IdPhotos.Documents
         /// </summary>
         public bool IsAnyDocument(String twoLetterISOCountryID)
         {
-            // Returns true for any country code, including null or empty, so a true result does
-            // not mean a lookup will succeed.
-            return true;
+            return FindFirstFromCountry(twoLetterISOCountryID) != null;
         }
 
         /// <summary>
@@ -81,7 +189,8 @@ namespace IdPhotos.Documents
         /// </summary>
         public IdSpecification FindFirstFromCountry(String twoLetterISOCountryID)
         {
-            return null;
+            string code = twoLetterISOCountryID?.ToUpperInvariant();
+            return Find(p => p.Country != null && p.Country.Code == code);
         }
 
         /// <summary>
@@ -89,7 +198,8 @@ namespace IdPhotos.Documents
         /// </summary>
         public IdSpecification FindFirstPassportFromCountry(String twoLetterISOCountryID)
         {
-            return null;
+            string code = twoLetterISOCountryID?.ToUpperInvariant();
+            return Find(p => p.Country != null && p.Country.Code == code && p.DocumentType == DocumentType.Passport);
         }
 
         /// <summary>
@@ -98,8 +208,7 @@ namespace IdPhotos.Documents
         /// </summary>
         public Boolean RemoveByID(String documentID)
         {
-            // Reports success without changing the list, even for an ID that is not present.
-            return true;
+            return RemoveAll(p => p.ID == documentID) > 0;
         }
 
         /// <summary>
@@ -108,8 +217,7 @@ namespace IdPhotos.Documents
         /// </summary>
         public Int32 RemoveByOutput(OutputType output)
         {
-            // Always reports zero removed, and the list is left unchanged.
-            return 0;
+            return RemoveAll(p => p.Output == output);
         }
 
     }

@@ -14,7 +14,7 @@ namespace IdPhotos.Documents
     [Serializable]
     public class IdSelectorElement : IEquatable<IdSelectorElement>, IComparable<IdSelectorElement>, ICloneable
     {
-        private readonly List<IdSelectorElement> childer;
+        private readonly List<IdSelectorElement> childer = new List<IdSelectorElement>();
 
         private string objectId;
         #region public properties serializable
@@ -125,7 +125,7 @@ namespace IdPhotos.Documents
         public Image Icon { get; set; }
 
         [XmlIgnore]
-        public string SearchRefText { get; }
+        public string SearchRefText { get { return SearchableName ?? DisplayName?.ToLowerInvariant(); } }
 
         [XmlIgnore]
         public int PositionX { get; set; }
@@ -140,7 +140,7 @@ namespace IdPhotos.Documents
         [XmlIgnore]
         public Point Location { get; set; }
         [XmlIgnore]
-        public Rectangle Bounds { get; }
+        public Rectangle Bounds { get { return new Rectangle(PositionX, PositionY, ForcedWidth, ForcedHeight); } }
         [XmlIgnore]
         public bool IsSelected { get; set; }
 
@@ -167,24 +167,46 @@ namespace IdPhotos.Documents
         [XmlIgnore]
         public DocumentType DocumentType { get; set; }
 
+        /// <summary>
+        /// The same entry: the same ObjectId, both groups or both formats.
+        /// </summary>
         public bool Equals(IdSelectorElement other)
         {
-            return true;
+            return other != null && other.ObjectId == ObjectId && other.IsGroupElement == IsGroupElement;
         }
 
+        /// <summary>
+        /// A copy of the entry and, copied in turn, its children; the copy has no parent.
+        /// </summary>
         public object Clone()
         {
-            return null;
+            IdSelectorElement copy = (IdSelectorElement)MemberwiseClone();
+            typeof(IdSelectorElement).GetField("childer", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(copy, new List<IdSelectorElement>());
+            copy.Parent = null;
+            foreach (IdSelectorElement child in childer)
+            {
+                IdSelectorElement childCopy = (IdSelectorElement)child.Clone();
+                childCopy.Parent = copy;
+                copy.Childer.Add(childCopy);
+            }
+            return copy;
         }
 
+        /// <summary>
+        /// Groups before formats, then by display name.
+        /// </summary>
         public static int IdElementsComparer(IdSelectorElement id1, IdSelectorElement id2)
         {
-            return 0;
+            if (ReferenceEquals(id1, id2)) return 0;
+            if (id1 == null) return -1;
+            if (id2 == null) return 1;
+            if (id1.IsGroupElement != id2.IsGroupElement) return id1.IsGroupElement ? -1 : 1;
+            return string.Compare(id1.DisplayName ?? id1.ObjectId, id2.DisplayName ?? id2.ObjectId, StringComparison.CurrentCulture);
         }
 
         public int CompareTo(IdSelectorElement other)
         {
-            return 0;
+            return IdElementsComparer(this, other);
         }
     }
 }

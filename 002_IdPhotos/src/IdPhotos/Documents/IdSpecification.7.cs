@@ -420,12 +420,17 @@ public partial class IdSpecification : IComparable<IdSpecification>
         #region Общие статические свойства
 
         /// <summary>
-        /// Always returns 0, so any two specifications, including nulls, count as equal in order. A
-        /// sort using this comparer keeps no particular order among them.
+        /// Orders by country code, then display name, then ID; nulls first.
         /// </summary>
         public static int IdSpecComparer(IdSpecification id1, IdSpecification id2)
         {
-            return 0;
+            if (ReferenceEquals(id1, id2)) return 0;
+            if (id1 == null) return -1;
+            if (id2 == null) return 1;
+            int result = string.Compare(id1.Country?.Code, id2.Country?.Code, StringComparison.Ordinal);
+            if (result == 0) result = string.Compare(id1.DisplayName, id2.DisplayName, StringComparison.CurrentCulture);
+            if (result == 0) result = string.Compare(id1.ID, id2.ID, StringComparison.Ordinal);
+            return result;
         }
 
         #endregion
@@ -439,9 +444,8 @@ public partial class IdSpecification : IComparable<IdSpecification>
         /// <param name="other">Other.</param>
         public int CompareTo(IdSpecification other)
         {
-            // Always returns 0, so this agrees with IdSpecComparer. Sorting through either gives
-            // the same result, and a null other does not throw.
-            return 0;
+            // Agrees with IdSpecComparer, so sorting through either gives the same result.
+            return IdSpecComparer(this, other);
         }
         #endregion
         #region Private and protected methods
@@ -452,8 +456,8 @@ public partial class IdSpecification : IComparable<IdSpecification>
         /// <param name="other">Other.</param>
         protected bool Equals(IdSpecification other)
         {
-            // Always returns true, whatever other is, including null.
-            return true;
+            // Specifications are the same format when their IDs are.
+            return other != null && string.Equals(ID, other.ID);
         }
 
         /// <summary>
@@ -464,9 +468,7 @@ public partial class IdSpecification : IComparable<IdSpecification>
         /// <see cref="IdPhotos.Documents.IdSpecification"/>; otherwise, <c>false</c>.</returns>
         public override bool Equals(object obj)
         {
-            // Always returns true for any obj, whatever its type and even when it is null. Equals
-            // and the typed overload therefore agree.
-            return true;
+            return Equals(obj as IdSpecification);
         }
 
         /// <summary>
@@ -475,9 +477,7 @@ public partial class IdSpecification : IComparable<IdSpecification>
         /// <returns>A hash code for this instance that is suitable for use in hashing algorithms and data structures such as a hash table.</returns>
         public override int GetHashCode()
         {
-            // A constant hash keeps the rule that equal objects share a hash code. With Equals
-            // always true, a hashed set or dictionary holds at most one specification.
-            return 0;
+            return ID == null ? 0 : ID.GetHashCode();
         }
 
         /// <summary>
@@ -487,9 +487,9 @@ public partial class IdSpecification : IComparable<IdSpecification>
 		/// <param name="specId">Spec identifier.</param>
 		public static String UpdateDocumentSpecID(String specId)
         {
-            // Returns null for every input, including null and an identifier that is already
-            // current. Callers get no converted identifier back.
-            return null;
+            // An identifier listed as obsolete gives its current one; any other comes back as it is.
+            string current;
+            return specId != null && ObsolateIDsMatchTable.TryGetValue(specId, out current) ? current : specId;
         }
         #endregion
 }

@@ -6,12 +6,11 @@ namespace IdPhotos.Documents
     public partial class IdSpecification : IComparable<IdSpecification>
     {
         /// <summary>
-        /// The static constructor has an empty body, so type initialization runs no setup of its
-        /// own.
+        /// Sets up the table of obsolete format IDs (obsolete ID to current ID).
         /// </summary>
         static IdSpecification()
         {
-
+            ObsolateIDsMatchTable = new System.Collections.Generic.Dictionary<string, string>();
         }
     }
 }

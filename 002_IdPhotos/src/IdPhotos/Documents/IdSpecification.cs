@@ -142,37 +142,37 @@ namespace IdPhotos.Documents
 
         public string CountryFullName
         {
-            get { return null; }
+            get { return Country?.Name; }
         }
 
         public string DisplayName
         {
-            get { return null; }
+            get { return DocumentName; }
         }
 
         public string DocumentSearchableName
         {
-            get { return null; }
+            get { return (Country?.Code + " " + Country?.Name + " " + DocumentName + " " + DisplaySize).ToLowerInvariant(); }
         }
 
         public string CountryCodeAndDisplayName
         {
-            get { return null; }
+            get { return Country?.Code + " - " + DisplayName; }
         }
 
         public string CountryCodeDisplayNameAndSize
         {
-            get { return null; }
+            get { return CountryCodeAndDisplayName + " (" + DisplaySize + ")"; }
         }
 
         public string MultilineDisplayName
         {
-            get { return null; }
+            get { return DisplayName + Environment.NewLine + DisplaySize; }
         }
 
         public string DisplaySize
         {
-            get { return null; }
+            get { return Size.ToString(); }
         }
 
         /// <summary>
@@ -194,7 +194,7 @@ namespace IdPhotos.Documents
 
         public override string ToString()
         {
-            return null;
+            return CountryCodeDisplayNameAndSize;
         }
 
         #region static guidlines

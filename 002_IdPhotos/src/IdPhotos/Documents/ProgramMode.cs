@@ -1,5 +1,4 @@
 using System.Runtime.CompilerServices;
-using Language; using ExtensionHelpers;
 
 namespace IdPhotos.Documents
 {

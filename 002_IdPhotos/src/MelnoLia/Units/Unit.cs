@@ -38,9 +38,14 @@ namespace MelnoLia.Units
         /// <summary>The unit the user sees lengths in: inches where the region does not measure metric.</summary>
         public static Unit SystemDefault { get; set; } = RegionInfo.CurrentRegion.IsMetric ? Mm : Inch;
 
-        /// <summary>Millimetres in one of this unit.</summary>
+        /// <summary>Millimetres in one of this unit: MillimetersPerUnitNumerator / MillimetersPerUnitDenominator.</summary>
         [XmlIgnore]
         public decimal MillimetersPerUnit
+        {
+            get { return MillimetersPerUnitNumerator / MillimetersPerUnitDenominator; }
+        }
+
+        internal decimal MillimetersPerUnitNumerator
         {
             get
             {
@@ -49,10 +54,16 @@ namespace MelnoLia.Units
                     case UnitKind.Cm: return 10m;
                     case UnitKind.Inch: return 25.4m;
                     case UnitKind.HundredOfInch: return 0.254m;
-                    case UnitKind.Pixel: return 25.4m / (Dpi == 0m ? 96m : Dpi);
+                    case UnitKind.Pixel: return 25.4m;
                     default: return 1m;
                 }
             }
+        }
+
+        /// <summary>Pixels count dpi to the inch; the other units 1.</summary>
+        internal decimal MillimetersPerUnitDenominator
+        {
+            get { return Kind == UnitKind.Pixel ? (Dpi == 0m ? 96m : Dpi) : 1m; }
         }
 
         [XmlIgnore]

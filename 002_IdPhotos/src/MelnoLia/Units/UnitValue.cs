@@ -54,7 +54,8 @@ namespace MelnoLia.Units
         {
             if (newUnit == unit)
                 return new UnitValue(value, newUnit);
-            return new UnitValue(value * unit.MillimetersPerUnit / newUnit.MillimetersPerUnit, newUnit);
+            // Multiplied out before dividing, so whole conversions (2 in at 300 dpi = 600 px) stay exact.
+            return new UnitValue(value * unit.MillimetersPerUnitNumerator * newUnit.MillimetersPerUnitDenominator / (unit.MillimetersPerUnitDenominator * newUnit.MillimetersPerUnitNumerator), newUnit);
         }
 
         public decimal ToDecimal(Unit newUnit) { return ConvertTo(newUnit).Value; }

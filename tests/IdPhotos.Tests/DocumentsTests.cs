@@ -1,0 +1,101 @@
+using System.Linq;
+using IdPhotos.Documents;
+using MelnoLia.Units;
+using Xunit;
+
+namespace IdPhotos.Tests
+{
+    public class DocumentsTests
+    {
+        private static IdSelectorManager LoadCatalogue(string xml, params string[] uiLang)
+        {
+            IdCollection.Initialize(false, null, null, uiLang);
+            IdCollection.InitializeIdSelectorManager(xml, "DE");
+            return IdCollection.IdSelectorManager;
+        }
+
+        [Fact]
+        public void CatalogueListsCountriesAndSearchGivesTheFormatWithItsCropRules()
+        {
+            IdSelectorManager manager = LoadCatalogue(null, "EN");
+
+            Assert.Contains(manager.AllCountries.Childer, c => c.ObjectId == "DE" && c.DisplayName == "Germany");
+            Assert.Contains(manager.AllCountries.Childer, c => c.ObjectId == "CH");
+            IdSelectorElement found = manager.Search(manager.SearchGroup, "GermanPassport").Single(e => e.ObjectId == "DE_PASSPORT");
+
+            IdSpecification spec = IdCollection.Instance.FindByID(found.ObjectId);
+            Assert.Equal("DE", spec.Country.Code);
+            Assert.Equal(new UnitSize(35, 45, Unit.Mm), spec.Size);
+            Assert.Equal(0.8, spec.FaceHeightProc);
+            Assert.Equal(36m, spec.HeadHeight.ConvertTo(Unit.Mm).Value);
+            Assert.Equal(4.5m, spec.TopOffset.ConvertTo(Unit.Mm).Value);
+            Assert.Equal(6, spec.PrintCount);
+        }
+
+        [Fact]
+        public void UnitConversionsKeepTheLengthAcrossUnitsAndResolutions()
+        {
+            Assert.Equal(600m, new UnitValue(2m, Unit.Inch).ConvertTo(Unit.Pixels(300)).Value);
+            Assert.Equal(1200m, new UnitValue(600m, Unit.Pixels(300)).ConvertTo(Unit.Pixels(600)).Value);
+            Assert.Equal(new System.Drawing.Size(413, 531), (System.Drawing.Size)new UnitSize(35, 45, Unit.Mm).ConvertTo(Unit.Pixels(300)));
+            Assert.True(new UnitValue(25.4m, Unit.Mm) == new UnitValue(1m, Unit.Inch));
+            Assert.Equal(new UnitPadding(3m, 2m, 3m, 2m, Unit.Mm), new UnitPadding(1m, 0m, 1m, 0m, Unit.Mm).OffsetBy(2m, 2m));
+        }
+
+        [Fact]
+        public void PixelFormatsTakeTheirSizeAtTheFormatResolution()
+        {
+            LoadCatalogue(null, "EN");
+            IdSpecification visa = IdCollection.Instance.FindByID("EC_VISA_600X600");
+
+            Assert.Equal(new System.Drawing.Size(600, 600), visa.FotoSize);
+            Assert.Equal(2m, visa.Size.Width.ConvertTo(Unit.Inch).Value);
+            Assert.Null(IdCollection.Instance.FindByID("NO_SUCH_FORMAT"));
+        }
+
+        [Fact]
+        public void FormatsBoundToALanguageFollowTheUiLanguage()
+        {
+            LoadCatalogue(null, "EN");
+            Assert.NotNull(IdCollection.Instance.FindByID("RU_VS35x45"));
+            Assert.Null(IdCollection.Instance.FindByID("RU_VM40x50"));
+
+            LoadCatalogue(null, "RU");
+            Assert.Null(IdCollection.Instance.FindByID("RU_VS35x45"));
+            Assert.NotNull(IdCollection.Instance.FindByID("RU_VM40x50"));
+        }
+
+        [Fact]
+        public void FavouritesAndPinsSurviveTheXmlRoundTrip()
+        {
+            IdSelectorManager manager = LoadCatalogue(null, "EN");
+            Assert.Contains(manager.FatherOfAll.Childer, e => e.IsPinned && e.ObjectId == "DE");
+            IdSelectorElement swiss = manager.AllCountries.Childer.Single(c => c.ObjectId == "CH").Childer.First();
+            manager.AddToFavorites(swiss);
+
+            IdSelectorManager reloaded = LoadCatalogue(manager.GetAsXml(), "EN");
+
+            IdSelectorElement favourite = reloaded.Favourites.Childer.Single();
+            Assert.Equal(swiss.ObjectId, favourite.ObjectId);
+            Assert.Equal(swiss.DisplayName, favourite.DisplayName);
+            Assert.True(reloaded.AllCountries.Childer.Single(c => c.ObjectId == "CH").Childer.Single(e => e.ObjectId == swiss.ObjectId).IsInFavourite);
+            Assert.Single(reloaded.FatherOfAll.Childer, e => e.IsPinned && e.ObjectId == "DE");
+        }
+
+        [Fact]
+        public void SearchThatMatchesNothingGivesAnEmptyList()
+        {
+            IdSelectorManager manager = LoadCatalogue(null, "EN");
+            Assert.Empty(manager.Search(manager.SearchGroup, "zzzz-no-format"));
+            Assert.Empty(manager.Search(manager.FatherOfAll, "zzzz-no-format"));
+        }
+
+        [Fact]
+        public void ObsoleteCertificateCodesMapToTheirCertificateType()
+        {
+            Assert.Equal(CertificateType.ICAO_PASSPORT, ObsoleteCertificateID.ConvertToCertificateType("idpp_de_icao_passport_50x50"));
+            Assert.Equal(CertificateType.SCS_UK_EPASSPORT, ObsoleteCertificateID.ConvertToCertificateType("UK_EPASSPORT_CERT"));
+            Assert.Equal(CertificateType.NONE, ObsoleteCertificateID.ConvertToCertificateType(null));
+        }
+    }
+}
