@@ -194,18 +194,18 @@ namespace IdPhotos.Documents
         }
 
         /// <summary>
-        /// Takes back every favourite and pin and the order given by the user.
+        /// Returns the tree to how a fresh selector shows it: nothing selected, no positions, no
+        /// format marked new. Favourites, pins and order stay (a new tree, LoadOrCreateFromXml
+        /// with no XML, takes those back). With a country code, that country is pinned too.
         /// </summary>
         public void ResetSettings(string defCountryCode)
         {
-            Favourites.Childer.Clear();
-            FatherOfAll.Childer.RemoveAll(e => e.IsPinned);
             foreach (IdSelectorElement element in AllElements(FatherOfAll))
             {
-                element.IsInFavourite = false;
-                element.IsPinned = false;
+                element.IsSelected = false;
+                element.IsNew = false;
             }
-            SortTree(AllCountries);
+            ResetAllPositions(FatherOfAll);
             if (!string.IsNullOrEmpty(defCountryCode))
             {
                 IdSelectorElement country = AllCountries.Childer.FirstOrDefault(e => e.ObjectId == defCountryCode);
@@ -404,15 +404,6 @@ namespace IdPhotos.Documents
         {
             int index = parent.Childer.FindIndex(e => IdSelectorElement.IdElementsComparer(e, element) > 0);
             parent.Childer.Insert(index < 0 ? parent.Childer.Count : index, element);
-        }
-
-        private static void SortTree(IdSelectorElement parent)
-        {
-            parent.Childer.Sort(IdSelectorElement.IdElementsComparer);
-            foreach (IdSelectorElement child in parent.Childer)
-            {
-                SortTree(child);
-            }
         }
 
         private static void RemoveNotUpdated(IdSelectorElement parent)
