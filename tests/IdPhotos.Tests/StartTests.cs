@@ -1,3 +1,8 @@
+using System;
+using System.Configuration;
+using System.IO;
+using IdPhotos.Classes.EDS;
+using MelnoLia.Settings;
 using SingleInstance;
 using Xunit;
 
@@ -14,6 +19,24 @@ namespace IdPhotos.Tests
             Assert.True(SingleInstanceGuard.IsSignaled());
             SingleInstanceGuard.ResetSignal();
             Assert.False(SingleInstanceGuard.IsSignaled());
+        }
+
+        [Fact]
+        public void SettingsAreSavedAndReloadedThroughTheProgramsProvider()
+        {
+            var settings = Properties.Settings.Default;
+            PTBaseSettingsProvider.ThrowExceptionIfAnySettingHasNotCustomProvider(settings.Properties);
+            bool saved = false;
+            settings.SettingsSaved += (s, e) => saved = true;
+            settings.opUITranslation = "de-DE";
+            settings.opWindowSizeX = 1234;
+            settings.Save();
+            settings.opUITranslation = "";
+            settings.Reload();
+            Assert.True(saved);
+            Assert.Equal("de-DE", settings.opUITranslation);
+            Assert.Equal(1234, settings.opWindowSizeX);
+            Assert.Contains("de-DE", File.ReadAllText(Path.Combine(AppData.GetAppDataPath(), "user.config")));
         }
     }
 }

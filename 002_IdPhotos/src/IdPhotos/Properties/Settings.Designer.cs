@@ -3738,6 +3738,428 @@ namespace IdPhotos.Properties
 			}
 		}
 
+		[UserScopedSetting]
+		[DebuggerNonUserCode]
+		[DefaultSettingValue("")]
+		[SettingsProvider(typeof(PTSettingsProvider))]
+		public string opRegionID
+		{
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			get
+			{
+				return (string)this["opRegionID"];
+			}
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			set
+			{
+				this["opRegionID"] = value;
+			}
+		}
+
+		[UserScopedSetting]
+		[DebuggerNonUserCode]
+		[DefaultSettingValue("")]
+		[SettingsProvider(typeof(PTSettingsProvider))]
+		public string opRegionName
+		{
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			get
+			{
+				return (string)this["opRegionName"];
+			}
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			set
+			{
+				this["opRegionName"] = value;
+			}
+		}
+
+		[UserScopedSetting]
+		[DebuggerNonUserCode]
+		[DefaultSettingValue("")]
+		[SettingsProvider(typeof(PTSettingsProvider))]
+		public string opFolder
+		{
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			get
+			{
+				return (string)this["opFolder"];
+			}
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			set
+			{
+				this["opFolder"] = value;
+			}
+		}
+
+		[UserScopedSetting]
+		[DebuggerNonUserCode]
+		[DefaultSettingValue("")]
+		[SettingsProvider(typeof(PTSettingsProvider))]
+		public string opUITranslation
+		{
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			get
+			{
+				return (string)this["opUITranslation"];
+			}
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			set
+			{
+				this["opUITranslation"] = value;
+			}
+		}
+
+		[UserScopedSetting]
+		[DebuggerNonUserCode]
+		[DefaultSettingValue("0")]
+		[SettingsProvider(typeof(PTSettingsProvider))]
+		public int opWindowSizeX
+		{
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			get
+			{
+				return (int)this["opWindowSizeX"];
+			}
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			set
+			{
+				this["opWindowSizeX"] = value;
+			}
+		}
+
+		[UserScopedSetting]
+		[DebuggerNonUserCode]
+		[DefaultSettingValue("0")]
+		[SettingsProvider(typeof(PTSettingsProvider))]
+		public int opWindowSizeY
+		{
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			get
+			{
+				return (int)this["opWindowSizeY"];
+			}
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			set
+			{
+				this["opWindowSizeY"] = value;
+			}
+		}
+
+		[UserScopedSetting]
+		[DebuggerNonUserCode]
+		[DefaultSettingValue("")]
+		[SettingsProvider(typeof(PTSettingsProvider))]
+		public string opENPaKey
+		{
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			get
+			{
+				return (string)this["opENPaKey"];
+			}
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			set
+			{
+				this["opENPaKey"] = value;
+			}
+		}
+
+		[UserScopedSetting]
+		[DebuggerNonUserCode]
+		[DefaultSettingValue("")]
+		[SettingsProvider(typeof(PTSettingsProvider))]
+		public string opUserLogin
+		{
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			get
+			{
+				return (string)this["opUserLogin"];
+			}
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			set
+			{
+				this["opUserLogin"] = value;
+			}
+		}
+
+		[UserScopedSetting]
+		[DebuggerNonUserCode]
+		[DefaultSettingValue("")]
+		[SettingsProvider(typeof(PTSettingsProvider))]
+		public string ActualLicenseNumber
+		{
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			get
+			{
+				return (string)this["ActualLicenseNumber"];
+			}
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			set
+			{
+				this["ActualLicenseNumber"] = value;
+			}
+		}
+
+		[UserScopedSetting]
+		[DebuggerNonUserCode]
+		[DefaultSettingValue("")]
+		[SettingsProvider(typeof(PTSettingsProvider))]
+		public string ActualLicenseMedium
+		{
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			get
+			{
+				return (string)this["ActualLicenseMedium"];
+			}
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			set
+			{
+				this["ActualLicenseMedium"] = value;
+			}
+		}
+
+		[UserScopedSetting]
+		[DebuggerNonUserCode]
+		[DefaultSettingValue("False")]
+		[SettingsProvider(typeof(PTSettingsProvider))]
+		public bool AddVisualGlitterSound
+		{
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			get
+			{
+				return (bool)this["AddVisualGlitterSound"];
+			}
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			set
+			{
+				this["AddVisualGlitterSound"] = value;
+			}
+		}
+
+		[UserScopedSetting]
+		[DebuggerNonUserCode]
+		[SettingsProvider(typeof(PTSettingsProvider))]
+		public string Installation_date
+		{
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			get
+			{
+				return (string)this["Installation_date"];
+			}
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			set
+			{
+				this["Installation_date"] = value;
+			}
+		}
+
+		[UserScopedSetting]
+		[DebuggerNonUserCode]
+		[DefaultSettingValue("")]
+		[SettingsProvider(typeof(PTSettingsProvider))]
+		public string StatisticsDocumentsDataName
+		{
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			get
+			{
+				return (string)this["StatisticsDocumentsDataName"];
+			}
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			set
+			{
+				this["StatisticsDocumentsDataName"] = value;
+			}
+		}
+
+		[UserScopedSetting]
+		[DebuggerNonUserCode]
+		[SettingsProvider(typeof(PTSettingsProvider))]
+		public string AvailableLanguages
+		{
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			get
+			{
+				return (string)this["AvailableLanguages"];
+			}
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			set
+			{
+				this["AvailableLanguages"] = value;
+			}
+		}
+
+		[UserScopedSetting]
+		[DebuggerNonUserCode]
+		[DefaultSettingValue("SteelBlue")]
+		[SettingsProvider(typeof(PTSettingsProvider))]
+		public Color TitleColor
+		{
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			get
+			{
+				return (Color)this["TitleColor"];
+			}
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			set
+			{
+				this["TitleColor"] = value;
+			}
+		}
+
+		[UserScopedSetting]
+		[DebuggerNonUserCode]
+		[DefaultSettingValue("Firebrick")]
+		[SettingsProvider(typeof(PTSettingsProvider))]
+		public Color AlertColor
+		{
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			get
+			{
+				return (Color)this["AlertColor"];
+			}
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			set
+			{
+				this["AlertColor"] = value;
+			}
+		}
+
+		[UserScopedSetting]
+		[DebuggerNonUserCode]
+		[DefaultSettingValue("Orange")]
+		[SettingsProvider(typeof(PTSettingsProvider))]
+		public Color PromotionContrastColor
+		{
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			get
+			{
+				return (Color)this["PromotionContrastColor"];
+			}
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			set
+			{
+				this["PromotionContrastColor"] = value;
+			}
+		}
+
+		[UserScopedSetting]
+		[DebuggerNonUserCode]
+		[DefaultSettingValue("SteelBlue")]
+		[SettingsProvider(typeof(PTSettingsProvider))]
+		public Color ButtonColor
+		{
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			get
+			{
+				return (Color)this["ButtonColor"];
+			}
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			set
+			{
+				this["ButtonColor"] = value;
+			}
+		}
+
+		[UserScopedSetting]
+		[DebuggerNonUserCode]
+		[DefaultSettingValue("LightSteelBlue")]
+		[SettingsProvider(typeof(PTSettingsProvider))]
+		public Color HoverButtonColor
+		{
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			get
+			{
+				return (Color)this["HoverButtonColor"];
+			}
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			set
+			{
+				this["HoverButtonColor"] = value;
+			}
+		}
+
+		[UserScopedSetting]
+		[DebuggerNonUserCode]
+		[DefaultSettingValue("Black")]
+		[SettingsProvider(typeof(PTSettingsProvider))]
+		public Color HoverTextColor
+		{
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			get
+			{
+				return (Color)this["HoverTextColor"];
+			}
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			set
+			{
+				this["HoverTextColor"] = value;
+			}
+		}
+
+		[UserScopedSetting]
+		[DebuggerNonUserCode]
+		[DefaultSettingValue("White")]
+		[SettingsProvider(typeof(PTSettingsProvider))]
+		public Color TextColor
+		{
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			get
+			{
+				return (Color)this["TextColor"];
+			}
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			set
+			{
+				this["TextColor"] = value;
+			}
+		}
+
+		[UserScopedSetting]
+		[DebuggerNonUserCode]
+		[DefaultSettingValue("Black")]
+		[SettingsProvider(typeof(PTSettingsProvider))]
+		public Color TextShadowColor
+		{
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			get
+			{
+				return (Color)this["TextShadowColor"];
+			}
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			set
+			{
+				this["TextShadowColor"] = value;
+			}
+		}
+
+		[UserScopedSetting]
+		[DebuggerNonUserCode]
+		[DefaultSettingValue("Gray")]
+		[SettingsProvider(typeof(PTSettingsProvider))]
+		public Color ShadowColor
+		{
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			get
+			{
+				return (Color)this["ShadowColor"];
+			}
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			set
+			{
+				this["ShadowColor"] = value;
+			}
+		}
+
+		/// <summary>Raised after the settings have been written by Save.</summary>
+		public event EventHandler SettingsSaved;
+
+		public override void Save()
+		{
+			base.Save();
+			if (SettingsSaved != null)
+				SettingsSaved(this, EventArgs.Empty);
+		}
+
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		static Settings()
 		{
