@@ -2,6 +2,7 @@ using System;
 using System.Configuration;
 using System.IO;
 using IdPhotos.Classes.EDS;
+using MelnoLia;
 using MelnoLia.Settings;
 using SingleInstance;
 using Xunit;
@@ -37,6 +38,16 @@ namespace IdPhotos.Tests
             Assert.Equal("de-DE", settings.opUITranslation);
             Assert.Equal(1234, settings.opWindowSizeX);
             Assert.Contains("de-DE", File.ReadAllText(Path.Combine(AppData.GetAppDataPath(), "user.config")));
+        }
+    
+        [Fact]
+        public void EnglishLanguageIsLoadedFromTheProgramFolder()
+        {
+            Lng.Initialize("IdPhotos", AppDomain.CurrentDomain.BaseDirectory, new LngResourceItem[0]);
+            Lng.SetCurrent("en-US");
+            Assert.Same(Lng.ReferenceEnghlishResource, Lng.CurrentResource);
+            Assert.Equal("Program error", Lng.ILGetString("Exception:Title"));
+            Assert.StartsWith("#INVALID", Lng.ILGetString("No such text"));
         }
     }
 }

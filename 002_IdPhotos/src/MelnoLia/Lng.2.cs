@@ -6,7 +6,7 @@ namespace MelnoLia
     /// <summary>
     /// Defines a strongly typed <see cref="System.Collections.Generic.Dictionary&lt;TKey,TValue&gt;" />.
     /// </summary>
-    class LngResourceDictionary : System.Collections.Generic.Dictionary<String, LngResourceItem>
+    class LngResourceDictionary : System.Collections.Generic.Dictionary<String, LngResourceSectionDictionary>
     {
         // The resources collection that own this dictionary instance
         private LngResource collection;
@@ -29,9 +29,9 @@ namespace MelnoLia
             IDictionary dict = collection as IDictionary;
             foreach (DictionaryEntry entry in dict)
             {
-                // Every key must be a String and every value a LngResourceItem. Any other entry
+                // Every key must be a String and every value a LngResourceSectionDictionary. Any other entry
                 // makes the cast throw InvalidCastException, and the copy stops at that point.
-                dictionary.Add((String)entry.Key, (LngResourceItem)entry.Value);
+                dictionary.Add((String)entry.Key, (LngResourceSectionDictionary)entry.Value);
             }
 
             return dictionary;
@@ -44,6 +44,28 @@ namespace MelnoLia
         /// </summary>
         public LngResource Collection { get { return this.collection; } }
         #endregion
+    }
+
+    /// <summary>
+    /// The texts of one section of the current language, by item id.
+    /// </summary>
+    class LngResourceSectionDictionary : System.Collections.Generic.Dictionary<String, String>
+    {
+    }
+
+    /// <summary>
+    /// The items of one section of a language resource.
+    /// </summary>
+    public class LngResourceSection
+    {
+        public LngResourceSection(string name)
+        {
+            Name = name;
+            Items = new System.Collections.Generic.List<LngResourceItem>();
+        }
+
+        public string Name { get; private set; }
+        public System.Collections.Generic.List<LngResourceItem> Items { get; private set; }
     }
 
     /// <summary>

@@ -7,7 +7,6 @@ using System.Text;
 using System.Security.Cryptography;
 using System.Drawing.Text;
 using System.Windows.Forms;
-using IdPhotos.Themes;
 
 namespace MelnoLia
 {
@@ -95,7 +94,9 @@ namespace MelnoLia
 
         public static void SetCurrent(string languageFile)
         {
-            LngResource res = LngResource.ImportXmlFromFile(languageFile);
+            // A loaded language is chosen by its culture name ("en-US") or file name; any other
+            // value is read as the path of a language file.
+            LngResource res = resources.Find(r => r.Culture.Name == languageFile || r.FileName == languageFile) ?? LngResource.ImportXmlFromFile(languageFile);
             SetCurrent(res);
         }
 
@@ -121,7 +122,7 @@ namespace MelnoLia
 
                 foreach (LngResourceItem item in section.Items)
                 {
-                    secDic.Add(item.id, item.value);
+                    secDic.Add(item.ID, item.ResultText);
                 }
             }
 
@@ -131,7 +132,7 @@ namespace MelnoLia
             {
                 try
                 {
-                    currentDictionary[item.section].Add(item.id, item.value);
+                    currentDictionary[item.Section].Add(item.ID, item.ResultText);
                 }
                 catch (Exception)
                 {
@@ -167,7 +168,7 @@ namespace MelnoLia
 
         public static LngResource CreateNewResource()
         {
-            LngResource newResource = new LngResource();
+            LngResource newResource = LngResource.CreateEmpty();
 
             foreach (LngResourceSection section in referenceEnglishResource.Sections)
             {

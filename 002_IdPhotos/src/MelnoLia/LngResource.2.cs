@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using System.Text.RegularExpressions;
+using System.Xml;
 
 namespace MelnoLia
 {
@@ -179,6 +180,59 @@ namespace MelnoLia
         }
         #endregion
 
+        #region Language file members
+        /// <summary>Version of the language file format written by SaveTo.</summary>
+        public const int FORMAT_VERSION = 1;
+
+        // The file model names the item id, the English text and the translation its own way.
+        public string PropName { get { return ID; } set { ID = value; } }
+        public string ReferenceValue { get { return RefText; } set { RefText = value; } }
+        public string TranslatedValue { get { return LocalText; } set { LocalText = value; } }
+
+        public string Md5 { get; set; }
+        public string TranslatorComments { get; set; }
+        public LngTranslatedStatus TranslatedStatus { get; set; }
+        public LngResourceItemProps Props { get; set; }
+
+        public LngResourceItemProps InfoTypeTemplate { get { return Props & LngResourceItemProps.InfoTypeTemplate; } }
+        public LngResourceItemProps InfoTypeVoicegender { get { return Props & LngResourceItemProps.InfoTypeVoicegender; } }
+
+        /// <summary>
+        /// Reads the item at the reader's LngResourceItem element: section and id, the English
+        /// text, and when present the translation, its hash, status, properties and comments.
+        /// </summary>
+        public static LngResourceItem CreateFrom(XmlReader r)
+        {
+            LngResourceItem item = new LngResourceItem(r.GetAttribute("Section"), r.GetAttribute("ID"), r.GetAttribute("Reference"));
+            item.LocalText = r.GetAttribute("Translated");
+            item.Md5 = r.GetAttribute("Md5") ?? item.HashID;
+            item.TranslatorComments = r.GetAttribute("Comments");
+            string status = r.GetAttribute("Status");
+            if (status != null)
+                item.TranslatedStatus = (LngTranslatedStatus)Enum.Parse(typeof(LngTranslatedStatus), status);
+            string props = r.GetAttribute("Props");
+            if (props != null)
+                item.Props = (LngResourceItemProps)Enum.Parse(typeof(LngResourceItemProps), props);
+            return item;
+        }
+
+        public void SaveTo(XmlWriter w)
+        {
+            w.WriteStartElement("LngResourceItem");
+            w.WriteAttributeString("Section", Section);
+            w.WriteAttributeString("ID", ID);
+            w.WriteAttributeString("Reference", RefText);
+            if (LocalText != null)
+                w.WriteAttributeString("Translated", LocalText);
+            w.WriteAttributeString("Md5", Md5 ?? HashID);
+            w.WriteAttributeString("Status", TranslatedStatus.ToString());
+            w.WriteAttributeString("Props", Props.ToString());
+            if (TranslatorComments != null)
+                w.WriteAttributeString("Comments", TranslatorComments);
+            w.WriteEndElement();
+        }
+        #endregion
+
         public override string ToString()
         {
             return Section + "; " + ID + "; " + RefText + "; " + LocalText;
@@ -215,6 +269,13 @@ namespace MelnoLia
 
         #endregion
     }
+
+    /// <summary>Translation status of an item as a language file stores it.</summary>
+    public enum LngTranslatedStatus { Translated, Untranslated, OutOfDate, New }
+
+    /// <summary>Kinds of information an item carries.</summary>
+    [Flags]
+    public enum LngResourceItemProps { None = 0, InfoTypeTemplate = 1, InfoTypeVoicegender = 2 }
 
     /// <summary>
     /// Checks if a localized text (localText) is correctly translated... 

@@ -27,6 +27,8 @@ namespace MelnoLia
 
         public List<LngResourceItem> Items;
 
+        private List<string> sectionNames = new List<string>();
+
         /// <summary>
         /// The culture comes from a name ending in "_xxxx": for "Resources_de-DE", the character
         /// five from the end is '_' so the culture is "de-DE". Shorter or other names fall back to
@@ -309,6 +311,105 @@ namespace MelnoLia
             }
             this.Items.Sort();
 
+        }
+
+        /// <summary>
+        /// Reads a language from its XML text (the format SaveToFile writes); the culture comes
+        /// from the root's Language attribute. Returns null when the text is not a language.
+        /// </summary>
+        public static LngResource ImportXmlFromString(string xmlContent)
+        {
+            XmlTextReader r = new XmlTextReader(new StringReader(xmlContent));
+            r.WhitespaceHandling = WhitespaceHandling.None;
+            r.XmlResolver = null;
+            try
+            {
+                if (r.MoveToContent() != XmlNodeType.Element || r.Name != "LngResource")
+                    return null;
+                LngResource lngResource = CreateEmpty();
+                lngResource.culture = new CultureInfo(r.GetAttribute("Language") ?? "");
+                while (r.Read())
+                {
+                    if (r.NodeType == XmlNodeType.Element && r.Name == "LngResourceItem")
+                        lngResource.Items.Add(LngResourceItem.CreateFrom(r));
+                }
+                lngResource.Items.Sort();
+                return lngResource;
+            }
+            catch (Exception theEx)
+            {
+                System.Diagnostics.Debug.WriteLine(theEx.Message);
+                return null;
+            }
+            finally
+            {
+                r.Close();
+            }
+        }
+
+        public static LngResource ImportXmlFromFile(string languageFile)
+        {
+            return LoadFromFile(languageFile);
+        }
+
+        /// <summary>
+        /// The English language among the loaded ones, marked as the reference; null when no
+        /// English file was loaded.
+        /// </summary>
+        public static LngResource GetReferenceEnglishLanguage()
+        {
+            foreach (LngResource res in Lng.Resources)
+            {
+                if (res.culture.Name == "en-US")
+                {
+                    res.isReferenceEnglish = true;
+                    return res;
+                }
+            }
+            return null;
+        }
+
+        /// <summary>
+        /// The items grouped by section, in item order; sections added with AddSection appear
+        /// even while empty.
+        /// </summary>
+        public List<LngResourceSection> Sections
+        {
+            get
+            {
+                List<LngResourceSection> sections = new List<LngResourceSection>();
+                foreach (string name in this.sectionNames)
+                    sections.Add(new LngResourceSection(name));
+                foreach (LngResourceItem item in this.Items)
+                {
+                    LngResourceSection section = sections.Find(s => s.Name == item.Section);
+                    if (section == null)
+                    {
+                        section = new LngResourceSection(item.Section);
+                        sections.Add(section);
+                    }
+                    section.Items.Add(item);
+                }
+                return sections;
+            }
+        }
+
+        public void AddSection(string name)
+        {
+            if (!this.sectionNames.Contains(name))
+                this.sectionNames.Add(name);
+        }
+
+        /// <summary>
+        /// The text of an item as this language gives it; throws when the section has no such
+        /// item.
+        /// </summary>
+        public string GetTextNoReplace(string section, string id)
+        {
+            LngResourceItem item = this.Items.Find(i => i.Section == section && i.ID == id);
+            if (item == null)
+                throw new LngException("No text for " + section + ":" + id);
+            return item.ResultText;
         }
 
         public string FilePath { get { return this.filePath; } }
