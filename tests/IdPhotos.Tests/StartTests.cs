@@ -12,12 +12,19 @@ namespace IdPhotos.Tests
     public class StartTests
     {
         [Fact]
-        public void SecondStartSignalsTheFirstInstance()
+        public void SecondStartHandsItsArgumentsToTheFirstInstance()
         {
             Assert.False(SingleInstanceGuard.TryAcquire(false));
-            Assert.False(SingleInstanceGuard.IsSignaled());
+            SingleInstanceGuard.ResetSignal();
+            RunSingnalArgs.LoadArguments();
+
+            // What Main does on a second start, once it finds the first instance.
+            string photo = Path.Combine(Path.GetTempPath(), "hand off.jpg");
+            RunSingnalArgs.SaveArguments(new[] { photo });
             SingleInstanceGuard.Signal();
+
             Assert.True(SingleInstanceGuard.IsSignaled());
+            Assert.Equal(new[] { photo }, RunSingnalArgs.LoadArguments());
             SingleInstanceGuard.ResetSignal();
             Assert.False(SingleInstanceGuard.IsSignaled());
         }

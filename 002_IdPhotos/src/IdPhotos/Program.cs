@@ -115,10 +115,10 @@ namespace IdPhotos
 				// The single-instance check is skipped only when the first argument is "-Ac_Ex".
 				// Any other second launch saves its arguments for the running instance, signals it
 				// and exits with 0 before any settings, language or UI work.
-				if (((args == null) || (args.Length == 0) || (args[0] != "-Ac_Ex")) && SingleApplication.IsAlreadyRunning(false))
+				if (((args == null) || (args.Length == 0) || (args[0] != "-Ac_Ex")) && SingleInstance.SingleInstanceGuard.TryAcquire(false))
 				{
 					RunSingnalArgs.SaveArguments(args);
-					SingleApplication.SetSignal();
+					SingleInstance.SingleInstanceGuard.Signal();
 
 					return 0;
 				}

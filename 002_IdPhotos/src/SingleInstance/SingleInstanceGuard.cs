@@ -1,28 +1,39 @@
 using System.IO;
 using System.Reflection;
-using System.Threading;
 
 namespace SingleInstance
 {
     /// <summary>
-    /// Gestore di un evento globale con nome ricavato dal file dell'assembly.
+    /// Gestore dell'istanza unica, con nome ricavato dal file dell'assembly.
     /// </summary>
     public class SingleInstanceGuard
     {
-        public static EventWaitHandle InstanceHandle;
+        // Mono non supporta eventi con nome tra processi: l'istanza in esecuzione tiene il lock
+        // di un file, e il segnale e' un secondo file accanto ad esso.
+        public static FileStream InstanceHandle;
+        private static string signalPath;
 
         public static bool TryAcquire(bool setEventOnly)
         {
             // Prende il nome del file dell'assembly
             string currentLocation = Assembly.GetExecutingAssembly().Location;
             FileSystemInfo currentFileInfo = new FileInfo(currentLocation);
-            string eventName = currentFileInfo.Name;
+            string eventName = Path.Combine(Path.GetTempPath(), currentFileInfo.Name);
+            signalPath = eventName + ".signal";
 
-            bool createdNew;
-            InstanceHandle = new EventWaitHandle(false, EventResetMode.ManualReset, "Global\\" + eventName, out createdNew);
+            bool createdNew = true;
+            InstanceHandle = new FileStream(eventName + ".lock", FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.ReadWrite);
+            try
+            {
+                InstanceHandle.Lock(0, 1);
+            }
+            catch (IOException)
+            {
+                createdNew = false;
+            }
 
             if (setEventOnly)
-                InstanceHandle.Set();
+                Signal();
 
             return !createdNew;
         }
@@ -38,7 +49,7 @@ namespace SingleInstance
         {
             bool isSignaled = false;
             if (InstanceHandle != null)
-                isSignaled = InstanceHandle.WaitOne(0);
+                isSignaled = File.Exists(signalPath);
 
             return isSignaled;
         }
@@ -49,7 +60,7 @@ namespace SingleInstance
         public static void Signal()
         {
             if (InstanceHandle != null)
-                InstanceHandle.Set();
+                File.WriteAllText(signalPath, "");
         }
 
         /// <summary>
@@ -58,7 +69,7 @@ namespace SingleInstance
         public static void ResetSignal()
         {
             if (InstanceHandle != null)
-                InstanceHandle.Reset();
+                File.Delete(signalPath);
         }
     }
 }
