@@ -274,13 +274,13 @@ namespace IdPhotos
                 // the code to the fallback path.
                 string k = Teamviewer.teamviewer.Version;
 
-                Teamviewer.teamviewer.ConnectTo("Exception", set.Remote, Lng.CurrentResource.Info.Culture.IntTag.ToString());
+                Teamviewer.teamviewer.ConnectTo("Exception", set.Remote, Lng.CurrentResource.Culture.LCID.ToString());
             }
             catch(Exception)
             {
                 try
                 {
-                    Teamviewer.teamviewer.ConnectTo("Exception", "", Lng.CurrentResource.Info.Culture.IntTag.ToString());
+                    Teamviewer.teamviewer.ConnectTo("Exception", "", Lng.CurrentResource.Culture.LCID.ToString());
                 }
                 catch(Exception)
                 {

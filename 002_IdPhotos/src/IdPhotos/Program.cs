@@ -21,7 +21,7 @@ namespace IdPhotos
 	/// <summary>
 	/// Summary description for Program.
 	/// </summary>
-	static class Program
+	static partial class Program
 	{
 		#region Module members
 		[System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]

@@ -412,6 +412,20 @@ namespace MelnoLia
             return item.ResultText;
         }
 
+        /// <summary>Culture name of the language, e.g. "en-US".</summary>
+        public string CultureCode { get { return this.culture.Name; } }
+
+        /// <summary>The language's own name, as shown in the language menu.</summary>
+        public string LanguageName { get { return this.culture.NativeName; } }
+
+        public bool IsRtl { get { return this.culture.TextInfo.IsRightToLeft; } }
+
+        /// <summary>Every language but the English reference may be edited.</summary>
+        public bool IsEditable { get { return !this.isReferenceEnglish; } }
+
+        /// <summary>Position of the language among the loaded ones.</summary>
+        public int Index { get { return Array.IndexOf(Lng.Resources, this); } }
+
         public string FilePath { get { return this.filePath; } }
         public string FileName { get { return this.fileName; } }
         public string DisplayName

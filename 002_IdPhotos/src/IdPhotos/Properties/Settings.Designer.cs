@@ -4150,6 +4150,59 @@ namespace IdPhotos.Properties
 			}
 		}
 
+		[UserScopedSetting]
+		[DebuggerNonUserCode]
+		[SettingsProvider(typeof(PTSettingsProvider))]
+		public string ErrEmail
+		{
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			get
+			{
+				return (string)this["ErrEmail"];
+			}
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			set
+			{
+				this["ErrEmail"] = value;
+			}
+		}
+
+		[UserScopedSetting]
+		[DebuggerNonUserCode]
+		[DefaultSettingValue("0")]
+		[SettingsProvider(typeof(PTSettingsProvider))]
+		public int ExecutionCounter
+		{
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			get
+			{
+				return (int)this["ExecutionCounter"];
+			}
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			set
+			{
+				this["ExecutionCounter"] = value;
+			}
+		}
+
+		[UserScopedSetting]
+		[DebuggerNonUserCode]
+		[DefaultSettingValue("")]
+		[SettingsProvider(typeof(PTSettingsProvider))]
+		public string Remote
+		{
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			get
+			{
+				return (string)this["Remote"];
+			}
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			set
+			{
+				this["Remote"] = value;
+			}
+		}
+
 		/// <summary>Raised after the settings have been written by Save.</summary>
 		public event EventHandler SettingsSaved;
 

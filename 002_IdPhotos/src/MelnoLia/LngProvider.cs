@@ -1,0 +1,134 @@
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Windows.Forms;
+
+namespace MelnoLia
+{
+	/// <summary>
+	/// The language services the windows use, over MelnoLia.Lng: the loaded languages, message
+	/// boxes with translated texts, and translating the registered forms' "_lngi" controls.
+	/// </summary>
+	public static class LngProvider
+	{
+		private static List<Form> lngForms = new List<Form>();
+
+		/// <summary>Set by the language editor while the current language has unsaved edits.</summary>
+		public static bool IsResourceChanged { get; set; }
+
+		public static List<LngResource> Resources
+		{
+			get { return new List<LngResource>(Lng.Resources); }
+		}
+
+		public static string LoadedCultureCode
+		{
+			get { return Lng.CurrentResource.CultureCode; }
+		}
+
+		public static bool IsEditable
+		{
+			get { return Lng.CurrentResource.IsEditable; }
+		}
+
+		public static LngResource ResourceByCultureCode(string cultureCode)
+		{
+			return Resources.Find(r => r.CultureCode == cultureCode);
+		}
+
+		public static CultureInfo CultureFromName(string name)
+		{
+			return new CultureInfo(name);
+		}
+
+		public static string Translate(string text)
+		{
+			return Language.Translate(text);
+		}
+
+		public static string Translate(string text, string[] names, string[] values)
+		{
+			return Language.TranslReplace(text, names, values);
+		}
+
+		/// <summary>
+		/// Shows a translated message; a question (text ending with "?") gets Yes and No, any
+		/// other message OK.
+		/// </summary>
+		public static DialogResult ShowMessageDialog(string text)
+		{
+			string translated = Translate(text);
+			bool question = translated.TrimEnd().EndsWith("?");
+			return MessageBox.Show(translated, Application.ProductName, question ? MessageBoxButtons.YesNo : MessageBoxButtons.OK,
+				question ? MessageBoxIcon.Question : MessageBoxIcon.Information);
+		}
+
+		/// <summary>As ShowMessageDialog(text); "$name" in the text is replaced by the argument.</summary>
+		public static DialogResult ShowMessageDialog(string text, string name)
+		{
+			string translated = Translate(text).Replace("$name", name);
+			bool question = translated.TrimEnd().EndsWith("?");
+			return MessageBox.Show(translated, Application.ProductName, question ? MessageBoxButtons.YesNo : MessageBoxButtons.OK,
+				question ? MessageBoxIcon.Question : MessageBoxIcon.Information);
+		}
+
+		/// <summary>Writes the edited current language back to its file in the program folder.</summary>
+		public static void SaveChanges()
+		{
+			Lng.CurrentResource.SaveToFile(Path.Combine(Lng.HomeDirectory, "Resources_" + LoadedCultureCode + ".lng"));
+			IsResourceChanged = false;
+		}
+
+		/// <summary>Drops the edits by reading the current language's file again.</summary>
+		public static void DiscardChanges()
+		{
+			string code = LoadedCultureCode;
+			Lng.Initialize(Lng.ProgramName, Lng.HomeDirectory, Lng.AdditionalItems);
+			Lng.SetCurrent(code);
+			IsResourceChanged = false;
+		}
+
+		/// <summary>Remembers the current language for the next start.</summary>
+		public static void SaveSettings()
+		{
+			IdPhotos.Properties.Settings.Default.LanguageFile = LoadedCultureCode;
+			IdPhotos.Properties.Settings.Default.Save();
+		}
+
+		/// <summary>Registers a form whose "_lngi" controls follow the current language.</summary>
+		public static void AddLngForm(Form form)
+		{
+			lngForms.Add(form);
+			form.FormClosed += (s, e) => lngForms.Remove(form);
+			translateControls(form, form);
+		}
+
+		public static void UpdateComponentsUsingCurrentLanguage()
+		{
+			foreach (Form form in lngForms)
+				translateControls(form, form);
+		}
+
+		/// <summary>
+		/// A control named "..._lngi" takes the text the current language gives for the form's
+		/// class name (section) and the control's name (id); without one it keeps its text.
+		/// </summary>
+		private static void translateControls(Form form, Control parent)
+		{
+			foreach (Control control in parent.Controls)
+			{
+				if (control.Name.EndsWith("_lngi"))
+				{
+					try
+					{
+						control.Text = Lng.CurrentResource.GetTextNoReplace(form.GetType().Name, control.Name);
+					}
+					catch (LngException)
+					{
+					}
+				}
+				translateControls(form, control);
+			}
+		}
+	}
+}
