@@ -15,6 +15,10 @@ using MelnoLia.Imaging;
 using MelnoLia.InternalDebug;
 using System.Diagnostics;
 using System.Runtime.CompilerServices; // MethodImplOptions.NoInlining
+using System.Collections.Generic;
+using System.Configuration;
+using System.Xml;
+using IdPhotos.Classes.EDS;
 
 namespace IdPhotos
 {
@@ -37,36 +41,34 @@ namespace IdPhotos
 		#endregion
 
 		#region Module properties
-		// Always on
 		internal static bool UninstallMode
 		{
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-			get { return true; }
+			get { return uninstallMode; }
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-			private set { }
+			private set { uninstallMode = value; }
 		}
 
 		/// <summary>
-		/// The getter always returns null and the setter discards its value, so the Win8 frame
-		/// style list below never matches.
+		/// The Windows version read from the registry at start ("6.1" …), null when it could not
+		/// be read.
 		/// </summary>
 		internal static string RegOsVersion
 		{
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get {
-				return null;
+				return regOsVersion;
 			}
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-			private set { }
+			private set { regOsVersion = value; }
 		}
 
-		// Always runtime
 		public static bool RuntimeMode
 		{
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-			get { return true; }
+			get { return runtimeMode; }
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-			private set { }
+			private set { runtimeMode = value; }
 		}
 		#endregion
 
@@ -193,7 +195,6 @@ namespace IdPhotos
 				Themes.Theme.Initialize();
 
 				#region SplashForm Execute
-				// UninstallMode always reads true, so this branch never shows the splash form.
 				if (!UninstallMode)
 					SplashForm.ShowIt();
 				#endregion
@@ -285,20 +286,124 @@ namespace IdPhotos
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private static void Application_ThreadException(object sender, ThreadExceptionEventArgs e)
 		{
+			// Errors raised while the main form is closing are ignored.
+			if (!MainForm.IsClosing)
+			{
+				ExceptionHelper.LogException(e.Exception, "An application error", null);
+				try
+				{
+					SplashForm.AbortIt();
+					ExceptionHelper.ShowExceptionDialog(e.Exception, "An application error");
+				}
+				catch (Exception ex2)
+				{
+					ExceptionHelper.LogException(ex2, "An application error", null);
+					try
+					{
+						MessageBox.Show("Fatal application Error.\r\n" + ex2.Message, "Fatal application Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+					}
+					finally
+					{
+						if (htManager != null)
+							htManager.CloseHookThread();
+						Environment.Exit(1);
+					}
+				}
+			}
 		}
 
 		#region Private methods
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private static void tryAndUpgradeSettings()
 		{
-			// Don't do anything about upgrading settings
+			// Throws if any setting lacks the custom provider, before any setting is read or saved.
+			PTBaseSettingsProvider.ThrowExceptionIfAnySettingHasNotCustomProvider(Properties.Settings.Default.Properties);
+			try
+			{
+				// Upgrade copies values from the previous version's user settings; FirstRun is then
+				// cleared and saved so this runs only once per new settings store.
+				if (Properties.Settings.Default.FirstRun)
+				{
+					Properties.Settings.Default.Upgrade();
+					Properties.Settings.Default.FirstRun = false;
+					Properties.Settings.Default.Save();
+				}
+			}
+			catch (ConfigurationException innerException)
+			{
+				string fileName = "";
+				if (!string.IsNullOrEmpty(innerException.Filename))
+				{
+					fileName = innerException.Filename;
+				}
+				else
+				{
+					ConfigurationException ex = innerException.InnerException as ConfigurationException;
+					if (ex != null && !string.IsNullOrEmpty(ex.Filename))
+						fileName = ex.Filename;
+				}
+				// The broken settings file is deleted before rethrowing, so this start still fails
+				// and reports the error, but the next start rebuilds the settings from defaults.
+				if (File.Exists(fileName))
+					File.Delete(fileName);
+				throw;
+			}
+			try
+			{
+				PreviousRunVersion = Properties.Settings.Default.LastKnownVersion;
+				if (Version.Parse(Application.ProductVersion) > Version.Parse(PreviousRunVersion))
+				{
+					FirstRunAfterUpdate = true;
+					Properties.Settings.Default.LastKnownVersion = Application.ProductVersion;
+					Properties.Settings.Default.Save();
+				}
+			}
+			catch (Exception ex2)
+			{
+				ExceptionHelper.LogException(ex2, "Version compare exception", null);
+			}
 		}
 
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private static LngResourceItem[] buildAddLngItemsArray()
 		{
-			// No additional items
-			return null;
+			// The texts of the .resx files in the AddRes folder, each in section "ResEx.<file name>".
+			// 5000 is only the initial capacity; the list grows past it as needed.
+			List<LngResourceItem> list = new List<LngResourceItem>(5000);
+			try
+			{
+				foreach (string path in Directory.GetFiles(Application.StartupPath + "\\AddRes", "*.resx"))
+				{
+					string section = "ResEx." + Path.GetFileNameWithoutExtension(path);
+					using (XmlReader xmlReader = XmlReader.Create(path))
+					{
+						// A file with no data element adds nothing.
+						bool done = !xmlReader.ReadToFollowing("data");
+						while (!done)
+						{
+							string name = xmlReader.GetAttribute("name");
+							// A data element without a value child is skipped.
+							if (!xmlReader.ReadToDescendant("value"))
+							{
+								done = !xmlReader.ReadToNextSibling("data");
+							}
+							else
+							{
+								list.Add(new LngResourceItem(section, name, xmlReader.ReadString()));
+								// The two end-element reads leave value and then data, so the next
+								// sibling search starts at data level.
+								xmlReader.ReadEndElement();
+								xmlReader.ReadEndElement();
+								done = !xmlReader.ReadToNextSibling("data");
+							}
+						}
+					}
+				}
+			}
+			catch
+			{
+			}
+			return list.ToArray();
 		}
 		#endregion
 	}
