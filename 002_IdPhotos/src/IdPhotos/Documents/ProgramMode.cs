@@ -1,5 +1,4 @@
 using System.Runtime.CompilerServices;
-using Language; using ExtensionHelpers;
 
 namespace IdPhotos.Documents
 {
@@ -23,18 +22,22 @@ namespace IdPhotos.Documents
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                // BrandID and BrandName both return null, so check them before display or before
-                // building paths or links from them.
+                // BrandID returns null, so check it before display or before building paths or
+                // links from it.
                 return null;
             }
         }
 
+        /// <summary>
+        /// The program's name; the language files keep the program's texts in a section of this
+        /// name.
+        /// </summary>
         public static string BrandName
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return null;
+                return "IdPhotos";
             }
         }
 
