@@ -1,3 +1,9 @@
+using System;
+using System.Configuration;
+using System.IO;
+using IdPhotos.Classes.EDS;
+using MelnoLia;
+using MelnoLia.Settings;
 using SingleInstance;
 using Xunit;
 
@@ -6,14 +12,49 @@ namespace IdPhotos.Tests
     public class StartTests
     {
         [Fact]
-        public void SecondStartSignalsTheFirstInstance()
+        public void SecondStartHandsItsArgumentsToTheFirstInstance()
         {
             Assert.False(SingleInstanceGuard.TryAcquire(false));
-            Assert.False(SingleInstanceGuard.IsSignaled());
+            SingleInstanceGuard.ResetSignal();
+            RunSingnalArgs.LoadArguments();
+
+            // What Main does on a second start, once it finds the first instance.
+            string photo = Path.Combine(Path.GetTempPath(), "hand off.jpg");
+            RunSingnalArgs.SaveArguments(new[] { photo });
             SingleInstanceGuard.Signal();
+
             Assert.True(SingleInstanceGuard.IsSignaled());
+            Assert.Equal(new[] { photo }, RunSingnalArgs.LoadArguments());
             SingleInstanceGuard.ResetSignal();
             Assert.False(SingleInstanceGuard.IsSignaled());
+        }
+
+        [Fact]
+        public void SettingsAreSavedAndReloadedThroughTheProgramsProvider()
+        {
+            var settings = Properties.Settings.Default;
+            PTBaseSettingsProvider.ThrowExceptionIfAnySettingHasNotCustomProvider(settings.Properties);
+            bool saved = false;
+            settings.SettingsSaved += (s, e) => saved = true;
+            settings.opUITranslation = "de-DE";
+            settings.opWindowSizeX = 1234;
+            settings.Save();
+            settings.opUITranslation = "";
+            settings.Reload();
+            Assert.True(saved);
+            Assert.Equal("de-DE", settings.opUITranslation);
+            Assert.Equal(1234, settings.opWindowSizeX);
+            Assert.Contains("de-DE", File.ReadAllText(Path.Combine(AppData.GetAppDataPath(), "user.config")));
+        }
+    
+        [Fact]
+        public void EnglishLanguageIsLoadedFromTheProgramFolder()
+        {
+            Lng.Initialize("IdPhotos", AppDomain.CurrentDomain.BaseDirectory, new LngResourceItem[0]);
+            Lng.SetCurrent("en-US");
+            Assert.Same(Lng.ReferenceEnghlishResource, Lng.CurrentResource);
+            Assert.Equal("Program error", Lng.ILGetString("Exception:Title"));
+            Assert.StartsWith("#INVALID", Lng.ILGetString("No such text"));
         }
     }
 }
