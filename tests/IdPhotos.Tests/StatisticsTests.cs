@@ -1,0 +1,82 @@
+using System;
+using System.IO;
+using System.Linq;
+using IdPhotos.Statistics;
+using StatisticsStorage;
+using Xunit;
+
+namespace IdPhotos.Tests
+{
+    public class StatisticsTests : IDisposable
+    {
+        private readonly string folder = Path.Combine(Path.GetTempPath(), "stats-" + Guid.NewGuid().ToString("N"));
+
+        public StatisticsTests()
+        {
+            StatisticsDb.ResetInitialized();
+            Assert.True(StatisticsDb.InitializeDatabase(false, folder, "Stats"));
+        }
+
+        public void Dispose()
+        {
+            StatisticsDb.ResetInitialized();
+            Directory.Delete(folder, true);
+        }
+
+        [Fact]
+        public void RecordedOrdersAppearInTheDateFilteredQuery()
+        {
+            DateTime day = DateTime.Today.AddDays(-2);
+            StatisticsDb.InsertOrder(day.AddHours(9), "Anderson", 1, 2, "Passport", StatisticsDb.OrderTypes.Prints, null, "Printer A", "10x15");
+            StatisticsDb.InsertOrder(day.AddHours(10), "Baker", 2, 1, "Visa", StatisticsDb.OrderTypes.Prints, null, "Printer A", "10x15");
+            StatisticsDb.InsertOrder(day.AddHours(11), "Clark", 1, 4, "ID card", StatisticsDb.OrderTypes.Export);
+
+            OrdersWithoutThumbnails[] orders = StatisticsDb.GetOrdersWithoutThumbnailInRange(day, day.AddDays(1));
+            Assert.Equal(new[] { 1, 2, 3 }, orders.Select(o => o.ID.Value).OrderBy(id => id));
+            Assert.Equal(2, orders.Count(o => o.OrderTypeID == (int)StatisticsDb.OrderTypes.Prints));
+            Assert.Equal("Printer A-10x15", orders.First(o => o.CustomerName == "Baker").PrinterFormatStr);
+            Assert.Equal(4, orders.Single(o => o.OrderTypeID == (int)StatisticsDb.OrderTypes.Export).Count);
+            Assert.Empty(StatisticsDb.GetOrdersWithoutThumbnailInRange(day.AddDays(-1), day));
+            Assert.Equal(3, StatisticsDb.CountOrders());
+        }
+
+        [Fact]
+        public void NewDatabaseIsCreatedAndUpgradedToVersionTwo()
+        {
+            Assert.Equal("2.0", StatisticsDb.GetDatabaseVersion());
+            using (var context = new StatsDataContext(new System.Data.SQLite.SQLiteConnection("Data Source=" + StatisticsDb.GetDatabasePath())))
+            {
+                Assert.Equal(new[] { "Print", "Export", "Burn", "E-mail" }, context.OrderTypes.OrderBy(t => t.ID).Select(t => t.Type));
+                Assert.Equal(new[] { 10, 20, 30, 40 }, Enum.GetValues(typeof(StatisticsDb.OrderTypes)).Cast<int>());
+            }
+        }
+
+        [Fact]
+        public void AnonymisingKeepsFourLettersOfOlderOrdersOnly()
+        {
+            DateTime today = DateTime.Today;
+            StatisticsDb.InsertOrder(today.AddDays(-10), "Anderson", 1, 1, "Passport", StatisticsDb.OrderTypes.Prints, new System.Drawing.Bitmap(8, 8));
+            StatisticsDb.InsertOrder(today.AddHours(-1), "Baker", 1, 1, "Passport", StatisticsDb.OrderTypes.Email, new System.Drawing.Bitmap(8, 8));
+
+            Assert.True(StatisticsDb.AnonymizeOrdersBefore(today.AddDays(-1)));
+
+            Orders[] orders = StatisticsDb.GetOrdersInRange(today.AddDays(-30), today.AddDays(1));
+            Assert.Equal("Ande****", orders.Single(o => o.ID == 1).CustomerName);
+            Assert.Null(StatisticsDb.GetThumbnail(1));
+            Assert.Equal("Baker", orders.Single(o => o.ID == 2).CustomerName);
+            Assert.NotNull(StatisticsDb.GetThumbnail(2));
+        }
+
+        [Fact]
+        public void BatchAddsToTheLastOrderCountOnlyWhenItEnds()
+        {
+            StatisticsDb.BeginBatch(true);
+            StatisticsDb.AddOrder("Anderson", 1, 1, "Passport", StatisticsDb.OrderTypes.Burn);
+            Assert.True(StatisticsDb.AddToLastOrderCount(2));
+            StatisticsDb.EndBatch();
+            Assert.False(StatisticsDb.AddToLastOrderCount(1));
+
+            Assert.Equal(3, StatisticsDb.GetOrdersInRange(DateTime.Today, DateTime.Now.AddMinutes(1)).Single().Count);
+        }
+    }
+}
