@@ -2,7 +2,6 @@ using System;
 using System.Net.Sockets;
 using System.Web;
 using LIC3.DongleManager;
-using MelnoLia.Log;
 
 namespace LIC3
 {
@@ -35,6 +34,10 @@ namespace LIC3
             ExpiredSubscription,
             LicenceNotValid,
             WrongDealerCode,
+            /// <summary>
+            /// No licence is stored at all (nothing was ever activated on this computer).
+            /// </summary>
+            NotFound,
         }
 
         #region Attributes
@@ -119,26 +122,111 @@ namespace LIC3
 
         private ushort createUniqueInstallKey()
         {
-            return 0;
+            // A key already in the history is never issued again, and 0 stands for "none".
+            ushort key;
+            do
+            {
+                byte[] bytes = Guid.NewGuid().ToByteArray();
+                key = 0;
+                for (int i = 0; i < bytes.Length; i += 2)
+                    key ^= (ushort)(bytes[i] | (bytes[i + 1] << 8));
+            }
+            while (key == 0 || Array.IndexOf(installKeyHistory, key) >= 0);
+            Array.Resize(ref installKeyHistory, installKeyHistory.Length + 1);
+            installKeyHistory[installKeyHistory.Length - 1] = key;
+            return key;
         }
 
         #endregion
 
         #region private_methods
 
+        /// <summary>
+        /// Wipes the store and writes a fresh record: no serial, no activation code and a new
+        /// install key, so an activation bound to the old key no longer verifies.
+        /// </summary>
         private bool clear()
         {
-            return true;
+            if (secureStorage == null || !secureStorage.Clear())
+                return false;
+            sNumber = null;
+            dealerCode = null;
+            additionalInfo = null;
+            activationCode = null;
+            subscriptedFeatures = 0;
+            if (!forceSubscriptionMode)
+                subscriptionExpirateDate = DateTime.MinValue;
+            installKey = createUniqueInstallKey();
+            return save();
         }
 
+        /// <summary>
+        /// The field order here must match load().
+        /// </summary>
         private bool save()
         {
-            return true;
+            if (secureStorage == null)
+                return false;
+            try
+            {
+                using (var stream = new System.IO.MemoryStream())
+                using (var writer = new System.IO.BinaryWriter(stream))
+                {
+                    writer.Write(sNumber ?? string.Empty);
+                    writer.Write(dealerCode ?? string.Empty);
+                    writer.Write(additionalInfo ?? string.Empty);
+                    writer.Write(activationCode ?? string.Empty);
+                    writer.Write(installKey);
+                    writer.Write(installKeyHistory.Length);
+                    foreach (ushort key in installKeyHistory)
+                        writer.Write(key);
+                    writer.Write(subscriptionExpirateDate.Ticks);
+                    writer.Write(subscriptedFeatures);
+                    writer.Flush();
+                    return secureStorage.Save(stream.ToArray());
+                }
+            }
+            catch (Exception ex)
+            {
+                Log.Add(ex.ToString());
+                return false;
+            }
         }
 
+        /// <summary>
+        /// Returns false when the store holds no record or the record cannot be read.
+        /// </summary>
         private bool load()
         {
-            return true;
+            byte[] data = secureStorage?.Load();
+            if (data == null || data.Length == 0)
+                return false;
+            try
+            {
+                using (var reader = new System.IO.BinaryReader(new System.IO.MemoryStream(data)))
+                {
+                    sNumber = reader.ReadString();
+                    dealerCode = reader.ReadString();
+                    additionalInfo = reader.ReadString();
+                    activationCode = reader.ReadString();
+                    installKey = reader.ReadUInt16();
+                    installKeyHistory = new ushort[reader.ReadInt32()];
+                    for (int i = 0; i < installKeyHistory.Length; i++)
+                        installKeyHistory[i] = reader.ReadUInt16();
+                    long ticks = reader.ReadInt64();
+                    // A forced subscription date stays; the stored one applies otherwise.
+                    if (!forceSubscriptionMode)
+                        subscriptionExpirateDate = new DateTime(ticks);
+                    subscriptedFeatures = reader.ReadUInt16();
+                }
+                fileVersion = 1.0;
+                return true;
+            }
+            catch (Exception ex)
+            {
+                Log.Add(ex.ToString());
+                return false;
+            }
         }
 
         #endregion
@@ -158,13 +246,15 @@ namespace LIC3
 
         private void licenceVerificationThreadExeMethod(object licVerifiMethod)
         {
-            
-      
+            Result result = LicenceVerification();
+            ((AsyncResult)licVerifiMethod)(result);
         }
 
         private void uninstallThreadExeMethod(object unistallMethod)
         {
-         
+            string uninstallCode;
+            Result result = UninstallLicence(out uninstallCode);
+            ((UninstallAsyncResult)unistallMethod)(result, uninstallCode);
         }
 
         #endregion
@@ -183,6 +273,12 @@ namespace LIC3
                                DateTime softwareReleaseDate,
                                string externalKey = null)
         {
+            licManagment = new LicenceManagment(base64EncryptedStringParams);
+            this.secureStorage = secureStorage;
+            this.softwareReleaseDate = softwareReleaseDate;
+            this.externalKey = externalKey;
+            installKeyHistory = new ushort[0];
+            subscriptionExpirateDate = DateTime.MinValue;
         }
 
         /// <summary>
@@ -200,7 +296,10 @@ namespace LIC3
                            DateTime softwareReleaseDate,
                            DateTime forceSubscriptionExpirateDate,
                            string externalKey = null)
+            : this(base64EncryptedStringParams, secureStorage, softwareReleaseDate, externalKey)
         {
+            subscriptionExpirateDate = forceSubscriptionExpirateDate;
+            forceSubscriptionMode = true;
         }
 
         /// <summary>
@@ -213,7 +312,15 @@ namespace LIC3
         public LicenceObject(string base64EncryptedStringParams,
                                DateTime softwareReleaseDate,
                                string externalKey = null)
+            : this(base64EncryptedStringParams, (ISecureStorage)null, softwareReleaseDate, externalKey)
         {
+            // Only a dongle that is found and answers makes this a dongle instance.
+            var key = new RockeyDongleKey(licManagment.LicParams.DongleKeyUID);
+            if (key.IsConnected)
+            {
+                dongleKey = key;
+                secureStorage = new SecureLicenceRockey(key);
+            }
         }
 
         /// <summary>
@@ -229,7 +336,10 @@ namespace LIC3
                                DateTime softwareReleaseDate,
                                DateTime forceSubscriptionExpirateDate,
                                string externalKey = null)
+            : this(base64EncryptedStringParams, softwareReleaseDate, externalKey)
         {
+            subscriptionExpirateDate = forceSubscriptionExpirateDate;
+            forceSubscriptionMode = true;
         }
         #endregion
 
@@ -284,7 +394,7 @@ namespace LIC3
         /// </summary>
         public Result Clear()
         {
-            return Result.ExpiredSubscription;
+            return clear() ? Result.OK : Result.SaveError;
         }
 
         /// <summary>
@@ -295,7 +405,7 @@ namespace LIC3
         /// <returns></returns>
         public QualanexDongleUpgradeResult UpgradeSPS5toSPS6(string oldSerialNumberV5, string newSerialNumberV6)
         {
-            return null;
+            return dongleKey != null ? dongleKey.UpgradeSPS5toSPS6(oldSerialNumberV5, newSerialNumberV6) : QualanexDongleUpgradeResult.eDongleNotConnected;
         }
 
         /// <summary>
@@ -308,7 +418,21 @@ namespace LIC3
         /// <returns></returns>
         public Result EnterSerialNumber(string newDealerCode, string newSerialNumber, string newAdditionalInfo)
         {
-            return Result.ExpiredSubscription ;
+            if (string.IsNullOrEmpty(newSerialNumber) || !licManagment.VerifySerialNumber(newSerialNumber))
+                return Result.WrongSerialNumber;
+            if (string.IsNullOrEmpty(newDealerCode) && dongleKey != null)
+                newDealerCode = dongleKey.DealerCode;
+            if (string.IsNullOrEmpty(newDealerCode))
+                return Result.WrongDealerCode;
+            // The licence service must know the serial number before it is stored.
+            if (!LicenceServer.RegisterSerial(newSerialNumber, newDealerCode))
+                return Result.LicenceNotValid;
+            if (!clear())
+                return Result.SaveError;
+            sNumber = newSerialNumber;
+            dealerCode = newDealerCode;
+            additionalInfo = newAdditionalInfo;
+            return save() ? Result.OK : Result.SaveError;
         }
 
         /// <summary>
@@ -320,7 +444,7 @@ namespace LIC3
         /// <returns></returns>
         public Result EnterSerialNumber(string newDealerCode, string newSerialNumber)
         {
-            return Result.ExpiredSubscription;
+            return EnterSerialNumber(newDealerCode, newSerialNumber, additionalInfo);
         }
 
         /// <summary>
@@ -330,7 +454,7 @@ namespace LIC3
         /// <returns></returns>
         public Result EnterSerialNumber(string newSerialNumber)
         {
-            return Result.ExpiredSubscription;
+            return EnterSerialNumber(null, newSerialNumber, null);
         }
      
 
@@ -341,7 +465,8 @@ namespace LIC3
         /// <returns></returns>
         public Result EnterAdditionalInfo(string newAdditionalInfo)
         {
-            return Result.ExpiredSubscription;
+            additionalInfo = newAdditionalInfo;
+            return save() ? Result.OK : Result.SaveError;
         }
 
 
@@ -353,7 +478,19 @@ namespace LIC3
         /// <returns></returns>
         public Result EnterActivationCode(string licenceCode, string newActCode, bool suppressSubscriptionValidation)
         {
-            return Result.ExpiredSubscription;
+            if (string.IsNullOrEmpty(sNumber))
+                return Result.WrongSerialNumber;
+            DateTime expirationDate;
+            ushort features;
+            if (!licManagment.VerifyActivateCode(licenceCode, newActCode, out expirationDate, out features))
+                return Result.WrongActivationCode;
+            if (!suppressSubscriptionValidation && licManagment.LicParams.SubscriptionMode && expirationDate.AddDays(1.0) < DateTime.Now)
+                return Result.ExpiredSubscription;
+            activationCode = newActCode;
+            if (!forceSubscriptionMode)
+                subscriptionExpirateDate = expirationDate;
+            subscriptedFeatures = features;
+            return save() ? Result.OK : Result.SaveError;
         }
 
         #region Generate Licence Code Methods
@@ -386,7 +523,22 @@ namespace LIC3
         /// <returns></returns>
         public Result LicenceVerification()
         {
-            return Result.ExpiredSubscription;
+            if (!isLoaded)
+                return Result.NotLoaded;
+            if (string.IsNullOrEmpty(sNumber) || !licManagment.VerifySerialNumber(sNumber))
+                return Result.WrongSerialNumber;
+            if (string.IsNullOrEmpty(activationCode))
+                return Result.WrongActivationCode;
+            DateTime expirationDate;
+            ushort features;
+            if (!licManagment.DeepActCodeVerification(sNumber, installKey, dongleKey, externalKey, activationCode, out expirationDate, out features))
+                return Result.LicenceNotValid;
+            if (!forceSubscriptionMode)
+                subscriptionExpirateDate = expirationDate;
+            subscriptedFeatures = features;
+            if (licManagment.LicParams.SubscriptionMode && subscriptionExpirateDate.AddDays(1.0) < DateTime.Now)
+                return Result.ExpiredSubscription;
+            return Result.OK;
         }
 
         /// <summary>
@@ -395,7 +547,9 @@ namespace LIC3
         /// <param name="retMethod"></param>
         public void LicenceVerificationAsync(AsyncResult retMethod)
         {
-           
+            var thread = new System.Threading.Thread(licenceVerificationThreadExeMethod);
+            thread.IsBackground = true;
+            thread.Start(retMethod);
         }
 
         #region Uninstall Licence Methods
@@ -408,7 +562,14 @@ namespace LIC3
         {
             // uninstallCode is only meaningful when the Result is OK.
             uninstallCode = null;
-            return Result.ExpiredSubscription;
+            // An expired subscription can still be deactivated; any other failure is returned.
+            Result result = LicenceVerification();
+            if (result != Result.OK && result != Result.ExpiredSubscription)
+                return result;
+            // The uninstall code is issued by the licence service when it releases the licence.
+            if (!LicenceServer.ReleaseLicence(sNumber, installKey, out uninstallCode))
+                return Result.LicenceNotValid;
+            return clear() ? Result.OK : Result.SaveError;
         }
         
         /// <summary>
@@ -417,6 +578,9 @@ namespace LIC3
         /// <param name="retMethod"></param>
         public void UninstallLicenceAsync(UninstallAsyncResult retMethod)
         {
+            var thread = new System.Threading.Thread(uninstallThreadExeMethod);
+            thread.IsBackground = true;
+            thread.Start(retMethod);
         }
         #endregion
         
@@ -432,7 +596,7 @@ namespace LIC3
         {
             get
             {
-                return null;
+                return dongleKey != null ? dongleKey.SNumber : sNumber;
             }
         }
 
@@ -443,7 +607,7 @@ namespace LIC3
         {
             get
             {
-                return null;
+                return dongleKey != null ? dongleKey.DealerCode : dealerCode;
             }
         }
 
@@ -454,7 +618,7 @@ namespace LIC3
         {
             get
             {
-                return null;
+                return additionalInfo;
             }
         }
 
@@ -466,7 +630,7 @@ namespace LIC3
         {
             get
             {
-                return DateTime.MinValue;
+                return subscriptionExpirateDate;
             }
         }
 
@@ -477,7 +641,7 @@ namespace LIC3
         {
             get
             {
-                return 0;
+                return subscriptedFeatures;
             }
         }
 
@@ -488,7 +652,7 @@ namespace LIC3
         {
             get
             {
-                return DateTime.MinValue;
+                return softwareReleaseDate;
             }
         }
 
@@ -500,7 +664,7 @@ namespace LIC3
         {
             get
             {
-                return true;
+                return dongleKey != null;
             }
         }
 
@@ -510,7 +674,7 @@ namespace LIC3
         /// </summary>
         public bool IsDongleKeyConnected()
         {
-            return true;
+            return dongleKey != null && dongleKey.IsConnected;
         }
 
         /// <summary>
@@ -521,8 +685,7 @@ namespace LIC3
         {
             get
             {
-
-                return true;
+                return licManagment.LicParams.DongleKeyAllowed;
             }
         }
 
@@ -533,8 +696,7 @@ namespace LIC3
         {
             get
             {
-               
-                return null;
+                return licManagment.LicParams.ProgramPrefix;
             }
         }
         #endregion

@@ -5,6 +5,7 @@ using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.Xml;
 using System.IO;
+using LIC3.DongleManager;
 
 namespace LIC3
 {

@@ -95,6 +95,12 @@ namespace LIC3
     public SecureLicenceFile( LicenceParams licParams, string externalKey = null )
     {
       this.licParams = licParams;
+      // One licence file per program (and per external key, when the parameters ask for it),
+      // in the folder shared by all users.
+      directory = Path.Combine( Environment.GetFolderPath( Environment.SpecialFolder.CommonApplicationData ), licParams.ProgramGuid.ToString( "B" ) );
+      string name = licParams.DistinctLicenseFileForDifferentExternalKeys && !string.IsNullOrEmpty( externalKey ) ? "licence_" + externalKey + ".dat" : "licence.dat";
+      filePath = Path.Combine( directory, name );
+      everyoneFileSecurity = new FileSecurity();
     }
 
     [MethodImpl( MethodImplOptions.NoInlining )]
