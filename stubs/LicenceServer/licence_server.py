@@ -15,7 +15,8 @@ REASONS = {
     "serial": "No licence is registered for serial number {serial}",
     "activate": "The activation code does not belong to licence code {licence}",
     "release": "Licence {serial} is not activated on install key {install}",
-    "report": "Report received",
+    "code": "No licence code is issued for serial number {serial}",
+    "report": "Report not accepted",
 }
 
 

@@ -49,6 +49,14 @@ namespace LIC3
             return ask("serial", new NameValueCollection { { "serial", serialNumber }, { "dealer", dealerCode } }, out _);
         }
 
+        public static bool RequestLicenceCode(string serialNumber, string dealerCode, out string licenceCode)
+        {
+            licenceCode = null;
+            if (!ask("code", new NameValueCollection { { "serial", serialNumber }, { "dealer", dealerCode } }, out var answer))
+                return false;
+            return answer.TryGetValue("licence", out licenceCode);
+        }
+
         public static bool ConfirmActivation(string licenceCode, string activationCode, out DateTime subscriptionExpirationDate, out ushort subscriptedFeatures)
         {
             subscriptionExpirationDate = DateTime.MinValue;
