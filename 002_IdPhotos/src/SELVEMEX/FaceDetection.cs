@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 
@@ -22,7 +23,69 @@ namespace SELVEMEX
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private static FaceDetectResult DoFaceDetection(Photo photo, FaceDetectionParams detectParams, Rect? scaledForcedFaceRect,
-			DebugCollector debugCollector) => default;
+			DebugCollector debugCollector)
+		{
+			FaceDetectResult result = new FaceDetectResult();
+			// the cascades run on a copy reduced to the work size; the result is scaled back to the photo
+			double scale = Math.Min(1.0, (double)detectParams.WorkImageSize / Math.Max(photo.Width, photo.Height));
+			RotateType[] rotations = detectParams.RotateDetection == RotateDetection.Disabled ? new[] { RotateType.Rotate0 }
+				: detectParams.RotateDetection == RotateDetection.Optimistic ? new[] { RotateType.Rotate0, RotateType.Rotate90, RotateType.Rotate270 }
+				: new[] { RotateType.Rotate0, RotateType.Rotate90, RotateType.Rotate270, RotateType.Rotate180 };
+			using (Photo scaled = photo.Resize(scale))
+			{
+				foreach (RotateType rotation in rotations)
+				{
+					using (Photo work = scaled.Rotate(rotation))
+					{
+						Rect faceRect;
+						if (scaledForcedFaceRect.HasValue)
+						{
+							faceRect = scaledForcedFaceRect.Value.Scale(scale);
+						}
+						else
+						{
+							HCDetectResult hc;
+							if (!Native.hcDetectFace(work.IplImageHandle, null, detectParams.FaceScaleFactor, detectParams.DoCannyPruning, out hc) || hc.Count == 0)
+							{
+								continue;
+							}
+							int best = 0;
+							for (int i = 1; i < hc.Count; i++)
+							{
+								if (hc.Rect[i].Width * hc.Rect[i].Height > hc.Rect[best].Width * hc.Rect[best].Height)
+								{
+									best = i;
+								}
+							}
+							faceRect = hc.Rect[best];
+							result.Face.Power = hc.Neighbors[best];
+						}
+						result.DetectedRotation = rotation;
+						result.Face.IsDetected = true;
+						result.Face.Rect = faceRect;
+						Rect r;
+						int q;
+						result.LeftEye.IsDetected = Native.hcDetectLeftEye(work.IplImageHandle, faceRect, detectParams.DoubleEyesDetection, out r, out q);
+						result.LeftEye.Rect = r;
+						result.LeftEye.Power = q;
+						result.RightEye.IsDetected = Native.hcDetectRightEye(work.IplImageHandle, faceRect, detectParams.DoubleEyesDetection, out r, out q);
+						result.RightEye.Rect = r;
+						result.RightEye.Power = q;
+						result.EyesPair.IsDetected = Native.hcDetectEyePair(work.IplImageHandle, faceRect, detectParams.EyesPairScaleFactor, out r, out q);
+						result.EyesPair.Rect = r;
+						result.EyesPair.Power = q;
+						result.Nouse.IsDetected = Native.hcDetectNouse(work.IplImageHandle, faceRect, out r, out q);
+						result.Nouse.Rect = r;
+						result.Nouse.Power = q;
+						result.Mouth.IsDetected = Native.hcDetectMouth(work.IplImageHandle, faceRect, out r, out q);
+						result.Mouth.Rect = r;
+						result.Mouth.Power = q;
+						return result.Scale(1.0 / scale);
+					}
+				}
+			}
+			return result;
+		}
 
 		/// <summary>
 		/// sprawdza czy wartości pochodzą z koloru zębów
@@ -65,10 +128,10 @@ namespace SELVEMEX
 		/// </summary>
 		public static bool IsInitialized
         {
-            [MethodImpl(MethodImplOptions.NoInlining)] get { return true; }
+            [MethodImpl(MethodImplOptions.NoInlining)] get { return isInitialized; }
             // The setter is private, so only code inside FaceDetection can change the initialized
             // state.
-            [MethodImpl(MethodImplOptions.NoInlining)] private set { }
+            [MethodImpl(MethodImplOptions.NoInlining)] private set { isInitialized = value; }
         }
 
         /// <summary>
@@ -76,13 +139,31 @@ namespace SELVEMEX
         /// </summary>
         /// <param name="tempDirectory">Path to a temporary directory with required resource models</param>
         [MethodImpl(MethodImplOptions.NoInlining)]
-		public static void Initialize(string tempDirectory = null) { }
+		public static void Initialize(string tempDirectory = null) {
+			string directory = tempDirectory ?? System.IO.Path.Combine(System.IO.Path.GetTempPath(), "SELVEMEX");
+			System.IO.Directory.CreateDirectory(directory);
+			// the cascade models are written where the native detector loads them from
+			foreach (var model in new[] { "face", "lefteye1", "lefteye2", "righteye1", "righteye2", "mouth" })
+			{
+				byte[] data = (byte[])typeof(Properties.Resources).GetProperty(model, System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).GetValue(null);
+				System.IO.File.WriteAllBytes(System.IO.Path.Combine(directory, model + ".xml"), data);
+			}
+			string errorFileName;
+			if (!Native.hcInitialize(directory, out errorFileName))
+			{
+				throw new FileLoadException(errorFileName);
+			}
+			IsInitialized = true;
+		}
 
         /// <summary>
         /// Deinitializes a face detection
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-		public static void Deinitialize() { }
+		public static void Deinitialize() {
+			Native.hcRelease();
+			IsInitialized = false;
+		}
 
         /// <summary>
         /// Returns the index of teeth visibility.
@@ -112,7 +193,14 @@ namespace SELVEMEX
 		/// <param name="photo">Evaluated photo</param>
 		/// <returns>Detected face information</returns>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public static FaceDetectResult DetectFace(Photo photo, FaceDetectionParams detectParams, DebugCollector debugCollector = null) => default;
+		public static FaceDetectResult DetectFace(Photo photo, FaceDetectionParams detectParams, DebugCollector debugCollector = null)
+		{
+			if (!IsInitialized)
+			{
+				throw new FaceDetectionNotInitializedException();
+			}
+			return DoFaceDetection(photo, detectParams, detectParams.ForcedFaceRect, debugCollector);
+		}
 
 		/// <summary>
 		/// Detects all features of human face
@@ -120,7 +208,10 @@ namespace SELVEMEX
 		/// <param name="photo">Evaluated photo</param>
 		/// <returns>Detected face information</returns>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public static FaceDetectResult DetectFace(Photo photo, DebugCollector debugCollector = null) => default;
+		public static FaceDetectResult DetectFace(Photo photo, DebugCollector debugCollector = null)
+		{
+			return DetectFace(photo, new FaceDetectionParams(), debugCollector);
+		}
 
 		/// <summary>
 		/// Detects width of detected face
@@ -193,7 +284,10 @@ namespace SELVEMEX
 		/// <param name="detectResult">Information about detected face</param>
 		/// <returns>Face rotation angle [-360.0, 360.0]</returns>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public static double CalcRotateAngle(FaceDetectResult detectResult) => default;
+		public static double CalcRotateAngle(FaceDetectResult detectResult)
+		{
+			return CalcRotateAngle(detectResult.LeftEye.Rect.Center, detectResult.RightEye.Rect.Center);
+		}
 
 		/// <summary>
 		/// Calculate face rotation angle
@@ -202,7 +296,10 @@ namespace SELVEMEX
 		/// <param name="rightPupilCenter">Pupil of the right eye</param>
 		/// <returns>Face rotation angle [-360.0, 360.0]</returns>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public static double CalcRotateAngle(Point leftPupilCenter, Point rightPupilCenter) => default;
+		public static double CalcRotateAngle(Point leftPupilCenter, Point rightPupilCenter)
+		{
+			return CalcRotateAngle(leftPupilCenter.X, leftPupilCenter.Y, rightPupilCenter.X, rightPupilCenter.Y);
+		}
 
 		/// <summary>
 		/// Calculate face rotation angle
@@ -214,7 +311,11 @@ namespace SELVEMEX
 		/// <returns>Face rotation angle [-360.0, 360.0]</returns>
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static double CalcRotateAngle(int leftPupilCenterX, int leftPupilCenterY, int rightPupilCenterX,
-			int rightPupilCenterY) => default;
+			int rightPupilCenterY)
+		{
+			// the angle of the line from the left to the right pupil; rotating the photo by it levels the eyes
+			return Math.Atan2(rightPupilCenterY - leftPupilCenterY, rightPupilCenterX - leftPupilCenterX) * 180.0 / Math.PI;
+		}
 
 		/// <summary>
 		/// Calculates the center of face for front view ID photo
@@ -222,7 +323,15 @@ namespace SELVEMEX
 		/// <param name="detectResult">Face features detection result</param>
 		/// <returns>Center of face</returns>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public static Point CalcFaceCenterForFrontView(FaceDetectResult detectResult) => default;
+		public static Point CalcFaceCenterForFrontView(FaceDetectResult detectResult)
+		{
+			if (detectResult.LeftEye.IsDetected && detectResult.RightEye.IsDetected)
+			{
+				Point l = detectResult.LeftEye.Rect.Center, r = detectResult.RightEye.Rect.Center;
+				return new Point((l.X + r.X) / 2, (l.Y + r.Y) / 2);
+			}
+			return detectResult.Face.Rect.Center;
+		}
 
 		/// <summary>
 		/// Calculates the center of face for left view ID photo

@@ -82,13 +82,15 @@ namespace SELVEMEX.Properties
 			}
 		}
 
+		/// <summary>The cascade models are Debian's opencv-data files, read from where the package installs them.</summary>
+		internal const string HaarCascadesDirectory = "/usr/share/opencv4/haarcascades";
+
 		internal static byte[] eyepair
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				object @object = ResourceManager.GetObject("eyepair", resourceCulture);
-				return (byte[])@object;
+				return System.IO.File.ReadAllBytes(System.IO.Path.Combine(HaarCascadesDirectory, "haarcascade_eye.xml"));
 			}
 		}
 
@@ -97,8 +99,7 @@ namespace SELVEMEX.Properties
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				object @object = ResourceManager.GetObject("face", resourceCulture);
-				return (byte[])@object;
+				return System.IO.File.ReadAllBytes(System.IO.Path.Combine(HaarCascadesDirectory, "haarcascade_frontalface_alt2.xml"));
 			}
 		}
 
@@ -107,8 +108,7 @@ namespace SELVEMEX.Properties
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				object @object = ResourceManager.GetObject("lefteye1", resourceCulture);
-				return (byte[])@object;
+				return System.IO.File.ReadAllBytes(System.IO.Path.Combine(HaarCascadesDirectory, "haarcascade_lefteye_2splits.xml"));
 			}
 		}
 
@@ -117,8 +117,7 @@ namespace SELVEMEX.Properties
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				object @object = ResourceManager.GetObject("lefteye2", resourceCulture);
-				return (byte[])@object;
+				return System.IO.File.ReadAllBytes(System.IO.Path.Combine(HaarCascadesDirectory, "haarcascade_eye.xml"));
 			}
 		}
 
@@ -127,8 +126,7 @@ namespace SELVEMEX.Properties
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				object @object = ResourceManager.GetObject("mouth", resourceCulture);
-				return (byte[])@object;
+				return System.IO.File.ReadAllBytes(System.IO.Path.Combine(HaarCascadesDirectory, "haarcascade_smile.xml"));
 			}
 		}
 
@@ -137,8 +135,8 @@ namespace SELVEMEX.Properties
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				object @object = ResourceManager.GetObject("nouse", resourceCulture);
-				return (byte[])@object;
+				// opencv-data has no nose cascade: the native detector places the nose from the face box
+				return null;
 			}
 		}
 
@@ -147,8 +145,7 @@ namespace SELVEMEX.Properties
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				object @object = ResourceManager.GetObject("righteye1", resourceCulture);
-				return (byte[])@object;
+				return System.IO.File.ReadAllBytes(System.IO.Path.Combine(HaarCascadesDirectory, "haarcascade_righteye_2splits.xml"));
 			}
 		}
 
@@ -157,8 +154,7 @@ namespace SELVEMEX.Properties
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				object @object = ResourceManager.GetObject("righteye2", resourceCulture);
-				return (byte[])@object;
+				return System.IO.File.ReadAllBytes(System.IO.Path.Combine(HaarCascadesDirectory, "haarcascade_eye.xml"));
 			}
 		}
 	}

@@ -7,6 +7,11 @@ namespace SELVEMEX
 	{
 		private int binsCount;
 
+		private Histogram1D(System.IntPtr hist, int binsCount) : base(hist)
+		{
+			this.binsCount = binsCount;
+		}
+
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public override object Clone()
 		{

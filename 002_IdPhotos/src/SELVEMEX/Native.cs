@@ -640,13 +640,10 @@ namespace SELVEMEX
 		/// </summary>
 		private static bool is32bit
 		{
-			// NoInlining keeps this getter a real call. Callers then reach it the same way
-			// whatever its body returns.
 			[MethodImpl( MethodImplOptions.NoInlining )]
 			get
 			{
-				// Constant true: any branch on this property would always take the 32-bit side.
-				return true;
+				return IntPtr.Size == 4;
 			}
 		}
 
@@ -680,10 +677,14 @@ namespace SELVEMEX
 		//---------
 
 		[MethodImpl( MethodImplOptions.NoInlining )]
-		public static IntPtr imgLoadFromFile( string fileName ) { return IntPtr.Zero; }
+		public static IntPtr imgLoadFromFile( string fileName ) {
+return is32bit ? Native32.imgLoadFromFile( fileName ) : Native64.imgLoadFromFile( fileName );
+		}
 
 		[MethodImpl( MethodImplOptions.NoInlining )]
-		public static IntPtr imgCreateImageFromData( int width , int height , int depth , int channels , IntPtr srcData , int widthStep ) { return IntPtr.Zero; }
+		public static IntPtr imgCreateImageFromData( int width , int height , int depth , int channels , IntPtr srcData , int widthStep ) {
+return is32bit ? Native32.imgCreateImageFromData( width , height , depth , channels , srcData , widthStep ) : Native64.imgCreateImageFromData( width , height , depth , channels , srcData , widthStep );
+		}
 
 		/// <summary>
 		/// Empty body: nothing is written to disk.
@@ -691,6 +692,7 @@ namespace SELVEMEX
 		[MethodImpl( MethodImplOptions.NoInlining )]
 		public static void imgSaveToFile( string fileName , IntPtr img , EncodeParam param , int paramValue )
 		{
+			if ( is32bit ) Native32.imgSaveToFile( fileName , img , param , paramValue ); else Native64.imgSaveToFile( fileName , img , param , paramValue );
 		}
 
 		/// <summary>
@@ -699,25 +701,34 @@ namespace SELVEMEX
 		[MethodImpl( MethodImplOptions.NoInlining )]
 		public static void imgRelease( IntPtr img )
 		{
+			if ( is32bit ) Native32.imgRelease( img ); else Native64.imgRelease( img );
 		}
 
 		[MethodImpl( MethodImplOptions.NoInlining )]
-		public static IntPtr imgClone( IntPtr img ) { return IntPtr.Zero; }
+		public static IntPtr imgClone( IntPtr img ) {
+return is32bit ? Native32.imgClone( img ) : Native64.imgClone( img );
+		}
 
 		/// <summary>
 		/// Returns default ImageData with all fields zero.
 		/// </summary>
 		[MethodImpl( MethodImplOptions.NoInlining )]
-		public static ImageData imgGetData( IntPtr img ) { return default( ImageData ); }
+		public static ImageData imgGetData( IntPtr img ) {
+return is32bit ? Native32.imgGetData( img ) : Native64.imgGetData( img );
+		}
 
 		/// <summary>
 		/// A default Color is all zero, ARGB 0,0,0,0.
 		/// </summary>
 		[MethodImpl( MethodImplOptions.NoInlining )]
-		public static IntPtr imgCreate( int width , int height , int nchannels , Color maskColor = new Color() ) { return IntPtr.Zero; }
+		public static IntPtr imgCreate( int width , int height , int nchannels , Color maskColor = new Color() ) {
+return is32bit ? Native32.imgCreate( width , height , nchannels , maskColor ) : Native64.imgCreate( width , height , nchannels , maskColor );
+		}
 
 		[MethodImpl( MethodImplOptions.NoInlining )]
-		public static IntPtr imgCvtColor( IntPtr src , ColorModel srcColorModel , ColorModel dstColorModel ) { return IntPtr.Zero; }
+		public static IntPtr imgCvtColor( IntPtr src , ColorModel srcColorModel , ColorModel dstColorModel ) {
+return is32bit ? Native32.imgCvtColor( src , srcColorModel , dstColorModel ) : Native64.imgCvtColor( src , srcColorModel , dstColorModel );
+		}
 
 		[MethodImpl( MethodImplOptions.NoInlining )]
 		public static void imgSplitPlans( IntPtr src , out IntPtr plane0 , out IntPtr plane1 , out IntPtr plane2 , out IntPtr plane3 )
@@ -735,7 +746,9 @@ namespace SELVEMEX
 		}
 
 		[MethodImpl( MethodImplOptions.NoInlining )]
-		public static IntPtr imgEqualizeHist( IntPtr src ) { return IntPtr.Zero; }
+		public static IntPtr imgEqualizeHist( IntPtr src ) {
+return is32bit ? Native32.imgEqualizeHist( src ) : Native64.imgEqualizeHist( src );
+		}
 
 		/// <summary>
 		/// A null roi stands for the whole image, which the Rect import has no way to express.
@@ -752,7 +765,9 @@ namespace SELVEMEX
 		public static IntPtr imgCanny( IntPtr src , double threshold1 , double threshold2 , int apertureSize ) { return IntPtr.Zero; }
 
 		[MethodImpl( MethodImplOptions.NoInlining )]
-		public static IntPtr imgSmooth( IntPtr src , SmoothType smoothType , int size1 , int size2 , double sigma1 , double sigma2 ) { return IntPtr.Zero; }
+		public static IntPtr imgSmooth( IntPtr src , SmoothType smoothType , int size1 , int size2 , double sigma1 , double sigma2 ) {
+return is32bit ? Native32.imgSmooth( src , smoothType , size1 , size2 , sigma1 , sigma2 ) : Native64.imgSmooth( src , smoothType , size1 , size2 , sigma1 , sigma2 );
+		}
 
 		[MethodImpl( MethodImplOptions.NoInlining )]
 		public static IntPtr imgThreshold( IntPtr src , ThresholdType thresholdType , int threshold , bool useOptimalThreshold ) { return IntPtr.Zero; }
@@ -774,39 +789,60 @@ namespace SELVEMEX
 		/// native mode codes.
 		/// </summary>
 		[MethodImpl( MethodImplOptions.NoInlining )]
-		public static int imgFloodFill( IntPtr img , IntPtr mask , Point seed , Color color , Color loDiff , Color hiDiff , FloodFillMode mode = FloodFillMode.Default ) { return 0; }
+		public static int imgFloodFill( IntPtr img , IntPtr mask , Point seed , Color color , Color loDiff , Color hiDiff , FloodFillMode mode = FloodFillMode.Default ) {
+return is32bit ? Native32.imgFloodFill( img , mask , seed , color , loDiff , hiDiff , (int)mode ) : Native64.imgFloodFill( img , mask , seed , color , loDiff , hiDiff , (int)mode );
+		}
 
 		/// <summary>
 		/// The defaults are one iteration and Eval mode.
 		/// </summary>
 		[MethodImpl( MethodImplOptions.NoInlining )]
-		public static IntPtr imgGrabCut( IntPtr input , IntPtr mask , Rect rect , int iterations = 1 , GrabCut mode = GrabCut.Eval ) { return IntPtr.Zero; }
+		public static IntPtr imgGrabCut( IntPtr input , IntPtr mask , Rect rect , int iterations = 1 , GrabCut mode = GrabCut.Eval ) {
+return is32bit ? Native32.imgGrabCut( input , mask , rect , iterations , (int)mode ) : Native64.imgGrabCut( input , mask , rect , iterations , (int)mode );
+		}
 
 		[MethodImpl( MethodImplOptions.NoInlining )]
-		public static IntPtr imgResize( IntPtr src , Rect srcRect , Size dstSize , InterpolationMode interpolationMode ) { return IntPtr.Zero; }
+		public static IntPtr imgResize( IntPtr src , Rect srcRect , Size dstSize , InterpolationMode interpolationMode ) {
+return is32bit ? Native32.imgResize( src , srcRect , dstSize , interpolationMode ) : Native64.imgResize( src , srcRect , dstSize , interpolationMode );
+		}
 
 		[MethodImpl( MethodImplOptions.NoInlining )]
-		public static IntPtr imgRotate( IntPtr src , double angleDegrees , Point rotateCenter ) { return IntPtr.Zero; }
+		public static IntPtr imgRotate( IntPtr src , double angleDegrees , Point rotateCenter ) {
+return is32bit ? Native32.imgRotate( src , angleDegrees , rotateCenter ) : Native64.imgRotate( src , angleDegrees , rotateCenter );
+		}
 
 		[MethodImpl( MethodImplOptions.NoInlining )]
-		public static IntPtr imgRotate90( IntPtr img ) { return IntPtr.Zero; }
+		public static IntPtr imgRotate90( IntPtr img ) {
+return is32bit ? Native32.imgRotate90( img ) : Native64.imgRotate90( img );
+		}
 
 		[MethodImpl( MethodImplOptions.NoInlining )]
-		public static IntPtr imgRotate180( IntPtr img ) { return IntPtr.Zero; }
+		public static IntPtr imgRotate180( IntPtr img ) {
+return is32bit ? Native32.imgRotate180( img ) : Native64.imgRotate180( img );
+		}
 
 		[MethodImpl( MethodImplOptions.NoInlining )]
-		public static IntPtr imgRotate270( IntPtr img ) { return IntPtr.Zero; }
+		public static IntPtr imgRotate270( IntPtr img ) {
+return is32bit ? Native32.imgRotate270( img ) : Native64.imgRotate270( img );
+		}
 
 		//HaarCascade
 		//-----------
 
 		[MethodImpl( MethodImplOptions.NoInlining )]
 		public static bool hcInitialize( string haarCascadesDirectory , out string errorFileName )
-		{ errorFileName = null; return true; }
+		{
+			StringBuilder sb = new StringBuilder( 1024 );
+			bool result = is32bit ? Native32.hcInitialize( haarCascadesDirectory , sb , sb.Capacity ) : Native64.hcInitialize( haarCascadesDirectory , sb , sb.Capacity );
+			errorFileName = sb.ToString();
+			return result;
+		}
 
 		[MethodImpl( MethodImplOptions.NoInlining )]
 		public static void hcRelease()
-		{ }
+		{
+			if ( is32bit ) Native32.hcRelease(); else Native64.hcRelease();
+		}
 
 		/// <summary>
 		/// A null roi means the whole image. The always-true result gives an all-zero
@@ -814,7 +850,10 @@ namespace SELVEMEX
 		/// </summary>
 		[MethodImpl( MethodImplOptions.NoInlining )]
 		public static bool hcDetectFace( IntPtr img , Rect? roi , double scaleFactor , bool doCannyPruning , out HCDetectResult result )
-		{ result = default( HCDetectResult ); return true; }
+		{
+			Rect r = roi ?? Rect.Empty;
+			return is32bit ? Native32.hcDetectFace( img , r , scaleFactor , doCannyPruning , out result ) : Native64.hcDetectFace( img , r , scaleFactor , doCannyPruning , out result );
+		}
 
 		/// <summary>
 		/// Each detector below reports success with an empty rect and quality 0, so the true result
@@ -822,23 +861,33 @@ namespace SELVEMEX
 		/// </summary>
 		[MethodImpl( MethodImplOptions.NoInlining )]
 		public static bool hcDetectLeftEye( IntPtr img , Rect faceRect , bool doubleEyesDetecting , out Rect eyeRect , out int detectionQuality)
-		{ eyeRect = default( Rect ); detectionQuality = 0; return true; }
+		{
+return is32bit ? Native32.hcDetectLeftEye( img , faceRect , doubleEyesDetecting , out eyeRect , out detectionQuality ) : Native64.hcDetectLeftEye( img , faceRect , doubleEyesDetecting , out eyeRect , out detectionQuality );
+		}
 
 		[MethodImpl( MethodImplOptions.NoInlining )]
 		public static bool hcDetectRightEye( IntPtr img , Rect faceRect , bool doubleEyesDetecting , out Rect eyeRect , out int detectionQuality )
-		{ eyeRect = default( Rect ); detectionQuality = 0; return true; }
+		{
+return is32bit ? Native32.hcDetectRightEye( img , faceRect , doubleEyesDetecting , out eyeRect , out detectionQuality ) : Native64.hcDetectRightEye( img , faceRect , doubleEyesDetecting , out eyeRect , out detectionQuality );
+		}
 
 		[MethodImpl( MethodImplOptions.NoInlining )]
 		public static bool hcDetectEyePair( IntPtr img , Rect faceRect , double scaleFactor , out Rect eyePairRect , out int detectionQuality)
-		{ eyePairRect = default( Rect ); detectionQuality = 0; return true; }
+		{
+return is32bit ? Native32.hcDetectEyePair( img , faceRect , scaleFactor , out eyePairRect , out detectionQuality ) : Native64.hcDetectEyePair( img , faceRect , scaleFactor , out eyePairRect , out detectionQuality );
+		}
 
 		[MethodImpl( MethodImplOptions.NoInlining )]
 		public static bool hcDetectNouse( IntPtr img , Rect faceRect , out Rect nouseRect , out int detectionQuality )
-		{ nouseRect = default( Rect ); detectionQuality = 0; return true; }
+		{
+return is32bit ? Native32.hcDetectNouse( img , faceRect , out nouseRect , out detectionQuality ) : Native64.hcDetectNouse( img , faceRect , out nouseRect , out detectionQuality );
+		}
 
 		[MethodImpl( MethodImplOptions.NoInlining )]
 		public static bool hcDetectMouth( IntPtr img , Rect faceRect , out Rect mouthRect , out int detectionQuality )
-		{ mouthRect = default( Rect ); detectionQuality = 0; return true; }
+		{
+return is32bit ? Native32.hcDetectMouth( img , faceRect , out mouthRect , out detectionQuality ) : Native64.hcDetectMouth( img , faceRect , out mouthRect , out detectionQuality );
+		}
 
 		//SELVEMEX Histogram
 		//-------------
@@ -896,7 +945,9 @@ namespace SELVEMEX
 
 		[MethodImpl( MethodImplOptions.NoInlining )]
 		public static int imgAvg( IntPtr src , Rect? roi = null )
-		{ return 0; }
+		{
+return is32bit ? Native32.imgAvg( src , roi ?? Rect.Empty ) : Native64.imgAvg( src , roi ?? Rect.Empty );
+		}
 
 		[MethodImpl( MethodImplOptions.NoInlining )]
 		public static Color imgAvgPerceptual( IntPtr inputImage , IntPtr maskImage )
@@ -927,7 +978,9 @@ namespace SELVEMEX
 
 		[MethodImpl( MethodImplOptions.NoInlining )]
 		public static void imgSet( IntPtr img , IntPtr mask , Rect? roi , int colorB , int colorG , int colorR )
-		{ }
+		{
+			if ( is32bit ) Native32.imgSet( img , mask , roi ?? Rect.Empty , colorB , colorG , colorR ); else Native64.imgSet( img , mask , roi ?? Rect.Empty , colorB , colorG , colorR );
+		}
 
 		[MethodImpl( MethodImplOptions.NoInlining )]
 		public static IntPtr imgScale( IntPtr img , Rect? roi , double scale , double shift , bool inplace )
@@ -965,7 +1018,10 @@ namespace SELVEMEX
 
 		[MethodImpl( MethodImplOptions.NoInlining )]
 		public static void imgDrawEllipse( IntPtr img , Point center , Size axes , GrabCutPixel grabCutPixel , int thickness = 1 )
-		{ }
+		{
+			Rect frame = new Rect( center.X - axes.Width , center.Y - axes.Height , axes.Width * 2 , axes.Height * 2 );
+			if ( is32bit ) Native32.imgDrawEllipse( img , frame , (int)grabCutPixel , thickness ); else Native64.imgDrawEllipse( img , frame , (int)grabCutPixel , thickness );
+		}
 
 		[MethodImpl( MethodImplOptions.NoInlining )]
 		public static void imgDrawLine( IntPtr img , Point p1 , Point p2 , int colorB , int colorG , int colorR , int thickness = 1 )
@@ -980,7 +1036,9 @@ namespace SELVEMEX
 
 		[MethodImpl( MethodImplOptions.NoInlining )]
 		public static void imgFillPoly( IntPtr img , Point[] pts , int npts , GrabCutPixel grabCutPixel , int contours = 1 )
-		{ }
+		{
+			if ( is32bit ) Native32.imgFillPoly( img , pts , npts , contours , (int)grabCutPixel ); else Native64.imgFillPoly( img , pts , npts , contours , (int)grabCutPixel );
+		}
 
 		//STASM
 		//-----

@@ -1,8 +1,3 @@
-using MelnoLia.Drawing;
-using MelnoLia.Documents;
-using IdPhotos.Documents;
-using MelnoLia.Units;
-using MelnoLia.IO;
 using System.Xml.Serialization;
 
 namespace SELVEMEX
@@ -31,11 +26,16 @@ namespace SELVEMEX
         /// </summary>
         public FaceDetectionParams()
         {
+            WorkImageSize = 800;
+            RotateDetection = RotateDetection.Disabled;
+            FaceScaleFactor = 1.1;
+            EyesPairScaleFactor = 1.1;
         }
 
         public FaceDetectionParams( RotateDetection rotateDetection )
             : this()                   
         {
+            RotateDetection = rotateDetection;
         }
 
         /// <summary>

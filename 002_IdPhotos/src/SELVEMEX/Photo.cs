@@ -51,6 +51,13 @@ namespace SELVEMEX
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void assignHandle(nint newImageHandle)
         {
+            this.disposeHandle();
+            this.iplImageHandle = newImageHandle;
+            this.imageData = newImageHandle == 0 ? default(ImageData) : Native.imgGetData(newImageHandle);
+            if (this.colorModel == ColorModel.Gray && this.imageData.NChannels >= 3)
+            {
+                this.colorModel = ColorModel.BGR;
+            }
         }
 
         /// <summary>
@@ -59,9 +66,10 @@ namespace SELVEMEX
         [MethodImpl(MethodImplOptions.NoInlining)]
         private nint unassignHandle()
         {
-            // The result is default(nint), a zero handle, so a caller must treat zero as "no
-            // image" before passing it anywhere else.
-            return default(nint);
+            nint handle = this.iplImageHandle;
+            this.iplImageHandle = 0;
+            this.imageData = default(ImageData);
+            return handle;
         }
 
         /// <summary>
@@ -70,6 +78,10 @@ namespace SELVEMEX
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void disposeHandle()
         {
+            if (this.iplImageHandle != 0)
+            {
+                Native.imgRelease(this.unassignHandle());
+            }
         }
 
         /// <summary>
@@ -78,6 +90,11 @@ namespace SELVEMEX
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static void checkFileExtension(string fileName, IEnumerable<string> supportedFormats)
         {
+            string ext = System.IO.Path.GetExtension(fileName).ToLowerInvariant();
+            if (!System.Linq.Enumerable.Contains(supportedFormats, ext))
+            {
+                throw new NotSupportedException("Unsupported file format: " + ext);
+            }
         }
 
         #endregion
@@ -103,8 +120,7 @@ namespace SELVEMEX
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal Photo(nint iplImageHandle, ColorModel colorModel)
         {
-            // This overload stores the handle the same way as the single-argument constructor,
-            // through assignHandle.
+            this.colorModel = colorModel;
             this.assignHandle(iplImageHandle);
         }
 
@@ -116,6 +132,12 @@ namespace SELVEMEX
         [MethodImpl(MethodImplOptions.NoInlining)]
         public Photo(string fileName)
         {
+            nint handle = Native.imgLoadFromFile(fileName);
+            if (handle == 0)
+            {
+                throw new FileLoadException(fileName);
+            }
+            this.assignHandle(handle);
         }
 
         /// <summary>
@@ -130,6 +152,7 @@ namespace SELVEMEX
         [MethodImpl(MethodImplOptions.NoInlining)]
         public Photo(int width, int height, int depth, int channels, nint srcData, int srcDataWidthStep)
         {
+            this.assignHandle(Native.imgCreateImageFromData(width, height, depth, channels, srcData, srcDataWidthStep));
         }
 
         /// <summary>
@@ -142,6 +165,23 @@ namespace SELVEMEX
         [MethodImpl(MethodImplOptions.NoInlining)]
         public Photo(int width, int height, int nchannels, Color color = default(Color))
         {
+            this.assignHandle(Native.imgCreate(width, height, nchannels, color));
+        }
+
+        /// <summary>
+        /// Create new image from packed 8-bit pixel rows (BGR order for 3 channels)
+        /// </summary>
+        public Photo(byte[] data, Size size, Channels channels)
+        {
+            var pin = System.Runtime.InteropServices.GCHandle.Alloc(data, System.Runtime.InteropServices.GCHandleType.Pinned);
+            try
+            {
+                this.assignHandle(Native.imgCreateImageFromData(size.Width, size.Height, 8, channels.Value, pin.AddrOfPinnedObject(), size.Width * channels.Value));
+            }
+            finally
+            {
+                pin.Free();
+            }
         }
 
         #endregion
@@ -154,6 +194,7 @@ namespace SELVEMEX
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void Dispose()
         {
+            this.disposeHandle();
         }
 
         #endregion
@@ -167,6 +208,8 @@ namespace SELVEMEX
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void Save(string fileName)
         {
+            checkFileExtension(fileName, SupportedFileFormats);
+            Native.imgSaveToFile(fileName, this.iplImageHandle, EncodeParam.None, 0);
         }
 
         /// <summary>
@@ -177,6 +220,8 @@ namespace SELVEMEX
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void SaveAsJpeg(string fileName, int jpegQuality = 95)
         {
+            checkFileExtension(fileName, SupportedJpegFormats);
+            Native.imgSaveToFile(fileName, this.iplImageHandle, EncodeParam.JpegQuality, jpegQuality);
         }
 
         /// <summary>
@@ -187,6 +232,8 @@ namespace SELVEMEX
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void SaveAsPng(string fileName, int compression = 3)
         {
+            checkFileExtension(fileName, SupportedPngFormats);
+            Native.imgSaveToFile(fileName, this.iplImageHandle, EncodeParam.PngCompression, compression);
         }
 
         #endregion
@@ -200,9 +247,7 @@ namespace SELVEMEX
         [MethodImpl(MethodImplOptions.NoInlining)]
         public object Clone()
         {
-            // The result here is always null, so a caller casting it to Photo must check for null
-            // before using it.
-            return null;
+            return this.ClonePhoto();
         }
 
 
@@ -213,9 +258,7 @@ namespace SELVEMEX
         [MethodImpl(MethodImplOptions.NoInlining)]
         public Photo ClonePhoto()
         {
-            // The result here is always null, so callers must check for null before reading any
-            // property of the copy.
-            return null;
+            return new Photo(Native.imgClone(this.iplImageHandle), this.colorModel);
         }
 
         /// <summary>
@@ -225,8 +268,7 @@ namespace SELVEMEX
         [MethodImpl(MethodImplOptions.NoInlining)]
         public Photo CreateMask(Color color = default(Color))
         {
-          // The result here is always null, whatever color is passed.
-          return null;
+            return new Photo(this.Width, this.Height, 1, color);
         }
 
         #endregion
@@ -244,8 +286,7 @@ namespace SELVEMEX
         [MethodImpl(MethodImplOptions.NoInlining)]
         public Photo ConvertColors(ColorModel srcColorModel, ColorModel dstColorModel)
         {
-            // The result here is always null, whatever pair of color models is passed.
-            return null;
+            return new Photo(Native.imgCvtColor(this.iplImageHandle, srcColorModel, dstColorModel), dstColorModel);
         }
 
         /// <summary>
@@ -256,7 +297,7 @@ namespace SELVEMEX
         [MethodImpl(MethodImplOptions.NoInlining)]
         public Photo ConvertTo(ColorModel newColorModel)
         {
-            return null;
+            return this.ConvertColors(this.colorModel, newColorModel);
         }
 
         /// <summary>
@@ -265,7 +306,7 @@ namespace SELVEMEX
         [MethodImpl(MethodImplOptions.NoInlining)]
         public Photo ToGray()
         {
-            return null;
+            return this.ConvertTo(ColorModel.Gray);
         }
 
         /// <summary>
@@ -274,7 +315,7 @@ namespace SELVEMEX
         [MethodImpl(MethodImplOptions.NoInlining)]
         public Photo ToBGR()
         {
-            return null;
+            return this.ConvertTo(ColorModel.BGR);
         }
 
         /// <summary>
@@ -310,7 +351,7 @@ namespace SELVEMEX
         [MethodImpl(MethodImplOptions.NoInlining)]
         public Photo ToHSV()
         {
-            return null;
+            return this.ConvertTo(ColorModel.HSV);
         }
 
         /// <summary>
@@ -411,9 +452,7 @@ namespace SELVEMEX
         [MethodImpl(MethodImplOptions.NoInlining)]
         public Photo EqualizeHist()
         {
-            // The result here is always null; only EqualizeHistInplace leaves the caller's own
-            // image as the result.
-            return null;
+            return new Photo(Native.imgEqualizeHist(this.iplImageHandle), ColorModel.Gray);
         }
 
         /// <summary>
@@ -586,8 +625,7 @@ namespace SELVEMEX
         [MethodImpl(MethodImplOptions.NoInlining)]
         public Photo Smooth(SmoothType smoothType, int size1 = 3, int size2 = 0, double sigma1 = 0, double sigma2 = 0)
         {
-            // The result here is always null, for every smoothType and size.
-            return null;
+            return new Photo(Native.imgSmooth(this.iplImageHandle, smoothType, size1, size2, sigma1, sigma2), this.colorModel);
         }
 
         /// <summary>
@@ -627,7 +665,7 @@ namespace SELVEMEX
         [MethodImpl(MethodImplOptions.NoInlining)]
         public Photo SmoothGaussian(int kernelSize)
         {
-            return null;
+            return this.Smooth(SmoothType.Gaussian, kernelSize);
         }
 
         /// <summary>
@@ -677,8 +715,7 @@ namespace SELVEMEX
         [MethodImpl(MethodImplOptions.NoInlining)]
         public Photo Crop(Rect srcRect)
         {
-            // The result here is always null, including when srcRect lies outside the image.
-            return null;
+            return this.CropAndResize(srcRect, srcRect.Size);
         }
 
         /// <summary>
@@ -691,8 +728,7 @@ namespace SELVEMEX
         [MethodImpl(MethodImplOptions.NoInlining)]
         public Photo CropAndResize(Rect srcRect, Size dstSize, InterpolationMode interpolationMode = InterpolationMode.Linear)
         {
-            // The result here is always null, even when dstSize has a zero or negative side.
-            return null;
+            return new Photo(Native.imgResize(this.iplImageHandle, srcRect, dstSize, interpolationMode), this.colorModel);
         }
 
         /// <summary>
@@ -705,7 +741,7 @@ namespace SELVEMEX
         [MethodImpl(MethodImplOptions.NoInlining)]
         public Photo CropAndResize(Rect srcRect, int dstWidth, int dstHeight, InterpolationMode interpolationMode = InterpolationMode.Linear)
         {
-            return null;
+            return this.CropAndResize(srcRect, new Size(dstWidth, dstHeight), interpolationMode);
         }
 
         /// <summary>
@@ -718,7 +754,7 @@ namespace SELVEMEX
         [MethodImpl(MethodImplOptions.NoInlining)]
         public Photo CropAndResize(int srcLeft, int srcTop, int srcWidth, int srcHeight, int dstWidth, int dstHeight, InterpolationMode interpolationMode = InterpolationMode.Linear)
         {
-            return null;
+            return this.CropAndResize(new Rect(srcLeft, srcTop, srcWidth, srcHeight), new Size(dstWidth, dstHeight), interpolationMode);
         }
 
         /// <summary>
@@ -731,7 +767,7 @@ namespace SELVEMEX
         [MethodImpl(MethodImplOptions.NoInlining)]
         public Photo CropAndResize(Rect srcRect, double scale, InterpolationMode interpolationMode = InterpolationMode.Linear)
         {
-            return null;
+            return this.CropAndResize(srcRect, new Size(srcRect.Size, scale), interpolationMode);
         }
 
         /// <summary>
@@ -746,8 +782,8 @@ namespace SELVEMEX
         [MethodImpl(MethodImplOptions.NoInlining)]
         public Photo Resize(int maxNewWidth, int maxNewHeight, InterpolationMode interpolationMode = InterpolationMode.Linear)
         {
-            // The result here is always null, for any maximum width and height.
-            return null;
+            double scale = Math.Min((double)maxNewWidth / this.Width, (double)maxNewHeight / this.Height);
+            return this.Resize(scale, interpolationMode);
         }
 
         /// <summary>
@@ -759,7 +795,7 @@ namespace SELVEMEX
         [MethodImpl(MethodImplOptions.NoInlining)]
         public Photo Resize(double scale, InterpolationMode interpolationMode = InterpolationMode.Linear)
         {
-            return null;
+            return this.CropAndResize(new Rect(0, 0, this.Width, this.Height), scale, interpolationMode);
         }
 
         /// <summary>
@@ -771,8 +807,7 @@ namespace SELVEMEX
         [MethodImpl(MethodImplOptions.NoInlining)]
         public Photo Rotate(double angle, Point rotateCenter)
         {
-            // The result here is always null, for any angle and centre.
-            return null;
+            return new Photo(Native.imgRotate(this.iplImageHandle, angle, rotateCenter), this.colorModel);
         }
 
         /// <summary>
@@ -783,7 +818,13 @@ namespace SELVEMEX
         [MethodImpl(MethodImplOptions.NoInlining)]
         public Photo Rotate(RotateType rotateType)
         {
-            return null;
+            switch (rotateType)
+            {
+                case RotateType.Rotate90: return this.Rotate90();
+                case RotateType.Rotate180: return this.Rotate180();
+                case RotateType.Rotate270: return this.Rotate270();
+                default: return this.ClonePhoto();
+            }
         }
 
         /// <summary>
@@ -793,7 +834,7 @@ namespace SELVEMEX
         [MethodImpl(MethodImplOptions.NoInlining)]
         public Photo Rotate90()
         {
-            return null;
+            return new Photo(Native.imgRotate90(this.iplImageHandle), this.colorModel);
         }
 
         /// <summary>
@@ -803,7 +844,7 @@ namespace SELVEMEX
         [MethodImpl(MethodImplOptions.NoInlining)]
         public Photo Rotate180()
         {
-            return null;
+            return new Photo(Native.imgRotate180(this.iplImageHandle), this.colorModel);
         }
 
         /// <summary>
@@ -813,7 +854,7 @@ namespace SELVEMEX
         [MethodImpl(MethodImplOptions.NoInlining)]
         public Photo Rotate270()
         {
-            return null;
+            return new Photo(Native.imgRotate270(this.iplImageHandle), this.colorModel);
         }
 
         /// <summary>
@@ -823,6 +864,8 @@ namespace SELVEMEX
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void RotateInplace(RotateType rotateType)
         {
+            Photo rotated = this.Rotate(rotateType);
+            this.assignHandle(rotated.unassignHandle());
         }
 
         /// <summary>
@@ -876,9 +919,8 @@ namespace SELVEMEX
         [MethodImpl(MethodImplOptions.NoInlining)]
         public Photo GrabCut(Photo mask, Rect roi, int iterations, GrabCut grabCut)
         {
-            // The result here is always null, so the mask argument is the only image the caller
-            // still holds afterwards.
-            return null;
+            Native.imgGrabCut(this.iplImageHandle, mask.iplImageHandle, roi, iterations, grabCut);
+            return mask;
         }
 
         /// <summary>
@@ -1153,6 +1195,7 @@ namespace SELVEMEX
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void Set(Rect rect, int val0, int val1 = 0, int val2 = 0, Photo mask = null)
         {
+            Native.imgSet(this.iplImageHandle, mask == null ? 0 : mask.iplImageHandle, rect, val0, val1, val2);
         }
 
         /// <summary>
@@ -1343,6 +1386,7 @@ namespace SELVEMEX
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void FloodFill(Point seed, Color newColor, Color lowerDifference, Color higherDifference)
         {
+            Native.imgFloodFill(this.iplImageHandle, IntPtr.Zero, seed, newColor, lowerDifference, higherDifference);
         }
 
         /// <summary>
@@ -1353,6 +1397,7 @@ namespace SELVEMEX
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void FloodFillOnMask(Photo mask, Point seed, Color newColor, Color lowerDifference, Color higherDifference)
         {
+            Native.imgFloodFill(this.iplImageHandle, mask.iplImageHandle, seed, newColor, lowerDifference, higherDifference, FloodFillMode.MaskOnly);
         }
 
         /// <summary>
@@ -1390,7 +1435,7 @@ namespace SELVEMEX
         /// <summary>
         /// This presents if this photo was disposed already.
         /// </summary>
-        public bool IsDisposed { [MethodImpl(MethodImplOptions.NoInlining)] get { return true; } }
+        public bool IsDisposed { [MethodImpl(MethodImplOptions.NoInlining)] get { return this.iplImageHandle == 0; } }
 
         /// <summary>
         /// Get ColorModel
@@ -1400,7 +1445,7 @@ namespace SELVEMEX
         /// <summary>
         /// NChannels for the current photo
         /// </summary>
-        public int NChannels { [MethodImpl(MethodImplOptions.NoInlining)] get { return default; } }
+        public int NChannels { [MethodImpl(MethodImplOptions.NoInlining)] get { return this.imageData.NChannels; } }
 
         /// <summary>
         /// Alpha channel number
@@ -1410,37 +1455,39 @@ namespace SELVEMEX
         /// <summary>
         /// image width in pixels
         /// </summary>
-        public int Width { [MethodImpl(MethodImplOptions.NoInlining)] get { return default; } }
+        public int Width { [MethodImpl(MethodImplOptions.NoInlining)] get { return this.imageData.Width; } }
 
         /// <summary>
         /// image height in pixels
         /// </summary>
-        public int Height { [MethodImpl(MethodImplOptions.NoInlining)] get { return default; } }
+        public int Height { [MethodImpl(MethodImplOptions.NoInlining)] get { return this.imageData.Height; } }
 
         /// <summary>
         /// pixel depth in bits
         /// </summary>
-        public int Depth { [MethodImpl(MethodImplOptions.NoInlining)] get { return default; } }
+        public int Depth { [MethodImpl(MethodImplOptions.NoInlining)] get { return this.imageData.Depth; } }
 
         /// <summary>
         /// data length in bytes
         /// </summary>
-        public int DataLength { [MethodImpl(MethodImplOptions.NoInlining)] get { return default; } }
+        public int DataLength { [MethodImpl(MethodImplOptions.NoInlining)] get { return this.imageData.DataLength; } }
 
         /// <summary>
         /// image data 
         /// </summary>
-        public nint Data { [MethodImpl(MethodImplOptions.NoInlining)] get { return default; } }
+        public nint Data { [MethodImpl(MethodImplOptions.NoInlining)] get { return this.imageData.Data; } }
 
         /// <summary>
         /// size of aligned image row in bytes
         /// </summary>
-        public int WidthStep { [MethodImpl(MethodImplOptions.NoInlining)] get { return default; } }
+        public int WidthStep { [MethodImpl(MethodImplOptions.NoInlining)] get { return this.imageData.WidthStep; } }
 
         /// <summary>
         /// Handle IplImage
         /// </summary>
-        public nint IplImageHandle { [MethodImpl(MethodImplOptions.NoInlining)] get { return default; } }
+        public Channels Channels { get { return new Channels(this.NChannels); } }
+
+        public nint IplImageHandle { [MethodImpl(MethodImplOptions.NoInlining)] get { return this.iplImageHandle; } }
 
         #endregion
     }

@@ -303,9 +303,33 @@ namespace IdPhotos.Package
 
             SELVEMEX42 b42 = new SELVEMEX42(new DirectBitmap(sourceImg));
 
-            // Crown Level
-            b42.Icao8(ad.EyesLevel, out ad.CrownLevel_Adult, out ad.CrownLevel_ChildUnder5, out ad.CrownLevel_ChildUnder12,
-                out ad.Hairline_Adult, out ad.Hairline_ChildUnder5, out ad.Hairline_ChildUnder12);
+            FaceDetectResult fd = b42.Detect(rotateDetection);
+            ad.DetectedMainRotation = (int)fd.DetectedRotation * 90;
+            ad.IsFaceDetected = fd.Face.IsDetected;
+            ad.IsLeftEyeDetected = fd.LeftEye.IsDetected;
+            ad.IsRightEyeDetected = fd.RightEye.IsDetected;
+            ad.IsNouseDetected = fd.Nouse.IsDetected;
+            ad.IsMouthDetected = fd.Mouth.IsDetected;
+            ad.LeftEyeCenter = new PointF(fd.LeftEye.Rect.Center.X, fd.LeftEye.Rect.Center.Y);
+            ad.RightEyeCenter = new PointF(fd.RightEye.Rect.Center.X, fd.RightEye.Rect.Center.Y);
+
+            // without the face and both eyes the eyes are left for manual placement
+            if (fd.IsGoodDetected)
+            {
+                ad.EyesLevel = (ad.LeftEyeCenter.Y + ad.RightEyeCenter.Y) / 2;
+                ad.ChinLevel = b42.ChinLevel(ad.EyesLevel);
+                ad.HairTopLevel = b42.HairTopLevel();
+                ad.FaceWidth = fd.Face.Rect.Width;
+                SELVEMEX.Point faceCenter = FaceDetection.CalcFaceCenterForFrontView(fd);
+                ad.FaceCenter_FrontView = faceCenter.X;
+                ad.RotateAngle_FrontView = (float)FaceDetection.CalcRotateAngle(fd);
+                ad.RotatePoint_FrontView = new PointF(faceCenter.X, faceCenter.Y);
+
+                // Crown Level
+                b42.Icao8(ad.EyesLevel, out ad.CrownLevel_Adult, out ad.CrownLevel_ChildUnder5, out ad.CrownLevel_ChildUnder12,
+                    out ad.Hairline_Adult, out ad.Hairline_ChildUnder5, out ad.Hairline_ChildUnder12);
+            }
+            b42.Dispose();
 
             // Save original image size
             ad.PhotoWidth = sourceImg.Width;
