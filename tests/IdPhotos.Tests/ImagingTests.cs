@@ -1,6 +1,10 @@
 using System;
 using System.Drawing;
 using System.Drawing.Drawing2D;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Runtime.InteropServices;
+using MelnoLia.Imaging;
 using SELVEMEX;
 using Xunit;
 
@@ -74,6 +78,48 @@ namespace IdPhotos.Tests
                 Assert.InRange(fd.RightEye.Rect.Center.X, 355, 395);
                 Assert.InRange(fd.LeftEye.Rect.Center.Y, 330, 370);
                 Assert.InRange(FaceDetection.CalcRotateAngle(fd), -3, 3);
+            }
+        }
+
+        [StructLayout(LayoutKind.Sequential)]
+        private struct CIExyY { public double x, y, Y; }
+
+        [DllImport("liblcms2.so.2")] private static extern IntPtr cmsBuildGamma(IntPtr context, double gamma);
+        [DllImport("liblcms2.so.2")] private static extern IntPtr cmsCreateRGBProfile(ref CIExyY whitePoint, CIExyY[] primaries, IntPtr[] transferFunction);
+        [DllImport("liblcms2.so.2")] private static extern bool cmsSaveProfileToFile(IntPtr profile, string fileName);
+        [DllImport("liblcms2.so.2")] private static extern bool cmsCloseProfile(IntPtr profile);
+
+        /// <summary>An ICC file with the Adobe RGB (1998) primaries, gamma 2.2, D65 white, made with lcms2.</summary>
+        private static string MakeWideGamutProfile()
+        {
+            var white = new CIExyY { x = 0.3127, y = 0.3290, Y = 1 };
+            var primaries = new[] { new CIExyY { x = 0.64, y = 0.33, Y = 1 }, new CIExyY { x = 0.21, y = 0.71, Y = 1 }, new CIExyY { x = 0.15, y = 0.06, Y = 1 } };
+            IntPtr gamma = cmsBuildGamma(IntPtr.Zero, 2.2);
+            IntPtr profile = cmsCreateRGBProfile(ref white, primaries, new[] { gamma, gamma, gamma });
+            string path = Path.Combine(Path.GetTempPath(), "imaging-test-printer.icc");
+            cmsSaveProfileToFile(profile, path);
+            cmsCloseProfile(profile);
+            return path;
+        }
+
+        [Fact]
+        public void PrintTransformConvertsSrgbRedThroughLcms2()
+        {
+            using (var printer = new IcmProfile(MakeWideGamutProfile()))
+            using (var transform = new IcmPrintTransform(IcmProfile.CreateDefault(), printer) { Intent = IcmIntent.RelativeColorimetric })
+            using (var bmp = new Bitmap(1, 1, PixelFormat.Format32bppArgb))
+            {
+                Assert.True(printer.IsValid());
+                Assert.Equal("RGB built-in", printer.Description);
+                bmp.SetPixel(0, 0, System.Drawing.Color.FromArgb(255, 255, 0, 0));
+                using (Bitmap printed = transform.TranslateToNewBitmap(bmp))
+                {
+                    // sRGB red lies inside the wider gamut: about (219, 0, 0) there
+                    System.Drawing.Color c = printed.GetPixel(0, 0);
+                    Assert.InRange(c.R, 210, 228);
+                    Assert.InRange(c.G, 0, 10);
+                    Assert.InRange(c.B, 0, 10);
+                }
             }
         }
     }

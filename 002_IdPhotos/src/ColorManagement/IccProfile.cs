@@ -1,17 +1,12 @@
 using System;
 using System.IO;
 using System.Text;
-using MelnoLia.Imaging;
-using IcmApi;
-using LittleCms;
-using Native2;
-using Platform;
 
-namespace ColorManagement
+namespace MelnoLia.Imaging
 {
-    public class IccProfile : NativeHandle, IComparable<IccProfile>, IComparable
+    public class IcmProfile : IcmDisposableObject, IComparable<IcmProfile>, IComparable
     {
-        private static IccProfile _DefaultProfile;
+        private static IcmProfile _DefaultProfile;
 
         private string mPath;
 
@@ -27,15 +22,19 @@ namespace ColorManagement
 
         private string mGroupName;
 
-        private readonly bool mIsValid;
+        private bool mIsValid;
 
         private readonly bool mIsSystemProfile;
 
         private IntPtr mHandle;
 
+        /// <summary>Where Debian installs the colour profiles of the system.</summary>
+        private const string SystemProfilesFolder = "/usr/share/color/icc";
+
         protected IcmEngine GetEngine()
         {
-            return PlatformHelper.GetIcmEngine();
+            // Little CMS is the engine served here
+            return IcmEngine.LittleCMS;
         }
 
         /// <summary>
@@ -47,72 +46,48 @@ namespace ColorManagement
         {
             if (GetHandle() != IntPtr.Zero)
             {
-                if (GetEngine() == IcmEngine.LittleCMS)
-                {
-                    LittleCmsNative.CloseProfile(GetHandle());
-                }
-                else
-                {
-                    IcmNative.CloseColorProfile(GetHandle());
-                }
+                LittleCmsApi.CloseProfile(GetHandle());
                 SetHandle(IntPtr.Zero);
             }
         }
 
-        public IccProfile(string path)
+        public IcmProfile(string path)
         {
             SetFilePath(path);
             if (File.Exists(path))
             {
-                SetHandle(LittleCmsNative.OpenProfileFromFile(path));
+                SetHandle(LittleCmsApi.OpenProfileFromFile(path));
                 if (GetHandle() != IntPtr.Zero)
                 {
                     mIsValid = true;
                     // One buffer is reused for all four fields; a field whose read returns zero
                     // keeps its previous value, null for all but Description.
                     StringBuilder result = new StringBuilder(2000);
-                    if (LittleCmsNative.GetProfileInfoAscii(GetHandle(), LittleCmsNative.ProfileInfoType.Description, "en", "US", result, (uint)result.Capacity) != 0)
+                    if (LittleCmsApi.GetProfileInfo(GetHandle(), LittleCmsApi.InfoType.Description, "en", "US", result, (uint)result.Capacity) != 0)
                     {
                         Description = result.ToString();
                     }
-                    if (LittleCmsNative.GetProfileInfoAscii(GetHandle(), LittleCmsNative.ProfileInfoType.Manufacturer, "en", "US", result, (uint)result.Capacity) != 0)
+                    if (LittleCmsApi.GetProfileInfo(GetHandle(), LittleCmsApi.InfoType.Manufacturer, "en", "US", result, (uint)result.Capacity) != 0)
                     {
                         SetManufacturer(result.ToString());
                     }
-                    if (LittleCmsNative.GetProfileInfoAscii(GetHandle(), LittleCmsNative.ProfileInfoType.Model, "en", "US", result, (uint)result.Capacity) != 0)
+                    if (LittleCmsApi.GetProfileInfo(GetHandle(), LittleCmsApi.InfoType.Model, "en", "US", result, (uint)result.Capacity) != 0)
                     {
                         SetModel(result.ToString());
                     }
-                    if (LittleCmsNative.GetProfileInfoAscii(GetHandle(), LittleCmsNative.ProfileInfoType.Copyright, "en", "US", result, (uint)result.Capacity) != 0)
+                    if (LittleCmsApi.GetProfileInfo(GetHandle(), LittleCmsApi.InfoType.Copyright, "en", "US", result, (uint)result.Capacity) != 0)
                     {
                         SetCopyright(result.ToString());
                     }
                     // Encoded version 67108864 is 0x04000000, so a version-4 or later profile gets
                     // precision 4 and anything below gets 2.
-                    SetPrecision(LittleCmsNative.GetEncodedIccVersion(GetHandle()) >= 67108864u ? 4 : 2);
-                    LittleCmsNative.PrepareProfile(GetHandle());
+                    SetPrecision(LittleCmsApi.GetEncodedIccVersion(GetHandle()) >= 67108864u ? 4 : 2);
                     // Some profiles carry their file name as the description; the extension is
                     // dropped so the name reads like a title.
                     if (Description != null && (Description.EndsWith(".icc", System.StringComparison.OrdinalIgnoreCase) || Description.EndsWith(".icm", System.StringComparison.OrdinalIgnoreCase)))
                     {
                         Description = Path.GetFileNameWithoutExtension(Description);
                     }
-                }
-                // Metadata is always read through LittleCMS; when the Microsoft engine is
-                // selected, that handle is closed and replaced, so ReleaseHandle must close with
-                // the same engine that is current now.
-                if (GetEngine() == IcmEngine.Microsoft)
-                {
-                    if (GetHandle() != IntPtr.Zero)
-                    {
-                        LittleCmsNative.CloseProfile(GetHandle());
-                        SetHandle(IntPtr.Zero);
-                    }
-                    IcmNative.ProfileFileInfo profileData = new IcmNative.ProfileFileInfo(path);
-                    SetHandle(IcmNative.OpenColorProfile(ref profileData, IcmNative.ProfileAccess.Read, IcmNative.FileShare.Read, IcmNative.FileCreate.OpenExisting));
-                    // Validity is redecided by the Microsoft open, so a profile LittleCMS accepted
-                    // can still end up invalid, and the reverse.
-                    mIsValid = (GetHandle() != IntPtr.Zero);
                 }
             }
             // Covers a missing file, a failed open and a blank description, so Description is
@@ -123,7 +98,7 @@ namespace ColorManagement
             }
             // A null path gives false. The prefix test is case-insensitive and does not check for
             // a folder separator, so a sibling folder sharing the prefix also counts.
-            mIsSystemProfile = path?.StartsWith(PlatformHelper.GetEmbeddedProfilesFolder(), StringComparison.CurrentCultureIgnoreCase) ?? false;
+            mIsSystemProfile = path?.StartsWith(SystemProfilesFolder, StringComparison.CurrentCultureIgnoreCase) ?? false;
         }
 
         public string GetFilePath()
@@ -228,9 +203,9 @@ namespace ColorManagement
             mHandle = value;
         }
 
-        public static IccProfile Load(string path)
+        public static IcmProfile Load(string path)
         {
-            IccProfile profile = new IccProfile(path);
+            IcmProfile profile = new IcmProfile(path);
             return profile;
         }
 
@@ -239,7 +214,7 @@ namespace ColorManagement
         /// </summary>
         public static bool IsValidProfile(string path)
         {
-            using (IccProfile profile = new IccProfile(path))
+            using (IcmProfile profile = new IcmProfile(path))
             {
                 return profile.IsValid();
             }
@@ -249,17 +224,22 @@ namespace ColorManagement
         /// The sRGB profile is created once and kept for the process; it is never disposed here, so
         /// callers must not dispose the returned instance.
         /// </summary>
-        public static IccProfile GetDefault()
+        public static IcmProfile GetDefault()
         {
-            return _DefaultProfile ?? (_DefaultProfile = Load(PlatformHelper.GetSrgbProfilePath()));
+            return _DefaultProfile ?? (_DefaultProfile = CreateDefault());
         }
 
         /// <summary>
         /// Unlike GetDefault, each call opens a new instance that the caller owns and must dispose.
         /// </summary>
-        public static IccProfile CreateDefault()
+        public static IcmProfile CreateDefault()
         {
-            return Load(PlatformHelper.GetRgbProfilePath());
+            // the built-in sRGB profile of Little CMS
+            IcmProfile profile = new IcmProfile(null);
+            profile.SetHandle(LittleCmsApi.Create_sRGBProfile());
+            profile.Description = "sRGB";
+            profile.mIsValid = profile.GetHandle() != IntPtr.Zero;
+            return profile;
         }
 
         public override string ToString()
@@ -269,17 +249,17 @@ namespace ColorManagement
 
         public int CompareTo(object obj)
         {
-            if (!(obj is IccProfile))
+            if (!(obj is IcmProfile))
                 throw new InvalidOperationException();
 
-            return CompareTo(obj as IccProfile);
+            return CompareTo(obj as IcmProfile);
         }
 
         /// <summary>
         /// Order is by file path, case-insensitive in the current culture, with a null path sorting
         /// as empty. Comparing with a null other throws.
         /// </summary>
-        public int CompareTo(IccProfile other)
+        public int CompareTo(IcmProfile other)
         {
             return String.Compare(GetFilePath() ?? String.Empty, other.GetFilePath() ?? String.Empty, StringComparison.CurrentCultureIgnoreCase);
         }
@@ -288,7 +268,7 @@ namespace ColorManagement
         /// Unlike CompareTo, equality is ordinal and case-sensitive, so two paths can compare as 0
         /// yet be unequal.
         /// </summary>
-        protected bool ValueEquals(IccProfile other)
+        protected bool ValueEquals(IcmProfile other)
         {
             return String.Equals(GetFilePath(), other != null ? other.GetFilePath() : String.Empty);
         }
@@ -303,7 +283,7 @@ namespace ColorManagement
             // with the same path.
             if (obj.GetType() != this.GetType())
                 return false;
-            return ValueEquals((IccProfile)obj);
+            return ValueEquals((IcmProfile)obj);
         }
 
         /// <summary>
@@ -315,12 +295,12 @@ namespace ColorManagement
             return GetFilePath() != null ? GetFilePath().GetHashCode() : 0;
         }
 
-        public static bool operator ==(IccProfile left, IccProfile right)
+        public static bool operator ==(IcmProfile left, IcmProfile right)
         {
             return Object.Equals(left, right);
         }
 
-        public static bool operator !=(IccProfile left, IccProfile right)
+        public static bool operator !=(IcmProfile left, IcmProfile right)
         {
             return !Object.Equals(left, right);
         }

@@ -14,8 +14,11 @@ namespace MelnoLia.Imaging
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public IcmDisplayTransform( IcmProfile imageProfile = null, IcmProfile printerProfile = null )
-            : base( imageProfile, printerProfile )
         {
+            ImageProfile = imageProfile;
+            PrinterProfile = printerProfile;
+            // without a calibration profile the monitor is taken as sRGB
+            MonitorProfile = IcmProfile.GetDefault();
         }
 
         public IcmProfile ImageProfile
@@ -37,25 +40,25 @@ namespace MelnoLia.Imaging
         public IcmProfile PrinterProfile
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return ProofProfile; }
+            get { return ProofingProfile; }
             [MethodImpl(MethodImplOptions.NoInlining)]
-            set { ProofProfile = value; }
+            set { ProofingProfile = value; }
         }
 
         public IcmIntent MonitorIntent
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return Intent; }
+            get { return OutputIntent; }
             [MethodImpl(MethodImplOptions.NoInlining)]
-            set { Intent = value; }
+            set { OutputIntent = value; }
         }
 
         public IcmIntent PrinterIntent
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return ProofIntent; }
+            get { return ProofingIntent; }
             [MethodImpl(MethodImplOptions.NoInlining)]
-            set { ProofIntent = value; }
+            set { ProofingIntent = value; }
         }
 
         /// <summary>
@@ -65,9 +68,9 @@ namespace MelnoLia.Imaging
         public bool MatchPrintColors
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return bootBPC; }
+            get { return ProofingEnabled; }
             [MethodImpl(MethodImplOptions.NoInlining)]
-            set { bootBPC = value; }
+            set { ProofingEnabled = value; }
         }
     }
 }

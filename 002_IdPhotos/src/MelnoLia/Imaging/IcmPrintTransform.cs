@@ -16,18 +16,18 @@ namespace MelnoLia.Imaging
         }
         public IcmProfile ImageProfile
         {
-            get { return srcProfile; }
-            set { srcProfile = value; }
+            get { return InputProfile; }
+            set { InputProfile = value; }
         }
         public IcmProfile PrinterProfile
         {
-            get { return destProfile; }
-            set { destProfile = value; }
+            get { return OutputProfile; }
+            set { OutputProfile = value; }
         }
         public IcmIntent Intent
         {
-            get { return intent; }
-            set { intent = value; }
+            get { return OutputIntent; }
+            set { OutputIntent = value; }
         }
     }
 }

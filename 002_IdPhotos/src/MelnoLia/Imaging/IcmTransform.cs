@@ -63,7 +63,8 @@ public abstract class IcmTransform : IcmDisposableObject, ICloneable
         [MethodImpl(MethodImplOptions.NoInlining)]
         get
         {
-            return true;
+            // without both profiles, or with the same profile twice, the colours pass unchanged
+            return this.inputProfile == null || this.outputProfile == null || (this.inputProfile.Equals(this.outputProfile) && !this.proofingEnabled);
         }
     }
 
@@ -72,11 +73,14 @@ public abstract class IcmTransform : IcmDisposableObject, ICloneable
         [MethodImpl(MethodImplOptions.NoInlining)]
         get
         {
-            return default;
+            return this.quality;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         set
-        { }
+        {
+            this.quality = value;
+            this.ReleaseHandle();
+        }
     }
 
     public bool EnableGamutChecking
@@ -84,11 +88,14 @@ public abstract class IcmTransform : IcmDisposableObject, ICloneable
         [MethodImpl(MethodImplOptions.NoInlining)]
         get
         {
-            return true;
+            return this.enableGamutChecking;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         set
-        { }
+        {
+            this.enableGamutChecking = value;
+            this.ReleaseHandle();
+        }
     }
 
     public bool UseRelativeColorimetric
@@ -156,11 +163,14 @@ public abstract class IcmTransform : IcmDisposableObject, ICloneable
         [MethodImpl(MethodImplOptions.NoInlining)]
         get
         {
-            return true;
+            return this.blackPointCompensation;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         set
-        { }
+        {
+            this.blackPointCompensation = value;
+            this.ReleaseHandle();
+        }
     }
 
     public PixelFormat InputFormat
@@ -168,11 +178,14 @@ public abstract class IcmTransform : IcmDisposableObject, ICloneable
         [MethodImpl(MethodImplOptions.NoInlining)]
         get
         {
-            return default;
+            return this.inputFormat;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         set
-        { }
+        {
+            this.inputFormat = value;
+            this.ReleaseHandle();
+        }
     }
 
     public PixelFormat OutputFormat
@@ -180,11 +193,14 @@ public abstract class IcmTransform : IcmDisposableObject, ICloneable
         [MethodImpl(MethodImplOptions.NoInlining)]
         get
         {
-            return default;
+            return this.outputFormat;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         set
-        { }
+        {
+            this.outputFormat = value;
+            this.ReleaseHandle();
+        }
     }
 
     protected IcmProfile InputProfile
@@ -192,11 +208,14 @@ public abstract class IcmTransform : IcmDisposableObject, ICloneable
         [MethodImpl(MethodImplOptions.NoInlining)]
         get
         {
-            return default;
+            return this.inputProfile;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         set
-        { }
+        {
+            this.inputProfile = value;
+            this.ReleaseHandle();
+        }
     }
 
     protected IcmProfile OutputProfile
@@ -204,11 +223,14 @@ public abstract class IcmTransform : IcmDisposableObject, ICloneable
         [MethodImpl(MethodImplOptions.NoInlining)]
         get
         {
-            return default;
+            return this.outputProfile;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         set
-        { }
+        {
+            this.outputProfile = value;
+            this.ReleaseHandle();
+        }
     }
 
     protected IcmProfile ProofingProfile
@@ -216,11 +238,14 @@ public abstract class IcmTransform : IcmDisposableObject, ICloneable
         [MethodImpl(MethodImplOptions.NoInlining)]
         get
         {
-            return default;
+            return this.proofingProfile;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         set
-        { }
+        {
+            this.proofingProfile = value;
+            this.ReleaseHandle();
+        }
     }
 
     protected IcmIntent OutputIntent
@@ -228,11 +253,14 @@ public abstract class IcmTransform : IcmDisposableObject, ICloneable
         [MethodImpl(MethodImplOptions.NoInlining)]
         get
         {
-            return default;
+            return this.outputIntent;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         set
-        { }
+        {
+            this.outputIntent = value;
+            this.ReleaseHandle();
+        }
     }
 
     protected IcmIntent ProofingIntent
@@ -240,11 +268,14 @@ public abstract class IcmTransform : IcmDisposableObject, ICloneable
         [MethodImpl(MethodImplOptions.NoInlining)]
         get
         {
-            return default;
+            return this.proofingIntent;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         set
-        { }
+        {
+            this.proofingIntent = value;
+            this.ReleaseHandle();
+        }
     }
 
     protected bool ProofingEnabled
@@ -252,11 +283,14 @@ public abstract class IcmTransform : IcmDisposableObject, ICloneable
         [MethodImpl(MethodImplOptions.NoInlining)]
         get
         {
-            return true;
+            return this.proofingEnabled;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         set
-        { }
+        {
+            this.proofingEnabled = value;
+            this.ReleaseHandle();
+        }
     }
 
     protected IcmProofingMethod ProofingMethod
@@ -264,11 +298,14 @@ public abstract class IcmTransform : IcmDisposableObject, ICloneable
         [MethodImpl(MethodImplOptions.NoInlining)]
         get
         {
-            return default;
+            return this.proofingMethod;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         set
-        { }
+        {
+            this.proofingMethod = value;
+            this.ReleaseHandle();
+        }
     }
 
     /// <summary>
@@ -280,7 +317,7 @@ public abstract class IcmTransform : IcmDisposableObject, ICloneable
         [MethodImpl(MethodImplOptions.NoInlining)]
         get
         {
-            return default;
+            return IcmEngine.LittleCMS;
         }
     }
 
@@ -329,46 +366,97 @@ public abstract class IcmTransform : IcmDisposableObject, ICloneable
     [MethodImpl(MethodImplOptions.NoInlining)]
     private static LittleCmsApi.Format littleCmsPixelFormat(PixelFormat format)
     {
-        return default;
+        switch (format)
+        {
+            case PixelFormat.Format24bppRgb:
+                return LittleCmsApi.Format.BGR_8;
+            case PixelFormat.Format8bppIndexed:
+                return LittleCmsApi.Format.GRAY_8;
+            default:
+                // 32-bit GDI+ pixels are B, G, R, A in memory
+                return LittleCmsApi.Format.BGRA_8;
+        }
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
     private LittleCmsApi.TransformFlags littleCmsParamsToTransformFlag()
     {
-        return default;
+        LittleCmsApi.TransformFlags flags = LittleCmsApi.TransformFlags.None;
+        if (this.blackPointCompensation)
+            flags |= LittleCmsApi.TransformFlags.Blackpointcompensation;
+        if (this.quality == IcmQuality.Best)
+            flags |= LittleCmsApi.TransformFlags.HighResPreCalc;
+        else if (this.quality == IcmQuality.Draft)
+            flags |= LittleCmsApi.TransformFlags.LowResPreCalc;
+        if (this.proofingEnabled)
+            flags |= this.proofingMethod == IcmProofingMethod.GamutCheck || this.enableGamutChecking ? LittleCmsApi.TransformFlags.Softproofing | LittleCmsApi.TransformFlags.Gamutcheck : LittleCmsApi.TransformFlags.Softproofing;
+        if (Image.IsAlphaPixelFormat(this.inputFormat) && Image.IsAlphaPixelFormat(this.outputFormat))
+            flags |= LittleCmsApi.TransformFlags.CopyAlpha;
+        return flags;
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
     private IntPtr littleCmsCreateTransform(IcmProfile inputProfile, IcmProfile outputProfile, IcmIntent intent)
     {
-        return default;
+        return LittleCmsApi.CreateTransform(inputProfile.GetHandle(), littleCmsPixelFormat(this.inputFormat),
+            outputProfile.GetHandle(), littleCmsPixelFormat(this.outputFormat), intent, this.littleCmsParamsToTransformFlag());
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
     private IntPtr littleCmsCreateProofingTransform()
     {
-        return default;
+        return LittleCmsApi.CreateProofingTransform(this.inputProfile.GetHandle(), littleCmsPixelFormat(this.inputFormat),
+            this.outputProfile.GetHandle(), littleCmsPixelFormat(this.outputFormat), this.proofingProfile.GetHandle(),
+            this.outputIntent, this.proofingIntent, this.littleCmsParamsToTransformFlag());
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
     private static void littleCmsApiTranslateBitmapBits(IntPtr transformationHandle, IntPtr inBuffer, int width, int height, int inStride, IntPtr outBuffer, int outStride)
-    { }
+    {
+        LittleCmsApi.DoTransformLineStride(transformationHandle, inBuffer, outBuffer, (uint)width, (uint)height, (uint)inStride, (uint)outStride, 0, 0);
+    }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
     protected override void ReleaseHandle()
-    { }
+    {
+        if (this.transformHandle != IntPtr.Zero)
+        {
+            LittleCmsApi.DeleteTransform(this.transformHandle);
+            this.transformHandle = IntPtr.Zero;
+        }
+        if (this.proofingTransformHandle != IntPtr.Zero)
+        {
+            LittleCmsApi.DeleteTransform(this.proofingTransformHandle);
+            this.proofingTransformHandle = IntPtr.Zero;
+        }
+    }
 
     /// <summary>
     /// Builds the native handle or handles from the current profiles, intents and flags.
     /// </summary>
     [MethodImpl(MethodImplOptions.NoInlining)]
     protected void CreateHandle()
-    { }
+    {
+        if (this.transformHandle != IntPtr.Zero || this.IsTransparent)
+        {
+            return;
+        }
+        this.transformHandle = this.proofingEnabled && this.proofingProfile != null
+            ? this.littleCmsCreateProofingTransform()
+            : this.littleCmsCreateTransform(this.inputProfile, this.outputProfile, this.outputIntent);
+        if (this.transformHandle == IntPtr.Zero)
+        {
+            throw new IcmException("The colour transform cannot be created.");
+        }
+    }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
     public virtual object Clone()
     {
-        return default;
+        IcmTransform copy = (IcmTransform)this.MemberwiseClone();
+        copy.transformHandle = IntPtr.Zero;
+        copy.proofingTransformHandle = IntPtr.Zero;
+        return copy;
     }
 
     /// <summary>
@@ -378,7 +466,7 @@ public abstract class IcmTransform : IcmDisposableObject, ICloneable
     [MethodImpl(MethodImplOptions.NoInlining)]
     public IcmTransform CloneTransform()
     {
-        return default;
+        return (IcmTransform)this.Clone();
     }
 
     /// <summary>
@@ -387,22 +475,43 @@ public abstract class IcmTransform : IcmDisposableObject, ICloneable
     /// </summary>
     [MethodImpl(MethodImplOptions.NoInlining)]
     public void TranslateBitmapBits(IntPtr inBuffer, int width, int height, int inStride, IntPtr outBuffer, int outStride)
-    { }
+    {
+        if (this.IsTransparent)
+        {
+            return;
+        }
+        this.CreateHandle();
+        littleCmsApiTranslateBitmapBits(this.transformHandle, inBuffer, width, height, inStride, outBuffer, outStride);
+    }
 
     /// <summary>
     /// Takes one buffer and one stride, so input and output share the same memory and layout.
     /// </summary>
     [MethodImpl(MethodImplOptions.NoInlining)]
     public void TranslateBitmapBits(IntPtr buffer, int width, int height, int stride)
-    { }
+    {
+        this.TranslateBitmapBits(buffer, width, height, stride, buffer, stride);
+    }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
     public void TranslateBitmapBits(Bitmap bmp)
-    { }
+    {
+        BitmapData data = bmp.LockBits(new Rectangle(0, 0, bmp.Width, bmp.Height), ImageLockMode.ReadWrite, this.inputFormat);
+        try
+        {
+            this.TranslateBitmapBits(data);
+        }
+        finally
+        {
+            bmp.UnlockBits(data);
+        }
+    }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
     public void TranslateBitmapBits(BitmapData data)
-    { }
+    {
+        this.TranslateBitmapBits(data.Scan0, data.Width, data.Height, data.Stride);
+    }
 
     /// <summary>
     /// Source and destination may differ in size per pixel, which is why each side carries its own
@@ -410,7 +519,9 @@ public abstract class IcmTransform : IcmDisposableObject, ICloneable
     /// </summary>
     [MethodImpl(MethodImplOptions.NoInlining)]
     public void TranslateBitmapBits(BitmapData inData, BitmapData outData)
-    { }
+    {
+        this.TranslateBitmapBits(inData.Scan0, inData.Width, inData.Height, inData.Stride, outData.Scan0, outData.Stride);
+    }
 
     /// <summary>
     /// Returns a new Bitmap, which the caller must dispose. The source bitmap is a separate object.
@@ -418,10 +529,41 @@ public abstract class IcmTransform : IcmDisposableObject, ICloneable
     [MethodImpl(MethodImplOptions.NoInlining)]
     public Bitmap TranslateToNewBitmap(Bitmap bmp)
     {
-        return default;
+        Bitmap result = new Bitmap(bmp.Width, bmp.Height, this.outputFormat);
+        Rectangle rect = new Rectangle(0, 0, bmp.Width, bmp.Height);
+        BitmapData inData = bmp.LockBits(rect, ImageLockMode.ReadOnly, this.inputFormat);
+        BitmapData outData = result.LockBits(rect, ImageLockMode.WriteOnly, this.outputFormat);
+        try
+        {
+            if (this.IsTransparent)
+            {
+                for (int y = 0; y < bmp.Height; y++)
+                {
+                    byte[] row = new byte[Math.Min(inData.Stride, outData.Stride)];
+                    System.Runtime.InteropServices.Marshal.Copy(inData.Scan0 + y * inData.Stride, row, 0, row.Length);
+                    System.Runtime.InteropServices.Marshal.Copy(row, 0, outData.Scan0 + y * outData.Stride, row.Length);
+                }
+            }
+            else
+            {
+                this.TranslateBitmapBits(inData, outData);
+            }
+        }
+        finally
+        {
+            bmp.UnlockBits(inData);
+            result.UnlockBits(outData);
+        }
+        return result;
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
     protected IcmTransform()
-    { }
+    {
+        this.inputFormat = PixelFormat.Format32bppArgb;
+        this.outputFormat = PixelFormat.Format32bppArgb;
+        this.outputIntent = IcmIntent.Perceptual;
+        this.proofingIntent = IcmIntent.AbsoluteColorimetric;
+        this.quality = IcmQuality.Normal;
+    }
 }

@@ -1408,18 +1408,18 @@ namespace MelnoLia.Imaging
             public static extern IntPtr cmsCreate_sRGBProfile();
 
             /// <summary>
-            /// The language and country codes go to the library as ANSI strings, while the text
-            /// comes back as wide characters written into the StringBuilder's buffer. bufferSize
+            /// The language and country codes go to the library as ANSI strings, and the text
+            /// comes back as ANSI characters written into the StringBuilder's buffer. bufferSize
             /// must never describe more room than the builder's capacity provides, because the
             /// library writes up to that limit into managed memory.
             /// </summary>
-            [DllImport("x64\\lcms2.dll", CallingConvention = CallingConvention.StdCall, EntryPoint = "cmsGetProfileInfo")]
+            [DllImport("x64\\lcms2.dll", CallingConvention = CallingConvention.StdCall, EntryPoint = "cmsGetProfileInfoASCII")]
             public static extern uint cmsGetProfileInfo(
                 IntPtr hProfile,
                 [In] [MarshalAs(UnmanagedType.U4)] LittleCmsApi.InfoType info,
                 [In] [MarshalAs(UnmanagedType.LPStr)] string languageCode,
                 [In] [MarshalAs(UnmanagedType.LPStr)] string countryCode,
-                [MarshalAs(UnmanagedType.LPWStr)] StringBuilder buffer,
+                [MarshalAs(UnmanagedType.LPStr)] StringBuilder buffer,
                 uint bufferSize);
 
             /// <summary>
@@ -1468,8 +1468,7 @@ namespace MelnoLia.Imaging
             /// and must not be passed to a transform call afterwards.
             /// </summary>
             [DllImport("x64\\lcms2.dll", CallingConvention = CallingConvention.StdCall, EntryPoint = "cmsDeleteTransform")]
-            [return: MarshalAs(UnmanagedType.Bool)]
-            public static extern bool cmsDeleteTransform(IntPtr hTransform);
+            public static extern void cmsDeleteTransform(IntPtr hTransform);
 
             /// <summary>
             /// size counts pixels, not bytes. Both buffers must hold that many pixels in the
@@ -1527,13 +1526,13 @@ namespace MelnoLia.Imaging
             [DllImport("x86\\lcms2.dll", CallingConvention = CallingConvention.StdCall, EntryPoint = "cmsCreate_sRGBProfile")]
             public static extern IntPtr cmsCreate_sRGBProfile();
 
-            [DllImport("x86\\lcms2.dll", CallingConvention = CallingConvention.StdCall, EntryPoint = "cmsGetProfileInfo")]
+            [DllImport("x86\\lcms2.dll", CallingConvention = CallingConvention.StdCall, EntryPoint = "cmsGetProfileInfoASCII")]
             public static extern uint cmsGetProfileInfo(
                 IntPtr hProfile, 
                 [In] [MarshalAs(UnmanagedType.U4)] LittleCmsApi.InfoType info,
                 [In] [MarshalAs(UnmanagedType.LPStr)] string languageCode,
                 [In] [MarshalAs(UnmanagedType.LPStr)] string countryCode,
-                [MarshalAs(UnmanagedType.LPWStr)] StringBuilder buffer,
+                [MarshalAs(UnmanagedType.LPStr)] StringBuilder buffer,
                 uint bufferSize);
 
             [DllImport("x86\\lcms2.dll", CallingConvention = CallingConvention.StdCall, EntryPoint = "cmsGetEncodedICCversion")]
@@ -1563,8 +1562,7 @@ namespace MelnoLia.Imaging
                 [MarshalAs(UnmanagedType.U4)] TransformFlags flags);
 
             [DllImport("x86\\lcms2.dll", CallingConvention = CallingConvention.StdCall, EntryPoint = "cmsDeleteTransform")]
-            [return: MarshalAs(UnmanagedType.Bool)]
-            public static extern bool cmsDeleteTransform(IntPtr hTransform);
+            public static extern void cmsDeleteTransform(IntPtr hTransform);
 
             [DllImport("x86\\lcms2.dll", CallingConvention = CallingConvention.StdCall, EntryPoint = "cmsDoTransform")]
             public static extern void cmsDoTransform([In] IntPtr hTransform, [In] IntPtr inputBuffer, [In] IntPtr outputBuffer, uint size);
@@ -1738,7 +1736,15 @@ namespace MelnoLia.Imaging
             // Exception and GC stacktrace in x64 apps' for details.
             // ** Do not change this to call the 64-bit methods directly! **
 
-            return is32Bit ? Native32.cmsDeleteTransform(hTransform) : Native64.cmsDeleteTransform(hTransform);
+            if (is32Bit)
+            {
+                Native32.cmsDeleteTransform(hTransform);
+            }
+            else
+            {
+                Native64.cmsDeleteTransform(hTransform);
+            }
+            return true;
         }
 
         /// <summary>
