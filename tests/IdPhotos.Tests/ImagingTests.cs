@@ -122,5 +122,39 @@ namespace IdPhotos.Tests
                 }
             }
         }
+
+        private static System.Drawing.Color Corrected(System.Drawing.Color color, Action<BitmapCorrections> set)
+        {
+            using (var bmp = new Bitmap(4, 4, PixelFormat.Format32bppArgb))
+            using (var corrections = new BitmapCorrections())
+            {
+                using (var g = Graphics.FromImage(bmp))
+                    g.Clear(color);
+                set(corrections);
+                corrections.Apply(bmp, false);
+                return bmp.GetPixel(1, 1);
+            }
+        }
+
+        [Fact]
+        public void ExposureBrightensAndGrayscaleNeutralises()
+        {
+            var grey = System.Drawing.Color.FromArgb(100, 100, 100);
+            Assert.True(Corrected(grey, c => c.Exposure = 50).R > 120);
+            Assert.True(Corrected(grey, c => c.Exposure = -50).R < 85);
+            var red = Corrected(System.Drawing.Color.FromArgb(200, 60, 40), c => c.BWMode = 1);
+            Assert.Equal(red.R, red.G);
+            Assert.Equal(red.G, red.B);
+        }
+
+        [Fact]
+        public void WhiteBalanceFromEyedropperMakesThePickedColourGrey()
+        {
+            var bluish = System.Drawing.Color.FromArgb(120, 135, 170);
+            var wb = new WhiteBalance(new MelnoLia.Imaging.RGB(bluish));
+            var balanced = Corrected(bluish, c => c.SetWhiteBalance(wb));
+            Assert.InRange(balanced.R - balanced.B, -3, 3);
+            Assert.InRange(balanced.G - balanced.B, -3, 3);
+        }
     }
 }

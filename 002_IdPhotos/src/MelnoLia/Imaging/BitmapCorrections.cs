@@ -21,7 +21,7 @@ namespace MelnoLia.Imaging
 
         private int updateLockCounter;
 
-        private RGB gray128;
+        private RGB? gray128;
 
         private int temp;
         private int tint;
@@ -68,13 +68,15 @@ namespace MelnoLia.Imaging
         {
             gammaCurve = new int[256, 3];
 
-            double powR = 1;
-            double powG = 1;
-            double powB = 1;
+            // exposure brightens all channels; temperature, tint and the colour sliders move one channel
+            // against the others (each in -100..100; +100 halves the exponent, so it lifts the mid-tones)
+            double powR = Math.Pow(2, -(exposure + temp / 2.0 + cyan / 2.0) / 100.0);
+            double powG = Math.Pow(2, -(exposure - tint / 2.0 + magenta / 2.0) / 100.0);
+            double powB = Math.Pow(2, -(exposure - temp / 2.0 + yellow / 2.0) / 100.0);
 
             for (int i = 0; i <= 255; ++i)
             {
-                // With all exponents at 1, each channel is the identity mapping: entry i equals i.
+                // With all exponents at 1 (all settings 0), each channel is the identity mapping: entry i equals i.
                 gammaCurve[i, 0] = (int)(( 255.0 / Math.Pow( 255.0, powR ) ) * Math.Pow( (double) i, powR));
                 gammaCurve[i, 1] = (int)(( 255.0 / Math.Pow( 255.0, powG ) ) * Math.Pow( (double) i, powG));
                 gammaCurve[i, 2] = (int)(( 255.0 / Math.Pow( 255.0, powB ) ) * Math.Pow( (double) i, powB));
@@ -86,6 +88,7 @@ namespace MelnoLia.Imaging
         {
             initializeGammaCurve();
             initializeToneCurves();
+            initializeGray128();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -155,11 +158,21 @@ namespace MelnoLia.Imaging
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void opGamma(ref RGB rgb)
         {
+            rgb.Red = (byte)gammaCurve[rgb.Red, 0];
+            rgb.Green = (byte)gammaCurve[rgb.Green, 1];
+            rgb.Blue = (byte)gammaCurve[rgb.Blue, 2];
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void opTone(ref RGB rgb)
         {
+            // contrast spreads the values away from the middle grey (or pulls them to it)
+            if (contrast == 0)
+                return;
+            double k = contrast > 0 ? 1.0 + contrast / 100.0 : 1.0 + contrast / 200.0;
+            rgb.Red = clamp(128 + (rgb.Red - 128) * k);
+            rgb.Green = clamp(128 + (rgb.Green - 128) * k);
+            rgb.Blue = clamp(128 + (rgb.Blue - 128) * k);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -700,6 +713,8 @@ namespace MelnoLia.Imaging
                 }
             
                 bool untouched = true;
+                // the curves are built from the current settings for this pass
+                BeginUpdate();
                 ThreadData td = new ThreadData();
                 td.data = bmp.LockBits( applyRect, ImageLockMode.ReadWrite, PixelFormat.Format32bppArgb );
                 td.bc = this;
@@ -713,12 +728,10 @@ namespace MelnoLia.Imaging
                     tdp.td = td;
                     const int linesPerThread = 4;
 
-                    // The whole pixel pass runs only when sharpening, a grey reference or a colour
-                    // transform is in play; otherwise the plain per-pixel loop below runs.
-                    if (sharpness > 0 || gray128 != null || icmTransform != null)
+                    // Sharpening against the cached unsharp mask has its own pass; otherwise the
+                    // plain per-pixel loop below runs.
+                    if (cachingUnsharpMask && sharpness > 0)
                     {
-                        // With sharpening but no cached mask, or with only a grey reference or
-                        // transform, this branch touches no pixels.
                         if (cachingUnsharpMask && sharpness > 0)
                         {
                             // The mask is read as 24-bit rows while the target is 32-bit, so the
@@ -796,7 +809,8 @@ namespace MelnoLia.Imaging
                                     rgb.Green = dataPointer[1];
                                     rgb.Blue = dataPointer[0];
 
-                                    
+                                    td.bc.opGamma(ref rgb);
+                                    td.bc.opTone(ref rgb);
                                     if (td.bc.gray128 != null)
                                     {
                                         opGrayClassic(ref rgb.Red, ref rgb.Green, ref rgb.Blue, td.bc.gray128);
@@ -825,6 +839,7 @@ namespace MelnoLia.Imaging
                     // Unlocking in finally keeps the bitmap usable even if a pixel operation
                     // throws partway through.
                     bmp.UnlockBits( td.data );
+                    EndUpdate();
                 }
             }
 #pragma warning restore CA1416

@@ -22,8 +22,20 @@ namespace MelnoLia.Imaging
 
         public long AvgValue { get; }
 
-        public HistogramData(Color color, int depth = 256)
+        public int Length
         {
+            get { return Data.Length; }
+        }
+
+        public HistogramData(Color color, int depth = 256)
+            : this(depth)
+        {
+            Color = color;
+        }
+
+        public HistogramData(int depth)
+        {
+            Data = new long[depth];
         }
 
         public void Clear()

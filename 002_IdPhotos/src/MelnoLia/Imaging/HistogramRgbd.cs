@@ -10,6 +10,11 @@ public class HistogramRgbd : HistogramSet
 {
     public static Color[] DefaultSerieColors;
 
+    public HistogramRgbd()
+        : base(DefaultSerieColors)
+    {
+    }
+
     public HistogramData Blue
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
