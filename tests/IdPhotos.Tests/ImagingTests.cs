@@ -65,19 +65,59 @@ namespace IdPhotos.Tests
             return soft;
         }
 
+        private static Bitmap Rotated(Bitmap src, float angle)
+        {
+            var dst = new Bitmap(src.Width, src.Height);
+            using (var g = Graphics.FromImage(dst))
+            {
+                g.Clear(src.GetPixel(0, 0));
+                g.TranslateTransform(src.Width / 2f, src.Height / 2f);
+                g.RotateTransform(angle);
+                g.TranslateTransform(-src.Width / 2f, -src.Height / 2f);
+                g.DrawImage(src, 0, 0, src.Width, src.Height);
+            }
+            return dst;
+        }
+
         [Fact]
         public void DetectsFaceAndEyesOfADrawnPortrait()
         {
             using (var bmp = DrawFace())
-            using (var b42 = new SELVEMEX42(new DirectBitmap(bmp)))
             {
-                FaceDetectResult fd = b42.Detect(RotateDetection.Disabled);
-                Assert.True(fd.IsGoodDetected, fd.ToString());
-                // the eyes are drawn at (225, 350) and (375, 350)
-                Assert.InRange(fd.LeftEye.Rect.Center.X, 205, 245);
-                Assert.InRange(fd.RightEye.Rect.Center.X, 355, 395);
-                Assert.InRange(fd.LeftEye.Rect.Center.Y, 330, 370);
-                Assert.InRange(FaceDetection.CalcRotateAngle(fd), -3, 3);
+                var ad = IdPhotos.Package.AutoDetectProfile.AutoDetectionAndAutoRotation(bmp, IdPhotos.Package.IcaoComplianceLevels.FaceAndEyes, RotateDetection.Disabled);
+                Assert.True(ad.IsFaceDetected && ad.IsLeftEyeDetected && ad.IsRightEyeDetected);
+                // the eyes are drawn at (225, 350) and (375, 350), the chin at 620
+                Assert.InRange(ad.LeftEyeCenter.X, 205, 245);
+                Assert.InRange(ad.RightEyeCenter.X, 355, 395);
+                Assert.InRange(ad.EyesLevel, 330, 370);
+                Assert.InRange(ad.ChinLevel, 590, 650);
+                Assert.InRange(ad.RotateAngle_FrontView, -3, 3);
+                Assert.True(ad.CrownLevel_Adult < ad.Hairline_Adult && ad.Hairline_Adult < ad.EyesLevel);
+            }
+        }
+
+        [Fact]
+        public void TiltedHeadGivesTheEyesLineAngle()
+        {
+            using (var bmp = DrawFace())
+            using (var tilted = Rotated(bmp, 7))
+            {
+                var ad = IdPhotos.Package.AutoDetectProfile.AutoDetectionAndAutoRotation(tilted, IdPhotos.Package.IcaoComplianceLevels.FaceAndEyes, RotateDetection.Disabled);
+                Assert.True(ad.IsLeftEyeDetected && ad.IsRightEyeDetected);
+                Assert.InRange(ad.RotateAngle_FrontView, 4, 10);
+            }
+        }
+
+        [Fact]
+        public void NoFaceLeavesTheEyesForManualPlacement()
+        {
+            using (var bmp = DrawFace(withFace: false))
+            {
+                var ad = IdPhotos.Package.AutoDetectProfile.AutoDetectionAndAutoRotation(bmp, IdPhotos.Package.IcaoComplianceLevels.FaceAndEyes, RotateDetection.Extensive);
+                Assert.False(ad.IsFaceDetected);
+                Assert.False(ad.IsLeftEyeDetected || ad.IsRightEyeDetected);
+                Assert.Equal(0f, ad.EyesLevel);
+                Assert.Equal(600, ad.PhotoWidth);
             }
         }
 

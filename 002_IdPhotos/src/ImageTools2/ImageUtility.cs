@@ -29,7 +29,7 @@ namespace ImageTools2
                 ImageUtility.WriteJpeg(fs, img, quality);
             }
         }
-        public static void SaveJpegWithProcessor(string filename, Bitmap img, int quality, sytgTDZqwdBob9rf0KP.IBitmapProcessor addWaterMark)
+        public static void SaveJpegWithProcessor(string filename, Bitmap img, int quality, MelnoLia.Imaging.ExifInfo addWaterMark)
         {
             using (FileStream fs = File.Create(filename))
             {
@@ -52,7 +52,7 @@ namespace ImageTools2
                 WriteJpegToSize(fs, img, fileSize, initQuality, step);
             }
         }
-        public static void SaveJpegToSizeWithProcessor(string filename, Bitmap img, long fileSize, int initQuality, int step, sytgTDZqwdBob9rf0KP.IBitmapProcessor addWaterMark)
+        public static void SaveJpegToSizeWithProcessor(string filename, Bitmap img, long fileSize, int initQuality, int step, MelnoLia.Imaging.ExifInfo addWaterMark)
         {
             using (FileStream fs = File.Create(filename))
             {
@@ -90,7 +90,7 @@ namespace ImageTools2
                 img.Save(output, ici, eps);
             }
         }
-        public static void WriteJpegWithProcessor(Stream output, Bitmap img, int quality, sytgTDZqwdBob9rf0KP.IBitmapProcessor addWaterMark)
+        public static void WriteJpegWithProcessor(Stream output, Bitmap img, int quality, MelnoLia.Imaging.ExifInfo addWaterMark)
         {
             // A bitmap that did not come from a JPEG is first round-tripped through JPEG at
             // quality 100, so the processor works on a JPEG-decoded bitmap. The caller's bitmap is
@@ -102,7 +102,7 @@ namespace ImageTools2
             }
             // The processor runs before the final encode, so whatever it draws ends up in the
             // saved file.
-            addWaterMark.L3MzY4C173(img);
+            addWaterMark.ExportToImage(img);
             ImageUtility.WriteJpeg(output, img, quality);
         }
 
@@ -138,7 +138,7 @@ namespace ImageTools2
             // written to the output by then.
             throw new ArgumentException("Unable to save Jpeg with specified output size");
         }
-        public static void WriteJpegToSizeWithProcessor(Stream output, Bitmap img, long fileSize, int initQuality, int step, sytgTDZqwdBob9rf0KP.IBitmapProcessor addWaterMark)
+        public static void WriteJpegToSizeWithProcessor(Stream output, Bitmap img, long fileSize, int initQuality, int step, MelnoLia.Imaging.ExifInfo addWaterMark)
         {
             // Same rule as WriteJpegWithProcessor: non-JPEG input is replaced by a JPEG-decoded
             // copy before processing, and JPEG input is processed in place.
@@ -146,7 +146,7 @@ namespace ImageTools2
             {
                 img = ImageUtility.ReencodeAsJpeg(img, 100);
             }
-            addWaterMark.L3MzY4C173(img);
+            addWaterMark.ExportToImage(img);
             ImageUtility.WriteJpegToSize(output, img, fileSize, initQuality, step);
         }
 
@@ -163,7 +163,7 @@ namespace ImageTools2
                 ImageUtility.WriteTiff(fs, img, compression);
             }
         }
-        public static void SaveTiffWithProcessor(string filename, Bitmap img, ImageUtility.TiffCompression compression, sytgTDZqwdBob9rf0KP.IBitmapProcessor addWaterMark)
+        public static void SaveTiffWithProcessor(string filename, Bitmap img, ImageUtility.TiffCompression compression, MelnoLia.Imaging.ExifInfo addWaterMark)
         {
             using (FileStream fs = File.Create(filename))
             {
@@ -223,7 +223,7 @@ namespace ImageTools2
                 img.Save(output, ici, eps);
             }
         }
-        public static void WriteTiffWithProcessor(Stream output, Bitmap img, ImageUtility.TiffCompression compression, sytgTDZqwdBob9rf0KP.IBitmapProcessor addWaterMark)
+        public static void WriteTiffWithProcessor(Stream output, Bitmap img, ImageUtility.TiffCompression compression, MelnoLia.Imaging.ExifInfo addWaterMark)
         {
             // A non-TIFF source is replaced by a TIFF-decoded copy encoded with the same
             // compression. A TIFF source is processed in place.
@@ -231,7 +231,7 @@ namespace ImageTools2
             {
                 img = ImageUtility.ReencodeAsTiff(img, compression);
             }
-            addWaterMark.L3MzY4C173(img);
+            addWaterMark.ExportToImage(img);
             ImageUtility.WriteTiff(output, img, compression);
         }
 
@@ -646,13 +646,13 @@ namespace ImageTools2
         }
 
         #region 自动纠正图像方向
-        public static void AutoRotate(Image img, Groth05cptZqo3UVR6.IRotationOptions parameters)
+        public static void AutoRotate(Image img, MelnoLia.Imaging.AutoRotateOptions parameters)
         {
             ImageUtility.AutoRotateWithOptions(img, img, parameters);
         }
-        public static void AutoRotateWithOptions(Image img, Image imgExif, Groth05cptZqo3UVR6.IRotationOptions parameters)
+        public static void AutoRotateWithOptions(Image img, Image imgExif, MelnoLia.Imaging.AutoRotateOptions parameters)
         {
-            ImageUtility.ApplyRotation(img, imgExif, parameters.CxIYSCX1H8(), parameters.Sx2Yi177Bx(), parameters.EylYfPApxK());
+            ImageUtility.ApplyRotation(img, imgExif, parameters.RotateAccordingToExif, parameters.RotateTypeForHorzPictures, parameters.RotateVertPictures);
         }
 
         /// <summary>

@@ -122,7 +122,7 @@ namespace MelnoLia.IO
 				}
 				else
 				{
-					Image image = JPEGCompress.Compress(orgImage, 0, 90);
+					Image image = MelnoLia.Imaging.BitmapManipulator.ConvertToJpeg(new Bitmap(orgImage), 90);
 					image.Save(memoryStream, ImageFormat.Jpeg);
 				}
 				return memoryStream.ToArray();

@@ -18,10 +18,8 @@ namespace MelnoLia.Imaging
         /// </summary>
         public bool RotateAccordingToExif
         {
-            // Always reads true, and an assigned value is not stored, so callers cannot switch
-            // EXIF rotation off through this property.
-            get => true;
-            set { }
+            get => rotateAccordingToExif;
+            set { rotateAccordingToExif = value; }
         }
 
         /// <summary>
@@ -29,10 +27,8 @@ namespace MelnoLia.Imaging
         /// </summary>
         public System.Drawing.RotateFlipType RotateTypeForHorzPictures
         {
-            // Always reads default(RotateFlipType), which is RotateNoneFlipNone, whatever was
-            // assigned.
-            get => default;
-            set { }
+            get => rotateTypeForHorzPictures;
+            set { rotateTypeForHorzPictures = value; }
         }
 
         /// <summary>
@@ -40,9 +36,8 @@ namespace MelnoLia.Imaging
         /// </summary>
         public bool RotateVertPictures
         {
-            // Always reads true; an assigned value is not kept.
-            get => true;
-            set { }
+            get => rotateVertPictures;
+            set { rotateVertPictures = value; }
         }
 
     }

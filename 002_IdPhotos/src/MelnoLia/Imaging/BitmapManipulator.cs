@@ -32,6 +32,7 @@ namespace MelnoLia.Imaging
 
         public static void SaveAsJpeg(string fileName, Bitmap inputBmp, int quality)
         {
+            ImageTools2.ImageUtility.SaveJpeg(fileName, inputBmp, quality);
         }
 
         /// <summary>
@@ -45,6 +46,7 @@ namespace MelnoLia.Imaging
 
         public static void SaveAsJpeg(string fileName, Bitmap inputBmp, int quality, ExifInfo exif)
         {
+            ImageTools2.ImageUtility.SaveJpegWithProcessor(fileName, inputBmp, quality, exif);
         }
 
         /// <summary>
@@ -58,6 +60,10 @@ namespace MelnoLia.Imaging
 
         public static void SaveAsJpeg(string fileName, Bitmap inputBmp, JpegSize jpgSize, int topQuality, int qualityStep)
         {
+            using (var fs = System.IO.File.Create(fileName))
+            {
+                SaveAsJpeg(fs, inputBmp, jpgSize, topQuality, qualityStep);
+            }
         }
 
         /// <summary>
@@ -73,6 +79,10 @@ namespace MelnoLia.Imaging
 
         public static void SaveAsJpeg(string fileName, Bitmap inputBmp, JpegSize jpgSize, int topQuality, int qualityStep, ExifInfo exif)
         {
+            using (var fs = System.IO.File.Create(fileName))
+            {
+                SaveAsJpeg(fs, inputBmp, jpgSize, topQuality, qualityStep, exif);
+            }
         }
 
         /// <summary>
@@ -84,6 +94,7 @@ namespace MelnoLia.Imaging
 
         public static void SaveAsJpeg(System.IO.Stream outputStream, Bitmap inputBmp, int quality)
         {
+            ImageTools2.ImageUtility.WriteJpeg(outputStream, inputBmp, quality);
         }
 
         /// <summary>
@@ -97,6 +108,7 @@ namespace MelnoLia.Imaging
 
         public static void SaveAsJpeg(System.IO.Stream outputStream, Bitmap inputBmp, int quality, ExifInfo exif)
         {
+            ImageTools2.ImageUtility.WriteJpegWithProcessor(outputStream, inputBmp, quality, exif);
         }
 
         /// <summary>
@@ -110,6 +122,10 @@ namespace MelnoLia.Imaging
 
         public static void SaveAsJpeg(System.IO.Stream outputStream, Bitmap inputBmp, JpegSize jpgSize, int topQuality, int qualityStep)
         {
+            if (jpgSize.MaxSizeInBytes > 0)
+                ImageTools2.ImageUtility.WriteJpegToSize(outputStream, inputBmp, jpgSize.MaxSizeInBytes, topQuality, qualityStep);
+            else
+                ImageTools2.ImageUtility.WriteJpeg(outputStream, inputBmp, topQuality);
         }
 
         /// <summary>
@@ -125,6 +141,10 @@ namespace MelnoLia.Imaging
 
         public static void SaveAsJpeg(System.IO.Stream outputStream, Bitmap inputBmp, JpegSize jpgSize, int topQuality, int qualityStep, ExifInfo exif)
         {
+            if (jpgSize.MaxSizeInBytes > 0)
+                ImageTools2.ImageUtility.WriteJpegToSizeWithProcessor(outputStream, inputBmp, jpgSize.MaxSizeInBytes, topQuality, qualityStep, exif);
+            else
+                ImageTools2.ImageUtility.WriteJpegWithProcessor(outputStream, inputBmp, topQuality, exif);
         }
 
         /// <summary>
@@ -250,8 +270,7 @@ namespace MelnoLia.Imaging
         
         public static Bitmap ConvertToJpeg(Bitmap inputBmp, int quality)
         {
-            // Returns null for every input and quality value.
-            return default;
+            return ImageTools2.ImageUtility.ReencodeAsJpeg(inputBmp, quality);
         }
 
         /// <summary>
@@ -326,9 +345,7 @@ namespace MelnoLia.Imaging
         
         public static Size GetZoomSize(Size srcImageSize, Size dstMaxSize)
         {
-            // Returns Size.Empty (0 x 0) for every input, so a caller that divides by the returned
-            // width or height needs a zero check.
-            return default;
+            return ImageTools2.ImageUtility.CalculateFitSize(srcImageSize, dstMaxSize);
         }
 
         /// <summary>
@@ -342,8 +359,7 @@ namespace MelnoLia.Imaging
         
         public static Bitmap ZoomResize(System.Drawing.Image srcBmp, Size dstMaxSize, InterpolationMode interpolationMode, Pen framePen = null)
         {
-            // Returns null; the optional pen defaults to null, meaning no frame.
-            return default;
+            return ImageTools2.ImageUtility.ResizeToSize(srcBmp, dstMaxSize, interpolationMode, framePen);
         }
 
         /// <summary>
@@ -357,8 +373,7 @@ namespace MelnoLia.Imaging
         
         public static Bitmap ZoomResize(System.Drawing.Image srcBmp, Size dstMaxSize, InterpolationMode interpolationMode, Pen framePen, PixelFormat pixelFormat)
         {
-            // Returns null for every pixel format.
-            return default;
+            return ImageTools2.ImageUtility.ResizeToSizeWithFormat(srcBmp, dstMaxSize, interpolationMode, framePen, pixelFormat);
         }
 
         /// <summary>
@@ -372,8 +387,7 @@ namespace MelnoLia.Imaging
         
         public static Bitmap ZoomResize(System.Drawing.Image srcBmp, Size dstMaxSize, InterpolationMode interpolationMode, Pen framePen, PixelFormat pixelFormat, Brush bkBrush)
         {
-            // Returns null whatever background brush is passed.
-            return default;
+            return ImageTools2.ImageUtility.ResizeWithBackground(srcBmp, dstMaxSize, interpolationMode, framePen, pixelFormat, bkBrush);
         }
 
         /// <summary>
@@ -389,8 +403,7 @@ namespace MelnoLia.Imaging
         
         public static Rectangle ZoomDraw(System.Drawing.Image srcBmp, Graphics dstGraphic, Rectangle dstMaxRect, ContentAlignment imageAlign, InterpolationMode interpolationMode, Pen framePen = null)
         {
-            // Returns Rectangle.Empty, the all-zero rectangle, and draws nothing on dstGraphic.
-            return default;
+            return ImageTools2.ImageUtility.DrawAlignedWithBorder(srcBmp, dstGraphic, dstMaxRect, imageAlign, interpolationMode, framePen);
         }
 
         /// <summary>
@@ -405,8 +418,7 @@ namespace MelnoLia.Imaging
         
         public static Rectangle DrawImage(System.Drawing.Image srcBmp, Graphics dstGraphic, Rectangle dstMaxRect, ContentAlignment imageAlign, Pen framePen = null)
         {
-            // Returns Rectangle.Empty and draws nothing on dstGraphic.
-            return default;
+            return ImageTools2.ImageUtility.DrawAligned(srcBmp, dstGraphic, dstMaxRect, imageAlign, framePen);
         }
 
         /// <summary>
@@ -427,8 +439,7 @@ namespace MelnoLia.Imaging
         
         public static Bitmap MakeCopy(Bitmap src)
         {
-            // Returns null, so callers get no copy and must not rely on one.
-            return default;
+            return ImageTools2.ImageUtility.ToNonIndexedBitmap(src);
         }
 
         /// <summary>
@@ -440,8 +451,7 @@ namespace MelnoLia.Imaging
         
         public static Bitmap MakeCopy(Bitmap src, PixelFormat dstPixelFormat, bool fillBackground = true)
         {
-            // Returns null whatever pixel format or fillBackground value is passed.
-            return default;
+            return ImageTools2.ImageUtility.CopyToPixelFormat(src, dstPixelFormat, fillBackground);
         }
 
         /// <summary>
@@ -453,8 +463,7 @@ namespace MelnoLia.Imaging
         
         public static Bitmap MakeCopy(Bitmap srcBmp, Rectangle srcRect)
         {
-            // Returns null for any source rectangle.
-            return default;
+            return ImageTools2.ImageUtility.CropBitmap(srcBmp, srcRect);
         }
 
         /// <summary>
@@ -467,8 +476,7 @@ namespace MelnoLia.Imaging
         
         public static Bitmap MakeCopy(Bitmap srcBmp, Rectangle srcRect, PixelFormat dstPixelFormat)
         {
-            // Returns null for any rectangle and pixel format.
-            return default;
+            return ImageTools2.ImageUtility.CropBitmapWithFormat(srcBmp, srcRect, dstPixelFormat);
         }
         #endregion
 
@@ -481,9 +489,7 @@ namespace MelnoLia.Imaging
         /// <returns></returns>
         public static bool HasOrientationInExif(Image img)
         {
-            // Always reports true, even for images without orientation data, so callers that
-            // branch on this always take the EXIF path.
-            return true;
+            return ImageTools2.ImageUtility.GetExifRotation(img) != null;
         }
 
         /// <summary>
@@ -493,9 +499,7 @@ namespace MelnoLia.Imaging
         /// <returns></returns>
         public static RotateFlipType? GetOrientationFromEXIF(Image img)
         {
-            // Returns null, the nullable default, which callers should read as no orientation
-            // found.
-            return default;
+            return ImageTools2.ImageUtility.GetExifRotation(img);
         }
 
         #endregion
@@ -509,6 +513,7 @@ namespace MelnoLia.Imaging
         /// <param name="options"></param>
         public static void AutoRotateIfNeeded(Image onImage, AutoRotateOptions options)
         {
+            ImageTools2.ImageUtility.AutoRotate(onImage, options);
         }
 
         /// <summary>
@@ -520,6 +525,7 @@ namespace MelnoLia.Imaging
         /// <param name="options"></param>
         public static void AutoRotateIfNeeded(Image onImage, Image exifSrc, AutoRotateOptions options)
         {
+            ImageTools2.ImageUtility.AutoRotateWithOptions(onImage, exifSrc ?? onImage, options);
         }
 
         /// <summary>
@@ -532,6 +538,7 @@ namespace MelnoLia.Imaging
         public static void AutoRotateIfNeeded(Image onImage,
             bool autoRotateFromExif, RotateFlipType rotateTypeForHorzPictures, bool rotateVertPictures)
         {
+            ImageTools2.ImageUtility.ApplyRotateFlip(onImage, autoRotateFromExif, rotateTypeForHorzPictures, rotateVertPictures);
         }
 
         /// <summary>
@@ -545,6 +552,7 @@ namespace MelnoLia.Imaging
         public static void AutoRotateIfNeeded(Image onImage, Image exifSrc,
             bool autoRotateFromExif, RotateFlipType rotateTypeForHorzPictures, bool rotateVertPictures)
         {
+            ImageTools2.ImageUtility.ApplyRotation(onImage, exifSrc ?? onImage, autoRotateFromExif, rotateTypeForHorzPictures, rotateVertPictures);
         }
         #endregion
 

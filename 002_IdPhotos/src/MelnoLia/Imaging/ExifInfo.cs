@@ -1,7 +1,5 @@
 using System;
 using System.Drawing;
-using MelnoLia.Utilities.ExifLib;
-using PT = MelnoLia.Utilities;
 namespace MelnoLia.Imaging
 {
     public class ExifInfo
