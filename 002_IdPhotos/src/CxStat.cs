@@ -19,7 +19,7 @@ static class CxStat
         /// the library as a UTF-16 string while the StringBuilder outputs elsewhere stay
         /// single-byte.
         /// </summary>
-        [DllImport(path: "x64\\CxStat64.dll", EntryPoint = "PortInitialize", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
+        [DllImport("x64\\CxStat64.dll", EntryPoint = "PortInitialize", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
         public static extern int PortInitialize(
         [MarshalAs(UnmanagedType.LPWStr)] string pszPortName
         );
@@ -30,15 +30,15 @@ static class CxStat
         /// StringBuilder output in this class. ExactSpelling stops the runtime from also probing
         /// for A or W suffixed names, so only this exact export name is looked up.
         /// </summary>
-        [DllImport(path: "x64\\CxStat64.dll", EntryPoint = "GetFirmwVersion", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
+        [DllImport("x64\\CxStat64.dll", EntryPoint = "GetFirmwVersion", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
         public static extern int GetFirmwVersion(int lPortNum,
             StringBuilder p);
 
-        [DllImport(path: "x64\\CxStat64.dll", EntryPoint = "GetSensorInfo", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
+        [DllImport("x64\\CxStat64.dll", EntryPoint = "GetSensorInfo", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
         public static extern int GetSensorInfo(int lPortNum,
             StringBuilder p);
 
-        [DllImport(path: "x64\\CxStat64.dll", EntryPoint = "GetMedia", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
+        [DllImport("x64\\CxStat64.dll", EntryPoint = "GetMedia", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
         public static extern int GetMedia(int lPortNum,
             StringBuilder p);
 
@@ -47,44 +47,44 @@ static class CxStat
         /// Marshal.GetLastWin32Error returns the error code the library left behind. It has to be
         /// read straight after the call, before another call into native code replaces it.
         /// </summary>
-        [DllImport(path: "x64\\CxStat64.dll", EntryPoint = "GetStatus", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
+        [DllImport("x64\\CxStat64.dll", EntryPoint = "GetStatus", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
         public static extern int GetStatus(int lPortNum);
 
-        [DllImport(path: "x64\\CxStat64.dll", EntryPoint = "GetPQTY", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
+        [DllImport("x64\\CxStat64.dll", EntryPoint = "GetPQTY", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
         public static extern int GetPQTY(int lPortNum);
 
-        [DllImport(path: "x64\\CxStat64.dll", EntryPoint = "GetCounterL", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
+        [DllImport("x64\\CxStat64.dll", EntryPoint = "GetCounterL", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
         public static extern int GetCounterL(int lPortNum);
 
-        [DllImport(path: "x64\\CxStat64.dll", EntryPoint = "GetCounterA", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
+        [DllImport("x64\\CxStat64.dll", EntryPoint = "GetCounterA", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
         public static extern int GetCounterA(int lPortNum);
 
-        [DllImport(path: "x64\\CxStat64.dll", EntryPoint = "GetCounterB", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
+        [DllImport("x64\\CxStat64.dll", EntryPoint = "GetCounterB", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
         public static extern int GetCounterB(int lPortNum);
 
-        [DllImport(path: "x64\\CxStat64.dll", EntryPoint = "GetCounterP", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
+        [DllImport("x64\\CxStat64.dll", EntryPoint = "GetCounterP", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
         public static extern int GetCounterP(int lPortNum);
 
-        [DllImport(path: "x64\\CxStat64.dll", EntryPoint = "GetCounterMatte", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
+        [DllImport("x64\\CxStat64.dll", EntryPoint = "GetCounterMatte", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
         public static extern int GetCounterMatte(int lPortNum);
 
-        [DllImport(path: "x64\\CxStat64.dll", EntryPoint = "GetCounterM", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
+        [DllImport("x64\\CxStat64.dll", EntryPoint = "GetCounterM", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
         public static extern int GetCounterM(int lPortNum);
 
-        [DllImport(path: "x64\\CxStat64.dll", EntryPoint = "GetMediaCounter", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
+        [DllImport("x64\\CxStat64.dll", EntryPoint = "GetMediaCounter", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
         public static extern int GetMediaCounter(int lPortNum);
 
-        [DllImport(path: "x64\\CxStat64.dll", EntryPoint = "GetMediaCounter_R", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
+        [DllImport("x64\\CxStat64.dll", EntryPoint = "GetMediaCounter_R", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
         public static extern int GetMediaCounter_R(int lPortNum);
 
-        [DllImport(path: "x64\\CxStat64.dll", EntryPoint = "GetMediaColorOffset", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
+        [DllImport("x64\\CxStat64.dll", EntryPoint = "GetMediaColorOffset", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
         public static extern int GetMediaColorOffset(int lPortNum);
 
-        [DllImport(path: "x64\\CxStat64.dll", EntryPoint = "GetMediaLotNo", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
+        [DllImport("x64\\CxStat64.dll", EntryPoint = "GetMediaLotNo", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
         public static extern int GetMediaLotNo(int lPortNum,
             StringBuilder p);
 
-        [DllImport(path: "x64\\CxStat64.dll", EntryPoint = "GetMediaIdSetInfo", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
+        [DllImport("x64\\CxStat64.dll", EntryPoint = "GetMediaIdSetInfo", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
         public static extern int GetMediaIdSetInfo(int lPortNum);
 
         /// <summary>
@@ -92,60 +92,60 @@ static class CxStat
         /// keeps the binding to the real export. lpBuff and bLen travel as plain 32-bit integers by
         /// value.
         /// </summary>
-        [DllImport(path: "x64\\CxStat64.dll", EntryPoint = "SetColorDataVersion", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
+        [DllImport("x64\\CxStat64.dll", EntryPoint = "SetColorDataVersion", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
         public static extern int SetColorDataVersion_(int lPortNum,
             int lpBuff,
             int bLen
             );
 
-        [DllImport(path: "x64\\CxStat64.dll", EntryPoint = "SetColorDataWrite", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
+        [DllImport("x64\\CxStat64.dll", EntryPoint = "SetColorDataWrite", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
         public static extern int SetColorDataWrite_(int lPortNum,
             int lpBuff,
             int bLen
             );
 
-        [DllImport(path: "x64\\CxStat64.dll", EntryPoint = "GetColorDataVersion", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
+        [DllImport("x64\\CxStat64.dll", EntryPoint = "GetColorDataVersion", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
         public static extern int GetColorDataVersion(int lPortNum,
             StringBuilder p);
 
-        [DllImport(path: "x64\\CxStat64.dll", EntryPoint = "SetColorDataClear", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
+        [DllImport("x64\\CxStat64.dll", EntryPoint = "SetColorDataClear", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
         public static extern int SetColorDataClear(int lPortNum);
 
-        [DllImport(path: "x64\\CxStat64.dll", EntryPoint = "GetColorDataChecksum", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
+        [DllImport("x64\\CxStat64.dll", EntryPoint = "GetColorDataChecksum", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
         public static extern int GetColorDataChecksum(int lPortNum,
             StringBuilder p);
 
-        [DllImport(path: "x64\\CxStat64.dll", EntryPoint = "GetSerialNo", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
+        [DllImport("x64\\CxStat64.dll", EntryPoint = "GetSerialNo", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
         public static extern int GetSerialNo(int lPortNum,
             StringBuilder p);
 
-        [DllImport(path: "x64\\CxStat64.dll", EntryPoint = "GetResolutionH", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
+        [DllImport("x64\\CxStat64.dll", EntryPoint = "GetResolutionH", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
         public static extern int GetResolutionH(int lPortNum);
 
-        [DllImport(path: "x64\\CxStat64.dll", EntryPoint = "GetResolutionV", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
+        [DllImport("x64\\CxStat64.dll", EntryPoint = "GetResolutionV", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
         public static extern int GetResolutionV(int lPortNum);
 
-        [DllImport(path: "x64\\CxStat64.dll", EntryPoint = "GetFreeBuffer", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
+        [DllImport("x64\\CxStat64.dll", EntryPoint = "GetFreeBuffer", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
         public static extern int GetFreeBuffer(int lPortNum);
 
         /// <summary>
         /// Clears a counter on the device itself. The previous value cannot be read back
         /// afterwards, so read it first if it is needed.
         /// </summary>
-        [DllImport(path: "x64\\CxStat64.dll", EntryPoint = "SetClearCounterA", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
+        [DllImport("x64\\CxStat64.dll", EntryPoint = "SetClearCounterA", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
         public static extern int SetClearCounterA(int lPortNum);
 
-        [DllImport(path: "x64\\CxStat64.dll", EntryPoint = "SetClearCounterB", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
+        [DllImport("x64\\CxStat64.dll", EntryPoint = "SetClearCounterB", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
         public static extern int SetClearCounterB(int lPortNum);
 
-        [DllImport(path: "x64\\CxStat64.dll", EntryPoint = "SetClearCounterM", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
+        [DllImport("x64\\CxStat64.dll", EntryPoint = "SetClearCounterM", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
         public static extern int SetClearCounterM(int lPortNum);
 
         /// <summary>
         /// Writes a value to the printer, unlike the SetClearCounter calls, which take only the
         /// port number.
         /// </summary>
-        [DllImport(path: "x64\\CxStat64.dll", EntryPoint = "SetCounterP", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
+        [DllImport("x64\\CxStat64.dll", EntryPoint = "SetCounterP", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
         public static extern int SetCounterP(int lPortNum,
             int Counter);
 
@@ -153,20 +153,20 @@ static class CxStat
         /// Changes the printer's mode and should come before SetFirmwDataWrite_. Both bind to
         /// separate exports, so nothing here enforces that order; the caller must keep it.
         /// </summary>
-        [DllImport(path: "x64\\CxStat64.dll", EntryPoint = "SetFirmwUpdateMode", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
+        [DllImport("x64\\CxStat64.dll", EntryPoint = "SetFirmwUpdateMode", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
         public static extern int SetFirmwUpdateMode(int lPortNum);
 
-        [DllImport(path: "x64\\CxStat64.dll", EntryPoint = "SetFirmwDataWrite", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
+        [DllImport("x64\\CxStat64.dll", EntryPoint = "SetFirmwDataWrite", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
         public static extern int SetFirmwDataWrite_(int lPortNum,
             int lpBuff,
             int bLen
             );
 
-        [DllImport(path: "x64\\CxStat64.dll", EntryPoint = "SetCutterMode", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
+        [DllImport("x64\\CxStat64.dll", EntryPoint = "SetCutterMode", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
         public static extern int SetCutterMode(int lPortNum,
             int d);
 
-        [DllImport(path: "x64\\CxStat64.dll", EntryPoint = "SetRetentionMode", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
+        [DllImport("x64\\CxStat64.dll", EntryPoint = "SetRetentionMode", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
         public static extern int SetRetentionMode(int lPortNum,
             int d);
 
@@ -174,7 +174,7 @@ static class CxStat
         /// Sends a raw command and takes no reply. Use GetCommand_ or GetCommandEX_ when the
         /// printer's answer is needed.
         /// </summary>
-        [DllImport(path: "x64\\CxStat64.dll", EntryPoint = "SetCommand", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
+        [DllImport("x64\\CxStat64.dll", EntryPoint = "SetCommand", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
         public static extern int SetCommand_(int lPortNum,
             int lpCmd,
             int dwCmdLen
@@ -186,7 +186,7 @@ static class CxStat
         /// reference and receives the reply length from the library, so the caller's variable is
         /// overwritten by the call.
         /// </summary>
-        [DllImport(path: "x64\\CxStat64.dll", EntryPoint = "GetCommand", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
+        [DllImport("x64\\CxStat64.dll", EntryPoint = "GetCommand", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
         public static extern int GetCommand_(int lPortNum,
             int lpCmd,
             int dwCmdLen,
@@ -199,7 +199,7 @@ static class CxStat
         /// Same as GetCommand_ but without the returned length. The caller only learns how much was
         /// written from the text in lpRetBuff, up to its first terminating zero.
         /// </summary>
-        [DllImport(path: "x64\\CxStat64.dll", EntryPoint = "GetCommandEX", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
+        [DllImport("x64\\CxStat64.dll", EntryPoint = "GetCommandEX", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
         public static extern int GetCommandEX_(int lPortNum,
             int lpCmd,
             int dwCmdLen,
@@ -219,61 +219,61 @@ static class CxStat
         /// the library as a UTF-16 string while the StringBuilder outputs elsewhere stay
         /// single-byte.
         /// </summary>
-        [DllImport(path: "x86\\CxStat.dll", EntryPoint = "PortInitialize", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
+        [DllImport("x86\\CxStat.dll", EntryPoint = "PortInitialize", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
         public static extern int PortInitialize(
         [MarshalAs(UnmanagedType.LPWStr)] string pszPortName
         );
 
-        [DllImport(path: "x86\\CxStat.dll", EntryPoint = "GetFirmwVersion", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
+        [DllImport("x86\\CxStat.dll", EntryPoint = "GetFirmwVersion", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
         public static extern int GetFirmwVersion(int lPortNum,
             StringBuilder p);
 
-        [DllImport(path: "x86\\CxStat.dll", EntryPoint = "GetSensorInfo", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
+        [DllImport("x86\\CxStat.dll", EntryPoint = "GetSensorInfo", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
         public static extern int GetSensorInfo(int lPortNum,
             StringBuilder p);
 
-        [DllImport(path: "x86\\CxStat.dll", EntryPoint = "GetMedia", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
+        [DllImport("x86\\CxStat.dll", EntryPoint = "GetMedia", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
         public static extern int GetMedia(int lPortNum,
             StringBuilder p);
 
-        [DllImport(path: "x86\\CxStat.dll", EntryPoint = "GetStatus", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
+        [DllImport("x86\\CxStat.dll", EntryPoint = "GetStatus", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
         public static extern int GetStatus(int lPortNum);
 
-        [DllImport(path: "x86\\CxStat.dll", EntryPoint = "GetPQTY", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
+        [DllImport("x86\\CxStat.dll", EntryPoint = "GetPQTY", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
         public static extern int GetPQTY(int lPortNum);
 
-        [DllImport(path: "x86\\CxStat.dll", EntryPoint = "GetCounterL", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
+        [DllImport("x86\\CxStat.dll", EntryPoint = "GetCounterL", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
         public static extern int GetCounterL(int lPortNum);
 
-        [DllImport(path: "x86\\CxStat.dll", EntryPoint = "GetCounterA", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
+        [DllImport("x86\\CxStat.dll", EntryPoint = "GetCounterA", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
         public static extern int GetCounterA(int lPortNum);
 
-        [DllImport(path: "x86\\CxStat.dll", EntryPoint = "GetCounterB", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
+        [DllImport("x86\\CxStat.dll", EntryPoint = "GetCounterB", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
         public static extern int GetCounterB(int lPortNum);
 
-        [DllImport(path: "x86\\CxStat.dll", EntryPoint = "GetCounterP", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
+        [DllImport("x86\\CxStat.dll", EntryPoint = "GetCounterP", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
         public static extern int GetCounterP(int lPortNum);
 
-        [DllImport(path: "x86\\CxStat.dll", EntryPoint = "GetCounterMatte", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
+        [DllImport("x86\\CxStat.dll", EntryPoint = "GetCounterMatte", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
         public static extern int GetCounterMatte(int lPortNum);
 
-        [DllImport(path: "x86\\CxStat.dll", EntryPoint = "GetCounterM", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
+        [DllImport("x86\\CxStat.dll", EntryPoint = "GetCounterM", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
         public static extern int GetCounterM(int lPortNum);
 
-        [DllImport(path: "x86\\CxStat.dll", EntryPoint = "GetMediaCounter", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
+        [DllImport("x86\\CxStat.dll", EntryPoint = "GetMediaCounter", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
         public static extern int GetMediaCounter(int lPortNum);
 
-        [DllImport(path: "x86\\CxStat.dll", EntryPoint = "GetMediaCounter_R", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
+        [DllImport("x86\\CxStat.dll", EntryPoint = "GetMediaCounter_R", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
         public static extern int GetMediaCounter_R(int lPortNum);
 
-        [DllImport(path: "x86\\CxStat.dll", EntryPoint = "GetMediaColorOffset", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
+        [DllImport("x86\\CxStat.dll", EntryPoint = "GetMediaColorOffset", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
         public static extern int GetMediaColorOffset(int lPortNum);
 
-        [DllImport(path: "x86\\CxStat.dll", EntryPoint = "GetMediaLotNo", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
+        [DllImport("x86\\CxStat.dll", EntryPoint = "GetMediaLotNo", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
         public static extern int GetMediaLotNo(int lPortNum,
             StringBuilder p);
 
-        [DllImport(path: "x86\\CxStat.dll", EntryPoint = "GetMediaIdSetInfo", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
+        [DllImport("x86\\CxStat.dll", EntryPoint = "GetMediaIdSetInfo", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
         public static extern int GetMediaIdSetInfo(int lPortNum);
 
         /// <summary>
@@ -281,60 +281,60 @@ static class CxStat
         /// keeps the binding to the real export. lpBuff and bLen travel as plain 32-bit integers by
         /// value.
         /// </summary>
-        [DllImport(path: "x86\\CxStat.dll", EntryPoint = "SetColorDataVersion", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
+        [DllImport("x86\\CxStat.dll", EntryPoint = "SetColorDataVersion", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
         public static extern int SetColorDataVersion_(int lPortNum,
             int lpBuff,
             int bLen
             );
 
-        [DllImport(path: "x86\\CxStat.dll", EntryPoint = "SetColorDataWrite", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
+        [DllImport("x86\\CxStat.dll", EntryPoint = "SetColorDataWrite", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
         public static extern int SetColorDataWrite_(int lPortNum,
             int lpBuff,
             int bLen
             );
 
-        [DllImport(path: "x86\\CxStat.dll", EntryPoint = "GetColorDataVersion", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
+        [DllImport("x86\\CxStat.dll", EntryPoint = "GetColorDataVersion", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
         public static extern int GetColorDataVersion(int lPortNum,
             StringBuilder p);
 
-        [DllImport(path: "x86\\CxStat.dll", EntryPoint = "SetColorDataClear", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
+        [DllImport("x86\\CxStat.dll", EntryPoint = "SetColorDataClear", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
         public static extern int SetColorDataClear(int lPortNum);
 
-        [DllImport(path: "x86\\CxStat.dll", EntryPoint = "GetColorDataChecksum", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
+        [DllImport("x86\\CxStat.dll", EntryPoint = "GetColorDataChecksum", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
         public static extern int GetColorDataChecksum(int lPortNum,
             StringBuilder p);
 
-        [DllImport(path: "x86\\CxStat.dll", EntryPoint = "GetSerialNo", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
+        [DllImport("x86\\CxStat.dll", EntryPoint = "GetSerialNo", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
         public static extern int GetSerialNo(int lPortNum,
             StringBuilder p);
 
-        [DllImport(path: "x86\\CxStat.dll", EntryPoint = "GetResolutionH", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
+        [DllImport("x86\\CxStat.dll", EntryPoint = "GetResolutionH", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
         public static extern int GetResolutionH(int lPortNum);
 
-        [DllImport(path: "x86\\CxStat.dll", EntryPoint = "GetResolutionV", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
+        [DllImport("x86\\CxStat.dll", EntryPoint = "GetResolutionV", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
         public static extern int GetResolutionV(int lPortNum);
 
-        [DllImport(path: "x86\\CxStat.dll", EntryPoint = "GetFreeBuffer", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
+        [DllImport("x86\\CxStat.dll", EntryPoint = "GetFreeBuffer", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
         public static extern int GetFreeBuffer(int lPortNum);
 
         /// <summary>
         /// Clears a counter on the device itself. The previous value cannot be read back
         /// afterwards, so read it first if it is needed.
         /// </summary>
-        [DllImport(path: "x86\\CxStat.dll", EntryPoint = "SetClearCounterA", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
+        [DllImport("x86\\CxStat.dll", EntryPoint = "SetClearCounterA", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
         public static extern int SetClearCounterA(int lPortNum);
 
-        [DllImport(path: "x86\\CxStat.dll", EntryPoint = "SetClearCounterB", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
+        [DllImport("x86\\CxStat.dll", EntryPoint = "SetClearCounterB", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
         public static extern int SetClearCounterB(int lPortNum);
 
-        [DllImport(path: "x86\\CxStat.dll", EntryPoint = "SetClearCounterM", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
+        [DllImport("x86\\CxStat.dll", EntryPoint = "SetClearCounterM", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
         public static extern int SetClearCounterM(int lPortNum);
 
         /// <summary>
         /// Writes a value to the printer, unlike the SetClearCounter calls, which take only the
         /// port number.
         /// </summary>
-        [DllImport(path: "x86\\CxStat.dll", EntryPoint = "SetCounterP", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
+        [DllImport("x86\\CxStat.dll", EntryPoint = "SetCounterP", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
         public static extern int SetCounterP(int lPortNum,
             int Counter);
 
@@ -342,20 +342,20 @@ static class CxStat
         /// Changes the printer's mode and should come before SetFirmwDataWrite_. Both bind to
         /// separate exports, so nothing here enforces that order; the caller must keep it.
         /// </summary>
-        [DllImport(path: "x86\\CxStat.dll", EntryPoint = "SetFirmwUpdateMode", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
+        [DllImport("x86\\CxStat.dll", EntryPoint = "SetFirmwUpdateMode", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
         public static extern int SetFirmwUpdateMode(int lPortNum);
 
-        [DllImport(path: "x86\\CxStat.dll", EntryPoint = "SetFirmwDataWrite", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
+        [DllImport("x86\\CxStat.dll", EntryPoint = "SetFirmwDataWrite", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
         public static extern int SetFirmwDataWrite_(int lPortNum,
             int lpBuff,
             int bLen
             );
 
-        [DllImport(path: "x86\\CxStat.dll", EntryPoint = "SetCutterMode", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
+        [DllImport("x86\\CxStat.dll", EntryPoint = "SetCutterMode", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
         public static extern int SetCutterMode(int lPortNum,
             int d);
 
-        [DllImport(path: "x86\\CxStat.dll", EntryPoint = "SetRetentionMode", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
+        [DllImport("x86\\CxStat.dll", EntryPoint = "SetRetentionMode", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
         public static extern int SetRetentionMode(int lPortNum,
             int d);
 
@@ -363,7 +363,7 @@ static class CxStat
         /// Sends a raw command and takes no reply. Use GetCommand_ or GetCommandEX_ when the
         /// printer's answer is needed.
         /// </summary>
-        [DllImport(path: "x86\\CxStat.dll", EntryPoint = "SetCommand", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
+        [DllImport("x86\\CxStat.dll", EntryPoint = "SetCommand", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
         public static extern int SetCommand_(int lPortNum,
             int lpCmd,
             int dwCmdLen
@@ -375,7 +375,7 @@ static class CxStat
         /// reference and receives the reply length from the library, so the caller's variable is
         /// overwritten by the call.
         /// </summary>
-        [DllImport(path: "x86\\CxStat.dll", EntryPoint = "GetCommand", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
+        [DllImport("x86\\CxStat.dll", EntryPoint = "GetCommand", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
         public static extern int GetCommand_(int lPortNum,
             int lpCmd,
             int dwCmdLen,
@@ -388,7 +388,7 @@ static class CxStat
         /// Same as GetCommand_ but without the returned length. The caller only learns how much was
         /// written from the text in lpRetBuff, up to its first terminating zero.
         /// </summary>
-        [DllImport(path: "x86\\CxStat.dll", EntryPoint = "GetCommandEX", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
+        [DllImport("x86\\CxStat.dll", EntryPoint = "GetCommandEX", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
         public static extern int GetCommandEX_(int lPortNum,
             int lpCmd,
             int dwCmdLen,

@@ -219,8 +219,8 @@ namespace MelnoLia.SDKPrinters {
     public bool IsReadyToPrint {
       [MethodImpl(MethodImplOptions.NoInlining)]
       get {
-        // Only the ReadyForPrinting state counts; every other state means not ready.
-        return PrinterState == PrinterState.ReadyForPrinting;
+        // Only the idle state counts; every other state means not ready.
+        return PrinterState == PrinterState.PS104_Idle;
       }
     }
 

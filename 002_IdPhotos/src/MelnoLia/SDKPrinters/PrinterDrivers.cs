@@ -1,4 +1,6 @@
 using System.Collections.Generic;
+using MelnoLia.SDKPrinters.Generic;
+using MelnoLia.SDKPrinters.Drylab;
 
 namespace MelnoLia.SDKPrinters
 {
@@ -41,17 +43,17 @@ namespace MelnoLia.SDKPrinters
         /// All DNP models share the DNP printer class with local or network connection.
         /// </summary>
         private static readonly PrinterDriver dnpDS40Driver = new PrinterDriver("MelnoLia.PK1", PrinterBrand.DNP, PrinterModel.DNP_DS40,
-            prn => new DNP(ConnectionTypes.LocalOrNetwork), ConnectionTypes.LocalOrNetwork);
+            prn => new DNP.DNP(ConnectionTypes.LocalOrNetwork), ConnectionTypes.LocalOrNetwork);
         private static readonly PrinterDriver dnpDS80Driver = new PrinterDriver("MelnoLia.PK1", PrinterBrand.DNP, PrinterModel.DNP_DS80,
-            prn => new DNP(ConnectionTypes.LocalOrNetwork), ConnectionTypes.LocalOrNetwork);
+            prn => new DNP.DNP(ConnectionTypes.LocalOrNetwork), ConnectionTypes.LocalOrNetwork);
         private static readonly PrinterDriver dnpDS620Driver = new PrinterDriver("MelnoLia.PK1", PrinterBrand.DNP, PrinterModel.DNP_DS620,
-            prn => new DNP(ConnectionTypes.LocalOrNetwork), ConnectionTypes.LocalOrNetwork);
+            prn => new DNP.DNP(ConnectionTypes.LocalOrNetwork), ConnectionTypes.LocalOrNetwork);
         private static readonly PrinterDriver dnpDS820Driver = new PrinterDriver("MelnoLia.PK1", PrinterBrand.DNP, PrinterModel.DNP_DS820,
-            prn => new DNP(ConnectionTypes.LocalOrNetwork), ConnectionTypes.LocalOrNetwork);
+            prn => new DNP.DNP(ConnectionTypes.LocalOrNetwork), ConnectionTypes.LocalOrNetwork);
         private static readonly PrinterDriver dnpRX1Driver = new PrinterDriver("MelnoLia.PK1", PrinterBrand.DNP, PrinterModel.DNP_RX1,
-            prn => new DNP(ConnectionTypes.LocalOrNetwork), ConnectionTypes.LocalOrNetwork);
+            prn => new DNP.DNP(ConnectionTypes.LocalOrNetwork), ConnectionTypes.LocalOrNetwork);
         private static readonly PrinterDriver dnpDPQW410Driver = new PrinterDriver("MelnoLia.PK1", PrinterBrand.DNP, PrinterModel.DP_QW410,
-            prn => new DNP(ConnectionTypes.LocalOrNetwork), ConnectionTypes.LocalOrNetwork);
+            prn => new DNP.DNP(ConnectionTypes.LocalOrNetwork), ConnectionTypes.LocalOrNetwork);
 
         /// <summary>
         /// These FUJIFILM and EPSON entries are local only. The same models have separate network

@@ -1,4 +1,3 @@
-using DevExpress.Utils.Extensions;
 using Newtonsoft.Json;
 using NLog;
 using MelnoLia.MvvmLight.ObservableExtensions;
@@ -8,7 +7,7 @@ using System.Linq;
 
 namespace MelnoLia.SDKPrinters.Drylab
 {
-    public class DryLabPrinter : Printer
+    public partial class DryLabPrinter : Printer
     {
         #region Properties
 

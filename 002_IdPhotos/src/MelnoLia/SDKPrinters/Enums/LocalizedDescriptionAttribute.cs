@@ -19,6 +19,11 @@ public class LocalizedDescriptionAttribute : DescriptionAttribute
 
     private PropertyInfo commentProperty;
 
+    public LocalizedDescriptionAttribute(string resourceKey)
+    {
+        this.resourceKey = resourceKey;
+    }
+
     public override string Description
     {
         [MethodImpl(MethodImplOptions.NoInlining)]

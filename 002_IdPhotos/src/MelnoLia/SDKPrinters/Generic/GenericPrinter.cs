@@ -7,7 +7,7 @@ using System.Reflection;
 
 namespace MelnoLia.SDKPrinters.Generic
 {
-    public class GenericPrinter : Printer
+    public partial class GenericPrinter : Printer
     {
         #region Methods
 

@@ -1,0 +1,13 @@
+namespace MelnoLia.SDKPrinters.Drylab
+{
+    public partial class DryLabPrinter
+    {
+        protected DryLabPrinter() : base("DRYLAB")
+        {
+        }
+
+        public DryLabPrinter(ConnectionTypes connectionType) : this()
+        {
+        }
+    }
+}
