@@ -34,6 +34,24 @@ namespace IdPhotos.Api1
             set { this.content = value; }
         }
 
+        /// <summary>
+        /// Not serialized. Path of the file whose content is sent; Load reads it into Name and Content.
+        /// </summary>
+        [JsonIgnore]
+        public string FileName { get; set; }
+
+        /// <summary>
+        /// Not serialized. Size text shown beside the file name.
+        /// </summary>
+        [JsonIgnore]
+        public string Size { get; set; }
+
+        public void Load()
+        {
+            if (this.content == null && this.FileName != null)
+                Set(System.IO.Path.GetFileName(this.FileName), System.IO.File.ReadAllBytes(this.FileName));
+        }
+
         public void Set(string name, byte[] content)
         {
             this.name = name;

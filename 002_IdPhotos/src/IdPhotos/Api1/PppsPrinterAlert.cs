@@ -1,4 +1,3 @@
-using IdPhotos.Model.Data;
 
 namespace IdPhotos.Api1
 {

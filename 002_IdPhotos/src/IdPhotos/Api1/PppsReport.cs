@@ -1,4 +1,3 @@
-using IdPhotos.UnitBook;
 
 namespace IdPhotos.Api1
 {

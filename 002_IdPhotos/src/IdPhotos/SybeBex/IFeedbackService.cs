@@ -8,42 +8,42 @@ namespace IdPhotos.SybeBex {
     public interface IFeedbackService {
         
         [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IFeedbackService/SendAsEmailToSupport", ReplyAction="http://tempuri.org/IFeedbackService/SendAsEmailToSupportResponse")]
-        void SendAsEmailToSupport(IdPhotos.SybeBex.FeedbackInfo feedback);
+        void SendAsEmailToSupport(IdPhotos.Api1.FeedbackInfo feedback);
         
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://tempuri.org/IFeedbackService/SendAsEmailToSupport", ReplyAction="http://tempuri.org/IFeedbackService/SendAsEmailToSupportResponse")]
-        System.IAsyncResult BeginSendAsEmailToSupport(IdPhotos.SybeBex.FeedbackInfo feedback, System.AsyncCallback callback, object asyncState);
+        System.IAsyncResult BeginSendAsEmailToSupport(IdPhotos.Api1.FeedbackInfo feedback, System.AsyncCallback callback, object asyncState);
         
         void EndSendAsEmailToSupport(System.IAsyncResult result);
         
         [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IFeedbackService/SendAsEmailToQualanexSupport", ReplyAction="http://tempuri.org/IFeedbackService/SendAsEmailToQualanexSupportResponse")]
-        void SendAsEmailToQualanexSupport(IdPhotos.SybeBex.FeedbackInfo feedback);
+        void SendAsEmailToQualanexSupport(IdPhotos.Api1.FeedbackInfo feedback);
         
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://tempuri.org/IFeedbackService/SendAsEmailToQualanexSupport", ReplyAction="http://tempuri.org/IFeedbackService/SendAsEmailToQualanexSupportResponse")]
-        System.IAsyncResult BeginSendAsEmailToQualanexSupport(IdPhotos.SybeBex.FeedbackInfo feedback, System.AsyncCallback callback, object asyncState);
+        System.IAsyncResult BeginSendAsEmailToQualanexSupport(IdPhotos.Api1.FeedbackInfo feedback, System.AsyncCallback callback, object asyncState);
         
         void EndSendAsEmailToQualanexSupport(System.IAsyncResult result);
         
         [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IFeedbackService/SendAsEmailToQuaroviaSupport", ReplyAction="http://tempuri.org/IFeedbackService/SendAsEmailToQuaroviaSupportResponse")]
-        void SendAsEmailToQuaroviaSupport(IdPhotos.SybeBex.FeedbackInfo feedback);
+        void SendAsEmailToQuaroviaSupport(IdPhotos.Api1.FeedbackInfo feedback);
         
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://tempuri.org/IFeedbackService/SendAsEmailToQuaroviaSupport", ReplyAction="http://tempuri.org/IFeedbackService/SendAsEmailToQuaroviaSupportResponse")]
-        System.IAsyncResult BeginSendAsEmailToQuaroviaSupport(IdPhotos.SybeBex.FeedbackInfo feedback, System.AsyncCallback callback, object asyncState);
+        System.IAsyncResult BeginSendAsEmailToQuaroviaSupport(IdPhotos.Api1.FeedbackInfo feedback, System.AsyncCallback callback, object asyncState);
         
         void EndSendAsEmailToQuaroviaSupport(System.IAsyncResult result);
         
         [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IFeedbackService/SendAsEmailToIKSSupport", ReplyAction="http://tempuri.org/IFeedbackService/SendAsEmailToIKSSupportResponse")]
-        void SendAsEmailToIKSSupport(IdPhotos.SybeBex.FeedbackInfo feedback);
+        void SendAsEmailToIKSSupport(IdPhotos.Api1.FeedbackInfo feedback);
         
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://tempuri.org/IFeedbackService/SendAsEmailToIKSSupport", ReplyAction="http://tempuri.org/IFeedbackService/SendAsEmailToIKSSupportResponse")]
-        System.IAsyncResult BeginSendAsEmailToIKSSupport(IdPhotos.SybeBex.FeedbackInfo feedback, System.AsyncCallback callback, object asyncState);
+        System.IAsyncResult BeginSendAsEmailToIKSSupport(IdPhotos.Api1.FeedbackInfo feedback, System.AsyncCallback callback, object asyncState);
         
         void EndSendAsEmailToIKSSupport(System.IAsyncResult result);
         
         [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IFeedbackService/SendAsEmailToPPPSupport", ReplyAction="http://tempuri.org/IFeedbackService/SendAsEmailToPPPSupportResponse")]
-        void SendAsEmailToPPPSupport(IdPhotos.SybeBex.FeedbackInfo feedback);
+        void SendAsEmailToPPPSupport(IdPhotos.Api1.FeedbackInfo feedback);
         
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://tempuri.org/IFeedbackService/SendAsEmailToPPPSupport", ReplyAction="http://tempuri.org/IFeedbackService/SendAsEmailToPPPSupportResponse")]
-        System.IAsyncResult BeginSendAsEmailToPPPSupport(IdPhotos.SybeBex.FeedbackInfo feedback, System.AsyncCallback callback, object asyncState);
+        System.IAsyncResult BeginSendAsEmailToPPPSupport(IdPhotos.Api1.FeedbackInfo feedback, System.AsyncCallback callback, object asyncState);
         
         void EndSendAsEmailToPPPSupport(System.IAsyncResult result);
         
