@@ -277,6 +277,14 @@ namespace MelnoLia.CustomLookControls
         }
         #endregion
 
+        /// <summary>
+        /// Text draw point: the top-left corner of the padded content area.
+        /// </summary>
+        private PointF getTextPosition(PaintEventArgs pevent)
+        {
+            return new PointF(Padding.Left + paddedWidth, Padding.Top + paddedHeight);
+        }
+
         #region properties
         private bool canDrawImageButton
         {

@@ -39,5 +39,27 @@ namespace MelnoLia.CustomLookControls
     public static class ABS
     {
     }
+
+    public enum ABM : uint
+    {
+        New, Remove, QueryPos, SetPos, GetState, GetTaskbarPos, Activate, GetAutoHideBar, SetAutoHideBar, WindowPosChanged, SetState
+    }
+
+    [StructLayout(LayoutKind.Sequential)]
+    public struct APPBARDATA
+    {
+        public int cbSize;
+        public IntPtr hWnd;
+        public uint uCallbackMessage;
+        public uint uEdge;
+        public RECT rc;
+        public int lParam;
+    }
+
+    [StructLayout(LayoutKind.Sequential)]
+    public struct RECT
+    {
+        public int left, top, right, bottom;
+    }
     #endregion
 }

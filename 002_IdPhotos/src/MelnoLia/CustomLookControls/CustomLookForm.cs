@@ -219,7 +219,9 @@ namespace MelnoLia.CustomLookControls
         {
             StdWinBordered,
             CustomLook,
-            FullScreenKioskMode
+            FullScreenKioskMode,
+            Win8FrameStyle,
+            Default
         }
         #endregion
 

@@ -16,7 +16,7 @@ namespace MelnoLia.CustomLookControls;
 /// checked state picks which image is shown.
 /// </summary>
 [ToolboxBitmap(typeof(Button))]
-[Designer(typeof(SimpleCustomLookButtonDesigner))]
+[Designer(typeof(CustomLookButtonDesigner))]
 [Description("Checkable image button")]
 public class SimpleCustomLookButton : Button
 {
