@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using MelnoLia.Controls.Properties;
 
-namespace ShadowControls
+namespace MelnoLia.Controls
 {
     /// <summary>
     /// Panel placed under a target control that draws a soft shadow along its right and bottom

@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using MelnoLia.CustomLookControls;
-using MelnoLia.ExDevExpressControls;
 using MelnoLia.Properties;
 
 namespace IdPhotos.DealerLogo
@@ -125,6 +124,15 @@ namespace IdPhotos.DealerLogo
         {
             get { return logo; }
             set { logo = value; }
+        }
+
+        /// <summary>
+        /// The dealer's logo, shown as the strip's background image.
+        /// </summary>
+        public Image Image
+        {
+            get { return BackgroundImage; }
+            set { BackgroundImage = value; }
         }
 
         public Color LinkNormalColor

@@ -283,6 +283,24 @@ namespace Pixel.Controls
              }
 
 		/// <summary>
+		/// how the page is drawn; a notebook page has no tab of its own
+		/// </summary>
+		[DefaultValue(OfficeTabStyle.NotebookPage)]
+		public OfficeTabStyle Style { get; set; }
+
+		/// <summary>
+		/// the notebook that holds this page
+		/// </summary>
+		[Browsable(false)]
+		public Notebook Notebook
+		{
+			get
+			{
+				return Parent as Notebook;
+			}
+		}
+
+		/// <summary>
 		/// color of the border around the page portion of the notebook
 		///<remarks>tabs will also use this color</remarks>
 		/// </summary>
