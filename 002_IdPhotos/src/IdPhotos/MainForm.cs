@@ -311,7 +311,8 @@ namespace IdPhotos {
         #region Constructors
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public MainForm(string[] filesToOpen, FormStyles formStyle) {
+        public MainForm(string[] filesToOpen, FormStyles formStyle) : base(formStyle) {
+            Instance = this;
                 InitializeComponent();
             
 
@@ -3382,14 +3383,6 @@ anyDeskForm.ShowDialog();
                 components.Dispose();
             }
             base.Dispose(disposing);
-        }
-
-        /// <summary>
-        /// Empty here; the designer-generated body is not part of this file, so every control field
-        /// above is assumed to be created before the constructor continues.
-        /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        private void InitializeComponent() {
         }
         #endregion
         #endregion

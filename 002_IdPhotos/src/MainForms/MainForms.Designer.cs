@@ -1,7 +1,9 @@
-namespace MainForms
+namespace IdPhotos
 {
-	public partial class MainForm : FrameStyle.BackgroundPainter
+	public partial class MainForm : MelnoLia.CustomLookControls.CustomLookForm
 	{
+		private MelnoLia.ExDevExpressControls.ExSimpleButton iconButton_lngi;
+
 		private void InitializeComponent()
 		{
 			this.components = new System.ComponentModel.Container();
@@ -27,175 +29,188 @@ namespace MainForms
 			this.printerProfileButtonItem = new DevExpress.XtraBars.BarButtonItem();
 			this.monitorCalibrationBarButtonItem = new DevExpress.XtraBars.BarButtonItem();
 			this.settingsBarButton = new DevExpress.XtraBars.BarButtonItem();
-			this.statisticsBarButton = new DevExpress.XtraBars.BarButtonItem();
+			this.statistcsBarButton = new DevExpress.XtraBars.BarButtonItem();
 			this.activateBarButton = new DevExpress.XtraBars.BarButtonItem();
 			this.deactivateBarButton = new DevExpress.XtraBars.BarButtonItem();
 			this.renewSubscriptionBarButton = new DevExpress.XtraBars.BarButtonItem();
 			this.reactivateBarButton = new DevExpress.XtraBars.BarButtonItem();
 			this.exitBarButton = new DevExpress.XtraBars.BarButtonItem();
 			this.repositoryItemProgressBar1 = new DevExpress.XtraEditors.Repository.RepositoryItemProgressBar();
-			this.statusRepositoryItemProgressBar = new DevExpress.XtraEditors.Repository.RepositoryItemProgressBar();
+			this.StatusRepositoryItemProgressBar = new DevExpress.XtraEditors.Repository.RepositoryItemProgressBar();
 			this.repositoryItemTextEdit1 = new DevExpress.XtraEditors.Repository.RepositoryItemTextEdit();
 			this.contextParentPanel = new System.Windows.Forms.Panel();
-			this.contextPanel = new BorderedPanel();
-			this.folderRecentPopupControl = new DevExpress.XtraBars.PopupControlContainer(this.components);
-			this.recentPathLabelsPanel = new DevExpress.XtraEditors.PanelControl();
-			this.recentLabel = new DevExpress.XtraEditors.LabelControl();
-			this.toolTipController = new DevExpress.Utils.DefaultToolTipController(this.components);
+			this.ContextPanel = new MelnoLia.Controls.BorderedPanel();
+			this.FolderRecentPopupControl_lngi = new DevExpress.XtraBars.PopupControlContainer(this.components);
+			this.opRecentPathLabels_lngi = new DevExpress.XtraEditors.PanelControl();
+			this.opRecentLabel = new DevExpress.XtraEditors.LabelControl();
+			this.defaultToolTipController = new DevExpress.Utils.DefaultToolTipController(this.components);
 			this.leftToolbarPanel = new System.Windows.Forms.Panel();
-			this.eosButton = new IconButton();
-			this.cloudButton = new IconButton();
+			this.leftBar_Eos_PPPS_Button_lngi = new MelnoLia.ExDevExpressControls.ExSimpleButton();
+			this.leftBar_Cloud_PPPS_Button_lngi = new MelnoLia.ExDevExpressControls.ExSimpleButton();
 			this.sep4MainBar = new System.Windows.Forms.PictureBox();
-			this.monitorCalibButton = new IconButton();
-			this.exitButton = new IconButton();
+			this.leftBar_MonitorCalibButton = new MelnoLia.ExDevExpressControls.ExSimpleButton();
+			this.leftBar_ExitButton = new MelnoLia.ExDevExpressControls.ExSimpleButton();
 			this.sep3MainBar = new System.Windows.Forms.PictureBox();
 			this.sep2MainBar = new System.Windows.Forms.PictureBox();
 			this.sep1MainBar = new System.Windows.Forms.PictureBox();
-			this.printerCalibButton = new IconButton();
-			this.menuButton = new IconButton();
-			this.iconButton = new IconButton();
-			this.photoButton = new IconButton();
-			this.statsButton = new IconButton();
-			this.printButton = new IconButton();
-			this.contactButton = new IconButton();
-			this.newFormatButton = new IconButton();
-			this.settingsButton = new IconButton();
-			this.watchedFolderButton = new IconButton();
-			this.wifiFolderButton = new IconButton();
+			this.leftBar_PrinterCalibButton = new MelnoLia.ExDevExpressControls.ExSimpleButton();
+			this.leftBar_MenuButton = new MelnoLia.ExDevExpressControls.ExSimpleButton();
+			this.iconButton_lngi = new MelnoLia.ExDevExpressControls.ExSimpleButton();
+			this.leftBar_PhotoButton = new MelnoLia.ExDevExpressControls.ExSimpleButton();
+			this.leftBar_StatsButton = new MelnoLia.ExDevExpressControls.ExSimpleButton();
+			this.leftBar_PrintButton = new MelnoLia.ExDevExpressControls.ExSimpleButton();
+			this.leftBar_ContactButton = new MelnoLia.ExDevExpressControls.ExSimpleButton();
+			this.leftBar_NewFormatButton = new MelnoLia.ExDevExpressControls.ExSimpleButton();
+			this.leftBar_SettingsButton = new MelnoLia.ExDevExpressControls.ExSimpleButton();
+			this.leftBar_WatchedFolderButton = new MelnoLia.ExDevExpressControls.ExSimpleButton();
+			this.leftBar_WiFiFolderButton = new MelnoLia.ExDevExpressControls.ExSimpleButton();
 			this.smsRepositoryPanel = new System.Windows.Forms.Panel();
 			this.smsClientPanel = new System.Windows.Forms.TableLayoutPanel();
-			this.smsGdprPanel = new BorderedPanel();
-			this.smsGdprTitleLabel = new MessageLabel();
+			this.smsGdprPanel = new MelnoLia.Controls.BorderedPanel();
+			this.smsGdprTitleLabel = new MelnoLia.Controls.TextLabel();
 			this.smsGdprIcon = new System.Windows.Forms.PictureBox();
-			this.smsGdprAssistantButton = new IconButton();
-			this.smsGdprInfoLabel = new MessageLabel();
-			this.smsTutorialsPanel = new BorderedPanel();
+			this.smsGdprAssistantButton = new MelnoLia.ExDevExpressControls.ExSimpleButton();
+			this.smsGdprInfoLabel = new MelnoLia.Controls.TextLabel();
+			this.smsTutorialsPanel = new MelnoLia.Controls.BorderedPanel();
 			this.smsTutorialsIcon = new System.Windows.Forms.PictureBox();
 			this.smsTutorialsCloseBtn = new System.Windows.Forms.Panel();
-			this.smsTutorialsTitleLabel = new MessageLabel();
-			this.smsTutorialsButton = new IconButton();
-			this.firstDockPanel = new BorderedPanel();
-			this.demoModeLabel2 = new MessageLabel();
-			this.demoModeLabel1 = new MessageLabel();
+			this.smsTutorialsTitleLabel = new MelnoLia.Controls.TextLabel();
+			this.smsTutorialsButton = new MelnoLia.ExDevExpressControls.ExSimpleButton();
+			this.demoModePanel = new MelnoLia.Controls.BorderedPanel();
+			this.demoModeLabel2 = new MelnoLia.Controls.TextLabel();
+			this.demoModeLabel1 = new MelnoLia.Controls.TextLabel();
 			this.demoModeIcon = new System.Windows.Forms.PictureBox();
-			this.purchaseButton = new IconButton();
-			this.activateButton = new IconButton();
-			this.sixthDockPanel = new BorderedPanel();
-			this.smsOutOfSubsTitleLabel = new MessageLabel();
+			this.purchaseButton = new MelnoLia.ExDevExpressControls.ExSimpleButton();
+			this.activateButton = new MelnoLia.ExDevExpressControls.ExSimpleButton();
+			this.smsOutOfSubsPanel = new MelnoLia.Controls.BorderedPanel();
+			this.smsOutOfSubsTitleLabel = new MelnoLia.Controls.TextLabel();
 			this.smsOutOfSubsIcon = new System.Windows.Forms.PictureBox();
-			this.smsOutOfSubsMoreButton = new IconButton();
-			this.smsOutOfSubsInfoLabel = new MessageLabel();
-			this.fifthDockPanel = new BorderedPanel();
-			this.smsSubsExpMoreButton = new IconButton();
-			this.smsSubsExpInfoLabel = new MessageLabel();
-			this.smsSubsExpTitleLabel = new MessageLabel();
+			this.smsOutOfSubsMoreButton = new MelnoLia.ExDevExpressControls.ExSimpleButton();
+			this.smsOutOfSubsInfoLabel = new MelnoLia.Controls.TextLabel();
+			this.smsSubsExpPanel = new MelnoLia.Controls.BorderedPanel();
+			this.smsSubsExpMoreButton = new MelnoLia.ExDevExpressControls.ExSimpleButton();
+			this.smsSubsExpInfoLabel = new MelnoLia.Controls.TextLabel();
+			this.smsSubsExpTitleLabel = new MelnoLia.Controls.TextLabel();
 			this.smsSubsExpIcon = new System.Windows.Forms.PictureBox();
-			this.secondDockPanel = new BorderedPanel();
-			this.smsUpdateSubsRenewButton = new IconButton();
-			this.smsUpdateSubsTitleLabel = new MessageLabel();
+			this.smsUpdateSubsPanel = new MelnoLia.Controls.BorderedPanel();
+			this.smsUpdateSubsRenewButton = new MelnoLia.ExDevExpressControls.ExSimpleButton();
+			this.smsUpdateSubsTitleLabel = new MelnoLia.Controls.TextLabel();
 			this.smsUpdateSubsIcon = new System.Windows.Forms.PictureBox();
-			this.smsUpdateSubsInfoLabel = new MessageLabel();
-			this.thirdDockPanel = new BorderedPanel();
-			this.smsUpdateInstallButton = new IconButton();
-			this.smsUpdateInstallTitleLabel = new MessageLabel();
+			this.smsUpdateSubsInfoLabel = new MelnoLia.Controls.TextLabel();
+			this.smsUpdateInstallPanel = new MelnoLia.Controls.BorderedPanel();
+			this.smsUpdateInstallButton = new MelnoLia.ExDevExpressControls.ExSimpleButton();
+			this.smsUpdateInstallTitleLabel = new MelnoLia.Controls.TextLabel();
 			this.smsUpdateInstallIcon = new System.Windows.Forms.PictureBox();
-			this.smsUpdateInstallInfoLabel = new MessageLabel();
-			this.fourthDockPanel = new BorderedPanel();
-			this.smsSubsRenewTitleLabel = new MessageLabel();
+			this.smsUpdateInstallInfoLabel = new MelnoLia.Controls.TextLabel();
+			this.smsSubsRenewPanel = new MelnoLia.Controls.BorderedPanel();
+			this.smsSubsRenewTitleLabel = new MelnoLia.Controls.TextLabel();
 			this.smsSubsRenewIcon = new System.Windows.Forms.PictureBox();
-			this.smsSubsRenewButton = new IconButton();
-			this.smsSubsRenewInfoLabel = new MessageLabel();
-			this.seventhDockPanel = new BorderedPanel();
-			this.smsSubsSpecOfferTitleLabel = new MessageLabel();
+			this.smsSubsRenewButton = new MelnoLia.ExDevExpressControls.ExSimpleButton();
+			this.smsSubsRenewInfoLabel = new MelnoLia.Controls.TextLabel();
+			this.smsSubsSpecOfferPanel = new MelnoLia.Controls.BorderedPanel();
+			this.smsSubsSpecOfferTitleLabel = new MelnoLia.Controls.TextLabel();
 			this.smsSubsSpecOfferIcon = new System.Windows.Forms.PictureBox();
-			this.smsSubsSpecOfferButton = new IconButton();
-			this.smsSubsSpecOfferInfoLabel = new MessageLabel();
-			this.smsDealerPanel = new DealerPanel();
-			this.closeFormButton = new CheckableImageButton();
-			this.maximizeFormButton = new CheckableImageButton();
-			this.minimizeFormButton = new CheckableImageButton();
-			this.restoreFormButton = new CheckableImageButton();
+			this.smsSubsSpecOfferButton = new MelnoLia.ExDevExpressControls.ExSimpleButton();
+			this.smsSubsSpecOfferInfoLabel = new MelnoLia.Controls.TextLabel();
+			this.smsDealerPanel = new IdPhotos.DealerLogo.DealerLogoPresenter();
+			this.closeFormButton_lngi = new MelnoLia.CustomLookControls.SimpleCustomLookButton();
+			this.maximizedFormButton_Lngi = new MelnoLia.CustomLookControls.SimpleCustomLookButton();
+			this.minimzedFormButton_Lngi = new MelnoLia.CustomLookControls.SimpleCustomLookButton();
+			this.restoreFormButton_lngi = new MelnoLia.CustomLookControls.SimpleCustomLookButton();
 			this.sep1PictureBox = new System.Windows.Forms.PictureBox();
 			this.sep2PictureBox = new System.Windows.Forms.PictureBox();
 			this.statusBarTableLayoutPanel = new System.Windows.Forms.TableLayoutPanel();
-			this.vendorLogoPictureBox = new System.Windows.Forms.PictureBox();
-			this.statusSepPictureBox = new System.Windows.Forms.PictureBox();
-			this.statusVersionItem = new StatusLabel();
-			this.devModeStatusItem = new StatusLabel();
-			this.dongleKeyItem = new StatusLabel();
-			this.statusVersionReleaseItem = new StatusLabel();
-			this.betaTesterText = new StatusLabel();
-			this.leftBarHost = new StatusLabel();
-			this.photoFileManagerStatus = new StatusLabel();
+			this.pixelPictureBox_lngi = new System.Windows.Forms.PictureBox();
+			this.pictureBox1 = new System.Windows.Forms.PictureBox();
+			this.lngi_statusVersionItem = new MelnoLia.ExDevExpressControls.ExLabelControl();
+			this.devModeBarStaticItem_lngi = new MelnoLia.ExDevExpressControls.ExLabelControl();
+			this.lngi_DongleKeyItem = new MelnoLia.ExDevExpressControls.ExLabelControl();
+			this.lngi_statusVerionsReleaseItem = new MelnoLia.ExDevExpressControls.ExLabelControl();
+			this.lngi_betatesterText = new MelnoLia.ExDevExpressControls.ExLabelControl();
+			this.lngi_ServiceButton = new MelnoLia.ExDevExpressControls.ExLabelControl();
+			this.photoFileManagerStatus_lngi = new MelnoLia.ExDevExpressControls.ExLabelControl();
 			this.serviceMenuStrip = new System.Windows.Forms.ContextMenuStrip(this.components);
-			this.forceGarbageCollectionMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-			this.memoryUsageMonitorMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-			this.memoryStatusMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-			this.exportListOfFormatsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-			this.exportHtmlToClipboardMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-			this.exportHtmlLinksToFileMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-			this.exportTextListToClipboardMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-			this.createFolderStructureMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-			this.showLanguageMenuMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-			this.languageTranslationStatisticMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-			this.enableDesignLayoutModeMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-			this.showFormatsGroupHelperMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-			this.showThemeTestMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-			this.showSignerWindowMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-			this.testExceptionMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-			this.testMessageBoxMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-			this.resizeWindowMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-			this.res1024x768MenuItem = new System.Windows.Forms.ToolStripMenuItem();
-			this.res1280x800MenuItem = new System.Windows.Forms.ToolStripMenuItem();
-			this.res1366x768MenuItem = new System.Windows.Forms.ToolStripMenuItem();
-			this.res1920x1080MenuItem = new System.Windows.Forms.ToolStripMenuItem();
-			this.resizeSeparator = new System.Windows.Forms.ToolStripSeparator();
-			this.res1700x1250MenuItem = new System.Windows.Forms.ToolStripMenuItem();
-			this.res1530x1125MenuItem = new System.Windows.Forms.ToolStripMenuItem();
-			this.res1360x1000MenuItem = new System.Windows.Forms.ToolStripMenuItem();
-			this.res1275x937MenuItem = new System.Windows.Forms.ToolStripMenuItem();
-			this.res1190x875MenuItem = new System.Windows.Forms.ToolStripMenuItem();
-			this.smsPanelsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-			this.showAllMessagesMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-			this.smsPanelsSeparator1 = new System.Windows.Forms.ToolStripSeparator();
-			this.firstPanelMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-			this.newUpdateAvailableOfflineMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-			this.secondPanelMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-			this.smsPanelsSeparator2 = new System.Windows.Forms.ToolStripSeparator();
-			this.thirdPanelMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-			this.fourthPanelMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-			this.fifthPanelMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-			this.sixthPanelMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-			this.smsPanelsSeparator3 = new System.Windows.Forms.ToolStripSeparator();
-			this.seventhPanelMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-			this.quickStartTutorialsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-			this.dealerPanelMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-			this.licensingMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-			this.switchToDemoModeMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-			this.switchToRestrictedDemoModeMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-			this.subscriptionRenewalForceMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.forceGarbageCollectionMenuItem_lngi = new System.Windows.Forms.ToolStripMenuItem();
+			this.memoryUsageMonitorToolStripMenuItem_lngi = new System.Windows.Forms.ToolStripMenuItem();
+			this.memoryStatusMenuItem_lngi = new System.Windows.Forms.ToolStripMenuItem();
+			this.exportListOfFormatsMenuItem_lngi = new System.Windows.Forms.ToolStripMenuItem();
+			this.exportHTMLToClipboardMenuItem_lngi = new System.Windows.Forms.ToolStripMenuItem();
+			this.exportHTMLLinksToFileMenuItem_lngi = new System.Windows.Forms.ToolStripMenuItem();
+			this.exportTextListToClipboardMenuItem_lngi = new System.Windows.Forms.ToolStripMenuItem();
+			this.createFolderStructureToolStripMenuItem_lngi = new System.Windows.Forms.ToolStripMenuItem();
+			this.showLanguageMenuMenuItem_lngi = new System.Windows.Forms.ToolStripMenuItem();
+			this.languageTranslationStatisticToolStripMenuItem_lngi = new System.Windows.Forms.ToolStripMenuItem();
+			this.enableDesignLayoutModeMenuItem_lngi = new System.Windows.Forms.ToolStripMenuItem();
+			this.showFormatsGroupHelperToolStripMenuItem_lngi = new System.Windows.Forms.ToolStripMenuItem();
+			this.showThemeTestToolStripMenuItem_lngi = new System.Windows.Forms.ToolStripMenuItem();
+			this.showSignerWindowMenuItem_lngi = new System.Windows.Forms.ToolStripMenuItem();
+			this.testExceptionMenuItem_lngi = new System.Windows.Forms.ToolStripMenuItem();
+			this.testMessageBoxMenuItem_lngi = new System.Windows.Forms.ToolStripMenuItem();
+			this.resizeWindowToolStripMenuItem_lngi = new System.Windows.Forms.ToolStripMenuItem();
+			this.res1024x768ToolStripMenuItem_lngi = new System.Windows.Forms.ToolStripMenuItem();
+			this.x800ToolStripMenuItem_lngi = new System.Windows.Forms.ToolStripMenuItem();
+			this.x768ToolStripMenuItem_lngi = new System.Windows.Forms.ToolStripMenuItem();
+			this.x1080ToolStripMenuItem_lngi = new System.Windows.Forms.ToolStripMenuItem();
+			this.toolStripMenuItem5 = new System.Windows.Forms.ToolStripSeparator();
+			this.x1250ToolStripMenuItem_lngi = new System.Windows.Forms.ToolStripMenuItem();
+			this.x112590ToolStripMenuItem_lngi = new System.Windows.Forms.ToolStripMenuItem();
+			this.x1000ToolStripMenuItem_lngi = new System.Windows.Forms.ToolStripMenuItem();
+			this.x937ToolStripMenuItem_lngi = new System.Windows.Forms.ToolStripMenuItem();
+			this.x875ToolStripMenuItem_lngi = new System.Windows.Forms.ToolStripMenuItem();
+			this.smsPanelsMenuItem_lngi = new System.Windows.Forms.ToolStripMenuItem();
+			this.showAllMessagesMenuItem_lngi = new System.Windows.Forms.ToolStripMenuItem();
+			this.toolStripMenuItem3 = new System.Windows.Forms.ToolStripSeparator();
+			this.newUpdateAvailableOnlineMenuItem_lngi = new System.Windows.Forms.ToolStripMenuItem();
+			this.newUpdateAvailableOfflineMenuItem_lngi = new System.Windows.Forms.ToolStripMenuItem();
+			this.newUpdateAvailableOutOfSubscriptionMenuItem_lngi = new System.Windows.Forms.ToolStripMenuItem();
+			this.toolStripMenuItem1 = new System.Windows.Forms.ToolStripSeparator();
+			this.subscriptionForUpdatesInfoMenuItem_lngi = new System.Windows.Forms.ToolStripMenuItem();
+			this.renewalSpecialOfferMenuItem_lngi = new System.Windows.Forms.ToolStripMenuItem();
+			this.subscriptionExpiredMenuItem_lngi = new System.Windows.Forms.ToolStripMenuItem();
+			this.dEMOMODEOutOfSubscriptionMenuItem_lngi = new System.Windows.Forms.ToolStripMenuItem();
+			this.toolStripMenuItem2 = new System.Windows.Forms.ToolStripSeparator();
+			this.dEMOMODENotActivatedMenuItem_lngi = new System.Windows.Forms.ToolStripMenuItem();
+			this.quickStartTutorialsToolStripMenuItem_lngi = new System.Windows.Forms.ToolStripMenuItem();
+			this.dealerPanelToolStripMenuItem_lngi = new System.Windows.Forms.ToolStripMenuItem();
+			this.licensingToolStripMenuItem_lngi = new System.Windows.Forms.ToolStripMenuItem();
+			this.switchToDemoModeToolStripMenuItem_lngi = new System.Windows.Forms.ToolStripMenuItem();
+			this.switchToRestrictedDemoModeToolStripMenuItem_lngi = new System.Windows.Forms.ToolStripMenuItem();
+			this.subscriptionRenewalForceToolStripMenuItem_lngi = new System.Windows.Forms.ToolStripMenuItem();
 			this.trayMenuStrip = new System.Windows.Forms.ContextMenuStrip(this.components);
-			this.trayOpenMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-			this.traySeparator = new System.Windows.Forms.ToolStripSeparator();
-			this.trayExitMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-			this.captionPictureBox = new System.Windows.Forms.PictureBox();
-			this.mainTimer = new System.Windows.Forms.Timer(this.components);
+			this.openToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.toolStripMenuItem4 = new System.Windows.Forms.ToolStripSeparator();
+			this.exitToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.captionPictureBox_lngi = new System.Windows.Forms.PictureBox();
+			this.updateTimer = new System.Windows.Forms.Timer(this.components);
 			this.mruImageCollection = new DevExpress.Utils.ImageCollection(this.components);
-			this.tabManager = new DevExpress.XtraTabbedMdi.XtraTabbedMdiManager(this.components);
-			this.saveFileDialog = new System.Windows.Forms.SaveFileDialog();
-			this.formCaptionControl = new DevExpress.XtraEditors.LabelControl();
-			this.fastTimer = new System.Windows.Forms.Timer(this.components);
-			this.trayNotifyIcon = new System.Windows.Forms.NotifyIcon(this.components);
+			this.xtraTabbedMdiManager = new DevExpress.XtraTabbedMdi.XtraTabbedMdiManager(this.components);
+			this.serviceSaveFileDialog_lngi = new System.Windows.Forms.SaveFileDialog();
+			this.formCaptionControl_lngi = new DevExpress.XtraEditors.LabelControl();
+			this.externalSignalWatcher = new System.Windows.Forms.Timer(this.components);
+			this.notifyIcon = new System.Windows.Forms.NotifyIcon(this.components);
+			this.classAllTabsButton = new MelnoLia.ExDevExpressControls.ExSimpleButton();
+			this.sep0MainBar = new System.Windows.Forms.PictureBox();
+			this.pictureBox2 = new System.Windows.Forms.PictureBox();
+			this.contextMenuStrip1 = new System.Windows.Forms.ContextMenuStrip(this.components);
+			this.lngi_GermanEPassfoto = new MelnoLia.ExDevExpressControls.ExLabelControl();
+			this.germanEPassfotoLoginBtn = new MelnoLia.ExDevExpressControls.ExSimpleButton();
+			this.germanEPassfotoToolStripMenuItem_lngi = new System.Windows.Forms.ToolStripMenuItem();
+			this.germanEPassfotoStagingToolStripMenuItem_lngi = new System.Windows.Forms.ToolStripMenuItem();
+			this.germanEPassfotoProductionToolStripMenuItem_lngi = new System.Windows.Forms.ToolStripMenuItem();
+			this.exportDataToApiToolStripMenuItem_lngi = new System.Windows.Forms.ToolStripMenuItem();
+			this.exportContryFlagstoApiToolStripMenuItem_lngi = new System.Windows.Forms.ToolStripMenuItem();
+			this.ppps_manualReportButton = new DevExpress.XtraBars.BarButtonItem();
+			this.pppsReportTimer = new System.Windows.Forms.Timer(this.components);
 			((System.ComponentModel.ISupportInitialize)this.ribbonControl).BeginInit();
 			((System.ComponentModel.ISupportInitialize)this.applicationMenu).BeginInit();
 			((System.ComponentModel.ISupportInitialize)this.repositoryItemProgressBar1).BeginInit();
-			((System.ComponentModel.ISupportInitialize)this.statusRepositoryItemProgressBar).BeginInit();
+			((System.ComponentModel.ISupportInitialize)this.StatusRepositoryItemProgressBar).BeginInit();
 			((System.ComponentModel.ISupportInitialize)this.repositoryItemTextEdit1).BeginInit();
 			this.contextParentPanel.SuspendLayout();
-			this.contextPanel.SuspendLayout();
-			((System.ComponentModel.ISupportInitialize)(this.folderRecentPopupControl)).BeginInit();
-			this.folderRecentPopupControl.SuspendLayout();
-			((System.ComponentModel.ISupportInitialize)(this.recentPathLabelsPanel)).BeginInit();
+			this.ContextPanel.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)(this.FolderRecentPopupControl_lngi)).BeginInit();
+			this.FolderRecentPopupControl_lngi.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)(this.opRecentPathLabels_lngi)).BeginInit();
 			this.leftToolbarPanel.SuspendLayout();
 			((System.ComponentModel.ISupportInitialize)(this.sep4MainBar)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.sep3MainBar)).BeginInit();
@@ -207,30 +222,30 @@ namespace MainForms
 			((System.ComponentModel.ISupportInitialize)(this.smsGdprIcon)).BeginInit();
 			this.smsTutorialsPanel.SuspendLayout();
 			((System.ComponentModel.ISupportInitialize)(this.smsTutorialsIcon)).BeginInit();
-			this.firstDockPanel.SuspendLayout();
+			this.demoModePanel.SuspendLayout();
 			((System.ComponentModel.ISupportInitialize)(this.demoModeIcon)).BeginInit();
-			this.sixthDockPanel.SuspendLayout();
+			this.smsOutOfSubsPanel.SuspendLayout();
 			((System.ComponentModel.ISupportInitialize)(this.smsOutOfSubsIcon)).BeginInit();
-			this.fifthDockPanel.SuspendLayout();
+			this.smsSubsExpPanel.SuspendLayout();
 			((System.ComponentModel.ISupportInitialize)(this.smsSubsExpIcon)).BeginInit();
-			this.secondDockPanel.SuspendLayout();
+			this.smsUpdateSubsPanel.SuspendLayout();
 			((System.ComponentModel.ISupportInitialize)(this.smsUpdateSubsIcon)).BeginInit();
-			this.thirdDockPanel.SuspendLayout();
+			this.smsUpdateInstallPanel.SuspendLayout();
 			((System.ComponentModel.ISupportInitialize)(this.smsUpdateInstallIcon)).BeginInit();
-			this.fourthDockPanel.SuspendLayout();
+			this.smsSubsRenewPanel.SuspendLayout();
 			((System.ComponentModel.ISupportInitialize)(this.smsSubsRenewIcon)).BeginInit();
-			this.seventhDockPanel.SuspendLayout();
+			this.smsSubsSpecOfferPanel.SuspendLayout();
 			((System.ComponentModel.ISupportInitialize)(this.smsSubsSpecOfferIcon)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.sep1PictureBox)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.sep2PictureBox)).BeginInit();
 			this.statusBarTableLayoutPanel.SuspendLayout();
-			((System.ComponentModel.ISupportInitialize)(this.vendorLogoPictureBox)).BeginInit();
-			((System.ComponentModel.ISupportInitialize)(this.statusSepPictureBox)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.pixelPictureBox_lngi)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).BeginInit();
 			this.serviceMenuStrip.SuspendLayout();
 			this.trayMenuStrip.SuspendLayout();
-			((System.ComponentModel.ISupportInitialize)(this.captionPictureBox)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.captionPictureBox_lngi)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.mruImageCollection)).BeginInit();
-			((System.ComponentModel.ISupportInitialize)(this.tabManager)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.xtraTabbedMdiManager)).BeginInit();
 			this.SuspendLayout();
 			// 
 			// ribbonControl
@@ -263,21 +278,22 @@ namespace MainForms
             this.helpBarSubItem,
             this.newFormatReqBarButton,
             this.contactBarButton,
-            this.statisticsBarButton,
+            this.statistcsBarButton,
             this.monitorCalibrationBarButtonItem,
-            this.remoteSupportBarButton});
+            this.remoteSupportBarButton,
+            this.ppps_manualReportButton});
 			this.ribbonControl.Location = new System.Drawing.Point(61, 35);
 			this.ribbonControl.MaxItemId = 7;
 			this.ribbonControl.Name = "ribbonControl";
 			this.ribbonControl.RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[] {
             this.repositoryItemProgressBar1,
-            this.statusRepositoryItemProgressBar,
+            this.StatusRepositoryItemProgressBar,
             this.repositoryItemTextEdit1});
 			this.ribbonControl.Size = new System.Drawing.Size(967, 22);
 			this.ribbonControl.ToolbarLocation = DevExpress.XtraBars.Ribbon.RibbonQuickAccessToolbarLocation.Hidden;
 			this.ribbonControl.Visible = false;
-			this.ribbonControl.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnRibbonKeyDown);
-			this.ribbonControl.KeyUp += new System.Windows.Forms.KeyEventHandler(this.OnRibbonKeyUp);
+			this.ribbonControl.KeyDown += new System.Windows.Forms.KeyEventHandler(this.ribbonControl_KeyDown);
+			this.ribbonControl.KeyUp += new System.Windows.Forms.KeyEventHandler(this.ribbonControl_KeyUp);
 			// 
 			// applicationMenu
 			// 
@@ -289,7 +305,7 @@ namespace MainForms
 			this.applicationMenu.ItemLinks.Add(this.printerProfileButtonItem);
 			this.applicationMenu.ItemLinks.Add(this.monitorCalibrationBarButtonItem);
 			this.applicationMenu.ItemLinks.Add(this.settingsBarButton);
-			this.applicationMenu.ItemLinks.Add(this.statisticsBarButton, true);
+			this.applicationMenu.ItemLinks.Add(this.statistcsBarButton, true);
 			this.applicationMenu.ItemLinks.Add(this.activateBarButton, true);
 			this.applicationMenu.ItemLinks.Add(this.deactivateBarButton);
 			this.applicationMenu.ItemLinks.Add(this.renewSubscriptionBarButton);
@@ -320,7 +336,7 @@ namespace MainForms
 			this.aboutBarButton.Hint = FontResources.FontNames.Decode("ow0c3pSAOM476dOvcZxrWNvMZQUFiqtAFarsGECHHdQ=");
 			this.aboutBarButton.Id = 6;
 			this.aboutBarButton.Name = "aboutBarButton";
-			this.aboutBarButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnAboutItemClick);
+			this.aboutBarButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.aboutBarButton_ItemClick);
 			// 
 			// legalNoticesBarButton
 			// 
@@ -329,7 +345,7 @@ namespace MainForms
 			this.legalNoticesBarButton.Hint = FontResources.FontNames.Decode("w7SQtHijwkjT+aHxecxSTkUClBvga0oNdHormsqf6xM=");
 			this.legalNoticesBarButton.Id = 39;
 			this.legalNoticesBarButton.Name = "legalNoticesBarButton";
-			this.legalNoticesBarButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnLegalNoticesItemClick);
+			this.legalNoticesBarButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.legalNoticesBarButton_ItemClick);
 			// 
 			// wwwBarButton
 			// 
@@ -338,7 +354,7 @@ namespace MainForms
 			this.wwwBarButton.Hint = FontResources.FontNames.Decode("dSWj4hFr+VK3HKVU1HkiEC6PElJcp8OBXcaSUw38r/g=");
 			this.wwwBarButton.Id = 11;
 			this.wwwBarButton.Name = "wwwBarButton";
-			this.wwwBarButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnWebsiteItemClick);
+			this.wwwBarButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.wwwBarButton_ItemClick);
 			// 
 			// userManualBarButton
 			// 
@@ -347,7 +363,7 @@ namespace MainForms
 			this.userManualBarButton.Hint = FontResources.FontNames.Decode("yYt/k+/OlO6/5pOtKxwYTs5at9P+gSwPU9BVc8NYVg4=");
 			this.userManualBarButton.Id = 43;
 			this.userManualBarButton.Name = "userManualBarButton";
-			this.userManualBarButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnUserManualItemClick);
+			this.userManualBarButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.userManualBarButton_ItemClick);
 			// 
 			// faqBarButton
 			// 
@@ -357,7 +373,7 @@ namespace MainForms
 			this.faqBarButton.Id = 42;
 			this.faqBarButton.Name = "faqBarButton";
 			this.faqBarButton.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
-			this.faqBarButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnFaqItemClick);
+			this.faqBarButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.fawBarButton_ItemClick);
 			// 
 			// academyBarButton
 			// 
@@ -366,7 +382,7 @@ namespace MainForms
 			this.academyBarButton.Hint = FontResources.FontNames.Decode("IzDw/KZK7McuFg/0nIUPt6QBMJKH8lMEj4Z+oMcvQRs=");
 			this.academyBarButton.Id = 44;
 			this.academyBarButton.Name = "academyBarButton";
-			this.academyBarButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnAcademyItemClick);
+			this.academyBarButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.academyBarButton_ItemClick);
 			// 
 			// newFormatReqBarButton
 			// 
@@ -375,7 +391,7 @@ namespace MainForms
 			this.newFormatReqBarButton.Hint = FontResources.FontNames.Decode("IXd6kx3O/ihzsLsTTx/PML4d06z+emqBDaub9POHCJA=");
 			this.newFormatReqBarButton.Id = 1;
 			this.newFormatReqBarButton.Name = "newFormatReqBarButton";
-			this.newFormatReqBarButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnNewFormatRequestItemClick);
+			this.newFormatReqBarButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.newFormatReqBarButton_ItemClick);
 			// 
 			// contactBarButton
 			// 
@@ -384,7 +400,7 @@ namespace MainForms
 			this.contactBarButton.Hint = FontResources.FontNames.Decode("Kmae+aeNgPHiP4PQ/k//LIH2h/EZLMNvg4UMXDnWxvk=");
 			this.contactBarButton.Id = 2;
 			this.contactBarButton.Name = "contactBarButton";
-			this.contactBarButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnContactItemClick);
+			this.contactBarButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.contactBarButton_ItemClick);
 			// 
 			// remoteSupportBarButton
 			// 
@@ -394,7 +410,7 @@ namespace MainForms
 			this.remoteSupportBarButton.Hint = FontResources.FontNames.Decode("eJI6+9neG0pz8GTYeR1u7giPMHbgCYLylDfbSXszgDY=");
 			this.remoteSupportBarButton.Id = 6;
 			this.remoteSupportBarButton.Name = "remoteSupportBarButton";
-			this.remoteSupportBarButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnRemoteSupportItemClick);
+			this.remoteSupportBarButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.remoteSupportBarButton_ItemClick);
 			// 
 			// lngBarSubItem
 			// 
@@ -421,7 +437,7 @@ namespace MainForms
 			this.lngNewBarButton.Glyph = global::IdPhotos.Properties.Resources.GeneralSmallGlyph_Add;
 			this.lngNewBarButton.Id = 24;
 			this.lngNewBarButton.Name = "lngNewBarButton";
-			this.lngNewBarButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnNewLanguageItemClick);
+			this.lngNewBarButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.lngNewBarButton_ItemClick);
 			// 
 			// lngEditBarButton
 			// 
@@ -429,7 +445,7 @@ namespace MainForms
 			this.lngEditBarButton.Glyph = global::IdPhotos.Properties.Resources.GeneralSmallGlyph_Edit;
 			this.lngEditBarButton.Id = 26;
 			this.lngEditBarButton.Name = "lngEditBarButton";
-			this.lngEditBarButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnEditLanguageItemClick);
+			this.lngEditBarButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.lngEditBarButton_ItemClick);
 			// 
 			// lngEditWarningBarButton
 			// 
@@ -437,7 +453,7 @@ namespace MainForms
 			this.lngEditWarningBarButton.Glyph = global::IdPhotos.Properties.Resources.GeneralSmallGlyph_Warning;
 			this.lngEditWarningBarButton.Id = 30;
 			this.lngEditWarningBarButton.Name = "lngEditWarningBarButton";
-			this.lngEditWarningBarButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnEditLanguageItemClick);
+			this.lngEditWarningBarButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.lngEditBarButton_ItemClick);
 			// 
 			// printerProfileButtonItem
 			// 
@@ -446,7 +462,7 @@ namespace MainForms
 			this.printerProfileButtonItem.Hint = FontResources.FontNames.Decode("UwX9MuLWGwJi4fnuZOgmqllv+qVt2KFqAZFtDu26rS8=");
 			this.printerProfileButtonItem.Id = 38;
 			this.printerProfileButtonItem.Name = "printerProfileButtonItem";
-			this.printerProfileButtonItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnPrinterProfileItemClick);
+			this.printerProfileButtonItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.printerProfileButtonItem_ItemClick);
 			// 
 			// monitorCalibrationBarButtonItem
 			// 
@@ -456,7 +472,7 @@ namespace MainForms
 			this.monitorCalibrationBarButtonItem.Hint = FontResources.FontNames.Decode("wEeG5xyYNuNua8viyRtpsvGOu7iOc04LiP5uxrOi60A=");
 			this.monitorCalibrationBarButtonItem.Id = 5;
 			this.monitorCalibrationBarButtonItem.Name = "monitorCalibrationBarButtonItem";
-			this.monitorCalibrationBarButtonItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnMonitorCalibrationItemClick);
+			this.monitorCalibrationBarButtonItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.MonitorProfileButtonItem_ItemClick);
 			// 
 			// settingsBarButton
 			// 
@@ -465,16 +481,16 @@ namespace MainForms
 			this.settingsBarButton.Hint = FontResources.FontNames.Decode("XpiQZn67ya/IKBssjbeurgmLmKMQXGeoIpBSvijbSoo=");
 			this.settingsBarButton.Id = 32;
 			this.settingsBarButton.Name = "settingsBarButton";
-			this.settingsBarButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnSettingsItemClick);
+			this.settingsBarButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.optionsBarButton_ItemClick);
 			// 
-			// statisticsBarButton
+			// statistcsBarButton
 			// 
-			this.statisticsBarButton.Caption = FontResources.FontNames.Decode("4e/iV8RDbVmI74K/ekV+8cttauiFGsvMF+bxKfVcTNA=");
-			this.statisticsBarButton.Glyph = global::IdPhotos.Properties.Resources.MainMenu_Stats;
-			this.statisticsBarButton.Hint = FontResources.FontNames.Decode("RPpCJ6FScsFkbsYAcrtFJlJ/hq9MD8iENZt8bz0Mb2c=");
-			this.statisticsBarButton.Id = 3;
-			this.statisticsBarButton.Name = "statistcsBarButton";
-			this.statisticsBarButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnStatisticsItemClick);
+			this.statistcsBarButton.Caption = FontResources.FontNames.Decode("4e/iV8RDbVmI74K/ekV+8cttauiFGsvMF+bxKfVcTNA=");
+			this.statistcsBarButton.Glyph = global::IdPhotos.Properties.Resources.MainMenu_Stats;
+			this.statistcsBarButton.Hint = FontResources.FontNames.Decode("RPpCJ6FScsFkbsYAcrtFJlJ/hq9MD8iENZt8bz0Mb2c=");
+			this.statistcsBarButton.Id = 3;
+			this.statistcsBarButton.Name = "statistcsBarButton";
+			this.statistcsBarButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.statistcsBarButton_ItemClick);
 			// 
 			// activateBarButton
 			// 
@@ -483,7 +499,7 @@ namespace MainForms
 			this.activateBarButton.Hint = FontResources.FontNames.Decode("F8jMvCN6U+Mn9pmttaU7ozOnFqNJawvOO8jcUKeTfJw=");
 			this.activateBarButton.Id = 4;
 			this.activateBarButton.Name = "activateBarButton";
-			this.activateBarButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnActivateItemClick);
+			this.activateBarButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.activateBarButton_ItemClick);
 			// 
 			// deactivateBarButton
 			// 
@@ -493,7 +509,7 @@ namespace MainForms
 			this.deactivateBarButton.Hint = FontResources.FontNames.Decode("w0RempYqXNWuNDbaiYL9ptg4kmKYyHC05UZTWKxmmf0=");
 			this.deactivateBarButton.Id = 17;
 			this.deactivateBarButton.Name = "deactivateBarButton";
-			this.deactivateBarButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnDeactivateItemClick);
+			this.deactivateBarButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.deactivateBarButton_ItemClick);
 			// 
 			// renewSubscriptionBarButton
 			// 
@@ -502,7 +518,7 @@ namespace MainForms
 			this.renewSubscriptionBarButton.Hint = FontResources.FontNames.Decode("vtDsIDsR2nKphO8DwV3r90HGcQLOb9Ld+xLKmM+c9a8=");
 			this.renewSubscriptionBarButton.Id = 34;
 			this.renewSubscriptionBarButton.Name = "renewSubscriptionBarButton";
-			this.renewSubscriptionBarButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnRenewSubscriptionItemClick);
+			this.renewSubscriptionBarButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.renewSubscriptionBarButton_ItemClick);
 			// 
 			// reactivateBarButton
 			// 
@@ -512,7 +528,7 @@ namespace MainForms
 			this.reactivateBarButton.Id = 40;
 			this.reactivateBarButton.Name = "reactivateBarButton";
 			this.reactivateBarButton.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
-			this.reactivateBarButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnReactivateItemClick);
+			this.reactivateBarButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.reactivateBarButton_ItemClick);
 			// 
 			// exitBarButton
 			// 
@@ -521,15 +537,15 @@ namespace MainForms
 			this.exitBarButton.Hint = FontResources.FontNames.Decode("FMUbVp8E5sQRbD2/g53YzESNB+p19Z0/qMyebpHzw8Y=");
 			this.exitBarButton.Id = 3;
 			this.exitBarButton.Name = "exitBarButton";
-			this.exitBarButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnExitItemClick);
+			this.exitBarButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.exitBarButton_ItemClick);
 			// 
 			// repositoryItemProgressBar1
 			// 
 			this.repositoryItemProgressBar1.Name = "repositoryItemProgressBar1";
 			// 
-			// statusRepositoryItemProgressBar
+			// StatusRepositoryItemProgressBar
 			// 
-			this.statusRepositoryItemProgressBar.Name = "StatusRepositoryItemProgressBar";
+			this.StatusRepositoryItemProgressBar.Name = "StatusRepositoryItemProgressBar";
 			// 
 			// repositoryItemTextEdit1
 			// 
@@ -538,8 +554,8 @@ namespace MainForms
 			// 
 			// contextParentPanel
 			// 
-			this.toolTipController.SetAllowHtmlText(this.contextParentPanel, DevExpress.Utils.DefaultBoolean.Default);
-			this.contextParentPanel.Controls.Add(this.contextPanel);
+			this.defaultToolTipController.SetAllowHtmlText(this.contextParentPanel, DevExpress.Utils.DefaultBoolean.Default);
+			this.contextParentPanel.Controls.Add(this.ContextPanel);
 			this.contextParentPanel.Dock = System.Windows.Forms.DockStyle.Right;
 			this.contextParentPanel.Location = new System.Drawing.Point(673, 57);
 			this.contextParentPanel.Name = "contextParentPanel";
@@ -547,137 +563,139 @@ namespace MainForms
 			this.contextParentPanel.Size = new System.Drawing.Size(355, 777);
 			this.contextParentPanel.TabIndex = 13;
 			// 
-			// contextPanel
+			// ContextPanel
 			// 
-			this.toolTipController.SetAllowHtmlText(this.contextPanel, DevExpress.Utils.DefaultBoolean.Default);
-			this.contextPanel.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(83)))), ((int)(((byte)(83)))), ((int)(((byte)(83)))));
-			this.contextPanel.SetBorderColor(System.Drawing.Color.Gray);
-			this.contextPanel.BorderLineStyle = System.Windows.Forms.ButtonBorderStyle.Solid;
-			this.contextPanel.Controls.Add(this.folderRecentPopupControl);
-			this.contextPanel.Dock = System.Windows.Forms.DockStyle.Fill;
-			this.contextPanel.Location = new System.Drawing.Point(5, 0);
-			this.contextPanel.Name = "ContextPanel";
-			this.contextPanel.Padding = new System.Windows.Forms.Padding(2, 0, 2, 2);
-			this.contextPanel.Size = new System.Drawing.Size(344, 773);
-			this.contextPanel.TabIndex = 1;
+			this.defaultToolTipController.SetAllowHtmlText(this.ContextPanel, DevExpress.Utils.DefaultBoolean.Default);
+			this.ContextPanel.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(83)))), ((int)(((byte)(83)))), ((int)(((byte)(83)))));
+			this.ContextPanel.BorderColor = System.Drawing.Color.Gray;
+			this.ContextPanel.BorderStyle = System.Windows.Forms.ButtonBorderStyle.Solid;
+			this.ContextPanel.Controls.Add(this.FolderRecentPopupControl_lngi);
+			this.ContextPanel.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.ContextPanel.Location = new System.Drawing.Point(5, 0);
+			this.ContextPanel.Name = "ContextPanel";
+			this.ContextPanel.Padding = new System.Windows.Forms.Padding(2, 0, 2, 2);
+			this.ContextPanel.Size = new System.Drawing.Size(344, 773);
+			this.ContextPanel.TabIndex = 1;
 			// 
-			// folderRecentPopupControl
+			// FolderRecentPopupControl_lngi
 			// 
-			this.toolTipController.SetAllowHtmlText(this.folderRecentPopupControl, DevExpress.Utils.DefaultBoolean.Default);
-			this.folderRecentPopupControl.Appearance.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(247)))), ((int)(((byte)(245)))), ((int)(((byte)(241)))));
-			this.folderRecentPopupControl.Appearance.Options.UseBackColor = true;
-			this.folderRecentPopupControl.AutoSize = true;
-			this.folderRecentPopupControl.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
-			this.folderRecentPopupControl.Controls.Add(this.recentPathLabelsPanel);
-			this.folderRecentPopupControl.Controls.Add(this.recentLabel);
-			this.folderRecentPopupControl.Location = new System.Drawing.Point(12, 48);
-			this.folderRecentPopupControl.Name = "FolderRecentPopupControl_lngi";
-			this.folderRecentPopupControl.Size = new System.Drawing.Size(321, 165);
-			this.folderRecentPopupControl.TabIndex = 36;
-			this.folderRecentPopupControl.Visible = false;
+			this.defaultToolTipController.SetAllowHtmlText(this.FolderRecentPopupControl_lngi, DevExpress.Utils.DefaultBoolean.Default);
+			this.FolderRecentPopupControl_lngi.Appearance.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(247)))), ((int)(((byte)(245)))), ((int)(((byte)(241)))));
+			this.FolderRecentPopupControl_lngi.Appearance.Options.UseBackColor = true;
+			this.FolderRecentPopupControl_lngi.AutoSize = true;
+			this.FolderRecentPopupControl_lngi.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
+			this.FolderRecentPopupControl_lngi.Controls.Add(this.opRecentPathLabels_lngi);
+			this.FolderRecentPopupControl_lngi.Controls.Add(this.opRecentLabel);
+			this.FolderRecentPopupControl_lngi.Location = new System.Drawing.Point(12, 48);
+			this.FolderRecentPopupControl_lngi.Name = "FolderRecentPopupControl_lngi";
+			this.FolderRecentPopupControl_lngi.Size = new System.Drawing.Size(321, 165);
+			this.FolderRecentPopupControl_lngi.TabIndex = 36;
+			this.FolderRecentPopupControl_lngi.Visible = false;
 			// 
-			// recentPathLabelsPanel
+			// opRecentPathLabels_lngi
 			// 
-			this.toolTipController.SetAllowHtmlText(this.recentPathLabelsPanel, DevExpress.Utils.DefaultBoolean.Default);
-			this.recentPathLabelsPanel.Appearance.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(252)))), ((int)(((byte)(252)))), ((int)(((byte)(252)))));
-			this.recentPathLabelsPanel.Appearance.Font = new System.Drawing.Font(FontResources.FontNames.Resolve("Segoe UI"), 8.25F);
-			this.recentPathLabelsPanel.Appearance.Options.UseBackColor = true;
-			this.recentPathLabelsPanel.Appearance.Options.UseFont = true;
-			this.recentPathLabelsPanel.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
-			this.recentPathLabelsPanel.Dock = System.Windows.Forms.DockStyle.Fill;
-			this.recentPathLabelsPanel.Location = new System.Drawing.Point(0, 19);
-			this.recentPathLabelsPanel.Name = "opRecentPathLabels_lngi";
-			this.recentPathLabelsPanel.Size = new System.Drawing.Size(321, 146);
-			this.recentPathLabelsPanel.TabIndex = 2;
+			this.defaultToolTipController.SetAllowHtmlText(this.opRecentPathLabels_lngi, DevExpress.Utils.DefaultBoolean.Default);
+			this.opRecentPathLabels_lngi.Appearance.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(252)))), ((int)(((byte)(252)))), ((int)(((byte)(252)))));
+			this.opRecentPathLabels_lngi.Appearance.Font = new System.Drawing.Font(FontResources.FontNames.Resolve("Segoe UI"), 8.25F);
+			this.opRecentPathLabels_lngi.Appearance.Options.UseBackColor = true;
+			this.opRecentPathLabels_lngi.Appearance.Options.UseFont = true;
+			this.opRecentPathLabels_lngi.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
+			this.opRecentPathLabels_lngi.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.opRecentPathLabels_lngi.Location = new System.Drawing.Point(0, 19);
+			this.opRecentPathLabels_lngi.Name = "opRecentPathLabels_lngi";
+			this.opRecentPathLabels_lngi.Size = new System.Drawing.Size(321, 146);
+			this.opRecentPathLabels_lngi.TabIndex = 2;
 			// 
-			// recentLabel
+			// opRecentLabel
 			// 
-			this.recentLabel.Appearance.Font = new System.Drawing.Font(FontResources.FontNames.Resolve("Segoe UI"), 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
-			this.recentLabel.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
-			this.recentLabel.Dock = System.Windows.Forms.DockStyle.Top;
-			this.recentLabel.LineLocation = DevExpress.XtraEditors.LineLocation.Bottom;
-			this.recentLabel.LineVisible = true;
-			this.recentLabel.Location = new System.Drawing.Point(0, 0);
-			this.recentLabel.Name = "opRecentLabel";
-			this.recentLabel.Size = new System.Drawing.Size(321, 19);
-			this.recentLabel.TabIndex = 0;
-			this.recentLabel.Text = FontResources.FontNames.Decode("qgdvcvE7QX8Za+wJ1hFo8hFQ4pPpgdzPbKLPS7fbaI0=");
+			this.opRecentLabel.Appearance.Font = new System.Drawing.Font(FontResources.FontNames.Resolve("Segoe UI"), 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+			this.opRecentLabel.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
+			this.opRecentLabel.Dock = System.Windows.Forms.DockStyle.Top;
+			this.opRecentLabel.LineLocation = DevExpress.XtraEditors.LineLocation.Bottom;
+			this.opRecentLabel.LineVisible = true;
+			this.opRecentLabel.Location = new System.Drawing.Point(0, 0);
+			this.opRecentLabel.Name = "opRecentLabel";
+			this.opRecentLabel.Size = new System.Drawing.Size(321, 19);
+			this.opRecentLabel.TabIndex = 0;
+			this.opRecentLabel.Text = FontResources.FontNames.Decode("qgdvcvE7QX8Za+wJ1hFo8hFQ4pPpgdzPbKLPS7fbaI0=");
 			// 
-			// toolTipController
+			// defaultToolTipController
 			// 
-			this.toolTipController.DefaultController.Rounded = true;
-			this.toolTipController.DefaultController.ToolTipType = DevExpress.Utils.ToolTipType.SuperTip;
+			this.defaultToolTipController.DefaultController.Rounded = true;
+			this.defaultToolTipController.DefaultController.ToolTipType = DevExpress.Utils.ToolTipType.SuperTip;
 			// 
 			// leftToolbarPanel
 			// 
-			this.toolTipController.SetAllowHtmlText(this.leftToolbarPanel, DevExpress.Utils.DefaultBoolean.Default);
+			this.defaultToolTipController.SetAllowHtmlText(this.leftToolbarPanel, DevExpress.Utils.DefaultBoolean.Default);
 			this.leftToolbarPanel.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
 						| System.Windows.Forms.AnchorStyles.Left)));
 			this.leftToolbarPanel.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-			this.leftToolbarPanel.Controls.Add(this.eosButton);
-			this.leftToolbarPanel.Controls.Add(this.cloudButton);
+			this.leftToolbarPanel.Controls.Add(this.leftBar_Eos_PPPS_Button_lngi);
+			this.leftToolbarPanel.Controls.Add(this.leftBar_Cloud_PPPS_Button_lngi);
 			this.leftToolbarPanel.Controls.Add(this.sep4MainBar);
-			this.leftToolbarPanel.Controls.Add(this.monitorCalibButton);
-			this.leftToolbarPanel.Controls.Add(this.exitButton);
+			this.leftToolbarPanel.Controls.Add(this.leftBar_MonitorCalibButton);
+			this.leftToolbarPanel.Controls.Add(this.leftBar_ExitButton);
 			this.leftToolbarPanel.Controls.Add(this.sep3MainBar);
 			this.leftToolbarPanel.Controls.Add(this.sep2MainBar);
 			this.leftToolbarPanel.Controls.Add(this.sep1MainBar);
-			this.leftToolbarPanel.Controls.Add(this.printerCalibButton);
-			this.leftToolbarPanel.Controls.Add(this.menuButton);
-			this.leftToolbarPanel.Controls.Add(this.iconButton);
-			this.leftToolbarPanel.Controls.Add(this.photoButton);
-			this.leftToolbarPanel.Controls.Add(this.statsButton);
-			this.leftToolbarPanel.Controls.Add(this.printButton);
-			this.leftToolbarPanel.Controls.Add(this.contactButton);
-			this.leftToolbarPanel.Controls.Add(this.newFormatButton);
-			this.leftToolbarPanel.Controls.Add(this.settingsButton);
-			this.leftToolbarPanel.Controls.Add(this.watchedFolderButton);
-			this.leftToolbarPanel.Controls.Add(this.wifiFolderButton);
+			this.leftToolbarPanel.Controls.Add(this.leftBar_PrinterCalibButton);
+			this.leftToolbarPanel.Controls.Add(this.leftBar_MenuButton);
+			this.leftToolbarPanel.Controls.Add(this.iconButton_lngi);
+			this.leftToolbarPanel.Controls.Add(this.leftBar_PhotoButton);
+			this.leftToolbarPanel.Controls.Add(this.leftBar_StatsButton);
+			this.leftToolbarPanel.Controls.Add(this.leftBar_PrintButton);
+			this.leftToolbarPanel.Controls.Add(this.leftBar_ContactButton);
+			this.leftToolbarPanel.Controls.Add(this.leftBar_NewFormatButton);
+			this.leftToolbarPanel.Controls.Add(this.leftBar_SettingsButton);
+			this.leftToolbarPanel.Controls.Add(this.leftBar_WatchedFolderButton);
+			this.leftToolbarPanel.Controls.Add(this.leftBar_WiFiFolderButton);
+			this.leftToolbarPanel.Controls.Add(this.classAllTabsButton);
+			this.leftToolbarPanel.Controls.Add(this.sep0MainBar);
 			this.leftToolbarPanel.Location = new System.Drawing.Point(7, 31);
 			this.leftToolbarPanel.Margin = new System.Windows.Forms.Padding(3, 0, 3, 0);
 			this.leftToolbarPanel.Name = "leftToolbarPanel";
 			this.leftToolbarPanel.Size = new System.Drawing.Size(52, 798);
 			this.leftToolbarPanel.TabIndex = 47;
 			// 
-			// eosButton
+			// leftBar_Eos_PPPS_Button_lngi
 			// 
-			this.eosButton.HoverColor = System.Drawing.Color.Empty;
-			this.eosButton.PressedColor = System.Drawing.Color.Empty;
-			this.eosButton.RenderStyle = ButtonRenderStyle.Toolbar;
-			this.eosButton.Image = global::IdPhotos.Properties.Resources.ThemeIcon32;
-			this.eosButton.ImageLocation = DevExpress.XtraEditors.ImageLocation.MiddleCenter;
-			this.eosButton.BaseColor = System.Drawing.Color.Empty;
-			this.eosButton.UseCustomColors = false;
-			this.eosButton.Location = new System.Drawing.Point(0, 694);
-			this.eosButton.Name = "leftBar_Eos_PPPS_Button_lngi";
-			this.eosButton.Size = new System.Drawing.Size(51, 49);
-			this.eosButton.TabIndex = 99;
-			this.eosButton.ToolTip = "Eos Utility software";
-			this.eosButton.ToolTipTitle = "Eos";
-			this.eosButton.Visible = false;
-			this.eosButton.Click += new System.EventHandler(this.OnEosButtonClick);
+			this.leftBar_Eos_PPPS_Button_lngi.HoverColor = System.Drawing.Color.Empty;
+			this.leftBar_Eos_PPPS_Button_lngi.PressedColor = System.Drawing.Color.Empty;
+			this.leftBar_Eos_PPPS_Button_lngi.ExButtonStyle = MelnoLia.ExDevExpressControls.ExEditorButtonPainter.ExButtonStyles.FlatBorderless;
+			this.leftBar_Eos_PPPS_Button_lngi.Image = global::IdPhotos.Properties.Resources.ThemeIcon32;
+			this.leftBar_Eos_PPPS_Button_lngi.ImageLocation = DevExpress.XtraEditors.ImageLocation.MiddleCenter;
+			this.leftBar_Eos_PPPS_Button_lngi.BackgroundColorForFlats = System.Drawing.Color.Empty;
+			this.leftBar_Eos_PPPS_Button_lngi.UseCustomColors = false;
+			this.leftBar_Eos_PPPS_Button_lngi.Location = new System.Drawing.Point(0, 694);
+			this.leftBar_Eos_PPPS_Button_lngi.Name = "leftBar_Eos_PPPS_Button_lngi";
+			this.leftBar_Eos_PPPS_Button_lngi.Size = new System.Drawing.Size(51, 49);
+			this.leftBar_Eos_PPPS_Button_lngi.TabIndex = 99;
+			this.leftBar_Eos_PPPS_Button_lngi.ToolTip = "Eos Utility software";
+			this.leftBar_Eos_PPPS_Button_lngi.ToolTipTitle = "Eos";
+			this.leftBar_Eos_PPPS_Button_lngi.Visible = false;
+			this.leftBar_Eos_PPPS_Button_lngi.Click += new System.EventHandler(this.leftBar_Eos_PPPS_Button_lngi_Click);
 			// 
-			// cloudButton
+			// leftBar_Cloud_PPPS_Button_lngi
 			// 
-			this.cloudButton.HoverColor = System.Drawing.Color.Empty;
-			this.cloudButton.PressedColor = System.Drawing.Color.Empty;
-			this.cloudButton.RenderStyle = ButtonRenderStyle.Toolbar;
-			this.cloudButton.Image = global::IdPhotos.Properties.Resources.ThemeIcon32;
-			this.cloudButton.ImageLocation = DevExpress.XtraEditors.ImageLocation.MiddleCenter;
-			this.cloudButton.BaseColor = System.Drawing.Color.Empty;
-			this.cloudButton.UseCustomColors = false;
-			this.cloudButton.Location = new System.Drawing.Point(0, 643);
-			this.cloudButton.Name = "leftBar_Cloud_PPPS_Button_lngi";
-			this.cloudButton.Size = new System.Drawing.Size(51, 49);
-			this.cloudButton.TabIndex = 98;
-			this.cloudButton.ToolTip = "Pro Passport Photo Client Central";
-			this.cloudButton.ToolTipTitle = "Cloud";
-			this.cloudButton.Visible = false;
-			this.cloudButton.Click += new System.EventHandler(this.OnCloudButtonClick);
+			this.leftBar_Cloud_PPPS_Button_lngi.HoverColor = System.Drawing.Color.Empty;
+			this.leftBar_Cloud_PPPS_Button_lngi.PressedColor = System.Drawing.Color.Empty;
+			this.leftBar_Cloud_PPPS_Button_lngi.ExButtonStyle = MelnoLia.ExDevExpressControls.ExEditorButtonPainter.ExButtonStyles.FlatBorderless;
+			this.leftBar_Cloud_PPPS_Button_lngi.Image = global::IdPhotos.Properties.Resources.ThemeIcon32;
+			this.leftBar_Cloud_PPPS_Button_lngi.ImageLocation = DevExpress.XtraEditors.ImageLocation.MiddleCenter;
+			this.leftBar_Cloud_PPPS_Button_lngi.BackgroundColorForFlats = System.Drawing.Color.Empty;
+			this.leftBar_Cloud_PPPS_Button_lngi.UseCustomColors = false;
+			this.leftBar_Cloud_PPPS_Button_lngi.Location = new System.Drawing.Point(0, 643);
+			this.leftBar_Cloud_PPPS_Button_lngi.Name = "leftBar_Cloud_PPPS_Button_lngi";
+			this.leftBar_Cloud_PPPS_Button_lngi.Size = new System.Drawing.Size(51, 49);
+			this.leftBar_Cloud_PPPS_Button_lngi.TabIndex = 98;
+			this.leftBar_Cloud_PPPS_Button_lngi.ToolTip = "Pro Passport Photo Client Central";
+			this.leftBar_Cloud_PPPS_Button_lngi.ToolTipTitle = "Cloud";
+			this.leftBar_Cloud_PPPS_Button_lngi.Visible = false;
+			this.leftBar_Cloud_PPPS_Button_lngi.Click += new System.EventHandler(this.leftBar_Cloud_PPPS_Button_Click);
 			// 
 			// sep4MainBar
 			// 
-			this.toolTipController.SetAllowHtmlText(this.sep4MainBar, DevExpress.Utils.DefaultBoolean.Default);
+			this.defaultToolTipController.SetAllowHtmlText(this.sep4MainBar, DevExpress.Utils.DefaultBoolean.Default);
 			this.sep4MainBar.BackColor = System.Drawing.Color.Khaki;
 			this.sep4MainBar.Location = new System.Drawing.Point(0, 587);
 			this.sep4MainBar.Name = "sep4MainBar";
@@ -685,40 +703,40 @@ namespace MainForms
 			this.sep4MainBar.TabIndex = 97;
 			this.sep4MainBar.TabStop = false;
 			// 
-			// monitorCalibButton
+			// leftBar_MonitorCalibButton
 			// 
-			this.monitorCalibButton.HoverColor = System.Drawing.Color.Empty;
-			this.monitorCalibButton.PressedColor = System.Drawing.Color.Empty;
-			this.monitorCalibButton.RenderStyle = ButtonRenderStyle.Toolbar;
-			this.monitorCalibButton.Image = global::IdPhotos.Properties.Resources.ThemeIcon32;
-			this.monitorCalibButton.ImageLocation = DevExpress.XtraEditors.ImageLocation.MiddleCenter;
-			this.monitorCalibButton.BaseColor = System.Drawing.Color.Empty;
-			this.monitorCalibButton.UseCustomColors = false;
-			this.monitorCalibButton.Location = new System.Drawing.Point(0, 424);
-			this.monitorCalibButton.Name = "leftBar_MonitorCalibButton";
-			this.monitorCalibButton.Size = new System.Drawing.Size(51, 49);
-			this.monitorCalibButton.TabIndex = 96;
-			this.monitorCalibButton.Click += new System.EventHandler(this.OnMonitorCalibButtonClick);
+			this.leftBar_MonitorCalibButton.HoverColor = System.Drawing.Color.Empty;
+			this.leftBar_MonitorCalibButton.PressedColor = System.Drawing.Color.Empty;
+			this.leftBar_MonitorCalibButton.ExButtonStyle = MelnoLia.ExDevExpressControls.ExEditorButtonPainter.ExButtonStyles.FlatBorderless;
+			this.leftBar_MonitorCalibButton.Image = global::IdPhotos.Properties.Resources.ThemeIcon32;
+			this.leftBar_MonitorCalibButton.ImageLocation = DevExpress.XtraEditors.ImageLocation.MiddleCenter;
+			this.leftBar_MonitorCalibButton.BackgroundColorForFlats = System.Drawing.Color.Empty;
+			this.leftBar_MonitorCalibButton.UseCustomColors = false;
+			this.leftBar_MonitorCalibButton.Location = new System.Drawing.Point(0, 424);
+			this.leftBar_MonitorCalibButton.Name = "leftBar_MonitorCalibButton";
+			this.leftBar_MonitorCalibButton.Size = new System.Drawing.Size(51, 49);
+			this.leftBar_MonitorCalibButton.TabIndex = 96;
+			this.leftBar_MonitorCalibButton.Click += new System.EventHandler(this.monitorCallibrationButton_Click);
 			// 
-			// exitButton
+			// leftBar_ExitButton
 			// 
-			this.exitButton.HoverColor = System.Drawing.Color.Empty;
-			this.exitButton.PressedColor = System.Drawing.Color.Empty;
-			this.exitButton.Dock = System.Windows.Forms.DockStyle.Bottom;
-			this.exitButton.RenderStyle = ButtonRenderStyle.Toolbar;
-			this.exitButton.Image = global::IdPhotos.Properties.Resources.ThemeIcon32;
-			this.exitButton.ImageLocation = DevExpress.XtraEditors.ImageLocation.MiddleCenter;
-			this.exitButton.BaseColor = System.Drawing.Color.Empty;
-			this.exitButton.UseCustomColors = false;
-			this.exitButton.Location = new System.Drawing.Point(0, 749);
-			this.exitButton.Name = "leftBar_ExitButton";
-			this.exitButton.Size = new System.Drawing.Size(52, 49);
-			this.exitButton.TabIndex = 95;
-			this.exitButton.Click += new System.EventHandler(this.OnExitButtonClick);
+			this.leftBar_ExitButton.HoverColor = System.Drawing.Color.Empty;
+			this.leftBar_ExitButton.PressedColor = System.Drawing.Color.Empty;
+			this.leftBar_ExitButton.Dock = System.Windows.Forms.DockStyle.Bottom;
+			this.leftBar_ExitButton.ExButtonStyle = MelnoLia.ExDevExpressControls.ExEditorButtonPainter.ExButtonStyles.FlatBorderless;
+			this.leftBar_ExitButton.Image = global::IdPhotos.Properties.Resources.ThemeIcon32;
+			this.leftBar_ExitButton.ImageLocation = DevExpress.XtraEditors.ImageLocation.MiddleCenter;
+			this.leftBar_ExitButton.BackgroundColorForFlats = System.Drawing.Color.Empty;
+			this.leftBar_ExitButton.UseCustomColors = false;
+			this.leftBar_ExitButton.Location = new System.Drawing.Point(0, 749);
+			this.leftBar_ExitButton.Name = "leftBar_ExitButton";
+			this.leftBar_ExitButton.Size = new System.Drawing.Size(52, 49);
+			this.leftBar_ExitButton.TabIndex = 95;
+			this.leftBar_ExitButton.Click += new System.EventHandler(this.exitBarButtonItem_Click);
 			// 
 			// sep3MainBar
 			// 
-			this.toolTipController.SetAllowHtmlText(this.sep3MainBar, DevExpress.Utils.DefaultBoolean.Default);
+			this.defaultToolTipController.SetAllowHtmlText(this.sep3MainBar, DevExpress.Utils.DefaultBoolean.Default);
 			this.sep3MainBar.BackColor = System.Drawing.Color.Khaki;
 			this.sep3MainBar.Location = new System.Drawing.Point(0, 529);
 			this.sep3MainBar.Name = "sep3MainBar";
@@ -728,7 +746,7 @@ namespace MainForms
 			// 
 			// sep2MainBar
 			// 
-			this.toolTipController.SetAllowHtmlText(this.sep2MainBar, DevExpress.Utils.DefaultBoolean.Default);
+			this.defaultToolTipController.SetAllowHtmlText(this.sep2MainBar, DevExpress.Utils.DefaultBoolean.Default);
 			this.sep2MainBar.BackColor = System.Drawing.Color.Khaki;
 			this.sep2MainBar.Location = new System.Drawing.Point(0, 366);
 			this.sep2MainBar.Name = "sep2MainBar";
@@ -738,7 +756,7 @@ namespace MainForms
 			// 
 			// sep1MainBar
 			// 
-			this.toolTipController.SetAllowHtmlText(this.sep1MainBar, DevExpress.Utils.DefaultBoolean.Default);
+			this.defaultToolTipController.SetAllowHtmlText(this.sep1MainBar, DevExpress.Utils.DefaultBoolean.Default);
 			this.sep1MainBar.BackColor = System.Drawing.Color.Khaki;
 			this.sep1MainBar.Location = new System.Drawing.Point(0, 258);
 			this.sep1MainBar.Name = "sep1MainBar";
@@ -746,197 +764,197 @@ namespace MainForms
 			this.sep1MainBar.TabIndex = 93;
 			this.sep1MainBar.TabStop = false;
 			// 
-			// printerCalibButton
+			// leftBar_PrinterCalibButton
 			// 
-			this.printerCalibButton.HoverColor = System.Drawing.Color.Empty;
-			this.printerCalibButton.PressedColor = System.Drawing.Color.Empty;
-			this.printerCalibButton.RenderStyle = ButtonRenderStyle.Toolbar;
-			this.printerCalibButton.Image = global::IdPhotos.Properties.Resources.ThemeIcon32;
-			this.printerCalibButton.ImageLocation = DevExpress.XtraEditors.ImageLocation.MiddleCenter;
-			this.printerCalibButton.BaseColor = System.Drawing.Color.Empty;
-			this.printerCalibButton.UseCustomColors = false;
-			this.printerCalibButton.Location = new System.Drawing.Point(0, 372);
-			this.printerCalibButton.Name = "leftBar_PrinterCalibButton";
-			this.printerCalibButton.Size = new System.Drawing.Size(51, 49);
-			this.printerCalibButton.TabIndex = 92;
-			this.printerCalibButton.VisibleChanged += new System.EventHandler(this.OnToolbarRefreshClick);
-			this.printerCalibButton.Click += new System.EventHandler(this.OnPrinterCalibButtonClick);
+			this.leftBar_PrinterCalibButton.HoverColor = System.Drawing.Color.Empty;
+			this.leftBar_PrinterCalibButton.PressedColor = System.Drawing.Color.Empty;
+			this.leftBar_PrinterCalibButton.ExButtonStyle = MelnoLia.ExDevExpressControls.ExEditorButtonPainter.ExButtonStyles.FlatBorderless;
+			this.leftBar_PrinterCalibButton.Image = global::IdPhotos.Properties.Resources.ThemeIcon32;
+			this.leftBar_PrinterCalibButton.ImageLocation = DevExpress.XtraEditors.ImageLocation.MiddleCenter;
+			this.leftBar_PrinterCalibButton.BackgroundColorForFlats = System.Drawing.Color.Empty;
+			this.leftBar_PrinterCalibButton.UseCustomColors = false;
+			this.leftBar_PrinterCalibButton.Location = new System.Drawing.Point(0, 372);
+			this.leftBar_PrinterCalibButton.Name = "leftBar_PrinterCalibButton";
+			this.leftBar_PrinterCalibButton.Size = new System.Drawing.Size(51, 49);
+			this.leftBar_PrinterCalibButton.TabIndex = 92;
+			this.leftBar_PrinterCalibButton.VisibleChanged += new System.EventHandler(this.barBarButton_VisibleChanged);
+			this.leftBar_PrinterCalibButton.Click += new System.EventHandler(this.printerCalibaritionButton_Click);
 			// 
-			// menuButton
+			// leftBar_MenuButton
 			// 
-			this.menuButton.HoverColor = System.Drawing.Color.Empty;
-			this.menuButton.PressedColor = System.Drawing.Color.Empty;
-			this.menuButton.RenderStyle = ButtonRenderStyle.Toolbar;
-			this.menuButton.Image = global::IdPhotos.Properties.Resources.ThemeIcon32;
-			this.menuButton.ImageLocation = DevExpress.XtraEditors.ImageLocation.MiddleCenter;
-			this.menuButton.BaseColor = System.Drawing.Color.Empty;
-			this.menuButton.UseCustomColors = false;
-			this.menuButton.Location = new System.Drawing.Point(0, 592);
-			this.menuButton.Name = "leftBar_MenuButton";
-			this.menuButton.Size = new System.Drawing.Size(51, 49);
-			this.menuButton.TabIndex = 92;
-			this.menuButton.ToolTip = FontResources.FontNames.Decode("SjcUFxPE97rh0CNiZao8eRVyFLMatkN7CaTRnzNf2S4=");
-			this.menuButton.ToolTipTitle = FontResources.FontNames.Decode("8Nsbm3Lj2rtoamhGP+fpXmKWzN/kBqpfpq3kJ4O2g1w=");
-			this.menuButton.VisibleChanged += new System.EventHandler(this.OnToolbarRefreshClick);
-			this.menuButton.Click += new System.EventHandler(this.OnMenuButtonClick);
+			this.leftBar_MenuButton.HoverColor = System.Drawing.Color.Empty;
+			this.leftBar_MenuButton.PressedColor = System.Drawing.Color.Empty;
+			this.leftBar_MenuButton.ExButtonStyle = MelnoLia.ExDevExpressControls.ExEditorButtonPainter.ExButtonStyles.FlatBorderless;
+			this.leftBar_MenuButton.Image = global::IdPhotos.Properties.Resources.ThemeIcon32;
+			this.leftBar_MenuButton.ImageLocation = DevExpress.XtraEditors.ImageLocation.MiddleCenter;
+			this.leftBar_MenuButton.BackgroundColorForFlats = System.Drawing.Color.Empty;
+			this.leftBar_MenuButton.UseCustomColors = false;
+			this.leftBar_MenuButton.Location = new System.Drawing.Point(0, 592);
+			this.leftBar_MenuButton.Name = "leftBar_MenuButton";
+			this.leftBar_MenuButton.Size = new System.Drawing.Size(51, 49);
+			this.leftBar_MenuButton.TabIndex = 92;
+			this.leftBar_MenuButton.ToolTip = FontResources.FontNames.Decode("SjcUFxPE97rh0CNiZao8eRVyFLMatkN7CaTRnzNf2S4=");
+			this.leftBar_MenuButton.ToolTipTitle = FontResources.FontNames.Decode("8Nsbm3Lj2rtoamhGP+fpXmKWzN/kBqpfpq3kJ4O2g1w=");
+			this.leftBar_MenuButton.VisibleChanged += new System.EventHandler(this.barBarButton_VisibleChanged);
+			this.leftBar_MenuButton.Click += new System.EventHandler(this.menuBarButton_Click);
 			// 
-			// iconButton
+			// iconButton_lngi
 			// 
-			this.iconButton.HoverColor = System.Drawing.Color.Empty;
-			this.iconButton.PressedColor = System.Drawing.Color.Empty;
-			this.iconButton.Enabled = false;
-			this.iconButton.RenderStyle = ButtonRenderStyle.Toolbar;
-			this.iconButton.Image = global::IdPhotos.Properties.Resources.ThemeIcon16;
-			this.iconButton.ImageLocation = DevExpress.XtraEditors.ImageLocation.MiddleCenter;
-			this.iconButton.BaseColor = System.Drawing.Color.Empty;
-			this.iconButton.UseCustomColors = false;
-			this.iconButton.Location = new System.Drawing.Point(8, 12);
-			this.iconButton.Name = "iconButton_lngi";
-			this.iconButton.Size = new System.Drawing.Size(44, 36);
-			this.iconButton.TabIndex = 92;
+			this.iconButton_lngi.HoverColor = System.Drawing.Color.Empty;
+			this.iconButton_lngi.PressedColor = System.Drawing.Color.Empty;
+			this.iconButton_lngi.Enabled = false;
+			this.iconButton_lngi.ExButtonStyle = MelnoLia.ExDevExpressControls.ExEditorButtonPainter.ExButtonStyles.FlatBorderless;
+			this.iconButton_lngi.Image = global::IdPhotos.Properties.Resources.ThemeIcon16;
+			this.iconButton_lngi.ImageLocation = DevExpress.XtraEditors.ImageLocation.MiddleCenter;
+			this.iconButton_lngi.BackgroundColorForFlats = System.Drawing.Color.Empty;
+			this.iconButton_lngi.UseCustomColors = false;
+			this.iconButton_lngi.Location = new System.Drawing.Point(8, 12);
+			this.iconButton_lngi.Name = "iconButton_lngi";
+			this.iconButton_lngi.Size = new System.Drawing.Size(44, 36);
+			this.iconButton_lngi.TabIndex = 92;
 			// 
-			// photoButton
+			// leftBar_PhotoButton
 			// 
-			this.photoButton.HoverColor = System.Drawing.Color.Empty;
-			this.photoButton.PressedColor = System.Drawing.Color.Empty;
-			this.photoButton.RenderStyle = ButtonRenderStyle.Toolbar;
-			this.photoButton.Image = global::IdPhotos.Properties.Resources.ThemeIcon32;
-			this.photoButton.ImageLocation = DevExpress.XtraEditors.ImageLocation.MiddleCenter;
-			this.photoButton.BaseColor = System.Drawing.Color.Empty;
-			this.photoButton.UseCustomColors = false;
-			this.photoButton.Location = new System.Drawing.Point(0, 51);
-			this.photoButton.Name = "leftBar_PhotoButton";
-			this.photoButton.Size = new System.Drawing.Size(51, 49);
-			this.photoButton.TabIndex = 92;
-			this.photoButton.ToolTip = FontResources.FontNames.Decode("DSi3gRjoHIsfyioNTiOpcsKxMeD570qQdvOBVKjpCGA=");
-			this.photoButton.ToolTipTitle = FontResources.FontNames.Decode("92WdRiZk6NlZnSfY5CneIUSZihlljVFUIYNNoDR4m84=");
-			this.photoButton.VisibleChanged += new System.EventHandler(this.OnToolbarRefreshClick);
-			this.photoButton.Click += new System.EventHandler(this.OnPhotoButtonClick);
+			this.leftBar_PhotoButton.HoverColor = System.Drawing.Color.Empty;
+			this.leftBar_PhotoButton.PressedColor = System.Drawing.Color.Empty;
+			this.leftBar_PhotoButton.ExButtonStyle = MelnoLia.ExDevExpressControls.ExEditorButtonPainter.ExButtonStyles.FlatBorderless;
+			this.leftBar_PhotoButton.Image = global::IdPhotos.Properties.Resources.ThemeIcon32;
+			this.leftBar_PhotoButton.ImageLocation = DevExpress.XtraEditors.ImageLocation.MiddleCenter;
+			this.leftBar_PhotoButton.BackgroundColorForFlats = System.Drawing.Color.Empty;
+			this.leftBar_PhotoButton.UseCustomColors = false;
+			this.leftBar_PhotoButton.Location = new System.Drawing.Point(0, 51);
+			this.leftBar_PhotoButton.Name = "leftBar_PhotoButton";
+			this.leftBar_PhotoButton.Size = new System.Drawing.Size(51, 49);
+			this.leftBar_PhotoButton.TabIndex = 92;
+			this.leftBar_PhotoButton.ToolTip = FontResources.FontNames.Decode("DSi3gRjoHIsfyioNTiOpcsKxMeD570qQdvOBVKjpCGA=");
+			this.leftBar_PhotoButton.ToolTipTitle = FontResources.FontNames.Decode("92WdRiZk6NlZnSfY5CneIUSZihlljVFUIYNNoDR4m84=");
+			this.leftBar_PhotoButton.VisibleChanged += new System.EventHandler(this.barBarButton_VisibleChanged);
+			this.leftBar_PhotoButton.Click += new System.EventHandler(this.cropBarButton_Click);
 			// 
-			// statsButton
+			// leftBar_StatsButton
 			// 
-			this.statsButton.HoverColor = System.Drawing.Color.Empty;
-			this.statsButton.PressedColor = System.Drawing.Color.Empty;
-			this.statsButton.Enabled = false;
-			this.statsButton.RenderStyle = ButtonRenderStyle.Toolbar;
-			this.statsButton.Image = global::IdPhotos.Properties.Resources.ThemeIcon32;
-			this.statsButton.ImageLocation = DevExpress.XtraEditors.ImageLocation.MiddleCenter;
-			this.statsButton.BaseColor = System.Drawing.Color.Empty;
-			this.statsButton.UseCustomColors = false;
-			this.statsButton.Location = new System.Drawing.Point(0, 534);
-			this.statsButton.Name = "leftBar_StatsButton";
-			this.statsButton.Size = new System.Drawing.Size(51, 49);
-			this.statsButton.TabIndex = 92;
-			this.statsButton.VisibleChanged += new System.EventHandler(this.OnToolbarRefreshClick);
-			this.statsButton.Click += new System.EventHandler(this.OnStatsButtonClick);
+			this.leftBar_StatsButton.HoverColor = System.Drawing.Color.Empty;
+			this.leftBar_StatsButton.PressedColor = System.Drawing.Color.Empty;
+			this.leftBar_StatsButton.Enabled = false;
+			this.leftBar_StatsButton.ExButtonStyle = MelnoLia.ExDevExpressControls.ExEditorButtonPainter.ExButtonStyles.FlatBorderless;
+			this.leftBar_StatsButton.Image = global::IdPhotos.Properties.Resources.ThemeIcon32;
+			this.leftBar_StatsButton.ImageLocation = DevExpress.XtraEditors.ImageLocation.MiddleCenter;
+			this.leftBar_StatsButton.BackgroundColorForFlats = System.Drawing.Color.Empty;
+			this.leftBar_StatsButton.UseCustomColors = false;
+			this.leftBar_StatsButton.Location = new System.Drawing.Point(0, 534);
+			this.leftBar_StatsButton.Name = "leftBar_StatsButton";
+			this.leftBar_StatsButton.Size = new System.Drawing.Size(51, 49);
+			this.leftBar_StatsButton.TabIndex = 92;
+			this.leftBar_StatsButton.VisibleChanged += new System.EventHandler(this.barBarButton_VisibleChanged);
+			this.leftBar_StatsButton.Click += new System.EventHandler(this.statisticsBarButtonItem_Click);
 			// 
-			// printButton
+			// leftBar_PrintButton
 			// 
-			this.printButton.HoverColor = System.Drawing.Color.Empty;
-			this.printButton.PressedColor = System.Drawing.Color.Empty;
-			this.printButton.RenderStyle = ButtonRenderStyle.Toolbar;
-			this.printButton.Image = global::IdPhotos.Properties.Resources.ThemeIcon32;
-			this.printButton.ImageLocation = DevExpress.XtraEditors.ImageLocation.MiddleCenter;
-			this.printButton.BaseColor = System.Drawing.Color.Empty;
-			this.printButton.UseCustomColors = false;
-			this.printButton.Location = new System.Drawing.Point(0, 102);
-			this.printButton.Name = "leftBar_PrintButton";
-			this.printButton.Size = new System.Drawing.Size(51, 49);
-			this.printButton.TabIndex = 92;
-			this.printButton.ToolTip = FontResources.FontNames.Decode("jT1xhB6d9l+QRjfuMTC59wY2EnVDCg1szgjeoK6hq98=");
-			this.printButton.ToolTipTitle = FontResources.FontNames.Decode("e6U+XnDKb+wM5rYmMxHNIq1bERZGljg2+qBX3s94smU=");
-			this.printButton.VisibleChanged += new System.EventHandler(this.OnToolbarRefreshClick);
-			this.printButton.Click += new System.EventHandler(this.OnPrintButtonClick);
+			this.leftBar_PrintButton.HoverColor = System.Drawing.Color.Empty;
+			this.leftBar_PrintButton.PressedColor = System.Drawing.Color.Empty;
+			this.leftBar_PrintButton.ExButtonStyle = MelnoLia.ExDevExpressControls.ExEditorButtonPainter.ExButtonStyles.FlatBorderless;
+			this.leftBar_PrintButton.Image = global::IdPhotos.Properties.Resources.ThemeIcon32;
+			this.leftBar_PrintButton.ImageLocation = DevExpress.XtraEditors.ImageLocation.MiddleCenter;
+			this.leftBar_PrintButton.BackgroundColorForFlats = System.Drawing.Color.Empty;
+			this.leftBar_PrintButton.UseCustomColors = false;
+			this.leftBar_PrintButton.Location = new System.Drawing.Point(0, 102);
+			this.leftBar_PrintButton.Name = "leftBar_PrintButton";
+			this.leftBar_PrintButton.Size = new System.Drawing.Size(51, 49);
+			this.leftBar_PrintButton.TabIndex = 92;
+			this.leftBar_PrintButton.ToolTip = FontResources.FontNames.Decode("jT1xhB6d9l+QRjfuMTC59wY2EnVDCg1szgjeoK6hq98=");
+			this.leftBar_PrintButton.ToolTipTitle = FontResources.FontNames.Decode("e6U+XnDKb+wM5rYmMxHNIq1bERZGljg2+qBX3s94smU=");
+			this.leftBar_PrintButton.VisibleChanged += new System.EventHandler(this.barBarButton_VisibleChanged);
+			this.leftBar_PrintButton.Click += new System.EventHandler(this.nestingBarButton_Click);
 			// 
-			// contactButton
+			// leftBar_ContactButton
 			// 
-			this.contactButton.HoverColor = System.Drawing.Color.Empty;
-			this.contactButton.PressedColor = System.Drawing.Color.Empty;
-			this.contactButton.RenderStyle = ButtonRenderStyle.Toolbar;
-			this.contactButton.Image = global::IdPhotos.Properties.Resources.ThemeIcon32;
-			this.contactButton.ImageLocation = DevExpress.XtraEditors.ImageLocation.MiddleCenter;
-			this.contactButton.BaseColor = System.Drawing.Color.Empty;
-			this.contactButton.UseCustomColors = false;
-			this.contactButton.Location = new System.Drawing.Point(0, 262);
-			this.contactButton.Name = "leftBar_ContactButton";
-			this.contactButton.Size = new System.Drawing.Size(51, 49);
-			this.contactButton.TabIndex = 92;
-			this.contactButton.VisibleChanged += new System.EventHandler(this.OnToolbarRefreshClick);
-			this.contactButton.Click += new System.EventHandler(this.OnContactButtonClick);
+			this.leftBar_ContactButton.HoverColor = System.Drawing.Color.Empty;
+			this.leftBar_ContactButton.PressedColor = System.Drawing.Color.Empty;
+			this.leftBar_ContactButton.ExButtonStyle = MelnoLia.ExDevExpressControls.ExEditorButtonPainter.ExButtonStyles.FlatBorderless;
+			this.leftBar_ContactButton.Image = global::IdPhotos.Properties.Resources.ThemeIcon32;
+			this.leftBar_ContactButton.ImageLocation = DevExpress.XtraEditors.ImageLocation.MiddleCenter;
+			this.leftBar_ContactButton.BackgroundColorForFlats = System.Drawing.Color.Empty;
+			this.leftBar_ContactButton.UseCustomColors = false;
+			this.leftBar_ContactButton.Location = new System.Drawing.Point(0, 262);
+			this.leftBar_ContactButton.Name = "leftBar_ContactButton";
+			this.leftBar_ContactButton.Size = new System.Drawing.Size(51, 49);
+			this.leftBar_ContactButton.TabIndex = 92;
+			this.leftBar_ContactButton.VisibleChanged += new System.EventHandler(this.barBarButton_VisibleChanged);
+			this.leftBar_ContactButton.Click += new System.EventHandler(this.sendMsgBarButton_Click);
 			// 
-			// newFormatButton
+			// leftBar_NewFormatButton
 			// 
-			this.newFormatButton.HoverColor = System.Drawing.Color.Empty;
-			this.newFormatButton.PressedColor = System.Drawing.Color.Empty;
-			this.newFormatButton.RenderStyle = ButtonRenderStyle.Toolbar;
-			this.newFormatButton.Image = global::IdPhotos.Properties.Resources.ThemeIcon32;
-			this.newFormatButton.ImageLocation = DevExpress.XtraEditors.ImageLocation.MiddleCenter;
-			this.newFormatButton.BaseColor = System.Drawing.Color.Empty;
-			this.newFormatButton.UseCustomColors = false;
-			this.newFormatButton.Location = new System.Drawing.Point(0, 313);
-			this.newFormatButton.Name = "leftBar_NewFormatButton";
-			this.newFormatButton.Size = new System.Drawing.Size(51, 49);
-			this.newFormatButton.TabIndex = 92;
-			this.newFormatButton.VisibleChanged += new System.EventHandler(this.OnToolbarRefreshClick);
-			this.newFormatButton.Click += new System.EventHandler(this.OnNewFormatButtonClick);
+			this.leftBar_NewFormatButton.HoverColor = System.Drawing.Color.Empty;
+			this.leftBar_NewFormatButton.PressedColor = System.Drawing.Color.Empty;
+			this.leftBar_NewFormatButton.ExButtonStyle = MelnoLia.ExDevExpressControls.ExEditorButtonPainter.ExButtonStyles.FlatBorderless;
+			this.leftBar_NewFormatButton.Image = global::IdPhotos.Properties.Resources.ThemeIcon32;
+			this.leftBar_NewFormatButton.ImageLocation = DevExpress.XtraEditors.ImageLocation.MiddleCenter;
+			this.leftBar_NewFormatButton.BackgroundColorForFlats = System.Drawing.Color.Empty;
+			this.leftBar_NewFormatButton.UseCustomColors = false;
+			this.leftBar_NewFormatButton.Location = new System.Drawing.Point(0, 313);
+			this.leftBar_NewFormatButton.Name = "leftBar_NewFormatButton";
+			this.leftBar_NewFormatButton.Size = new System.Drawing.Size(51, 49);
+			this.leftBar_NewFormatButton.TabIndex = 92;
+			this.leftBar_NewFormatButton.VisibleChanged += new System.EventHandler(this.barBarButton_VisibleChanged);
+			this.leftBar_NewFormatButton.Click += new System.EventHandler(this.submitNewFmtButtonItem_Click);
 			// 
-			// settingsButton
+			// leftBar_SettingsButton
 			// 
-			this.settingsButton.HoverColor = System.Drawing.Color.Empty;
-			this.settingsButton.PressedColor = System.Drawing.Color.Empty;
-			this.settingsButton.RenderStyle = ButtonRenderStyle.Toolbar;
-			this.settingsButton.Image = global::IdPhotos.Properties.Resources.ThemeIcon32;
-			this.settingsButton.ImageLocation = DevExpress.XtraEditors.ImageLocation.MiddleCenter;
-			this.settingsButton.BaseColor = System.Drawing.Color.Empty;
-			this.settingsButton.UseCustomColors = false;
-			this.settingsButton.Location = new System.Drawing.Point(0, 476);
-			this.settingsButton.Name = "leftBar_SettingsButton";
-			this.settingsButton.Size = new System.Drawing.Size(51, 49);
-			this.settingsButton.TabIndex = 92;
-			this.settingsButton.VisibleChanged += new System.EventHandler(this.OnToolbarRefreshClick);
-			this.settingsButton.Click += new System.EventHandler(this.OnSettingsButtonClick);
+			this.leftBar_SettingsButton.HoverColor = System.Drawing.Color.Empty;
+			this.leftBar_SettingsButton.PressedColor = System.Drawing.Color.Empty;
+			this.leftBar_SettingsButton.ExButtonStyle = MelnoLia.ExDevExpressControls.ExEditorButtonPainter.ExButtonStyles.FlatBorderless;
+			this.leftBar_SettingsButton.Image = global::IdPhotos.Properties.Resources.ThemeIcon32;
+			this.leftBar_SettingsButton.ImageLocation = DevExpress.XtraEditors.ImageLocation.MiddleCenter;
+			this.leftBar_SettingsButton.BackgroundColorForFlats = System.Drawing.Color.Empty;
+			this.leftBar_SettingsButton.UseCustomColors = false;
+			this.leftBar_SettingsButton.Location = new System.Drawing.Point(0, 476);
+			this.leftBar_SettingsButton.Name = "leftBar_SettingsButton";
+			this.leftBar_SettingsButton.Size = new System.Drawing.Size(51, 49);
+			this.leftBar_SettingsButton.TabIndex = 92;
+			this.leftBar_SettingsButton.VisibleChanged += new System.EventHandler(this.barBarButton_VisibleChanged);
+			this.leftBar_SettingsButton.Click += new System.EventHandler(this.settingsBarButton2_Click);
 			// 
-			// watchedFolderButton
+			// leftBar_WatchedFolderButton
 			// 
-			this.watchedFolderButton.HoverColor = System.Drawing.Color.Empty;
-			this.watchedFolderButton.PressedColor = System.Drawing.Color.Empty;
-			this.watchedFolderButton.RenderStyle = ButtonRenderStyle.Toolbar;
-			this.watchedFolderButton.Image = global::IdPhotos.Properties.Resources.ThemeIcon32;
-			this.watchedFolderButton.ImageLocation = DevExpress.XtraEditors.ImageLocation.MiddleCenter;
-			this.watchedFolderButton.BaseColor = System.Drawing.Color.Empty;
-			this.watchedFolderButton.UseCustomColors = false;
-			this.watchedFolderButton.Location = new System.Drawing.Point(0, 153);
-			this.watchedFolderButton.Name = "leftBar_WatchedFolderButton";
-			this.watchedFolderButton.Size = new System.Drawing.Size(51, 49);
-			this.watchedFolderButton.TabIndex = 92;
-			this.watchedFolderButton.ToolTip = FontResources.FontNames.Decode("IWSP1fgBA0Jd2Cxe9KZ4fi6BWfmU85Wndbd0AzI7fK4=");
-			this.watchedFolderButton.ToolTipTitle = FontResources.FontNames.Decode("kqWoYBTUC7Yo2dntbsTJHmxgq9v/llwoy4qqKDgobpc=");
-			this.watchedFolderButton.Visible = false;
-			this.watchedFolderButton.VisibleChanged += new System.EventHandler(this.OnToolbarRefreshClick);
-			this.watchedFolderButton.Click += new System.EventHandler(this.OnWatchedFolderButtonClick);
+			this.leftBar_WatchedFolderButton.HoverColor = System.Drawing.Color.Empty;
+			this.leftBar_WatchedFolderButton.PressedColor = System.Drawing.Color.Empty;
+			this.leftBar_WatchedFolderButton.ExButtonStyle = MelnoLia.ExDevExpressControls.ExEditorButtonPainter.ExButtonStyles.FlatBorderless;
+			this.leftBar_WatchedFolderButton.Image = global::IdPhotos.Properties.Resources.ThemeIcon32;
+			this.leftBar_WatchedFolderButton.ImageLocation = DevExpress.XtraEditors.ImageLocation.MiddleCenter;
+			this.leftBar_WatchedFolderButton.BackgroundColorForFlats = System.Drawing.Color.Empty;
+			this.leftBar_WatchedFolderButton.UseCustomColors = false;
+			this.leftBar_WatchedFolderButton.Location = new System.Drawing.Point(0, 153);
+			this.leftBar_WatchedFolderButton.Name = "leftBar_WatchedFolderButton";
+			this.leftBar_WatchedFolderButton.Size = new System.Drawing.Size(51, 49);
+			this.leftBar_WatchedFolderButton.TabIndex = 92;
+			this.leftBar_WatchedFolderButton.ToolTip = FontResources.FontNames.Decode("IWSP1fgBA0Jd2Cxe9KZ4fi6BWfmU85Wndbd0AzI7fK4=");
+			this.leftBar_WatchedFolderButton.ToolTipTitle = FontResources.FontNames.Decode("kqWoYBTUC7Yo2dntbsTJHmxgq9v/llwoy4qqKDgobpc=");
+			this.leftBar_WatchedFolderButton.Visible = false;
+			this.leftBar_WatchedFolderButton.VisibleChanged += new System.EventHandler(this.barBarButton_VisibleChanged);
+			this.leftBar_WatchedFolderButton.Click += new System.EventHandler(this.watchedBarButton_Click);
 			// 
-			// wifiFolderButton
+			// leftBar_WiFiFolderButton
 			// 
-			this.wifiFolderButton.HoverColor = System.Drawing.Color.Empty;
-			this.wifiFolderButton.PressedColor = System.Drawing.Color.Empty;
-			this.wifiFolderButton.RenderStyle = ButtonRenderStyle.Toolbar;
-			this.wifiFolderButton.Image = global::IdPhotos.Properties.Resources.ThemeIcon32;
-			this.wifiFolderButton.ImageLocation = DevExpress.XtraEditors.ImageLocation.MiddleCenter;
-			this.wifiFolderButton.BaseColor = System.Drawing.Color.Empty;
-			this.wifiFolderButton.UseCustomColors = false;
-			this.wifiFolderButton.Location = new System.Drawing.Point(0, 204);
-			this.wifiFolderButton.Name = "leftBar_WiFiFolderButton";
-			this.wifiFolderButton.Size = new System.Drawing.Size(51, 49);
-			this.wifiFolderButton.TabIndex = 92;
-			this.wifiFolderButton.ToolTip = FontResources.FontNames.Decode("Qqew3UW18KNxmcyD146Mz5x4zB1zUueWTFCPe4A7CdE=");
-			this.wifiFolderButton.ToolTipTitle = FontResources.FontNames.Decode("AEBHRskk95ll5LDVJu6R2jW70y2UaXgCfpXMotkg7fc=");
-			this.wifiFolderButton.Visible = false;
-			this.wifiFolderButton.VisibleChanged += new System.EventHandler(this.OnToolbarRefreshClick);
-			this.wifiFolderButton.Click += new System.EventHandler(this.OnWifiFolderButtonClick);
+			this.leftBar_WiFiFolderButton.HoverColor = System.Drawing.Color.Empty;
+			this.leftBar_WiFiFolderButton.PressedColor = System.Drawing.Color.Empty;
+			this.leftBar_WiFiFolderButton.ExButtonStyle = MelnoLia.ExDevExpressControls.ExEditorButtonPainter.ExButtonStyles.FlatBorderless;
+			this.leftBar_WiFiFolderButton.Image = global::IdPhotos.Properties.Resources.ThemeIcon32;
+			this.leftBar_WiFiFolderButton.ImageLocation = DevExpress.XtraEditors.ImageLocation.MiddleCenter;
+			this.leftBar_WiFiFolderButton.BackgroundColorForFlats = System.Drawing.Color.Empty;
+			this.leftBar_WiFiFolderButton.UseCustomColors = false;
+			this.leftBar_WiFiFolderButton.Location = new System.Drawing.Point(0, 204);
+			this.leftBar_WiFiFolderButton.Name = "leftBar_WiFiFolderButton";
+			this.leftBar_WiFiFolderButton.Size = new System.Drawing.Size(51, 49);
+			this.leftBar_WiFiFolderButton.TabIndex = 92;
+			this.leftBar_WiFiFolderButton.ToolTip = FontResources.FontNames.Decode("Qqew3UW18KNxmcyD146Mz5x4zB1zUueWTFCPe4A7CdE=");
+			this.leftBar_WiFiFolderButton.ToolTipTitle = FontResources.FontNames.Decode("AEBHRskk95ll5LDVJu6R2jW70y2UaXgCfpXMotkg7fc=");
+			this.leftBar_WiFiFolderButton.Visible = false;
+			this.leftBar_WiFiFolderButton.VisibleChanged += new System.EventHandler(this.barBarButton_VisibleChanged);
+			this.leftBar_WiFiFolderButton.Click += new System.EventHandler(this.eyefiBarButton_Click);
 			// 
 			// smsRepositoryPanel
 			// 
-			this.toolTipController.SetAllowHtmlText(this.smsRepositoryPanel, DevExpress.Utils.DefaultBoolean.Default);
+			this.defaultToolTipController.SetAllowHtmlText(this.smsRepositoryPanel, DevExpress.Utils.DefaultBoolean.Default);
 			this.smsRepositoryPanel.AutoScroll = true;
 			this.smsRepositoryPanel.BackColor = System.Drawing.Color.White;
 			this.smsRepositoryPanel.Controls.Add(this.smsClientPanel);
@@ -948,20 +966,20 @@ namespace MainForms
 			// 
 			// smsClientPanel
 			// 
-			this.toolTipController.SetAllowHtmlText(this.smsClientPanel, DevExpress.Utils.DefaultBoolean.Default);
+			this.defaultToolTipController.SetAllowHtmlText(this.smsClientPanel, DevExpress.Utils.DefaultBoolean.Default);
 			this.smsClientPanel.AutoSize = true;
 			this.smsClientPanel.BackColor = System.Drawing.Color.Transparent;
 			this.smsClientPanel.ColumnCount = 1;
 			this.smsClientPanel.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
 			this.smsClientPanel.Controls.Add(this.smsGdprPanel, 0, 9);
 			this.smsClientPanel.Controls.Add(this.smsTutorialsPanel, 0, 0);
-			this.smsClientPanel.Controls.Add(this.firstDockPanel, 0, 8);
-			this.smsClientPanel.Controls.Add(this.sixthDockPanel, 0, 6);
-			this.smsClientPanel.Controls.Add(this.fifthDockPanel, 0, 5);
-			this.smsClientPanel.Controls.Add(this.secondDockPanel, 0, 2);
-			this.smsClientPanel.Controls.Add(this.thirdDockPanel, 0, 1);
-			this.smsClientPanel.Controls.Add(this.fourthDockPanel, 0, 3);
-			this.smsClientPanel.Controls.Add(this.seventhDockPanel, 0, 4);
+			this.smsClientPanel.Controls.Add(this.demoModePanel, 0, 8);
+			this.smsClientPanel.Controls.Add(this.smsOutOfSubsPanel, 0, 6);
+			this.smsClientPanel.Controls.Add(this.smsSubsExpPanel, 0, 5);
+			this.smsClientPanel.Controls.Add(this.smsUpdateSubsPanel, 0, 2);
+			this.smsClientPanel.Controls.Add(this.smsUpdateInstallPanel, 0, 1);
+			this.smsClientPanel.Controls.Add(this.smsSubsRenewPanel, 0, 3);
+			this.smsClientPanel.Controls.Add(this.smsSubsSpecOfferPanel, 0, 4);
 			this.smsClientPanel.Controls.Add(this.smsDealerPanel, 0, 9);
 			this.smsClientPanel.Location = new System.Drawing.Point(11, 0);
 			this.smsClientPanel.Margin = new System.Windows.Forms.Padding(0);
@@ -984,12 +1002,12 @@ namespace MainForms
 			// 
 			// smsGdprPanel
 			// 
-			this.toolTipController.SetAllowHtmlText(this.smsGdprPanel, DevExpress.Utils.DefaultBoolean.Default);
+			this.defaultToolTipController.SetAllowHtmlText(this.smsGdprPanel, DevExpress.Utils.DefaultBoolean.Default);
 			this.smsGdprPanel.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
 						| System.Windows.Forms.AnchorStyles.Right));
 			this.smsGdprPanel.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(200)))), ((int)(((byte)(180)))), ((int)(((byte)(5)))), ((int)(((byte)(5)))));
 			this.smsGdprPanel.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-			this.smsGdprPanel.SetBorderColor(System.Drawing.Color.DimGray);
+			this.smsGdprPanel.BorderColor = System.Drawing.Color.DimGray;
 			this.smsGdprPanel.Controls.Add(this.smsGdprTitleLabel);
 			this.smsGdprPanel.Controls.Add(this.smsGdprIcon);
 			this.smsGdprPanel.Controls.Add(this.smsGdprAssistantButton);
@@ -1004,23 +1022,23 @@ namespace MainForms
 			// 
 			// smsGdprTitleLabel
 			// 
-			this.toolTipController.SetAllowHtmlText(this.smsGdprTitleLabel, DevExpress.Utils.DefaultBoolean.Default);
+			this.defaultToolTipController.SetAllowHtmlText(this.smsGdprTitleLabel, DevExpress.Utils.DefaultBoolean.Default);
 			this.smsGdprTitleLabel.Anchor = System.Windows.Forms.AnchorStyles.Top;
 			this.smsGdprTitleLabel.BackColor = System.Drawing.Color.Transparent;
 			this.smsGdprTitleLabel.Font = new System.Drawing.Font(FontResources.FontNames.Resolve("Segoe UI Semibold"), 20F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
 			this.smsGdprTitleLabel.ForeColor = System.Drawing.Color.White;
 			this.smsGdprTitleLabel.Location = new System.Drawing.Point(57, 14);
 			this.smsGdprTitleLabel.Name = "smsGdprTitleLabel";
-			this.smsGdprTitleLabel.LetterSpacing = 5;
-			this.smsGdprTitleLabel.UseLetterSpacing = true;
+			this.smsGdprTitleLabel.ScaleFactor = 5;
+			this.smsGdprTitleLabel.ScaleTextRender = true;
 			this.smsGdprTitleLabel.Size = new System.Drawing.Size(337, 28);
 			this.smsGdprTitleLabel.TabIndex = 54;
 			this.smsGdprTitleLabel.Text = FontResources.FontNames.Decode("UyAcT9S1SK4VOqm90TL3vC72/N2AsNpmFV6rs5eCTO0=");
-			this.smsGdprTitleLabel.SingleLine = true;
+			this.smsGdprTitleLabel.UseAutoAdjustmentFontSize = true;
 			// 
 			// smsGdprIcon
 			// 
-			this.toolTipController.SetAllowHtmlText(this.smsGdprIcon, DevExpress.Utils.DefaultBoolean.Default);
+			this.defaultToolTipController.SetAllowHtmlText(this.smsGdprIcon, DevExpress.Utils.DefaultBoolean.Default);
 			this.smsGdprIcon.Anchor = System.Windows.Forms.AnchorStyles.Top;
 			this.smsGdprIcon.BackColor = System.Drawing.Color.Transparent;
 			this.smsGdprIcon.Image = global::IdPhotos.Properties.Resources.MainSMS_GDPRAssistant;
@@ -1040,8 +1058,8 @@ namespace MainForms
 			this.smsGdprAssistantButton.Appearance.Options.UseForeColor = true;
 			this.smsGdprAssistantButton.HoverColor = System.Drawing.Color.FromArgb(((int)(((byte)(60)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
 			this.smsGdprAssistantButton.PressedColor = System.Drawing.Color.FromArgb(((int)(((byte)(80)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
-			this.smsGdprAssistantButton.RenderStyle = ButtonRenderStyle.Flat;
-			this.smsGdprAssistantButton.BaseColor = System.Drawing.Color.White;
+			this.smsGdprAssistantButton.ExButtonStyle = MelnoLia.ExDevExpressControls.ExEditorButtonPainter.ExButtonStyles.Flat;
+			this.smsGdprAssistantButton.BackgroundColorForFlats = System.Drawing.Color.White;
 			this.smsGdprAssistantButton.UseCustomColors = true;
 			this.smsGdprAssistantButton.Location = new System.Drawing.Point(403, 32);
 			this.smsGdprAssistantButton.Name = "smsGdprAssistantButton";
@@ -1049,11 +1067,11 @@ namespace MainForms
 			this.smsGdprAssistantButton.TabIndex = 51;
 			this.smsGdprAssistantButton.TabStop = false;
 			this.smsGdprAssistantButton.Text = FontResources.FontNames.Decode("qrGEU83a6AF4lt2e/Ez5hRqL3izK3Zufnjef3jGlnuQ=");
-			this.smsGdprAssistantButton.Click += new System.EventHandler(this.OnGdprAssistantButtonClick);
+			this.smsGdprAssistantButton.Click += new System.EventHandler(this.smsGdprAssistantButton_Click);
 			// 
 			// smsGdprInfoLabel
 			// 
-			this.toolTipController.SetAllowHtmlText(this.smsGdprInfoLabel, DevExpress.Utils.DefaultBoolean.Default);
+			this.defaultToolTipController.SetAllowHtmlText(this.smsGdprInfoLabel, DevExpress.Utils.DefaultBoolean.Default);
 			this.smsGdprInfoLabel.Anchor = System.Windows.Forms.AnchorStyles.Top;
 			this.smsGdprInfoLabel.BackColor = System.Drawing.Color.Transparent;
 			this.smsGdprInfoLabel.Font = new System.Drawing.Font(FontResources.FontNames.Resolve("Segoe UI"), 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
@@ -1068,12 +1086,12 @@ namespace MainForms
 			// 
 			// smsTutorialsPanel
 			// 
-			this.toolTipController.SetAllowHtmlText(this.smsTutorialsPanel, DevExpress.Utils.DefaultBoolean.Default);
+			this.defaultToolTipController.SetAllowHtmlText(this.smsTutorialsPanel, DevExpress.Utils.DefaultBoolean.Default);
 			this.smsTutorialsPanel.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
 						| System.Windows.Forms.AnchorStyles.Right));
 			this.smsTutorialsPanel.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(200)))), ((int)(((byte)(0)))), ((int)(((byte)(43)))), ((int)(((byte)(84)))));
 			this.smsTutorialsPanel.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-			this.smsTutorialsPanel.SetBorderColor(System.Drawing.Color.DimGray);
+			this.smsTutorialsPanel.BorderColor = System.Drawing.Color.DimGray;
 			this.smsTutorialsPanel.Controls.Add(this.smsTutorialsIcon);
 			this.smsTutorialsPanel.Controls.Add(this.smsTutorialsCloseBtn);
 			this.smsTutorialsPanel.Controls.Add(this.smsTutorialsTitleLabel);
@@ -1088,7 +1106,7 @@ namespace MainForms
 			// 
 			// smsTutorialsIcon
 			// 
-			this.toolTipController.SetAllowHtmlText(this.smsTutorialsIcon, DevExpress.Utils.DefaultBoolean.Default);
+			this.defaultToolTipController.SetAllowHtmlText(this.smsTutorialsIcon, DevExpress.Utils.DefaultBoolean.Default);
 			this.smsTutorialsIcon.Anchor = System.Windows.Forms.AnchorStyles.Top;
 			this.smsTutorialsIcon.BackColor = System.Drawing.Color.Transparent;
 			this.smsTutorialsIcon.Image = global::IdPhotos.Properties.Resources.MainSMS_Video;
@@ -1101,7 +1119,7 @@ namespace MainForms
 			// 
 			// smsTutorialsCloseBtn
 			// 
-			this.toolTipController.SetAllowHtmlText(this.smsTutorialsCloseBtn, DevExpress.Utils.DefaultBoolean.Default);
+			this.defaultToolTipController.SetAllowHtmlText(this.smsTutorialsCloseBtn, DevExpress.Utils.DefaultBoolean.Default);
 			this.smsTutorialsCloseBtn.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
 			this.smsTutorialsCloseBtn.BackColor = System.Drawing.Color.Transparent;
 			this.smsTutorialsCloseBtn.BackgroundImage = global::IdPhotos.Properties.Resources.VideoTutorials_CloseBtnNormal;
@@ -1110,21 +1128,21 @@ namespace MainForms
 			this.smsTutorialsCloseBtn.Name = "smsTutorialsCloseBtn";
 			this.smsTutorialsCloseBtn.Size = new System.Drawing.Size(17, 17);
 			this.smsTutorialsCloseBtn.TabIndex = 55;
-			this.smsTutorialsCloseBtn.Click += new System.EventHandler(this.OnTutorialsCloseClick);
-			this.smsTutorialsCloseBtn.MouseEnter += new System.EventHandler(this.OnTutorialsCloseMouseEnter);
-			this.smsTutorialsCloseBtn.MouseLeave += new System.EventHandler(this.OnTutorialsCloseMouseLeave);
+			this.smsTutorialsCloseBtn.Click += new System.EventHandler(this.smsTutorialsCloseBtn_Click);
+			this.smsTutorialsCloseBtn.MouseEnter += new System.EventHandler(this.smsTutorialsCloseBtn_MouseEnter);
+			this.smsTutorialsCloseBtn.MouseLeave += new System.EventHandler(this.smsTutorialsCloseBtn_MouseLeave);
 			// 
 			// smsTutorialsTitleLabel
 			// 
-			this.toolTipController.SetAllowHtmlText(this.smsTutorialsTitleLabel, DevExpress.Utils.DefaultBoolean.Default);
+			this.defaultToolTipController.SetAllowHtmlText(this.smsTutorialsTitleLabel, DevExpress.Utils.DefaultBoolean.Default);
 			this.smsTutorialsTitleLabel.Anchor = System.Windows.Forms.AnchorStyles.Top;
 			this.smsTutorialsTitleLabel.BackColor = System.Drawing.Color.Transparent;
 			this.smsTutorialsTitleLabel.Font = new System.Drawing.Font(FontResources.FontNames.Resolve("Segoe UI Semibold"), 20F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
 			this.smsTutorialsTitleLabel.ForeColor = System.Drawing.Color.White;
 			this.smsTutorialsTitleLabel.Location = new System.Drawing.Point(56, 5);
 			this.smsTutorialsTitleLabel.Name = "smsTutorialsTitleLabel";
-			this.smsTutorialsTitleLabel.LetterSpacing = 5;
-			this.smsTutorialsTitleLabel.UseLetterSpacing = true;
+			this.smsTutorialsTitleLabel.ScaleFactor = 5;
+			this.smsTutorialsTitleLabel.ScaleTextRender = true;
 			this.smsTutorialsTitleLabel.Size = new System.Drawing.Size(163, 75);
 			this.smsTutorialsTitleLabel.TabIndex = 54;
 			this.smsTutorialsTitleLabel.Text = FontResources.FontNames.Decode("u4B296K6w31bwbPIyw8ZFFkIQgWq1+0pr89wXy9fBd8=");
@@ -1140,41 +1158,41 @@ namespace MainForms
 			this.smsTutorialsButton.Appearance.Options.UseForeColor = true;
 			this.smsTutorialsButton.HoverColor = System.Drawing.Color.FromArgb(((int)(((byte)(60)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
 			this.smsTutorialsButton.PressedColor = System.Drawing.Color.FromArgb(((int)(((byte)(80)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
-			this.smsTutorialsButton.RenderStyle = ButtonRenderStyle.Flat;
+			this.smsTutorialsButton.ExButtonStyle = MelnoLia.ExDevExpressControls.ExEditorButtonPainter.ExButtonStyles.Flat;
 			this.smsTutorialsButton.Image = global::IdPhotos.OtherGraphicElements.SampleVideoTutorials;
 			this.smsTutorialsButton.ImageLocation = DevExpress.XtraEditors.ImageLocation.MiddleCenter;
-			this.smsTutorialsButton.BaseColor = System.Drawing.Color.White;
+			this.smsTutorialsButton.BackgroundColorForFlats = System.Drawing.Color.White;
 			this.smsTutorialsButton.UseCustomColors = true;
 			this.smsTutorialsButton.Location = new System.Drawing.Point(227, 5);
 			this.smsTutorialsButton.Name = "smsTutorialsButton";
 			this.smsTutorialsButton.Size = new System.Drawing.Size(318, 84);
 			this.smsTutorialsButton.TabIndex = 51;
 			this.smsTutorialsButton.TabStop = false;
-			this.smsTutorialsButton.Click += new System.EventHandler(this.OnTutorialsButtonClick);
+			this.smsTutorialsButton.Click += new System.EventHandler(this.smsTutorialsButton_Click);
 			// 
-			// firstDockPanel
+			// demoModePanel
 			// 
-			this.toolTipController.SetAllowHtmlText(this.firstDockPanel, DevExpress.Utils.DefaultBoolean.Default);
-			this.firstDockPanel.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
+			this.defaultToolTipController.SetAllowHtmlText(this.demoModePanel, DevExpress.Utils.DefaultBoolean.Default);
+			this.demoModePanel.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
 						| System.Windows.Forms.AnchorStyles.Right)));
-			this.firstDockPanel.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(210)))), ((int)(((byte)(12)))), ((int)(((byte)(128)))), ((int)(((byte)(175)))));
-			this.firstDockPanel.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-			this.firstDockPanel.SetBorderColor(System.Drawing.Color.DimGray);
-			this.firstDockPanel.Controls.Add(this.demoModeLabel2);
-			this.firstDockPanel.Controls.Add(this.demoModeLabel1);
-			this.firstDockPanel.Controls.Add(this.demoModeIcon);
-			this.firstDockPanel.Controls.Add(this.purchaseButton);
-			this.firstDockPanel.Controls.Add(this.activateButton);
-			this.firstDockPanel.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(210)))), ((int)(((byte)(12)))), ((int)(((byte)(128)))), ((int)(((byte)(175)))));
-			this.firstDockPanel.Location = new System.Drawing.Point(0, 665);
-			this.firstDockPanel.Margin = new System.Windows.Forms.Padding(0);
-			this.firstDockPanel.Name = "demoModePanel";
-			this.firstDockPanel.Size = new System.Drawing.Size(559, 95);
-			this.firstDockPanel.TabIndex = 59;
+			this.demoModePanel.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(210)))), ((int)(((byte)(12)))), ((int)(((byte)(128)))), ((int)(((byte)(175)))));
+			this.demoModePanel.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+			this.demoModePanel.BorderColor = System.Drawing.Color.DimGray;
+			this.demoModePanel.Controls.Add(this.demoModeLabel2);
+			this.demoModePanel.Controls.Add(this.demoModeLabel1);
+			this.demoModePanel.Controls.Add(this.demoModeIcon);
+			this.demoModePanel.Controls.Add(this.purchaseButton);
+			this.demoModePanel.Controls.Add(this.activateButton);
+			this.demoModePanel.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(210)))), ((int)(((byte)(12)))), ((int)(((byte)(128)))), ((int)(((byte)(175)))));
+			this.demoModePanel.Location = new System.Drawing.Point(0, 665);
+			this.demoModePanel.Margin = new System.Windows.Forms.Padding(0);
+			this.demoModePanel.Name = "demoModePanel";
+			this.demoModePanel.Size = new System.Drawing.Size(559, 95);
+			this.demoModePanel.TabIndex = 59;
 			// 
 			// demoModeLabel2
 			// 
-			this.toolTipController.SetAllowHtmlText(this.demoModeLabel2, DevExpress.Utils.DefaultBoolean.Default);
+			this.defaultToolTipController.SetAllowHtmlText(this.demoModeLabel2, DevExpress.Utils.DefaultBoolean.Default);
 			this.demoModeLabel2.Anchor = System.Windows.Forms.AnchorStyles.Top;
 			this.demoModeLabel2.BackColor = System.Drawing.Color.Transparent;
 			this.demoModeLabel2.Font = new System.Drawing.Font(FontResources.FontNames.Resolve("Segoe UI"), 14F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
@@ -1189,23 +1207,23 @@ namespace MainForms
 			// 
 			// demoModeLabel1
 			// 
-			this.toolTipController.SetAllowHtmlText(this.demoModeLabel1, DevExpress.Utils.DefaultBoolean.Default);
+			this.defaultToolTipController.SetAllowHtmlText(this.demoModeLabel1, DevExpress.Utils.DefaultBoolean.Default);
 			this.demoModeLabel1.Anchor = System.Windows.Forms.AnchorStyles.Top;
 			this.demoModeLabel1.BackColor = System.Drawing.Color.Transparent;
 			this.demoModeLabel1.Font = new System.Drawing.Font(FontResources.FontNames.Resolve("Segoe UI Semibold"), 20F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
 			this.demoModeLabel1.ForeColor = System.Drawing.Color.White;
 			this.demoModeLabel1.Location = new System.Drawing.Point(57, 17);
 			this.demoModeLabel1.Name = "demoModeLabel1";
-			this.demoModeLabel1.LetterSpacing = 4;
-			this.demoModeLabel1.UseLetterSpacing = true;
+			this.demoModeLabel1.ScaleFactor = 4;
+			this.demoModeLabel1.ScaleTextRender = true;
 			this.demoModeLabel1.Size = new System.Drawing.Size(337, 28);
 			this.demoModeLabel1.TabIndex = 54;
 			this.demoModeLabel1.Text = FontResources.FontNames.Decode("SxrHwgNW6Ch+E0EThTuxFEbL38C2ifFCy5PlFP8/ADE=");
-			this.demoModeLabel1.SingleLine = true;
+			this.demoModeLabel1.UseAutoAdjustmentFontSize = true;
 			// 
 			// demoModeIcon
 			// 
-			this.toolTipController.SetAllowHtmlText(this.demoModeIcon, DevExpress.Utils.DefaultBoolean.Default);
+			this.defaultToolTipController.SetAllowHtmlText(this.demoModeIcon, DevExpress.Utils.DefaultBoolean.Default);
 			this.demoModeIcon.Anchor = System.Windows.Forms.AnchorStyles.Top;
 			this.demoModeIcon.BackColor = System.Drawing.Color.Transparent;
 			this.demoModeIcon.Image = global::IdPhotos.Properties.Resources.MainSMS_DemoMode;
@@ -1225,8 +1243,8 @@ namespace MainForms
 			this.purchaseButton.Appearance.Options.UseForeColor = true;
 			this.purchaseButton.HoverColor = System.Drawing.Color.FromArgb(((int)(((byte)(60)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
 			this.purchaseButton.PressedColor = System.Drawing.Color.FromArgb(((int)(((byte)(80)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
-			this.purchaseButton.RenderStyle = ButtonRenderStyle.Flat;
-			this.purchaseButton.BaseColor = System.Drawing.Color.White;
+			this.purchaseButton.ExButtonStyle = MelnoLia.ExDevExpressControls.ExEditorButtonPainter.ExButtonStyles.Flat;
+			this.purchaseButton.BackgroundColorForFlats = System.Drawing.Color.White;
 			this.purchaseButton.UseCustomColors = true;
 			this.purchaseButton.Location = new System.Drawing.Point(403, 52);
 			this.purchaseButton.Name = "purchaseButton";
@@ -1234,7 +1252,7 @@ namespace MainForms
 			this.purchaseButton.TabIndex = 52;
 			this.purchaseButton.TabStop = false;
 			this.purchaseButton.Text = FontResources.FontNames.Decode("62ClszeLyyuIb35bSziDiUrkwK8IENF7ewmZ9do7O1U=");
-			this.purchaseButton.Click += new System.EventHandler(this.OnPurchaseButtonClick);
+			this.purchaseButton.Click += new System.EventHandler(this.smsPurchaseButton_Click);
 			// 
 			// activateButton
 			// 
@@ -1245,8 +1263,8 @@ namespace MainForms
 			this.activateButton.Appearance.Options.UseForeColor = true;
 			this.activateButton.HoverColor = System.Drawing.Color.FromArgb(((int)(((byte)(60)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
 			this.activateButton.PressedColor = System.Drawing.Color.FromArgb(((int)(((byte)(80)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
-			this.activateButton.RenderStyle = ButtonRenderStyle.Flat;
-			this.activateButton.BaseColor = System.Drawing.Color.White;
+			this.activateButton.ExButtonStyle = MelnoLia.ExDevExpressControls.ExEditorButtonPainter.ExButtonStyles.Flat;
+			this.activateButton.BackgroundColorForFlats = System.Drawing.Color.White;
 			this.activateButton.UseCustomColors = true;
 			this.activateButton.Location = new System.Drawing.Point(403, 17);
 			this.activateButton.Name = "activateButton";
@@ -1254,47 +1272,47 @@ namespace MainForms
 			this.activateButton.TabIndex = 51;
 			this.activateButton.TabStop = false;
 			this.activateButton.Text = FontResources.FontNames.Decode("vigOgvnW0AnVUKhcui4JtrtVpQ8KVICamICQivguwOs=");
-			this.activateButton.Click += new System.EventHandler(this.OnActivateButtonClick);
+			this.activateButton.Click += new System.EventHandler(this.smsActivateButton_Click);
 			// 
-			// sixthDockPanel
+			// smsOutOfSubsPanel
 			// 
-			this.toolTipController.SetAllowHtmlText(this.sixthDockPanel, DevExpress.Utils.DefaultBoolean.Default);
-			this.sixthDockPanel.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
+			this.defaultToolTipController.SetAllowHtmlText(this.smsOutOfSubsPanel, DevExpress.Utils.DefaultBoolean.Default);
+			this.smsOutOfSubsPanel.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
 						| System.Windows.Forms.AnchorStyles.Right)));
-			this.sixthDockPanel.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(200)))), ((int)(((byte)(180)))), ((int)(((byte)(5)))), ((int)(((byte)(5)))));
-			this.sixthDockPanel.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-			this.sixthDockPanel.SetBorderColor(System.Drawing.Color.DimGray);
-			this.sixthDockPanel.Controls.Add(this.smsOutOfSubsTitleLabel);
-			this.sixthDockPanel.Controls.Add(this.smsOutOfSubsIcon);
-			this.sixthDockPanel.Controls.Add(this.smsOutOfSubsMoreButton);
-			this.sixthDockPanel.Controls.Add(this.smsOutOfSubsInfoLabel);
-			this.sixthDockPanel.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(200)))), ((int)(((byte)(180)))), ((int)(((byte)(5)))), ((int)(((byte)(5)))));
-			this.sixthDockPanel.Location = new System.Drawing.Point(0, 570);
-			this.sixthDockPanel.Margin = new System.Windows.Forms.Padding(0);
-			this.sixthDockPanel.Name = "smsOutOfSubsPanel";
-			this.sixthDockPanel.Size = new System.Drawing.Size(559, 95);
-			this.sixthDockPanel.TabIndex = 57;
-			this.sixthDockPanel.Visible = false;
+			this.smsOutOfSubsPanel.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(200)))), ((int)(((byte)(180)))), ((int)(((byte)(5)))), ((int)(((byte)(5)))));
+			this.smsOutOfSubsPanel.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+			this.smsOutOfSubsPanel.BorderColor = System.Drawing.Color.DimGray;
+			this.smsOutOfSubsPanel.Controls.Add(this.smsOutOfSubsTitleLabel);
+			this.smsOutOfSubsPanel.Controls.Add(this.smsOutOfSubsIcon);
+			this.smsOutOfSubsPanel.Controls.Add(this.smsOutOfSubsMoreButton);
+			this.smsOutOfSubsPanel.Controls.Add(this.smsOutOfSubsInfoLabel);
+			this.smsOutOfSubsPanel.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(200)))), ((int)(((byte)(180)))), ((int)(((byte)(5)))), ((int)(((byte)(5)))));
+			this.smsOutOfSubsPanel.Location = new System.Drawing.Point(0, 570);
+			this.smsOutOfSubsPanel.Margin = new System.Windows.Forms.Padding(0);
+			this.smsOutOfSubsPanel.Name = "smsOutOfSubsPanel";
+			this.smsOutOfSubsPanel.Size = new System.Drawing.Size(559, 95);
+			this.smsOutOfSubsPanel.TabIndex = 57;
+			this.smsOutOfSubsPanel.Visible = false;
 			// 
 			// smsOutOfSubsTitleLabel
 			// 
-			this.toolTipController.SetAllowHtmlText(this.smsOutOfSubsTitleLabel, DevExpress.Utils.DefaultBoolean.Default);
+			this.defaultToolTipController.SetAllowHtmlText(this.smsOutOfSubsTitleLabel, DevExpress.Utils.DefaultBoolean.Default);
 			this.smsOutOfSubsTitleLabel.Anchor = System.Windows.Forms.AnchorStyles.Top;
 			this.smsOutOfSubsTitleLabel.BackColor = System.Drawing.Color.Transparent;
 			this.smsOutOfSubsTitleLabel.Font = new System.Drawing.Font(FontResources.FontNames.Resolve("Segoe UI Semibold"), 20F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
 			this.smsOutOfSubsTitleLabel.ForeColor = System.Drawing.Color.White;
 			this.smsOutOfSubsTitleLabel.Location = new System.Drawing.Point(57, 5);
 			this.smsOutOfSubsTitleLabel.Name = "smsOutOfSubsTitleLabel";
-			this.smsOutOfSubsTitleLabel.LetterSpacing = 5;
-			this.smsOutOfSubsTitleLabel.UseLetterSpacing = true;
+			this.smsOutOfSubsTitleLabel.ScaleFactor = 5;
+			this.smsOutOfSubsTitleLabel.ScaleTextRender = true;
 			this.smsOutOfSubsTitleLabel.Size = new System.Drawing.Size(337, 28);
 			this.smsOutOfSubsTitleLabel.TabIndex = 54;
 			this.smsOutOfSubsTitleLabel.Text = FontResources.FontNames.Decode("WbLnbLpSQ+fy/hgxjog2JLEHnGGJfiN/GxRUxg4E4M8=");
-			this.smsOutOfSubsTitleLabel.SingleLine = true;
+			this.smsOutOfSubsTitleLabel.UseAutoAdjustmentFontSize = true;
 			// 
 			// smsOutOfSubsIcon
 			// 
-			this.toolTipController.SetAllowHtmlText(this.smsOutOfSubsIcon, DevExpress.Utils.DefaultBoolean.Default);
+			this.defaultToolTipController.SetAllowHtmlText(this.smsOutOfSubsIcon, DevExpress.Utils.DefaultBoolean.Default);
 			this.smsOutOfSubsIcon.Anchor = System.Windows.Forms.AnchorStyles.Top;
 			this.smsOutOfSubsIcon.BackColor = System.Drawing.Color.Transparent;
 			this.smsOutOfSubsIcon.Image = global::IdPhotos.Properties.Resources.MainSMS_SubsDemo;
@@ -1314,8 +1332,8 @@ namespace MainForms
 			this.smsOutOfSubsMoreButton.Appearance.Options.UseForeColor = true;
 			this.smsOutOfSubsMoreButton.HoverColor = System.Drawing.Color.FromArgb(((int)(((byte)(60)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
 			this.smsOutOfSubsMoreButton.PressedColor = System.Drawing.Color.FromArgb(((int)(((byte)(80)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
-			this.smsOutOfSubsMoreButton.RenderStyle = ButtonRenderStyle.Flat;
-			this.smsOutOfSubsMoreButton.BaseColor = System.Drawing.Color.White;
+			this.smsOutOfSubsMoreButton.ExButtonStyle = MelnoLia.ExDevExpressControls.ExEditorButtonPainter.ExButtonStyles.Flat;
+			this.smsOutOfSubsMoreButton.BackgroundColorForFlats = System.Drawing.Color.White;
 			this.smsOutOfSubsMoreButton.UseCustomColors = true;
 			this.smsOutOfSubsMoreButton.Location = new System.Drawing.Point(403, 32);
 			this.smsOutOfSubsMoreButton.Name = "smsOutOfSubsMoreButton";
@@ -1323,11 +1341,11 @@ namespace MainForms
 			this.smsOutOfSubsMoreButton.TabIndex = 51;
 			this.smsOutOfSubsMoreButton.TabStop = false;
 			this.smsOutOfSubsMoreButton.Text = FontResources.FontNames.Decode("TNkQ06KDj5q0+ioEiowV6VdpKjxB/V8uJ4fhM42soXk=");
-			this.smsOutOfSubsMoreButton.Click += new System.EventHandler(this.OnSubscriptionMoreButtonClick);
+			this.smsOutOfSubsMoreButton.Click += new System.EventHandler(this.smsSubsRenewButton_Click);
 			// 
 			// smsOutOfSubsInfoLabel
 			// 
-			this.toolTipController.SetAllowHtmlText(this.smsOutOfSubsInfoLabel, DevExpress.Utils.DefaultBoolean.Default);
+			this.defaultToolTipController.SetAllowHtmlText(this.smsOutOfSubsInfoLabel, DevExpress.Utils.DefaultBoolean.Default);
 			this.smsOutOfSubsInfoLabel.Anchor = System.Windows.Forms.AnchorStyles.Top;
 			this.smsOutOfSubsInfoLabel.BackColor = System.Drawing.Color.Transparent;
 			this.smsOutOfSubsInfoLabel.Font = new System.Drawing.Font(FontResources.FontNames.Resolve("Segoe UI"), 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
@@ -1340,25 +1358,25 @@ namespace MainForms
 			this.smsOutOfSubsInfoLabel.UseMnemonic = false;
 			this.smsOutOfSubsInfoLabel.WordWrap = true;
 			// 
-			// fifthDockPanel
+			// smsSubsExpPanel
 			// 
-			this.toolTipController.SetAllowHtmlText(this.fifthDockPanel, DevExpress.Utils.DefaultBoolean.Default);
-			this.fifthDockPanel.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
+			this.defaultToolTipController.SetAllowHtmlText(this.smsSubsExpPanel, DevExpress.Utils.DefaultBoolean.Default);
+			this.smsSubsExpPanel.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
 						| System.Windows.Forms.AnchorStyles.Right)));
-			this.fifthDockPanel.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(200)))), ((int)(((byte)(180)))), ((int)(((byte)(5)))), ((int)(((byte)(5)))));
-			this.fifthDockPanel.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-			this.fifthDockPanel.SetBorderColor(System.Drawing.Color.DimGray);
-			this.fifthDockPanel.Controls.Add(this.smsSubsExpMoreButton);
-			this.fifthDockPanel.Controls.Add(this.smsSubsExpInfoLabel);
-			this.fifthDockPanel.Controls.Add(this.smsSubsExpTitleLabel);
-			this.fifthDockPanel.Controls.Add(this.smsSubsExpIcon);
-			this.fifthDockPanel.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(200)))), ((int)(((byte)(180)))), ((int)(((byte)(5)))), ((int)(((byte)(5)))));
-			this.fifthDockPanel.Location = new System.Drawing.Point(0, 475);
-			this.fifthDockPanel.Margin = new System.Windows.Forms.Padding(0);
-			this.fifthDockPanel.Name = "smsSubsExpPanel";
-			this.fifthDockPanel.Size = new System.Drawing.Size(559, 95);
-			this.fifthDockPanel.TabIndex = 42;
-			this.fifthDockPanel.Visible = false;
+			this.smsSubsExpPanel.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(200)))), ((int)(((byte)(180)))), ((int)(((byte)(5)))), ((int)(((byte)(5)))));
+			this.smsSubsExpPanel.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+			this.smsSubsExpPanel.BorderColor = System.Drawing.Color.DimGray;
+			this.smsSubsExpPanel.Controls.Add(this.smsSubsExpMoreButton);
+			this.smsSubsExpPanel.Controls.Add(this.smsSubsExpInfoLabel);
+			this.smsSubsExpPanel.Controls.Add(this.smsSubsExpTitleLabel);
+			this.smsSubsExpPanel.Controls.Add(this.smsSubsExpIcon);
+			this.smsSubsExpPanel.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(200)))), ((int)(((byte)(180)))), ((int)(((byte)(5)))), ((int)(((byte)(5)))));
+			this.smsSubsExpPanel.Location = new System.Drawing.Point(0, 475);
+			this.smsSubsExpPanel.Margin = new System.Windows.Forms.Padding(0);
+			this.smsSubsExpPanel.Name = "smsSubsExpPanel";
+			this.smsSubsExpPanel.Size = new System.Drawing.Size(559, 95);
+			this.smsSubsExpPanel.TabIndex = 42;
+			this.smsSubsExpPanel.Visible = false;
 			// 
 			// smsSubsExpMoreButton
 			// 
@@ -1369,8 +1387,8 @@ namespace MainForms
 			this.smsSubsExpMoreButton.Appearance.Options.UseForeColor = true;
 			this.smsSubsExpMoreButton.HoverColor = System.Drawing.Color.FromArgb(((int)(((byte)(60)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
 			this.smsSubsExpMoreButton.PressedColor = System.Drawing.Color.FromArgb(((int)(((byte)(80)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
-			this.smsSubsExpMoreButton.RenderStyle = ButtonRenderStyle.Flat;
-			this.smsSubsExpMoreButton.BaseColor = System.Drawing.Color.White;
+			this.smsSubsExpMoreButton.ExButtonStyle = MelnoLia.ExDevExpressControls.ExEditorButtonPainter.ExButtonStyles.Flat;
+			this.smsSubsExpMoreButton.BackgroundColorForFlats = System.Drawing.Color.White;
 			this.smsSubsExpMoreButton.UseCustomColors = true;
 			this.smsSubsExpMoreButton.Location = new System.Drawing.Point(403, 32);
 			this.smsSubsExpMoreButton.Name = "smsSubsExpMoreButton";
@@ -1378,11 +1396,11 @@ namespace MainForms
 			this.smsSubsExpMoreButton.TabIndex = 56;
 			this.smsSubsExpMoreButton.TabStop = false;
 			this.smsSubsExpMoreButton.Text = FontResources.FontNames.Decode("MgeyuDq3hnKKcQ8p51W2pZgHUz3aYk38FvBCDQmn+ZM=");
-			this.smsSubsExpMoreButton.Click += new System.EventHandler(this.OnSubscriptionMoreButtonClick);
+			this.smsSubsExpMoreButton.Click += new System.EventHandler(this.smsSubsRenewButton_Click);
 			// 
 			// smsSubsExpInfoLabel
 			// 
-			this.toolTipController.SetAllowHtmlText(this.smsSubsExpInfoLabel, DevExpress.Utils.DefaultBoolean.Default);
+			this.defaultToolTipController.SetAllowHtmlText(this.smsSubsExpInfoLabel, DevExpress.Utils.DefaultBoolean.Default);
 			this.smsSubsExpInfoLabel.Anchor = System.Windows.Forms.AnchorStyles.Top;
 			this.smsSubsExpInfoLabel.BackColor = System.Drawing.Color.Transparent;
 			this.smsSubsExpInfoLabel.Font = new System.Drawing.Font(FontResources.FontNames.Resolve("Segoe UI"), 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
@@ -1397,23 +1415,23 @@ namespace MainForms
 			// 
 			// smsSubsExpTitleLabel
 			// 
-			this.toolTipController.SetAllowHtmlText(this.smsSubsExpTitleLabel, DevExpress.Utils.DefaultBoolean.Default);
+			this.defaultToolTipController.SetAllowHtmlText(this.smsSubsExpTitleLabel, DevExpress.Utils.DefaultBoolean.Default);
 			this.smsSubsExpTitleLabel.Anchor = System.Windows.Forms.AnchorStyles.Top;
 			this.smsSubsExpTitleLabel.BackColor = System.Drawing.Color.Transparent;
 			this.smsSubsExpTitleLabel.Font = new System.Drawing.Font(FontResources.FontNames.Resolve("Segoe UI Semibold"), 20F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
 			this.smsSubsExpTitleLabel.ForeColor = System.Drawing.Color.White;
 			this.smsSubsExpTitleLabel.Location = new System.Drawing.Point(57, 5);
 			this.smsSubsExpTitleLabel.Name = "smsSubsExpTitleLabel";
-			this.smsSubsExpTitleLabel.LetterSpacing = 5;
-			this.smsSubsExpTitleLabel.UseLetterSpacing = true;
+			this.smsSubsExpTitleLabel.ScaleFactor = 5;
+			this.smsSubsExpTitleLabel.ScaleTextRender = true;
 			this.smsSubsExpTitleLabel.Size = new System.Drawing.Size(337, 28);
 			this.smsSubsExpTitleLabel.TabIndex = 54;
 			this.smsSubsExpTitleLabel.Text = FontResources.FontNames.Decode("HoVCsZSjxnThZpqDYYB6Xaon9Z1HlpajslgnMTEh5eo=");
-			this.smsSubsExpTitleLabel.SingleLine = true;
+			this.smsSubsExpTitleLabel.UseAutoAdjustmentFontSize = true;
 			// 
 			// smsSubsExpIcon
 			// 
-			this.toolTipController.SetAllowHtmlText(this.smsSubsExpIcon, DevExpress.Utils.DefaultBoolean.Default);
+			this.defaultToolTipController.SetAllowHtmlText(this.smsSubsExpIcon, DevExpress.Utils.DefaultBoolean.Default);
 			this.smsSubsExpIcon.Anchor = System.Windows.Forms.AnchorStyles.Top;
 			this.smsSubsExpIcon.BackColor = System.Drawing.Color.Transparent;
 			this.smsSubsExpIcon.Image = global::IdPhotos.Properties.Resources.MainSMS_SubsExpired;
@@ -1424,25 +1442,25 @@ namespace MainForms
 			this.smsSubsExpIcon.TabIndex = 53;
 			this.smsSubsExpIcon.TabStop = false;
 			// 
-			// secondDockPanel
+			// smsUpdateSubsPanel
 			// 
-			this.toolTipController.SetAllowHtmlText(this.secondDockPanel, DevExpress.Utils.DefaultBoolean.Default);
-			this.secondDockPanel.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
+			this.defaultToolTipController.SetAllowHtmlText(this.smsUpdateSubsPanel, DevExpress.Utils.DefaultBoolean.Default);
+			this.smsUpdateSubsPanel.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
 						| System.Windows.Forms.AnchorStyles.Right)));
-			this.secondDockPanel.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(215)))), ((int)(((byte)(240)))), ((int)(((byte)(140)))), ((int)(((byte)(0)))));
-			this.secondDockPanel.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-			this.secondDockPanel.SetBorderColor(System.Drawing.Color.DimGray);
-			this.secondDockPanel.Controls.Add(this.smsUpdateSubsRenewButton);
-			this.secondDockPanel.Controls.Add(this.smsUpdateSubsTitleLabel);
-			this.secondDockPanel.Controls.Add(this.smsUpdateSubsIcon);
-			this.secondDockPanel.Controls.Add(this.smsUpdateSubsInfoLabel);
-			this.secondDockPanel.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(215)))), ((int)(((byte)(240)))), ((int)(((byte)(140)))), ((int)(((byte)(0)))));
-			this.secondDockPanel.Location = new System.Drawing.Point(0, 190);
-			this.secondDockPanel.Margin = new System.Windows.Forms.Padding(0);
-			this.secondDockPanel.Name = "smsUpdateSubsPanel";
-			this.secondDockPanel.Size = new System.Drawing.Size(559, 95);
-			this.secondDockPanel.TabIndex = 58;
-			this.secondDockPanel.Visible = false;
+			this.smsUpdateSubsPanel.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(215)))), ((int)(((byte)(240)))), ((int)(((byte)(140)))), ((int)(((byte)(0)))));
+			this.smsUpdateSubsPanel.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+			this.smsUpdateSubsPanel.BorderColor = System.Drawing.Color.DimGray;
+			this.smsUpdateSubsPanel.Controls.Add(this.smsUpdateSubsRenewButton);
+			this.smsUpdateSubsPanel.Controls.Add(this.smsUpdateSubsTitleLabel);
+			this.smsUpdateSubsPanel.Controls.Add(this.smsUpdateSubsIcon);
+			this.smsUpdateSubsPanel.Controls.Add(this.smsUpdateSubsInfoLabel);
+			this.smsUpdateSubsPanel.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(215)))), ((int)(((byte)(240)))), ((int)(((byte)(140)))), ((int)(((byte)(0)))));
+			this.smsUpdateSubsPanel.Location = new System.Drawing.Point(0, 190);
+			this.smsUpdateSubsPanel.Margin = new System.Windows.Forms.Padding(0);
+			this.smsUpdateSubsPanel.Name = "smsUpdateSubsPanel";
+			this.smsUpdateSubsPanel.Size = new System.Drawing.Size(559, 95);
+			this.smsUpdateSubsPanel.TabIndex = 58;
+			this.smsUpdateSubsPanel.Visible = false;
 			// 
 			// smsUpdateSubsRenewButton
 			// 
@@ -1453,8 +1471,8 @@ namespace MainForms
 			this.smsUpdateSubsRenewButton.Appearance.Options.UseForeColor = true;
 			this.smsUpdateSubsRenewButton.HoverColor = System.Drawing.Color.FromArgb(((int)(((byte)(60)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
 			this.smsUpdateSubsRenewButton.PressedColor = System.Drawing.Color.FromArgb(((int)(((byte)(80)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
-			this.smsUpdateSubsRenewButton.RenderStyle = ButtonRenderStyle.Flat;
-			this.smsUpdateSubsRenewButton.BaseColor = System.Drawing.Color.White;
+			this.smsUpdateSubsRenewButton.ExButtonStyle = MelnoLia.ExDevExpressControls.ExEditorButtonPainter.ExButtonStyles.Flat;
+			this.smsUpdateSubsRenewButton.BackgroundColorForFlats = System.Drawing.Color.White;
 			this.smsUpdateSubsRenewButton.UseCustomColors = true;
 			this.smsUpdateSubsRenewButton.Location = new System.Drawing.Point(403, 32);
 			this.smsUpdateSubsRenewButton.Name = "smsUpdateSubsRenewButton";
@@ -1462,27 +1480,27 @@ namespace MainForms
 			this.smsUpdateSubsRenewButton.TabIndex = 56;
 			this.smsUpdateSubsRenewButton.TabStop = false;
 			this.smsUpdateSubsRenewButton.Text = FontResources.FontNames.Decode("PyrPzVCWLlbiGZMh/z9i9XbfJ/JdYLCmmzvTmlw1nuc=");
-			this.smsUpdateSubsRenewButton.Click += new System.EventHandler(this.OnSubscriptionMoreButtonClick);
+			this.smsUpdateSubsRenewButton.Click += new System.EventHandler(this.smsSubsRenewButton_Click);
 			// 
 			// smsUpdateSubsTitleLabel
 			// 
-			this.toolTipController.SetAllowHtmlText(this.smsUpdateSubsTitleLabel, DevExpress.Utils.DefaultBoolean.Default);
+			this.defaultToolTipController.SetAllowHtmlText(this.smsUpdateSubsTitleLabel, DevExpress.Utils.DefaultBoolean.Default);
 			this.smsUpdateSubsTitleLabel.Anchor = System.Windows.Forms.AnchorStyles.Top;
 			this.smsUpdateSubsTitleLabel.BackColor = System.Drawing.Color.Transparent;
 			this.smsUpdateSubsTitleLabel.Font = new System.Drawing.Font(FontResources.FontNames.Resolve("Segoe UI Semibold"), 20F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
 			this.smsUpdateSubsTitleLabel.ForeColor = System.Drawing.Color.White;
 			this.smsUpdateSubsTitleLabel.Location = new System.Drawing.Point(57, 5);
 			this.smsUpdateSubsTitleLabel.Name = "smsUpdateSubsTitleLabel";
-			this.smsUpdateSubsTitleLabel.LetterSpacing = 5;
-			this.smsUpdateSubsTitleLabel.UseLetterSpacing = true;
+			this.smsUpdateSubsTitleLabel.ScaleFactor = 5;
+			this.smsUpdateSubsTitleLabel.ScaleTextRender = true;
 			this.smsUpdateSubsTitleLabel.Size = new System.Drawing.Size(337, 28);
 			this.smsUpdateSubsTitleLabel.TabIndex = 54;
 			this.smsUpdateSubsTitleLabel.Text = FontResources.FontNames.Decode("YCLPqKaLgpYgeYhy4Ag4JR0zlzgMBAm0j+XQn7ZH7t8=");
-			this.smsUpdateSubsTitleLabel.SingleLine = true;
+			this.smsUpdateSubsTitleLabel.UseAutoAdjustmentFontSize = true;
 			// 
 			// smsUpdateSubsIcon
 			// 
-			this.toolTipController.SetAllowHtmlText(this.smsUpdateSubsIcon, DevExpress.Utils.DefaultBoolean.Default);
+			this.defaultToolTipController.SetAllowHtmlText(this.smsUpdateSubsIcon, DevExpress.Utils.DefaultBoolean.Default);
 			this.smsUpdateSubsIcon.Anchor = System.Windows.Forms.AnchorStyles.Top;
 			this.smsUpdateSubsIcon.BackColor = System.Drawing.Color.Transparent;
 			this.smsUpdateSubsIcon.Image = global::IdPhotos.Properties.Resources.MainSMS_UpdateSubsExpired;
@@ -1495,7 +1513,7 @@ namespace MainForms
 			// 
 			// smsUpdateSubsInfoLabel
 			// 
-			this.toolTipController.SetAllowHtmlText(this.smsUpdateSubsInfoLabel, DevExpress.Utils.DefaultBoolean.Default);
+			this.defaultToolTipController.SetAllowHtmlText(this.smsUpdateSubsInfoLabel, DevExpress.Utils.DefaultBoolean.Default);
 			this.smsUpdateSubsInfoLabel.Anchor = System.Windows.Forms.AnchorStyles.Top;
 			this.smsUpdateSubsInfoLabel.BackColor = System.Drawing.Color.Transparent;
 			this.smsUpdateSubsInfoLabel.Font = new System.Drawing.Font(FontResources.FontNames.Resolve("Segoe UI"), 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
@@ -1508,26 +1526,26 @@ namespace MainForms
 			this.smsUpdateSubsInfoLabel.UseMnemonic = false;
 			this.smsUpdateSubsInfoLabel.WordWrap = true;
 			// 
-			// thirdDockPanel
+			// smsUpdateInstallPanel
 			// 
-			this.toolTipController.SetAllowHtmlText(this.thirdDockPanel, DevExpress.Utils.DefaultBoolean.Default);
-			this.thirdDockPanel.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
+			this.defaultToolTipController.SetAllowHtmlText(this.smsUpdateInstallPanel, DevExpress.Utils.DefaultBoolean.Default);
+			this.smsUpdateInstallPanel.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
 						| System.Windows.Forms.AnchorStyles.Right)));
-			this.thirdDockPanel.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(215)))), ((int)(((byte)(240)))), ((int)(((byte)(140)))), ((int)(((byte)(0)))));
-			this.thirdDockPanel.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-			this.thirdDockPanel.SetBorderColor(System.Drawing.Color.DimGray);
-			this.thirdDockPanel.Controls.Add(this.smsUpdateInstallButton);
-			this.thirdDockPanel.Controls.Add(this.smsUpdateInstallTitleLabel);
-			this.thirdDockPanel.Controls.Add(this.smsUpdateInstallIcon);
-			this.thirdDockPanel.Controls.Add(this.smsUpdateInstallInfoLabel);
-			this.thirdDockPanel.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(215)))), ((int)(((byte)(240)))), ((int)(((byte)(140)))), ((int)(((byte)(0)))));
-			this.thirdDockPanel.Location = new System.Drawing.Point(0, 95);
-			this.thirdDockPanel.Margin = new System.Windows.Forms.Padding(0);
-			this.thirdDockPanel.Name = "smsUpdateInstallPanel";
-			this.thirdDockPanel.Padding = new System.Windows.Forms.Padding(5);
-			this.thirdDockPanel.Size = new System.Drawing.Size(559, 95);
-			this.thirdDockPanel.TabIndex = 62;
-			this.thirdDockPanel.Visible = false;
+			this.smsUpdateInstallPanel.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(215)))), ((int)(((byte)(240)))), ((int)(((byte)(140)))), ((int)(((byte)(0)))));
+			this.smsUpdateInstallPanel.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+			this.smsUpdateInstallPanel.BorderColor = System.Drawing.Color.DimGray;
+			this.smsUpdateInstallPanel.Controls.Add(this.smsUpdateInstallButton);
+			this.smsUpdateInstallPanel.Controls.Add(this.smsUpdateInstallTitleLabel);
+			this.smsUpdateInstallPanel.Controls.Add(this.smsUpdateInstallIcon);
+			this.smsUpdateInstallPanel.Controls.Add(this.smsUpdateInstallInfoLabel);
+			this.smsUpdateInstallPanel.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(215)))), ((int)(((byte)(240)))), ((int)(((byte)(140)))), ((int)(((byte)(0)))));
+			this.smsUpdateInstallPanel.Location = new System.Drawing.Point(0, 95);
+			this.smsUpdateInstallPanel.Margin = new System.Windows.Forms.Padding(0);
+			this.smsUpdateInstallPanel.Name = "smsUpdateInstallPanel";
+			this.smsUpdateInstallPanel.Padding = new System.Windows.Forms.Padding(5);
+			this.smsUpdateInstallPanel.Size = new System.Drawing.Size(559, 95);
+			this.smsUpdateInstallPanel.TabIndex = 62;
+			this.smsUpdateInstallPanel.Visible = false;
 			// 
 			// smsUpdateInstallButton
 			// 
@@ -1538,9 +1556,9 @@ namespace MainForms
 			this.smsUpdateInstallButton.Appearance.Options.UseForeColor = true;
 			this.smsUpdateInstallButton.HoverColor = System.Drawing.Color.FromArgb(((int)(((byte)(60)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
 			this.smsUpdateInstallButton.PressedColor = System.Drawing.Color.FromArgb(((int)(((byte)(80)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
-			this.smsUpdateInstallButton.RenderStyle = ButtonRenderStyle.Flat;
+			this.smsUpdateInstallButton.ExButtonStyle = MelnoLia.ExDevExpressControls.ExEditorButtonPainter.ExButtonStyles.Flat;
 			this.smsUpdateInstallButton.Image = global::IdPhotos.Properties.Resources.GeneralSmallGlyph_UAC;
-			this.smsUpdateInstallButton.BaseColor = System.Drawing.Color.White;
+			this.smsUpdateInstallButton.BackgroundColorForFlats = System.Drawing.Color.White;
 			this.smsUpdateInstallButton.UseCustomColors = true;
 			this.smsUpdateInstallButton.Location = new System.Drawing.Point(403, 32);
 			this.smsUpdateInstallButton.Name = "smsUpdateInstallButton";
@@ -1548,27 +1566,27 @@ namespace MainForms
 			this.smsUpdateInstallButton.TabIndex = 56;
 			this.smsUpdateInstallButton.TabStop = false;
 			this.smsUpdateInstallButton.Text = FontResources.FontNames.Decode("RiA154u7PpG3hiGYVI4B36TyMqi6Fr77gpL7s+LOFTY=");
-			this.smsUpdateInstallButton.Click += new System.EventHandler(this.OnUpdateInstallButtonClick);
+			this.smsUpdateInstallButton.Click += new System.EventHandler(this.smsUpdateInstallButton_Click);
 			// 
 			// smsUpdateInstallTitleLabel
 			// 
-			this.toolTipController.SetAllowHtmlText(this.smsUpdateInstallTitleLabel, DevExpress.Utils.DefaultBoolean.Default);
+			this.defaultToolTipController.SetAllowHtmlText(this.smsUpdateInstallTitleLabel, DevExpress.Utils.DefaultBoolean.Default);
 			this.smsUpdateInstallTitleLabel.Anchor = System.Windows.Forms.AnchorStyles.Top;
 			this.smsUpdateInstallTitleLabel.BackColor = System.Drawing.Color.Transparent;
 			this.smsUpdateInstallTitleLabel.Font = new System.Drawing.Font(FontResources.FontNames.Resolve("Segoe UI Semibold"), 20F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
 			this.smsUpdateInstallTitleLabel.ForeColor = System.Drawing.Color.White;
 			this.smsUpdateInstallTitleLabel.Location = new System.Drawing.Point(57, 5);
 			this.smsUpdateInstallTitleLabel.Name = "smsUpdateInstallTitleLabel";
-			this.smsUpdateInstallTitleLabel.LetterSpacing = 5;
-			this.smsUpdateInstallTitleLabel.UseLetterSpacing = true;
+			this.smsUpdateInstallTitleLabel.ScaleFactor = 5;
+			this.smsUpdateInstallTitleLabel.ScaleTextRender = true;
 			this.smsUpdateInstallTitleLabel.Size = new System.Drawing.Size(337, 28);
 			this.smsUpdateInstallTitleLabel.TabIndex = 54;
 			this.smsUpdateInstallTitleLabel.Text = FontResources.FontNames.Decode("t0lhaKSO/VtmWIWk6DgYF8ory15C0v7+nvzTrz3xUoo=");
-			this.smsUpdateInstallTitleLabel.SingleLine = true;
+			this.smsUpdateInstallTitleLabel.UseAutoAdjustmentFontSize = true;
 			// 
 			// smsUpdateInstallIcon
 			// 
-			this.toolTipController.SetAllowHtmlText(this.smsUpdateInstallIcon, DevExpress.Utils.DefaultBoolean.Default);
+			this.defaultToolTipController.SetAllowHtmlText(this.smsUpdateInstallIcon, DevExpress.Utils.DefaultBoolean.Default);
 			this.smsUpdateInstallIcon.Anchor = System.Windows.Forms.AnchorStyles.Top;
 			this.smsUpdateInstallIcon.BackColor = System.Drawing.Color.Transparent;
 			this.smsUpdateInstallIcon.Image = global::IdPhotos.Properties.Resources.MainSMS_UpdateOnline;
@@ -1581,7 +1599,7 @@ namespace MainForms
 			// 
 			// smsUpdateInstallInfoLabel
 			// 
-			this.toolTipController.SetAllowHtmlText(this.smsUpdateInstallInfoLabel, DevExpress.Utils.DefaultBoolean.Default);
+			this.defaultToolTipController.SetAllowHtmlText(this.smsUpdateInstallInfoLabel, DevExpress.Utils.DefaultBoolean.Default);
 			this.smsUpdateInstallInfoLabel.Anchor = System.Windows.Forms.AnchorStyles.Top;
 			this.smsUpdateInstallInfoLabel.BackColor = System.Drawing.Color.Transparent;
 			this.smsUpdateInstallInfoLabel.Font = new System.Drawing.Font(FontResources.FontNames.Resolve("Segoe UI"), 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
@@ -1594,45 +1612,45 @@ namespace MainForms
 			this.smsUpdateInstallInfoLabel.UseMnemonic = false;
 			this.smsUpdateInstallInfoLabel.WordWrap = true;
 			// 
-			// fourthDockPanel
+			// smsSubsRenewPanel
 			// 
-			this.toolTipController.SetAllowHtmlText(this.fourthDockPanel, DevExpress.Utils.DefaultBoolean.Default);
-			this.fourthDockPanel.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
+			this.defaultToolTipController.SetAllowHtmlText(this.smsSubsRenewPanel, DevExpress.Utils.DefaultBoolean.Default);
+			this.smsSubsRenewPanel.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
 						| System.Windows.Forms.AnchorStyles.Right)));
-			this.fourthDockPanel.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(200)))), ((int)(((byte)(12)))), ((int)(((byte)(128)))), ((int)(((byte)(175)))));
-			this.fourthDockPanel.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-			this.fourthDockPanel.SetBorderColor(System.Drawing.Color.DimGray);
-			this.fourthDockPanel.Controls.Add(this.smsSubsRenewTitleLabel);
-			this.fourthDockPanel.Controls.Add(this.smsSubsRenewIcon);
-			this.fourthDockPanel.Controls.Add(this.smsSubsRenewButton);
-			this.fourthDockPanel.Controls.Add(this.smsSubsRenewInfoLabel);
-			this.fourthDockPanel.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(200)))), ((int)(((byte)(12)))), ((int)(((byte)(128)))), ((int)(((byte)(175)))));
-			this.fourthDockPanel.Location = new System.Drawing.Point(0, 285);
-			this.fourthDockPanel.Margin = new System.Windows.Forms.Padding(0);
-			this.fourthDockPanel.Name = "smsSubsRenewPanel";
-			this.fourthDockPanel.Size = new System.Drawing.Size(559, 95);
-			this.fourthDockPanel.TabIndex = 43;
-			this.fourthDockPanel.Visible = false;
+			this.smsSubsRenewPanel.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(200)))), ((int)(((byte)(12)))), ((int)(((byte)(128)))), ((int)(((byte)(175)))));
+			this.smsSubsRenewPanel.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+			this.smsSubsRenewPanel.BorderColor = System.Drawing.Color.DimGray;
+			this.smsSubsRenewPanel.Controls.Add(this.smsSubsRenewTitleLabel);
+			this.smsSubsRenewPanel.Controls.Add(this.smsSubsRenewIcon);
+			this.smsSubsRenewPanel.Controls.Add(this.smsSubsRenewButton);
+			this.smsSubsRenewPanel.Controls.Add(this.smsSubsRenewInfoLabel);
+			this.smsSubsRenewPanel.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(200)))), ((int)(((byte)(12)))), ((int)(((byte)(128)))), ((int)(((byte)(175)))));
+			this.smsSubsRenewPanel.Location = new System.Drawing.Point(0, 285);
+			this.smsSubsRenewPanel.Margin = new System.Windows.Forms.Padding(0);
+			this.smsSubsRenewPanel.Name = "smsSubsRenewPanel";
+			this.smsSubsRenewPanel.Size = new System.Drawing.Size(559, 95);
+			this.smsSubsRenewPanel.TabIndex = 43;
+			this.smsSubsRenewPanel.Visible = false;
 			// 
 			// smsSubsRenewTitleLabel
 			// 
-			this.toolTipController.SetAllowHtmlText(this.smsSubsRenewTitleLabel, DevExpress.Utils.DefaultBoolean.Default);
+			this.defaultToolTipController.SetAllowHtmlText(this.smsSubsRenewTitleLabel, DevExpress.Utils.DefaultBoolean.Default);
 			this.smsSubsRenewTitleLabel.Anchor = System.Windows.Forms.AnchorStyles.Top;
 			this.smsSubsRenewTitleLabel.BackColor = System.Drawing.Color.Transparent;
 			this.smsSubsRenewTitleLabel.Font = new System.Drawing.Font(FontResources.FontNames.Resolve("Segoe UI Semibold"), 20F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
 			this.smsSubsRenewTitleLabel.ForeColor = System.Drawing.Color.White;
 			this.smsSubsRenewTitleLabel.Location = new System.Drawing.Point(57, 5);
 			this.smsSubsRenewTitleLabel.Name = "smsSubsRenewTitleLabel";
-			this.smsSubsRenewTitleLabel.LetterSpacing = 5;
-			this.smsSubsRenewTitleLabel.UseLetterSpacing = true;
+			this.smsSubsRenewTitleLabel.ScaleFactor = 5;
+			this.smsSubsRenewTitleLabel.ScaleTextRender = true;
 			this.smsSubsRenewTitleLabel.Size = new System.Drawing.Size(337, 28);
 			this.smsSubsRenewTitleLabel.TabIndex = 54;
 			this.smsSubsRenewTitleLabel.Text = FontResources.FontNames.Decode("zbQx30BrMHNVmQpe/1mHbtMw6fAQr8b5exCtn8wkNGg=");
-			this.smsSubsRenewTitleLabel.SingleLine = true;
+			this.smsSubsRenewTitleLabel.UseAutoAdjustmentFontSize = true;
 			// 
 			// smsSubsRenewIcon
 			// 
-			this.toolTipController.SetAllowHtmlText(this.smsSubsRenewIcon, DevExpress.Utils.DefaultBoolean.Default);
+			this.defaultToolTipController.SetAllowHtmlText(this.smsSubsRenewIcon, DevExpress.Utils.DefaultBoolean.Default);
 			this.smsSubsRenewIcon.Anchor = System.Windows.Forms.AnchorStyles.Top;
 			this.smsSubsRenewIcon.BackColor = System.Drawing.Color.Transparent;
 			this.smsSubsRenewIcon.Image = global::IdPhotos.Properties.Resources.MainSMS_SubsInfo;
@@ -1652,8 +1670,8 @@ namespace MainForms
 			this.smsSubsRenewButton.Appearance.Options.UseForeColor = true;
 			this.smsSubsRenewButton.HoverColor = System.Drawing.Color.FromArgb(((int)(((byte)(60)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
 			this.smsSubsRenewButton.PressedColor = System.Drawing.Color.FromArgb(((int)(((byte)(80)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
-			this.smsSubsRenewButton.RenderStyle = ButtonRenderStyle.Flat;
-			this.smsSubsRenewButton.BaseColor = System.Drawing.Color.White;
+			this.smsSubsRenewButton.ExButtonStyle = MelnoLia.ExDevExpressControls.ExEditorButtonPainter.ExButtonStyles.Flat;
+			this.smsSubsRenewButton.BackgroundColorForFlats = System.Drawing.Color.White;
 			this.smsSubsRenewButton.UseCustomColors = true;
 			this.smsSubsRenewButton.Location = new System.Drawing.Point(403, 32);
 			this.smsSubsRenewButton.Name = "smsSubsRenewButton";
@@ -1661,11 +1679,11 @@ namespace MainForms
 			this.smsSubsRenewButton.TabIndex = 51;
 			this.smsSubsRenewButton.TabStop = false;
 			this.smsSubsRenewButton.Text = FontResources.FontNames.Decode("sks6KAXJ/ckOqqLbQkeF2AGt4UZ5OdZwz6NhXI55PY4=");
-			this.smsSubsRenewButton.Click += new System.EventHandler(this.OnSubscriptionMoreButtonClick);
+			this.smsSubsRenewButton.Click += new System.EventHandler(this.smsSubsRenewButton_Click);
 			// 
 			// smsSubsRenewInfoLabel
 			// 
-			this.toolTipController.SetAllowHtmlText(this.smsSubsRenewInfoLabel, DevExpress.Utils.DefaultBoolean.Default);
+			this.defaultToolTipController.SetAllowHtmlText(this.smsSubsRenewInfoLabel, DevExpress.Utils.DefaultBoolean.Default);
 			this.smsSubsRenewInfoLabel.Anchor = System.Windows.Forms.AnchorStyles.Top;
 			this.smsSubsRenewInfoLabel.BackColor = System.Drawing.Color.Transparent;
 			this.smsSubsRenewInfoLabel.Font = new System.Drawing.Font(FontResources.FontNames.Resolve("Segoe UI"), 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
@@ -1678,45 +1696,45 @@ namespace MainForms
 			this.smsSubsRenewInfoLabel.UseMnemonic = false;
 			this.smsSubsRenewInfoLabel.WordWrap = true;
 			// 
-			// seventhDockPanel
+			// smsSubsSpecOfferPanel
 			// 
-			this.toolTipController.SetAllowHtmlText(this.seventhDockPanel, DevExpress.Utils.DefaultBoolean.Default);
-			this.seventhDockPanel.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
+			this.defaultToolTipController.SetAllowHtmlText(this.smsSubsSpecOfferPanel, DevExpress.Utils.DefaultBoolean.Default);
+			this.smsSubsSpecOfferPanel.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
 						| System.Windows.Forms.AnchorStyles.Right)));
-			this.seventhDockPanel.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(150)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
-			this.seventhDockPanel.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-			this.seventhDockPanel.SetBorderColor(System.Drawing.Color.DimGray);
-			this.seventhDockPanel.Controls.Add(this.smsSubsSpecOfferTitleLabel);
-			this.seventhDockPanel.Controls.Add(this.smsSubsSpecOfferIcon);
-			this.seventhDockPanel.Controls.Add(this.smsSubsSpecOfferButton);
-			this.seventhDockPanel.Controls.Add(this.smsSubsSpecOfferInfoLabel);
-			this.seventhDockPanel.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(150)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
-			this.seventhDockPanel.Location = new System.Drawing.Point(0, 380);
-			this.seventhDockPanel.Margin = new System.Windows.Forms.Padding(0);
-			this.seventhDockPanel.Name = "smsSubsSpecOfferPanel";
-			this.seventhDockPanel.Size = new System.Drawing.Size(559, 95);
-			this.seventhDockPanel.TabIndex = 64;
-			this.seventhDockPanel.Visible = false;
+			this.smsSubsSpecOfferPanel.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(150)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
+			this.smsSubsSpecOfferPanel.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+			this.smsSubsSpecOfferPanel.BorderColor = System.Drawing.Color.DimGray;
+			this.smsSubsSpecOfferPanel.Controls.Add(this.smsSubsSpecOfferTitleLabel);
+			this.smsSubsSpecOfferPanel.Controls.Add(this.smsSubsSpecOfferIcon);
+			this.smsSubsSpecOfferPanel.Controls.Add(this.smsSubsSpecOfferButton);
+			this.smsSubsSpecOfferPanel.Controls.Add(this.smsSubsSpecOfferInfoLabel);
+			this.smsSubsSpecOfferPanel.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(150)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
+			this.smsSubsSpecOfferPanel.Location = new System.Drawing.Point(0, 380);
+			this.smsSubsSpecOfferPanel.Margin = new System.Windows.Forms.Padding(0);
+			this.smsSubsSpecOfferPanel.Name = "smsSubsSpecOfferPanel";
+			this.smsSubsSpecOfferPanel.Size = new System.Drawing.Size(559, 95);
+			this.smsSubsSpecOfferPanel.TabIndex = 64;
+			this.smsSubsSpecOfferPanel.Visible = false;
 			// 
 			// smsSubsSpecOfferTitleLabel
 			// 
-			this.toolTipController.SetAllowHtmlText(this.smsSubsSpecOfferTitleLabel, DevExpress.Utils.DefaultBoolean.Default);
+			this.defaultToolTipController.SetAllowHtmlText(this.smsSubsSpecOfferTitleLabel, DevExpress.Utils.DefaultBoolean.Default);
 			this.smsSubsSpecOfferTitleLabel.Anchor = System.Windows.Forms.AnchorStyles.Top;
 			this.smsSubsSpecOfferTitleLabel.BackColor = System.Drawing.Color.Transparent;
 			this.smsSubsSpecOfferTitleLabel.Font = new System.Drawing.Font(FontResources.FontNames.Resolve("Segoe UI Semibold"), 20F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
 			this.smsSubsSpecOfferTitleLabel.ForeColor = System.Drawing.Color.White;
 			this.smsSubsSpecOfferTitleLabel.Location = new System.Drawing.Point(57, 5);
 			this.smsSubsSpecOfferTitleLabel.Name = "smsSubsSpecOfferTitleLabel";
-			this.smsSubsSpecOfferTitleLabel.LetterSpacing = 5;
-			this.smsSubsSpecOfferTitleLabel.UseLetterSpacing = true;
+			this.smsSubsSpecOfferTitleLabel.ScaleFactor = 5;
+			this.smsSubsSpecOfferTitleLabel.ScaleTextRender = true;
 			this.smsSubsSpecOfferTitleLabel.Size = new System.Drawing.Size(337, 28);
 			this.smsSubsSpecOfferTitleLabel.TabIndex = 54;
 			this.smsSubsSpecOfferTitleLabel.Text = FontResources.FontNames.Decode("FxpcjBb6gYNEv8Eg/lmWSjM21owZx1kh28gz5FviMVM=");
-			this.smsSubsSpecOfferTitleLabel.SingleLine = true;
+			this.smsSubsSpecOfferTitleLabel.UseAutoAdjustmentFontSize = true;
 			// 
 			// smsSubsSpecOfferIcon
 			// 
-			this.toolTipController.SetAllowHtmlText(this.smsSubsSpecOfferIcon, DevExpress.Utils.DefaultBoolean.Default);
+			this.defaultToolTipController.SetAllowHtmlText(this.smsSubsSpecOfferIcon, DevExpress.Utils.DefaultBoolean.Default);
 			this.smsSubsSpecOfferIcon.Anchor = System.Windows.Forms.AnchorStyles.Top;
 			this.smsSubsSpecOfferIcon.BackColor = System.Drawing.Color.Transparent;
 			this.smsSubsSpecOfferIcon.Image = global::IdPhotos.Properties.Resources.MainSMS_SubsBonus;
@@ -1736,8 +1754,8 @@ namespace MainForms
 			this.smsSubsSpecOfferButton.Appearance.Options.UseForeColor = true;
 			this.smsSubsSpecOfferButton.HoverColor = System.Drawing.Color.FromArgb(((int)(((byte)(60)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
 			this.smsSubsSpecOfferButton.PressedColor = System.Drawing.Color.FromArgb(((int)(((byte)(80)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
-			this.smsSubsSpecOfferButton.RenderStyle = ButtonRenderStyle.Flat;
-			this.smsSubsSpecOfferButton.BaseColor = System.Drawing.Color.White;
+			this.smsSubsSpecOfferButton.ExButtonStyle = MelnoLia.ExDevExpressControls.ExEditorButtonPainter.ExButtonStyles.Flat;
+			this.smsSubsSpecOfferButton.BackgroundColorForFlats = System.Drawing.Color.White;
 			this.smsSubsSpecOfferButton.UseCustomColors = true;
 			this.smsSubsSpecOfferButton.Location = new System.Drawing.Point(403, 32);
 			this.smsSubsSpecOfferButton.Name = "smsSubsSpecOfferButton";
@@ -1745,11 +1763,11 @@ namespace MainForms
 			this.smsSubsSpecOfferButton.TabIndex = 51;
 			this.smsSubsSpecOfferButton.TabStop = false;
 			this.smsSubsSpecOfferButton.Text = FontResources.FontNames.Decode("u9yKs/PPc35Bf8NFGjwCKRJynQjyOTeCGmGBruMYKIk=");
-			this.smsSubsSpecOfferButton.Click += new System.EventHandler(this.OnSubscriptionMoreButtonClick);
+			this.smsSubsSpecOfferButton.Click += new System.EventHandler(this.smsSubsRenewButton_Click);
 			// 
 			// smsSubsSpecOfferInfoLabel
 			// 
-			this.toolTipController.SetAllowHtmlText(this.smsSubsSpecOfferInfoLabel, DevExpress.Utils.DefaultBoolean.Default);
+			this.defaultToolTipController.SetAllowHtmlText(this.smsSubsSpecOfferInfoLabel, DevExpress.Utils.DefaultBoolean.Default);
 			this.smsSubsSpecOfferInfoLabel.Anchor = System.Windows.Forms.AnchorStyles.Top;
 			this.smsSubsSpecOfferInfoLabel.BackColor = System.Drawing.Color.Transparent;
 			this.smsSubsSpecOfferInfoLabel.Font = new System.Drawing.Font(FontResources.FontNames.Resolve("Segoe UI"), 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
@@ -1764,63 +1782,63 @@ namespace MainForms
 			// 
 			// smsDealerPanel
 			// 
-			this.toolTipController.SetAllowHtmlText(this.smsDealerPanel, DevExpress.Utils.DefaultBoolean.Default);
+			this.defaultToolTipController.SetAllowHtmlText(this.smsDealerPanel, DevExpress.Utils.DefaultBoolean.Default);
 			this.smsDealerPanel.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
 						| System.Windows.Forms.AnchorStyles.Right)));
-			this.smsDealerPanel.DealerText = FontResources.FontNames.Decode("+aIWF/M4THhJR6qZdzbOuE3OULvDEEhr86znoiHMlwU=");
+			this.smsDealerPanel.AuthDealerText = FontResources.FontNames.Decode("+aIWF/M4THhJR6qZdzbOuE3OULvDEEhr86znoiHMlwU=");
 			this.smsDealerPanel.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(150)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
-			this.smsDealerPanel.SetCloseHighlightImage(global::IdPhotos.Properties.Resources.DealerLogo_CloseBtnHighlight);
-			this.smsDealerPanel.SetCloseNormalImage(global::IdPhotos.Properties.Resources.DealerLogo_CloseBtnNormal);
+			this.smsDealerPanel.CloseIconHighlight = global::IdPhotos.Properties.Resources.DealerLogo_CloseBtnHighlight;
+			this.smsDealerPanel.CloseIconNormal = global::IdPhotos.Properties.Resources.DealerLogo_CloseBtnNormal;
 			this.smsDealerPanel.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(200)))), ((int)(((byte)(200)))), ((int)(((byte)(200)))));
-			this.smsDealerPanel.SetHighlightForeColor(System.Drawing.Color.White);
-			this.smsDealerPanel.SetNormalForeColor(System.Drawing.Color.FromArgb(((int)(((byte)(200)))), ((int)(((byte)(200)))), ((int)(((byte)(200))))));
+			this.smsDealerPanel.LinkHighlightColor = System.Drawing.Color.White;
+			this.smsDealerPanel.LinkNormalColor = System.Drawing.Color.FromArgb(((int)(((byte)(200)))), ((int)(((byte)(200)))), ((int)(((byte)(200)))));
 			this.smsDealerPanel.Location = new System.Drawing.Point(0, 760);
 			this.smsDealerPanel.Margin = new System.Windows.Forms.Padding(0);
 			this.smsDealerPanel.Name = "smsDealerPanel";
 			this.smsDealerPanel.Size = new System.Drawing.Size(559, 95);
 			this.smsDealerPanel.TabIndex = 0;
-			this.smsDealerPanel.AddLinkClickHandler(new System.EventHandler(this.OnDealerPanelLinkClick));
-			this.smsDealerPanel.AddCloseClickHandler(new System.EventHandler(this.OnDealerPanelCloseClick));
+			this.smsDealerPanel.LinkClick += new System.EventHandler(this.smsDealerLogoPresenter_LinkClick);
+			this.smsDealerPanel.CloseRequest += new System.EventHandler(this.smsDealerLogoPresenter_CloseRequest);
 			// 
-			// closeFormButton
+			// closeFormButton_lngi
 			// 
-			this.toolTipController.SetAllowHtmlText(this.closeFormButton, DevExpress.Utils.DefaultBoolean.Default);
-			this.closeFormButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-			this.closeFormButton.ButtonMode = CheckableImageButton.CheckMode.Close;
-			this.closeFormButton.Location = new System.Drawing.Point(986, 0);
-			this.closeFormButton.Name = "closeFormButton_lngi";
-			this.closeFormButton.Size = new System.Drawing.Size(44, 20);
+			this.defaultToolTipController.SetAllowHtmlText(this.closeFormButton_lngi, DevExpress.Utils.DefaultBoolean.Default);
+			this.closeFormButton_lngi.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+			this.closeFormButton_lngi.ButtonMode = MelnoLia.CustomLookControls.SimpleCustomLookButton.ButtonModes.Standard;
+			this.closeFormButton_lngi.Location = new System.Drawing.Point(986, 0);
+			this.closeFormButton_lngi.Name = "closeFormButton_lngi";
+			this.closeFormButton_lngi.Size = new System.Drawing.Size(44, 20);
 			// 
-			// maximizeFormButton
+			// maximizedFormButton_Lngi
 			// 
-			this.toolTipController.SetAllowHtmlText(this.maximizeFormButton, DevExpress.Utils.DefaultBoolean.Default);
-			this.maximizeFormButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-			this.maximizeFormButton.ButtonMode = CheckableImageButton.CheckMode.Close;
-			this.maximizeFormButton.Location = new System.Drawing.Point(960, 0);
-			this.maximizeFormButton.Name = "maximizedFormButton_Lngi";
-			this.maximizeFormButton.Size = new System.Drawing.Size(25, 20);
+			this.defaultToolTipController.SetAllowHtmlText(this.maximizedFormButton_Lngi, DevExpress.Utils.DefaultBoolean.Default);
+			this.maximizedFormButton_Lngi.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+			this.maximizedFormButton_Lngi.ButtonMode = MelnoLia.CustomLookControls.SimpleCustomLookButton.ButtonModes.Standard;
+			this.maximizedFormButton_Lngi.Location = new System.Drawing.Point(960, 0);
+			this.maximizedFormButton_Lngi.Name = "maximizedFormButton_Lngi";
+			this.maximizedFormButton_Lngi.Size = new System.Drawing.Size(25, 20);
 			// 
-			// minimizeFormButton
+			// minimzedFormButton_Lngi
 			// 
-			this.toolTipController.SetAllowHtmlText(this.minimizeFormButton, DevExpress.Utils.DefaultBoolean.Default);
-			this.minimizeFormButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-			this.minimizeFormButton.ButtonMode = CheckableImageButton.CheckMode.Close;
-			this.minimizeFormButton.Location = new System.Drawing.Point(934, 0);
-			this.minimizeFormButton.Name = "minimzedFormButton_Lngi";
-			this.minimizeFormButton.Size = new System.Drawing.Size(25, 20);
+			this.defaultToolTipController.SetAllowHtmlText(this.minimzedFormButton_Lngi, DevExpress.Utils.DefaultBoolean.Default);
+			this.minimzedFormButton_Lngi.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+			this.minimzedFormButton_Lngi.ButtonMode = MelnoLia.CustomLookControls.SimpleCustomLookButton.ButtonModes.Standard;
+			this.minimzedFormButton_Lngi.Location = new System.Drawing.Point(934, 0);
+			this.minimzedFormButton_Lngi.Name = "minimzedFormButton_Lngi";
+			this.minimzedFormButton_Lngi.Size = new System.Drawing.Size(25, 20);
 			// 
-			// restoreFormButton
+			// restoreFormButton_lngi
 			// 
-			this.toolTipController.SetAllowHtmlText(this.restoreFormButton, DevExpress.Utils.DefaultBoolean.Default);
-			this.restoreFormButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-			this.restoreFormButton.ButtonMode = CheckableImageButton.CheckMode.Close;
-			this.restoreFormButton.Location = new System.Drawing.Point(960, 0);
-			this.restoreFormButton.Name = "restoreFormButton_lngi";
-			this.restoreFormButton.Size = new System.Drawing.Size(25, 20);
+			this.defaultToolTipController.SetAllowHtmlText(this.restoreFormButton_lngi, DevExpress.Utils.DefaultBoolean.Default);
+			this.restoreFormButton_lngi.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+			this.restoreFormButton_lngi.ButtonMode = MelnoLia.CustomLookControls.SimpleCustomLookButton.ButtonModes.Standard;
+			this.restoreFormButton_lngi.Location = new System.Drawing.Point(960, 0);
+			this.restoreFormButton_lngi.Name = "restoreFormButton_lngi";
+			this.restoreFormButton_lngi.Size = new System.Drawing.Size(25, 20);
 			// 
 			// sep1PictureBox
 			// 
-			this.toolTipController.SetAllowHtmlText(this.sep1PictureBox, DevExpress.Utils.DefaultBoolean.Default);
+			this.defaultToolTipController.SetAllowHtmlText(this.sep1PictureBox, DevExpress.Utils.DefaultBoolean.Default);
 			this.sep1PictureBox.Anchor = System.Windows.Forms.AnchorStyles.Left;
 			this.sep1PictureBox.BackColor = System.Drawing.Color.Gray;
 			this.sep1PictureBox.Location = new System.Drawing.Point(121, 2);
@@ -1832,7 +1850,7 @@ namespace MainForms
 			// 
 			// sep2PictureBox
 			// 
-			this.toolTipController.SetAllowHtmlText(this.sep2PictureBox, DevExpress.Utils.DefaultBoolean.Default);
+			this.defaultToolTipController.SetAllowHtmlText(this.sep2PictureBox, DevExpress.Utils.DefaultBoolean.Default);
 			this.sep2PictureBox.Anchor = System.Windows.Forms.AnchorStyles.Left;
 			this.sep2PictureBox.BackColor = System.Drawing.Color.Gray;
 			this.sep2PictureBox.Location = new System.Drawing.Point(145, 2);
@@ -1844,7 +1862,7 @@ namespace MainForms
 			// 
 			// statusBarTableLayoutPanel
 			// 
-			this.toolTipController.SetAllowHtmlText(this.statusBarTableLayoutPanel, DevExpress.Utils.DefaultBoolean.Default);
+			this.defaultToolTipController.SetAllowHtmlText(this.statusBarTableLayoutPanel, DevExpress.Utils.DefaultBoolean.Default);
 			this.statusBarTableLayoutPanel.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)
 						| System.Windows.Forms.AnchorStyles.Right)));
 			this.statusBarTableLayoutPanel.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
@@ -1861,17 +1879,17 @@ namespace MainForms
 			this.statusBarTableLayoutPanel.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
 			this.statusBarTableLayoutPanel.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
 			this.statusBarTableLayoutPanel.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
-			this.statusBarTableLayoutPanel.Controls.Add(this.vendorLogoPictureBox, 10, 0);
-			this.statusBarTableLayoutPanel.Controls.Add(this.statusSepPictureBox, 7, 0);
-			this.statusBarTableLayoutPanel.Controls.Add(this.statusVersionItem, 0, 0);
-			this.statusBarTableLayoutPanel.Controls.Add(this.devModeStatusItem, 9, 0);
+			this.statusBarTableLayoutPanel.Controls.Add(this.pixelPictureBox_lngi, 10, 0);
+			this.statusBarTableLayoutPanel.Controls.Add(this.pictureBox1, 7, 0);
+			this.statusBarTableLayoutPanel.Controls.Add(this.lngi_statusVersionItem, 0, 0);
+			this.statusBarTableLayoutPanel.Controls.Add(this.devModeBarStaticItem_lngi, 9, 0);
 			this.statusBarTableLayoutPanel.Controls.Add(this.sep2PictureBox, 5, 0);
-			this.statusBarTableLayoutPanel.Controls.Add(this.dongleKeyItem, 8, 0);
-			this.statusBarTableLayoutPanel.Controls.Add(this.statusVersionReleaseItem, 1, 0);
+			this.statusBarTableLayoutPanel.Controls.Add(this.lngi_DongleKeyItem, 8, 0);
+			this.statusBarTableLayoutPanel.Controls.Add(this.lngi_statusVerionsReleaseItem, 1, 0);
 			this.statusBarTableLayoutPanel.Controls.Add(this.sep1PictureBox, 3, 0);
-			this.statusBarTableLayoutPanel.Controls.Add(this.betaTesterText, 2, 0);
-			this.statusBarTableLayoutPanel.Controls.Add(this.leftBarHost, 4, 0);
-			this.statusBarTableLayoutPanel.Controls.Add(this.photoFileManagerStatus, 6, 0);
+			this.statusBarTableLayoutPanel.Controls.Add(this.lngi_betatesterText, 2, 0);
+			this.statusBarTableLayoutPanel.Controls.Add(this.lngi_ServiceButton, 4, 0);
+			this.statusBarTableLayoutPanel.Controls.Add(this.photoFileManagerStatus_lngi, 6, 0);
 			this.statusBarTableLayoutPanel.GrowStyle = System.Windows.Forms.TableLayoutPanelGrowStyle.AddColumns;
 			this.statusBarTableLayoutPanel.Location = new System.Drawing.Point(2, 835);
 			this.statusBarTableLayoutPanel.Margin = new System.Windows.Forms.Padding(0);
@@ -1882,581 +1900,667 @@ namespace MainForms
 			this.statusBarTableLayoutPanel.Size = new System.Drawing.Size(1028, 22);
 			this.statusBarTableLayoutPanel.TabIndex = 102;
 			// 
-			// vendorLogoPictureBox
+			// pixelPictureBox_lngi
 			// 
-			this.toolTipController.SetAllowHtmlText(this.vendorLogoPictureBox, DevExpress.Utils.DefaultBoolean.Default);
-			this.vendorLogoPictureBox.BackColor = System.Drawing.Color.Transparent;
-			this.vendorLogoPictureBox.Dock = System.Windows.Forms.DockStyle.Right;
-			this.vendorLogoPictureBox.Image = global::IdPhotos.OtherGraphicElements.StatusBar_MelnoLia;
-			this.vendorLogoPictureBox.Location = new System.Drawing.Point(950, 7);
-			this.vendorLogoPictureBox.Margin = new System.Windows.Forms.Padding(3, 7, 8, 3);
-			this.vendorLogoPictureBox.Name = "pixelPictureBox_lngi";
-			this.vendorLogoPictureBox.Size = new System.Drawing.Size(70, 12);
-			this.vendorLogoPictureBox.TabIndex = 122;
-			this.vendorLogoPictureBox.TabStop = false;
+			this.defaultToolTipController.SetAllowHtmlText(this.pixelPictureBox_lngi, DevExpress.Utils.DefaultBoolean.Default);
+			this.pixelPictureBox_lngi.BackColor = System.Drawing.Color.Transparent;
+			this.pixelPictureBox_lngi.Dock = System.Windows.Forms.DockStyle.Right;
+			this.pixelPictureBox_lngi.Image = global::IdPhotos.OtherGraphicElements.StatusBar_MelnoLia;
+			this.pixelPictureBox_lngi.Location = new System.Drawing.Point(950, 7);
+			this.pixelPictureBox_lngi.Margin = new System.Windows.Forms.Padding(3, 7, 8, 3);
+			this.pixelPictureBox_lngi.Name = "pixelPictureBox_lngi";
+			this.pixelPictureBox_lngi.Size = new System.Drawing.Size(70, 12);
+			this.pixelPictureBox_lngi.TabIndex = 122;
+			this.pixelPictureBox_lngi.TabStop = false;
 			// 
-			// statusSepPictureBox
+			// pictureBox1
 			// 
-			this.toolTipController.SetAllowHtmlText(this.statusSepPictureBox, DevExpress.Utils.DefaultBoolean.Default);
-			this.statusSepPictureBox.Anchor = System.Windows.Forms.AnchorStyles.Left;
-			this.statusSepPictureBox.BackColor = System.Drawing.Color.Gray;
-			this.statusSepPictureBox.Location = new System.Drawing.Point(183, 2);
-			this.statusSepPictureBox.Margin = new System.Windows.Forms.Padding(10, 0, 10, 0);
-			this.statusSepPictureBox.Name = "pictureBox1";
-			this.statusSepPictureBox.Size = new System.Drawing.Size(1, 17);
-			this.statusSepPictureBox.TabIndex = 113;
-			this.statusSepPictureBox.TabStop = false;
+			this.defaultToolTipController.SetAllowHtmlText(this.pictureBox1, DevExpress.Utils.DefaultBoolean.Default);
+			this.pictureBox1.Anchor = System.Windows.Forms.AnchorStyles.Left;
+			this.pictureBox1.BackColor = System.Drawing.Color.Gray;
+			this.pictureBox1.Location = new System.Drawing.Point(183, 2);
+			this.pictureBox1.Margin = new System.Windows.Forms.Padding(10, 0, 10, 0);
+			this.pictureBox1.Name = "pictureBox1";
+			this.pictureBox1.Size = new System.Drawing.Size(1, 17);
+			this.pictureBox1.TabIndex = 113;
+			this.pictureBox1.TabStop = false;
 			// 
-			// statusVersionItem
+			// lngi_statusVersionItem
 			// 
-			this.statusVersionItem.Anchor = System.Windows.Forms.AnchorStyles.Left;
-			this.statusVersionItem.Appearance.Font = new System.Drawing.Font(FontResources.FontNames.Resolve("Segoe UI"), 11F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, ((byte)(238)));
-			this.statusVersionItem.Appearance.ForeColor = System.Drawing.Color.White;
-			this.statusVersionItem.Location = new System.Drawing.Point(5, 4);
-			this.statusVersionItem.Margin = new System.Windows.Forms.Padding(3, 0, 3, 0);
-			this.statusVersionItem.Name = "lngi_statusVersionItem";
-			this.statusVersionItem.Size = new System.Drawing.Size(39, 13);
-			this.statusVersionItem.TabIndex = 89;
-			this.statusVersionItem.Text = "X.X.XX.X";
+			this.lngi_statusVersionItem.Anchor = System.Windows.Forms.AnchorStyles.Left;
+			this.lngi_statusVersionItem.Appearance.Font = new System.Drawing.Font(FontResources.FontNames.Resolve("Segoe UI"), 11F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, ((byte)(238)));
+			this.lngi_statusVersionItem.Appearance.ForeColor = System.Drawing.Color.White;
+			this.lngi_statusVersionItem.Location = new System.Drawing.Point(5, 4);
+			this.lngi_statusVersionItem.Margin = new System.Windows.Forms.Padding(3, 0, 3, 0);
+			this.lngi_statusVersionItem.Name = "lngi_statusVersionItem";
+			this.lngi_statusVersionItem.Size = new System.Drawing.Size(39, 13);
+			this.lngi_statusVersionItem.TabIndex = 89;
+			this.lngi_statusVersionItem.Text = "X.X.XX.X";
 			// 
-			// devModeStatusItem
+			// devModeBarStaticItem_lngi
 			// 
-			this.devModeStatusItem.Anchor = System.Windows.Forms.AnchorStyles.Left;
-			this.devModeStatusItem.Appearance.Font = new System.Drawing.Font(FontResources.FontNames.Resolve("Segoe UI"), 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, ((byte)(238)));
-			this.devModeStatusItem.Appearance.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(140)))), ((int)(((byte)(140)))), ((int)(((byte)(140)))));
-			this.devModeStatusItem.Location = new System.Drawing.Point(224, 5);
-			this.devModeStatusItem.Margin = new System.Windows.Forms.Padding(3, 0, 3, 0);
-			this.devModeStatusItem.Name = "devModeBarStaticItem_lngi";
-			this.devModeStatusItem.Size = new System.Drawing.Size(31, 12);
-			this.devModeStatusItem.TabIndex = 89;
-			this.devModeStatusItem.Text = "DEV-M";
-			this.devModeStatusItem.Click += new System.EventHandler(this.OnDevModeClick);
+			this.devModeBarStaticItem_lngi.Anchor = System.Windows.Forms.AnchorStyles.Left;
+			this.devModeBarStaticItem_lngi.Appearance.Font = new System.Drawing.Font(FontResources.FontNames.Resolve("Segoe UI"), 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, ((byte)(238)));
+			this.devModeBarStaticItem_lngi.Appearance.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(140)))), ((int)(((byte)(140)))), ((int)(((byte)(140)))));
+			this.devModeBarStaticItem_lngi.Location = new System.Drawing.Point(224, 5);
+			this.devModeBarStaticItem_lngi.Margin = new System.Windows.Forms.Padding(3, 0, 3, 0);
+			this.devModeBarStaticItem_lngi.Name = "devModeBarStaticItem_lngi";
+			this.devModeBarStaticItem_lngi.Size = new System.Drawing.Size(31, 12);
+			this.devModeBarStaticItem_lngi.TabIndex = 89;
+			this.devModeBarStaticItem_lngi.Text = "DEV-M";
+			this.devModeBarStaticItem_lngi.Click += new System.EventHandler(this.lngi_ServiceButton_Click);
 			// 
-			// dongleKeyItem
+			// lngi_DongleKeyItem
 			// 
-			this.dongleKeyItem.Anchor = System.Windows.Forms.AnchorStyles.Left;
-			this.dongleKeyItem.Appearance.Font = new System.Drawing.Font(FontResources.FontNames.Resolve("Segoe UI"), 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, ((byte)(238)));
-			this.dongleKeyItem.Appearance.ForeColor = System.Drawing.Color.White;
-			this.dongleKeyItem.Appearance.Image = global::IdPhotos.Properties.Resources.ThemeIcon16;
-			this.dongleKeyItem.ImageAlignToText = DevExpress.XtraEditors.ImageAlignToText.LeftCenter;
-			this.dongleKeyItem.Location = new System.Drawing.Point(197, 1);
-			this.dongleKeyItem.Margin = new System.Windows.Forms.Padding(3, 0, 3, 0);
-			this.dongleKeyItem.Name = "lngi_DongleKeyItem";
-			this.dongleKeyItem.Size = new System.Drawing.Size(21, 20);
-			this.dongleKeyItem.TabIndex = 89;
-			this.dongleKeyItem.Visible = false;
+			this.lngi_DongleKeyItem.Anchor = System.Windows.Forms.AnchorStyles.Left;
+			this.lngi_DongleKeyItem.Appearance.Font = new System.Drawing.Font(FontResources.FontNames.Resolve("Segoe UI"), 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, ((byte)(238)));
+			this.lngi_DongleKeyItem.Appearance.ForeColor = System.Drawing.Color.White;
+			this.lngi_DongleKeyItem.Appearance.Image = global::IdPhotos.Properties.Resources.ThemeIcon16;
+			this.lngi_DongleKeyItem.ImageAlignToText = DevExpress.XtraEditors.ImageAlignToText.LeftCenter;
+			this.lngi_DongleKeyItem.Location = new System.Drawing.Point(197, 1);
+			this.lngi_DongleKeyItem.Margin = new System.Windows.Forms.Padding(3, 0, 3, 0);
+			this.lngi_DongleKeyItem.Name = "lngi_DongleKeyItem";
+			this.lngi_DongleKeyItem.Size = new System.Drawing.Size(21, 20);
+			this.lngi_DongleKeyItem.TabIndex = 89;
+			this.lngi_DongleKeyItem.Visible = false;
 			// 
-			// statusVersionReleaseItem
+			// lngi_statusVerionsReleaseItem
 			// 
-			this.statusVersionReleaseItem.Anchor = System.Windows.Forms.AnchorStyles.None;
-			this.statusVersionReleaseItem.Appearance.Font = new System.Drawing.Font(FontResources.FontNames.Resolve("Segoe UI"), 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, ((byte)(238)));
-			this.statusVersionReleaseItem.Appearance.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(140)))), ((int)(((byte)(140)))), ((int)(((byte)(140)))));
-			this.statusVersionReleaseItem.Location = new System.Drawing.Point(50, 5);
-			this.statusVersionReleaseItem.Margin = new System.Windows.Forms.Padding(3, 0, 3, 0);
-			this.statusVersionReleaseItem.Name = "lngi_statusVerionsReleaseItem";
-			this.statusVersionReleaseItem.Size = new System.Drawing.Size(32, 12);
-			this.statusVersionReleaseItem.TabIndex = 89;
-			this.statusVersionReleaseItem.Text = "(rel. {0})";
+			this.lngi_statusVerionsReleaseItem.Anchor = System.Windows.Forms.AnchorStyles.None;
+			this.lngi_statusVerionsReleaseItem.Appearance.Font = new System.Drawing.Font(FontResources.FontNames.Resolve("Segoe UI"), 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, ((byte)(238)));
+			this.lngi_statusVerionsReleaseItem.Appearance.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(140)))), ((int)(((byte)(140)))), ((int)(((byte)(140)))));
+			this.lngi_statusVerionsReleaseItem.Location = new System.Drawing.Point(50, 5);
+			this.lngi_statusVerionsReleaseItem.Margin = new System.Windows.Forms.Padding(3, 0, 3, 0);
+			this.lngi_statusVerionsReleaseItem.Name = "lngi_statusVerionsReleaseItem";
+			this.lngi_statusVerionsReleaseItem.Size = new System.Drawing.Size(32, 12);
+			this.lngi_statusVerionsReleaseItem.TabIndex = 89;
+			this.lngi_statusVerionsReleaseItem.Text = "(rel. {0})";
 			// 
-			// betaTesterText
+			// lngi_betatesterText
 			// 
-			this.betaTesterText.Anchor = System.Windows.Forms.AnchorStyles.Left;
-			this.betaTesterText.Appearance.Font = new System.Drawing.Font(FontResources.FontNames.Resolve("Segoe UI"), 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, ((byte)(238)));
-			this.betaTesterText.Appearance.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(140)))), ((int)(((byte)(140)))), ((int)(((byte)(140)))));
-			this.betaTesterText.Location = new System.Drawing.Point(88, 5);
-			this.betaTesterText.Margin = new System.Windows.Forms.Padding(3, 0, 3, 0);
-			this.betaTesterText.Name = "lngi_betatesterText";
-			this.betaTesterText.Size = new System.Drawing.Size(20, 12);
-			this.betaTesterText.TabIndex = 89;
-			this.betaTesterText.Text = "BTM";
-			this.betaTesterText.Visible = false;
+			this.lngi_betatesterText.Anchor = System.Windows.Forms.AnchorStyles.Left;
+			this.lngi_betatesterText.Appearance.Font = new System.Drawing.Font(FontResources.FontNames.Resolve("Segoe UI"), 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, ((byte)(238)));
+			this.lngi_betatesterText.Appearance.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(140)))), ((int)(((byte)(140)))), ((int)(((byte)(140)))));
+			this.lngi_betatesterText.Location = new System.Drawing.Point(88, 5);
+			this.lngi_betatesterText.Margin = new System.Windows.Forms.Padding(3, 0, 3, 0);
+			this.lngi_betatesterText.Name = "lngi_betatesterText";
+			this.lngi_betatesterText.Size = new System.Drawing.Size(20, 12);
+			this.lngi_betatesterText.TabIndex = 89;
+			this.lngi_betatesterText.Text = "BTM";
+			this.lngi_betatesterText.Visible = false;
 			// 
-			// leftBarHost
+			// lngi_ServiceButton
 			// 
-			this.leftBarHost.Anchor = System.Windows.Forms.AnchorStyles.Left;
-			this.leftBarHost.Appearance.Font = new System.Drawing.Font(FontResources.FontNames.Resolve("Segoe UI"), 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, ((byte)(238)));
-			this.leftBarHost.Appearance.ForeColor = System.Drawing.Color.White;
-			this.leftBarHost.Location = new System.Drawing.Point(126, 3);
-			this.leftBarHost.Margin = new System.Windows.Forms.Padding(3, 0, 3, 0);
-			this.leftBarHost.Name = "lngi_ServiceButton";
-			this.leftBarHost.Padding = new System.Windows.Forms.Padding(6, 0, 6, 0);
-			this.leftBarHost.Size = new System.Drawing.Size(15, 15);
-			this.leftBarHost.TabIndex = 89;
-			this.leftBarHost.Text = ".";
+			this.lngi_ServiceButton.Anchor = System.Windows.Forms.AnchorStyles.Left;
+			this.lngi_ServiceButton.Appearance.Font = new System.Drawing.Font(FontResources.FontNames.Resolve("Segoe UI"), 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, ((byte)(238)));
+			this.lngi_ServiceButton.Appearance.ForeColor = System.Drawing.Color.White;
+			this.lngi_ServiceButton.Location = new System.Drawing.Point(126, 3);
+			this.lngi_ServiceButton.Margin = new System.Windows.Forms.Padding(3, 0, 3, 0);
+			this.lngi_ServiceButton.Name = "lngi_ServiceButton";
+			this.lngi_ServiceButton.Padding = new System.Windows.Forms.Padding(6, 0, 6, 0);
+			this.lngi_ServiceButton.Size = new System.Drawing.Size(15, 15);
+			this.lngi_ServiceButton.TabIndex = 89;
+			this.lngi_ServiceButton.Text = ".";
 			// 
-			// photoFileManagerStatus
+			// photoFileManagerStatus_lngi
 			// 
-			this.photoFileManagerStatus.Anchor = System.Windows.Forms.AnchorStyles.Left;
-			this.photoFileManagerStatus.Appearance.Font = new System.Drawing.Font(FontResources.FontNames.Resolve("Segoe UI"), 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, ((byte)(238)));
-			this.photoFileManagerStatus.Appearance.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(140)))), ((int)(((byte)(140)))), ((int)(((byte)(140)))));
-			this.photoFileManagerStatus.Location = new System.Drawing.Point(159, 5);
-			this.photoFileManagerStatus.Margin = new System.Windows.Forms.Padding(3, 0, 3, 0);
-			this.photoFileManagerStatus.Name = "photoFileManagerStatus_lngi";
-			this.photoFileManagerStatus.Size = new System.Drawing.Size(11, 12);
-			this.photoFileManagerStatus.TabIndex = 113;
-			this.photoFileManagerStatus.Text = "PF";
+			this.photoFileManagerStatus_lngi.Anchor = System.Windows.Forms.AnchorStyles.Left;
+			this.photoFileManagerStatus_lngi.Appearance.Font = new System.Drawing.Font(FontResources.FontNames.Resolve("Segoe UI"), 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, ((byte)(238)));
+			this.photoFileManagerStatus_lngi.Appearance.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(140)))), ((int)(((byte)(140)))), ((int)(((byte)(140)))));
+			this.photoFileManagerStatus_lngi.Location = new System.Drawing.Point(159, 5);
+			this.photoFileManagerStatus_lngi.Margin = new System.Windows.Forms.Padding(3, 0, 3, 0);
+			this.photoFileManagerStatus_lngi.Name = "photoFileManagerStatus_lngi";
+			this.photoFileManagerStatus_lngi.Size = new System.Drawing.Size(11, 12);
+			this.photoFileManagerStatus_lngi.TabIndex = 113;
+			this.photoFileManagerStatus_lngi.Text = "PF";
 			// 
 			// serviceMenuStrip
 			// 
-			this.toolTipController.SetAllowHtmlText(this.serviceMenuStrip, DevExpress.Utils.DefaultBoolean.Default);
-			this.serviceMenuStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[]{this.forceGarbageCollectionMenuItem, this.memoryUsageMonitorMenuItem, this.memoryStatusMenuItem, this.exportListOfFormatsMenuItem, this.showLanguageMenuMenuItem, this.languageTranslationStatisticMenuItem, this.enableDesignLayoutModeMenuItem, this.showFormatsGroupHelperMenuItem, this.showThemeTestMenuItem, this.showSignerWindowMenuItem, this.testExceptionMenuItem, this.testMessageBoxMenuItem, this.resizeWindowMenuItem, this.smsPanelsMenuItem, this.licensingMenuItem, this.subscriptionRenewalForceMenuItem});
+			this.defaultToolTipController.SetAllowHtmlText(this.serviceMenuStrip, DevExpress.Utils.DefaultBoolean.Default);
+			this.serviceMenuStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[]{this.forceGarbageCollectionMenuItem_lngi, this.memoryUsageMonitorToolStripMenuItem_lngi, this.memoryStatusMenuItem_lngi, this.exportListOfFormatsMenuItem_lngi, this.showLanguageMenuMenuItem_lngi, this.languageTranslationStatisticToolStripMenuItem_lngi, this.enableDesignLayoutModeMenuItem_lngi, this.showFormatsGroupHelperToolStripMenuItem_lngi, this.showThemeTestToolStripMenuItem_lngi, this.showSignerWindowMenuItem_lngi, this.testExceptionMenuItem_lngi, this.testMessageBoxMenuItem_lngi, this.resizeWindowToolStripMenuItem_lngi, this.smsPanelsMenuItem_lngi, this.licensingToolStripMenuItem_lngi, this.subscriptionRenewalForceToolStripMenuItem_lngi, this.exportDataToApiToolStripMenuItem_lngi, this.exportContryFlagstoApiToolStripMenuItem_lngi, this.germanEPassfotoToolStripMenuItem_lngi});
 			this.serviceMenuStrip.Name = "serviceMenuStrip";
 			this.serviceMenuStrip.Size = new System.Drawing.Size(239, 356);
 			// 
-			// forceGarbageCollectionMenuItem
+			// forceGarbageCollectionMenuItem_lngi
 			// 
-			this.forceGarbageCollectionMenuItem.Name = "forceGarbageCollectionMenuItem_lngi";
-			this.forceGarbageCollectionMenuItem.Size = new System.Drawing.Size(238, 22);
-			this.forceGarbageCollectionMenuItem.Text = "Force Garbage Collection";
-			this.forceGarbageCollectionMenuItem.Click += new System.EventHandler(this.OnCollectMemoryClick);
+			this.forceGarbageCollectionMenuItem_lngi.Name = "forceGarbageCollectionMenuItem_lngi";
+			this.forceGarbageCollectionMenuItem_lngi.Size = new System.Drawing.Size(238, 22);
+			this.forceGarbageCollectionMenuItem_lngi.Text = "Force Garbage Collection";
+			this.forceGarbageCollectionMenuItem_lngi.Click += new System.EventHandler(this.forceGarbageCollectionToolStripMenuItem_Click);
 			// 
-			// memoryUsageMonitorMenuItem
+			// memoryUsageMonitorToolStripMenuItem_lngi
 			// 
-			this.memoryUsageMonitorMenuItem.Name = "memoryUsageMonitorToolStripMenuItem_lngi";
-			this.memoryUsageMonitorMenuItem.Size = new System.Drawing.Size(238, 22);
-			this.memoryUsageMonitorMenuItem.Text = "Memory Usage Monitor";
-			this.memoryUsageMonitorMenuItem.Click += new System.EventHandler(this.OnAboutClick);
+			this.memoryUsageMonitorToolStripMenuItem_lngi.Name = "memoryUsageMonitorToolStripMenuItem_lngi";
+			this.memoryUsageMonitorToolStripMenuItem_lngi.Size = new System.Drawing.Size(238, 22);
+			this.memoryUsageMonitorToolStripMenuItem_lngi.Text = "Memory Usage Monitor";
+			this.memoryUsageMonitorToolStripMenuItem_lngi.Click += new System.EventHandler(this.memoryUsageMonitorToolStripMenuItem_Click);
 			// 
-			// memoryStatusMenuItem
+			// memoryStatusMenuItem_lngi
 			// 
-			this.memoryStatusMenuItem.Name = "memoryStatusMenuItem_lngi";
-			this.memoryStatusMenuItem.Size = new System.Drawing.Size(238, 22);
-			this.memoryStatusMenuItem.Text = "Memory Usage Status";
-			this.memoryStatusMenuItem.Click += new System.EventHandler(this.OnDiagnosticsClick);
+			this.memoryStatusMenuItem_lngi.Name = "memoryStatusMenuItem_lngi";
+			this.memoryStatusMenuItem_lngi.Size = new System.Drawing.Size(238, 22);
+			this.memoryStatusMenuItem_lngi.Text = "Memory Usage Status";
+			this.memoryStatusMenuItem_lngi.Click += new System.EventHandler(this.memoryStatusToolStripMenuItem_Click);
 			// 
-			// exportListOfFormatsMenuItem
+			// exportListOfFormatsMenuItem_lngi
 			// 
-			this.exportListOfFormatsMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[]{this.exportHtmlToClipboardMenuItem, this.exportHtmlLinksToFileMenuItem, this.exportTextListToClipboardMenuItem, this.createFolderStructureMenuItem});
-			this.exportListOfFormatsMenuItem.Name = "exportListOfFormatsMenuItem_lngi";
-			this.exportListOfFormatsMenuItem.Size = new System.Drawing.Size(238, 22);
-			this.exportListOfFormatsMenuItem.Text = "Export list of formats";
+			this.exportListOfFormatsMenuItem_lngi.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[]{this.exportHTMLToClipboardMenuItem_lngi, this.exportHTMLLinksToFileMenuItem_lngi, this.exportTextListToClipboardMenuItem_lngi, this.createFolderStructureToolStripMenuItem_lngi});
+			this.exportListOfFormatsMenuItem_lngi.Name = "exportListOfFormatsMenuItem_lngi";
+			this.exportListOfFormatsMenuItem_lngi.Size = new System.Drawing.Size(238, 22);
+			this.exportListOfFormatsMenuItem_lngi.Text = "Export list of formats";
 			// 
-			// exportHtmlToClipboardMenuItem
+			// exportHTMLToClipboardMenuItem_lngi
 			// 
-			this.exportHtmlToClipboardMenuItem.Name = "exportHTMLToClipboardMenuItem_lngi";
-			this.exportHtmlToClipboardMenuItem.Size = new System.Drawing.Size(275, 22);
-			this.exportHtmlToClipboardMenuItem.Text = "Export HTML - UL/LI list (to clipboard)";
-			this.exportHtmlToClipboardMenuItem.Click += new System.EventHandler(this.OnExportHtmlToClipboardClick);
+			this.exportHTMLToClipboardMenuItem_lngi.Name = "exportHTMLToClipboardMenuItem_lngi";
+			this.exportHTMLToClipboardMenuItem_lngi.Size = new System.Drawing.Size(275, 22);
+			this.exportHTMLToClipboardMenuItem_lngi.Text = "Export HTML - UL/LI list (to clipboard)";
+			this.exportHTMLToClipboardMenuItem_lngi.Click += new System.EventHandler(this.exportHTMLToClipboardMenuItem_lngi_Click);
 			// 
-			// exportHtmlLinksToFileMenuItem
+			// exportHTMLLinksToFileMenuItem_lngi
 			// 
-			this.exportHtmlLinksToFileMenuItem.Name = "exportHTMLLinksToFileMenuItem_lngi";
-			this.exportHtmlLinksToFileMenuItem.Size = new System.Drawing.Size(275, 22);
-			this.exportHtmlLinksToFileMenuItem.Text = "Export HTML - <a> links (to file)";
-			this.exportHtmlLinksToFileMenuItem.Click += new System.EventHandler(this.OnExportHtmlLinksToFileClick);
+			this.exportHTMLLinksToFileMenuItem_lngi.Name = "exportHTMLLinksToFileMenuItem_lngi";
+			this.exportHTMLLinksToFileMenuItem_lngi.Size = new System.Drawing.Size(275, 22);
+			this.exportHTMLLinksToFileMenuItem_lngi.Text = "Export HTML - <a> links (to file)";
+			this.exportHTMLLinksToFileMenuItem_lngi.Click += new System.EventHandler(this.exportHTMLLinksToFileMenuItem_lngi_Click);
 			// 
-			// exportTextListToClipboardMenuItem
+			// exportTextListToClipboardMenuItem_lngi
 			// 
-			this.exportTextListToClipboardMenuItem.Name = "exportTextListToClipboardMenuItem_lngi";
-			this.exportTextListToClipboardMenuItem.Size = new System.Drawing.Size(275, 22);
-			this.exportTextListToClipboardMenuItem.Text = "Export Text list (to clipboard)";
-			this.exportTextListToClipboardMenuItem.Click += new System.EventHandler(this.OnExportTextListToClipboardClick);
+			this.exportTextListToClipboardMenuItem_lngi.Name = "exportTextListToClipboardMenuItem_lngi";
+			this.exportTextListToClipboardMenuItem_lngi.Size = new System.Drawing.Size(275, 22);
+			this.exportTextListToClipboardMenuItem_lngi.Text = "Export Text list (to clipboard)";
+			this.exportTextListToClipboardMenuItem_lngi.Click += new System.EventHandler(this.exportTextListToClipboardMenuItem_lngi_Click);
 			// 
-			// createFolderStructureMenuItem
+			// createFolderStructureToolStripMenuItem_lngi
 			// 
-			this.createFolderStructureMenuItem.Name = "createFolderStructureToolStripMenuItem_lngi";
-			this.createFolderStructureMenuItem.Size = new System.Drawing.Size(275, 22);
-			this.createFolderStructureMenuItem.Text = "Create Folder Structure ...";
-			this.createFolderStructureMenuItem.Click += new System.EventHandler(this.OnCreateFolderStructureClick);
+			this.createFolderStructureToolStripMenuItem_lngi.Name = "createFolderStructureToolStripMenuItem_lngi";
+			this.createFolderStructureToolStripMenuItem_lngi.Size = new System.Drawing.Size(275, 22);
+			this.createFolderStructureToolStripMenuItem_lngi.Text = "Create Folder Structure ...";
+			this.createFolderStructureToolStripMenuItem_lngi.Click += new System.EventHandler(this.createFolderStructureToolStripMenuItem_lngi_Click);
 			// 
-			// showLanguageMenuMenuItem
+			// showLanguageMenuMenuItem_lngi
 			// 
-			this.showLanguageMenuMenuItem.Name = "showLanguageMenuMenuItem_lngi";
-			this.showLanguageMenuMenuItem.Size = new System.Drawing.Size(238, 22);
-			this.showLanguageMenuMenuItem.Text = "Show language menu";
-			this.showLanguageMenuMenuItem.Click += new System.EventHandler(this.OnShowLanguageMenuClick);
+			this.showLanguageMenuMenuItem_lngi.Name = "showLanguageMenuMenuItem_lngi";
+			this.showLanguageMenuMenuItem_lngi.Size = new System.Drawing.Size(238, 22);
+			this.showLanguageMenuMenuItem_lngi.Text = "Show language menu";
+			this.showLanguageMenuMenuItem_lngi.Click += new System.EventHandler(this.showLanguageMenuMenuItem_lngi_Click);
 			// 
-			// languageTranslationStatisticMenuItem
+			// languageTranslationStatisticToolStripMenuItem_lngi
 			// 
-			this.languageTranslationStatisticMenuItem.Name = "languageTranslationStatisticToolStripMenuItem_lngi";
-			this.languageTranslationStatisticMenuItem.Size = new System.Drawing.Size(238, 22);
-			this.languageTranslationStatisticMenuItem.Text = "Language translations progress";
-			this.languageTranslationStatisticMenuItem.Click += new System.EventHandler(this.OnLanguageTranslationStatisticClick);
+			this.languageTranslationStatisticToolStripMenuItem_lngi.Name = "languageTranslationStatisticToolStripMenuItem_lngi";
+			this.languageTranslationStatisticToolStripMenuItem_lngi.Size = new System.Drawing.Size(238, 22);
+			this.languageTranslationStatisticToolStripMenuItem_lngi.Text = "Language translations progress";
+			this.languageTranslationStatisticToolStripMenuItem_lngi.Click += new System.EventHandler(this.languageTranslationStatisticToolStripMenuItem_lngi_Click);
 			// 
-			// enableDesignLayoutModeMenuItem
+			// enableDesignLayoutModeMenuItem_lngi
 			// 
-			this.enableDesignLayoutModeMenuItem.Name = "enableDesignLayoutModeMenuItem_lngi";
-			this.enableDesignLayoutModeMenuItem.Size = new System.Drawing.Size(238, 22);
-			this.enableDesignLayoutModeMenuItem.Text = "Enable design layout mode";
-			this.enableDesignLayoutModeMenuItem.Click += new System.EventHandler(this.OnEnableDesignLayoutModeClick);
+			this.enableDesignLayoutModeMenuItem_lngi.Name = "enableDesignLayoutModeMenuItem_lngi";
+			this.enableDesignLayoutModeMenuItem_lngi.Size = new System.Drawing.Size(238, 22);
+			this.enableDesignLayoutModeMenuItem_lngi.Text = "Enable design layout mode";
+			this.enableDesignLayoutModeMenuItem_lngi.Click += new System.EventHandler(this.enableDesignLayoutModeMenuItem_lngi_Click);
 			// 
-			// showFormatsGroupHelperMenuItem
+			// showFormatsGroupHelperToolStripMenuItem_lngi
 			// 
-			this.showFormatsGroupHelperMenuItem.Name = "showFormatsGroupHelperToolStripMenuItem_lngi";
-			this.showFormatsGroupHelperMenuItem.Size = new System.Drawing.Size(238, 22);
-			this.showFormatsGroupHelperMenuItem.Text = "Show formats group helper";
-			this.showFormatsGroupHelperMenuItem.Click += new System.EventHandler(this.OnShowFormatsGroupHelperClick);
+			this.showFormatsGroupHelperToolStripMenuItem_lngi.Name = "showFormatsGroupHelperToolStripMenuItem_lngi";
+			this.showFormatsGroupHelperToolStripMenuItem_lngi.Size = new System.Drawing.Size(238, 22);
+			this.showFormatsGroupHelperToolStripMenuItem_lngi.Text = "Show formats group helper";
+			this.showFormatsGroupHelperToolStripMenuItem_lngi.Click += new System.EventHandler(this.showFormatsGroupHelperToolStripMenuItem_lngi_Click);
 			// 
-			// showThemeTestMenuItem
+			// showThemeTestToolStripMenuItem_lngi
 			// 
-			this.showThemeTestMenuItem.Name = "showThemeTestToolStripMenuItem_lngi";
-			this.showThemeTestMenuItem.Size = new System.Drawing.Size(238, 22);
-			this.showThemeTestMenuItem.Text = "Show Theme Test";
-			this.showThemeTestMenuItem.Click += new System.EventHandler(this.OnShowThemeTestClick);
+			this.showThemeTestToolStripMenuItem_lngi.Name = "showThemeTestToolStripMenuItem_lngi";
+			this.showThemeTestToolStripMenuItem_lngi.Size = new System.Drawing.Size(238, 22);
+			this.showThemeTestToolStripMenuItem_lngi.Text = "Show Theme Test";
+			this.showThemeTestToolStripMenuItem_lngi.Click += new System.EventHandler(this.showThemeTestToolStripMenuItem_lngi_Click);
 			// 
-			// showSignerWindowMenuItem
+			// showSignerWindowMenuItem_lngi
 			// 
-			this.showSignerWindowMenuItem.Name = "showSignerWindowMenuItem_lngi";
-			this.showSignerWindowMenuItem.Size = new System.Drawing.Size(238, 22);
-			this.showSignerWindowMenuItem.Text = "Show signer window";
-			this.showSignerWindowMenuItem.Click += new System.EventHandler(this.OnShowSignerWindowClick);
+			this.showSignerWindowMenuItem_lngi.Name = "showSignerWindowMenuItem_lngi";
+			this.showSignerWindowMenuItem_lngi.Size = new System.Drawing.Size(238, 22);
+			this.showSignerWindowMenuItem_lngi.Text = "Show signer window";
+			this.showSignerWindowMenuItem_lngi.Click += new System.EventHandler(this.showSignerWindowMenuItem_lngi_Click);
 			// 
-			// testExceptionMenuItem
+			// testExceptionMenuItem_lngi
 			// 
-			this.testExceptionMenuItem.Name = "testExceptionMenuItem_lngi";
-			this.testExceptionMenuItem.Size = new System.Drawing.Size(238, 22);
-			this.testExceptionMenuItem.Text = "Test Exception";
-			this.testExceptionMenuItem.Click += new System.EventHandler(this.OnTestExceptionClick);
+			this.testExceptionMenuItem_lngi.Name = "testExceptionMenuItem_lngi";
+			this.testExceptionMenuItem_lngi.Size = new System.Drawing.Size(238, 22);
+			this.testExceptionMenuItem_lngi.Text = "Test Exception";
+			this.testExceptionMenuItem_lngi.Click += new System.EventHandler(this.testExceptionMenuItem_lngi_Click);
 			// 
-			// testMessageBoxMenuItem
+			// testMessageBoxMenuItem_lngi
 			// 
-			this.testMessageBoxMenuItem.Name = "testMessageBoxMenuItem_lngi";
-			this.testMessageBoxMenuItem.Size = new System.Drawing.Size(238, 22);
-			this.testMessageBoxMenuItem.Text = "Test MessageBox";
-			this.testMessageBoxMenuItem.Click += new System.EventHandler(this.OnTestMessageBoxClick);
+			this.testMessageBoxMenuItem_lngi.Name = "testMessageBoxMenuItem_lngi";
+			this.testMessageBoxMenuItem_lngi.Size = new System.Drawing.Size(238, 22);
+			this.testMessageBoxMenuItem_lngi.Text = "Test MessageBox";
+			this.testMessageBoxMenuItem_lngi.Click += new System.EventHandler(this.testMessageBoxMenuItem_lngi_Click);
 			// 
-			// resizeWindowMenuItem
+			// resizeWindowToolStripMenuItem_lngi
 			// 
-			this.resizeWindowMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[]{this.res1024x768MenuItem, this.res1280x800MenuItem, this.res1366x768MenuItem, this.res1920x1080MenuItem, this.resizeSeparator, this.res1700x1250MenuItem, this.res1530x1125MenuItem, this.res1360x1000MenuItem, this.res1275x937MenuItem, this.res1190x875MenuItem});
-			this.resizeWindowMenuItem.Name = "resizeWindowToolStripMenuItem_lngi";
-			this.resizeWindowMenuItem.Size = new System.Drawing.Size(238, 22);
-			this.resizeWindowMenuItem.Text = "Resize Window";
+			this.resizeWindowToolStripMenuItem_lngi.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[]{this.res1024x768ToolStripMenuItem_lngi, this.x800ToolStripMenuItem_lngi, this.x768ToolStripMenuItem_lngi, this.x1080ToolStripMenuItem_lngi, this.toolStripMenuItem5, this.x1250ToolStripMenuItem_lngi, this.x112590ToolStripMenuItem_lngi, this.x1000ToolStripMenuItem_lngi, this.x937ToolStripMenuItem_lngi, this.x875ToolStripMenuItem_lngi});
+			this.resizeWindowToolStripMenuItem_lngi.Name = "resizeWindowToolStripMenuItem_lngi";
+			this.resizeWindowToolStripMenuItem_lngi.Size = new System.Drawing.Size(238, 22);
+			this.resizeWindowToolStripMenuItem_lngi.Text = "Resize Window";
 			// 
-			// res1024x768MenuItem
+			// res1024x768ToolStripMenuItem_lngi
 			// 
-			this.res1024x768MenuItem.Name = "res1024x768ToolStripMenuItem_lngi";
-			this.res1024x768MenuItem.Size = new System.Drawing.Size(167, 22);
-			this.res1024x768MenuItem.Text = "1024x768";
-			this.res1024x768MenuItem.Click += new System.EventHandler(this.OnResize1024x768Click);
+			this.res1024x768ToolStripMenuItem_lngi.Name = "res1024x768ToolStripMenuItem_lngi";
+			this.res1024x768ToolStripMenuItem_lngi.Size = new System.Drawing.Size(167, 22);
+			this.res1024x768ToolStripMenuItem_lngi.Text = "1024x768";
+			this.res1024x768ToolStripMenuItem_lngi.Click += new System.EventHandler(this.x768ToolStripMenuItem_Click);
 			// 
-			// res1280x800MenuItem
+			// x800ToolStripMenuItem_lngi
 			// 
-			this.res1280x800MenuItem.Name = "x800ToolStripMenuItem_lngi";
-			this.res1280x800MenuItem.Size = new System.Drawing.Size(167, 22);
-			this.res1280x800MenuItem.Text = "1280x800";
-			this.res1280x800MenuItem.Click += new System.EventHandler(this.OnResize1280x800Click);
+			this.x800ToolStripMenuItem_lngi.Name = "x800ToolStripMenuItem_lngi";
+			this.x800ToolStripMenuItem_lngi.Size = new System.Drawing.Size(167, 22);
+			this.x800ToolStripMenuItem_lngi.Text = "1280x800";
+			this.x800ToolStripMenuItem_lngi.Click += new System.EventHandler(this.x800ToolStripMenuItem_Click);
 			// 
-			// res1366x768MenuItem
+			// x768ToolStripMenuItem_lngi
 			// 
-			this.res1366x768MenuItem.Name = "x768ToolStripMenuItem_lngi";
-			this.res1366x768MenuItem.Size = new System.Drawing.Size(167, 22);
-			this.res1366x768MenuItem.Text = "1366x768";
-			this.res1366x768MenuItem.Click += new System.EventHandler(this.OnResize1366x768Click);
+			this.x768ToolStripMenuItem_lngi.Name = "x768ToolStripMenuItem_lngi";
+			this.x768ToolStripMenuItem_lngi.Size = new System.Drawing.Size(167, 22);
+			this.x768ToolStripMenuItem_lngi.Text = "1366x768";
+			this.x768ToolStripMenuItem_lngi.Click += new System.EventHandler(this.x768ToolStripMenuItem_lngi_Click);
 			// 
-			// res1920x1080MenuItem
+			// x1080ToolStripMenuItem_lngi
 			// 
-			this.res1920x1080MenuItem.Name = "x1080ToolStripMenuItem_lngi";
-			this.res1920x1080MenuItem.Size = new System.Drawing.Size(167, 22);
-			this.res1920x1080MenuItem.Text = "1920x1080";
-			this.res1920x1080MenuItem.Click += new System.EventHandler(this.OnResize1920x1080Click);
+			this.x1080ToolStripMenuItem_lngi.Name = "x1080ToolStripMenuItem_lngi";
+			this.x1080ToolStripMenuItem_lngi.Size = new System.Drawing.Size(167, 22);
+			this.x1080ToolStripMenuItem_lngi.Text = "1920x1080";
+			this.x1080ToolStripMenuItem_lngi.Click += new System.EventHandler(this.x1080ToolStripMenuItem_Click);
 			// 
-			// resizeSeparator
+			// toolStripMenuItem5
 			// 
-			this.resizeSeparator.Name = "toolStripMenuItem5";
-			this.resizeSeparator.Size = new System.Drawing.Size(164, 6);
+			this.toolStripMenuItem5.Name = "toolStripMenuItem5";
+			this.toolStripMenuItem5.Size = new System.Drawing.Size(164, 6);
 			// 
-			// res1700x1250MenuItem
+			// x1250ToolStripMenuItem_lngi
 			// 
-			this.res1700x1250MenuItem.Name = "x1250ToolStripMenuItem_lngi";
-			this.res1700x1250MenuItem.Size = new System.Drawing.Size(167, 22);
-			this.res1700x1250MenuItem.Text = "1700x1250 (100%)";
-			this.res1700x1250MenuItem.Click += new System.EventHandler(this.OnResize1700x1250Click);
+			this.x1250ToolStripMenuItem_lngi.Name = "x1250ToolStripMenuItem_lngi";
+			this.x1250ToolStripMenuItem_lngi.Size = new System.Drawing.Size(167, 22);
+			this.x1250ToolStripMenuItem_lngi.Text = "1700x1250 (100%)";
+			this.x1250ToolStripMenuItem_lngi.Click += new System.EventHandler(this.x1250ToolStripMenuItem_Click);
 			// 
-			// res1530x1125MenuItem
+			// x112590ToolStripMenuItem_lngi
 			// 
-			this.res1530x1125MenuItem.Name = "x112590ToolStripMenuItem_lngi";
-			this.res1530x1125MenuItem.Size = new System.Drawing.Size(167, 22);
-			this.res1530x1125MenuItem.Text = "1530x1125 (90%)";
-			this.res1530x1125MenuItem.Click += new System.EventHandler(this.OnResize1530x1125Click);
+			this.x112590ToolStripMenuItem_lngi.Name = "x112590ToolStripMenuItem_lngi";
+			this.x112590ToolStripMenuItem_lngi.Size = new System.Drawing.Size(167, 22);
+			this.x112590ToolStripMenuItem_lngi.Text = "1530x1125 (90%)";
+			this.x112590ToolStripMenuItem_lngi.Click += new System.EventHandler(this.x112590ToolStripMenuItem_Click);
 			// 
-			// res1360x1000MenuItem
+			// x1000ToolStripMenuItem_lngi
 			// 
-			this.res1360x1000MenuItem.Name = "x1000ToolStripMenuItem_lngi";
-			this.res1360x1000MenuItem.Size = new System.Drawing.Size(167, 22);
-			this.res1360x1000MenuItem.Text = "1360x1000  (80%)";
-			this.res1360x1000MenuItem.Click += new System.EventHandler(this.OnResize1360x1000Click);
+			this.x1000ToolStripMenuItem_lngi.Name = "x1000ToolStripMenuItem_lngi";
+			this.x1000ToolStripMenuItem_lngi.Size = new System.Drawing.Size(167, 22);
+			this.x1000ToolStripMenuItem_lngi.Text = "1360x1000  (80%)";
+			this.x1000ToolStripMenuItem_lngi.Click += new System.EventHandler(this.x1000ToolStripMenuItem_Click);
 			// 
-			// res1275x937MenuItem
+			// x937ToolStripMenuItem_lngi
 			// 
-			this.res1275x937MenuItem.Name = "x937ToolStripMenuItem_lngi";
-			this.res1275x937MenuItem.Size = new System.Drawing.Size(167, 22);
-			this.res1275x937MenuItem.Text = "1275x937 (75%)";
-			this.res1275x937MenuItem.Click += new System.EventHandler(this.OnResize1275x937Click);
+			this.x937ToolStripMenuItem_lngi.Name = "x937ToolStripMenuItem_lngi";
+			this.x937ToolStripMenuItem_lngi.Size = new System.Drawing.Size(167, 22);
+			this.x937ToolStripMenuItem_lngi.Text = "1275x937 (75%)";
+			this.x937ToolStripMenuItem_lngi.Click += new System.EventHandler(this.x937ToolStripMenuItem_Click);
 			// 
-			// res1190x875MenuItem
+			// x875ToolStripMenuItem_lngi
 			// 
-			this.res1190x875MenuItem.Name = "x875ToolStripMenuItem_lngi";
-			this.res1190x875MenuItem.Size = new System.Drawing.Size(167, 22);
-			this.res1190x875MenuItem.Text = "1190x875 (70%)";
-			this.res1190x875MenuItem.Click += new System.EventHandler(this.OnResize1190x875Click);
+			this.x875ToolStripMenuItem_lngi.Name = "x875ToolStripMenuItem_lngi";
+			this.x875ToolStripMenuItem_lngi.Size = new System.Drawing.Size(167, 22);
+			this.x875ToolStripMenuItem_lngi.Text = "1190x875 (70%)";
+			this.x875ToolStripMenuItem_lngi.Click += new System.EventHandler(this.x875ToolStripMenuItem_Click);
 			// 
-			// smsPanelsMenuItem
+			// smsPanelsMenuItem_lngi
 			// 
-			this.smsPanelsMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[]{this.showAllMessagesMenuItem, this.smsPanelsSeparator1, this.firstPanelMenuItem, this.newUpdateAvailableOfflineMenuItem, this.secondPanelMenuItem, this.smsPanelsSeparator2, this.thirdPanelMenuItem, this.fourthPanelMenuItem, this.fifthPanelMenuItem, this.sixthPanelMenuItem, this.smsPanelsSeparator3, this.seventhPanelMenuItem, this.quickStartTutorialsMenuItem, this.dealerPanelMenuItem});
-			this.smsPanelsMenuItem.Name = "smsPanelsMenuItem_lngi";
-			this.smsPanelsMenuItem.Size = new System.Drawing.Size(238, 22);
-			this.smsPanelsMenuItem.Text = "SMS Panels";
+			this.smsPanelsMenuItem_lngi.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[]{this.showAllMessagesMenuItem_lngi, this.toolStripMenuItem3, this.newUpdateAvailableOnlineMenuItem_lngi, this.newUpdateAvailableOfflineMenuItem_lngi, this.newUpdateAvailableOutOfSubscriptionMenuItem_lngi, this.toolStripMenuItem1, this.subscriptionForUpdatesInfoMenuItem_lngi, this.renewalSpecialOfferMenuItem_lngi, this.subscriptionExpiredMenuItem_lngi, this.dEMOMODEOutOfSubscriptionMenuItem_lngi, this.toolStripMenuItem2, this.dEMOMODENotActivatedMenuItem_lngi, this.quickStartTutorialsToolStripMenuItem_lngi, this.dealerPanelToolStripMenuItem_lngi});
+			this.smsPanelsMenuItem_lngi.Name = "smsPanelsMenuItem_lngi";
+			this.smsPanelsMenuItem_lngi.Size = new System.Drawing.Size(238, 22);
+			this.smsPanelsMenuItem_lngi.Text = "SMS Panels";
 			// 
-			// showAllMessagesMenuItem
+			// showAllMessagesMenuItem_lngi
 			// 
-			this.showAllMessagesMenuItem.Name = "showAllMessagesMenuItem_lngi";
-			this.showAllMessagesMenuItem.Size = new System.Drawing.Size(306, 22);
-			this.showAllMessagesMenuItem.Text = "Show All Messages";
-			this.showAllMessagesMenuItem.Click += new System.EventHandler(this.OnShowAllMessagesClick);
+			this.showAllMessagesMenuItem_lngi.Name = "showAllMessagesMenuItem_lngi";
+			this.showAllMessagesMenuItem_lngi.Size = new System.Drawing.Size(306, 22);
+			this.showAllMessagesMenuItem_lngi.Text = "Show All Messages";
+			this.showAllMessagesMenuItem_lngi.Click += new System.EventHandler(this.showAllMessagesMenuItem_lngi_Click);
 			// 
-			// smsPanelsSeparator1
+			// toolStripMenuItem3
 			// 
-			this.smsPanelsSeparator1.Name = "toolStripMenuItem3";
-			this.smsPanelsSeparator1.Size = new System.Drawing.Size(303, 6);
+			this.toolStripMenuItem3.Name = "toolStripMenuItem3";
+			this.toolStripMenuItem3.Size = new System.Drawing.Size(303, 6);
 			// 
-			// firstPanelMenuItem
+			// newUpdateAvailableOnlineMenuItem_lngi
 			// 
-			this.firstPanelMenuItem.Name = "newUpdateAvailableOnlineMenuItem_lngi";
-			this.firstPanelMenuItem.Size = new System.Drawing.Size(306, 22);
-			this.firstPanelMenuItem.Text = "New Update Available - Online";
-			this.firstPanelMenuItem.Click += new System.EventHandler(this.OnNewUpdateOnlineClick);
+			this.newUpdateAvailableOnlineMenuItem_lngi.Name = "newUpdateAvailableOnlineMenuItem_lngi";
+			this.newUpdateAvailableOnlineMenuItem_lngi.Size = new System.Drawing.Size(306, 22);
+			this.newUpdateAvailableOnlineMenuItem_lngi.Text = "New Update Available - Online";
+			this.newUpdateAvailableOnlineMenuItem_lngi.Click += new System.EventHandler(this.newUpdateAvailableOnlineToolStripMenuItem_Click);
 			// 
-			// newUpdateAvailableOfflineMenuItem
+			// newUpdateAvailableOfflineMenuItem_lngi
 			// 
-			this.newUpdateAvailableOfflineMenuItem.Name = "newUpdateAvailableOfflineMenuItem_lngi";
-			this.newUpdateAvailableOfflineMenuItem.Size = new System.Drawing.Size(306, 22);
-			this.newUpdateAvailableOfflineMenuItem.Text = "New Update Available - Offline";
-			this.newUpdateAvailableOfflineMenuItem.Click += new System.EventHandler(this.OnNewUpdateOfflineClick);
+			this.newUpdateAvailableOfflineMenuItem_lngi.Name = "newUpdateAvailableOfflineMenuItem_lngi";
+			this.newUpdateAvailableOfflineMenuItem_lngi.Size = new System.Drawing.Size(306, 22);
+			this.newUpdateAvailableOfflineMenuItem_lngi.Text = "New Update Available - Offline";
+			this.newUpdateAvailableOfflineMenuItem_lngi.Click += new System.EventHandler(this.newUpdateAvailableOfflineToolStripMenuItem_Click);
 			// 
-			// secondPanelMenuItem
+			// newUpdateAvailableOutOfSubscriptionMenuItem_lngi
 			// 
-			this.secondPanelMenuItem.Name = "newUpdateAvailableOutOfSubscriptionMenuItem_lngi";
-			this.secondPanelMenuItem.Size = new System.Drawing.Size(306, 22);
-			this.secondPanelMenuItem.Text = "New Update Available - Out Of Subscription";
-			this.secondPanelMenuItem.Click += new System.EventHandler(this.OnNewUpdateOutOfSubscriptionClick);
+			this.newUpdateAvailableOutOfSubscriptionMenuItem_lngi.Name = "newUpdateAvailableOutOfSubscriptionMenuItem_lngi";
+			this.newUpdateAvailableOutOfSubscriptionMenuItem_lngi.Size = new System.Drawing.Size(306, 22);
+			this.newUpdateAvailableOutOfSubscriptionMenuItem_lngi.Text = "New Update Available - Out Of Subscription";
+			this.newUpdateAvailableOutOfSubscriptionMenuItem_lngi.Click += new System.EventHandler(this.newUpdateAvailableOutOfSubscriptionToolStripMenuItem_Click);
 			// 
-			// smsPanelsSeparator2
+			// toolStripMenuItem1
 			// 
-			this.smsPanelsSeparator2.Name = "toolStripMenuItem1";
-			this.smsPanelsSeparator2.Size = new System.Drawing.Size(303, 6);
+			this.toolStripMenuItem1.Name = "toolStripMenuItem1";
+			this.toolStripMenuItem1.Size = new System.Drawing.Size(303, 6);
 			// 
-			// thirdPanelMenuItem
+			// subscriptionForUpdatesInfoMenuItem_lngi
 			// 
-			this.thirdPanelMenuItem.Name = "subscriptionForUpdatesInfoMenuItem_lngi";
-			this.thirdPanelMenuItem.Size = new System.Drawing.Size(306, 22);
-			this.thirdPanelMenuItem.Text = "Subscription - State Info";
-			this.thirdPanelMenuItem.Click += new System.EventHandler(this.OnSubscriptionStateInfoClick);
+			this.subscriptionForUpdatesInfoMenuItem_lngi.Name = "subscriptionForUpdatesInfoMenuItem_lngi";
+			this.subscriptionForUpdatesInfoMenuItem_lngi.Size = new System.Drawing.Size(306, 22);
+			this.subscriptionForUpdatesInfoMenuItem_lngi.Text = "Subscription - State Info";
+			this.subscriptionForUpdatesInfoMenuItem_lngi.Click += new System.EventHandler(this.subscriptionForUpdatesInfoToolStripMenuItem_Click);
 			// 
-			// fourthPanelMenuItem
+			// renewalSpecialOfferMenuItem_lngi
 			// 
-			this.fourthPanelMenuItem.Name = "renewalSpecialOfferMenuItem_lngi";
-			this.fourthPanelMenuItem.Size = new System.Drawing.Size(306, 22);
-			this.fourthPanelMenuItem.Text = "Renewal Special Offer";
-			this.fourthPanelMenuItem.Click += new System.EventHandler(this.OnRenewalSpecialOfferClick);
+			this.renewalSpecialOfferMenuItem_lngi.Name = "renewalSpecialOfferMenuItem_lngi";
+			this.renewalSpecialOfferMenuItem_lngi.Size = new System.Drawing.Size(306, 22);
+			this.renewalSpecialOfferMenuItem_lngi.Text = "Renewal Special Offer";
+			this.renewalSpecialOfferMenuItem_lngi.Click += new System.EventHandler(this.renewalSpecialOfferToolStripMenuItem_Click);
 			// 
-			// fifthPanelMenuItem
+			// subscriptionExpiredMenuItem_lngi
 			// 
-			this.fifthPanelMenuItem.Name = "subscriptionExpiredMenuItem_lngi";
-			this.fifthPanelMenuItem.Size = new System.Drawing.Size(306, 22);
-			this.fifthPanelMenuItem.Text = "Subscription expired";
-			this.fifthPanelMenuItem.Click += new System.EventHandler(this.OnSubscriptionExpiredClick);
+			this.subscriptionExpiredMenuItem_lngi.Name = "subscriptionExpiredMenuItem_lngi";
+			this.subscriptionExpiredMenuItem_lngi.Size = new System.Drawing.Size(306, 22);
+			this.subscriptionExpiredMenuItem_lngi.Text = "Subscription expired";
+			this.subscriptionExpiredMenuItem_lngi.Click += new System.EventHandler(this.subscriptionExpiredToolStripMenuItem_Click);
 			// 
-			// sixthPanelMenuItem
+			// dEMOMODEOutOfSubscriptionMenuItem_lngi
 			// 
-			this.sixthPanelMenuItem.Name = "dEMOMODEOutOfSubscriptionMenuItem_lngi";
-			this.sixthPanelMenuItem.Size = new System.Drawing.Size(306, 22);
-			this.sixthPanelMenuItem.Text = "DEMO MODE - Out of subscription";
-			this.sixthPanelMenuItem.Click += new System.EventHandler(this.OnDemoModeOutOfSubscriptionClick);
+			this.dEMOMODEOutOfSubscriptionMenuItem_lngi.Name = "dEMOMODEOutOfSubscriptionMenuItem_lngi";
+			this.dEMOMODEOutOfSubscriptionMenuItem_lngi.Size = new System.Drawing.Size(306, 22);
+			this.dEMOMODEOutOfSubscriptionMenuItem_lngi.Text = "DEMO MODE - Out of subscription";
+			this.dEMOMODEOutOfSubscriptionMenuItem_lngi.Click += new System.EventHandler(this.dEMOMODEOutOfSubscriptionToolStripMenuItem_Click);
 			// 
-			// smsPanelsSeparator3
+			// toolStripMenuItem2
 			// 
-			this.smsPanelsSeparator3.Name = "toolStripMenuItem2";
-			this.smsPanelsSeparator3.Size = new System.Drawing.Size(303, 6);
+			this.toolStripMenuItem2.Name = "toolStripMenuItem2";
+			this.toolStripMenuItem2.Size = new System.Drawing.Size(303, 6);
 			// 
-			// seventhPanelMenuItem
+			// dEMOMODENotActivatedMenuItem_lngi
 			// 
-			this.seventhPanelMenuItem.Name = "dEMOMODENotActivatedMenuItem_lngi";
-			this.seventhPanelMenuItem.Size = new System.Drawing.Size(306, 22);
-			this.seventhPanelMenuItem.Text = "DEMO MODE - Not activated";
-			this.seventhPanelMenuItem.Click += new System.EventHandler(this.OnDemoModeNotActivatedClick);
+			this.dEMOMODENotActivatedMenuItem_lngi.Name = "dEMOMODENotActivatedMenuItem_lngi";
+			this.dEMOMODENotActivatedMenuItem_lngi.Size = new System.Drawing.Size(306, 22);
+			this.dEMOMODENotActivatedMenuItem_lngi.Text = "DEMO MODE - Not activated";
+			this.dEMOMODENotActivatedMenuItem_lngi.Click += new System.EventHandler(this.dEMOMODENotActivatedToolStripMenuItem_Click);
 			// 
-			// quickStartTutorialsMenuItem
+			// quickStartTutorialsToolStripMenuItem_lngi
 			// 
-			this.quickStartTutorialsMenuItem.Name = "quickStartTutorialsToolStripMenuItem_lngi";
-			this.quickStartTutorialsMenuItem.Size = new System.Drawing.Size(306, 22);
-			this.quickStartTutorialsMenuItem.Text = "Quick Start (Tutorials)";
-			this.quickStartTutorialsMenuItem.Click += new System.EventHandler(this.OnQuickStartTutorialsClick);
+			this.quickStartTutorialsToolStripMenuItem_lngi.Name = "quickStartTutorialsToolStripMenuItem_lngi";
+			this.quickStartTutorialsToolStripMenuItem_lngi.Size = new System.Drawing.Size(306, 22);
+			this.quickStartTutorialsToolStripMenuItem_lngi.Text = "Quick Start (Tutorials)";
+			this.quickStartTutorialsToolStripMenuItem_lngi.Click += new System.EventHandler(this.quickStartTutorialsToolStripMenuItem_lngi_Click);
 			// 
-			// dealerPanelMenuItem
+			// dealerPanelToolStripMenuItem_lngi
 			// 
-			this.dealerPanelMenuItem.Name = "dealerPanelToolStripMenuItem_lngi";
-			this.dealerPanelMenuItem.Size = new System.Drawing.Size(306, 22);
-			this.dealerPanelMenuItem.Text = "Dealer Panel";
-			this.dealerPanelMenuItem.Click += new System.EventHandler(this.OnDealerPanelMenuClick);
+			this.dealerPanelToolStripMenuItem_lngi.Name = "dealerPanelToolStripMenuItem_lngi";
+			this.dealerPanelToolStripMenuItem_lngi.Size = new System.Drawing.Size(306, 22);
+			this.dealerPanelToolStripMenuItem_lngi.Text = "Dealer Panel";
+			this.dealerPanelToolStripMenuItem_lngi.Click += new System.EventHandler(this.dealerPanelToolStripMenuItem_lngi_Click);
 			// 
-			// licensingMenuItem
+			// licensingToolStripMenuItem_lngi
 			// 
-			this.licensingMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[]{this.switchToDemoModeMenuItem, this.switchToRestrictedDemoModeMenuItem});
-			this.licensingMenuItem.Name = "licensingToolStripMenuItem_lngi";
-			this.licensingMenuItem.Size = new System.Drawing.Size(238, 22);
-			this.licensingMenuItem.Text = "Licensing";
+			this.licensingToolStripMenuItem_lngi.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[]{this.switchToDemoModeToolStripMenuItem_lngi, this.switchToRestrictedDemoModeToolStripMenuItem_lngi});
+			this.licensingToolStripMenuItem_lngi.Name = "licensingToolStripMenuItem_lngi";
+			this.licensingToolStripMenuItem_lngi.Size = new System.Drawing.Size(238, 22);
+			this.licensingToolStripMenuItem_lngi.Text = "Licensing";
 			// 
-			// switchToDemoModeMenuItem
+			// switchToDemoModeToolStripMenuItem_lngi
 			// 
-			this.switchToDemoModeMenuItem.Name = "switchToDemoModeToolStripMenuItem_lngi";
-			this.switchToDemoModeMenuItem.Size = new System.Drawing.Size(247, 22);
-			this.switchToDemoModeMenuItem.Text = "Switch to Demo Mode";
-			this.switchToDemoModeMenuItem.Click += new System.EventHandler(this.OnSwitchToDemoModeClick);
+			this.switchToDemoModeToolStripMenuItem_lngi.Name = "switchToDemoModeToolStripMenuItem_lngi";
+			this.switchToDemoModeToolStripMenuItem_lngi.Size = new System.Drawing.Size(247, 22);
+			this.switchToDemoModeToolStripMenuItem_lngi.Text = "Switch to Demo Mode";
+			this.switchToDemoModeToolStripMenuItem_lngi.Click += new System.EventHandler(this.switchToDemoModeToolStripMenuItem_lngi_Click);
 			// 
-			// switchToRestrictedDemoModeMenuItem
+			// switchToRestrictedDemoModeToolStripMenuItem_lngi
 			// 
-			this.switchToRestrictedDemoModeMenuItem.Name = "switchToRestrictedDemoModeToolStripMenuItem_lngi";
-			this.switchToRestrictedDemoModeMenuItem.Size = new System.Drawing.Size(247, 22);
-			this.switchToRestrictedDemoModeMenuItem.Text = "Switch to Restricted Demo Mode";
-			this.switchToRestrictedDemoModeMenuItem.Click += new System.EventHandler(this.OnSwitchToRestrictedDemoModeClick);
+			this.switchToRestrictedDemoModeToolStripMenuItem_lngi.Name = "switchToRestrictedDemoModeToolStripMenuItem_lngi";
+			this.switchToRestrictedDemoModeToolStripMenuItem_lngi.Size = new System.Drawing.Size(247, 22);
+			this.switchToRestrictedDemoModeToolStripMenuItem_lngi.Text = "Switch to Restricted Demo Mode";
+			this.switchToRestrictedDemoModeToolStripMenuItem_lngi.Click += new System.EventHandler(this.switchToRestrictedDemoModeToolStripMenuItem_lngi_Click);
 			// 
-			// subscriptionRenewalForceMenuItem
+			// subscriptionRenewalForceToolStripMenuItem_lngi
 			// 
-			this.subscriptionRenewalForceMenuItem.Name = "subscriptionRenewalForceToolStripMenuItem_lngi";
-			this.subscriptionRenewalForceMenuItem.Size = new System.Drawing.Size(238, 22);
-			this.subscriptionRenewalForceMenuItem.Text = "Subscription Renewal (Force)";
-			this.subscriptionRenewalForceMenuItem.Click += new System.EventHandler(this.OnSubscriptionRenewalForceClick);
+			this.subscriptionRenewalForceToolStripMenuItem_lngi.Name = "subscriptionRenewalForceToolStripMenuItem_lngi";
+			this.subscriptionRenewalForceToolStripMenuItem_lngi.Size = new System.Drawing.Size(238, 22);
+			this.subscriptionRenewalForceToolStripMenuItem_lngi.Text = "Subscription Renewal (Force)";
+			this.subscriptionRenewalForceToolStripMenuItem_lngi.Click += new System.EventHandler(this.subscriptionRenewalForceToolStripMenuItem_Click);
 			// 
 			// trayMenuStrip
 			// 
-			this.toolTipController.SetAllowHtmlText(this.trayMenuStrip, DevExpress.Utils.DefaultBoolean.Default);
-			this.trayMenuStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[]{this.trayOpenMenuItem, this.traySeparator, this.trayExitMenuItem});
+			this.defaultToolTipController.SetAllowHtmlText(this.trayMenuStrip, DevExpress.Utils.DefaultBoolean.Default);
+			this.trayMenuStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[]{this.openToolStripMenuItem, this.toolStripMenuItem4, this.exitToolStripMenuItem});
 			this.trayMenuStrip.Name = "trayMenuStrip";
 			this.trayMenuStrip.Size = new System.Drawing.Size(104, 54);
 			// 
-			// trayOpenMenuItem
+			// openToolStripMenuItem
 			// 
-			this.trayOpenMenuItem.Image = global::IdPhotos.Properties.Resources.Tray_AppLogo;
-			this.trayOpenMenuItem.Name = "openToolStripMenuItem";
-			this.trayOpenMenuItem.Size = new System.Drawing.Size(103, 22);
-			this.trayOpenMenuItem.Text = FontResources.FontNames.Decode("F+dKZkYnlwvUq3lo4iUVKWXDKsLtXOde/9pOrXeAtkE=");
-			this.trayOpenMenuItem.Click += new System.EventHandler(this.OnTrayOpenClick);
+			this.openToolStripMenuItem.Image = global::IdPhotos.Properties.Resources.Tray_AppLogo;
+			this.openToolStripMenuItem.Name = "openToolStripMenuItem";
+			this.openToolStripMenuItem.Size = new System.Drawing.Size(103, 22);
+			this.openToolStripMenuItem.Text = FontResources.FontNames.Decode("F+dKZkYnlwvUq3lo4iUVKWXDKsLtXOde/9pOrXeAtkE=");
+			this.openToolStripMenuItem.Click += new System.EventHandler(this.notifyIcon_DoubleClick);
 			// 
-			// traySeparator
+			// toolStripMenuItem4
 			// 
-			this.traySeparator.Name = "toolStripMenuItem4";
-			this.traySeparator.Size = new System.Drawing.Size(100, 6);
+			this.toolStripMenuItem4.Name = "toolStripMenuItem4";
+			this.toolStripMenuItem4.Size = new System.Drawing.Size(100, 6);
 			// 
-			// trayExitMenuItem
+			// exitToolStripMenuItem
 			// 
-			this.trayExitMenuItem.Image = global::IdPhotos.Properties.Resources.Tray_CloseApp;
-			this.trayExitMenuItem.Name = "exitToolStripMenuItem";
-			this.trayExitMenuItem.Size = new System.Drawing.Size(103, 22);
-			this.trayExitMenuItem.Text = FontResources.FontNames.Decode("4vAWq6uSnhWNft4inamYaC6mYQLlRrxKh7kNIys/W28=");
-			this.trayExitMenuItem.Click += new System.EventHandler(this.OnTrayExitClick);
+			this.exitToolStripMenuItem.Image = global::IdPhotos.Properties.Resources.Tray_CloseApp;
+			this.exitToolStripMenuItem.Name = "exitToolStripMenuItem";
+			this.exitToolStripMenuItem.Size = new System.Drawing.Size(103, 22);
+			this.exitToolStripMenuItem.Text = FontResources.FontNames.Decode("4vAWq6uSnhWNft4inamYaC6mYQLlRrxKh7kNIys/W28=");
+			this.exitToolStripMenuItem.Click += new System.EventHandler(this.exitToolStripMenuItem_Click);
 			// 
-			// captionPictureBox
+			// captionPictureBox_lngi
 			// 
-			this.toolTipController.SetAllowHtmlText(this.captionPictureBox, DevExpress.Utils.DefaultBoolean.Default);
-			this.captionPictureBox.BackColor = System.Drawing.Color.Transparent;
-			this.captionPictureBox.Location = new System.Drawing.Point(8, 7);
-			this.captionPictureBox.Name = "captionPictureBox_lngi";
-			this.captionPictureBox.Size = new System.Drawing.Size(16, 16);
-			this.captionPictureBox.TabIndex = 112;
-			this.captionPictureBox.TabStop = false;
+			this.defaultToolTipController.SetAllowHtmlText(this.captionPictureBox_lngi, DevExpress.Utils.DefaultBoolean.Default);
+			this.captionPictureBox_lngi.BackColor = System.Drawing.Color.Transparent;
+			this.captionPictureBox_lngi.Location = new System.Drawing.Point(8, 7);
+			this.captionPictureBox_lngi.Name = "captionPictureBox_lngi";
+			this.captionPictureBox_lngi.Size = new System.Drawing.Size(16, 16);
+			this.captionPictureBox_lngi.TabIndex = 112;
+			this.captionPictureBox_lngi.TabStop = false;
 			// 
-			// mainTimer
+			// updateTimer
 			// 
-			this.mainTimer.Interval = 500;
-			this.mainTimer.Tick += new System.EventHandler(this.OnMainTimerTick);
+			this.updateTimer.Interval = 500;
+			this.updateTimer.Tick += new System.EventHandler(this.updateTimer_Tick);
 			// 
 			// mruImageCollection
 			// 
 			this.mruImageCollection.ImageSize = new System.Drawing.Size(15, 15);
 			this.mruImageCollection.ImageStream = ((DevExpress.Utils.ImageCollectionStreamer)(resources.GetObject("mruImageCollection.ImageStream")));
 			// 
-			// tabManager
+			// xtraTabbedMdiManager
 			// 
-			this.tabManager.Appearance.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(62)))), ((int)(((byte)(62)))), ((int)(((byte)(62)))));
-			this.tabManager.Appearance.Options.UseBackColor = true;
-			this.tabManager.ClosePageButtonShowMode = DevExpress.XtraTab.ClosePageButtonShowMode.InAllTabPageHeaders;
-			this.tabManager.MdiParent = this;
-			this.tabManager.SetNextMdiChildMode = DevExpress.XtraTabbedMdi.SetNextMdiChildMode.Windows;
-			this.tabManager.ShowHeaderFocus = DevExpress.Utils.DefaultBoolean.False;
-			this.tabManager.ShowToolTips = DevExpress.Utils.DefaultBoolean.True;
-			this.tabManager.ToolTipController = this.toolTipController.DefaultController;
-			this.tabManager.SelectedPageChanged += new System.EventHandler(this.OnTabManagerSelectedPageChanged);
-			this.tabManager.PageRemoved += new DevExpress.XtraTabbedMdi.MdiTabPageEventHandler(this.OnTabManagerPageRemoved);
+			this.xtraTabbedMdiManager.Appearance.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(62)))), ((int)(((byte)(62)))), ((int)(((byte)(62)))));
+			this.xtraTabbedMdiManager.Appearance.Options.UseBackColor = true;
+			this.xtraTabbedMdiManager.ClosePageButtonShowMode = DevExpress.XtraTab.ClosePageButtonShowMode.InAllTabPageHeaders;
+			this.xtraTabbedMdiManager.MdiParent = this;
+			this.xtraTabbedMdiManager.SetNextMdiChildMode = DevExpress.XtraTabbedMdi.SetNextMdiChildMode.Windows;
+			this.xtraTabbedMdiManager.ShowHeaderFocus = DevExpress.Utils.DefaultBoolean.False;
+			this.xtraTabbedMdiManager.ShowToolTips = DevExpress.Utils.DefaultBoolean.True;
+			this.xtraTabbedMdiManager.ToolTipController = this.defaultToolTipController.DefaultController;
+			this.xtraTabbedMdiManager.SelectedPageChanged += new System.EventHandler(this.xtraTabbedMdiManager_SelectedPageChanged);
+			this.xtraTabbedMdiManager.PageRemoved += new DevExpress.XtraTabbedMdi.MdiTabPageEventHandler(this.xtraTabbedMdiManager_PageRemoved);
 			// 
-			// saveFileDialog
+			// serviceSaveFileDialog_lngi
 			// 
-			this.saveFileDialog.Filter = ".txt|*.txt";
+			this.serviceSaveFileDialog_lngi.Filter = ".txt|*.txt";
 			// 
-			// formCaptionControl
+			// formCaptionControl_lngi
 			// 
-			this.formCaptionControl.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
+			this.formCaptionControl_lngi.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
 						| System.Windows.Forms.AnchorStyles.Right)));
-			this.formCaptionControl.Appearance.Font = new System.Drawing.Font(FontResources.FontNames.Resolve("Segoe UI"), 15F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
-			this.formCaptionControl.Appearance.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(100)))), ((int)(((byte)(100)))), ((int)(((byte)(100)))));
-			this.formCaptionControl.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-			this.formCaptionControl.AutoEllipsis = true;
-			this.formCaptionControl.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
-			this.formCaptionControl.Location = new System.Drawing.Point(99, 6);
-			this.formCaptionControl.Name = "formCaptionControl_lngi";
-			this.formCaptionControl.Size = new System.Drawing.Size(829, 21);
-			this.formCaptionControl.TabIndex = 72;
-			this.formCaptionControl.Text = "CustomLookForm";
-			this.formCaptionControl.UseMnemonic = false;
+			this.formCaptionControl_lngi.Appearance.Font = new System.Drawing.Font(FontResources.FontNames.Resolve("Segoe UI"), 15F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
+			this.formCaptionControl_lngi.Appearance.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(100)))), ((int)(((byte)(100)))), ((int)(((byte)(100)))));
+			this.formCaptionControl_lngi.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+			this.formCaptionControl_lngi.AutoEllipsis = true;
+			this.formCaptionControl_lngi.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
+			this.formCaptionControl_lngi.Location = new System.Drawing.Point(99, 6);
+			this.formCaptionControl_lngi.Name = "formCaptionControl_lngi";
+			this.formCaptionControl_lngi.Size = new System.Drawing.Size(829, 21);
+			this.formCaptionControl_lngi.TabIndex = 72;
+			this.formCaptionControl_lngi.Text = "CustomLookForm";
+			this.formCaptionControl_lngi.UseMnemonic = false;
 			// 
-			// fastTimer
+			// externalSignalWatcher
 			// 
-			this.fastTimer.Interval = 250;
-			this.fastTimer.Tick += new System.EventHandler(this.OnFastTimerTick);
+			this.externalSignalWatcher.Interval = 250;
+			this.externalSignalWatcher.Tick += new System.EventHandler(this.externalSignalWatcher_Tick);
 			// 
-			// trayNotifyIcon
+			// notifyIcon
 			// 
-			this.trayNotifyIcon.ContextMenuStrip = this.trayMenuStrip;
-			this.trayNotifyIcon.DoubleClick += new System.EventHandler(this.OnTrayOpenClick);
+			this.notifyIcon.ContextMenuStrip = this.trayMenuStrip;
+			this.notifyIcon.DoubleClick += new System.EventHandler(this.notifyIcon_DoubleClick);
+			// 
+			// classAllTabsButton
+			// 
+			this.classAllTabsButton.ExButtonStyle = MelnoLia.ExDevExpressControls.ExEditorButtonPainter.ExButtonStyles.FlatBorderless;
+			this.classAllTabsButton.ImageLocation = DevExpress.XtraEditors.ImageLocation.MiddleCenter;
+			this.classAllTabsButton.Location = new System.Drawing.Point(0, 645);
+			this.classAllTabsButton.Name = "classAllTabsButton";
+			this.classAllTabsButton.Size = new System.Drawing.Size(51, 49);
+			this.classAllTabsButton.Visible = false;
+			this.classAllTabsButton.Click += new System.EventHandler(this.closeAllTabs_Click);
+			// 
+			// sep0MainBar
+			// 
+			this.sep0MainBar.BackColor = System.Drawing.Color.Gray;
+			this.sep0MainBar.Location = new System.Drawing.Point(5, 0);
+			this.sep0MainBar.Name = "sep0MainBar";
+			this.sep0MainBar.Size = new System.Drawing.Size(40, 1);
+			this.sep0MainBar.Visible = false;
+			// 
+			// pictureBox2
+			// 
+			this.pictureBox2.Name = "pictureBox2";
+			this.pictureBox2.Size = new System.Drawing.Size(16, 16);
+			// 
+			// contextMenuStrip1
+			// 
+			this.contextMenuStrip1.Name = "contextMenuStrip1";
+			// 
+			// lngi_GermanEPassfoto
+			// 
+			this.lngi_GermanEPassfoto.Name = "lngi_GermanEPassfoto";
+			this.lngi_GermanEPassfoto.Visible = false;
+			this.lngi_GermanEPassfoto.DoubleClick += new System.EventHandler(this.lngi_GermanEPassfoto_DoubleClick);
+			// 
+			// germanEPassfotoLoginBtn
+			// 
+			this.germanEPassfotoLoginBtn.Name = "germanEPassfotoLoginBtn";
+			this.germanEPassfotoLoginBtn.Visible = false;
+			this.germanEPassfotoLoginBtn.Click += new System.EventHandler(this.germanEPassfotoLoginBtn_Click);
+			// 
+			// exportDataToApiToolStripMenuItem_lngi
+			// 
+			this.exportDataToApiToolStripMenuItem_lngi.Name = "exportDataToApiToolStripMenuItem_lngi";
+			this.exportDataToApiToolStripMenuItem_lngi.Size = new System.Drawing.Size(238, 22);
+			this.exportDataToApiToolStripMenuItem_lngi.Text = "Export data to API";
+			this.exportDataToApiToolStripMenuItem_lngi.Click += new System.EventHandler(this.exportDataToApiToolStripMenuItem_Click);
+			// 
+			// exportContryFlagstoApiToolStripMenuItem_lngi
+			// 
+			this.exportContryFlagstoApiToolStripMenuItem_lngi.Name = "exportContryFlagstoApiToolStripMenuItem_lngi";
+			this.exportContryFlagstoApiToolStripMenuItem_lngi.Size = new System.Drawing.Size(238, 22);
+			this.exportContryFlagstoApiToolStripMenuItem_lngi.Text = "Export country flags to API";
+			this.exportContryFlagstoApiToolStripMenuItem_lngi.Click += new System.EventHandler(this.exportContryFlagstoApiToolStripMenuItem_lngi_Click);
+			// 
+			// germanEPassfotoToolStripMenuItem_lngi
+			// 
+			this.germanEPassfotoToolStripMenuItem_lngi.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[]{this.germanEPassfotoStagingToolStripMenuItem_lngi, this.germanEPassfotoProductionToolStripMenuItem_lngi});
+			this.germanEPassfotoToolStripMenuItem_lngi.Name = "germanEPassfotoToolStripMenuItem_lngi";
+			this.germanEPassfotoToolStripMenuItem_lngi.Size = new System.Drawing.Size(238, 22);
+			this.germanEPassfotoToolStripMenuItem_lngi.Text = "German ePassfoto";
+			// 
+			// germanEPassfotoStagingToolStripMenuItem_lngi
+			// 
+			this.germanEPassfotoStagingToolStripMenuItem_lngi.Name = "germanEPassfotoStagingToolStripMenuItem_lngi";
+			this.germanEPassfotoStagingToolStripMenuItem_lngi.Size = new System.Drawing.Size(180, 22);
+			this.germanEPassfotoStagingToolStripMenuItem_lngi.Text = "Staging";
+			this.germanEPassfotoStagingToolStripMenuItem_lngi.Click += new System.EventHandler(this.germanEPassfotoStagProd_Click);
+			// 
+			// germanEPassfotoProductionToolStripMenuItem_lngi
+			// 
+			this.germanEPassfotoProductionToolStripMenuItem_lngi.Name = "germanEPassfotoProductionToolStripMenuItem_lngi";
+			this.germanEPassfotoProductionToolStripMenuItem_lngi.Size = new System.Drawing.Size(180, 22);
+			this.germanEPassfotoProductionToolStripMenuItem_lngi.Text = "Production";
+			this.germanEPassfotoProductionToolStripMenuItem_lngi.Click += new System.EventHandler(this.germanEPassfotoStagProd_Click);
+			// 
+			// ppps_manualReportButton
+			// 
+			this.ppps_manualReportButton.Caption = "PPPS report";
+			this.ppps_manualReportButton.Id = 8;
+			this.ppps_manualReportButton.Name = "ppps_manualReportButton";
+			this.ppps_manualReportButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ppps_manualReportButton_ItemClick);
+			// 
+			// pppsReportTimer
+			// 
+			this.pppsReportTimer.Interval = 60000;
+			this.pppsReportTimer.Tick += new System.EventHandler(this.pppsReportTimer_Tick);
 			// 
 			// MainForm
 			// 
-			this.toolTipController.SetAllowHtmlText(this, DevExpress.Utils.DefaultBoolean.Default);
+			this.defaultToolTipController.SetAllowHtmlText(this, DevExpress.Utils.DefaultBoolean.Default);
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
 			this.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(62)))), ((int)(((byte)(62)))), ((int)(((byte)(62)))));
-			this.caption = this.formCaptionControl;
-			this.captionHeight = 30;
+			this.CaptionControl = this.formCaptionControl_lngi;
+			this.CaptionHeight = 30;
 			this.ClientSize = new System.Drawing.Size(1032, 857);
-			this.closeBoxControl = this.closeFormButton;
-			this.Controls.Add(this.captionPictureBox);
+			this.CloseControl = this.closeFormButton_lngi;
+			this.Controls.Add(this.captionPictureBox_lngi);
 			this.Controls.Add(this.statusBarTableLayoutPanel);
-			this.Controls.Add(this.restoreFormButton);
-			this.Controls.Add(this.minimizeFormButton);
-			this.Controls.Add(this.maximizeFormButton);
-			this.Controls.Add(this.closeFormButton);
+			this.Controls.Add(this.restoreFormButton_lngi);
+			this.Controls.Add(this.minimzedFormButton_Lngi);
+			this.Controls.Add(this.maximizedFormButton_Lngi);
+			this.Controls.Add(this.closeFormButton_lngi);
 			this.Controls.Add(this.smsRepositoryPanel);
 			this.Controls.Add(this.leftToolbarPanel);
 			this.Controls.Add(this.contextParentPanel);
 			this.Controls.Add(this.ribbonControl);
-			this.Controls.Add(this.formCaptionControl);
+			this.Controls.Add(this.formCaptionControl_lngi);
 			this.Font = new System.Drawing.Font(FontResources.FontNames.Resolve("Segoe UI"), 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
 			this.IsMdiContainer = true;
-			this.maximizedBoxControl = this.maximizeFormButton;
-			this.minBoxControl = this.minimizeFormButton;
+			this.MaximizeControl = this.maximizedFormButton_Lngi;
+			this.MinimizeControl = this.minimzedFormButton_Lngi;
 			this.MinimumSize = new System.Drawing.Size(100, 100);
 			this.Name = "MainForm";
 			this.Opacity = 0D;
 			this.Padding = new System.Windows.Forms.Padding(61, 35, 4, 23);
-			this.resizeBorderSize = new System.Drawing.Size(20, 20);
-			this.restoreBoxControl = this.restoreFormButton;
+			this.ResizeGrip = new System.Drawing.Size(20, 20);
+			this.RestoreControl = this.restoreFormButton_lngi;
 			this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
-			this.FrameStateChanged += new System.EventHandler(this.OnFrameStateChanged);
-			this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.OnMainFormClosing);
-			this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.OnMainFormClosed);
-			this.Shown += new System.EventHandler(this.OnMainFormShown);
-			this.ResizeBegin += new System.EventHandler(this.OnMainFormResizeBegin);
-			this.ResizeEnd += new System.EventHandler(this.OnMainFormResizeEnd);
-			this.Resize += new System.EventHandler(this.OnMainFormResize);
+			this.OnMinimizeToTry += new System.EventHandler(this.MainForm_OnMinimizeToTry);
+			this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.MainForm_FormClosing);
+			this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.MainForm_FormClosed);
+			this.Shown += new System.EventHandler(this.MainForm_Shown);
+			this.ResizeBegin += new System.EventHandler(this.AppForm_ResizeBegin);
+			this.ResizeEnd += new System.EventHandler(this.AppForm_ResizeEnd);
+			this.Resize += new System.EventHandler(this.AppForm_Resize);
 			((System.ComponentModel.ISupportInitialize)(this.ribbonControl)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.applicationMenu)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.repositoryItemProgressBar1)).EndInit();
-			((System.ComponentModel.ISupportInitialize)(this.statusRepositoryItemProgressBar)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.StatusRepositoryItemProgressBar)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.repositoryItemTextEdit1)).EndInit();
 			this.contextParentPanel.ResumeLayout(false);
-			this.contextPanel.ResumeLayout(false);
-			this.contextPanel.PerformLayout();
-			((System.ComponentModel.ISupportInitialize)(this.folderRecentPopupControl)).EndInit();
-			this.folderRecentPopupControl.ResumeLayout(false);
-			((System.ComponentModel.ISupportInitialize)(this.recentPathLabelsPanel)).EndInit();
+			this.ContextPanel.ResumeLayout(false);
+			this.ContextPanel.PerformLayout();
+			((System.ComponentModel.ISupportInitialize)(this.FolderRecentPopupControl_lngi)).EndInit();
+			this.FolderRecentPopupControl_lngi.ResumeLayout(false);
+			((System.ComponentModel.ISupportInitialize)(this.opRecentPathLabels_lngi)).EndInit();
 			this.leftToolbarPanel.ResumeLayout(false);
 			((System.ComponentModel.ISupportInitialize)(this.sep4MainBar)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.sep3MainBar)).EndInit();
@@ -2471,38 +2575,38 @@ namespace MainForms
 			this.smsTutorialsPanel.ResumeLayout(false);
 			this.smsTutorialsPanel.PerformLayout();
 			((System.ComponentModel.ISupportInitialize)(this.smsTutorialsIcon)).EndInit();
-			this.firstDockPanel.ResumeLayout(false);
-			this.firstDockPanel.PerformLayout();
+			this.demoModePanel.ResumeLayout(false);
+			this.demoModePanel.PerformLayout();
 			((System.ComponentModel.ISupportInitialize)(this.demoModeIcon)).EndInit();
-			this.sixthDockPanel.ResumeLayout(false);
-			this.sixthDockPanel.PerformLayout();
+			this.smsOutOfSubsPanel.ResumeLayout(false);
+			this.smsOutOfSubsPanel.PerformLayout();
 			((System.ComponentModel.ISupportInitialize)(this.smsOutOfSubsIcon)).EndInit();
-			this.fifthDockPanel.ResumeLayout(false);
-			this.fifthDockPanel.PerformLayout();
+			this.smsSubsExpPanel.ResumeLayout(false);
+			this.smsSubsExpPanel.PerformLayout();
 			((System.ComponentModel.ISupportInitialize)(this.smsSubsExpIcon)).EndInit();
-			this.secondDockPanel.ResumeLayout(false);
-			this.secondDockPanel.PerformLayout();
+			this.smsUpdateSubsPanel.ResumeLayout(false);
+			this.smsUpdateSubsPanel.PerformLayout();
 			((System.ComponentModel.ISupportInitialize)(this.smsUpdateSubsIcon)).EndInit();
-			this.thirdDockPanel.ResumeLayout(false);
-			this.thirdDockPanel.PerformLayout();
+			this.smsUpdateInstallPanel.ResumeLayout(false);
+			this.smsUpdateInstallPanel.PerformLayout();
 			((System.ComponentModel.ISupportInitialize)(this.smsUpdateInstallIcon)).EndInit();
-			this.fourthDockPanel.ResumeLayout(false);
-			this.fourthDockPanel.PerformLayout();
+			this.smsSubsRenewPanel.ResumeLayout(false);
+			this.smsSubsRenewPanel.PerformLayout();
 			((System.ComponentModel.ISupportInitialize)(this.smsSubsRenewIcon)).EndInit();
-			this.seventhDockPanel.ResumeLayout(false);
-			this.seventhDockPanel.PerformLayout();
+			this.smsSubsSpecOfferPanel.ResumeLayout(false);
+			this.smsSubsSpecOfferPanel.PerformLayout();
 			((System.ComponentModel.ISupportInitialize)(this.smsSubsSpecOfferIcon)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.sep1PictureBox)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.sep2PictureBox)).EndInit();
 			this.statusBarTableLayoutPanel.ResumeLayout(false);
 			this.statusBarTableLayoutPanel.PerformLayout();
-			((System.ComponentModel.ISupportInitialize)(this.vendorLogoPictureBox)).EndInit();
-			((System.ComponentModel.ISupportInitialize)(this.statusSepPictureBox)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.pixelPictureBox_lngi)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).EndInit();
 			this.serviceMenuStrip.ResumeLayout(false);
 			this.trayMenuStrip.ResumeLayout(false);
-			((System.ComponentModel.ISupportInitialize)(this.captionPictureBox)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.captionPictureBox_lngi)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.mruImageCollection)).EndInit();
-			((System.ComponentModel.ISupportInitialize)(this.tabManager)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.xtraTabbedMdiManager)).EndInit();
 			this.ResumeLayout(false);
 			this.PerformLayout();
 
