@@ -49,6 +49,26 @@ namespace IdPhotos {
 
         public static MainForm Instance;
 
+        /// <summary>
+        /// The main window as the object other windows raise their events and invokes through.
+        /// </summary>
+        public static MainForm EventPublisher {
+            get { return Instance; }
+        }
+
+        /// <summary>
+        /// A file another process writes to close this one (its content "savesession" saves the
+        /// settings first); watched while the window waits in the tray.
+        /// </summary>
+        public static readonly String ApplicationExternalSignalWatcherQuitFile = Path.Combine(Path.GetTempPath(), "IdPhotos.quit");
+
+        /// <summary>
+        /// True while one of the child windows (photo, print, statistics, folders) is the active one.
+        /// </summary>
+        public bool IsMdiChildFormActivated {
+            get { return this.ActiveMdiChild != null; }
+        }
+
         public static bool UseLayoutDesignMode = false;//build version must be false;
         public static readonly String SRC_CERT_TEMPLATES_DIRECTORY = Path.Combine(Application.StartupPath, Paths.CertTemplates);
 
@@ -82,7 +102,7 @@ namespace IdPhotos {
 
         public static Dictionary<String, PrinterSettings> GroupPrinterSettings = new Dictionary<String, PrinterSettings>();
 
-        public Dictionary<IdPhotos.HelperClasses.UICustomiseManager.UICusManagerTypes, IdPhotos.HelperClasses.UICustomiseManager> clmDict;
+        public Dictionary<IdPhotos.HelperClasses.UICustomiseManager.UICusManagerTypes, IdPhotos.HelperClasses.UICustomiseManager> clmDict = new Dictionary<IdPhotos.HelperClasses.UICustomiseManager.UICusManagerTypes, IdPhotos.HelperClasses.UICustomiseManager>();
 
         private EventWaitHandle startupEvent;
         
@@ -1817,10 +1837,26 @@ this.purchaseButton.Visible = false;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void loadSettings() {
+            // Each storage folder gets its default under the application data folder only when
+            // unset, so folders the user chose stay.
+            if (string.IsNullOrEmpty(Settings.Default.PageLayoutsFolder))
+                Settings.Default.PageLayoutsFolder = MelnoLia.Settings.AppData.GetAppDataPath("Templates");
+            if (string.IsNullOrEmpty(Settings.Default.PhotosRepositoryFolder))
+                Settings.Default.PhotosRepositoryFolder = MelnoLia.Settings.AppData.GetAppDataPath("Pictures");
+            if (string.IsNullOrEmpty(Settings.Default.cameraTemporaryFolder))
+                Settings.Default.cameraTemporaryFolder = MelnoLia.Settings.AppData.GetAppDataPath("CameraRemote");
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void loadWindowState() {
+            // The size the user last dragged the window to (AppForm_Resize stores it; 0 until then),
+            // centred on its screen.
+            if (Settings.Default.opWindowSizeX > 0 && Settings.Default.opWindowSizeY > 0)
+                this.Size = new Size(Settings.Default.opWindowSizeX, Settings.Default.opWindowSizeY);
+            this.CenterOnScreen();
+
+            // The designer starts the window fully transparent, so it shows only once placed.
+            this.Opacity = 1;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -1829,6 +1865,12 @@ this.purchaseButton.Visible = false;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void initializeStatisticDB() {
+            statsDBName = "IDP_Stats";
+            statsDemoDBName = "IDP_DemoStats_2_0";
+
+            // Creates the database file on first start; an existing one is used as it is.
+            IdPhotos.Statistics.StatisticDB.InitializeStatisticDB(Settings.Default.stats_LogThumbnails,
+                MelnoLia.Settings.AppData.GetAppDataPath(), statsDBName, statsDemoDBName);
         }
 
         #region PPPS Reporting
@@ -2121,6 +2163,81 @@ ApplSettings.Default.BackPhotoFromArchiveSync = UC_CropBackPanel.IsAlignmentAndF
             }
 
             return form;
+        }
+
+        /// <summary>
+        /// Opens a file in the photo window: a running one takes it, otherwise a new one opens
+        /// with it (with no file, on its start page).
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void OnCroppingNewFileInProgress(string file) {
+            PhotoChildForm current = PhotoPanel.current;
+            if (current == null) {
+                OpenAsMdiChild(new PhotoChildForm(file, Package.PhotoBox.Modes.PreloadFile), null);
+                return;
+            }
+
+            if (file != null)
+                current.LoadGroupFiles(new string[] { file }, false);
+            BringMdiChildForm(current);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void ShowPrintingWindow() {
+            showMdiChild<PrintChildForm>(() => new PrintChildForm());
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void ShowStatisticsWindow() {
+            showMdiChild<StatisticsChildForm>(() => new StatisticsChildForm());
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void ShowWatchedFoldersWindow() {
+            showMdiChild<WatchedFolderChildForm>(() => new WatchedFolderChildForm());
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void ShowWiFiFolderWindow() {
+            showMdiChild<EyeFiFolderChildForm>(() => new EyeFiFolderChildForm());
+        }
+
+        /// <summary>
+        /// Brings the child window of type T to the front, opening it first when there is none.
+        /// </summary>
+        private void showMdiChild<T>(Func<Form> create) where T : Form {
+            foreach (Form form in this.MdiChildren) {
+                if (form is T) {
+                    BringMdiChildForm(form);
+                    return;
+                }
+            }
+            BringMdiChildForm(OpenAsMdiChild(create(), null));
+        }
+
+        /// <summary>
+        /// Keeps the photo windows' tabs first, in the order they were opened, and the other
+        /// windows after them; selectLastPhoto brings the newest photo window to the front.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void ReorderMidiPages(bool selectLastPhoto = false) {
+            List<MdiTabPage> pages = this.xtraTabbedMdiManager.Pages.Cast<MdiTabPage>()
+                .Where(page => page.MdiChild != null)
+                .OrderBy(page => page.MdiChild is PhotoChildForm ? 0 : 1).ToList();
+            for (int i = 0; i < pages.Count; i++)
+                this.xtraTabbedMdiManager.Pages.Move(i, pages[i]);
+
+            MdiTabPage lastPhoto = pages.LastOrDefault(page => page.MdiChild is PhotoChildForm);
+            if (selectLastPhoto && lastPhoto != null)
+                this.xtraTabbedMdiManager.SelectedPage = lastPhoto;
+        }
+
+        /// <summary>
+        /// Title of the exit question: the window's own caption.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private string GetClosingInfoTitle() {
+            return this.Text;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
