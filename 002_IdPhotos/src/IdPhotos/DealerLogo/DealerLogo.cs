@@ -1,23 +1,14 @@
-using System.Collections.Generic;
 using System.Windows.Forms;
 
 namespace IdPhotos.DealerLogo
 {
     /// <summary>
     /// The dealer named in the licence key (key values "Dealer_logo_url", "Dealer_key",
-    /// "Dealer_pav_mail"): its web link and its message in the main window.
+    /// "Dealer_pav_mail"): its web link and its message in the main window. (Its KeyValue, the
+    /// values read from the key by name, stands beside the licence code.)
     /// </summary>
-    public class DealerLogo
+    public partial class DealerLogo
     {
-        /// <summary>
-        /// Key values asked of the licence by name: the names asked for and those the key holds.
-        /// </summary>
-        public class KeyValue
-        {
-            public string[] Name;
-            public Dictionary<string, string> nameToValue = new Dictionary<string, string>();
-        }
-
         /// <summary>
         /// The dealer's web page, opened from the dealer panel's link.
         /// </summary>
