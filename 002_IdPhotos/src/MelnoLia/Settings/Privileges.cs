@@ -5,11 +5,23 @@ using System.Security.Principal;
 namespace MelnoLia.Settings
 {
 	/// <summary>
-	/// Gives every user full control of a file or folder the program shares between users.
+	/// Gives every user full control of a file or folder the program shares between users. Where
+	/// the file system keeps no access lists (Mono on Linux), nothing changes.
 	/// </summary>
 	public static class Privileges
 	{
 		public static void ApplyEveryoneFullControl(FileSystemInfo info)
+		{
+			try
+			{
+				apply(info);
+			}
+			catch (System.PlatformNotSupportedException)
+			{
+			}
+		}
+
+		private static void apply(FileSystemInfo info)
 		{
 			SecurityIdentifier everyone = new SecurityIdentifier(WellKnownSidType.WorldSid, null);
 			if (info is DirectoryInfo)
