@@ -56,5 +56,25 @@ namespace IdPhotos.Tests
             Assert.Equal("Program error", Lng.ILGetString("Exception:Title"));
             Assert.StartsWith("#INVALID", Lng.ILGetString("No such text"));
         }
+    
+        [Fact]
+        public void ABrokenSettingsFileIsReportedWithItsName()
+        {
+            // The start deletes the file the error names, so the next start begins from defaults.
+            string file = Path.Combine(AppData.GetAppDataPath(), "user.config");
+            string kept = File.Exists(file) ? File.ReadAllText(file) : null;
+            try
+            {
+                File.WriteAllText(file, "<settings><setting");
+                var settings = new Properties.Settings();
+                var error = Assert.ThrowsAny<ConfigurationException>(() => settings.opFolder);
+                var named = string.IsNullOrEmpty(error.Filename) ? (ConfigurationException)error.InnerException : error;
+                Assert.Equal(file, named.Filename);
+            }
+            finally
+            {
+                if (kept != null) File.WriteAllText(file, kept); else File.Delete(file);
+            }
+        }
     }
 }
