@@ -1,20 +1,16 @@
 using System;
 using System.Xml.Serialization;
-using MelnoLia.Utilities;
 namespace IdPhotos.Documents
 {
-    using IdPhotos.Configuration;
-    using MelnoLia.Print;
     using System.Resources;
     public partial class IdSpecification : IComparable<IdSpecification>
     {
         /// <summary>
-        /// The static constructor has an empty body, so type initialization runs no setup of its
-        /// own.
+        /// Sets up the table of obsolete format IDs (obsolete ID to current ID).
         /// </summary>
         static IdSpecification()
         {
-
+            ObsolateIDsMatchTable = new System.Collections.Generic.Dictionary<string, string>();
         }
     }
 }

@@ -7,8 +7,6 @@ using System.Windows.Media;
 using System.ComponentModel;
 using IdPhotos.Documents;
 using System.Drawing;
-using MelnoLia.Utilities;
-using MelnoLia.Utilities.Crypto;
 using Newtonsoft.Json;
 using System.Text.RegularExpressions;
 
@@ -101,9 +99,9 @@ namespace IdPhotos.Documents
         public OutputType Output;
 
         /// <summary>
-        /// Starts as JpegSize.Zero, so a specification that never sets it keeps that value.
+        /// Starts as JpegSize.Unset, so a specification that never sets it keeps that value.
         /// </summary>
-        public JpegSize JpegFileSize = JpegSize.Zero;
+        public JpegSize JpegFileSize = JpegSize.Unset;
         public int JpegQuality;
         public bool NoMetadataExif;
 
@@ -144,37 +142,37 @@ namespace IdPhotos.Documents
 
         public string CountryFullName
         {
-            get { return null; }
+            get { return Country?.Name; }
         }
 
         public string DisplayName
         {
-            get { return null; }
+            get { return DocumentName; }
         }
 
         public string DocumentSearchableName
         {
-            get { return null; }
+            get { return (Country?.Code + " " + Country?.Name + " " + DocumentName + " " + DisplaySize).ToLowerInvariant(); }
         }
 
         public string CountryCodeAndDisplayName
         {
-            get { return null; }
+            get { return Country?.Code + " - " + DisplayName; }
         }
 
         public string CountryCodeDisplayNameAndSize
         {
-            get { return null; }
+            get { return CountryCodeAndDisplayName + " (" + DisplaySize + ")"; }
         }
 
         public string MultilineDisplayName
         {
-            get { return null; }
+            get { return DisplayName + Environment.NewLine + DisplaySize; }
         }
 
         public string DisplaySize
         {
-            get { return null; }
+            get { return Size.ToString(); }
         }
 
         /// <summary>
@@ -196,7 +194,7 @@ namespace IdPhotos.Documents
 
         public override string ToString()
         {
-            return null;
+            return CountryCodeDisplayNameAndSize;
         }
 
         #region static guidlines
