@@ -1,12 +1,5 @@
 namespace MelnoLia.Imaging
 {
-	/// <summary>The colour management engines the program can use.</summary>
-	public enum IcmEngine
-	{
-		LittleCMS,
-		Microsoft
-	}
-
 	/// <summary>The colour management engine chosen for the run.</summary>
 	public static class IcmEnvironment
 	{

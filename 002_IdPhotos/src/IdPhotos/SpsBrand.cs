@@ -1,8 +1,0 @@
-namespace IdPhotos.Documents
-{
-	/// <summary>Brands the program is sold under.</summary>
-	public enum SpsBrand
-	{
-		Qualanex
-	}
-}
