@@ -29,6 +29,7 @@ namespace IdPhotos.Tests
                     using (var brow = new Pen(System.Drawing.Color.FromArgb(70, 50, 40), 8))
                     {
                         g.FillPie(new SolidBrush(System.Drawing.Color.FromArgb(40, 60, 90)), cx - 260, cy + 100, 520, 400, 180, 180);
+                        g.FillRectangle(new SolidBrush(System.Drawing.Color.FromArgb(40, 60, 90)), cx - 260, cy + 300, 520, 200);
                         g.FillRectangle(skin, cx - 60, cy + 150, 120, 120);
                         g.FillEllipse(hair, cx - 205, cy - 40 - 250, 410, 500);
                         g.FillEllipse(skin, cx - 180, cy - 240, 360, 480);
@@ -195,6 +196,23 @@ namespace IdPhotos.Tests
             var balanced = Corrected(bluish, c => c.SetWhiteBalance(wb));
             Assert.InRange(balanced.R - balanced.B, -3, 3);
             Assert.InRange(balanced.G - balanced.B, -3, 3);
+        }
+
+        [Fact]
+        public void BackgroundEditMakesTheBackgroundFlatAndKeepsTheFace()
+        {
+            using (var bmp = DrawFace())
+            {
+                var apply = typeof(IdPhotos.Package.AutoDetectProfile).Assembly.GetType("IdPhotos.Package.BackgroundMarker")
+                    .GetMethod("Apply", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic);
+                using (var edited = (Bitmap)apply.Invoke(null, new object[] { bmp }))
+                {
+                    Assert.Equal(System.Drawing.Color.White.ToArgb(), edited.GetPixel(30, 30).ToArgb());
+                    Assert.Equal(System.Drawing.Color.White.ToArgb(), edited.GetPixel(570, 200).ToArgb());
+                    Assert.Equal(bmp.GetPixel(300, 420).ToArgb(), edited.GetPixel(300, 420).ToArgb());
+                    Assert.Equal(bmp.GetPixel(150, 740).ToArgb(), edited.GetPixel(150, 740).ToArgb());
+                }
+            }
         }
     }
 }

@@ -1308,6 +1308,7 @@ namespace SELVEMEX
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void DrawEllipse(Point center, Size axes, GrabCutPixel grabCutPixel, int thickness = 1)
         {
+            Native.imgDrawEllipse(this.iplImageHandle, center, axes, grabCutPixel, thickness);
         }
 
         /// <summary>
@@ -1376,6 +1377,7 @@ namespace SELVEMEX
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void FillPoly(List<Point> points, GrabCutPixel grabCutPixel, int contours = 1)
         {
+            Native.imgFillPoly(this.iplImageHandle, points.ToArray(), points.Count, grabCutPixel, contours);
         }
 
         /// <summary>
@@ -1407,9 +1409,7 @@ namespace SELVEMEX
         [MethodImpl(MethodImplOptions.NoInlining)]
         public byte GetByte(int x, int y, int plane = 0)
         {
-            // The value here is always 0, for any x, y and plane, including coordinates outside
-            // the image.
-            return 0;
+            return System.Runtime.InteropServices.Marshal.ReadByte(this.Data, y * this.WidthStep + x * this.NChannels + plane);
         }
 
         /// <summary>
