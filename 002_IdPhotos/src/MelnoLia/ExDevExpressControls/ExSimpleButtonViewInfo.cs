@@ -6,7 +6,7 @@ using DevExpress.XtraEditors.Drawing;
 
 namespace MelnoLia.ExDevExpressControls
 {
-    public class ExSimpleButtonViewInfo : SimpleButtonViewInfo
+    public partial class ExSimpleButtonViewInfo : SimpleButtonViewInfo
     {
         #region Constructors
 
@@ -20,31 +20,10 @@ namespace MelnoLia.ExDevExpressControls
 
         #endregion
 
-        #region Methods
-
         /// <summary>
-        /// Returns null instead of a painter, so the base class gets no button painter from here.
+        /// Shared by every button: a paint whose clip equals it only recalculates the layout
+        /// (see ExSimpleButton.OnPaint).
         /// </summary>
-        protected override EditorButtonPainter GetButtonPainter()
-        {
-            return null;
-        }
-
-        #endregion
-
-        #region Properties
-
-        /// <summary>
-        /// Holds the same style settings as ExEditorButtonPainter under the same names, so a
-        /// setting added to one needs adding to the other.
-        /// </summary>
-        public Color BorderColor { get; set; }
-        public ExEditorButtonPainter.ExButtonStyles ExButtonStyle { get; set; }
-        public bool InvertTextColorIfNotOver { get; set; }
-        public Color InvertedForeColor { get; set; }
-        public Color BackgroundColorForFlats { get; set; }
-        public bool CustomPressedColor { get; set; }
-
-        #endregion
+        public static Rectangle LayoutChangedRect;
     }
 }
