@@ -1854,6 +1854,8 @@ this.purchaseButton.Visible = false;
             if (Settings.Default.opWindowSizeX > 0 && Settings.Default.opWindowSizeY > 0)
                 this.Size = new Size(Settings.Default.opWindowSizeX, Settings.Default.opWindowSizeY);
             this.CenterOnScreen();
+            Kit.lastWindowWidth = this.Width;
+            Kit.lastWindowHeight = this.Height;
 
             // The designer starts the window fully transparent, so it shows only once placed.
             this.Opacity = 1;
