@@ -1,0 +1,218 @@
+using System;
+using System.Drawing;
+using System.Drawing.Drawing2D;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Runtime.InteropServices;
+using MelnoLia.Imaging;
+using SELVEMEX;
+using Xunit;
+
+namespace IdPhotos.Tests
+{
+    public class ImagingTests
+    {
+        /// <summary>A drawn head-and-shoulders portrait (600x800), softened so the cascades see shading, not hard edges.</summary>
+        internal static Bitmap DrawFace(bool withFace = true)
+        {
+            var sharp = new Bitmap(600, 800);
+            using (var g = Graphics.FromImage(sharp))
+            {
+                g.SmoothingMode = SmoothingMode.AntiAlias;
+                g.Clear(System.Drawing.Color.FromArgb(215, 225, 235));
+                if (withFace)
+                {
+                    int cx = 300, cy = 380;
+                    using (var hair = new SolidBrush(System.Drawing.Color.FromArgb(60, 40, 30)))
+                    using (var skin = new SolidBrush(System.Drawing.Color.FromArgb(225, 180, 150)))
+                    using (var dark = new SolidBrush(System.Drawing.Color.FromArgb(40, 50, 60)))
+                    using (var brow = new Pen(System.Drawing.Color.FromArgb(70, 50, 40), 8))
+                    {
+                        g.FillPie(new SolidBrush(System.Drawing.Color.FromArgb(40, 60, 90)), cx - 260, cy + 100, 520, 400, 180, 180);
+                        g.FillRectangle(new SolidBrush(System.Drawing.Color.FromArgb(40, 60, 90)), cx - 260, cy + 300, 520, 200);
+                        g.FillRectangle(skin, cx - 60, cy + 150, 120, 120);
+                        g.FillEllipse(hair, cx - 205, cy - 40 - 250, 410, 500);
+                        g.FillEllipse(skin, cx - 180, cy - 240, 360, 480);
+                        g.FillPie(hair, cx - 180, cy - 260, 360, 220, 180, 180);
+                        foreach (int s in new[] { -1, 1 })
+                        {
+                            int ex = cx + s * 75, ey = cy - 30;
+                            g.DrawArc(brow, ex - 50, ey - 55, 100, 20, 180, 180);
+                            g.FillEllipse(Brushes.WhiteSmoke, ex - 38, ey - 18, 76, 36);
+                            g.FillEllipse(new SolidBrush(System.Drawing.Color.FromArgb(40, 50, 60)), ex - 15, ey - 15, 30, 30);
+                            g.FillEllipse(Brushes.Black, ex - 7, ey - 7, 14, 14);
+                            g.DrawEllipse(new Pen(System.Drawing.Color.FromArgb(80, 60, 50), 3), ex - 38, ey - 18, 76, 36);
+                        }
+                        g.DrawLine(new Pen(System.Drawing.Color.FromArgb(170, 120, 100), 6), cx - 18, cy + 60, cx + 18, cy + 60);
+                        g.FillEllipse(new SolidBrush(System.Drawing.Color.FromArgb(170, 90, 90)), cx - 55, cy + 106, 110, 28);
+                    }
+                }
+            }
+            // soften: down to an eighth and back up with bicubic interpolation
+            var small = new Bitmap(75, 100);
+            using (var g = Graphics.FromImage(small))
+            {
+                g.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;
+                g.DrawImage(sharp, 0, 0, 75, 100);
+            }
+            var soft = new Bitmap(600, 800);
+            using (var g = Graphics.FromImage(soft))
+            {
+                g.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;
+                g.DrawImage(small, 0, 0, 600, 800);
+            }
+            sharp.Dispose();
+            small.Dispose();
+            return soft;
+        }
+
+        private static Bitmap Rotated(Bitmap src, float angle)
+        {
+            var dst = new Bitmap(src.Width, src.Height);
+            using (var g = Graphics.FromImage(dst))
+            {
+                g.Clear(src.GetPixel(0, 0));
+                g.TranslateTransform(src.Width / 2f, src.Height / 2f);
+                g.RotateTransform(angle);
+                g.TranslateTransform(-src.Width / 2f, -src.Height / 2f);
+                g.DrawImage(src, 0, 0, src.Width, src.Height);
+            }
+            return dst;
+        }
+
+        [Fact]
+        public void DetectsFaceAndEyesOfADrawnPortrait()
+        {
+            using (var bmp = DrawFace())
+            {
+                var ad = IdPhotos.Package.AutoDetectProfile.AutoDetectionAndAutoRotation(bmp, IdPhotos.Package.IcaoComplianceLevels.FaceAndEyes, RotateDetection.Disabled);
+                Assert.True(ad.IsFaceDetected && ad.IsLeftEyeDetected && ad.IsRightEyeDetected);
+                // the eyes are drawn at (225, 350) and (375, 350), the chin at 620
+                Assert.InRange(ad.LeftEyeCenter.X, 205, 245);
+                Assert.InRange(ad.RightEyeCenter.X, 355, 395);
+                Assert.InRange(ad.EyesLevel, 330, 370);
+                Assert.InRange(ad.ChinLevel, 590, 650);
+                Assert.InRange(ad.RotateAngle_FrontView, -3, 3);
+                Assert.True(ad.CrownLevel_Adult < ad.Hairline_Adult && ad.Hairline_Adult < ad.EyesLevel);
+            }
+        }
+
+        [Fact]
+        public void TiltedHeadGivesTheEyesLineAngle()
+        {
+            using (var bmp = DrawFace())
+            using (var tilted = Rotated(bmp, 7))
+            {
+                var ad = IdPhotos.Package.AutoDetectProfile.AutoDetectionAndAutoRotation(tilted, IdPhotos.Package.IcaoComplianceLevels.FaceAndEyes, RotateDetection.Disabled);
+                Assert.True(ad.IsLeftEyeDetected && ad.IsRightEyeDetected);
+                Assert.InRange(ad.RotateAngle_FrontView, 4, 10);
+            }
+        }
+
+        [Fact]
+        public void NoFaceLeavesTheEyesForManualPlacement()
+        {
+            using (var bmp = DrawFace(withFace: false))
+            {
+                var ad = IdPhotos.Package.AutoDetectProfile.AutoDetectionAndAutoRotation(bmp, IdPhotos.Package.IcaoComplianceLevels.FaceAndEyes, RotateDetection.Extensive);
+                Assert.False(ad.IsFaceDetected);
+                Assert.False(ad.IsLeftEyeDetected || ad.IsRightEyeDetected);
+                Assert.Equal(0f, ad.EyesLevel);
+                Assert.Equal(600, ad.PhotoWidth);
+            }
+        }
+
+        [StructLayout(LayoutKind.Sequential)]
+        private struct CIExyY { public double x, y, Y; }
+
+        [DllImport("liblcms2.so.2")] private static extern IntPtr cmsBuildGamma(IntPtr context, double gamma);
+        [DllImport("liblcms2.so.2")] private static extern IntPtr cmsCreateRGBProfile(ref CIExyY whitePoint, CIExyY[] primaries, IntPtr[] transferFunction);
+        [DllImport("liblcms2.so.2")] private static extern bool cmsSaveProfileToFile(IntPtr profile, string fileName);
+        [DllImport("liblcms2.so.2")] private static extern bool cmsCloseProfile(IntPtr profile);
+
+        /// <summary>An ICC file with the Adobe RGB (1998) primaries, gamma 2.2, D65 white, made with lcms2.</summary>
+        private static string MakeWideGamutProfile()
+        {
+            var white = new CIExyY { x = 0.3127, y = 0.3290, Y = 1 };
+            var primaries = new[] { new CIExyY { x = 0.64, y = 0.33, Y = 1 }, new CIExyY { x = 0.21, y = 0.71, Y = 1 }, new CIExyY { x = 0.15, y = 0.06, Y = 1 } };
+            IntPtr gamma = cmsBuildGamma(IntPtr.Zero, 2.2);
+            IntPtr profile = cmsCreateRGBProfile(ref white, primaries, new[] { gamma, gamma, gamma });
+            string path = Path.Combine(Path.GetTempPath(), "imaging-test-printer.icc");
+            cmsSaveProfileToFile(profile, path);
+            cmsCloseProfile(profile);
+            return path;
+        }
+
+        [Fact]
+        public void PrintTransformConvertsSrgbRedThroughLcms2()
+        {
+            using (var printer = new IcmProfile(MakeWideGamutProfile()))
+            using (var transform = new IcmPrintTransform(IcmProfile.CreateDefault(), printer) { Intent = IcmIntent.RelativeColorimetric })
+            using (var bmp = new Bitmap(1, 1, PixelFormat.Format32bppArgb))
+            {
+                Assert.True(printer.IsValid());
+                Assert.Equal("RGB built-in", printer.Description);
+                bmp.SetPixel(0, 0, System.Drawing.Color.FromArgb(255, 255, 0, 0));
+                using (Bitmap printed = transform.TranslateToNewBitmap(bmp))
+                {
+                    // sRGB red lies inside the wider gamut: about (219, 0, 0) there
+                    System.Drawing.Color c = printed.GetPixel(0, 0);
+                    Assert.InRange(c.R, 210, 228);
+                    Assert.InRange(c.G, 0, 10);
+                    Assert.InRange(c.B, 0, 10);
+                }
+            }
+        }
+
+        private static System.Drawing.Color Corrected(System.Drawing.Color color, Action<BitmapCorrections> set)
+        {
+            using (var bmp = new Bitmap(4, 4, PixelFormat.Format32bppArgb))
+            using (var corrections = new BitmapCorrections())
+            {
+                using (var g = Graphics.FromImage(bmp))
+                    g.Clear(color);
+                set(corrections);
+                corrections.Apply(bmp, false);
+                return bmp.GetPixel(1, 1);
+            }
+        }
+
+        [Fact]
+        public void ExposureBrightensAndGrayscaleNeutralises()
+        {
+            var grey = System.Drawing.Color.FromArgb(100, 100, 100);
+            Assert.True(Corrected(grey, c => c.Exposure = 50).R > 120);
+            Assert.True(Corrected(grey, c => c.Exposure = -50).R < 85);
+            var red = Corrected(System.Drawing.Color.FromArgb(200, 60, 40), c => c.BWMode = 1);
+            Assert.Equal(red.R, red.G);
+            Assert.Equal(red.G, red.B);
+        }
+
+        [Fact]
+        public void WhiteBalanceFromEyedropperMakesThePickedColourGrey()
+        {
+            var bluish = System.Drawing.Color.FromArgb(120, 135, 170);
+            var wb = new WhiteBalance(new MelnoLia.Imaging.RGB(bluish));
+            var balanced = Corrected(bluish, c => c.SetWhiteBalance(wb));
+            Assert.InRange(balanced.R - balanced.B, -3, 3);
+            Assert.InRange(balanced.G - balanced.B, -3, 3);
+        }
+
+        [Fact]
+        public void BackgroundEditMakesTheBackgroundFlatAndKeepsTheFace()
+        {
+            using (var bmp = DrawFace())
+            {
+                var apply = typeof(IdPhotos.Package.AutoDetectProfile).Assembly.GetType("IdPhotos.Package.BackgroundMarker")
+                    .GetMethod("Apply", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic);
+                using (var edited = (Bitmap)apply.Invoke(null, new object[] { bmp }))
+                {
+                    Assert.Equal(System.Drawing.Color.White.ToArgb(), edited.GetPixel(30, 30).ToArgb());
+                    Assert.Equal(System.Drawing.Color.White.ToArgb(), edited.GetPixel(570, 200).ToArgb());
+                    Assert.Equal(bmp.GetPixel(300, 420).ToArgb(), edited.GetPixel(300, 420).ToArgb());
+                    Assert.Equal(bmp.GetPixel(150, 740).ToArgb(), edited.GetPixel(150, 740).ToArgb());
+                }
+            }
+        }
+    }
+}
