@@ -59,7 +59,7 @@ namespace IdFormatViews
             // 
             // addToFavMenuItem
             // 
-            addToFavMenuItem.Image = global::IdPhotos.Package.Properties.Resources.Mj99yPSLWSi();
+            addToFavMenuItem.Image = new System.Drawing.Bitmap(16, 16);
             addToFavMenuItem.Name = "addToFavMenuItem";
             addToFavMenuItem.Size = new System.Drawing.Size(196, 22);
             addToFavMenuItem.Text = global::Localization.StringDecoder.Gx5uprKPPr("mAeka7Ye95ZePBxugLLkXq/T8a9nxxPxd6jb5+ja9x4=");
@@ -67,7 +67,7 @@ namespace IdFormatViews
             // 
             // removeFromFavMenuItem
             // 
-            removeFromFavMenuItem.Image = global::IdPhotos.Package.Properties.Resources.mss9yreYgH6();
+            removeFromFavMenuItem.Image = new System.Drawing.Bitmap(16, 16);
             removeFromFavMenuItem.Name = "removeFromFavMenuItem";
             removeFromFavMenuItem.Size = new System.Drawing.Size(196, 22);
             removeFromFavMenuItem.Text = global::Localization.StringDecoder.Gx5uprKPPr("7S7ytfimzgWyK+R6SRnQkg6J98bV1V/x47/Lz7mSIkc=");
@@ -80,7 +80,7 @@ namespace IdFormatViews
             // 
             // pinMenuItem
             // 
-            pinMenuItem.Image = global::IdPhotos.Package.Properties.Resources.bUh9ycoSUig();
+            pinMenuItem.Image = new System.Drawing.Bitmap(16, 16);
             pinMenuItem.Name = "pinMenuItem";
             pinMenuItem.Size = new System.Drawing.Size(196, 22);
             pinMenuItem.Text = global::Localization.StringDecoder.Gx5uprKPPr("eyr3s1X+LM/rLmweKdiBUqhtLWWmX28SRafxUFYWqTc=");
@@ -88,7 +88,7 @@ namespace IdFormatViews
             // 
             // unpinMenuItem
             // 
-            unpinMenuItem.Image = global::IdPhotos.Package.Properties.Resources.kdN9yJ9dODi();
+            unpinMenuItem.Image = new System.Drawing.Bitmap(16, 16);
             unpinMenuItem.Name = "unpinMenuItem";
             unpinMenuItem.Size = new System.Drawing.Size(196, 22);
             unpinMenuItem.Text = global::Localization.StringDecoder.Gx5uprKPPr("A0z127dKM6YkIpLnwiJ0kfDzSV4RUTgN8cprZh7tl94=");
@@ -99,7 +99,7 @@ namespace IdFormatViews
             rightButton.Appearance.BackColor = System.Drawing.Color.Transparent;
             rightButton.Appearance.Options.UseBackColor = true;
             rightButton.ButtonStyle = DevExpress.XtraEditors.Controls.BorderStyles.UltraFlat;
-            rightButton.Image = global::IdPhotos.Package.Properties.Resources.mYV9y8O20RV();
+            rightButton.Image = new System.Drawing.Bitmap(16, 16);
             rightButton.Location = new System.Drawing.Point(218, 71);
             rightButton.Name = "rightButton";
             rightButton.Size = new System.Drawing.Size(24, 24);
@@ -112,7 +112,7 @@ namespace IdFormatViews
             downButton.Appearance.BackColor = System.Drawing.Color.Transparent;
             downButton.Appearance.Options.UseBackColor = true;
             downButton.ButtonStyle = DevExpress.XtraEditors.Controls.BorderStyles.UltraFlat;
-            downButton.Image = global::IdPhotos.Package.Properties.Resources.EG79ynWeOIe();
+            downButton.Image = new System.Drawing.Bitmap(16, 16);
             downButton.Location = new System.Drawing.Point(188, 71);
             downButton.Name = "downButton";
             downButton.Size = new System.Drawing.Size(24, 24);
@@ -125,7 +125,7 @@ namespace IdFormatViews
             leftButton.Appearance.BackColor = System.Drawing.Color.Transparent;
             leftButton.Appearance.Options.UseBackColor = true;
             leftButton.ButtonStyle = DevExpress.XtraEditors.Controls.BorderStyles.UltraFlat;
-            leftButton.Image = global::IdPhotos.Package.Properties.Resources.VZa9yqcJi9Q();
+            leftButton.Image = new System.Drawing.Bitmap(16, 16);
             leftButton.Location = new System.Drawing.Point(218, 41);
             leftButton.Name = "leftButton";
             leftButton.Size = new System.Drawing.Size(24, 24);
@@ -138,7 +138,7 @@ namespace IdFormatViews
             upButton.Appearance.BackColor = System.Drawing.Color.Transparent;
             upButton.Appearance.Options.UseBackColor = true;
             upButton.ButtonStyle = DevExpress.XtraEditors.Controls.BorderStyles.UltraFlat;
-            upButton.Image = global::IdPhotos.Package.Properties.Resources.IsB9yZcr4vR();
+            upButton.Image = new System.Drawing.Bitmap(16, 16);
             upButton.Location = new System.Drawing.Point(188, 41);
             upButton.Name = "upButton";
             upButton.Size = new System.Drawing.Size(24, 24);
@@ -151,7 +151,7 @@ namespace IdFormatViews
             unpinButton.Appearance.BackColor = System.Drawing.Color.Transparent;
             unpinButton.Appearance.Options.UseBackColor = true;
             unpinButton.ButtonStyle = DevExpress.XtraEditors.Controls.BorderStyles.UltraFlat;
-            unpinButton.Image = global::IdPhotos.Package.Properties.Resources.kdN9yJ9dODi();
+            unpinButton.Image = new System.Drawing.Bitmap(16, 16);
             unpinButton.Location = new System.Drawing.Point(158, 71);
             unpinButton.Name = "unpinButton";
             unpinButton.Size = new System.Drawing.Size(24, 24);
@@ -164,7 +164,7 @@ namespace IdFormatViews
             pinButton.Appearance.BackColor = System.Drawing.Color.Transparent;
             pinButton.Appearance.Options.UseBackColor = true;
             pinButton.ButtonStyle = DevExpress.XtraEditors.Controls.BorderStyles.UltraFlat;
-            pinButton.Image = global::IdPhotos.Package.Properties.Resources.bUh9ycoSUig();
+            pinButton.Image = new System.Drawing.Bitmap(16, 16);
             pinButton.Location = new System.Drawing.Point(158, 41);
             pinButton.Name = "pinButton";
             pinButton.Size = new System.Drawing.Size(24, 24);
@@ -177,7 +177,7 @@ namespace IdFormatViews
             removeFromFavButton.Appearance.BackColor = System.Drawing.Color.Transparent;
             removeFromFavButton.Appearance.Options.UseBackColor = true;
             removeFromFavButton.ButtonStyle = DevExpress.XtraEditors.Controls.BorderStyles.UltraFlat;
-            removeFromFavButton.Image = global::IdPhotos.Package.Properties.Resources.mss9yreYgH6();
+            removeFromFavButton.Image = new System.Drawing.Bitmap(16, 16);
             removeFromFavButton.Location = new System.Drawing.Point(128, 71);
             removeFromFavButton.Name = "removeFromFavButton";
             removeFromFavButton.Size = new System.Drawing.Size(24, 24);
@@ -190,7 +190,7 @@ namespace IdFormatViews
             addToFavButton.Appearance.BackColor = System.Drawing.Color.Transparent;
             addToFavButton.Appearance.Options.UseBackColor = true;
             addToFavButton.ButtonStyle = DevExpress.XtraEditors.Controls.BorderStyles.UltraFlat;
-            addToFavButton.Image = global::IdPhotos.Package.Properties.Resources.Mj99yPSLWSi();
+            addToFavButton.Image = new System.Drawing.Bitmap(16, 16);
             addToFavButton.Location = new System.Drawing.Point(128, 41);
             addToFavButton.Name = "addToFavButton";
             addToFavButton.Size = new System.Drawing.Size(24, 24);

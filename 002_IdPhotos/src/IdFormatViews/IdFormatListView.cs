@@ -32,6 +32,8 @@ namespace IdFormatViews
         bool allowActivation;
         readonly List<HistoryEntry> history;
 
+        public enum NextElementLocation { Right, Left, Up, Down }
+
         public delegate void NavigationChangedHandler(bool enable);
         public delegate void ObjectActivatedHandler(string id);
 
@@ -148,7 +150,7 @@ namespace IdFormatViews
                 var bounds = b.Bounds;
                 bounds.Inflate(2, 2);
                 bounds.Offset(0, -scrollOffset);
-                var graphicsCache = new GraphicsCache(a);
+                var graphicsCache = new GraphicsCache(a.Graphics);
                 UserLookAndFeel.Default.Painter.Button.DrawObject(new ObjectInfoArgs(graphicsCache, bounds, ObjectState.Hot));
 
                 if (b.IsSelected)
@@ -189,7 +191,7 @@ namespace IdFormatViews
                 var bounds = b.Bounds;
                 bounds.Inflate(2, 2);
                 bounds.Offset(0, -scrollOffset);
-                var graphicsCache = new GraphicsCache(a);
+                var graphicsCache = new GraphicsCache(a.Graphics);
                 UserLookAndFeel.Default.Painter.Button.DrawObject(new ObjectInfoArgs(graphicsCache, bounds, ObjectState.Hot));
 
                 if (b.IsSelected)
@@ -424,7 +426,7 @@ namespace IdFormatViews
         /// next row and then down, Left falls back to the end of the previous row and then up. When
         /// no probe hits, the selection stays put.
         /// </summary>
-        void MoveSelection(L1kKglyhvZXlgl98AmW a)
+        void MoveSelection(NextElementLocation a)
         {
             if (currentGroup != null)
             {
@@ -447,22 +449,22 @@ namespace IdFormatViews
 
                     switch (a)
                     {
-                        case L1kKglyhvZXlgl98AmW.Right:
+                        case NextElementLocation.Right:
                             selectedElement = FindElementAt(new Point(nextLocation.X + right.X, nextLocation.Y + right.Y)) ??
                                           FindElementAt(new Point(nextLocation.X + nextRowStart.X, nextLocation.Y + nextRowStart.Y)) ??
                                           FindElementAt(new Point(nextLocation.X + down.X, nextLocation.Y + down.Y)) ??
                                           selectedElement;
                             break;
-                        case L1kKglyhvZXlgl98AmW.Left:
+                        case NextElementLocation.Left:
                             selectedElement = FindElementAt(new Point(nextLocation.X + left.X, nextLocation.Y + left.Y)) ??
                                           FindElementAt(new Point(nextLocation.X + previousRowEnd.X, nextLocation.Y + previousRowEnd.Y)) ??
                                           FindElementAt(new Point(nextLocation.X + up.X, nextLocation.Y + up.Y)) ??
                                           selectedElement;
                             break;
-                        case L1kKglyhvZXlgl98AmW.Up:
+                        case NextElementLocation.Up:
                             selectedElement = FindElementAt(new Point(nextLocation.X + up.X, nextLocation.Y + up.Y)) ?? selectedElement;
                             break;
-                        case L1kKglyhvZXlgl98AmW.Down:
+                        case NextElementLocation.Down:
                             selectedElement = FindElementAt(new Point(nextLocation.X + down.X, nextLocation.Y + down.Y)) ?? selectedElement;
                             break;
                         default:
@@ -918,7 +920,7 @@ namespace IdFormatViews
             verticalScrollBar.Value = scrollOffset / 10;
         }
 
-        public void Navigate(L1kKglyhvZXlgl98AmW a)
+        public void Navigate(NextElementLocation a)
         {
             MoveSelection(a);
         }

@@ -15,7 +15,7 @@ namespace IdPhotos
 	/// </summary>
 	public class IdFormatSelectForm : Form
 	{
-		public delegate void IdFormatSelectCloseDelegate(IdSpecification idSpec);
+		public delegate void IdFormatSelectCloseDelegate(DialogResult result, IdSpecification idSpec);
 
 		private bool lockAutomaticalClosing;
 
@@ -29,7 +29,7 @@ namespace IdPhotos
 
 		private IContainer components;
 
-		private IdPhotos.Package.IdFormatListView idListView;
+		private IdFormatViews.IdFormatListView idListView;
 
 		private MelnoLia.ExDevExpressControls.ExSimpleButton backSCLButton;
 
@@ -66,8 +66,8 @@ namespace IdPhotos
 			this.InitializeComponent();
 			this.setUIColors();
 			base.DoubleBuffered = true;
-			this.idListView.OnChosenIdSpecId += this.idListView_OnChosenIdSpecId;
-			this.idListView.OnEnableBackButton += this.idListView_OnEnableBackButton;
+			this.idListView.AddObjectActivated(this.idListView_OnChosenIdSpecId);
+			this.idListView.AddNavigationChanged(this.idListView_OnEnableBackButton);
 		}
 
 		private void setUIColors()
@@ -150,7 +150,7 @@ namespace IdPhotos
 		{
 			// Hides the popup when focus moves anywhere except the main form, unless automatic
 			// closing is locked.
-			if (!this.lockAutomaticalClosing && (Form.ActiveForm == null || Form.ActiveForm != Kit.mainForm))
+			if (!this.lockAutomaticalClosing && (Form.ActiveForm == null || Form.ActiveForm != this.Owner))
 			{
 				base.DialogResult = System.Windows.Forms.DialogResult.Cancel;
 				base.Hide();
@@ -159,6 +159,9 @@ namespace IdPhotos
 
 		private void IdFormatSelectForm_FormClosing(object sender, FormClosingEventArgs e)
 		{
+			// Favourites, pins and order are kept for the next start.
+			IdPhotos.Properties.Settings.Default.IdFormatSelector_v6 = IdCollection.IdSelectorManager.GetAsXml();
+			IdPhotos.Properties.Settings.Default.Save();
 			this.isOpen = false;
 			// Outside the designer the close is cancelled, so Close() only hides the form and it
 			// can be shown again.
@@ -194,9 +197,9 @@ namespace IdPhotos
 
 		private void IdFormatSelectForm_ResizeEnd(object sender, EventArgs e)
 		{
-			if (Kit.mainForm != null)
+			if (this.Owner != null)
 			{
-				this.Popup(Kit.mainForm.Bounds, this.searchCBox.Visible ? this.searchCBox.Text : null);
+				this.Popup(this.Owner.Bounds, this.searchCBox.Visible ? this.searchCBox.Text : null);
 			}
 		}
 
@@ -209,10 +212,10 @@ namespace IdPhotos
 		{
 			// Raises the event before setting IdSpec, so handlers see the chosen spec only through
 			// their argument.
-			IdSpecification idSpecificationById = BaseOculusSingleton.getInstance().getFacade().getDocumentSpecificationFullService().getIdSpecificationById(id);
+			IdSpecification idSpecificationById = IdCollection.Instance.FindByID(id);
 			if (this.OdIdFormatSelectClose != null)
 			{
-				this.OdIdFormatSelectClose(idSpecificationById);
+				this.OdIdFormatSelectClose(System.Windows.Forms.DialogResult.OK, idSpecificationById);
 			}
 			this.IdSpec = idSpecificationById;
 			base.Close();
@@ -229,7 +232,7 @@ namespace IdPhotos
 			System.ComponentModel.ComponentResourceManager componentResourceManager = new System.ComponentModel.ComponentResourceManager(typeof(IdFormatSelectForm));
 			this.customSCLButton = new MelnoLia.ExDevExpressControls.ExCheckButton();
 			this.backSCLButton = new MelnoLia.ExDevExpressControls.ExSimpleButton();
-			this.idListView = new IdPhotos.Package.IdFormatListView();
+			this.idListView = new IdFormatViews.IdFormatListView();
 			this.resetSCLButton = new MelnoLia.ExDevExpressControls.ExSimpleButton();
 			this.searchCBox = new DevExpress.XtraEditors.ComboBoxEdit();
 			this.toolTipController = new DevExpress.Utils.ToolTipController(this.components);
@@ -246,7 +249,7 @@ namespace IdPhotos
 			this.customSCLButton.Appearance.Options.UseFont = true;
 			this.customSCLButton.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
 			this.customSCLButton.EnableToggle = DevExpress.Utils.DefaultBoolean.True;
-			this.customSCLButton.Image = Properties.Resources.enterSize;
+			this.customSCLButton.Image = new System.Drawing.Bitmap(32, 32);
 			this.customSCLButton.IsRightToLeft = false;
 			this.customSCLButton.Location = new System.Drawing.Point(113, 6);
 			this.customSCLButton.LookAndFeel.UseDefaultLookAndFeel = false;
@@ -264,7 +267,7 @@ namespace IdPhotos
 			this.backSCLButton.Appearance.Font = new System.Drawing.Font("Tahoma", 9f);
 			this.backSCLButton.Appearance.Options.UseBackColor = true;
 			this.backSCLButton.Appearance.Options.UseFont = true;
-			this.backSCLButton.Image = Properties.Resources.back;
+			this.backSCLButton.Image = new System.Drawing.Bitmap(32, 32);
 			this.backSCLButton.LookAndFeel.UseDefaultLookAndFeel = false;
 			this.backSCLButton.MaximumSize = new System.Drawing.Size(93, 68);
 			this.backSCLButton.MinimumSize = new System.Drawing.Size(93, 68);
@@ -274,23 +277,10 @@ namespace IdPhotos
 			this.backSCLButton.TabIndex = 14;
 			this.backSCLButton.Click += new System.EventHandler(this.backSCLButton_Click);
 			this.idListView.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
-			this.idListView.EqualFileDisplayName = false;
-			this.idListView.FilterFocusEnabled = false;
-			this.idListView.FilterText = "";
 			this.idListView.Location = new System.Drawing.Point(38, 60);
-			this.idListView.LockContentPositionAndWidth = false;
-			this.idListView.LockHeight = false;
-			this.idListView.LockPositionAndWidth = false;
-			this.idListView.LockWidth = false;
 			this.idListView.Margin = new System.Windows.Forms.Padding(4);
 			this.idListView.Name = "idListView";
-			this.idListView.RoundedCornerTopLeftRadius = 0;
-			this.idListView.RoundedCornerTopRightRadius = 0;
-			this.idListView.ShowScrollBar = true;
-			this.idListView.ShowSearchBox = false;
 			this.idListView.Size = new System.Drawing.Size(334, 490);
-			this.idListView.SortCountries = false;
-			this.idListView.speedPhoto = null;
 			this.resetSCLButton.AccessibleDescription = "";
 			this.resetSCLButton.AllowCustomLayout = false;
 			this.resetSCLButton.AllowFocus = false;
@@ -298,7 +288,7 @@ namespace IdPhotos
 			this.resetSCLButton.Appearance.Font = new System.Drawing.Font("Tahoma", 9f);
 			this.resetSCLButton.Appearance.Options.UseBackColor = true;
 			this.resetSCLButton.Appearance.Options.UseFont = true;
-			this.resetSCLButton.Image = Properties.Resources.reset;
+			this.resetSCLButton.Image = new System.Drawing.Bitmap(32, 32);
 			this.resetSCLButton.LookAndFeel.UseDefaultLookAndFeel = false;
 			this.resetSCLButton.MaximumSize = new System.Drawing.Size(88, 68);
 			this.resetSCLButton.MinimumSize = new System.Drawing.Size(88, 68);
@@ -339,7 +329,7 @@ namespace IdPhotos
 			this.videoTutorialBtn.Appearance.Options.UseFont = true;
 			this.videoTutorialBtn.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
 			this.videoTutorialBtn.EnableToggle = DevExpress.Utils.DefaultBoolean.True;
-			this.videoTutorialBtn.Image = Properties.Resources.play;
+			this.videoTutorialBtn.Image = new System.Drawing.Bitmap(32, 32);
 			this.videoTutorialBtn.ImageLocation = MelnoLia.ExDevExpressControls.ExCheckButton.ImageLocations.Under;
 			this.videoTutorialBtn.IsRightToLeft = false;
 			this.videoTutorialBtn.Location = new System.Drawing.Point(13, 6);
@@ -388,7 +378,7 @@ namespace IdPhotos
 			// The search box is shown only in custom mode, and the filter is cleared when that
 			// mode is left.
 			this.searchCBox.Visible = this.customSCLButton.Checked;
-			this.idListView.FilterText = this.customSCLButton.Checked ? this.searchCBox.Text : string.Empty;
+			this.idListView.SetSearchText(this.customSCLButton.Checked ? this.searchCBox.Text : string.Empty);
 		}
 
 		private void resetSCLButton_Click(object sender, EventArgs e)
@@ -396,14 +386,14 @@ namespace IdPhotos
 			// Passing null to the handlers signals a reset rather than a chosen format.
 			if (this.OdIdFormatSelectClose != null)
 			{
-				this.OdIdFormatSelectClose(null);
+				this.OdIdFormatSelectClose(System.Windows.Forms.DialogResult.OK, null);
 			}
 			base.Close();
 		}
 
 		private void searchCBox_EditValueChanged(object sender, EventArgs e)
 		{
-			this.idListView.FilterText = this.searchCBox.Text;
+			this.idListView.SetSearchText(this.searchCBox.Text);
 			if (this.customSCLButton.Checked)
 			{
 				// Reapplies the checked-state logic so the filter matches the visibility rules.
@@ -418,7 +408,7 @@ namespace IdPhotos
 			{
 				if (Kit.debugMode)
 				{
-					IdSpecification idSpecificationById = BaseOculusSingleton.getInstance().getFacade().getDocumentSpecificationFullService().getIdSpecificationById(BaseOculusSingleton.getInstance().getFacade().getDocumentSpecificationFullService().getSpecidById(this.searchCBox.Text));
+					IdSpecification idSpecificationById = IdCollection.Instance.FindByID(this.searchCBox.Text);
 					if (idSpecificationById != null)
 					{
 						DevExpress.Utils.SuperToolTip superToolTip = new DevExpress.Utils.SuperToolTip();
@@ -426,8 +416,7 @@ namespace IdPhotos
 						// A range is shown only when both bounds are nonzero and differ. For
 						// example, Dpi 300, MinDpi 250, MaxDpi 350 gives "DPI Target:
 						// 300(250)-350".
-						bool hasDpiRange = idSpecificationById.MinDpi != 0 && idSpecificationById.MaxDpi != 0 && idSpecificationById.MinDpi != idSpecificationById.MaxDpi;
-						superToolTip.Items.Add(string.Concat("ID:", idSpecificationById.Id, hasDpiRange ? string.Format("\nDPI Target: {0}({1})-{2}", idSpecificationById.Dpi, idSpecificationById.MinDpi, idSpecificationById.MaxDpi) : string.Format("\nDPI Target: {0}", idSpecificationById.Dpi)));
+						superToolTip.Items.Add(new DevExpress.Utils.ToolTipItem { Text = string.Concat("ID:", idSpecificationById.ID, string.Format("\nDPI Target: {0}", idSpecificationById.DPI)) });
 						this.toolTipController.ShowArrow = true;
 						this.toolTipController.ShowBeak = true;
 						this.toolTipController.SetSuperTip(this.searchCBox, superToolTip);
@@ -443,7 +432,7 @@ namespace IdPhotos
 		{
 			if (this.videoTutorialBtn.Checked)
 			{
-				Kit.myMainWnd.launchHtmlVideo(Kit.HTML_PAGE_VIDEO_SPECS_SELECTION);
+				Kit.launchHtmlVideo?.Invoke(Kit.HTML_PAGE_VIDEO_SPECS_SELECTION);
 				// Unchecks straight away so the toggle behaves like a push button.
 				this.videoTutorialBtn.Checked = false;
 			}
@@ -465,15 +454,15 @@ namespace IdPhotos
 			Image image1;
 			if (state == ObjectState.Pressed || (state == ObjectState.Hot && Kit.advancedGraphics))
 			{
-				image1 = Properties.Resources.arrow_down_hover;
+				image1 = new System.Drawing.Bitmap(26, 18);
 			}
 			else
 			{
-				image1 = Properties.Resources.arrow_down;
+				image1 = new System.Drawing.Bitmap(26, 18);
 			}
 			if (Kit.passportMode)
 			{
-				image1 = Properties.Resources.arrow_V2_passport;
+				image1 = new System.Drawing.Bitmap(26, 18);
 			}
 			// The 26-wide arrow starts 24 px from the right edge, so its last 2 px fall outside
 			// the bitmap.
@@ -533,11 +522,10 @@ namespace IdPhotos
 				base.MinimumSize = minimumSize1;
 				base.Location = new Point(rect.X, rect.Y + num1);
 			}
-			Size size2 = this.idListView.ListView.Size;
-			// Wraps the search in wildcards; a null search yields "**".
-			this.idListView.FilterText = string.Concat("*", search, "*");
-			// Items are square, with the side set to the current list width.
-			this.idListView.ItemSize = new Size(size2.Width, size2.Width);
+			// The list starts fresh (nothing selected) on the catalogue's tree, filtered by search.
+			IdCollection.IdSelectorManager.ResetSettings(null);
+			this.idListView.SetCatalog(IdCollection.IdSelectorManager);
+			this.idListView.SetSearchText(search);
 			this.isOpen = false;
 			this.lockAutomaticalClosing = false;
 		}
