@@ -21,7 +21,7 @@ namespace IdPhotos.Tests
 
             Assert.Contains(manager.AllCountries.Childer, c => c.ObjectId == "DE" && c.DisplayName == "Germany");
             Assert.Contains(manager.AllCountries.Childer, c => c.ObjectId == "CH");
-            IdSelectorElement found = manager.Search(manager.SearchGroup, "GermanPassport").Single(e => e.ObjectId == "DE_PASSPORT");
+            IdSelectorElement found = manager.Search(manager.SearchGroup, "germany passport").Single(e => e.ObjectId == "DE_PASSPORT");
 
             IdSpecification spec = IdCollection.Instance.FindByID(found.ObjectId);
             Assert.Equal("DE", spec.Country.Code);

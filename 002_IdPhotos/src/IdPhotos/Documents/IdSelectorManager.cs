@@ -363,9 +363,14 @@ namespace IdPhotos.Documents
             }
         }
 
+        /// <summary>
+        /// Every word of pattern occurs in the element's search text or name ("germany passport"
+        /// finds the German passport); a group also matches through one of its elements.
+        /// </summary>
         private static bool Matches(IdSelectorElement element, string pattern)
         {
-            if ((element.SearchRefText ?? string.Empty).ToLowerInvariant().Contains(pattern) || (element.DisplayName ?? string.Empty).ToLowerInvariant().Contains(pattern))
+            string text = (element.SearchRefText ?? string.Empty).ToLowerInvariant() + " " + (element.DisplayName ?? string.Empty).ToLowerInvariant();
+            if (pattern.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries).All(word => text.Contains(word)))
             {
                 return true;
             }
