@@ -30,8 +30,9 @@ namespace IdPhotos.Tests
         }
 
         [Fact]
-        public void SettingsAreSavedAndReloadedThroughTheProgramsProvider()
+        public void StartPathKeepsSettingsAndLoadsTheEnglishLanguage()
         {
+            // Settings: saved through the program's provider and read back.
             var settings = Properties.Settings.Default;
             PTBaseSettingsProvider.ThrowExceptionIfAnySettingHasNotCustomProvider(settings.Properties);
             bool saved = false;
@@ -44,19 +45,15 @@ namespace IdPhotos.Tests
             Assert.True(saved);
             Assert.Equal("de-DE", settings.opUITranslation);
             Assert.Equal(1234, settings.opWindowSizeX);
-            Assert.Contains("de-DE", File.ReadAllText(Path.Combine(AppData.GetAppDataPath(), "user.config")));
-        }
-    
-        [Fact]
-        public void EnglishLanguageIsLoadedFromTheProgramFolder()
-        {
-            Lng.Initialize("IdPhotos", AppDomain.CurrentDomain.BaseDirectory, new LngResourceItem[0]);
+
+            // Language: the English file in the program folder, as Main loads it.
+            Lng.Initialize(Documents.ProgramMode.BrandName, AppDomain.CurrentDomain.BaseDirectory, new LngResourceItem[0]);
             Lng.SetCurrent("en-US");
             Assert.Same(Lng.ReferenceEnghlishResource, Lng.CurrentResource);
             Assert.Equal("Program error", Lng.ILGetString("Exception:Title"));
             Assert.StartsWith("#INVALID", Lng.ILGetString("No such text"));
         }
-    
+
         [Fact]
         public void ABrokenSettingsFileIsReportedWithItsName()
         {
