@@ -78,5 +78,38 @@ namespace IdPhotos.Tests
 
             Assert.Equal(3, StatisticsDb.GetOrdersInRange(DateTime.Today, DateTime.Now.AddMinutes(1)).Single().Count);
         }
+            [Fact]
+        public void DateFilterPeriodsStartOnTheirFirstDayAndEndAfterTheirLastDay()
+        {
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = System.Globalization.CultureInfo.InvariantCulture;
+            try
+            {
+                DateTime thursday = new DateTime(2024, 2, 29, 15, 30, 0);
+                var week = new DateFilter { FilterType = DateFilterType.Week, StartDate = thursday };
+                Assert.Equal(new DateTime(2024, 2, 25), week.FromDate);
+                Assert.Equal(new DateTime(2024, 3, 3), week.ToDate);
+
+                var decade = new DateFilter { FilterType = DateFilterType.Decade, StartDate = new DateTime(2024, 5, 15) };
+                Assert.Equal(new DateTime(2024, 5, 11), decade.FromDate);
+                Assert.Equal(new DateTime(2024, 5, 21), decade.ToDate);
+
+                var month = new DateFilter(2024, 2);
+                Assert.Equal(new DateTime(2024, 2, 1), month.FromDate);
+                Assert.Equal(new DateTime(2024, 3, 1), month.ToDate);
+
+                var day = new DateFilter { FilterType = DateFilterType.Day, StartDate = thursday };
+                Assert.Equal(thursday.Date, day.FromDate);
+                Assert.Equal(thursday.Date.AddDays(1), day.ToDate);
+
+                var last7 = new DateFilter(DateFilterType.PeriodLast7Days);
+                Assert.Equal(7, (last7.ToDate - last7.FromDate).TotalDays);
+                Assert.Equal(DateTime.Today.AddDays(1), last7.ToDate);
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
     }
 }

@@ -65,6 +65,79 @@ namespace IdPhotos.Statistics
         }
 
         /// <summary>
+        /// First moment of the period, inclusive. Presets count back from today; the whole-time
+        /// and last-N periods start at the first stored order.
+        /// </summary>
+        public DateTime FromDate
+        {
+            get
+            {
+                DateTime today = DateTime.Today;
+                switch (filterType)
+                {
+                    case DateFilterType.AllTime:
+                    case DateFilterType.PeriodLast500:
+                    case DateFilterType.PeriodLast1000:
+                        DateTime first, last;
+                        return StatisticsStorage.StatisticsDb.IsInitialized && StatisticsStorage.StatisticsDb.TryGetDateRange(out first, out last) ? first.Date : today;
+                    case DateFilterType.PeriodLast7Days: return today.AddDays(-6);
+                    case DateFilterType.PeriodCurrentMonth: return new DateTime(today.Year, today.Month, 1).AddMonths(-1);
+                    case DateFilterType.PeriodLast30Days: return today.AddDays(-29);
+                    case DateFilterType.PeriodLast12Months: return today.AddMonths(-12).AddDays(1);
+                    case DateFilterType.Week: return weekStart(startDate);
+                    case DateFilterType.Month: return new DateTime(startDate.Year, startDate.Month, 1);
+                    case DateFilterType.Year: return new DateTime(startDate.Year, 1, 1);
+                    case DateFilterType.Decade: return new DateTime(startDate.Year, startDate.Month, 1 + TenDayPeriodHelper.GetDaysWithoutOneDay(startDate.Month, startDate.Day));
+                    default: return startDate.Date;
+                }
+            }
+        }
+
+        /// <summary>
+        /// End of the period, exclusive: the start of the day after its last day.
+        /// </summary>
+        public DateTime ToDate
+        {
+            get
+            {
+                switch (filterType)
+                {
+                    case DateFilterType.PeriodInterval: return endDate.Date.AddDays(1);
+                    case DateFilterType.Week: return weekStart(startDate).AddDays(7);
+                    case DateFilterType.Month: return FromDate.AddMonths(1);
+                    case DateFilterType.Year: return FromDate.AddYears(1);
+                    case DateFilterType.Decade: return new DateTime(startDate.Year, startDate.Month, TenDayPeriodHelper.GetCountDaysInDecade(startDate.Month, startDate.Day)).AddDays(1);
+                    case DateFilterType.Day: return startDate.Date.AddDays(1);
+                    default: return DateTime.Today.AddDays(1);
+                }
+            }
+        }
+
+        /// <summary>
+        /// An hour-of-day window inside the period (from IdFilter to ToFilter, hours); off unless
+        /// IsFilterByTime is set.
+        /// </summary>
+        public bool IsFilterByTime { get; set; }
+
+        public int IdFilter { get; set; }
+
+        public int ToFilter { get; set; } = 24;
+
+        /// <summary>
+        /// The first day of the culture's week that holds the date.
+        /// </summary>
+        private static DateTime weekStart(DateTime date)
+        {
+            int firstDayOfWeek = (int)DayOfWeekConverter.ConvertSystemToKnown(CultureInfo.CurrentCulture.DateTimeFormat.FirstDayOfWeek);
+            DateTime weekStartDate = date.Date;
+            while ((int)DayOfWeekConverter.ConvertSystemToKnown(weekStartDate.DayOfWeek) != firstDayOfWeek)
+            {
+                weekStartDate = weekStartDate.AddDays(-1);
+            }
+            return weekStartDate;
+        }
+
+        /// <summary>
         /// Compares type and both dates, so two filters of the same type with different unused
         /// dates are not equal.
         /// </summary>
