@@ -184,13 +184,15 @@ namespace IdPhotos.Themes
     }
 
     /// <summary>
-    /// Holds the active theme and its resources. The setters are private and Initialize does
-    /// nothing, so Current stays null unless it is set inside this class.
+    /// Holds the active theme and its resources, set by Initialize.
     /// </summary>
     internal static class Theme
     {
         internal static void Initialize()
         {
+            Current = new Theme_DEFAULT();
+            // Setting 0 selects the light theme resources; any other value selects dark.
+            ResourceManager = new ResourceManager(IdPhotos.Properties.Settings.Default.uiColorTheme == 0 ? "IdPhotos.Themes.ModernLight" : "IdPhotos.Themes.ModernDark", typeof(Theme).Assembly);
         }
 
         internal static ThemeBase Current
