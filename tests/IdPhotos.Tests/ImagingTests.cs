@@ -6,6 +6,7 @@ using System.IO;
 using System.Runtime.InteropServices;
 using MelnoLia.Imaging;
 using SELVEMEX;
+using Point = System.Drawing.Point;
 using Xunit;
 
 namespace IdPhotos.Tests
@@ -212,6 +213,51 @@ namespace IdPhotos.Tests
                     Assert.Equal(bmp.GetPixel(300, 420).ToArgb(), edited.GetPixel(300, 420).ToArgb());
                     Assert.Equal(bmp.GetPixel(150, 740).ToArgb(), edited.GetPixel(150, 740).ToArgb());
                 }
+            }
+        }
+
+        private class Canvas : MelnoLia.PhotoEditor.PhotoEditorControl
+        {
+            public void Click(System.Windows.Forms.MouseButtons button, params Point[] path)
+            {
+                OnMouseDown(new System.Windows.Forms.MouseEventArgs(button, 1, path[0].X, path[0].Y, 0));
+                foreach (var p in path)
+                    OnMouseMove(new System.Windows.Forms.MouseEventArgs(button, 0, p.X, p.Y, 0));
+                var last = path[path.Length - 1];
+                OnMouseUp(new System.Windows.Forms.MouseEventArgs(button, 1, last.X, last.Y, 0));
+            }
+        }
+
+        [Fact]
+        public void RetouchCloneStampStrokeAndUndo()
+        {
+            using (var bmp = new Bitmap(200, 200, PixelFormat.Format32bppArgb))
+            using (var canvas = new Canvas { Size = new System.Drawing.Size(200, 200) })
+            {
+                using (var g = Graphics.FromImage(bmp))
+                {
+                    g.Clear(System.Drawing.Color.Blue);
+                    g.FillRectangle(Brushes.Red, 0, 0, 100, 200);
+                }
+                canvas.SetImage(bmp, true);
+                canvas.Zoom = 100;
+                canvas.ZoomIn();
+                Assert.True(canvas.Zoom > 100);
+                canvas.Zoom = 100;
+
+                canvas.ActiveTool = canvas.Tools.CloneStampTool;
+                canvas.ActiveTool.BrushSize = 20;
+                canvas.Click(System.Windows.Forms.MouseButtons.Right, new Point(50, 100));
+                canvas.Click(System.Windows.Forms.MouseButtons.Left, new Point(150, 100), new Point(150, 110));
+                Assert.True(canvas.CanUndo);
+                Assert.True(canvas.CurrentImage.GetPixel(150, 105).R > 200);
+                Assert.Equal(System.Drawing.Color.Blue.ToArgb(), canvas.CurrentImage.GetPixel(190, 105).ToArgb());
+
+                canvas.Undo();
+                Assert.Equal(System.Drawing.Color.Blue.ToArgb(), canvas.CurrentImage.GetPixel(150, 105).ToArgb());
+                Assert.True(canvas.CanRedo);
+                canvas.Redo();
+                Assert.True(canvas.CurrentImage.GetPixel(150, 105).R > 200);
             }
         }
     }

@@ -2,13 +2,13 @@ using System.Drawing;
 using System.Windows.Forms;
 using MelnoLia.PhotoEditor.Properties;
 
-namespace ImageTools
+namespace MelnoLia.PhotoEditor.Tools
 {
     ///<summary>Represents a tool that allows the user to pan around with the image using
     ///a grab/hand interface.</summary>
-    public class StampTool : ImageEditTool
+    public class PhotoEditorHandTool : PhotoEditorTool
     {
-        readonly EditorCanvas _editor;
+        readonly PhotoEditorControl _editor;
         readonly Bitmap _image1;
         readonly Bitmap _image2;
         /// <summary>
@@ -22,47 +22,47 @@ namespace ImageTools
             get
             {
                 // The pressed-hand image is shown while the tool is pressed.
-                if (IsPressed()) return _image2;
+                if (_editor.IsPanning) return _image2;
                 return _image1;
             }
         }
 
-        public StampTool(EditorCanvas editor, params Keys[] shortKeys) : base(shortKeys)
+        public PhotoEditorHandTool(PhotoEditorControl editor, params Keys[] shortKeys) : base(shortKeys)
         {
 
             _editor = editor;
-            _image1 = Resources.hand;
-            _image2 = Resources.handPressed;
+            _image1 = Resources.HandToolCursor;
+            _image2 = Resources.HandToolCursor;
 
         }
 
-        public override Rectangle? GetBounds(Point location)
+        public override Rectangle? GetMainCursorBounds(Point location)
         {
-            Rectangle b = new Rectangle(0, 0, _editor.ScaleToZoom(CurrentCursorImage.Width), _editor.ScaleToZoom(CurrentCursorImage.Height));
+            Rectangle b = new Rectangle(0, 0, _editor.ToImageScale(CurrentCursorImage.Width), _editor.ToImageScale(CurrentCursorImage.Height));
 
             // Shifts the box so the scaled hotspot lands on the pointer; at zoom 2 the box starts
             // 20 by 22 pixels up and left of it.
-            b.Offset(location.X - _editor.ScaleToZoom(_bmoffs.X), location.Y - _editor.ScaleToZoom(_bmoffs.Y));
+            b.Offset(location.X - _editor.ToImageScale(_bmoffs.X), location.Y - _editor.ToImageScale(_bmoffs.Y));
 
             return new Rectangle?(b);
         }
 
-        public override Rectangle? GetHotBounds(Point location)
+        public override Rectangle? GetMainCursorAffectRegion(Point location)
         {
-            return GetBounds(location);
+            return GetMainCursorBounds(location);
         }
 
-        public override void DrawPreview(Graphics renderG, Rectangle viewPortArea)
+        public override void DrawMainCursor(Graphics renderG, Rectangle viewPortArea)
         {
             renderG.DrawImage(this.CurrentCursorImage, viewPortArea.Left, viewPortArea.Top);
      
         }
 
-        protected override void OnMouseDown(MouseButtons button, Point location, Bitmap currentPreviewImage) { }
+        protected override void DoMouseDown(MouseButtons button, Point location, Bitmap currentPreviewImage) { }
 
-        protected override void OnMouseDrag(MouseButtons button, Point location, Point originalMouseInputLocation, Bitmap currentPreviewImage) { }
+        protected override void DoMouseMove(MouseButtons button, Point location, Point originalMouseInputLocation, Bitmap currentPreviewImage) { }
 
-        protected override void OnMouseUp(MouseButtons button, Point location, Bitmap currentPreviewImage) {
+        protected override void DoMouseUp(MouseButtons button, Point location, Bitmap currentPreviewImage) {
         
             // Uses the current screen mouse position rather than the passed location, converted to
             // editor client coordinates.
@@ -70,7 +70,7 @@ namespace ImageTools
             // Left click toggles panning on or off; right click only stops it.
             if (button == MouseButtons.Left)
             {
-                if (IsPressed())
+                if (_editor.IsPanning)
                     _editor.StopPan(p);
                 else
                     _editor.StartPan(p);

@@ -5,15 +5,16 @@ using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using System.Drawing.Imaging;
 using ToolEvents;
-using ToolSet;
+using MelnoLia.PhotoEditor.Common;
+using MelnoLia.PhotoEditor.Tools;
 
-namespace dlG8jbo63uj3bUgyT6T
+namespace MelnoLia.PhotoEditor
 {
-    public class EFlrNdovaY5IYvxChF0 : Control
+    public class PhotoEditorControl : Control
     {
-        private ImageDocument document;
+        private PhotoEditorHistoryManager document;
         private Point imageOffset;
-        private ToolCollection tools;
+        private PhotoEditorToolsCollection tools;
         private DevExpress.XtraEditors.VScrollBar vScrollBar;
         private DevExpress.XtraEditors.HScrollBar hScrollBar;
         private bool updatingScrollBars;
@@ -22,8 +23,9 @@ namespace dlG8jbo63uj3bUgyT6T
         private Rectangle? lastCursorBounds;
         private Rectangle? lastOverlayBounds;
         private bool cursorHidden;
-        private ImageTool activeTool;
-        private ImageTool previousTool;
+        private PhotoEditorTool activeTool;
+        private PhotoEditorTool previousTool;
+        private Point? panStart;
         private long lastDigitTick;
         private string typedDigits = string.Empty;
         private EventHandler documentChanged;
@@ -47,7 +49,9 @@ namespace dlG8jbo63uj3bUgyT6T
             0, 25, 50, 75, 100
         };
 
-        public EFlrNdovaY5IYvxChF0()
+        public const double MIN_ZOOM_FACTOR = 0.1;
+
+        public PhotoEditorControl()
         {
             SetStyle(ControlStyles.UserPaint | ControlStyles.ResizeRedraw | 
                 ControlStyles.Selectable | ControlStyles.UserMouse | ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer, true);
@@ -70,7 +74,7 @@ namespace dlG8jbo63uj3bUgyT6T
             hScrollBar.Anchor = AnchorStyles.Left | AnchorStyles.Right | AnchorStyles.Bottom;
             hScrollBar.ValueChanged += new EventHandler(ScrollBar_ValueChanged);
 
-            tools = new ToolCollection(this);
+            tools = new PhotoEditorToolsCollection(this);
             ActiveTool = tools[0];
         }
 
@@ -219,7 +223,7 @@ namespace dlG8jbo63uj3bUgyT6T
         void LoadImage(Bitmap image, bool flag)
         {
             // assign image
-            document = new ImageDocument(image, flag);
+            document = new PhotoEditorHistoryManager(image, flag);
 
             // update for new image (and update zoom coordinates too)
             UpdateScrollBars();
@@ -294,7 +298,7 @@ namespace dlG8jbo63uj3bUgyT6T
             if (CanUndo)
             {
                 // invalidate display
-                Rectangle invalidRect = ToViewRect(document.K9KFi5KfMkO());
+                Rectangle invalidRect = ToViewRect(document.Undo());
                 invalidRect.Inflate(2, 2);
                 InvalidateNow(invalidRect);
 
@@ -308,7 +312,7 @@ namespace dlG8jbo63uj3bUgyT6T
             if (CanRedo)
             {
                 // invalidate display
-                Rectangle invalidRect = ToViewRect(document.DA6FixDrfbl());
+                Rectangle invalidRect = ToViewRect(document.Redo());
                 invalidRect.Inflate(2, 2);
                 InvalidateNow(invalidRect);
 
@@ -361,15 +365,15 @@ namespace dlG8jbo63uj3bUgyT6T
         [Localizable(true)]
         public string PrimaryCaption
         {
-            get { return tools.GetZoom().jWTaZB60qe2(); }
-            set { tools.GetZoom().i8xaZh1tumi(value); }
+            get { return tools.CloneStampTool.WarningMessage; }
+            set { tools.CloneStampTool.WarningMessage = value; }
         }
 
         [Localizable(true)]
         public string SecondaryCaption
         {
-            get { return tools.GetSelection().Bh5aZuD3JTT(); }
-            set { tools.GetSelection().mfaaZHOYVSJ(value); }
+            get { return tools.MakeupTool.NoSourceMessage; }
+            set { tools.MakeupTool.NoSourceMessage = value; }
         }
 
         [Browsable(true)]
@@ -437,18 +441,50 @@ namespace dlG8jbo63uj3bUgyT6T
             }
         }
 
+        /// <summary>The zoom as a factor (1 = 100 %), as the zoom tool steps it.</summary>
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        [Browsable(false)]
+        public double ZoomFactor
+        {
+            get { return this.zoom / 100.0; }
+            set { this.Zoom = (int)Math.Round(value * 100); }
+        }
+
+        /// <summary>Scrolls so that the given point of the zoomed picture is in the middle of the view.</summary>
+        public void SetLocation(Point location)
+        {
+            ScrollOffset = new Point(location.X - ViewportSize.Width / 2, location.Y - ViewportSize.Height / 2);
+        }
+
+        /// <summary>True while the hand tool holds the picture.</summary>
+        [Browsable(false)]
+        public bool IsPanning
+        {
+            get { return panStart.HasValue; }
+        }
+
+        public void StartPan(Point clientPoint)
+        {
+            panStart = clientPoint;
+        }
+
+        public void StopPan(Point clientPoint)
+        {
+            panStart = null;
+        }
+
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
         [Browsable(false)]
         public Bitmap CurrentImage
         {
             // Shows the first image the document returns, or the second one when the first is
             // null.
-            get { return document != null ? (document.KyTFiyjx5AX() ?? document.YDTFi2cf3oZ()) : null; }
+            get { return document != null ? (document.CurrentPhoto ?? document.OryginalPhoto) : null; }
         }
 
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
         [Browsable(false)]
-        public ImageTool ActiveTool
+        public PhotoEditorTool ActiveTool
         {
             get { return this.activeTool; }
             set
@@ -463,22 +499,20 @@ namespace dlG8jbo63uj3bUgyT6T
                     if (activeTool != null)
                     {
                         // revert uncommitted tool actions
-                        if (activeTool.DYlaK0Rqyvv())
-                            activeTool.lywaXMDPwEW(true);
+                        if (activeTool.IsInWorkMode)
+                            activeTool.StopWorkMode(true);
 
                         // cleanup
-                        activeTool.DSOaK1HTQKl(new EventHandler<ToolEventArgs>(Tool_PreviewChanged));
-                        activeTool.HGPaKOtYYRh(new EventHandler<ToolEventArgs>(Tool_Committed));
-                        activeTool.XgZaKLF6lU5(new EventHandler(Tool_Edited));
-                        activeTool.g7waKJ08xPA(false);
+                        activeTool.CommitChanges -= Tool_Committed;
+                        activeTool.BeginChanges -= Tool_Edited;
+                        activeTool.IsActive = false;
                     }
 
                     //update
                     activeTool = value;
-                    activeTool.syiaKZxIVGK(new EventHandler<ToolEventArgs>(Tool_PreviewChanged));
-                    activeTool.H2oaKPi17Ku(new EventHandler<ToolEventArgs>(Tool_Committed));
-                    activeTool.XggaKvianu0(new EventHandler(Tool_Edited));
-                    activeTool.g7waKJ08xPA(true);
+                    activeTool.CommitChanges += Tool_Committed;
+                    activeTool.BeginChanges += Tool_Edited;
+                    activeTool.IsActive = true;
 
                     // update display for new overlays
                     UpdateOverlays(cursorImagePoint);
@@ -491,7 +525,7 @@ namespace dlG8jbo63uj3bUgyT6T
 
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
         [Browsable(false)]
-        public ToolCollection Tools
+        public PhotoEditorToolsCollection Tools
         {
             get { return this.tools; }
         }
@@ -503,7 +537,7 @@ namespace dlG8jbo63uj3bUgyT6T
         [Browsable(false)]
         public bool CanUndo
         {
-            get { return document != null && document.sRTFirhB7Dc(); }
+            get { return document != null && document.CanUndo; }
         }
 
         /// <summary>
@@ -513,7 +547,7 @@ namespace dlG8jbo63uj3bUgyT6T
         [Browsable(false)]
         public bool CanRedo
         {
-            get { return document != null && document.RrSF8oSgj2o(); }
+            get { return document != null && document.CanRedo; }
         }
 
         public void AddDocumentChanged(EventHandler handler)
@@ -651,7 +685,7 @@ namespace dlG8jbo63uj3bUgyT6T
             if (CurrentImage != null && point != null)
             {
                 Point? imagePoint = point;
-                Rectangle? bounds = this.ActiveTool.Cvqd2kLyoyE(imagePoint.Value);
+                Rectangle? bounds = this.ActiveTool.GetMainCursorAffectRegion(imagePoint.Value);
                 if (bounds != null)
                 {
                     Rectangle imageRect = bounds.Value;
@@ -663,7 +697,7 @@ namespace dlG8jbo63uj3bUgyT6T
                     // outlines drawn just outside the bounds.
                     prevClient1 = UnionRects(prevClient1, imageRect);
                 }
-                bounds = this.ActiveTool.fTKd20UxF9T(imagePoint.Value);
+                bounds = this.ActiveTool.GetSourceCursorAffectRegion(imagePoint.Value);
                 if (bounds != null)
                 {
                     Rectangle imageRect = bounds.Value;
@@ -716,10 +750,10 @@ namespace dlG8jbo63uj3bUgyT6T
                         new Rectangle(0, 0, clientRect.Width, clientRect.Height),
                         new Point(clientRect.Left - ScrollOffset.X - imageOffset.X, clientRect.Top - ScrollOffset.Y - imageOffset.Y),
                         zoomImageSize,
-                        CurrentImage,
+                        ActiveTool.IsInWorkMode ? ActiveTool.WorkBitmap : CurrentImage,
                         viewRect,
                         CurrentImage.Size,
-                        ActiveTool.mC7aXzKyRF0()
+                        null
                     );
                     pevent.Graphics.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.NearestNeighbor;
                     pevent.Graphics.DrawImage(buffer, clientRect);
@@ -733,26 +767,26 @@ namespace dlG8jbo63uj3bUgyT6T
             // overlay tool objects
             if (this.cursorImagePoint != null)
             {
-                Rectangle? rc = ActiveTool.xrXd2mpm4cC(cursorImagePoint.Value);
+                Rectangle? rc = ActiveTool.GetMainCursorBounds(cursorImagePoint.Value);
                 if (rc != null)
                 {
                     Rectangle r = ToViewRect(rc.Value);
-                    ActiveTool.anEd2fEGXjF(pevent.Graphics, r);
+                    ActiveTool.DrawMainCursor(pevent.Graphics, r);
                     // Holding Ctrl+Shift+Alt also outlines the cursor bounds that UpdateOverlays
                     // invalidates.
                     if (Control.ModifierKeys == (Keys.Shift | Keys.Control | Keys.Alt))
                     {
-                        Rectangle? mh = ActiveTool.Cvqd2kLyoyE(cursorImagePoint.Value);
+                        Rectangle? mh = ActiveTool.GetMainCursorAffectRegion(cursorImagePoint.Value);
                         r = ToViewRect(mh.Value);
                         pevent.Graphics.DrawRectangle(Pens.Blue, r);
                     }
                 }
 
-                Rectangle? overlayRect = ActiveTool.smnd2yKcLKH(cursorImagePoint.Value);
+                Rectangle? overlayRect = ActiveTool.GetSourceCursorBounds(cursorImagePoint.Value);
                 if (overlayRect != null)
                 {
                     Rectangle r = ToViewRect(overlayRect.Value);
-                    ActiveTool.eZFd2HGmA7C(pevent.Graphics, r);
+                    ActiveTool.DrawSourceCursor(pevent.Graphics, r);
                 }
             }
         }
@@ -761,7 +795,8 @@ namespace dlG8jbo63uj3bUgyT6T
         {
             base.OnMouseDown(e);
             Point imagePoint = ToImagePoint(e.Location);
-            ActiveTool.fiOaXnHZWXZ(e.Button, imagePoint, CurrentImage);
+            ActiveTool.MouseDown(e.Button, imagePoint, CurrentImage);
+            Tool_PreviewChanged(ActiveTool.WorkChangeRegion);
             UpdateOverlays(imagePoint);
         }
 
@@ -769,7 +804,14 @@ namespace dlG8jbo63uj3bUgyT6T
         {
             base.OnMouseMove(e);
             Point imagePoint = ToImagePoint(e.Location);
-            ActiveTool.uhuaXBFZZG1(e.Button, imagePoint, CurrentImage);
+            if (panStart.HasValue)
+            {
+                // the hand tool drags the view: the scroll origin follows the pointer
+                ScrollOffset = new Point(-ScrollOffset.X - (e.X - panStart.Value.X), -ScrollOffset.Y - (e.Y - panStart.Value.Y));
+                panStart = e.Location;
+            }
+            ActiveTool.MouseMove(e.Button, imagePoint, CurrentImage);
+            Tool_PreviewChanged(ActiveTool.WorkChangeRegion);
             UpdateOverlays(imagePoint);
             OnPixelInfoChanged();
         }
@@ -778,7 +820,9 @@ namespace dlG8jbo63uj3bUgyT6T
         {
             base.OnMouseUp(e);
             Point imagePoint = ToImagePoint(e.Location);
-            ActiveTool.C8daXhDZ5Bl(e.Button, imagePoint, CurrentImage);
+            ActiveTool.MouseUp(e.Button, imagePoint, CurrentImage);
+            // each stroke goes into the history when the button is released
+            ActiveTool.StopWorkMode(true);
             UpdateOverlays(imagePoint);
         }
 
@@ -843,16 +887,16 @@ namespace dlG8jbo63uj3bUgyT6T
                     // direct set from keyboard
                     switch (e.KeyCode)
                     {
-                        case Keys.D0: typedDigits = "0"; ActiveTool.dOsaX5xlJt7(100); break;
-                        case Keys.D1: typedDigits = "1"; ActiveTool.dOsaX5xlJt7(10); break;
-                        case Keys.D2: typedDigits = "2"; ActiveTool.dOsaX5xlJt7(20); break;
-                        case Keys.D3: typedDigits = "3"; ActiveTool.dOsaX5xlJt7(30); break;
-                        case Keys.D4: typedDigits = "4"; ActiveTool.dOsaX5xlJt7(40); break;
-                        case Keys.D5: typedDigits = "5"; ActiveTool.dOsaX5xlJt7(50); break;
-                        case Keys.D6: typedDigits = "6"; ActiveTool.dOsaX5xlJt7(60); break;
-                        case Keys.D7: typedDigits = "7"; ActiveTool.dOsaX5xlJt7(70); break;
-                        case Keys.D8: typedDigits = "8"; ActiveTool.dOsaX5xlJt7(80); break;
-                        case Keys.D9: typedDigits = "9"; ActiveTool.dOsaX5xlJt7(90); break;
+                        case Keys.D0: typedDigits = "0"; ActiveTool.BrushOpacity = 100; break;
+                        case Keys.D1: typedDigits = "1"; ActiveTool.BrushOpacity = 10; break;
+                        case Keys.D2: typedDigits = "2"; ActiveTool.BrushOpacity = 20; break;
+                        case Keys.D3: typedDigits = "3"; ActiveTool.BrushOpacity = 30; break;
+                        case Keys.D4: typedDigits = "4"; ActiveTool.BrushOpacity = 40; break;
+                        case Keys.D5: typedDigits = "5"; ActiveTool.BrushOpacity = 50; break;
+                        case Keys.D6: typedDigits = "6"; ActiveTool.BrushOpacity = 60; break;
+                        case Keys.D7: typedDigits = "7"; ActiveTool.BrushOpacity = 70; break;
+                        case Keys.D8: typedDigits = "8"; ActiveTool.BrushOpacity = 80; break;
+                        case Keys.D9: typedDigits = "9"; ActiveTool.BrushOpacity = 90; break;
                         default: break;
                     }
                 }
@@ -866,7 +910,7 @@ namespace dlG8jbo63uj3bUgyT6T
                     // stand. For example, typing 1, 2, 3 quickly gives 23, and 1, 0, 0 gives 100.
                     // The value is clamped to 0..100 before it is applied.
                     if (typedDigits.Length > 2 && typedDigits != "100") typedDigits = typedDigits.Remove(0, 1);
-                    ActiveTool.dOsaX5xlJt7(Math.Max(0, Math.Min(100, Int32.Parse(typedDigits))));
+                    ActiveTool.BrushOpacity = Math.Max(0, Math.Min(100, Int32.Parse(typedDigits)));
                 }
                 lastDigitTick = Environment.TickCount;
             }
@@ -878,12 +922,12 @@ namespace dlG8jbo63uj3bUgyT6T
                     if (previousTool == null)
                     {
                         previousTool = ActiveTool;
-                        ActiveTool = Tools.GetPencil();
+                        ActiveTool = Tools.HandTool;
                     }
                 }
                 else if (previousTool == null)
                 {
-                    ImageTool tool = tools.FindByShortcut(e.KeyCode);
+                    PhotoEditorTool tool = tools.FindByShortKey(e.KeyCode);
                     if (tool != null) ActiveTool = tool;
                 }
             }
@@ -899,10 +943,10 @@ namespace dlG8jbo63uj3bUgyT6T
             int idx = -1;
             float curDistance = 65535f;
             for (int i = 0; i < ZoomSteps.Length; ++i)
-                if (Math.Abs(ZoomSteps[i] - ActiveTool.ksAaX9jmQBo()) < curDistance)
+                if (Math.Abs(ZoomSteps[i] - ActiveTool.BrushSize) < curDistance)
                 {
                     idx = i;
-                    curDistance = Math.Abs(ZoomSteps[i] - ActiveTool.ksAaX9jmQBo());
+                    curDistance = Math.Abs(ZoomSteps[i] - ActiveTool.BrushSize);
                 }
             idx += step;
             idx = Math.Max(0, Math.Min(ZoomSteps.Length - 1, idx));
@@ -911,7 +955,7 @@ namespace dlG8jbo63uj3bUgyT6T
 
         void SetToolSize(int size)
         {
-            ActiveTool.jtHaXDm8CIH(size);
+            ActiveTool.BrushSize = size;
             RefreshOverlays();
         }
 
@@ -921,14 +965,14 @@ namespace dlG8jbo63uj3bUgyT6T
             int idx = -1;
             float curDistance = 65535f;
             for (int i = 0; i < StrengthSteps.Length; ++i)
-                if (Math.Abs(StrengthSteps[i] - ActiveTool.Sr4aX2DUnK0()) < curDistance)
+                if (Math.Abs(StrengthSteps[i] - ActiveTool.BrushHardness) < curDistance)
                 {
                     idx = i;
-                    curDistance = Math.Abs(StrengthSteps[i] - ActiveTool.Sr4aX2DUnK0());
+                    curDistance = Math.Abs(StrengthSteps[i] - ActiveTool.BrushHardness);
                 }
             idx += step;
             idx = Math.Max(0, Math.Min(StrengthSteps.Length - 1, idx));
-            ActiveTool.LTWaXjmr0bJ(StrengthSteps[idx]);
+            ActiveTool.BrushHardness = StrengthSteps[idx];
         }
 
 
@@ -1127,12 +1171,11 @@ namespace dlG8jbo63uj3bUgyT6T
             this.Invalidate();
         }
 
-        void Tool_PreviewChanged(object sender, ToolEventArgs e)
+        void Tool_PreviewChanged(Rectangle? changedRect)
         {
-            Rectangle? changedRect = e.XYHFiSWMXMf;
             if (changedRect.HasValue)
             {
-                Rectangle invalidRect = ToViewRect(e.XYHFiSWMXMf.Value);
+                Rectangle invalidRect = ToViewRect(changedRect.Value);
                 // The image offset is added here on top of ToViewRect.
                 invalidRect.Offset(imageOffset);
                 invalidRect.Inflate(2, 2);
@@ -1140,22 +1183,22 @@ namespace dlG8jbo63uj3bUgyT6T
             }
         }
 
-        void Tool_Committed(object sender, ToolEventArgs e)
+        void Tool_Committed(object sender, PhotoEditorChangesArgs e)
         {
-            Rectangle? changedRect = e.XYHFiSWMXMf;
+            Rectangle? changedRect = e.ChangeRegion;
             if (changedRect.HasValue)
             {
                 // The committed change is recorded in the document before invalidating, so the
                 // repaint shows it and undo includes it.
-                document.ttaFiG8KNqS(e.Ah2FiutEELo, e.XYHFiSWMXMf.Value, false);
-                Rectangle invalidRect = ToViewRect(e.XYHFiSWMXMf.Value);
+                document.AddItem(e.WorkBitmap, changedRect.Value, false);
+                Rectangle invalidRect = ToViewRect(changedRect.Value);
                 invalidRect.Inflate(2, 2);
                 InvalidateNow(invalidRect);
                 OnDocumentChanged();
             }
         }
 
-        void Tool_Edited(object sender, EventArgs e)
+        void Tool_Edited(object sender, PhotoEditorChangesArgs e)
         {
             OnEdited();
         }

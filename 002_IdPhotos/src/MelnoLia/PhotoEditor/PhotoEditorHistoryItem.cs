@@ -27,6 +27,30 @@ namespace MelnoLia.PhotoEditor
             IsKeyItem = isKeyItem;
         }
 
+        public PhotoEditorHistoryItem(Bitmap picture, Rectangle changeRegion, bool isKeyItem)
+            : this(picture, changeRegion.Location, isKeyItem)
+        {
+        }
+
+        /// <summary>The pixels the item puts back (its picture).</summary>
+        public Bitmap Data
+        {
+            get { return Picture; }
+        }
+
+        /// <summary>A flat colour for the region instead of pixels; not used by the items made here.</summary>
+        public Color? FillColor { get; set; }
+
+        public Rectangle ChangeRegion
+        {
+            get { return new Rectangle(Location, Size); }
+        }
+
+        public bool KeyItem
+        {
+            get { return IsKeyItem; }
+        }
+
         public Bitmap Picture
         {
             get

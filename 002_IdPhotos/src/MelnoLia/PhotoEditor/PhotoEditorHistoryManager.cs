@@ -191,10 +191,15 @@ namespace MelnoLia.PhotoEditor
 
          this.undoList.RemoveAt(this.undoList.Count - 1);
 
+         // Before the step is undone, its region is captured from the current image. The
+         // captured region becomes the redo entry, placed at the front of the redo list.
+         PhotoEditorHistoryItem redoItem = new PhotoEditorHistoryItem(CropBitmap(this.currentStatePhoto, item.ChangeRegion), item.ChangeRegion, item.KeyItem);
+
          Rectangle changedRegion;
 
-         // For a key item the undo list no longer contains it, so the current image is rebuilt
-         // from the base photo. The whole image is then reported as changed.
+         // The undo list no longer contains the item, so the current image is rebuilt from the
+         // base photo and the remaining items. For a key item the whole image is then reported
+         // as changed.
          if (item.KeyItem)
          {
             RecreateCurrentStatePhoto();
@@ -204,15 +209,10 @@ namespace MelnoLia.PhotoEditor
 
          else
          {
-            // For a non-key item the popped snapshot is painted back onto the current image.
-            AddToCurrentStatePhoto(item);
+            RecreateCurrentStatePhoto();
 
             changedRegion = item.ChangeRegion;
          }
-
-         // After the step is applied, the region is captured again from the current image. The
-         // captured region becomes the redo entry, placed at the front of the redo list.
-         PhotoEditorHistoryItem redoItem = new PhotoEditorHistoryItem(CropBitmap(this.currentStatePhoto, item.ChangeRegion), item.ChangeRegion, item.KeyItem);
 
          this.redoList.Insert(0, redoItem);
 

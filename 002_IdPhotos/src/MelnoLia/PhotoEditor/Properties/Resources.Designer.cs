@@ -62,8 +62,8 @@ namespace MelnoLia.PhotoEditor.Properties
 		{
 			get
 			{
-				object obj = ResourceManager.GetObject("HandToolCursor", resourceCulture);
-				return ((System.Drawing.Bitmap)(obj));
+				// no .resx is shipped: a blank cursor picture of the usual size
+				return new System.Drawing.Bitmap(32, 32);
 			}
 		}
 
@@ -74,8 +74,8 @@ namespace MelnoLia.PhotoEditor.Properties
 		{
 			get
 			{
-				object obj = ResourceManager.GetObject("MakeupEyedropperCursor", resourceCulture);
-				return ((System.Drawing.Bitmap)(obj));
+				// no .resx is shipped: a blank cursor picture of the usual size
+				return new System.Drawing.Bitmap(32, 32);
 			}
 		}
 
@@ -86,8 +86,8 @@ namespace MelnoLia.PhotoEditor.Properties
 		{
 			get
 			{
-				object obj = ResourceManager.GetObject("ZoomInCursor", resourceCulture);
-				return ((System.Drawing.Bitmap)(obj));
+				// no .resx is shipped: a blank cursor picture of the usual size
+				return new System.Drawing.Bitmap(32, 32);
 			}
 		}
 
@@ -98,8 +98,8 @@ namespace MelnoLia.PhotoEditor.Properties
 		{
 			get
 			{
-				object obj = ResourceManager.GetObject("ZoomOutCursor", resourceCulture);
-				return ((System.Drawing.Bitmap)(obj));
+				// no .resx is shipped: a blank cursor picture of the usual size
+				return new System.Drawing.Bitmap(32, 32);
 			}
 		}
 	}

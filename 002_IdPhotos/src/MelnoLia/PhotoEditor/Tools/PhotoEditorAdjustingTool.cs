@@ -29,6 +29,11 @@ namespace MelnoLia.PhotoEditor.Tools
         /// </summary>
         public event EventHandler CorrectionChanged;
 
+        public PhotoEditorAdjustingTool(params System.Windows.Forms.Keys[] shortKeys)
+            : base(shortKeys)
+        {
+        }
+
         /// <summary>
         /// 初始化gamma曲線，第0欄供正gamma使用，第1欄供負gamma使用
         /// </summary>

@@ -15,6 +15,13 @@ namespace MelnoLia.PhotoEditor.Tools
         private readonly Point eyedropperCursorAnchorPoint = new Point(2, 17);
         private readonly Bitmap eyedropperCursor = null;
 
+        public PhotoEditorMakeupTool(PhotoEditorControl parentControl, params System.Windows.Forms.Keys[] shortKeys)
+            : base(shortKeys)
+        {
+            this.parentControl = parentControl;
+            this.eyedropperCursor = Properties.Resources.MakeupEyedropperCursor;
+        }
+
         #region Properties
         private Color? brushColor;
 

@@ -264,18 +264,24 @@ namespace MelnoLia.PhotoEditor.Tools
         /// </summary>
         protected virtual void DoBeginChanges(Bitmap basePhoto)
         {
+            if (this.BeginChanges != null)
+                this.BeginChanges(this, new PhotoEditorChangesArgs(null, this.WorkBitmap));
         }
         /// <summary>
         /// 在 StopWorkMode(false) 會在結束之前呼叫此方法
         /// </summary>
         protected virtual void DoCancelChanges()
         {
+            if (this.CancelChanges != null)
+                this.CancelChanges(this, new PhotoEditorChangesArgs(this.WorkChangeRegion, this.WorkBitmap));
         }
         /// <summary>
         /// 在 StopWorkMode(true) 會在結束之前呼叫此方法
         /// </summary>
         protected virtual void DoCommitChanges()
         {
+            if (this.CommitChanges != null)
+                this.CommitChanges(this, new PhotoEditorChangesArgs(this.WorkChangeRegion, this.WorkBitmap));
         }
 
         /// <summary>

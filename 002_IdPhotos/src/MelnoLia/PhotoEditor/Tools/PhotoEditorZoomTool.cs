@@ -16,6 +16,14 @@ namespace MelnoLia.PhotoEditor.Tools
         /// <summary>
         /// Below 1.0 the zoom-out image is used, otherwise the zoom-in image.
         /// </summary>
+        public PhotoEditorZoomTool(PhotoEditorControl parentControl, params System.Windows.Forms.Keys[] shortKeys)
+            : base(shortKeys)
+        {
+            this.parentControl = parentControl;
+            this.zoomInCursor = Properties.Resources.ZoomInCursor;
+            this.zoomOutCursor = Properties.Resources.ZoomOutCursor;
+        }
+
         private Bitmap Cursor { get { return parentControl.ZoomFactor < 1.0 ? this.zoomOutCursor : this.zoomInCursor; } }
 
         /// <summary>
