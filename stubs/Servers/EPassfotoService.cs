@@ -1,6 +1,7 @@
 // Stands in for the German ePassfoto session service (api/session): opens, updates, keeps, logs in, closes and
 // resets sessions, hands out the licence number given at opening, stores the uploaded photo, and answers the
-// fetch with a data-matrix style PNG drawn from the stored photo's SHA-256 and an expiry date from its upload time.
+// fetch (for the session's photo, else the account's latest upload) with a data-matrix style PNG drawn from the
+// stored photo's SHA-256 and an expiry date from its upload time.
 // Accounts: if epassfoto/accounts.txt exists, only the account ids listed there (X-AccountId header) are served.
 using System;
 using System.Collections.Generic;
@@ -167,11 +168,19 @@ namespace Servers
                             s["Uploaded"] = DateTime.UtcNow;
                             s["UploadedName"] = file.FileName;
                             Save(id, s);
+                            File.WriteAllText(Path.Combine(root, "last-upload-" + Uri.EscapeDataString(account)), id.ToString());
                             return HttpResult.Json(new { });
                         }
                     case "GET fetch":
                         {
-                            if (!File.Exists(photo)) return Fail(Error.NoImage, "No photo was uploaded in this session.", 409);
+                            // a photo uploaded in this session, else the account's latest upload (uploads may use their own session)
+                            string last = Path.Combine(root, "last-upload-" + Uri.EscapeDataString(account));
+                            if (!File.Exists(photo) && File.Exists(last))
+                            {
+                                s = Load(Guid.Parse(File.ReadAllText(last)));
+                                photo = Path.Combine(SessionDir(Guid.Parse(File.ReadAllText(last))), "photo.jpg");
+                            }
+                            if (!File.Exists(photo)) return Fail(Error.NoImage, "No photo was uploaded.", 409);
                             byte[] hash;
                             using (var sha = SHA256.Create()) hash = sha.ComputeHash(File.ReadAllBytes(photo));
                             return HttpResult.Json(new

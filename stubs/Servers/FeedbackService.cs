@@ -1,6 +1,7 @@
 // Stands in for the feedback/support web service (JSON POSTs under api/1/): stores every feedback message with
 // its attachments, every PPPS report and printer alert, and the uploaded formats and region flags, each under its
-// own folder; answers with the status of what it stored, and lists what it holds.
+// own folder; answers with the status of what it stored, lists what it holds, and gives the PPPS technical log
+// (GET api/1/PPPS/GetTechnicalLog) from the reports and alerts it stored.
 using System;
 using System.IO;
 using System.Linq;
@@ -28,6 +29,7 @@ namespace Servers
             host.Map("POST", "/api/1/UploadRegionFlags", r => StoreRaw(r, "region-flags"));
             host.Map("POST", "/api/1/GetEPhotoProvider", Provider);
             host.Map("GET", "/api/1/", List);
+            host.Map("GET", "/api/1/PPPS/GetTechnicalLog", TechnicalLog);
         }
 
         private string NewFolder(string kind)
@@ -58,6 +60,8 @@ namespace Servers
             var payload = body["Payload"] as JArray;
             if (payload == null || payload.Count == 0)
                 return HttpResult.Json(Reply("error", "The request holds no feedback message."));
+            if (payload.Any(m => string.IsNullOrWhiteSpace((string)m["Body"])))
+                return HttpResult.Json(Reply("error", "The message has no text."));
             string dir = NewFolder("feedback");
             for (int i = 0; i < payload.Count; i++)
             {
@@ -107,6 +111,25 @@ namespace Servers
                 return HttpResult.Json(new { Status = "error", Message = "No ePhoto provider is configured.", Successful = false });
             var reply = new JObject { ["Status"] = "success", ["Message"] = "", ["Successful"] = true, ["EPhotoProvider"] = JObject.Parse(File.ReadAllText(file)) };
             return HttpResult.Text(reply.ToString(), 200, "application/json");
+        }
+
+        /// <summary>GET api/1/PPPS/GetTechnicalLog?APIKEY=… (or LP1=…): the PPPS reports and printer alerts received, one per line.</summary>
+        private HttpResult TechnicalLog(HttpRequestData req)
+        {
+            if (!req.Query.Contains("APIKEY=") && !req.Query.Contains("LP1="))
+                return HttpResult.Text("licence id missing", 400);
+            var sb = new StringBuilder("Technical log\r\n");
+            foreach (string kind in new[] { "ppps-reports", "ppps-alerts" })
+            {
+                string dir = Path.Combine(root, kind);
+                if (!Directory.Exists(dir)) continue;
+                foreach (string d in Directory.GetDirectories(dir).OrderBy(x => x))
+                {
+                    string subject = File.ReadAllLines(Path.Combine(d, "message.txt")).FirstOrDefault(l => l.StartsWith("Subject: ")) ?? "Subject: ";
+                    sb.Append(Path.GetFileName(d)).Append(' ').Append(kind == "ppps-reports" ? "report" : "printer alert").Append(": ").Append(subject.Substring(9)).Append("\r\n");
+                }
+            }
+            return HttpResult.Json(sb.ToString());
         }
 
         /// <summary>GET api/1/{kind}: the ids of what is stored under that kind.</summary>

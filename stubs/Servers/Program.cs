@@ -35,6 +35,9 @@ namespace Servers
             new FeedbackService(data).Register(host);
             new UpdateServer(Path.Combine(data, "update")).Register(host);
             new EPassfotoService(Path.Combine(data, "epassfoto")).Register(host);
+            new NetherlandsService(Path.Combine(data, "netherlands")).Register(host);
+            new EPhotoService(Path.Combine(data, "ephoto")).Register(host);
+            new ScsService(Path.Combine(data, "scs")).Register(host);
             host.Start();
             return host;
         }

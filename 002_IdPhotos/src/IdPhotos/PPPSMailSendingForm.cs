@@ -3,7 +3,6 @@
 using IdPhotos.Api1;
 using IdPhotos.Licensing;
 using IdPhotos.Statistics;
-using IdPhotos.UnitBook;
 
 using NLog;
 
@@ -13,6 +12,7 @@ using System;
 using System.Drawing;
 using System.Management;
 using System.Threading;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 
 #endregion Using Directives
@@ -44,12 +44,18 @@ namespace IdPhotos
 
         public PPPSMailSendingForm(PppsReport report)
         {
-
+            cancellationTokenSource = new CancellationTokenSource();
+            InitializeComponent();
+            setUIColors();
+            InvokeApiConnection_Report(report);
         }
 
         public PPPSMailSendingForm(PppsPrinterAlert pppsPrinterAlert)
         {
-
+            cancellationTokenSource = new CancellationTokenSource();
+            InitializeComponent();
+            setUIColors();
+            InvokeApiConnection_PrinterAlert(pppsPrinterAlert);
         }
 
 
@@ -88,12 +94,32 @@ namespace IdPhotos
 
         private void InvokeApiConnection_Report(PppsReport report)
         {
-
+            PppsReportRequest request = new PppsReportRequest { IsDevMode = false, Report = report };
+            Task.Run(async () => (BaseResponse)await IdPhotosClient.SendPPPSReport(request, cancellationTokenSource.Token))
+                .ContinueWith(Finish, TaskScheduler.FromCurrentSynchronizationContext());
         }
 
         private void InvokeApiConnection_PrinterAlert(PppsPrinterAlert pppsPrinterAlert)
         {
+            PppsPrinterAlertRequest request = new PppsPrinterAlertRequest { IsDevMode = false, PppsPrinterAlert = pppsPrinterAlert };
+            Task.Run(async () => (BaseResponse)await IdPhotosClient.SendPPPSPrinterAlert(request, cancellationTokenSource.Token))
+                .ContinueWith(Finish, TaskScheduler.FromCurrentSynchronizationContext());
+        }
 
+        /// <summary>
+        /// Closes with OK when the service answered "success"; otherwise with Cancel and the reason in ErrorMessage.
+        /// </summary>
+        private void Finish(Task<BaseResponse> response)
+        {
+            BaseResponse result = (response.IsFaulted || response.IsCanceled) ? null : response.Result;
+            if (result != null && result.Status == "success")
+                DialogResult = DialogResult.OK;
+            else
+            {
+                errorMessage = cancellationTokenSource.IsCancellationRequested ? canceledOperationMessage : result == null ? unexpectedErrorMessage : result.Message;
+                DialogResult = DialogResult.Cancel;
+            }
+            Close();
         }
 
         /// <summary>

@@ -1,4 +1,6 @@
 using System;
+using System.IO;
+using System.Text;
 using System.Net.Http;
 using System.Net.Http.Headers;
 using System.Reflection;
@@ -48,7 +50,7 @@ namespace IdPhotos
             Client = new HttpClient();
 
             // Request paths passed to the client are relative to this base address.
-            Client.BaseAddress = new System.Uri("https://api.photoservice.example/");
+            Client.BaseAddress = new System.Uri(Properties.Settings.Default.ScsServiceUrl);
 
             // Accept is cleared before adding JSON so only one media type is ever requested.
             Client.DefaultRequestHeaders.Accept.Clear();
@@ -76,19 +78,23 @@ namespace IdPhotos
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static async Task<T> PostAsync<T>(string uri, ScsBaseRequest value) where T : ScsBaseResponse
         {
-            return null;
+            value._api = currentApiVersion;
+            value.Sign();
+            using (StringContent content = new StringContent(value.ToJson(), Encoding.UTF8, "application/json"))
+            using (HttpResponseMessage response = await Client.PostAsync(uri, content).ConfigureAwait(false))
+                return JsonConvert.DeserializeObject<T>(await response.Content.ReadAsStringAsync().ConfigureAwait(false));
         }
 
         public static Version ApiVersion
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return default(Version); }
+            get { return currentApiVersion; }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static async Task<ScsIdpSessionResponse> GetIdpSessionAsync(ScsIdpSessionRequest param)
         {
-            return null;
+            return await PostAsync<ScsIdpSessionResponse>("api3/IdpSession", param).ConfigureAwait(false);
         }
 
         /// <summary>
@@ -97,7 +103,7 @@ namespace IdPhotos
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static ScsIdpSessionResponse GetIdpSession(ScsIdpSessionRequest param)
         {
-            return null;
+            return GetIdpSessionAsync(param).Result;
         }
 
         /// <summary>
@@ -107,7 +113,30 @@ namespace IdPhotos
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static async Task<ScsCommitFileResponse> UploadFileAsync(System.Guid sessionID, bool customerAgreeToTerms, string localFilePath, string formatName, ScsFormatType formatType, string fileNamePattern = null)
         {
-            return null;
+            // announce the file, put it into the storage the service names, then commit it (or cancel it when the
+            // transfer fails)
+            ScsUploadResponse upload = await PostAsync<ScsUploadResponse>("api3/Upload", new ScsUploadRequest
+            {
+                SessionID = sessionID,
+                CustomerAgreeToTerms = customerAgreeToTerms,
+                FileSize = (int)new FileInfo(localFilePath).Length,
+                OriginalFileName = Path.GetFileName(localFilePath),
+                FormatName = formatName,
+                FormatType = formatType,
+                FileNamePattern = fileNamePattern
+            }).ConfigureAwait(false);
+            if (upload.Result != ScsOperationResult.Ok)
+                return new ScsCommitFileResponse { Result = upload.Result, ErrorDetails = upload.ErrorDetails };
+            try
+            {
+                await new BlobClient(new Uri(upload.SharedConnectionString)).UploadAsync(localFilePath, true).ConfigureAwait(false);
+            }
+            catch (Exception ex)
+            {
+                await PostAsync<ScsCancelFileResponse>("api3/CancelFile", new ScsCancelFileRequest(sessionID, upload.FileID, ex.Message)).ConfigureAwait(false);
+                throw;
+            }
+            return await PostAsync<ScsCommitFileResponse>("api3/CommitFile", new ScsCommitFileRequest(sessionID, upload.FileID)).ConfigureAwait(false);
         }
     }
 }

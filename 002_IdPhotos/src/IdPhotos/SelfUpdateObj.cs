@@ -1,5 +1,6 @@
 using IdPhotos.Main.Helpers;
 using IdPhotos.Old.License;
+using IdPhotos.OfflineApp;
 using System;
 using System.ComponentModel;
 using System.Diagnostics;
@@ -36,7 +37,7 @@ namespace IdPhotos
         //delegates
         public delegate void DownloadStatus(int max, int pos, string status);
         public delegate void DownloadFinish(string innerMessage, bool error, DownloadFinishStatus status);
-        public delegate void CheckActualizationFinish(CheckStatus status, string errMessage);
+        public delegate void CheckActualizationFinish(CheckStatus status, Version availableVersion, DateTime? releaseDate, string errMessage);
 
         public event DownloadStatus OnDownloadStatus;
         public event DownloadFinish OnDownloadFinish;
@@ -215,7 +216,7 @@ namespace IdPhotos
 			if (e != null && e.Error != null)
 			{
 				if (OnCheckActualizationFinish != null)
-					OnCheckActualizationFinish(CheckStatus.Error, e.Error.Message);
+					OnCheckActualizationFinish(CheckStatus.Error, null, null, e.Error.Message);
 				return;
 			}
 
@@ -250,8 +251,11 @@ namespace IdPhotos
             else
                 updateMethod = UpdateMethod.Manual;
 
+            Version version;
+            long ticks;
             if (OnCheckActualizationFinish != null)
-				OnCheckActualizationFinish(CheckStatus.OK, "");
+				OnCheckActualizationFinish(CheckStatus.OK, Version.TryParse(availableVersion, out version) ? version : null,
+					long.TryParse(releaseDateTicks, out ticks) ? new DateTime(ticks, DateTimeKind.Utc) : (DateTime?)null, "");
 
 
 		}

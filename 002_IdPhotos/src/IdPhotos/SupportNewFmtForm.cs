@@ -215,6 +215,33 @@ namespace IdPhotos
         /// <summary>
         /// Binary megabytes, for example 1,572,864 bytes gives 1.5.
         /// </summary>
+        /// <summary>
+        /// Sends the request with the filled attachment slots to the feedback service; the sending window's
+        /// error text is shown when it fails.
+        /// </summary>
+        private void submitButton_Click(object sender, EventArgs e)
+        {
+            FeedbackInfo feedbackInfo = new FeedbackInfo
+            {
+                Sender = this.emailTextEdit_lngi.Text,
+                Subject = this.subjectTextEdit_lngi.Text,
+                Body = this.descriptionMemoEdit_lngi.Text,
+                IsBodyHtml = false
+            };
+            using (SupportSendingForm sendingForm = new SupportSendingForm(feedbackInfo, System.Linq.Enumerable.ToList(System.Linq.Enumerable.Where(this.attachments, a => !a.IsEmpty))))
+            {
+                if (sendingForm.ShowDialog(this) == DialogResult.OK)
+                {
+                    MessageBox.Show(this, "Your request has been sent. Thank you.", "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    this.DialogResult = DialogResult.OK;
+                }
+                else
+                {
+                    MessageBox.Show(this, sendingForm.ErrorMessage, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
+            }
+        }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static float ConvertBytesToMegabytes(long bytes)
         {

@@ -21,7 +21,7 @@ namespace IdPhotos.Api1
         {
             // One client for the whole process so connections are reused; the base address makes
             // the relative paths below resolve against this host and port.
-            Client = new HttpClient { BaseAddress = new Uri("http://203.0.113.10:8080/") };
+            Client = new HttpClient { BaseAddress = new Uri(Properties.Settings.Default.IdPhotosServiceUrl) };
             Client.DefaultRequestHeaders.Accept.Clear();
             Client.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
         }

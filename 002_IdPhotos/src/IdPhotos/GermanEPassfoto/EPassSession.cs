@@ -5,13 +5,12 @@ using System.Linq;
 using System.Net.Http;
 using System.Threading;
 using System.Threading.Tasks;
-using IdPhotos.GermanEPassfoto.Authada;
 
 namespace IdPhotos.GermanEPassfoto
 {
     public static class EPassSession
     {
-        private static EPassSessionClient client;
+        private static EPassSessionClient client = new EPassSessionClient();
 
         private static Task keepAliveTask;
         private static CancellationTokenSource keepAliveTaskCancellationTokenSource;
@@ -96,7 +95,7 @@ namespace IdPhotos.GermanEPassfoto
         {
             try
             {
-                await client.CloseSessionAsync();
+                await client.CloseSessionAsync(Data.SessionId);
             }
             catch (EPassSessionException)
             {
@@ -112,7 +111,7 @@ namespace IdPhotos.GermanEPassfoto
         {
             try
             {
-                await client.ResetSessionAsync();
+                await client.ResetSessionAsync(Data.SessionId);
             }
             catch (EPassSessionException)
             {
@@ -128,7 +127,7 @@ namespace IdPhotos.GermanEPassfoto
         {
             try
             {
-                await client.RefreshLicenseAsync();
+                await client.GetLicense(Data.SessionId);
             }
             catch (EPassSessionException)
             {
@@ -144,7 +143,7 @@ namespace IdPhotos.GermanEPassfoto
         {
             try
             {
-                await client.ShowLoginClaimSelectionDialogAsync();
+                await client.LoginSessionAsync(Data.SessionId);
             }
             catch (EPassSessionException)
             {
@@ -161,22 +160,21 @@ namespace IdPhotos.GermanEPassfoto
             try
             {
                 // Each upload opens its own session with a default request and closes it
-                // afterwards, so it also closes any session opened through OpenSession on the same
-                // client.
+                // afterwards.
                 var session = await client.OpenSessionAsync(new EPassSessionOpenRequest());
 
                 // Every upload exception is swallowed here, so a failed transfer still reaches
                 // CloseSessionAsync and the caller sees success.
                 try
                 {
-                    await client.UploadImageAsync(image);
+                    await client.UploadImageDataAsync(session.SessionId, image);
                 }
                 catch (Exception)
                 {
                     // the upload may report a socket error although the image was transferred
                 }
 
-                await client.CloseSessionAsync();
+                await client.CloseSessionAsync(session.SessionId);
             }
             catch (EPassSessionException)
             {
@@ -192,7 +190,7 @@ namespace IdPhotos.GermanEPassfoto
         {
             try
             {
-                return await client.FetchDataAsync();
+                return await client.FetchDataAsync(Data.SessionId);
             }
             catch (EPassSessionException)
             {
@@ -295,7 +293,7 @@ namespace IdPhotos.GermanEPassfoto
         {
             try
             {
-                var response = await client.KeepAliveAsync();
+                var response = await client.KeepAliveAsync(Data.SessionId);
                 // Authorization is granted only for an EVERYTHINGISFINE status. A null response
                 // revokes it, while an exception leaves the previous value in place.
                 isAuthorizedToEPassfoto = response != null && response.Status == EPassSessionKeepResponseStatus.EVERYTHINGISFINE;
@@ -359,7 +357,7 @@ namespace IdPhotos.GermanEPassfoto
 
             try
             {
-                response = await client.KeepAliveAsync();
+                response = await client.KeepAliveAsync(Data.SessionId);
             }
             catch (EPassSessionException)
             {

@@ -16,7 +16,7 @@ namespace IdPhotos.GermanEPassfoto {
 		/// <summary>
 		/// Base address for every endpoint; per-session calls append "/{sessionId}/action" to it.
 		/// </summary>
-		public static readonly string EPassfotoUrl = "https://cs.epassfoto.de/api/session";
+		public static readonly string EPassfotoUrl = Properties.Settings.Default.EPassfotoUrl;
 		/// <summary>
 		/// Sent as the X-AccountId header on every request this client makes.
 		/// </summary>
@@ -132,7 +132,7 @@ namespace IdPhotos.GermanEPassfoto {
 
 			// The null-conditional returns null instead of throwing when the body deserializes to
 			// nothing.
-			return JsonConvert.DeserializeObject<EPassSessionLicenseResponse>(response.Content)?.License;
+			return JsonConvert.DeserializeObject<EPassSessionLicenseResponse>(response.Content)?.LicenceNumber;
 		}
 
 
@@ -164,7 +164,7 @@ namespace IdPhotos.GermanEPassfoto {
 		/// IsSuccessful is false for non-2xx statuses as well as transport failures.
 		/// </summary>
 		private void HandleErrorResponseIfError(RestResponse response) {
-			if (!response.IsSuccessful) { throw new EPassSessionException(LastError); }
+			if (!response.IsSuccessful) { LastError = JsonConvert.DeserializeObject<EPassSessionErrorResponse>(response.Content ?? ""); throw new EPassSessionException(LastError); }
 		}
 
 	}

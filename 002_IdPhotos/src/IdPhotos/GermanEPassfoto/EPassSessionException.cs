@@ -8,7 +8,11 @@ namespace IdPhotos.GermanEPassfoto {
 	public class EPassSessionException : Exception {
 		public EPassSessionError ErrorType { get; private set; }
 
-		public EPassSessionException(EPassSessionErrorResponse errorResponse) {
+		public EPassSessionException(EPassSessionErrorResponse errorResponse) : base(errorResponse?.Message) {
+			ErrorType = errorResponse?.ErrorType ?? EPassSessionError.Unknown;
+		}
+
+		public EPassSessionException(string operation, string message, Exception innerException) : base(operation + ": " + message, innerException) {
 		}
 	}
 }

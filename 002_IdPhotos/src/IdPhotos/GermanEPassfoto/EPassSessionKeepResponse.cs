@@ -6,5 +6,7 @@ namespace IdPhotos.GermanEPassfoto {
 		/// Defaults to true when the response omits this field.
 		/// </summary>
 		public bool IsAuthorizedToEPass { get; set; } = true;
+
+		public EPassSessionKeepResponseStatus Status { get; set; }
 	}
 }

@@ -83,6 +83,9 @@ namespace IdPhotos.GermanEPassfoto
       set { _StagingMode = value; }
     }
 
+    public string DeMailCode { get; set; }
+    public int KeepAliveAfterMilliseconds { get; set; }
+    public bool SendBlackWhiteImage { get; set; }
     public int CreditsWarningLimit
     {
       get { return _CreditsWarningLimit; }

@@ -7,5 +7,7 @@ namespace IdPhotos.GermanEPassfoto {
 	public class EPassSessionUpdateRequest {
 		public string LanguageCode { get; set; }
 		public int CreditsWarningLimit { get; set; }
+		public string DeMailCode { get; set; }
+		public bool SendBlackWhiteImage { get; set; }
 	}
 }

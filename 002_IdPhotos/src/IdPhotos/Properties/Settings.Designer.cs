@@ -4234,6 +4234,102 @@ namespace IdPhotos.Properties
 		{
 		}
 
+		[UserScopedSetting]
+		[DebuggerNonUserCode]
+		[DefaultSettingValue("http://127.0.0.1:8090/")]
+		[SettingsProvider(typeof(PTSettingsProvider))]
+		public string IdPhotosServiceUrl
+		{
+			get
+			{
+				return (string)this["IdPhotosServiceUrl"];
+			}
+			set
+			{
+				this["IdPhotosServiceUrl"] = value;
+			}
+		}
+
+		[UserScopedSetting]
+		[DebuggerNonUserCode]
+		[DefaultSettingValue("http://127.0.0.1:8090/update/version.txt")]
+		[SettingsProvider(typeof(PTSettingsProvider))]
+		public string UpdateMetadataUrl
+		{
+			get
+			{
+				return (string)this["UpdateMetadataUrl"];
+			}
+			set
+			{
+				this["UpdateMetadataUrl"] = value;
+			}
+		}
+
+		[UserScopedSetting]
+		[DebuggerNonUserCode]
+		[DefaultSettingValue("http://127.0.0.1:8090/api/session")]
+		[SettingsProvider(typeof(PTSettingsProvider))]
+		public string EPassfotoUrl
+		{
+			get
+			{
+				return (string)this["EPassfotoUrl"];
+			}
+			set
+			{
+				this["EPassfotoUrl"] = value;
+			}
+		}
+
+		[UserScopedSetting]
+		[DebuggerNonUserCode]
+		[DefaultSettingValue("http://127.0.0.1:8090/nl/api")]
+		[SettingsProvider(typeof(PTSettingsProvider))]
+		public string NetherlandsServiceUrl
+		{
+			get
+			{
+				return (string)this["NetherlandsServiceUrl"];
+			}
+			set
+			{
+				this["NetherlandsServiceUrl"] = value;
+			}
+		}
+
+		[UserScopedSetting]
+		[DebuggerNonUserCode]
+		[DefaultSettingValue("IDPHOTOS-NL")]
+		[SettingsProvider(typeof(PTSettingsProvider))]
+		public string NetherlandsServiceKey
+		{
+			get
+			{
+				return (string)this["NetherlandsServiceKey"];
+			}
+			set
+			{
+				this["NetherlandsServiceKey"] = value;
+			}
+		}
+
+		[UserScopedSetting]
+		[DebuggerNonUserCode]
+		[DefaultSettingValue("http://127.0.0.1:8090/scs/")]
+		[SettingsProvider(typeof(PTSettingsProvider))]
+		public string ScsServiceUrl
+		{
+			get
+			{
+				return (string)this["ScsServiceUrl"];
+			}
+			set
+			{
+				this["ScsServiceUrl"] = value;
+			}
+		}
+
 		public static Settings Default
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]

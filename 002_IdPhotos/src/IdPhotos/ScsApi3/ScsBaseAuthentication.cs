@@ -1,4 +1,9 @@
+using System;
 using System.Runtime.CompilerServices;
+using System.Security.Cryptography;
+using System.Text;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
 
 namespace IdPhotos.ScsApi3
 {
@@ -13,19 +18,26 @@ namespace IdPhotos.ScsApi3
         [MethodImpl(MethodImplOptions.NoInlining)]
         public string ToJson(bool includeSignature = true)
         {
-            return null;
+            JObject json = JObject.FromObject(this);
+            if (!includeSignature)
+                json.Remove("_signature");
+            return json.ToString(Formatting.None);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public string CalcSignature()
         {
-            return null;
+            // SHA-256 of the JSON without the signature, base64
+            using (SHA256 sha = SHA256.Create())
+                return Convert.ToBase64String(sha.ComputeHash(Encoding.UTF8.GetBytes(ToJson(false))));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public ScsBaseAuthentication Sign()
         {
-            return null;
+            _timestamp = DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+            _signature = CalcSignature();
+            return this;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -15,6 +15,9 @@ namespace IdPhotos.ScsApi3
         [MethodImpl(MethodImplOptions.NoInlining)]
         public ScsCancelFileRequest(Guid sessionID, Guid fileID, string comment = null)
         {
+            SessionID = sessionID;
+            FileID = fileID;
+            Comment = comment;
         }
     }
 }

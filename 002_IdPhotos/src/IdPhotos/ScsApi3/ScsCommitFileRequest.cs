@@ -14,6 +14,8 @@ namespace IdPhotos.ScsApi3
         [MethodImpl(MethodImplOptions.NoInlining)]
         public ScsCommitFileRequest(Guid sessionID, Guid fileID)
         {
+            SessionID = sessionID;
+            FileID = fileID;
         }
     }
 }

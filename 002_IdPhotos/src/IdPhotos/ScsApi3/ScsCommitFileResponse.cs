@@ -18,7 +18,7 @@ namespace IdPhotos.ScsApi3
         public string FullToken
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return null; }
+            get { return Domain + "/" + Token; }
         }
     }
 }

@@ -1,0 +1,10 @@
+namespace IdPhotos
+{
+    public static class AssemblyInfo
+    {
+        public static string ProductName
+        {
+            get { return System.Windows.Forms.Application.ProductName; }
+        }
+    }
+}

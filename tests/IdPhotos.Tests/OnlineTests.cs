@@ -1,0 +1,244 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using IdPhotos;
+using IdPhotos.Api1;
+using Xunit;
+
+// The settings are process-wide and one test reloads them: the test classes run one after another.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace IdPhotos.Tests
+{
+    /// <summary>The HTTP stand-ins, started once on a free port; the program's address settings point at them.</summary>
+    internal static class OnlineStandIns
+    {
+        public static readonly string Data = Path.Combine(Path.GetTempPath(), "idphotos-online-" + Guid.NewGuid().ToString("N"));
+        public static readonly int Port = Servers.StandIns.FreePort();
+        private static Servers.HttpHost host;
+
+        /// <summary>Starts the stand-ins once and points the settings at them (again on every test: another test reloads the settings).</summary>
+        public static void Start()
+        {
+            lock (Data)
+            {
+                var settings = Properties.Settings.Default;
+                settings.IdPhotosServiceUrl = "http://127.0.0.1:" + Port + "/";
+                settings.UpdateMetadataUrl = "http://127.0.0.1:" + Port + "/update/version.txt";
+                settings.EPassfotoUrl = "http://127.0.0.1:" + Port + "/api/session";
+                settings.NetherlandsServiceUrl = "http://127.0.0.1:" + Port + "/nl/api";
+                settings.ScsServiceUrl = "http://127.0.0.1:" + Port + "/scs/";
+                if (host == null)
+                    host = Servers.StandIns.StartHttp(Data, Port);
+            }
+        }
+    }
+
+    public class OnlineTests
+    {
+        public OnlineTests()
+        {
+            OnlineStandIns.Start();
+        }
+
+        [Fact]
+        public void FeedbackWithAttachmentArrivesAtTheService()
+        {
+            string log = Path.GetTempFileName();
+            File.WriteAllText(log, "technical log line");
+            var request = new FeedbackInfoRequest
+            {
+                Payload = new List<FeedbackInfo> { new FeedbackInfo { Subject = "Crop fails", Body = "<b>details</b>", IsBodyHtml = true, Sender = "user@example.org" } },
+                Attachments = new List<FeedbackAttachment> { new FeedbackAttachment { FileName = log } }
+            };
+            FeedbackInfoResponse response = NetworkUtils.SendFeedbackInfoAsync(request, CancellationToken.None).Result;
+
+            Assert.Equal("success", response.Status);
+            string stored = Directory.GetDirectories(Path.Combine(OnlineStandIns.Data, "feedback"))
+                .Single(d => File.ReadAllText(Path.Combine(d, "message.txt")).Contains("Subject: Crop fails"));
+            Assert.Contains("<b>details</b>", File.ReadAllText(Path.Combine(stored, "message.txt")));
+            Assert.Equal("technical log line", File.ReadAllText(Path.Combine(stored, "attachment-" + Path.GetFileName(log))));
+        }
+
+        private static object[] CheckUpdate()
+        {
+            var done = new ManualResetEventSlim();
+            object[] result = null;
+            var update = new SelfUpdateObj(Globals.GetUrl("UpdateMetadataUrl") + "?lc=TEST");
+            update.OnCheckActualizationFinish += (status, version, date, error) => { result = new object[] { status, version, date, error, update }; done.Set(); };
+            update.CheckForActualizationAsync();
+            Assert.True(done.Wait(15000));
+            return result;
+        }
+
+        [Fact]
+        public void UpdateCheckReportsTheServedVersionAndAMissingFileAsError()
+        {
+            string dir = Path.Combine(OnlineStandIns.Data, "update");
+            Directory.CreateDirectory(dir);
+            string file = Path.Combine(dir, "version.txt");
+            var released = new DateTime(2026, 11, 2, 0, 0, 0, DateTimeKind.Utc);
+            File.WriteAllLines(file, new[] { "version$3.4.5.6", "releasedate$" + released.Ticks, "updatemethod$MANUAL", "manualupdateurl$http://127.0.0.1/download" });
+
+            object[] r = CheckUpdate();
+            Assert.Equal(SelfUpdateObj.CheckStatus.OK, r[0]);
+            Assert.Equal(new Version(3, 4, 5, 6), r[1]);
+            Assert.Equal(released, r[2]);
+            Assert.Equal(UpdateMethod.Manual, ((SelfUpdateObj)r[4]).UpdateMethod);
+            Assert.Contains("lc=TEST", File.ReadAllText(Path.Combine(dir, "requests.log")));
+
+            File.Delete(file);
+            r = CheckUpdate();
+            Assert.Equal(SelfUpdateObj.CheckStatus.Error, r[0]);
+            Assert.Null(r[1]);
+        }
+
+        [Fact]
+        public void EPassfotoSessionUploadsAndFetchesTheDataMatrix()
+        {
+            byte[] jpeg;
+            using (var bmp = new System.Drawing.Bitmap(40, 50))
+            using (var ms = new MemoryStream())
+            {
+                bmp.Save(ms, System.Drawing.Imaging.ImageFormat.Jpeg);
+                jpeg = ms.ToArray();
+            }
+            var session = GermanEPassfoto.EPassSession.OpenSession().Result;
+            Assert.False(GermanEPassfoto.EPassSession.ForceRefreshAuthorizationStatus().Result);
+            GermanEPassfoto.EPassSession.LoginAsync().Wait();
+            Assert.True(GermanEPassfoto.EPassSession.ForceRefreshAuthorizationStatus().Result);
+
+            GermanEPassfoto.EPassSession.UploadImageAsync(jpeg).Wait();
+            var data = GermanEPassfoto.EPassSession.FetchDataAsync().Result;
+            using (var png = System.Drawing.Image.FromStream(new MemoryStream(Convert.FromBase64String(data.DataMatrixPngBase64))))
+                Assert.Equal(72, png.Width);
+            Assert.InRange(data.ExpireDate, DateTime.UtcNow.AddDays(179), DateTime.UtcNow.AddDays(181));
+            string stored = Directory.GetFiles(Path.Combine(OnlineStandIns.Data, "epassfoto"), "photo.jpg", SearchOption.AllDirectories).Single();
+            Assert.Equal(jpeg, File.ReadAllBytes(stored));
+
+            GermanEPassfoto.EPassSession.CloseSessionAsync().Wait();
+            var closed = Assert.Throws<AggregateException>(() => GermanEPassfoto.EPassSession.ForceRefreshAuthorizationStatus().Result);
+            Assert.StartsWith("KeepAlive", Assert.IsType<GermanEPassfoto.EPassSessionException>(closed.InnerException).Message);
+        }
+
+        [Fact]
+        public void NetherlandsChecksTheApiCodeAndStoresTheUploadedPhoto()
+        {
+            Directory.CreateDirectory(Path.Combine(OnlineStandIns.Data, "netherlands"));
+            File.WriteAllText(Path.Combine(OnlineStandIns.Data, "netherlands", "accounts.json"), "{ \"NL-42\": [ { \"ClientCode\": \"C7\", \"ClientName\": \"Studio\" } ] }");
+            Assert.False(TalbeTec.CheckApiCode("NL-41").Ok);
+            Assert.True(TalbeTec.CheckApiCode("NL-42").Ok);
+
+            var nl = new TalbeTec { ApiCode = "NL-42" };
+            var clients = nl.GetClientCodesAsync(CancellationToken.None).Result;
+            Assert.Equal("C7 - Studio", clients.Clients.Single().ToString());
+            byte[] jpeg = { 0xFF, 0xD8, 0xFF, 0xE0, 1, 2, 3 };
+            Assert.True(nl.UploadPhotoAsync("C7", Convert.ToBase64String(jpeg), CancellationToken.None).Result.Result.IsOkResult);
+            Assert.Equal(jpeg, File.ReadAllBytes(Directory.GetFiles(Path.Combine(OnlineStandIns.Data, "netherlands", "NL-42", "C7")).Single()));
+        }
+
+        [Fact]
+        public void PppsReportArrivesAndShowsInTheTechnicalLog()
+        {
+            var report = new PppsReport { Subject = "Printouts March", Body = "12 printouts", IsBodyHtml = false };
+            PppsReportResponse response = IdPhotosClient.SendPPPSReport(new PppsReportRequest { Report = report }, CancellationToken.None).Result;
+            Assert.Equal("success", response.Status);
+
+            object log = RestAPISupport.Controler_Call_With_ResultAsync<object>(AppGenerics.Service.PPPS, "GET", "GetTechnicalLog?APIKEY=L-1", null).Result;
+            Assert.Contains("report: Printouts March", (string)log);
+        }
+
+        [Fact]
+        public void FrenchEPhotoSubscriptionCountsTheUsedPhotos()
+        {
+            Directory.CreateDirectory(Path.Combine(OnlineStandIns.Data, "ephoto"));
+            File.WriteAllText(Path.Combine(OnlineStandIns.Data, "ephoto", "subscriptions.json"), "{ \"FR-1\": { \"ExpirationDate\": \"2099-06-30\", \"Photos\": 1 } }");
+            var client = new EvtaZo.CalteLixServiceClient(new System.ServiceModel.BasicHttpBinding(),
+                new System.ServiceModel.EndpointAddress("http://127.0.0.1:" + OnlineStandIns.Port + "/ephoto/CalteLixService.svc"));
+
+            EvtaZo.CalteLixState state = client.GetSubsState("FR-1");
+            Assert.True(state.IsActive);
+            Assert.Equal(new DateTime(2099, 6, 30), state.ExpirationDate);
+            Assert.Equal(1, state.PhotosLeft);
+            client.UtilizePhoto("FR-1", "E-77", "first");
+            Assert.Equal(0, client.GetSubsState("FR-1").PhotosLeft);
+            Assert.Throws<System.ServiceModel.FaultException>(() => client.UtilizePhoto("FR-1", "E-78", null));
+        }
+
+        [Fact]
+        public void SecuredCloudStorageKeepsTheCommittedPhotoUnderItsToken()
+        {
+            Directory.CreateDirectory(Path.Combine(OnlineStandIns.Data, "scs"));
+            File.WriteAllText(Path.Combine(OnlineStandIns.Data, "scs", "accounts.json"), "{ \"SN-5\": { \"ExpirationDate\": \"2099-01-01\", \"PhotosContracted\": 10 } }");
+            Assert.Equal(ScsApi3.ScsOperationResult.AccountDoesntExist, ScsApi3Client.GetIdpSession(new ScsApi3.ScsIdpSessionRequest { LicenseSN = "SN-4" }).Result);
+            var session = ScsApi3Client.GetIdpSession(new ScsApi3.ScsIdpSessionRequest { LicenseSN = "SN-5", DealerID = "D" });
+            Assert.Equal(ScsApi3.ScsOperationResult.Ok, session.Result);
+            Assert.Equal(10, session.PhotosLeft);
+
+            string photo = Path.Combine(OnlineStandIns.Data, "scs-photo.jpg");
+            File.WriteAllBytes(photo, new byte[] { 0xFF, 0xD8, 0xFF, 0xE0, 5, 6, 7 });
+            var commit = ScsApi3Client.UploadFileAsync(session.SessionID, true, photo, "Passport", ScsApi3.ScsFormatType.IdPhoto).Result;
+            Assert.Equal(ScsApi3.ScsOperationResult.Ok, commit.Result);
+            Assert.Equal(File.ReadAllBytes(photo), new System.Net.WebClient().DownloadData(commit.FullToken));
+            Assert.Equal(ScsApi3.ScsOperationResult.Error, ScsApi3Client.UploadFileAsync(session.SessionID, false, photo, "Passport", ScsApi3.ScsFormatType.IdPhoto).Result.Result);
+        }
+
+        private static string SendMail(string password, out string[] stored)
+        {
+            string folder = Path.Combine(OnlineStandIns.Data, "mail-" + Guid.NewGuid().ToString("N"));
+            string photo = Path.Combine(OnlineStandIns.Data, "photo.jpg");
+            File.WriteAllBytes(photo, new byte[] { 0xFF, 0xD8, 0xFF, 0xE0, 9, 9 });
+            string error = null;
+            using (var smtp = new Servers.SmtpServer(folder, 0, "studio", "right"))
+            {
+                var thread = new Thread(() =>
+                {
+                    using (var form = new EmailMessageForm("Passport", "photo.jpg", "Ann", ""))
+                    {
+                        form.SendToEmailAddress = "ann@example.org";
+                        form.Subject = "Your photos";
+                        form.Email = "Here they are.";
+                        var message = PhotoEmail.CreateMessage(form, new[] { photo });
+                        using (var sending = new EmailSendingForm(message, "127.0.0.1", smtp.Port, "studio", password, 0, 0))
+                        {
+                            // the window's messages are pumped without showing it, until the send sets its result
+                            for (int i = 0; i < 2000 && sending.DialogResult == System.Windows.Forms.DialogResult.None; i++)
+                            {
+                                System.Windows.Forms.Application.DoEvents();
+                                Thread.Sleep(10);
+                            }
+                            error = sending.ErrorMessage;
+                        }
+                    }
+                });
+                thread.SetApartmentState(ApartmentState.STA);
+                thread.Start();
+                Assert.True(thread.Join(30000));
+            }
+            stored = Directory.GetFiles(folder, "*.eml");
+            return error;
+        }
+
+        [Fact]
+        public void EmailWithThePhotoArrivesAtTheMailServer()
+        {
+            string[] stored;
+            Assert.Null(SendMail("right", out stored));
+            var mail = MimeKit.MimeMessage.Load(stored.Single());
+            Assert.Equal("ann@example.org", mail.To.Mailboxes.Single().Address);
+            Assert.Equal("Your photos", mail.Subject);
+            Assert.Equal("Here they are.", mail.TextBody.Trim());
+            Assert.Equal("photo.jpg", mail.Attachments.OfType<MimeKit.MimePart>().Single().FileName);
+        }
+
+        [Fact]
+        public void WrongSmtpPasswordIsRefused()
+        {
+            string[] stored;
+            Assert.NotNull(SendMail("wrong", out stored));
+            Assert.Empty(stored);
+        }
+    }
+}
