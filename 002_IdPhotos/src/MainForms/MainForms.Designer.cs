@@ -2381,7 +2381,8 @@ namespace IdPhotos
 			// mruImageCollection
 			// 
 			this.mruImageCollection.ImageSize = new System.Drawing.Size(15, 15);
-			this.mruImageCollection.ImageStream = ((DevExpress.Utils.ImageCollectionStreamer)(resources.GetObject("mruImageCollection.ImageStream")));
+			this.mruImageCollection.Images.Add(new System.Drawing.Bitmap(15, 15));
+			this.mruImageCollection.Images.Add(new System.Drawing.Bitmap(15, 15));
 			// 
 			// xtraTabbedMdiManager
 			// 

@@ -370,7 +370,8 @@ namespace IdPhotos.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap DealerLogo_CloseBtnHighlight {
             get {
-                return null;
+                // blank placeholder: there is no .resx; the dealer panel draws its close button at this size
+                return new System.Drawing.Bitmap(16, 16);
             }
         }
         
@@ -379,7 +380,8 @@ namespace IdPhotos.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap DealerLogo_CloseBtnNormal {
             get {
-                return null;
+                // blank placeholder: there is no .resx; the dealer panel draws its close button at this size
+                return new System.Drawing.Bitmap(16, 16);
             }
         }
         
@@ -1793,6 +1795,16 @@ namespace IdPhotos.Properties {
         internal static System.Drawing.Bitmap VideoTutorials_CloseBtnNormal {
             get {
                 return null;
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Byte[]: the left bar's button sound (an
+        ///   empty placeholder: there is no .resx).
+        /// </summary>
+        internal static byte[] sound_menu {
+            get {
+                return new byte[0];
             }
         }
     }
