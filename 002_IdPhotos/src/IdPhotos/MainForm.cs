@@ -2236,6 +2236,49 @@ ApplSettings.Default.BackPhotoFromArchiveSync = UC_CropBackPanel.IsAlignmentAndF
         }
 
         /// <summary>
+        /// Frees what the photo window just released.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void garbageCollectionService() {
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+            GC.Collect();
+        }
+
+        /// <summary>
+        /// Service menu switches: 1 shows the demo mode, 2 throws a test exception, 3 shows the
+        /// restricted demo mode (only the RestrictedDemoFormatsID formats).
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void debugServiceMenu(int command) {
+            switch (command) {
+                case 1:
+                case 3:
+                    switchViewToDemoMode(LIC3.PassfotoLicenceObject.ActualResult);
+                    break;
+                case 2:
+                    throw new InvalidOperationException("Test exception from the service menu");
+            }
+        }
+
+        /// <summary>
+        /// Shows a text that came from outside (a technical log) in a tab of its own; called from
+        /// a background task.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void smsShowNotSafeData(string text) {
+            this.BeginInvoke(new MethodInvoker(() => OpenAsMdiChild(new TextChildForm(this.Text, text), null)));
+        }
+
+        /// <summary>
+        /// Saved settings may change what the message panels show.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void Default_SettingsSaved(object sender, EventArgs e) {
+            this.updateSMSExpDate();
+        }
+
+        /// <summary>
         /// Title of the exit question: the window's own caption.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
