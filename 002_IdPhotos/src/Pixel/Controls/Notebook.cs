@@ -27,6 +27,19 @@ namespace Pixel.Controls
 
         private void Notebook_Layout(object sender, LayoutEventArgs e)
 		{
+			// Every page fills the area inside the notebook's padding.
+			foreach (Control page in this.Controls)
+				page.Bounds = this.pageBounds;
+		}
+
+		private Rectangle pageBounds
+		{
+			get
+			{
+				Rectangle client = this.ClientRectangle;
+				return new Rectangle(client.X + Padding.Left, client.Y + Padding.Top,
+					Math.Max(0, client.Width - Padding.Horizontal), Math.Max(0, client.Height - Padding.Vertical));
+			}
 		}
 
 		/// <summary>
@@ -36,6 +49,26 @@ namespace Pixel.Controls
 		/// <remarks>this method is only specific to how this notebook is designed as far as page layout and is not generic, could be modified to be generic but not required as this is the only use of this notebook</remarks>
 		private void SelectPage(Control ctrlPage)
 		{
+			// Only the selected page is visible; Control.Visible is used, NotebookPage hides its own.
+			foreach (Control page in this.Controls)
+				page.Visible = page == ctrlPage;
+			this.selectedPage = ctrlPage as NotebookPage;
+			if (this.ChangedPage != null)
+				this.ChangedPage(this, EventArgs.Empty);
+		}
+
+		/// <summary>
+		/// A page added to Controls (by AddPage or by a designer) is selected when it is the first,
+		/// otherwise it waits hidden.
+		/// </summary>
+		protected override void OnControlAdded(ControlEventArgs e)
+		{
+			base.OnControlAdded(e);
+			e.Control.Bounds = this.pageBounds;
+			if (this.selectedPage == null)
+				SelectPage(e.Control);
+			else
+				e.Control.Visible = false;
 		}
 
 
@@ -65,6 +98,7 @@ namespace Pixel.Controls
 		/// </summary>
 		public Notebook() : base()
 		{
+			this.Layout += new LayoutEventHandler(Notebook_Layout);
 		}
 
 		/// <summary>
@@ -73,6 +107,7 @@ namespace Pixel.Controls
 		/// <param name="page"><see cref="NotebookPage">NotebookPage</see></param>
 		public void AddPage(NotebookPage page)
 		{
+			this.Controls.Add(page);
 		}
 
 		/// <summary>
@@ -82,6 +117,16 @@ namespace Pixel.Controls
 		/// <exception cref="ApplicationException">thrown if there is not a <see cref="NotebookPage">NotebookPage</see> to remove.</exception>
 		public void RemovePage(NotebookPage page)
 		{
+			if (!this.Controls.Contains(page))
+				throw new ApplicationException("The notebook holds no such page.");
+			bool wasSelected = page == this.selectedPage;
+			this.Controls.Remove(page);
+			if (wasSelected)
+			{
+				this.selectedPage = null;
+				if (this.Controls.Count > 0)
+					SelectPage(this.Controls[0]);
+			}
 		}
 							
 		/// <summary>
@@ -90,6 +135,9 @@ namespace Pixel.Controls
 		/// <remarks>if there is a next page in the controls collection of the Notebook, password validation is required before making that page visible</remarks>
 		public void SelectNextPage()
 		{
+			int index = this.Controls.IndexOf(this.selectedPage);
+			if (index + 1 < this.Controls.Count)
+				SelectPage(this.Controls[index + 1]);
 		}
 		/// <summary>
 		/// selects the previous NotebookPage and makes it the new SelectedPage
@@ -97,6 +145,22 @@ namespace Pixel.Controls
 		/// <remarks>if there is a previous notebook in the controls collection of the Notebook password validation is not required before making that page visible</remarks> 
 		public void SelectPriorPage()
 		{
+			int index = this.Controls.IndexOf(this.selectedPage);
+			if (index > 0)
+				SelectPage(this.Controls[index - 1]);
+		}
+
+		/// <summary>
+		/// The next page, as the windows' wizards call it.
+		/// </summary>
+		public void NextPage()
+		{
+			SelectNextPage();
+		}
+
+		public void PreviousPage()
+		{
+			SelectPriorPage();
 		}
 
 
@@ -115,8 +179,35 @@ namespace Pixel.Controls
 			}
 			set
 			{
+				SelectPage(value);
 			}
 		}
+
+		/// <summary>
+		/// the selected page, under its tab-control name
+		/// </summary>
+		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+		public NotebookPage SelectedTabPage
+		{
+			get { return this.SelectedPage; }
+			set { this.SelectedPage = value; }
+		}
+
+		/// <summary>
+		/// the pages, found by name or position
+		/// </summary>
+		[Browsable(false)]
+		public NotebookPageCollection TabPages
+		{
+			get { return new NotebookPageCollection(this); }
+		}
+
+		/// <summary>
+		/// The notebook draws no tabs; callers that turn them off find nothing else to change.
+		/// </summary>
+		[DefaultValue(false)]
+		public bool ShowTabs { get; set; }
+
 		/// <summary>
 		/// the selected page index
 		/// </summary>
@@ -331,6 +422,49 @@ namespace Pixel.Controls
 			{
 				this.borderStyle = value;
 			}
+		}
+	}
+
+	/// <summary>
+	/// A notebook's pages by name or position; adding and removing go through the notebook.
+	/// </summary>
+	public class NotebookPageCollection
+	{
+		private readonly Notebook notebook;
+
+		public NotebookPageCollection(Notebook notebook)
+		{
+			this.notebook = notebook;
+		}
+
+		public NotebookPage this[string name]
+		{
+			get { return this.notebook.Controls[name] as NotebookPage; }
+		}
+
+		public NotebookPage this[int index]
+		{
+			get { return this.notebook.Controls[index] as NotebookPage; }
+		}
+
+		public int Count
+		{
+			get { return this.notebook.Controls.Count; }
+		}
+
+		public int IndexOf(NotebookPage page)
+		{
+			return this.notebook.Controls.IndexOf(page);
+		}
+
+		public void Add(NotebookPage page)
+		{
+			this.notebook.AddPage(page);
+		}
+
+		public void Remove(NotebookPage page)
+		{
+			this.notebook.RemovePage(page);
 		}
 	}
 }
