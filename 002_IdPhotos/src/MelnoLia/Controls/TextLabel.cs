@@ -68,6 +68,7 @@ namespace MelnoLia.Controls
             gr.TextRenderingHint = TextRenderingHint.AntiAlias;
 
             Rectangle drawableArea = this.ClientRectangle;
+            drawableArea.Offset(this.LiteralOffsetX, this.LiteralOffsetY);
 
             // This replaces the AntiAlias set above, so the hint in effect is always the
             // TextRendering property.
@@ -170,6 +171,24 @@ namespace MelnoLia.Controls
                     base.BackColor = value;
             }
         }
+        /// <summary>
+        /// The colour the text is drawn in (the label's ForeColor).
+        /// </summary>
+        public Color TextColor
+        {
+            get { return this.ForeColor; }
+            set { this.ForeColor = value; }
+        }
+
+        /// <summary>
+        /// Shift of the drawn text from the label's top-left corner, in pixels.
+        /// </summary>
+        [DefaultValue(0)]
+        public int LiteralOffsetX { get; set; }
+
+        [DefaultValue(0)]
+        public int LiteralOffsetY { get; set; }
+
         [DefaultValue(false)]
         public bool UseAutoAdjustmentFontSize
         {
