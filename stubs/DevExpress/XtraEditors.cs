@@ -60,7 +60,7 @@ namespace DevExpress.XtraEditors
     /// <summary>A button that draws itself through the painter its view info gives, or as a plain button when there is none.</summary>
     public class SimpleButton : Button
     {
-        BaseStyleControlViewInfo viewInfo;
+        internal BaseStyleControlViewInfo viewInfo;
         bool hot, pressed;
 
         public SimpleButton()
@@ -78,6 +78,8 @@ namespace DevExpress.XtraEditors
         public bool AllowFocus { get { return GetStyle(ControlStyles.Selectable); } set { SetStyle(ControlStyles.Selectable, value); } }
         public DefaultBoolean AllowHtmlDraw { get; set; }
         public bool ShowToolTips { get; set; } = true;
+        static readonly System.Windows.Forms.ToolTip toolTips = new System.Windows.Forms.ToolTip();
+        public string ToolTip { get { return toolTips.GetToolTip(this); } set { toolTips.SetToolTip(this, value); } }
         public bool AllowCustomLayout { get; set; }
         public new BorderStyles BorderStyle { get; set; }
         public BorderStyles ButtonStyle { get; set; }
@@ -198,6 +200,8 @@ namespace DevExpress.XtraEditors
         }
 
         protected override void OnGotFocus(EventArgs e) { base.OnGotFocus(e); Editor.Focus(); }
+        // Mono keeps a multiline TextBox at the height last set explicitly, not the docked one.
+        protected override void OnSizeChanged(EventArgs e) { base.OnSizeChanged(e); if (Editor is TextBoxBase t && t.Multiline) t.Height = ClientSize.Height; }
         protected override void OnBackColorChanged(EventArgs e) { base.OnBackColorChanged(e); Editor.BackColor = BackColor; }
         protected override void OnForeColorChanged(EventArgs e) { base.OnForeColorChanged(e); Editor.ForeColor = ForeColor; }
         public void BeginInit() { }
@@ -228,7 +232,7 @@ namespace DevExpress.XtraEditors
 
     public class MemoEdit : TextEdit
     {
-        public MemoEdit() : base(new TextBox { Multiline = true, ScrollBars = ScrollBars.Vertical, AcceptsReturn = true, BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle }) { }
+        public MemoEdit() : base(new TextBox { AutoSize = false, Multiline = true, ScrollBars = ScrollBars.Vertical, AcceptsReturn = true, BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle }) { }
         public new RepositoryItemMemoEdit Properties { get { return (RepositoryItemMemoEdit)base.Properties; } }
         protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemMemoEdit(this); }
         public bool UseOptimizedRendering { get; set; }
@@ -1032,7 +1036,12 @@ namespace DevExpress.XtraEditors.ViewInfo
     /// <summary>Layout information of a control; the button's view info gives the painter it draws with.</summary>
     public class BaseStyleControlViewInfo
     {
-        public BaseStyleControlViewInfo(Control owner) { OwnerControl = owner; }
+        /// <summary>A button's view info is its view info from construction on, so CreateViewInfo may read it while setting it up.</summary>
+        public BaseStyleControlViewInfo(Control owner)
+        {
+            OwnerControl = owner;
+            if (owner is SimpleButton b && b.viewInfo == null) b.viewInfo = this;
+        }
         public Control OwnerControl { get; }
         public Rectangle Bounds { get; private set; }
         public virtual void CalcViewInfo() { Bounds = OwnerControl.ClientRectangle; }
@@ -1100,11 +1109,13 @@ namespace DevExpress.XtraEditors.Drawing
                 bool left = b.ImageLocation == ImageLocation.MiddleLeft || !string.IsNullOrEmpty(b.Text) && b.ImageLocation == ImageLocation.Default;
                 bool right = b.ImageLocation == ImageLocation.MiddleRight;
                 int x = left ? r.Left : right ? r.Right - img.Width : r.Left + (r.Width - img.Width) / 2;
-                int y = b.ImageLocation == ImageLocation.TopCenter || b.ImageLocation == ImageLocation.TopLeft ? r.Top : r.Top + (r.Height - img.Height) / 2;
+                bool top = b.ImageLocation == ImageLocation.TopCenter || b.ImageLocation == ImageLocation.TopLeft, bottom = b.ImageLocation == ImageLocation.BottomCenter;
+                int y = top ? r.Top : bottom ? r.Bottom - img.Height : r.Top + (r.Height - img.Height) / 2;
                 e.Graphics.DrawImage(img, x, y, img.Width, img.Height);
                 if (left) r = Rectangle.FromLTRB(r.Left + img.Width + 2, r.Top, r.Right, r.Bottom);
                 else if (right) r = Rectangle.FromLTRB(r.Left, r.Top, r.Right - img.Width - 2, r.Bottom);
-                else if (y == r.Top) r = Rectangle.FromLTRB(r.Left, r.Top + img.Height, r.Right, r.Bottom);
+                else if (top) r = Rectangle.FromLTRB(r.Left, r.Top + img.Height, r.Right, r.Bottom);
+                else if (bottom) r = Rectangle.FromLTRB(r.Left, r.Top, r.Right, r.Bottom - img.Height);
             }
             if (string.IsNullOrEmpty(b.Text)) return;
             using (var f = b.Appearance.GetStringFormat())
