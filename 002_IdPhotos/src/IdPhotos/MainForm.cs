@@ -21,7 +21,6 @@ using DevExpress.XtraTabbedMdi;
 using System.Drawing;
 using IdPhotos.HelperClasses;
 using IdPhotos.Uc;
-using MelnoLia.PicturesUtil;
 using System.Drawing.Printing;
 using IdPhotos.Properties;
 using IdPhotos.HelperClasses.FileManagement;
@@ -37,7 +36,6 @@ using MelnoLia;
 using LIC3;
 using Microsoft.Web.WebView2.Core;
 using Microsoft.Web.WebView2.WinForms;
-using IdPhotos.Renewal;
 using System.Windows.Forms.Design;
 using IdPhotos.DealerLogo;
 
