@@ -1799,6 +1799,86 @@ namespace IdPhotos.Properties {
         }
         
         /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap: a left-bar folder button
+        ///   state (a blank 32x32 placeholder: there is no .resx).
+        /// </summary>
+        internal static System.Drawing.Bitmap EyeFi_folder_mounting_icon01 {
+            get {
+                return new System.Drawing.Bitmap(32, 32);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap: a left-bar folder button
+        ///   state (a blank 32x32 placeholder: there is no .resx).
+        /// </summary>
+        internal static System.Drawing.Bitmap EyeFi_folder_mounting_icon05 {
+            get {
+                return new System.Drawing.Bitmap(32, 32);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap: a left-bar folder button
+        ///   state (a blank 32x32 placeholder: there is no .resx).
+        /// </summary>
+        internal static System.Drawing.Bitmap EyeFi_folder_mounting_icon06 {
+            get {
+                return new System.Drawing.Bitmap(32, 32);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap: a left-bar folder button
+        ///   state (a blank 32x32 placeholder: there is no .resx).
+        /// </summary>
+        internal static System.Drawing.Bitmap EyeFi_folder_mounting_icon07 {
+            get {
+                return new System.Drawing.Bitmap(32, 32);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap: a left-bar folder button
+        ///   state (a blank 32x32 placeholder: there is no .resx).
+        /// </summary>
+        internal static System.Drawing.Bitmap EyeFi_folder_mounting_icon08 {
+            get {
+                return new System.Drawing.Bitmap(32, 32);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap: a left-bar folder button
+        ///   state (a blank 32x32 placeholder: there is no .resx).
+        /// </summary>
+        internal static System.Drawing.Bitmap StavovyPanel_idok_icon00 {
+            get {
+                return new System.Drawing.Bitmap(32, 32);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap: a left-bar folder button
+        ///   state (a blank 32x32 placeholder: there is no .resx).
+        /// </summary>
+        internal static System.Drawing.Bitmap StavovyPanel_idok_icon05 {
+            get {
+                return new System.Drawing.Bitmap(32, 32);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap: a left-bar folder button
+        ///   state (a blank 32x32 placeholder: there is no .resx).
+        /// </summary>
+        internal static System.Drawing.Bitmap StavovyPanel_idok_icon06 {
+            get {
+                return new System.Drawing.Bitmap(32, 32);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized resource of type System.Byte[]: the left bar's button sound (an
         ///   empty placeholder: there is no .resx).
         /// </summary>
