@@ -22,9 +22,9 @@ using DevExpress.XtraTab;
 using IdPhotos.CustomControls;
 using IdPhotos.Globals.Helper;
 using IdPhotos.HelperClasses;
+using IdPhotos.Properties;
 
 using MelnoLia.Controls;
-using MelnoLia.EDSDKLib;
 using MelnoLia.ExDevExpressControls;
 
 namespace IdPhotos
@@ -219,6 +219,99 @@ namespace IdPhotos
 			// The low level value can be edited only while its checkbox is checked. The checkbox
 			// handler keeps this in sync.
 			deEPassfotoLowLevelValueSpinEdit_lngi.Enabled = deEPassfotoLowLevelCBox.Checked;
+
+			Settings settings = Settings.Default;
+			spDrawBorderCBox.Checked = settings.drawPictureBorder;
+			spDrawBorderColorEdit_lngi.EditValue = settings.pictureBorderColor;
+			spDrawBorderWidthComboEdit_lngi.SelectedIndex = settings.pictureBorderLineWidth;
+			spDrawCutLinesCBox.Checked = settings.drawCutLines;
+			spDrawCutLinesColorEdit_lngi.EditValue = settings.cutLineColor;
+			spDrawCutLinesWidthComboEdit_lngi.SelectedIndex = settings.cutLineWidth;
+			spDrawCenterLinesCBox.Checked = settings.drawCenterLines;
+			spDrawCenterLinesColorEdit_lngi.EditValue = settings.centerLineColor;
+			spDrawCenterLinesWidthComboEdit_lngi.SelectedIndex = settings.centerLineWidth;
+			spForceUsingCutMarginCBox.Checked = settings.forceUsingCutMargin;
+			spPageBgndComboBoxEdit_lngi.EditValue = settings.pageBackgroundColor;
+			poRotateHorzPicCheckBox.Checked = settings.AutoRotateHorzPictures != 0;
+			poRotateClockwiseCheckEdit.Checked = settings.AutoRotateHorzPictures == 1;
+			poRotateAnticlockwiseCheckEdit.Checked = settings.AutoRotateHorzPictures == 2;
+			poRotateVertPicCheckBox.Checked = settings.AutoRotateVertPictures;
+			poAutoRotateCheckBox.Checked = settings.EnabledAutoRotateFromEXIF;
+			colorStepSpinEdit_lngi.Value = settings.colorCorrectionStep;
+			photoEditorEdit.Text = settings.ExternalPhotoEditor;
+			photoEditorDisplayNameEdit.Text = settings.ExternalPhotoEditorDisplayName;
+			photoEditorFormatEdit_lngi.Text = settings.ExternalPhotoEditorFormat;
+			closeQuestionCheckEdit.Checked = settings.CloseButtonAction == 0;
+			closeCloseCheckEdit.Checked = settings.CloseButtonAction == 1;
+			closeShutdownCheckEdit.Checked = settings.CloseButtonAction == 2;
+			icaoComplianceCBox.SelectedIndex = settings.icaoComplianceLevel;
+			minimzeToTrayCBox.Checked = settings.MinimalizeToTry;
+
+			fnPatternEdit.Text = settings.FileNamingPattern;
+
+			watchedFolderEnabledCheckBox.Checked = settings.WatchedFolderEnabled;
+			watchedFolderEdit_lngi.Text = settings.WatchedFolderLocation;
+			watchedFolderLimitEdit_lngi.Value = settings.WatchedFolderLimit;
+			watchedFolderActionOpen.Checked = settings.WatchedFolderAction == 0;
+			watchedFolderActionNotifyMe.Checked = settings.WatchedFolderAction != 0;
+			eyefiEnabledCBox.Checked = settings.EyeFiEnabled;
+			eyefiFolderEdit_lngi.Text = settings.EyeFiFolder;
+			eyefiLimitEdit_lngi.Value = settings.EyeFiLimit;
+			eyefiActionOpenRadio.Checked = settings.EyeFiAction == 0;
+			eyefiActionNotifyRadio.Checked = settings.EyeFiAction == 1;
+			eyefiActionOpenSepRadio.Checked = settings.EyeFiAction == 2;
+			eyefiActionOpenFolderRadio.Checked = settings.EyeFiAction == 3;
+			driveWatcherEnableCBox.Checked = settings.enableRemovableDriveWatcher;
+			automaticalLoadingCBox.Checked = settings.AutoLoadingPictureFromRemovableDisc;
+			manualLoadingPicCBox.Checked = !settings.AutoLoadingPictureFromRemovableDisc;
+			automaticalySwitchToFullScreenViewCBox.Checked = settings.AutomaticalySwitchToFullView;
+
+			repositorySizeSpinEdit_lngi.Value = settings.PhotosRepositorySize;
+			repositoryFolderEdit_lngi.Text = settings.PhotosRepositoryFolder;
+			layoutsFolderEdit_lngi.Text = settings.PageLayoutsFolder;
+			enableFileArchiveCBox.Checked = settings.EnableArchive;
+			fileArchiveEdit_lngi.Text = settings.ArchivePath;
+			enableAutoFillCutomerNameCBox.Checked = settings.EnableAutoCustomerNameFill;
+			notifyIfCustomerNameIsEmptyCBox.Checked = settings.AlertWhenCustomerNameIsEmpty;
+
+			phNameEdit.Text = settings.PhotographerName;
+			phAddressEdit.Text = settings.PhotographerAddress;
+			phCityEdit.Text = settings.PhotographerCity;
+			phPhoneEdit.Text = settings.PhotographerPhone;
+
+			fillDriversComboBox();
+			burnAllowToChangeDefCBox.Checked = settings.burnAllowChangeDefSetting;
+			burnVolumeTextEdit.Text = string.IsNullOrEmpty(settings.burnDiscNameP6) ? Application.ProductName : settings.burnDiscNameP6;
+			burnVeryficationCheckEdit.Checked = settings.burnVeryfiDataOnDiscAfterBurning;
+			burnAllowMultiSesionCheckEdit.Checked = settings.burnAllowFilesToBeAdded;
+			burnEjectCheckEdit.Checked = settings.burnEjectTheMediaAfter;
+
+			enableEmailCBox.Checked = settings.emailIsEnabled;
+			smtpServerTextEdit.Text = settings.emailSmtpServerName;
+			smtpPortNumeric.Value = settings.emailSmtpServerPort;
+			emailUserNameTextBox.Text = settings.emailUserName;
+			emailPasswordTextEdit.Text = settings.emailPassword;
+			revEmailTextEdit.Text = settings.emailReversEmail;
+			senderEmailTextEdit.Text = settings.emailSenderEmail;
+			senderNameTextEdit.Text = settings.emailSenderName;
+			emailTemplateMemoEdit.Text = settings.emailTemplate.Replace("<br />", "\r\n").Replace("<br/>", "\r\n");
+			subjectLineTextEdit.Text = settings.emailDefSubjectLine;
+
+			uiThemeDarkCBox.Checked = settings.uiColorTheme == 1;
+			uiThemeLightCBox.Checked = settings.uiColorTheme != 1;
+			uiEnableJumpButtonCheckEdit.Checked = settings.enableQuickJumpFunctionality;
+			uiEnableKioskModeCBox.Checked = settings.KioskMode;
+			uiDisableFrameStyleCBox.Checked = settings.DisableWin8FrameStyle;
+
+			stats_enableCheckBox.Checked = settings.stats_IsEnabled;
+			stats_CollectThumbnailCBox.Checked = settings.stats_LogThumbnails;
+
+			enableCanonTetheredCheckBox.Checked = settings.enabledCameraTethered;
+			tetheredStorageTextEdit.Text = settings.cameraTemporaryFolder;
+			tetheredSettingsReadOnlyCBox.Checked = settings.cameraSettingsReadOnly;
+			tetheredHoldTimeSpinEdit_lngi.Value = settings.holdPreviewAfterShot;
+
+			ForwardValuesToGdprTab();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -229,6 +322,97 @@ namespace IdPhotos
 				GlobalsConfig.deEPassfotoLowLevel = deEPassfotoLowLevelCBox.Checked;
 				// The spin value is truncated to int for storage.
 				GlobalsConfig.deEPassfotoLowLevelValue = (int)deEPassfotoLowLevelValueSpinEdit_lngi.Value;
+
+			Settings settings = Settings.Default;
+			settings.drawPictureBorder = spDrawBorderCBox.Checked;
+			settings.pictureBorderColor = (Color)spDrawBorderColorEdit_lngi.EditValue;
+			settings.pictureBorderLineWidth = spDrawBorderWidthComboEdit_lngi.SelectedIndex;
+			settings.drawCutLines = spDrawCutLinesCBox.Checked;
+			settings.cutLineColor = (Color)spDrawCutLinesColorEdit_lngi.EditValue;
+			settings.cutLineWidth = spDrawCutLinesWidthComboEdit_lngi.SelectedIndex;
+			settings.drawCenterLines = spDrawCenterLinesCBox.Checked;
+			settings.centerLineColor = (Color)spDrawCenterLinesColorEdit_lngi.EditValue;
+			settings.centerLineWidth = spDrawCenterLinesWidthComboEdit_lngi.SelectedIndex;
+			settings.forceUsingCutMargin = spForceUsingCutMarginCBox.Checked;
+			settings.pageBackgroundColor = (Color)spPageBgndComboBoxEdit_lngi.EditValue;
+			settings.AutoRotateHorzPictures = !poRotateHorzPicCheckBox.Checked ? 0 : (poRotateClockwiseCheckEdit.Checked ? 1 : 2);
+			settings.AutoRotateVertPictures = poRotateVertPicCheckBox.Checked;
+			settings.EnabledAutoRotateFromEXIF = poAutoRotateCheckBox.Checked;
+			settings.colorCorrectionStep = (int)colorStepSpinEdit_lngi.Value;
+			settings.ExternalPhotoEditor = photoEditorEdit.Text;
+			settings.ExternalPhotoEditorDisplayName = photoEditorDisplayNameEdit.Text;
+			settings.ExternalPhotoEditorFormat = photoEditorFormatEdit_lngi.Text;
+			settings.CloseButtonAction = closeQuestionCheckEdit.Checked ? 0 : (closeShutdownCheckEdit.Checked ? 2 : 1);
+			settings.icaoComplianceLevel = icaoComplianceCBox.SelectedIndex;
+			settings.MinimalizeToTry = minimzeToTrayCBox.Checked;
+
+			settings.FileNamingPattern = fnPatternEdit.Text;
+
+			settings.WatchedFolderEnabled = watchedFolderEnabledCheckBox.Checked;
+			settings.WatchedFolderLocation = watchedFolderEdit_lngi.Text.TrimEnd('\\');
+			settings.WatchedFolderLimit = (int)watchedFolderLimitEdit_lngi.Value;
+			settings.WatchedFolderAction = watchedFolderActionOpen.Checked ? 0 : 1;
+			FolderWatcher.InitializeAndStartWatcherFolder(settings.WatchedFolderEnabled, settings.WatchedFolderLocation, settings.WatchedFolderLimit);
+			settings.EyeFiEnabled = eyefiEnabledCBox.Checked;
+			settings.EyeFiFolder = eyefiFolderEdit_lngi.Text.TrimEnd('\\');
+			settings.EyeFiLimit = (int)eyefiLimitEdit_lngi.Value;
+			settings.EyeFiAction = eyefiActionOpenRadio.Checked ? 0 : eyefiActionNotifyRadio.Checked ? 1 : eyefiActionOpenSepRadio.Checked ? 2 : 3;
+			FolderWatcher.InitializeAndStartEyeFi(settings.EyeFiEnabled, settings.EyeFiFolder, settings.EyeFiLimit);
+			settings.enableRemovableDriveWatcher = driveWatcherEnableCBox.Checked;
+			settings.AutoLoadingPictureFromRemovableDisc = automaticalLoadingCBox.Checked;
+			settings.AutomaticalySwitchToFullView = automaticalySwitchToFullScreenViewCBox.Checked;
+
+			settings.PhotosRepositorySize = (int)repositorySizeSpinEdit_lngi.Value;
+			settings.PhotosRepositoryFolder = repositoryFolderEdit_lngi.Text.TrimEnd('\\');
+			settings.PageLayoutsFolder = layoutsFolderEdit_lngi.Text.TrimEnd('\\');
+			settings.EnableArchive = enableFileArchiveCBox.Checked;
+			settings.ArchivePath = fileArchiveEdit_lngi.Text.TrimEnd('\\');
+			settings.EnableAutoCustomerNameFill = enableAutoFillCutomerNameCBox.Checked;
+			settings.AlertWhenCustomerNameIsEmpty = notifyIfCustomerNameIsEmptyCBox.Checked;
+
+			settings.PhotographerName = phNameEdit.Text;
+			settings.PhotographerAddress = phAddressEdit.Text;
+			settings.PhotographerCity = phCityEdit.Text;
+			settings.PhotographerPhone = phPhoneEdit.Text;
+
+			settings.burnAllowChangeDefSetting = burnAllowToChangeDefCBox.Checked;
+			if (burnRecorderComboBoxEdit.SelectedItem is pxDriveShortInfo)
+			{
+				settings.burnRecorderLetter = ((pxDriveShortInfo)burnRecorderComboBoxEdit.SelectedItem).RootDirectory;
+			}
+			settings.burnVeryfiDataOnDiscAfterBurning = burnVeryficationCheckEdit.Checked;
+			settings.burnAllowFilesToBeAdded = burnAllowMultiSesionCheckEdit.Checked;
+			settings.burnEjectTheMediaAfter = burnEjectCheckEdit.Checked;
+			settings.burnDiscNameP6 = burnVolumeTextEdit.Text;
+
+			settings.emailIsEnabled = enableEmailCBox.Checked;
+			settings.emailSmtpServerName = smtpServerTextEdit.Text;
+			settings.emailSmtpServerPort = (int)smtpPortNumeric.Value;
+			settings.emailUserName = emailUserNameTextBox.Text;
+			settings.emailPassword = emailPasswordTextEdit.Text;
+			settings.emailReversEmail = revEmailTextEdit.Text;
+			settings.emailSenderEmail = senderEmailTextEdit.Text;
+			settings.emailSenderName = senderNameTextEdit.Text;
+			settings.emailTemplate = emailTemplateMemoEdit.Text.Replace("\r\n", "<br />");
+			settings.emailDefSubjectLine = subjectLineTextEdit.Text;
+
+			int themeUI = uiThemeDarkCBox.Checked ? 1 : 0;
+			restartRequired = restartRequired || settings.uiColorTheme != themeUI || settings.KioskMode != uiEnableKioskModeCBox.Checked;
+			settings.uiColorTheme = themeUI;
+			settings.enableQuickJumpFunctionality = uiEnableJumpButtonCheckEdit.Checked;
+			settings.KioskMode = uiEnableKioskModeCBox.Checked;
+			settings.DisableWin8FrameStyle = uiDisableFrameStyleCBox.Checked;
+
+			settings.stats_IsEnabled = stats_enableCheckBox.Checked;
+			settings.stats_LogThumbnails = stats_CollectThumbnailCBox.Checked;
+
+			settings.enabledCameraTethered = enableCanonTetheredCheckBox.Checked;
+			settings.cameraTemporaryFolder = tetheredStorageTextEdit.Text;
+			settings.cameraSettingsReadOnly = tetheredSettingsReadOnlyCBox.Checked;
+			settings.holdPreviewAfterShot = (int)tetheredHoldTimeSpinEdit_lngi.Value;
+
+			ForwardValuesFromGdprTab();
+			settings.Save();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -792,15 +976,15 @@ namespace IdPhotos
 			// A risk outside Low, Middle and High yields null, which leaves the image empty.
 			switch (risk)
 			{
-				case HelperClasses.GDPRManger.RiskType.Low:
+				case HelperClasses.GDPRManger.RiskType.Safe:
 				{
 						return Properties.Resources.efix_info_green;
 				}
-				case HelperClasses.GDPRManger.RiskType.Middle:
+				case HelperClasses.GDPRManger.RiskType.Risk:
 				{
 						return Properties.Resources.efix_info_grey;
 				}
-				case HelperClasses.GDPRManger.RiskType.High:
+				case HelperClasses.GDPRManger.RiskType.HighRisk:
 				{
 						return Properties.Resources.efix_info_red;
 				}
@@ -815,15 +999,15 @@ namespace IdPhotos
 		{
 			switch (risk)
 			{
-				case HelperClasses.GDPRManger.RiskType.Low:
+				case HelperClasses.GDPRManger.RiskType.Safe:
 				{
 						return Properties.Resources.green_cosines_30x30;
 				}
-				case HelperClasses.GDPRManger.RiskType.Middle:
+				case HelperClasses.GDPRManger.RiskType.Risk:
 				{
 						return Properties.Resources.gray_cosines_30x30;
 				}
-				case HelperClasses.GDPRManger.RiskType.High:
+				case HelperClasses.GDPRManger.RiskType.HighRisk:
 				{
 						return Properties.Resources.red_attention_30x30;
 				}
@@ -838,15 +1022,15 @@ namespace IdPhotos
 		{
 			switch (risk)
 			{
-				case HelperClasses.GDPRManger.RiskType.Low:
+				case HelperClasses.GDPRManger.RiskType.Safe:
 				{
 					return "All parameters are \nconfigured according to \nthe GDPR recommendations.";
 				}
-				case HelperClasses.GDPRManger.RiskType.Middle:
+				case HelperClasses.GDPRManger.RiskType.Risk:
 				{
 					return "Not all parameters are \nconfigured according to \nthe GDPR recommendations.\nPlease consult with the manufacturer of the \nsoftware to identify possible risks.";
 				 }
-				case HelperClasses.GDPRManger.RiskType.High:
+				case HelperClasses.GDPRManger.RiskType.HighRisk:
 				{
 						return "Warning! Position change will increase\nthe risk of personal data leakage;\nproceed carefully.";
 				}
@@ -860,13 +1044,13 @@ namespace IdPhotos
 		private void actualizeGdprStatuses()
 		{
 			{
-				HelperClasses.GDPRManger.RiskType risk = GDPRManager.Risk(GDPRManager.gdpr_Access);
+				HelperClasses.GDPRManger.RiskType risk = GDPRManger.Instance.Risk(GDPRManger.PropType.AccessToProgram);
 
 				if (GlobalsConfig.gdprEnable == false)
 				{
 					// With GDPR mode off, the access row always shows High risk, whatever
 					// GDPRManager reports.
-					risk = HelperClasses.GDPRManger.RiskType.High;
+					risk = HelperClasses.GDPRManger.RiskType.HighRisk;
 				}
 				pictureBox2.Image = getStatusImage(risk);
 				gdprFixInfo1_lngi.Image = getButtonImage(risk);
@@ -876,49 +1060,49 @@ namespace IdPhotos
 			}
 
 			{
-				HelperClasses.GDPRManger.RiskType risk = GDPRManager.Risk(GDPRManager.gdpr_Reposit);
+				HelperClasses.GDPRManger.RiskType risk = GDPRManger.Instance.Risk(GDPRManger.PropType.InRepositoryDays);
 				gdprRepositoryInfoImage.Image = getStatusImage(risk);
 				gdprFixInfo6_lngi.Image = getButtonImage(risk);
 				gdprRepositoryInfo_lngi.Text = getStatusInfo(risk);
 			}
 			{
-				HelperClasses.GDPRManger.RiskType risk = GDPRManager.Risk(GDPRManager.gdpr_Archive);
+				HelperClasses.GDPRManger.RiskType risk = GDPRManger.Instance.Risk(GDPRManger.PropType.InArchiveDays);
 				gdprArchiveInfoImage.Image = getStatusImage(risk);
 				gdprFixInfo5_lngi.Image = getButtonImage(risk);
 				gdprArchiveInfo_lngi.Text = getStatusInfo(risk);
 			}
 			{
-				HelperClasses.GDPRManger.RiskType risk = GDPRManager.Risk(GDPRManager.gdpr_Stats);
+				HelperClasses.GDPRManger.RiskType risk = GDPRManger.Instance.Risk(GDPRManger.PropType.AnonymousStatsDays);
 				gdprStatsInfoImage.Image = getStatusImage(risk);
 				gdprFixInfo3_lngi.Image = getButtonImage(risk);
 				gdprStatsInfo_lngi.Text = getStatusInfo(risk);
 			}
 			{
-				HelperClasses.GDPRManger.RiskType risk = GDPRManager.Risk(GDPRManager.gdpr_Export);
+				HelperClasses.GDPRManger.RiskType risk = GDPRManger.Instance.Risk(GDPRManger.PropType.ExportToFile);
 				gdprExportInfoImage.Image = getStatusImage(risk);
 				gdprFixInfo4_lngi.Image = getButtonImage(risk);
 				gdprExportInfo_lngi.Text = getStatusInfo(risk);
 			}
 			{
-				HelperClasses.GDPRManger.RiskType risk = GDPRManager.Risk(GDPRManager.gdpr_Mail);
+				HelperClasses.GDPRManger.RiskType risk = GDPRManger.Instance.Risk(GDPRManger.PropType.SendByEmail);
 				gdprEmailInfoImage.Image = getStatusImage(risk);
 				gdprFixInfo7_lngi.Image = getButtonImage(risk);
 				gdprEmailInfo_lngi.Text = getStatusInfo(risk);
 			}
 			{
-				HelperClasses.GDPRManger.RiskType risk = GDPRManager.Risk(GDPRManager.gdpr_CD);
+				HelperClasses.GDPRManger.RiskType risk = GDPRManger.Instance.Risk(GDPRManger.PropType.BurnOnCd);
 				gdprBurnInfoImage.Image = getStatusImage(risk);
 				gdprFixInfo8_lngi.Image = getButtonImage(risk);
 				gdprBurnInfo_lngi.Text = getStatusInfo(risk);
 			}
 			{
-				HelperClasses.GDPRManger.RiskType risk = GDPRManager.Risk(GDPRManager.gdpr_SCS);
+				HelperClasses.GDPRManger.RiskType risk = GDPRManger.Instance.Risk(GDPRManger.PropType.UseScs);
 				gdprSCSInfoImage.Image = getStatusImage(risk);
 				gdprFixInfo9_lngi.Image = getButtonImage(risk);
 				gdprSCSInfo_lngi.Text = getStatusInfo(risk);
 			}
 			{
-				HelperClasses.GDPRManger.RiskType risk = GDPRManager.Risk(GDPRManager.gdpr_Integrity);
+				HelperClasses.GDPRManger.RiskType risk = GDPRManger.Instance.Risk(GDPRManger.PropType.Integrity);
 				gdprIntegrityInfoImage.Image = getStatusImage(risk);
 				gdprFixInfo0_lngi.Image = getButtonImage(risk);
 				gdprIntegrityInfo_lngi.Text = getStatusInfo(risk);
@@ -1060,7 +1244,7 @@ namespace IdPhotos
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void gdprShowExpertiseBtn_Click(object sender, EventArgs e)
 		{
-			GdprSettingsForm.Execute(this);
+			new GDPRSelectorForm().ShowDialog(this);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

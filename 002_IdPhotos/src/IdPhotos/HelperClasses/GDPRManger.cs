@@ -1,8 +1,4 @@
-using Language; using ExtensionHelpers;
-using MelnoLia.GUI;
 using System.Windows.Forms;
-using MelnoLia.IndependentDataRepository;
-using MelnoLia.SystemUtilities;
 using System.Windows;
 using MelnoLia.InternalDebug;
 using System.Runtime.CompilerServices;
@@ -80,8 +76,56 @@ namespace IdPhotos.HelperClasses
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return null;
+                return instance ?? (instance = new GDPRManger());
             }
+        }
+
+        /// <summary>
+        /// How far the setting behind the key follows the GDPR recommendations: a day limit set is
+        /// safe and none a risk; exports are safe when denied, a risk with a prompt and a high
+        /// risk when simply allowed; a password at start is safe.
+        /// </summary>
+        public RiskType Risk(PropType type)
+        {
+            IdPhotos.Properties.Settings settings = IdPhotos.Properties.Settings.Default;
+            switch (type)
+            {
+                case PropType.Integrity:
+                    return integrityKept == null ? RiskType.Unknown : (integrityKept.Value ? RiskType.Safe : RiskType.HighRisk);
+                case PropType.SoftwareVersion:
+                    return softwareInTheNewestVersion == null ? RiskType.Unknown : (softwareInTheNewestVersion.Value ? RiskType.Safe : RiskType.Risk);
+                case PropType.AccessToProgram:
+                    return settings.UsePasswordForStart > 0 ? RiskType.Safe : RiskType.HighRisk;
+                case PropType.InRepositoryDays:
+                    return settings.PhotosRepositoryDays >= 0 ? RiskType.Safe : RiskType.Risk;
+                case PropType.InArchiveDays:
+                    return settings.GDPRInArchiveDays >= 0 ? RiskType.Safe : RiskType.Risk;
+                case PropType.AnonymousStatsDays:
+                    return settings.GDPRAnonymousStatisticDays >= 0 ? RiskType.Safe : RiskType.Risk;
+                case PropType.ExportToFile:
+                    return exportRisk(settings.GDPRExportToFile);
+                case PropType.SendByEmail:
+                    return exportRisk(settings.GDPRSendByEmail);
+                case PropType.BurnOnCd:
+                    return exportRisk(settings.GDPRBurnOnCD);
+                case PropType.UseScs:
+                    return exportRisk(settings.GDPRUseSCS);
+            }
+            return RiskType.Unknown;
+        }
+
+        private static RiskType exportRisk(int value)
+        {
+            switch ((ExportSelectType)value)
+            {
+                case ExportSelectType.Deny:
+                    return RiskType.Safe;
+                case ExportSelectType.AllowedWithPrompt:
+                    return RiskType.Risk;
+                case ExportSelectType.Allowed:
+                    return RiskType.HighRisk;
+            }
+            return RiskType.Unknown;
         }
 
         public bool IsInTemporaryMode

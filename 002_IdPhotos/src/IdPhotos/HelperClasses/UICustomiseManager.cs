@@ -2,8 +2,6 @@ using System;
 using System.Drawing;
 using System.Collections.Generic;
 using System.Xml.Serialization;
-using MelnoLia.DbLinq;
-using IdPhotos.Models;
 using MelnoLia.Settings;
 using IdPhotos.HelperClasses;
 

@@ -4234,6 +4234,60 @@ namespace IdPhotos.Properties
 		{
 		}
 
+		[SettingsProvider(typeof(PTSettingsProvider))]
+		[UserScopedSetting]
+		[DebuggerNonUserCode]
+		[DefaultSettingValue("")]
+		public string nlPassfotoOrgApiCode
+		{
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			get
+			{
+				return (string)this["nlPassfotoOrgApiCode"];
+			}
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			set
+			{
+				this["nlPassfotoOrgApiCode"] = value;
+			}
+		}
+
+		[SettingsProvider(typeof(PTSettingsProvider))]
+		[UserScopedSetting]
+		[DebuggerNonUserCode]
+		[DefaultSettingValue("")]
+		public string UICustomiseManagerMainFunctions
+		{
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			get
+			{
+				return (string)this["UICustomiseManagerMainFunctions"];
+			}
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			set
+			{
+				this["UICustomiseManagerMainFunctions"] = value;
+			}
+		}
+
+		[SettingsProvider(typeof(PTSettingsProvider))]
+		[UserScopedSetting]
+		[DebuggerNonUserCode]
+		[DefaultSettingValue("")]
+		public string UICustomiseManagerMainMenu
+		{
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			get
+			{
+				return (string)this["UICustomiseManagerMainMenu"];
+			}
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			set
+			{
+				this["UICustomiseManagerMainMenu"] = value;
+			}
+		}
+
 		public static Settings Default
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
