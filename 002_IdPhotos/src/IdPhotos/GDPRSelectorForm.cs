@@ -2,11 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Resources;
-using SUP = MelnoLia.SystemUtilities.Platform;
-using MelnoLia.DisplayUtilities;
-using MelnoLia.SystemUtilities;
 using MelnoLia.Controls;
-using Language; using ExtensionHelpers;
 using System.Runtime.CompilerServices;
 
 namespace IdPhotos
@@ -38,6 +34,11 @@ namespace IdPhotos
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void Dispose(bool disposing)
         {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
         }
 
         /// <summary>
@@ -46,6 +47,50 @@ namespace IdPhotos
         [MethodImpl(MethodImplOptions.NoInlining)]
         void InitializeComponent()
         {
+            this.components = new Container();
+            this.titleLabel = new MelnoLia.Controls.TextLabel();
+            this.askButton = new Button();
+            this.pictureBox2 = new PictureBox();
+            this.gdprTitle = new Label();
+            this.borderedPanel3 = new MelnoLia.Controls.BorderedPanel();
+            this.gdprMainInfoLabel_lngi = new Label();
+            this.enableButton = new MelnoLia.ExDevExpressControls.ExSimpleButton();
+            this.enableLabel = new Label();
+            this.diableButton = new MelnoLia.ExDevExpressControls.ExSimpleButton();
+            this.disableLabel = new Label();
+            this.panel17 = new Panel();
+            this.expertiseBtn = new MelnoLia.ExDevExpressControls.ExSimpleButton();
+            this.expertiseLabel = new Label();
+            this.SuspendLayout();
+            this.gdprTitle.SetBounds(20, 15, 440, 24);
+            this.gdprTitle.Text = "GDPR";
+            this.gdprMainInfoLabel_lngi.SetBounds(20, 45, 440, 60);
+            this.gdprMainInfoLabel_lngi.Text = "Choose how personal data is protected.";
+            this.enableButton.SetBounds(20, 115, 120, 30);
+            this.enableButton.Text = "Enable";
+            this.enableButton.DialogResult = DialogResult.Yes;
+            this.enableLabel.SetBounds(150, 120, 310, 24);
+            this.enableLabel.Text = "GDPR compliance mode on";
+            this.diableButton.SetBounds(20, 155, 120, 30);
+            this.diableButton.Text = "Disable";
+            this.diableButton.DialogResult = DialogResult.No;
+            this.disableLabel.SetBounds(150, 160, 310, 24);
+            this.disableLabel.Text = "GDPR compliance mode off";
+            this.expertiseBtn.SetBounds(20, 195, 120, 30);
+            this.expertiseBtn.Text = "Expertise";
+            this.expertiseBtn.Click += new EventHandler(this.expertiseBtn_Click);
+            this.expertiseLabel.SetBounds(150, 200, 310, 24);
+            this.expertiseLabel.Text = "Settings one by one";
+            this.askButton.SetBounds(380, 240, 80, 28);
+            this.askButton.Text = "Close";
+            this.askButton.DialogResult = DialogResult.Cancel;
+            this.Controls.AddRange(new Control[] { this.gdprTitle, this.gdprMainInfoLabel_lngi, this.enableButton, this.enableLabel, this.diableButton, this.disableLabel, this.expertiseBtn, this.expertiseLabel, this.askButton });
+            this.ClientSize = new System.Drawing.Size(480, 280);
+            this.FormBorderStyle = FormBorderStyle.FixedDialog;
+            this.StartPosition = FormStartPosition.CenterParent;
+            this.Name = "GDPRSelectorForm";
+            this.Text = "GDPR";
+            this.ResumeLayout(false);
         }
 
         private PictureBox pictureBox2;
