@@ -1,4 +1,6 @@
+using System.Drawing;
 using System.Linq;
+using System.Windows.Forms;
 using IdPhotos.Documents;
 using MelnoLia.Units;
 using Xunit;
@@ -15,21 +17,32 @@ namespace IdPhotos.Tests
         }
 
         [Fact]
-        public void CatalogueListsCountriesAndSearchGivesTheFormatWithItsCropRules()
+        public void SelectorListsCountriesAndChoosingASearchedPassportGivesItsCropRules()
         {
             IdSelectorManager manager = LoadCatalogue(null, "EN");
-
             Assert.Contains(manager.AllCountries.Childer, c => c.ObjectId == "DE" && c.DisplayName == "Germany");
             Assert.Contains(manager.AllCountries.Childer, c => c.ObjectId == "CH");
-            IdSelectorElement found = manager.Search(manager.SearchGroup, "germany passport").Single(e => e.ObjectId == "DE_PASSPORT");
 
-            IdSpecification spec = IdCollection.Instance.FindByID(found.ObjectId);
-            Assert.Equal("DE", spec.Country.Code);
-            Assert.Equal(new UnitSize(35, 45, Unit.Mm), spec.Size);
-            Assert.Equal(0.8, spec.FaceHeightProc);
-            Assert.Equal(36m, spec.HeadHeight.ConvertTo(Unit.Mm).Value);
-            Assert.Equal(4.5m, spec.TopOffset.ConvertTo(Unit.Mm).Value);
-            Assert.Equal(6, spec.PrintCount);
+            IdSpecification chosen = null;
+            using (IdFormatSelectForm form = new IdFormatSelectForm())
+            {
+                form.OdIdFormatSelectClose += (result, spec) => chosen = spec;
+                form.Popup(new Rectangle(0, 0, 1000, 760), "germany passport");
+                form.Show();
+                IdFormatViews.IdFormatListView list = form.Controls.Cast<Control>().SelectMany(c => c.Controls.Cast<Control>()).OfType<IdFormatViews.IdFormatListView>().Single();
+                list.Navigate(IdFormatViews.IdFormatListView.NextElementLocation.Down);
+                list.Navigate(IdFormatViews.IdFormatListView.NextElementLocation.Down);
+                list.ConfirmSelection();
+            }
+
+            Assert.Equal("DE", chosen.Country.Code);
+            Assert.Equal(DocumentType.Passport, chosen.DocumentType);
+            Assert.Equal(new UnitSize(35, 45, Unit.Mm), chosen.Size);
+            Assert.Equal(0.8, chosen.FaceHeightProc);
+            Assert.Equal(36m, chosen.HeadHeight.ConvertTo(Unit.Mm).Value);
+            Assert.Equal(4.5m, chosen.TopOffset.ConvertTo(Unit.Mm).Value);
+            // Closing the selector keeps its tree (DE pinned) in the setting for the next start.
+            Assert.Contains(IdSelectorManager.LoadOrCreateFromXml(IdPhotos.Properties.Settings.Default.IdFormatSelector_v6).FatherOfAll.Childer, e => e.IsPinned && e.ObjectId == "DE");
         }
 
         [Fact]

@@ -20,7 +20,7 @@ namespace IdPhotos.Documents
         public const string AllCountriesId = "#ALL_COUNTRIES";
         public const string SearchId = "#SEARCH";
 
-        public static int MainRenderWidth = 300;
+        public static int MainRenderWidth = 130;
         public static int MainRenderHeight = 48;
         public static int GroupRenderHeight = 28;
 
