@@ -133,6 +133,8 @@ namespace DevExpress.XtraEditors
     {
         public LabelControl()
         {
+            AutoSize = true;
+            BackColor = Color.Transparent;
             Appearance.Changed += (s, e) => { Appearance.ApplyTo(this); Invalidate(); };
         }
         public AppearanceObject Appearance { get; } = new AppearanceObject();

@@ -64,7 +64,6 @@ namespace MelnoLia.ExDevExpressControls
         protected override void  OnPaint(PaintEventArgs e)
         {
             Cursor = Cursors.Default;
-            this.Focus();
             // A paint whose clip equals the shared static LayoutChangedRect only recalculates the
             // layout and draws nothing. Clearing the rectangle afterwards lets the next paint draw
             // normally, for every button.
