@@ -144,7 +144,7 @@ namespace DevExpress.XtraTabbedMdi
     public class XtraTabbedMdiManager : Component, ISupportInitialize
     {
         Form mdiParent;
-        readonly XtraTabControl strip = new XtraTabControl { Dock = DockStyle.Top, Height = 24 };
+        readonly XtraTabControl strip = new XtraTabControl { Dock = DockStyle.Top, Height = 24, Padding = new Point(16, 3) };
         bool updating;
 
         public event EventHandler SelectedPageChanged;
