@@ -98,6 +98,7 @@ namespace DevExpress.Utils
         public ToolTipController() { }
         public ToolTipController(IContainer container) { container?.Add(this); }
         public bool ShowBeak { get; set; }
+        public bool Rounded { get; set; }
         public bool ShowArrow { get; set; }
         public bool AllowHtmlText { get; set; }
         public ToolTipType ToolTipType { get; set; }
@@ -125,6 +126,7 @@ namespace DevExpress.Utils
         public ImageCollection() { }
         public ImageCollection(IContainer container) { container?.Add(this); }
         public List<Image> Images { get; } = new List<Image>();
+        public Size ImageSize { get; set; } = new Size(16, 16);
         public ImageCollectionStreamer ImageStream { get; set; }
         public void BeginInit() { }
         public void EndInit() { }

@@ -134,6 +134,7 @@ namespace DevExpress.XtraBars
 
     public class BarSubItem : BarLinkContainerItem
     {
+        public MenuDrawMode MenuDrawMode { get; set; }
     }
 
     public class ItemClickEventArgs : EventArgs

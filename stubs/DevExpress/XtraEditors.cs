@@ -131,16 +131,31 @@ namespace DevExpress.XtraEditors
     /// <summary>A label; draws an optional line beside its text.</summary>
     public class LabelControl : Label
     {
+        ImageAlignToText imageAlignToText;
+
         public LabelControl()
         {
             AutoSize = true;
             BackColor = Color.Transparent;
-            Appearance.Changed += (s, e) => { Appearance.ApplyTo(this); Invalidate(); };
+            Appearance.Changed += (s, e) => { Appearance.ApplyTo(this); ApplyImage(); Invalidate(); };
         }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public bool AllowHtmlString { get; set; }
         public Color LineColor { get; set; }
         public LineLocation LineLocation { get; set; }
+        public bool LineVisible { get; set; }
+
+        /// <summary>Where Appearance.Image stands against the text.</summary>
+        public ImageAlignToText ImageAlignToText { get { return imageAlignToText; } set { imageAlignToText = value; ApplyImage(); } }
+
+        void ApplyImage()
+        {
+            var img = imageAlignToText == ImageAlignToText.None ? null : Appearance.Image;
+            Image = img;
+            ImageAlign = imageAlignToText == ImageAlignToText.RightCenter ? ContentAlignment.MiddleRight : imageAlignToText == ImageAlignToText.TopCenter ? ContentAlignment.TopCenter : imageAlignToText == ImageAlignToText.BottomCenter ? ContentAlignment.BottomCenter : imageAlignToText == ImageAlignToText.LeftTop ? ContentAlignment.TopLeft : ContentAlignment.MiddleLeft;
+            int w = img == null ? 0 : img.Width + 4;
+            Padding = imageAlignToText == ImageAlignToText.RightCenter ? new Padding(0, 0, w, 0) : imageAlignToText == ImageAlignToText.LeftCenter || imageAlignToText == ImageAlignToText.LeftTop ? new Padding(w, 0, 0, 0) : Padding.Empty;
+        }
 
         public LabelAutoSizeMode AutoSizeMode
         {
@@ -151,7 +166,7 @@ namespace DevExpress.XtraEditors
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
-            if (LineLocation == LineLocation.Bottom || LineLocation == LineLocation.Top)
+            if (LineVisible && (LineLocation == LineLocation.Bottom || LineLocation == LineLocation.Top))
             {
                 int y = LineLocation == LineLocation.Bottom ? Height - 1 : 0;
                 using (var pen = new Pen(LineColor.IsEmpty ? ForeColor : LineColor))

@@ -132,6 +132,16 @@ namespace DevExpress.XtraTabbedMdi
     public class XtraMdiTabPageCollection : IEnumerable
     {
         readonly List<XtraMdiTabPage> pages = new List<XtraMdiTabPage>();
+        internal XtraTabbedMdiManager Manager { get; set; }
+
+        /// <summary>Puts the page at the index given, in the list and in the page headers.</summary>
+        public void Move(int newIndex, XtraMdiTabPage page)
+        {
+            if (!pages.Remove(page)) return;
+            newIndex = Math.Max(0, Math.Min(newIndex, pages.Count));
+            pages.Insert(newIndex, page);
+            Manager?.MovePage(newIndex, page);
+        }
         internal List<XtraMdiTabPage> List { get { return pages; } }
         public int Count { get { return pages.Count; } }
         public XtraMdiTabPage this[int index] { get { return pages[index]; } }
@@ -164,6 +174,7 @@ namespace DevExpress.XtraTabbedMdi
                     if (CloseBox(strip.GetTabRect(i)).Contains(e.Location)) { ((XtraMdiTabPage)strip.TabPages[i]).MdiChild.Close(); return; }
             };
             Appearance.Changed += (s, e) => Appearance.ApplyTo(strip);
+            Pages.Manager = this;
         }
 
         public AppearanceObject Appearance { get; } = new AppearanceObject();
@@ -211,6 +222,16 @@ namespace DevExpress.XtraTabbedMdi
                 updating = true; strip.TabPages.Add(page); updating = false;
             }
             if (strip.SelectedTab != page) strip.SelectedTab = page;
+        }
+
+        internal void MovePage(int newIndex, XtraMdiTabPage page)
+        {
+            updating = true;
+            var selected = strip.SelectedTab;
+            strip.TabPages.Remove(page);
+            strip.TabPages.Insert(newIndex, page);
+            strip.SelectedTab = selected;
+            updating = false;
         }
 
         void RemovePage(XtraMdiTabPage page)

@@ -130,7 +130,8 @@ namespace MelnoLia.ExDevExpressControls
         #region Colours, check state and indicator
 
         private Color buttonColor, mouseOverButtonColor, textColor, mouseOverTextColor, disabledBackColor;
-        private bool isChecked, showIndicatorIcon, mouseOver;
+        private Color hoverColor, pressedColor;
+        private bool isChecked, showIndicatorIcon, mouseOver, mouseDown, useCustomColors;
 
         /// <summary>Back and text colours, and their hovered versions; an empty colour leaves the current one.</summary>
         public Color ButtonColor { get { return buttonColor; } set { buttonColor = value; ApplyColors(); } }
@@ -140,6 +141,12 @@ namespace MelnoLia.ExDevExpressControls
         public Color ShadowColor { get; set; }
         public Color TextShadowColor { get; set; }
         public Color DisabledBackColor { get { return disabledBackColor; } set { disabledBackColor = value; ApplyColors(); } }
+
+        /// <summary>With UseCustomColors set, a hovered button shows HoverColor and a pressed one PressedColor.</summary>
+        public bool UseCustomColors { get { return useCustomColors; } set { useCustomColors = value; ApplyColors(); } }
+        public Color HoverColor { get { return hoverColor; } set { hoverColor = value; ApplyColors(); } }
+        public Color PressedColor { get { return pressedColor; } set { pressedColor = value; ApplyColors(); } }
+        public string ToolTipTitle { get; set; }
 
         /// <summary>A checked button paints pressed.</summary>
         public bool Checked { get { return isChecked; } set { isChecked = value; Invalidate(); } }
@@ -154,7 +161,10 @@ namespace MelnoLia.ExDevExpressControls
 
         private void ApplyColors()
         {
-            Color back = !Enabled && !disabledBackColor.IsEmpty ? disabledBackColor : mouseOver && !mouseOverButtonColor.IsEmpty ? mouseOverButtonColor : buttonColor;
+            Color back = !Enabled && !disabledBackColor.IsEmpty ? disabledBackColor
+                : useCustomColors && mouseDown && !pressedColor.IsEmpty ? pressedColor
+                : useCustomColors && mouseOver && !hoverColor.IsEmpty ? hoverColor
+                : mouseOver && !mouseOverButtonColor.IsEmpty ? mouseOverButtonColor : buttonColor;
             Color fore = mouseOver && !mouseOverTextColor.IsEmpty ? mouseOverTextColor : textColor;
             if (!back.IsEmpty) BackColor = back;
             if (!fore.IsEmpty) ForeColor = fore;
@@ -163,6 +173,8 @@ namespace MelnoLia.ExDevExpressControls
         protected override void OnMouseEnter(EventArgs e) { mouseOver = true; ApplyColors(); base.OnMouseEnter(e); }
         protected override void OnMouseLeave(EventArgs e) { mouseOver = false; ApplyColors(); base.OnMouseLeave(e); }
         protected override void OnEnabledChanged(EventArgs e) { ApplyColors(); base.OnEnabledChanged(e); }
+        protected override void OnMouseDown(MouseEventArgs e) { mouseDown = true; ApplyColors(); base.OnMouseDown(e); }
+        protected override void OnMouseUp(MouseEventArgs e) { mouseDown = false; ApplyColors(); base.OnMouseUp(e); }
 
         /// <summary>Makes this the OK button of its form: Enter presses it and it closes the form with OK.</summary>
         public void setAsPresetAcceptButton()
