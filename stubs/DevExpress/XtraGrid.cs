@@ -54,6 +54,9 @@ namespace DevExpress.XtraGrid
             Bind();
         }
 
+        // Designers set the columns up after MainView and DataSource: bind again once shown.
+        protected override void OnHandleCreated(EventArgs e) { base.OnHandleCreated(e); Bind(); }
+
         /// <summary>Puts the data source and the view's columns onto the DataGridView.</summary>
         internal void Bind()
         {
