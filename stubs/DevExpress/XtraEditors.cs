@@ -83,7 +83,7 @@ namespace DevExpress.XtraEditors
         public BorderStyles ButtonStyle { get; set; }
 
         /// <summary>Mouse and press state, as the painters read it.</summary>
-        public ObjectState State
+        internal ObjectState State
         {
             get
             {

@@ -89,6 +89,9 @@ namespace MelnoLia.ExDevExpressControls
             }
         }
 
+        /// <summary>The state set in the designer.</summary>
+        public MelnoLia.Design.ExButtonStates State { get; set; }
+
         /// <summary>Mirrors the content: the image goes to the right of the text.</summary>
         public bool IsRightToLeft
         {

@@ -148,6 +148,9 @@ namespace MelnoLia.ExDevExpressControls
         public Color PressedColor { get { return pressedColor; } set { pressedColor = value; ApplyColors(); } }
         public string ToolTipTitle { get; set; }
 
+        /// <summary>The state set in the designer.</summary>
+        public MelnoLia.Design.ExButtonStates State { get; set; }
+
         /// <summary>A checked button paints pressed.</summary>
         public bool Checked { get { return isChecked; } set { isChecked = value; Invalidate(); } }
 
