@@ -60,6 +60,7 @@ namespace DevExpress.XtraEditors
     {
         internal BaseStyleControlViewInfo viewInfo;
         bool hot, pressed;
+        Color foreBeforeHover;
 
         public SimpleButton()
         {
@@ -68,7 +69,7 @@ namespace DevExpress.XtraEditors
 
         protected virtual BaseStyleControlViewInfo CreateViewInfo() { return new SimpleButtonViewInfo(this); }
 
-        public BaseStyleControlViewInfo ViewInfo { get { return viewInfo ?? (viewInfo = CreateViewInfo()); } }
+        protected BaseStyleControlViewInfo ViewInfo { get { return viewInfo ?? (viewInfo = CreateViewInfo()); } }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public AppearanceObject AppearanceHovered { get; } = new AppearanceObject();
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
@@ -92,8 +93,21 @@ namespace DevExpress.XtraEditors
             }
         }
 
-        protected override void OnMouseEnter(EventArgs e) { hot = true; Invalidate(); base.OnMouseEnter(e); }
-        protected override void OnMouseLeave(EventArgs e) { hot = false; Invalidate(); base.OnMouseLeave(e); }
+        protected override void OnMouseEnter(EventArgs e)
+        {
+            hot = true;
+            if (!AppearanceHovered.ForeColor.IsEmpty) { foreBeforeHover = ForeColor; ForeColor = AppearanceHovered.ForeColor; }
+            Invalidate();
+            base.OnMouseEnter(e);
+        }
+
+        protected override void OnMouseLeave(EventArgs e)
+        {
+            hot = false;
+            if (!AppearanceHovered.ForeColor.IsEmpty && !foreBeforeHover.IsEmpty) ForeColor = foreBeforeHover;
+            Invalidate();
+            base.OnMouseLeave(e);
+        }
         protected override void OnMouseDown(MouseEventArgs e) { if (e.Button == MouseButtons.Left) { pressed = true; Invalidate(); } base.OnMouseDown(e); }
         protected override void OnMouseUp(MouseEventArgs e) { pressed = false; Invalidate(); base.OnMouseUp(e); }
 
