@@ -67,14 +67,20 @@ namespace Licensing
             return (LicenseStatus)licence.EnterActivationCode(licenceCode, activationCode, suppressSubscriptionValidation);
         }
 
+        /// <summary>
+        /// The stored dealer code, or an empty text when none is stored.
+        /// </summary>
         public string GetDealerCode()
         {
-            return licence.DealerCode;
+            return licence.DealerCode ?? string.Empty;
         }
 
+        /// <summary>
+        /// The stored serial number, or an empty text when none is stored.
+        /// </summary>
         public string GetSerialNumber()
         {
-            return licence.SNumber;
+            return licence.SNumber ?? string.Empty;
         }
 
         public DateTime? GetExpirationDate()

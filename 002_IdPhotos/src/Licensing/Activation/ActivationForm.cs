@@ -249,7 +249,7 @@ namespace Licensing.Activation
             SerialNumberTextBox.Text = SerialNumberTextBox.Text.ToUpper();
 
             // The serial mask keeps its literals, so this text includes dashes, for example
-            // "AB-CDEF-GHIJ". The dealer mask excludes them, so sDC is just the two characters.
+            // "RRH-ABCD-EFGH-JKL". The dealer mask excludes them, so sDC is just the two characters.
             string sSN = SerialNumberTextBox.Text;
             string sDC = DealerCodeTextBox.Text;
 
@@ -830,7 +830,9 @@ namespace Licensing.Activation
             this.SerialNumberTextBox.BackColor = System.Drawing.Color.FromArgb(255, 213, 29);
             this.SerialNumberTextBox.Font = new System.Drawing.Font("Courier New", 20F, System.Drawing.FontStyle.Bold);
             this.SerialNumberTextBox.Location = new System.Drawing.Point(310, 95);
-            this.SerialNumberTextBox.Mask = "&&-&&&&-&&&&";
+            // The program's serial numbers have 17 characters: a three-letter prefix and three
+            // groups (LIC3.LicenceManagment).
+            this.SerialNumberTextBox.Mask = "&&&-&&&&-&&&&-&&&";
             this.SerialNumberTextBox.Name = "serialNumberTextBox_lngi";
             this.SerialNumberTextBox.Size = new System.Drawing.Size(249, 38);
             this.SerialNumberTextBox.TabIndex = 3;

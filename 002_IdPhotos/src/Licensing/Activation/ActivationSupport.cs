@@ -1,5 +1,4 @@
 using System;
-using System.Diagnostics;
 using System.Windows.Forms;
 
 namespace Licensing.Activation
@@ -39,13 +38,13 @@ namespace Licensing.Activation
     }
 
     /// <summary>
-    /// Opens a web page in the system's browser.
+    /// Opens a web page through the host's browser launcher.
     /// </summary>
     public static class BrowserLauncher
     {
         public static void Open(string url, string title)
         {
-            Process.Start(new ProcessStartInfo(url) { UseShellExecute = true });
+            MelnoLia.WinSystem.Launcher.LaunchURL(url);
         }
     }
 }
