@@ -62,5 +62,28 @@ namespace IdPhotos.Statistics
                 return Utils.ORDER_TYPE.GetType<Utils.ORDER_TYPE>(orderTypeId, Utils.ORDER_TYPE.IDPOTO);
             }
         }
+    
+
+        // The chart's names for the same values: ArgumentDate is Day, Amount SumCount, ArgumentID
+        // the order type id.
+        public DateTime ArgumentDate
+        {
+            get { return Day; }
+            set { Day = value; }
+        }
+
+        public int Amount
+        {
+            get { return SumCount; }
+            set { SumCount = value; }
+        }
+
+        public int ArgumentID
+        {
+            get { return OrderTypeId; }
+            set { OrderTypeId = value; }
+        }
+
+        public DevExpress.XtraCharts.ViewType Type { get; set; }
     }
 }

@@ -350,6 +350,78 @@ namespace IdPhotos.Statistics
             this.DateFilter = new DateFilter(defaultFilterType);
         }
 
+        /// <summary>
+        /// The control docked in a window rather than dropped down from an editor: every period
+        /// type is offered, the last 7 days first.
+        /// </summary>
+        public DateFilterControl()
+            : this(new PopupContainerEdit(), allFilterTypes(), DateFilterType.PeriodLast7Days)
+        {
+            // Apply and Cancel close the owner's popup; docked, there is none open.
+            popupContainer.OwnerEdit = new PopupContainerEdit();
+        }
+
+        private static DateFilterAllowTypes allFilterTypes()
+        {
+            DateFilterAllowTypes all = DateFilterAllowTypes.None;
+            foreach (DateFilterAllowTypes type in Enum.GetValues(typeof(DateFilterAllowTypes)))
+                all |= type;
+            return all;
+        }
+
+        /// <summary>
+        /// Raised when a new period is applied (the same event as DateFilterChanged).
+        /// </summary>
+        public event EventHandler SelectedDateIndexChanged
+        {
+            add { DateFilterChanged += value; }
+            remove { DateFilterChanged -= value; }
+        }
+
+        /// <summary>
+        /// The current period as an item of the period list (DateFilterTypes order).
+        /// </summary>
+        public ComboBoxEdit FilterDateComboEdit
+        {
+            get
+            {
+                var combo = new ComboBoxEdit();
+                combo.Properties.Items.AddRange(Enum.GetNames(typeof(DateFilterTypes)));
+                combo.SelectedIndex = (int)(DateFilterTypes)Enum.Parse(typeof(DateFilterTypes), dateFilter.FilterType.ToString());
+                return combo;
+            }
+        }
+
+        /// <summary>
+        /// Selects a period type (its dates stay those of the current filter) and reports it.
+        /// </summary>
+        public void SelectFilter(DateFilterTypes type)
+        {
+            DateFilterType filterType = (DateFilterType)Enum.Parse(typeof(DateFilterType), type.ToString());
+            this.DateFilter = new DateFilter { FilterType = filterType, StartDate = dateFilter.StartDate.Date == DateTime.MinValue ? DateTime.Today : dateFilter.StartDate, EndDate = dateFilter.EndDate.Date == DateTime.MinValue ? DateTime.Today : dateFilter.EndDate };
+            if (DateFilterChanged != null) DateFilterChanged(this, EventArgs.Empty);
+        }
+
+        /// <summary>
+        /// Takes a custom period from..to as the current filter's dates; false (nothing changes)
+        /// when there is no such period.
+        /// </summary>
+        public bool SelectCustomDatePeriod(DateTime from, DateTime to)
+        {
+            if (from == DateTime.MinValue || to < from)
+                return false;
+            this.DateFilter = new DateFilter(from, to);
+            return true;
+        }
+
+        /// <summary>
+        /// Shows the controls again in the current language.
+        /// </summary>
+        public void LanguageChanged()
+        {
+            applyDateFilterToControlStates(dateFilter);
+        }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void OnEnter(EventArgs e)
         {

@@ -33,5 +33,21 @@ namespace IdPhotos.Statistics
                 printerFormatStr = value;
             }
         }
+    
+
+        // The chart's names for the same values.
+        public int Amount
+        {
+            get { return SumCount; }
+            set { SumCount = value; }
+        }
+
+        public string TipPrintFormat
+        {
+            get { return PrinterFormatStr; }
+            set { PrinterFormatStr = value; }
+        }
+
+        public DevExpress.XtraCharts.ViewType Type { get; set; }
     }
 }

@@ -50,5 +50,24 @@ namespace IdPhotos.Statistics
                 printerFormatStr = value;
             }
         }
+    
+
+        // The chart's names for the same values: ArgumentDate is Day, Amount SumCount; ArgumentID
+        // is the order type id.
+        public DateTime ArgumentDate
+        {
+            get { return Day; }
+            set { Day = value; }
+        }
+
+        public int Amount
+        {
+            get { return SumCount; }
+            set { SumCount = value; }
+        }
+
+        public int ArgumentID { get; set; }
+
+        public DevExpress.XtraCharts.ViewType Type { get; set; }
     }
 }

@@ -42,5 +42,27 @@ namespace IdPhotos.Statistics
                 return Utils.ORDER_TYPE.GetType<Utils.ORDER_TYPE>(orderTypeId, Utils.ORDER_TYPE.IDPOTO);
             }
         }
+    
+
+        // The chart's names for the same values: Amount is SumCount, COrdersTypeRefTip the order
+        // type id, COrdersTypeRef its order type.
+        public int Amount
+        {
+            get { return SumCount; }
+            set { SumCount = value; }
+        }
+
+        public int COrdersTypeRefTip
+        {
+            get { return OrderTypeId; }
+            set { OrderTypeId = value; }
+        }
+
+        public Tip COrdersTypeRef { get; set; }
+
+        /// <summary>
+        /// The chart series view the item is drawn in.
+        /// </summary>
+        public DevExpress.XtraCharts.ViewType Type { get; set; }
     }
 }
