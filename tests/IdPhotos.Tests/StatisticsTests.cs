@@ -31,13 +31,16 @@ namespace IdPhotos.Tests
             StatisticsDb.InsertOrder(day.AddHours(10), "Baker", 2, 1, "Visa", StatisticsDb.OrderTypes.Prints, null, "Printer A", "10x15");
             StatisticsDb.InsertOrder(day.AddHours(11), "Clark", 1, 4, "ID card", StatisticsDb.OrderTypes.Export);
 
-            OrdersWithoutThumbnails[] orders = StatisticsDb.GetOrdersWithoutThumbnailInRange(day, day.AddDays(1));
+            // The statistics window reads its orders for the chosen period.
+            OrdersWithoutThumbnails[] orders = Settings.GetOrdersWithoutThumbnails(new DateFilter { FilterType = DateFilterType.Day, StartDate = day });
             Assert.Equal(new[] { 1, 2, 3 }, orders.Select(o => o.ID.Value).OrderBy(id => id));
-            Assert.Equal(2, orders.Count(o => o.OrderTypeID == (int)StatisticsDb.OrderTypes.Prints));
+            Assert.Equal(2, orders.Count(o => o.IsPrintsType));
             Assert.Equal("Printer A-10x15", orders.First(o => o.CustomerName == "Baker").PrinterFormatStr);
-            Assert.Equal(4, orders.Single(o => o.OrderTypeID == (int)StatisticsDb.OrderTypes.Export).Count);
-            Assert.Empty(StatisticsDb.GetOrdersWithoutThumbnailInRange(day.AddDays(-1), day));
-            Assert.Equal(3, StatisticsDb.CountOrders());
+            Assert.Equal(4, orders.Single(o => o.IsExportType).Count);
+            Assert.Equal("Export", Tip.GetTipById(orders.Single(o => o.IsExportType).IDTip).Name);
+            Assert.Empty(Settings.GetOrdersWithoutThumbnails(new DateFilter { FilterType = DateFilterType.Day, StartDate = day.AddDays(-1) }));
+            // A custom period includes its last day.
+            Assert.Equal(3, Settings.GetOrdersWithoutThumbnails(new DateFilter(day.AddDays(-3), day)).Length);
         }
 
         [Fact]
