@@ -370,7 +370,8 @@ namespace IdPhotos.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap DealerLogo_CloseBtnHighlight {
             get {
-                return null;
+                // blank placeholder: there is no .resx; the dealer panel draws its close button at this size
+                return new System.Drawing.Bitmap(16, 16);
             }
         }
         
@@ -379,7 +380,8 @@ namespace IdPhotos.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap DealerLogo_CloseBtnNormal {
             get {
-                return null;
+                // blank placeholder: there is no .resx; the dealer panel draws its close button at this size
+                return new System.Drawing.Bitmap(16, 16);
             }
         }
         
@@ -1791,6 +1793,150 @@ namespace IdPhotos.Properties {
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap VideoTutorials_CloseBtnNormal {
+            get {
+                return null;
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap: a left-bar folder button
+        ///   state (a blank 32x32 placeholder: there is no .resx).
+        /// </summary>
+        internal static System.Drawing.Bitmap EyeFi_folder_mounting_icon01 {
+            get {
+                return new System.Drawing.Bitmap(32, 32);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap: a left-bar folder button
+        ///   state (a blank 32x32 placeholder: there is no .resx).
+        /// </summary>
+        internal static System.Drawing.Bitmap EyeFi_folder_mounting_icon05 {
+            get {
+                return new System.Drawing.Bitmap(32, 32);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap: a left-bar folder button
+        ///   state (a blank 32x32 placeholder: there is no .resx).
+        /// </summary>
+        internal static System.Drawing.Bitmap EyeFi_folder_mounting_icon06 {
+            get {
+                return new System.Drawing.Bitmap(32, 32);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap: a left-bar folder button
+        ///   state (a blank 32x32 placeholder: there is no .resx).
+        /// </summary>
+        internal static System.Drawing.Bitmap EyeFi_folder_mounting_icon07 {
+            get {
+                return new System.Drawing.Bitmap(32, 32);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap: a left-bar folder button
+        ///   state (a blank 32x32 placeholder: there is no .resx).
+        /// </summary>
+        internal static System.Drawing.Bitmap EyeFi_folder_mounting_icon08 {
+            get {
+                return new System.Drawing.Bitmap(32, 32);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap: a left-bar folder button
+        ///   state (a blank 32x32 placeholder: there is no .resx).
+        /// </summary>
+        internal static System.Drawing.Bitmap StavovyPanel_idok_icon00 {
+            get {
+                return new System.Drawing.Bitmap(32, 32);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap: a left-bar folder button
+        ///   state (a blank 32x32 placeholder: there is no .resx).
+        /// </summary>
+        internal static System.Drawing.Bitmap StavovyPanel_idok_icon05 {
+            get {
+                return new System.Drawing.Bitmap(32, 32);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap: a left-bar folder button
+        ///   state (a blank 32x32 placeholder: there is no .resx).
+        /// </summary>
+        internal static System.Drawing.Bitmap StavovyPanel_idok_icon06 {
+            get {
+                return new System.Drawing.Bitmap(32, 32);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Byte[]: the left bar's button sound (an
+        ///   empty placeholder: there is no .resx).
+        /// </summary>
+        internal static byte[] sound_menu {
+            get {
+                return new byte[0];
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap efix_info_green {
+            get {
+                return null;
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap efix_info_grey {
+            get {
+                return null;
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap efix_info_red {
+            get {
+                return null;
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap green_cosines_30x30 {
+            get {
+                return null;
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap gray_cosines_30x30 {
+            get {
+                return null;
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap red_attention_30x30 {
             get {
                 return null;
             }
