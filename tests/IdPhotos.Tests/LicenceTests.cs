@@ -63,7 +63,8 @@ namespace IdPhotos.Tests
                     var store = new MemoryStore();
                     LicenceObject licence = LoadedLicence(store);
 
-                    Assert.Equal(LicenceObject.Result.LicenceNotValid, licence.EnterSerialNumber("D1234", WellFormedSerial));
+                    // What the activation window does with the serial number typed in.
+                    Assert.Equal(Licensing.LicenseService.LicenseStatus.LicenceNotValid, new Licensing.LicenseService(licence).ValidateSerial("D1234", WellFormedSerial));
                     Assert.Equal(LicenceObject.Result.WrongSerialNumber, licence.EnterActivationCode("RRH-2222-2222-222", "RRH-2222-2222-222", false));
                     Assert.Null(store.Data);
                     Assert.Null(licence.SNumber);
