@@ -128,6 +128,41 @@ namespace LIC3
 
         public Result ActualResult => actualResult;
 
+        /// <summary>
+        /// The program's licence (PassfotoLicenceObject.Instance).
+        /// </summary>
+        public static LicenceObject Instance => PassfotoLicenceObject.Instance;
+
+        /// <summary>
+        /// The licence code the licence service issued for this installation; null until one is.
+        /// </summary>
+        public string licenceCode;
+
+        /// <summary>
+        /// The licence's key data as the support windows show it.
+        /// </summary>
+        public BasicLicence basicLicenceObject => new BasicLicence(this);
+
+        public class BasicLicence
+        {
+            public BasicLicence(LicenceObject licence)
+            {
+                IdPhotos.DealerLogo.DealerLogo.KeyValue values = licence.GetKeyValuesByName(new[] { "email" });
+                string email = null;
+                values?.nameToValue.TryGetValue("email", out email);
+                KeyObject = new LicenceKey { serialNo = licence.SNumber, dealerCode = licence.DealerCode, email = email ?? string.Empty };
+            }
+
+            public LicenceKey KeyObject { get; }
+        }
+
+        public class LicenceKey
+        {
+            public string serialNo;
+            public string dealerCode;
+            public string email;
+        }
+
         public bool DemoMode => actualResult != Result.OK;
 
         public bool IsActive => actualResult == Result.OK;
