@@ -79,6 +79,22 @@ namespace IdPhotos.Tests
             }
         }
 
+        [Fact]
+        public void DeactivationWithoutALicenceEndsBeforeTheLicenceService()
+        {
+            LicenceServer.Address = "http://127.0.0.1:9/";
+            var store = new MemoryStore();
+            LicenceObject licence = LoadedLicence(store);
+            var done = new ManualResetEventSlim();
+            LicenceObject.Result result = LicenceObject.Result.OK;
+            string code = "unset";
+            licence.UninstallLicenceAsync((r, c) => { result = r; code = c; done.Set(); });
+            Assert.True(done.Wait(10000));
+            Assert.Equal(LicenceObject.Result.WrongSerialNumber, result);
+            Assert.Null(code);
+            Assert.Null(store.Data);
+        }
+
         [Theory]
         [InlineData("RRH-A7K2-M9C4-2D")]      // too short
         [InlineData("RRH-A7K2-M9C4-2DVV")]    // too long
