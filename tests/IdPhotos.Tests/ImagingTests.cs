@@ -260,5 +260,66 @@ namespace IdPhotos.Tests
                 Assert.True(canvas.CurrentImage.GetPixel(150, 105).R > 200);
             }
         }
+
+        private static IdPhotos.Documents.IdSpecification Format(string id)
+        {
+            IdPhotos.Documents.IdCollection.Initialize(false, null, null, "EN");
+            return IdPhotos.Documents.IdCollection.Instance.FindByID(id);
+        }
+
+        private static IdPhotos.Package.IDPhotoFile OpenDrawnFace(string name)
+        {
+            string path = Path.Combine(Path.GetTempPath(), name);
+            using (var bmp = DrawFace())
+                bmp.Save(path, ImageFormat.Jpeg);
+            return new IdPhotos.Package.IDPhotoFile(path, new AutoRotateOptions { RotateAccordingToExif = true });
+        }
+
+        [Fact]
+        public void PhotoJobOpensDetectsCropsAndSavesAtTheFormatSize()
+        {
+            var spec = Format("DE_PASSPORT");
+            using (var file = OpenDrawnFace("imaging-job.jpg"))
+            {
+                Assert.False(file.IsCorrupted);
+                var detected = IdPhotos.Package.AutoDetectProfile.AutoDetectionAndAutoRotation(file.Photo.Image, IdPhotos.Package.IcaoComplianceLevels.FaceAndEyes, RotateDetection.Disabled);
+                file.AssignAutoDetectProfile(detected, spec);
+                string output = Path.Combine(Path.GetTempPath(), "imaging-job-out.jpg");
+                file.Save(output);
+                using (var saved = (Bitmap)Image.FromFile(output))
+                {
+                    int dpi = spec.DPI > 0 ? spec.DPI : 300;
+                    Assert.Equal((System.Drawing.Size)spec.Size.ConvertTo(MelnoLia.Units.Unit.Pixels(dpi)), saved.Size);
+                    var again = IdPhotos.Package.AutoDetectProfile.AutoDetectionAndAutoRotation(saved, IdPhotos.Package.IcaoComplianceLevels.FaceAndEyes, RotateDetection.Disabled);
+                    Assert.True(again.IsFaceDetected);
+                    // the face is centred in the saved photo
+                    Assert.InRange(again.RotatePoint_FrontView.X, saved.Width * 0.42f, saved.Width * 0.58f);
+                }
+            }
+        }
+
+        [Fact]
+        public void CropRuleScalesTheHeadToTheFormatAndKeepsTheTopOffset()
+        {
+            var spec = Format("DE_PASSPORT");
+            using (var file = OpenDrawnFace("imaging-rule.jpg"))
+            {
+                var detected = IdPhotos.Package.AutoDetectProfile.AutoDetectionAndAutoRotation(file.Photo.Image, IdPhotos.Package.IcaoComplianceLevels.FaceAndEyes, RotateDetection.Disabled);
+                file.AssignAutoDetectProfile(detected, spec);
+                var view = file.Photo;
+                RectangleF crop = view.CropFrame;
+                float head = view.FaceBottomLine - view.FaceTopLine;
+                // 36 mm of head in a 35 x 45 mm photo, 4.5 mm above the head
+                Assert.Equal(45f / 36f, crop.Height / head, 2);
+                Assert.Equal(35f / 45f, crop.Width / crop.Height, 2);
+                Assert.Equal(4.5f / 36f, (view.FaceTopLine - crop.Top) / head, 2);
+                Assert.Equal(view.FaceCenterLine, crop.Left + crop.Width / 2, 1);
+                // a child's head reaches higher above the eyes, so the same photo gets a larger frame
+                spec.Age = IdPhotos.Documents.Age.Child;
+                file.AssignAutoDetectProfile(detected, spec);
+                Assert.True(file.Photo.CropFrame.Height > crop.Height);
+                spec.Age = IdPhotos.Documents.Age.Adult;
+            }
+        }
     }
 }

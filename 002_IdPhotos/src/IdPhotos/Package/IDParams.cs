@@ -4,7 +4,6 @@ using MelnoLia.Units;
 using System.Drawing;
 using IdPhotos.Documents;
 using SELVEMEX;
-using MathUtils;
 using System.Drawing.Imaging;
 
 namespace IdPhotos.Package
@@ -12,6 +11,7 @@ namespace IdPhotos.Package
     class IDParams
     {
         public string IdSpecificationID;
+        private IdPhotos.Documents.IdSpecification idSpecification;
 
         public PointF LeftEye;
         public PointF RightEye;
@@ -57,10 +57,16 @@ namespace IdPhotos.Package
         {
             get
             {
-                return null;
+                if (this.idSpecification == null && this.IdSpecificationID != null && IdCollection.Instance != null)
+                {
+                    this.idSpecification = IdCollection.Instance.FindByID(this.IdSpecificationID);
+                }
+                return this.idSpecification;
             }
             set
             {
+                this.idSpecification = value;
+                this.IdSpecificationID = value == null ? null : value.ID;
             }
         }
 

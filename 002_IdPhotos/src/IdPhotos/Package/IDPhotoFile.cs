@@ -40,6 +40,9 @@ namespace IdPhotos.Package
         [MethodImpl(MethodImplOptions.NoInlining)]
         public IDPhotoFile()
         {
+            this.idParams = new IDParams();
+            this.idParams.CreationTime = DateTime.Now;
+            this.idParams.ColorCorrections = new BitmapCorrections();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -87,6 +90,45 @@ namespace IdPhotos.Package
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void loadFromFile(LoadMode loadMode, AutoRotateOptions autoRotateOptions = null)
         {
+            try
+            {
+                this.sourceType = FileType.OtherFiles;
+                Bitmap bmp;
+                // the file is read into memory, so it is not kept locked while the photo is open
+                using (var ms = new System.IO.MemoryStream(System.IO.File.ReadAllBytes(this.fileName)))
+                using (Image img = Image.FromStream(ms))
+                {
+                    this.OriginalExif = ExifInfo.FromImage(img);
+                    bmp = new Bitmap(img.Width, img.Height, System.Drawing.Imaging.PixelFormat.Format32bppArgb);
+                    if (img.HorizontalResolution > 0 && img.VerticalResolution > 0)
+                        bmp.SetResolution(img.HorizontalResolution, img.VerticalResolution);
+                    using (Graphics g = Graphics.FromImage(bmp))
+                    {
+                        g.DrawImage(img, 0, 0, img.Width, img.Height);
+                    }
+                    if (autoRotateOptions != null)
+                    {
+                        this.IsRotatedAccordingToExif = autoRotateOptions.RotateAccordingToExif && BitmapManipulator.HasOrientationInExif(img);
+                        BitmapManipulator.AutoRotateIfNeeded(bmp, img, autoRotateOptions);
+                    }
+                }
+                this.idParams.OryginalFileName = System.IO.Path.GetFileName(this.fileName);
+                this.source = new IDPhotoView(bmp, this, 1.0, IDPhotoType.SourcePhoto);
+                if (loadMode != LoadMode.ThumbnailOnly)
+                {
+                    this.RecreatePreview(PreviewMaxSize, PreviewMaxSize, IDPhotoType.PreviewPhoto);
+                }
+                this.RecreateThumbnail();
+                if (loadMode != LoadMode.All)
+                {
+                    this.DisposeSource();
+                }
+            }
+            catch (Exception ex)
+            {
+                this.IsCorrupted = true;
+                this.CorruptedException = ex;
+            }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -97,7 +139,10 @@ namespace IdPhotos.Package
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static IDPhotoFile FromFile(string fileName, LoadMode loadMode, AutoRotateOptions autoRotateOptions)
         {
-            return null;
+            IDPhotoFile file = new IDPhotoFile();
+            file.fileName = fileName;
+            file.loadFromFile(loadMode, autoRotateOptions);
+            return file;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -113,7 +158,9 @@ namespace IdPhotos.Package
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static float CalculateTopSelection_ChinToEyesMeasurment(AutoDetectProfile autoDetected, Age age, double specHeadHeight, double specChinToEyesTunning_PreferedHeadHeight, FaceMeasureType specChinToEyesTunning_PreferedHeadMeasureType)
         {
-            return 0;
+            // the format measures from chin to eyes: the head top is taken from the detected crown,
+            // as for the chin-to-crown formats, so both lines stay on the head
+            return CalculateTopSelection_ChinToCrownMeasurment(autoDetected, age);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -125,7 +172,15 @@ namespace IdPhotos.Package
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static float CalculateTopSelection_ChinToCrownMeasurment(AutoDetectProfile autoDetected, Age age, double specFaceMaskInnerHeight = 0, double specFaceMaskOuterHeight = 0)
         {
-            return 0;
+            switch (age)
+            {
+                case Age.Baby:
+                    return autoDetected.CrownLevel_ChildUnder5;
+                case Age.Child:
+                    return autoDetected.CrownLevel_ChildUnder12;
+                default:
+                    return autoDetected.CrownLevel_Adult;
+            }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -153,16 +208,40 @@ namespace IdPhotos.Package
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void updateParamsDependOnIdSpecification(IdSpecification newSpec, IdSpecification oldSpec)
         {
+            if (newSpec == null)
+            {
+                return;
+            }
+            if (this.idParams.AutoDetect != null)
+            {
+                this.placeLinesFromDetection(this.idParams.AutoDetect, newSpec);
+            }
+            this.placeCropFrame(newSpec);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void AssignAutoDetectProfile(AutoDetectProfile adp, IdSpecification idSpecification)
         {
+            this.idParams.AutoDetect = adp;
+            this.placeLinesFromDetection(adp, idSpecification);
+            if (idSpecification != null)
+            {
+                this.idParams.IdSpecification = idSpecification;
+                this.placeCropFrame(idSpecification);
+            }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void UpdateSource(System.Drawing.Bitmap newSource)
         {
+            IDPhotoView old = this.source;
+            this.source = new IDPhotoView(newSource, this, 1.0, IDPhotoType.SourcePhoto);
+            if (old != null)
+            {
+                old.Dispose();
+            }
+            this.RecreatePreview(PreviewMaxSize, PreviewMaxSize, IDPhotoType.PreviewPhoto);
+            this.RecreateThumbnail();
         }
 
         /// <summary>
@@ -172,6 +251,12 @@ namespace IdPhotos.Package
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void RecreatePreview(double newFactor, IDPhotoType newType)
         {
+            IDPhotoView old = this.preview;
+            this.preview = this.source.Convert(newFactor, newType);
+            if (old != null)
+            {
+                old.Dispose();
+            }
         }
 
         /// <summary>
@@ -180,11 +265,19 @@ namespace IdPhotos.Package
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void RecreatePreview(int maxWidth, int maxHeight, IDPhotoType newType)
         {
+            IDPhotoView old = this.preview;
+            this.preview = this.source.Convert(maxWidth, maxHeight, newType);
+            if (old != null)
+            {
+                old.Dispose();
+            }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void RecreateThumbnail()
         {
+            IDPhotoView view = (this.preview ?? this.source).Convert(ThumbnailMaxSize, ThumbnailMaxSize, IDPhotoType.Thumbnail);
+            this.Thumbnail = view.Image;
         }
 
         /// <summary>
@@ -194,93 +287,115 @@ namespace IdPhotos.Package
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void DisposeSource()
         {
+            if (this.source != null)
+            {
+                this.source.Dispose();
+                this.source = null;
+            }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void DisposePreview()
         {
+            if (this.preview != null)
+            {
+                this.preview.Dispose();
+                this.preview = null;
+            }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override string ToString()
         {
-            return null;
+            return this.DisplayFileName;
         }
 
         public IDPhotoView Source
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return null; }
+            get { return this.source; }
         }
 
         public IDPhotoView Preview
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return null; }
+            get { return this.preview; }
         }
 
         public Image Thumbnail
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return null; }
+            get { return this.thumbnail; }
             [MethodImpl(MethodImplOptions.NoInlining)]
-            set { }
+            set
+            {
+                if (this.thumbnail != null && this.thumbnail != value)
+                {
+                    this.thumbnail.Dispose();
+                }
+                this.thumbnail = value;
+            }
         }
 
         public bool IsCorrupted
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return true; }
+            get { return this.isCorrupted; }
             [MethodImpl(MethodImplOptions.NoInlining)]
-            private set { }
+            private set { this.isCorrupted = value; }
         }
 
         public Exception CorruptedException
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return null; }
+            get { return this.corruptedException; }
             [MethodImpl(MethodImplOptions.NoInlining)]
-            private set { }
+            private set { this.corruptedException = value; }
         }
 
         public bool IsSavedIDPFile
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return true; }
+            get { return this.sourceType == FileType.IDPFile; }
         }
 
         public string FileName
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return null; }
+            get { return this.fileName; }
         }
 
         internal IDParams Params
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return null; }
+            get { return this.idParams; }
         }
 
         public IdSpecification IdSpecification
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return null; }
+            get { return this.idParams.IdSpecification; }
             [MethodImpl(MethodImplOptions.NoInlining)]
-            set { }
+            set
+            {
+                IdSpecification old = this.idParams.IdSpecification;
+                this.idParams.IdSpecification = value;
+                this.updateParamsDependOnIdSpecification(value, old);
+            }
         }
 
         public AutoDetectProfile AutoDetectProfile
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return null; }
+            get { return this.idParams.AutoDetect; }
         }
 
         public BitmapCorrections ColorCorrections
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return null; }
+            get { return this.idParams.ColorCorrections; }
             [MethodImpl(MethodImplOptions.NoInlining)]
-            set { }
+            set { this.idParams.ColorCorrections = value; }
         }
 
         public string ColorSettings
@@ -335,7 +450,7 @@ namespace IdPhotos.Package
         public string OryginalFileName
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return null; }
+            get { return this.idParams.OryginalFileName; }
         }
 
         public string DisplayFileName
@@ -343,7 +458,7 @@ namespace IdPhotos.Package
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return null;
+                return this.idParams.OryginalFileName ?? System.IO.Path.GetFileName(this.fileName);
             }
         }
 
@@ -362,9 +477,9 @@ namespace IdPhotos.Package
         public ExifInfo OriginalExif
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return null; }
+            get { return this.originalExif; }
             [MethodImpl(MethodImplOptions.NoInlining)]
-            private set { }
+            private set { this.originalExif = value; }
         }
 
         public FileType LoadFrom
@@ -386,18 +501,22 @@ namespace IdPhotos.Package
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return true;
+                return this.isRotatedAccordingToExif;
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
             private set
             {
+                this.isRotatedAccordingToExif = value;
             }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void Dispose()
         {
+            this.DisposeSource();
+            this.DisposePreview();
+            this.Thumbnail = null;
         }
 
         /// <summary>

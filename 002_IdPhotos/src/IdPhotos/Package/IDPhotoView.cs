@@ -6,7 +6,6 @@ using System.Drawing.Drawing2D;
 using MelnoLia.Units;
 using System.Drawing.Imaging;
 using System.Resources;
-using IdPhotos.Utilities;
 
 namespace IdPhotos.Package
 {
@@ -29,12 +28,16 @@ namespace IdPhotos.Package
         {
             get
             {
-                return null;
+                return this.file.Params;
             }
         }
 
         internal IDPhotoView(Bitmap image, IDPhotoFile file, double scaleFactor = 1, IDPhotoType photoType = IDPhotoType.SourcePhoto)
         {
+            this.image = image;
+            this.file = file;
+            this.factor = scaleFactor;
+            this.photoType = photoType;
         }
 
         /// <summary>
@@ -79,7 +82,33 @@ namespace IdPhotos.Package
 
         public Bitmap ProcessImage(UnitValue cutMargin, decimal saveDpiResolution, bool discardDemo, bool drawFaceMask, Size? pxFitToSize, UnitPadding? extraPadding = null)
         {
-            return null;
+            // The crop frame is in the levelled picture: the photo is turned by the rotate angle
+            // round the rotate root point, cut at the frame and scaled to the output size.
+            RectangleF crop = this.CropFrame;
+            Size outSize = pxFitToSize ?? this.file.OutputPixelSize(crop.Size);
+            Bitmap result = new Bitmap(outSize.Width, outSize.Height, PixelFormat.Format24bppRgb);
+            using (Graphics g = Graphics.FromImage(result))
+            {
+                g.Clear(Color.White);
+                g.InterpolationMode = InterpolationMode.HighQualityBicubic;
+                g.PixelOffsetMode = PixelOffsetMode.HighQuality;
+                g.ScaleTransform(outSize.Width / crop.Width, outSize.Height / crop.Height);
+                g.TranslateTransform(-crop.X, -crop.Y);
+                PointF root = this.RotateRootPoint;
+                g.TranslateTransform(root.X, root.Y);
+                g.RotateTransform(-this.RotateAngle);
+                g.TranslateTransform(-root.X, -root.Y);
+                g.DrawImage(this.image, 0, 0, this.image.Width, this.image.Height);
+            }
+            if (this.file.ColorCorrections != null && !this.file.ColorCorrections.IsZero)
+            {
+                this.file.ColorCorrections.Apply(result, false);
+            }
+            if (saveDpiResolution > 0)
+            {
+                result.SetResolution((float)saveDpiResolution, (float)saveDpiResolution);
+            }
+            return result;
         }
 
         public Bitmap PartialProcessImage(bool applyColorCorrections)
@@ -93,29 +122,37 @@ namespace IdPhotos.Package
         /// </summary>
         public IDPhotoView Convert(double newFactor, IDPhotoType newType, InterpolationMode interpolationMode = InterpolationMode.HighQualityBicubic)
         {
-            return null;
+            double scale = newFactor / this.factor;
+            Bitmap bmp = new Bitmap(Math.Max(1, (int)Math.Round(this.image.Width * scale)), Math.Max(1, (int)Math.Round(this.image.Height * scale)), PixelFormat.Format32bppArgb);
+            using (Graphics g = Graphics.FromImage(bmp))
+            {
+                g.InterpolationMode = interpolationMode;
+                g.DrawImage(this.image, 0, 0, bmp.Width, bmp.Height);
+            }
+            return new IDPhotoView(bmp, this.file, newFactor, newType);
         }
 
         public IDPhotoView Convert(int maxWidth, int maxHeight, IDPhotoType newType)
         {
-            return null;
+            double scale = Math.Min(1.0, Math.Min((double)maxWidth / this.image.Width, (double)maxHeight / this.image.Height));
+            return Convert(this.factor * scale, newType);
         }
 
         public IDPhotoFile File
         {
             get
             {
-                return null;
+                return this.file;
             }
         }
 
-        public Bitmap Image { get { return null; } }
+        public Bitmap Image { get { return this.image; } }
 
-        public IDPhotoType PhotoType { get { return default(IDPhotoType); } }
+        public IDPhotoType PhotoType { get { return this.photoType; } }
 
-        public double Factor { get { return 0; } }
-        public int Width { get { return 0; } }
-        public int Height { get { return 0; } }
+        public double Factor { get { return this.factor; } }
+        public int Width { get { return this.image.Width; } }
+        public int Height { get { return this.image.Height; } }
 
         /// <summary>
         /// The Mul and Div helpers come in pairs, so a value that is multiplied and then divided
@@ -123,62 +160,64 @@ namespace IdPhotos.Package
         /// </summary>
         public float MulFloat(float val)
         {
-            return 0;
+            return (float)(val * this.factor);
         }
 
         public float DivFloat(float val)
         {
-            return 0;
+            return (float)(val / this.factor);
         }
 
         public PointF MulPointF(PointF val)
         {
-            return PointF.Empty;
+            return new PointF(MulFloat(val.X), MulFloat(val.Y));
         }
 
         public PointF DivPointF(PointF val)
         {
-            return PointF.Empty;
+            return new PointF(DivFloat(val.X), DivFloat(val.Y));
         }
 
         public SizeF MulSizeF(SizeF val)
         {
-            return SizeF.Empty;
+            return new SizeF(MulFloat(val.Width), MulFloat(val.Height));
         }
 
         public SizeF DivSizeF(SizeF val)
         {
-            return SizeF.Empty;
+            return new SizeF(DivFloat(val.Width), DivFloat(val.Height));
         }
 
         public RectangleF MulRectangleF(RectangleF val)
         {
-            return RectangleF.Empty;
+            return new RectangleF(MulPointF(val.Location), MulSizeF(val.Size));
         }
 
         public RectangleF DivRectangleF(RectangleF val)
         {
-            return RectangleF.Empty;
+            return new RectangleF(DivPointF(val.Location), DivSizeF(val.Size));
         }
 
         public PointF LeftEye
         {
             get
             {
-                return PointF.Empty;
+                return MulPointF(Params.LeftEye);
             }
             set
             {
+                Params.LeftEye = DivPointF(value);
             }
         }
         public PointF RightEye
         {
             get
             {
-                return PointF.Empty;
+                return MulPointF(Params.RightEye);
             }
             set
             {
+                Params.RightEye = DivPointF(value);
             }
         }
 
@@ -186,20 +225,22 @@ namespace IdPhotos.Package
         {
             get
             {
-                return 0;
+                return Params.RotateAngle;
             }
             set
             {
+                Params.RotateAngle = value;
             }
         }
         public PointF RotateRootPoint
         {
             get
             {
-                return PointF.Empty;
+                return MulPointF(Params.RotateRootPoint);
             }
             set
             {
+                Params.RotateRootPoint = DivPointF(value);
             }
         }
 
@@ -207,10 +248,11 @@ namespace IdPhotos.Package
         {
             get
             {
-                return 0;
+                return MulFloat(Params.EyesLine);
             }
             set
             {
+                Params.EyesLine = DivFloat(value);
             }
         }
 
@@ -218,10 +260,11 @@ namespace IdPhotos.Package
         {
             get
             {
-                return 0;
+                return MulFloat(Params.FaceCenterLine);
             }
             set
             {
+                Params.FaceCenterLine = DivFloat(value);
             }
         }
 
@@ -229,10 +272,11 @@ namespace IdPhotos.Package
         {
             get
             {
-                return 0;
+                return MulFloat(Params.FaceBottomLine);
             }
             set
             {
+                Params.FaceBottomLine = DivFloat(value);
             }
         }
 
@@ -240,10 +284,11 @@ namespace IdPhotos.Package
         {
             get
             {
-                return 0;
+                return MulFloat(Params.FaceTopLine);
             }
             set
             {
+                Params.FaceTopLine = DivFloat(value);
             }
         }
 
@@ -251,10 +296,11 @@ namespace IdPhotos.Package
         {
             get
             {
-                return 0;
+                return MulFloat(Params.TopEyesLinePos);
             }
             set
             {
+                Params.TopEyesLinePos = DivFloat(value);
             }
         }
 
@@ -262,10 +308,11 @@ namespace IdPhotos.Package
         {
             get
             {
-                return 0;
+                return MulFloat(Params.BottomEyesLinePos);
             }
             set
             {
+                Params.BottomEyesLinePos = DivFloat(value);
             }
         }
 
@@ -273,10 +320,11 @@ namespace IdPhotos.Package
         {
             get
             {
-                return RectangleF.Empty;
+                return MulRectangleF(Params.CropFrame);
             }
             set
             {
+                Params.CropFrame = DivRectangleF(value);
             }
         }
 
@@ -284,10 +332,11 @@ namespace IdPhotos.Package
         {
             get
             {
-                return RectangleF.Empty;
+                return MulRectangleF(Params.InternalFrame);
             }
             set
             {
+                Params.InternalFrame = DivRectangleF(value);
             }
         }
 
@@ -295,28 +344,32 @@ namespace IdPhotos.Package
         {
             get
             {
-                return 0;
+                return MulFloat(Params.SignatureStripHeight);
             }
             set
             {
+                Params.SignatureStripHeight = DivFloat(value);
             }
-
         }
 
         public AutoDetectProfile AutoDetectProfile
         {
             get
             {
-                return null;
+                return Params.AutoDetect == null ? null : Params.AutoDetect.Scale(1.0 / this.factor);
             }
         }
 
         /// <summary>
-        /// As written nothing is released here, so the bitmap held in the image field is not
-        /// disposed by this call.
+        /// Releases the bitmap held in the image field.
         /// </summary>
         public void Dispose()
         {
+            if (this.image != null)
+            {
+                this.image.Dispose();
+                this.image = null;
+            }
         }
     }
 }

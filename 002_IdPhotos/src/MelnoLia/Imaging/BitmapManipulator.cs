@@ -223,6 +223,7 @@ namespace MelnoLia.Imaging
 
         public static void SaveAsPng(string fileName, Bitmap inputBmp)
         {
+            inputBmp.Save(fileName, ImageFormat.Png);
         }
 
         /// <summary>
