@@ -10,6 +10,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using MelnoLia.CustomLookControls;
+using MelnoLia.Controls;
 using MelnoLia.WinSystem;
 using DevExpress.Utils;
 using DevExpress.Utils.Commands;
@@ -20,7 +21,6 @@ using DevExpress.XtraTabbedMdi;
 using System.Drawing;
 using IdPhotos.HelperClasses;
 using IdPhotos.Uc;
-using MelnoLia.PicturesUtil;
 using System.Drawing.Printing;
 using IdPhotos.Properties;
 using IdPhotos.HelperClasses.FileManagement;
@@ -28,7 +28,7 @@ using System.Runtime;
 using System.Runtime.CompilerServices;
 using System.IO.Compression;
 using System.Data.SQLite;
-using SelfUpdateObj;
+using static IdPhotos.SelfUpdateObj;
 using IdPhotos.Dialogs;
 using IdPhotos.AppGenParams;
 using DbLinq.Sqlite;
@@ -36,7 +36,6 @@ using MelnoLia;
 using LIC3;
 using Microsoft.Web.WebView2.Core;
 using Microsoft.Web.WebView2.WinForms;
-using IdPhotos.Renewal;
 using System.Windows.Forms.Design;
 using IdPhotos.DealerLogo;
 
@@ -2232,6 +2231,49 @@ ApplSettings.Default.BackPhotoFromArchiveSync = UC_CropBackPanel.IsAlignmentAndF
             MdiTabPage lastPhoto = pages.LastOrDefault(page => page.MdiChild is PhotoChildForm);
             if (selectLastPhoto && lastPhoto != null)
                 this.xtraTabbedMdiManager.SelectedPage = lastPhoto;
+        }
+
+        /// <summary>
+        /// Frees what the photo window just released.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void garbageCollectionService() {
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+            GC.Collect();
+        }
+
+        /// <summary>
+        /// Service menu switches: 1 shows the demo mode, 2 throws a test exception, 3 shows the
+        /// restricted demo mode (only the RestrictedDemoFormatsID formats).
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void debugServiceMenu(int command) {
+            switch (command) {
+                case 1:
+                case 3:
+                    switchViewToDemoMode(LIC3.PassfotoLicenceObject.ActualResult);
+                    break;
+                case 2:
+                    throw new InvalidOperationException("Test exception from the service menu");
+            }
+        }
+
+        /// <summary>
+        /// Shows a text that came from outside (a technical log) in a tab of its own; called from
+        /// a background task.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void smsShowNotSafeData(string text) {
+            this.BeginInvoke(new MethodInvoker(() => OpenAsMdiChild(new TextChildForm(this.Text, text), null)));
+        }
+
+        /// <summary>
+        /// Saved settings may change what the message panels show.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void Default_SettingsSaved(object sender, EventArgs e) {
+            this.updateSMSExpDate();
         }
 
         /// <summary>
