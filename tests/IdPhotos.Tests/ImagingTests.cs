@@ -321,5 +321,37 @@ namespace IdPhotos.Tests
                 spec.Age = IdPhotos.Documents.Age.Adult;
             }
         }
+
+        [Fact]
+        public void CropChecksFlagAFaceOutOfTheCropAndTooLowAResolution()
+        {
+            var spec = Format("DE_PASSPORT");
+            using (var box = new IdPhotos.Package.PhotoBox())
+            {
+                var file = OpenDrawnFace("imaging-checks.jpg");
+                file.AssignAutoDetectProfile(IdPhotos.Package.AutoDetectProfile.AutoDetectionAndAutoRotation(file.Photo.Image, IdPhotos.Package.IcaoComplianceLevels.FaceAndEyes, RotateDetection.Disabled), spec);
+                box.LoadPhotoFromFile(file, IdPhotos.Package.PhotoBox.Modes.Cropping);
+                box.IdSpecification = spec;
+                Assert.Equal(IdPhotos.Package.PhotoBox.CropErrors.None, box.CropError);
+
+                RectangleF crop = file.CropFrame;
+                file.CropFrame = new RectangleF(crop.X - crop.Width * 0.6f, crop.Y, crop.Width, crop.Height);
+                box.UpdateCropErrors();
+                Assert.Equal(IdPhotos.Package.PhotoBox.CropErrors.FaceOutOfCrop, box.CropError);
+
+                // the same face in a photo a third as large: the crop has fewer pixels than the format needs
+                string small = Path.Combine(Path.GetTempPath(), "imaging-small.jpg");
+                using (var bmp = DrawFace())
+                using (var reduced = new Bitmap(bmp, 200, 267))
+                    reduced.Save(small, ImageFormat.Jpeg);
+                var smallFile = new IdPhotos.Package.IDPhotoFile(small, new AutoRotateOptions());
+                var detected = IdPhotos.Package.AutoDetectProfile.AutoDetectionAndAutoRotation(smallFile.Photo.Image, IdPhotos.Package.IcaoComplianceLevels.FaceAndEyes, RotateDetection.Disabled);
+                Assert.True(detected.IsFaceDetected);
+                smallFile.AssignAutoDetectProfile(detected, spec);
+                box.LoadPhotoFromFile(smallFile, IdPhotos.Package.PhotoBox.Modes.Cropping);
+                box.UpdateCropErrors();
+                Assert.Equal(IdPhotos.Package.PhotoBox.CropErrors.TooLowResolution, box.CropError);
+            }
+        }
     }
 }

@@ -44,6 +44,16 @@ namespace IdPhotos.Package
         /// Defaults to PNG with no encryption transform, so data written here must be read back by
         /// Load without a transform.
         /// </summary>
+        /// <summary>A picture of the photo on its own (such as the preview with colour corrections), without the file's geometry.</summary>
+        internal IDPhotoView(Bitmap image, PixelFormat sourcePixelFormat)
+        {
+            this.image = image;
+            this.factor = 1;
+            this.photoType = IDPhotoType.PreviewPhoto;
+        }
+
+        public Size Size { get { return this.image.Size; } }
+
         internal void Save(BinaryWriter bw)
         {
             Save(bw, ImageFormat.Png, null);

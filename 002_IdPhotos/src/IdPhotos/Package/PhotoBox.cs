@@ -9,13 +9,11 @@ namespace IdPhotos.Package {
     using System.Drawing.Drawing2D;
     using System.Runtime.CompilerServices;
 
-    using MelnoLia.Utilities;
     using MelnoLia.Imaging;
+    using MelnoLia.Units;
+    using MelnoLia.Utilities;
 
     using IdPhotos.Documents;
-    using IdPhotos.Printer;
-    using IdPhotos.Device;
-    using IdPhotos.Device.Printer;
 
     /// <summary>
     /// Photo-preparation surface. Step flags are indexed by Modes, and most geometry members need a
@@ -134,6 +132,14 @@ namespace IdPhotos.Package {
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void updateCropFrame(bool doNotUpdateXPos, bool doNotUpdateYPos) {
+            // The file places its crop frame by the chosen format's rule; the checks follow.
+            if (this.photoFile == null || this.idSpecification == null) {
+                return;
+            }
+            if (this.photoFile.IdSpecification != this.idSpecification) {
+                this.photoFile.IdSpecification = this.idSpecification;
+            }
+            this.UpdateCropErrors();
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void updateCropEyesArea() {
@@ -964,6 +970,14 @@ namespace IdPhotos.Package {
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void LoadPhotoFromFile(IDPhotoFile file, Modes openInMode) {
+            if (this.photoFile != null && this.photoFile != file) {
+                this.photoFile.Dispose();
+            }
+            this.photoFile = file;
+            this.ResetStepCompleteStatus();
+            this.Mode = openInMode;
+            this.updateCropFrame(false, false);
+            this.Refresh();
         }
 
         //with autorotation
@@ -1081,10 +1095,11 @@ namespace IdPhotos.Package {
 
             this.updateCropEyesArea();
 
-            // A preview narrower than the required photo width cannot be fixed by cropping, so it
-            // overrides every geometric check. The check needs idSpecification to be set.
+            // A crop of the photo narrower than the required photo width (in pixels) cannot be
+            // fixed by cropping, so it overrides every geometric check. The check needs
+            // idSpecification to be set.
             if (this.PreviewPhoto != null
-                && this.PreviewPhoto.Size.Width < this.idSpecification.PhotoSize.Width) {
+                && this.photoFile.Photo.CropFrame.Width < this.photoFile.OutputPixelSize(SizeF.Empty).Width) {
                 this.cropError = CropErrors.TooLowResolution;
             } else {
                 if (this.photoFile != null) {
@@ -1104,12 +1119,12 @@ namespace IdPhotos.Package {
                     float bottomLine = this.FaceBottomLine;
                     RectangleF cropFrame = this.CropFrame;
 
-                    float cropAspect = this.idSpecification.PhotoSize.Aspect();
+                    float cropAspect = (float)(this.idSpecification.Size.Width.ConvertTo(Unit.Mm).Value / this.idSpecification.Size.Height.ConvertTo(Unit.Mm).Value);
 
-                    // The ideal width is the eye distance scaled by the specification's factor,
-                    // and the height follows from the photo aspect. For example, eyes 100px apart
-                    // with a factor of 3 and an aspect of 0.8 give a 300px by 375px frame.
-                    float idealFrameWidth = eyesDist*this.idSpecification.UnitsSize.EyesStepMin.Max.Width;
+                    // The ideal frame is the face: as high as the face lines lie apart, with the
+                    // photo aspect, centred between the eyes. For example, face lines 375px apart
+                    // and an aspect of 0.8 give a 300px by 375px frame.
+                    float idealFrameWidth = (bottomLine - topLine)*cropAspect;
                     float idealFrameHeight = idealFrameWidth/cropAspect;
                     PointF idealFrameCenter = eyesMiddlePoint;
                     float idealFrameLeft = idealFrameCenter.X - (idealFrameWidth/2.0f);

@@ -25,6 +25,24 @@ namespace MelnoLia.Imaging
             }
         }
 
+        private bool showHistogram;
+
+        /// <summary>Raised when the histogram of the corrected picture is switched on or off.</summary>
+        public event Action HistogramVisibilityChanged;
+
+        public bool ShowHistogram
+        {
+            get { return showHistogram; }
+            set
+            {
+                if (showHistogram == value)
+                    return;
+                showHistogram = value;
+                if (HistogramVisibilityChanged != null)
+                    HistogramVisibilityChanged();
+            }
+        }
+
         /// <summary>Black-and-white modes: 0 colour, 1 grayscale, 2 sepia; the tone that a middle grey takes.</summary>
         private void initializeGray128()
         {
