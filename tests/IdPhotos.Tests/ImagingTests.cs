@@ -353,5 +353,31 @@ namespace IdPhotos.Tests
                 Assert.Equal(IdPhotos.Package.PhotoBox.CropErrors.TooLowResolution, box.CropError);
             }
         }
+
+        [Fact]
+        public void QuarterTurnAndBackAndBrightnessInThePhotoBox()
+        {
+            var spec = Format("DE_PASSPORT");
+            using (var box = new IdPhotos.Package.PhotoBox())
+            {
+                var file = OpenDrawnFace("imaging-turn.jpg");
+                file.AssignAutoDetectProfile(IdPhotos.Package.AutoDetectProfile.AutoDetectionAndAutoRotation(file.Photo.Image, IdPhotos.Package.IcaoComplianceLevels.FaceAndEyes, RotateDetection.Disabled), spec);
+                box.LoadPhotoFromFile(file, IdPhotos.Package.PhotoBox.Modes.Cropping);
+                box.IdSpecification = spec;
+                RectangleF crop = file.CropFrame;
+
+                box.Rotate(RotateFlipType.Rotate90FlipNone);
+                Assert.Equal(800, file.Photo.Width);
+                box.Rotate(RotateFlipType.Rotate270FlipNone);
+                Assert.Equal(600, file.Photo.Width);
+                Assert.InRange(file.CropFrame.X, crop.X - 3, crop.X + 3);
+                Assert.InRange(file.CropFrame.Height, crop.Height - 3, crop.Height + 3);
+
+                box.Mode = IdPhotos.Package.PhotoBox.Modes.ColorCorrections;
+                int before = box.PreviewPhoto.Image.GetPixel(20, 20).R;
+                box.PhotoCorrections.Exposure = 60;
+                Assert.True(box.PreviewPhoto.Image.GetPixel(20, 20).R > before);
+            }
+        }
     }
 }

@@ -120,15 +120,32 @@ namespace IdPhotos.Package {
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void disposePreviewBmpWithColorCorrections() {
+            if (this.previewBmpWithColorCorrections != null) {
+                this.previewBmpWithColorCorrections.Dispose();
+                this.previewBmpWithColorCorrections = null;
+            }
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void disposePreviewBitmaps() {
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void colorCorrections_Changed(object sender, EventArgs e) {
+            // the saved photo takes the same corrections as the preview
+            if (this.photoFile != null && this.photoFile.ColorCorrections != null) {
+                this.photoFile.ColorCorrections.CopyFrom(this.photoCorrections);
+            }
+            if (this.useColorCorrections) {
+                this.updatePreviewPhotoObject();
+                this.Refresh();
+            }
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void updatePreviewPhotoObject() {
+            // The corrected preview is the file's preview passed through the photo corrections.
+            this.disposePreviewBmpWithColorCorrections();
+            if (this.useColorCorrections && this.photoFile != null && this.photoFile.Preview != null) {
+                this.previewBmpWithColorCorrections = this.photoCorrections.ApplyToNewBitmap(this.photoFile.Preview.Image, false);
+            }
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void updateCropFrame(bool doNotUpdateXPos, bool doNotUpdateYPos) {
@@ -1025,6 +1042,11 @@ namespace IdPhotos.Package {
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void UpdateSourceAfterRetouch(Bitmap newSource) {
+            if (this.photoFile != null) {
+                this.photoFile.UpdateSource(newSource);
+                this.updatePreviewPhotoObject();
+                this.Refresh();
+            }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
