@@ -117,6 +117,10 @@ namespace IdPhotos.Package {
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void disposeCachedPreviewBmpWithMonitorCalibration() {
+            if (this.cachedPreviewBmpWithMonitorCalibration != null) {
+                this.cachedPreviewBmpWithMonitorCalibration.Dispose();
+                this.cachedPreviewBmpWithMonitorCalibration = null;
+            }
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void disposePreviewBmpWithColorCorrections() {
@@ -127,6 +131,8 @@ namespace IdPhotos.Package {
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void disposePreviewBitmaps() {
+            this.disposeCachedPreviewBmpWithMonitorCalibration();
+            this.disposePreviewBmpWithColorCorrections();
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void colorCorrections_Changed(object sender, EventArgs e) {
@@ -142,7 +148,7 @@ namespace IdPhotos.Package {
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void updatePreviewPhotoObject() {
             // The corrected preview is the file's preview passed through the photo corrections.
-            this.disposePreviewBmpWithColorCorrections();
+            this.disposePreviewBitmaps();
             if (this.useColorCorrections && this.photoFile != null && this.photoFile.Preview != null) {
                 this.previewBmpWithColorCorrections = this.photoCorrections.ApplyToNewBitmap(this.photoFile.Preview.Image, false);
             }
@@ -191,6 +197,24 @@ namespace IdPhotos.Package {
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void drawPreviewPhoto(Graphics gr) {
+            // The picture shown: the corrected preview in the colour step, then through the
+            // monitor profile (cached until the preview changes).
+            Bitmap bmp = this.useColorCorrections && this.previewBmpWithColorCorrections != null
+                ? this.previewBmpWithColorCorrections : this.photoFile.Preview.Image;
+            if (this.monitorTransformation != null && !this.monitorTransformation.IsTransparent) {
+                if (this.cachedPreviewBmpWithMonitorCalibration == null) {
+                    this.cachedPreviewBmpWithMonitorCalibration = this.monitorTransformation.TranslateToNewBitmap(bmp);
+                }
+                bmp = this.cachedPreviewBmpWithMonitorCalibration;
+            }
+            // The photo is shown levelled: turned back by the eyes-line angle round its root point.
+            PointF root = this.photoFile.Preview.RotateRootPoint;
+            var state = gr.Save();
+            gr.TranslateTransform(root.X, root.Y);
+            gr.RotateTransform(-this.RotateAngle);
+            gr.TranslateTransform(-root.X, -root.Y);
+            gr.DrawImage(bmp, 0, 0, bmp.Width, bmp.Height);
+            gr.Restore(state);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void drawLeftEyeSelection(Graphics gr) {
@@ -200,6 +224,12 @@ namespace IdPhotos.Package {
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void drawFaceCenterAndEyesLine(Graphics gr) {
+            using (Pen pen = new Pen(Color.Yellow, 1 / gr.Transform.Elements[0])) {
+                gr.DrawLine(pen, 0, this.EyesLine, this.PreviewPhoto.Width, this.EyesLine);
+                gr.DrawLine(pen, this.FaceCenterLine, 0, this.FaceCenterLine, this.PreviewPhoto.Height);
+                gr.DrawLine(pen, 0, this.FaceTopLine, this.PreviewPhoto.Width, this.FaceTopLine);
+                gr.DrawLine(pen, 0, this.FaceBottomLine, this.PreviewPhoto.Width, this.FaceBottomLine);
+            }
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void drawFaceBottomLineSelection(Graphics gr) {
@@ -235,6 +265,11 @@ namespace IdPhotos.Package {
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void drawCropFrame(Graphics gr, bool flexFrame = false) {
+            RectangleF crop = this.CropFrame;
+            Color color = this.cropError == CropErrors.None || !this.isCropErrorShown ? this.borderColor : Color.Red;
+            using (Pen pen = new Pen(color, 2 / gr.Transform.Elements[0])) {
+                gr.DrawRectangle(pen, crop.X, crop.Y, crop.Width, crop.Height);
+            }
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void drawCropErrors(Graphics gr, bool flashEdge, bool drawIcon) {
@@ -251,6 +286,23 @@ namespace IdPhotos.Package {
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void OnPaint(PaintEventArgs pe) {
+            base.OnPaint(pe);
+            if (this.photoFile == null || this.photoFile.Preview == null) {
+                return;
+            }
+            // preview pixels are scaled to fit the control and centred
+            float scale = this.drawScale;
+            pe.Graphics.TranslateTransform((this.ClientSize.Width - this.photoFile.Preview.Width * scale) / 2,
+                                           (this.ClientSize.Height - this.photoFile.Preview.Height * scale) / 2);
+            pe.Graphics.ScaleTransform(scale, scale);
+            pe.Graphics.InterpolationMode = InterpolationMode.HighQualityBilinear;
+            this.drawPreviewPhoto(pe.Graphics);
+            if (this.loadModeViewOptionsShowLines && this.photoFile.AutoDetectProfile != null) {
+                this.drawFaceCenterAndEyesLine(pe.Graphics);
+            }
+            if (this.isCropVisible && this.loadModeViewOptionsShowCrop && this.idSpecification != null) {
+                this.drawCropFrame(pe.Graphics);
+            }
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void OnMouseMove(MouseEventArgs e) {
@@ -970,8 +1022,11 @@ namespace IdPhotos.Package {
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void SetMonitorCalibration(BitmapCorrections monitorCorrections,
                                            IcmDisplayTransform monitorTransformation) {
-            
-        }
+            this.monitorCorrections = monitorCorrections;
+            this.monitorTransformation = monitorTransformation;
+            this.disposeCachedPreviewBmpWithMonitorCalibration();
+            this.Refresh();
+                                           }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static RectangleF moveFrame(RectangleF orgFrame, float moveDeltaX, float moveDeltaY, RectangleF maxArea) {
@@ -1022,9 +1077,20 @@ namespace IdPhotos.Package {
             }
         }
 
+        /// <summary>Client pixels per preview pixel: the preview fitted into the control.</summary>
+        private float drawScale {
+            get {
+                if (this.photoFile == null || this.photoFile.Preview == null) {
+                    return 1.0f;
+                }
+                return Math.Min((float)this.ClientSize.Width / this.photoFile.Preview.Width,
+                                (float)this.ClientSize.Height / this.photoFile.Preview.Height);
+            }
+        }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         public int ClientToPhoto(float pixels) {
-            return 0;
+            return (int)Math.Round(pixels / this.drawScale);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         public Point ClientToPhoto(PointF point) {
