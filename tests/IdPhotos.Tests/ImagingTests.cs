@@ -260,5 +260,124 @@ namespace IdPhotos.Tests
                 Assert.True(canvas.CurrentImage.GetPixel(150, 105).R > 200);
             }
         }
+
+        private static IdPhotos.Documents.IdSpecification Format(string id)
+        {
+            IdPhotos.Documents.IdCollection.Initialize(false, null, null, "EN");
+            return IdPhotos.Documents.IdCollection.Instance.FindByID(id);
+        }
+
+        private static IdPhotos.Package.IDPhotoFile OpenDrawnFace(string name)
+        {
+            string path = Path.Combine(Path.GetTempPath(), name);
+            using (var bmp = DrawFace())
+                bmp.Save(path, ImageFormat.Jpeg);
+            return new IdPhotos.Package.IDPhotoFile(path, new AutoRotateOptions { RotateAccordingToExif = true });
+        }
+
+        [Fact]
+        public void PhotoJobOpensDetectsCropsAndSavesAtTheFormatSize()
+        {
+            var spec = Format("DE_PASSPORT");
+            using (var file = OpenDrawnFace("imaging-job.jpg"))
+            {
+                Assert.False(file.IsCorrupted);
+                var detected = IdPhotos.Package.AutoDetectProfile.AutoDetectionAndAutoRotation(file.Photo.Image, IdPhotos.Package.IcaoComplianceLevels.FaceAndEyes, RotateDetection.Disabled);
+                file.AssignAutoDetectProfile(detected, spec);
+                string output = Path.Combine(Path.GetTempPath(), "imaging-job-out.jpg");
+                file.Save(output);
+                using (var saved = (Bitmap)Image.FromFile(output))
+                {
+                    int dpi = spec.DPI > 0 ? spec.DPI : 300;
+                    Assert.Equal((System.Drawing.Size)spec.Size.ConvertTo(MelnoLia.Units.Unit.Pixels(dpi)), saved.Size);
+                    var again = IdPhotos.Package.AutoDetectProfile.AutoDetectionAndAutoRotation(saved, IdPhotos.Package.IcaoComplianceLevels.FaceAndEyes, RotateDetection.Disabled);
+                    Assert.True(again.IsFaceDetected);
+                    // the face is centred in the saved photo
+                    Assert.InRange(again.RotatePoint_FrontView.X, saved.Width * 0.42f, saved.Width * 0.58f);
+                }
+            }
+        }
+
+        [Fact]
+        public void CropRuleScalesTheHeadToTheFormatAndKeepsTheTopOffset()
+        {
+            var spec = Format("DE_PASSPORT");
+            using (var file = OpenDrawnFace("imaging-rule.jpg"))
+            {
+                var detected = IdPhotos.Package.AutoDetectProfile.AutoDetectionAndAutoRotation(file.Photo.Image, IdPhotos.Package.IcaoComplianceLevels.FaceAndEyes, RotateDetection.Disabled);
+                file.AssignAutoDetectProfile(detected, spec);
+                var view = file.Photo;
+                RectangleF crop = view.CropFrame;
+                float head = view.FaceBottomLine - view.FaceTopLine;
+                // 36 mm of head in a 35 x 45 mm photo, 4.5 mm above the head
+                Assert.Equal(45f / 36f, crop.Height / head, 2);
+                Assert.Equal(35f / 45f, crop.Width / crop.Height, 2);
+                Assert.Equal(4.5f / 36f, (view.FaceTopLine - crop.Top) / head, 2);
+                Assert.Equal(view.FaceCenterLine, crop.Left + crop.Width / 2, 1);
+                // a child's head reaches higher above the eyes, so the same photo gets a larger frame
+                spec.Age = IdPhotos.Documents.Age.Child;
+                file.AssignAutoDetectProfile(detected, spec);
+                Assert.True(file.Photo.CropFrame.Height > crop.Height);
+                spec.Age = IdPhotos.Documents.Age.Adult;
+            }
+        }
+
+        [Fact]
+        public void CropChecksFlagAFaceOutOfTheCropAndTooLowAResolution()
+        {
+            var spec = Format("DE_PASSPORT");
+            using (var box = new IdPhotos.Package.PhotoBox())
+            {
+                var file = OpenDrawnFace("imaging-checks.jpg");
+                file.AssignAutoDetectProfile(IdPhotos.Package.AutoDetectProfile.AutoDetectionAndAutoRotation(file.Photo.Image, IdPhotos.Package.IcaoComplianceLevels.FaceAndEyes, RotateDetection.Disabled), spec);
+                box.LoadPhotoFromFile(file, IdPhotos.Package.PhotoBox.Modes.Cropping);
+                box.IdSpecification = spec;
+                Assert.Equal(IdPhotos.Package.PhotoBox.CropErrors.None, box.CropError);
+
+                RectangleF crop = file.CropFrame;
+                file.CropFrame = new RectangleF(crop.X - crop.Width * 0.6f, crop.Y, crop.Width, crop.Height);
+                box.UpdateCropErrors();
+                Assert.Equal(IdPhotos.Package.PhotoBox.CropErrors.FaceOutOfCrop, box.CropError);
+
+                // the same face in a photo a third as large: the crop has fewer pixels than the format needs
+                string small = Path.Combine(Path.GetTempPath(), "imaging-small.jpg");
+                using (var bmp = DrawFace())
+                using (var reduced = new Bitmap(bmp, 200, 267))
+                    reduced.Save(small, ImageFormat.Jpeg);
+                var smallFile = new IdPhotos.Package.IDPhotoFile(small, new AutoRotateOptions());
+                var detected = IdPhotos.Package.AutoDetectProfile.AutoDetectionAndAutoRotation(smallFile.Photo.Image, IdPhotos.Package.IcaoComplianceLevels.FaceAndEyes, RotateDetection.Disabled);
+                Assert.True(detected.IsFaceDetected);
+                smallFile.AssignAutoDetectProfile(detected, spec);
+                box.LoadPhotoFromFile(smallFile, IdPhotos.Package.PhotoBox.Modes.Cropping);
+                box.UpdateCropErrors();
+                Assert.Equal(IdPhotos.Package.PhotoBox.CropErrors.TooLowResolution, box.CropError);
+            }
+        }
+
+        [Fact]
+        public void QuarterTurnAndBackAndBrightnessInThePhotoBox()
+        {
+            var spec = Format("DE_PASSPORT");
+            using (var box = new IdPhotos.Package.PhotoBox())
+            {
+                var file = OpenDrawnFace("imaging-turn.jpg");
+                file.AssignAutoDetectProfile(IdPhotos.Package.AutoDetectProfile.AutoDetectionAndAutoRotation(file.Photo.Image, IdPhotos.Package.IcaoComplianceLevels.FaceAndEyes, RotateDetection.Disabled), spec);
+                box.LoadPhotoFromFile(file, IdPhotos.Package.PhotoBox.Modes.Cropping);
+                box.IdSpecification = spec;
+                RectangleF crop = file.CropFrame;
+
+                box.Rotate(RotateFlipType.Rotate90FlipNone);
+                Assert.Equal(800, file.Photo.Width);
+                box.Rotate(RotateFlipType.Rotate270FlipNone);
+                Assert.Equal(600, file.Photo.Width);
+                Assert.InRange(file.CropFrame.X, crop.X - 3, crop.X + 3);
+                Assert.InRange(file.CropFrame.Height, crop.Height - 3, crop.Height + 3);
+
+                box.Mode = IdPhotos.Package.PhotoBox.Modes.ColorCorrections;
+                int before = box.PreviewPhoto.Image.GetPixel(20, 20).R;
+                box.PhotoCorrections.Exposure = 60;
+                Assert.True(box.PreviewPhoto.Image.GetPixel(20, 20).R > before);
+            }
+        }
     }
 }

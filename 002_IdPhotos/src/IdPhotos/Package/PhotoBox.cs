@@ -9,13 +9,11 @@ namespace IdPhotos.Package {
     using System.Drawing.Drawing2D;
     using System.Runtime.CompilerServices;
 
-    using MelnoLia.Utilities;
     using MelnoLia.Imaging;
+    using MelnoLia.Units;
+    using MelnoLia.Utilities;
 
     using IdPhotos.Documents;
-    using IdPhotos.Printer;
-    using IdPhotos.Device;
-    using IdPhotos.Device.Printer;
 
     /// <summary>
     /// Photo-preparation surface. Step flags are indexed by Modes, and most geometry members need a
@@ -119,21 +117,52 @@ namespace IdPhotos.Package {
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void disposeCachedPreviewBmpWithMonitorCalibration() {
+            if (this.cachedPreviewBmpWithMonitorCalibration != null) {
+                this.cachedPreviewBmpWithMonitorCalibration.Dispose();
+                this.cachedPreviewBmpWithMonitorCalibration = null;
+            }
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void disposePreviewBmpWithColorCorrections() {
+            if (this.previewBmpWithColorCorrections != null) {
+                this.previewBmpWithColorCorrections.Dispose();
+                this.previewBmpWithColorCorrections = null;
+            }
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void disposePreviewBitmaps() {
+            this.disposeCachedPreviewBmpWithMonitorCalibration();
+            this.disposePreviewBmpWithColorCorrections();
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void colorCorrections_Changed(object sender, EventArgs e) {
+            // the saved photo takes the same corrections as the preview
+            if (this.photoFile != null && this.photoFile.ColorCorrections != null) {
+                this.photoFile.ColorCorrections.CopyFrom(this.photoCorrections);
+            }
+            if (this.useColorCorrections) {
+                this.updatePreviewPhotoObject();
+                this.Refresh();
+            }
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void updatePreviewPhotoObject() {
+            // The corrected preview is the file's preview passed through the photo corrections.
+            this.disposePreviewBitmaps();
+            if (this.useColorCorrections && this.photoFile != null && this.photoFile.Preview != null) {
+                this.previewBmpWithColorCorrections = this.photoCorrections.ApplyToNewBitmap(this.photoFile.Preview.Image, false);
+            }
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void updateCropFrame(bool doNotUpdateXPos, bool doNotUpdateYPos) {
+            // The file places its crop frame by the chosen format's rule; the checks follow.
+            if (this.photoFile == null || this.idSpecification == null) {
+                return;
+            }
+            if (this.photoFile.IdSpecification != this.idSpecification) {
+                this.photoFile.IdSpecification = this.idSpecification;
+            }
+            this.UpdateCropErrors();
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void updateCropEyesArea() {
@@ -168,6 +197,24 @@ namespace IdPhotos.Package {
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void drawPreviewPhoto(Graphics gr) {
+            // The picture shown: the corrected preview in the colour step, then through the
+            // monitor profile (cached until the preview changes).
+            Bitmap bmp = this.useColorCorrections && this.previewBmpWithColorCorrections != null
+                ? this.previewBmpWithColorCorrections : this.photoFile.Preview.Image;
+            if (this.monitorTransformation != null && !this.monitorTransformation.IsTransparent) {
+                if (this.cachedPreviewBmpWithMonitorCalibration == null) {
+                    this.cachedPreviewBmpWithMonitorCalibration = this.monitorTransformation.TranslateToNewBitmap(bmp);
+                }
+                bmp = this.cachedPreviewBmpWithMonitorCalibration;
+            }
+            // The photo is shown levelled: turned back by the eyes-line angle round its root point.
+            PointF root = this.photoFile.Preview.RotateRootPoint;
+            var state = gr.Save();
+            gr.TranslateTransform(root.X, root.Y);
+            gr.RotateTransform(-this.RotateAngle);
+            gr.TranslateTransform(-root.X, -root.Y);
+            gr.DrawImage(bmp, 0, 0, bmp.Width, bmp.Height);
+            gr.Restore(state);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void drawLeftEyeSelection(Graphics gr) {
@@ -177,6 +224,12 @@ namespace IdPhotos.Package {
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void drawFaceCenterAndEyesLine(Graphics gr) {
+            using (Pen pen = new Pen(Color.Yellow, 1 / gr.Transform.Elements[0])) {
+                gr.DrawLine(pen, 0, this.EyesLine, this.PreviewPhoto.Width, this.EyesLine);
+                gr.DrawLine(pen, this.FaceCenterLine, 0, this.FaceCenterLine, this.PreviewPhoto.Height);
+                gr.DrawLine(pen, 0, this.FaceTopLine, this.PreviewPhoto.Width, this.FaceTopLine);
+                gr.DrawLine(pen, 0, this.FaceBottomLine, this.PreviewPhoto.Width, this.FaceBottomLine);
+            }
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void drawFaceBottomLineSelection(Graphics gr) {
@@ -212,6 +265,11 @@ namespace IdPhotos.Package {
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void drawCropFrame(Graphics gr, bool flexFrame = false) {
+            RectangleF crop = this.CropFrame;
+            Color color = this.cropError == CropErrors.None || !this.isCropErrorShown ? this.borderColor : Color.Red;
+            using (Pen pen = new Pen(color, 2 / gr.Transform.Elements[0])) {
+                gr.DrawRectangle(pen, crop.X, crop.Y, crop.Width, crop.Height);
+            }
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void drawCropErrors(Graphics gr, bool flashEdge, bool drawIcon) {
@@ -228,6 +286,23 @@ namespace IdPhotos.Package {
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void OnPaint(PaintEventArgs pe) {
+            base.OnPaint(pe);
+            if (this.photoFile == null || this.photoFile.Preview == null) {
+                return;
+            }
+            // preview pixels are scaled to fit the control and centred
+            float scale = this.drawScale;
+            pe.Graphics.TranslateTransform((this.ClientSize.Width - this.photoFile.Preview.Width * scale) / 2,
+                                           (this.ClientSize.Height - this.photoFile.Preview.Height * scale) / 2);
+            pe.Graphics.ScaleTransform(scale, scale);
+            pe.Graphics.InterpolationMode = InterpolationMode.HighQualityBilinear;
+            this.drawPreviewPhoto(pe.Graphics);
+            if (this.loadModeViewOptionsShowLines && this.photoFile.AutoDetectProfile != null) {
+                this.drawFaceCenterAndEyesLine(pe.Graphics);
+            }
+            if (this.isCropVisible && this.loadModeViewOptionsShowCrop && this.idSpecification != null) {
+                this.drawCropFrame(pe.Graphics);
+            }
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void OnMouseMove(MouseEventArgs e) {
@@ -947,8 +1022,11 @@ namespace IdPhotos.Package {
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void SetMonitorCalibration(BitmapCorrections monitorCorrections,
                                            IcmDisplayTransform monitorTransformation) {
-            
-        }
+            this.monitorCorrections = monitorCorrections;
+            this.monitorTransformation = monitorTransformation;
+            this.disposeCachedPreviewBmpWithMonitorCalibration();
+            this.Refresh();
+                                           }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static RectangleF moveFrame(RectangleF orgFrame, float moveDeltaX, float moveDeltaY, RectangleF maxArea) {
@@ -964,6 +1042,14 @@ namespace IdPhotos.Package {
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void LoadPhotoFromFile(IDPhotoFile file, Modes openInMode) {
+            if (this.photoFile != null && this.photoFile != file) {
+                this.photoFile.Dispose();
+            }
+            this.photoFile = file;
+            this.ResetStepCompleteStatus();
+            this.Mode = openInMode;
+            this.updateCropFrame(false, false);
+            this.Refresh();
         }
 
         //with autorotation
@@ -991,9 +1077,20 @@ namespace IdPhotos.Package {
             }
         }
 
+        /// <summary>Client pixels per preview pixel: the preview fitted into the control.</summary>
+        private float drawScale {
+            get {
+                if (this.photoFile == null || this.photoFile.Preview == null) {
+                    return 1.0f;
+                }
+                return Math.Min((float)this.ClientSize.Width / this.photoFile.Preview.Width,
+                                (float)this.ClientSize.Height / this.photoFile.Preview.Height);
+            }
+        }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         public int ClientToPhoto(float pixels) {
-            return 0;
+            return (int)Math.Round(pixels / this.drawScale);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         public Point ClientToPhoto(PointF point) {
@@ -1011,6 +1108,11 @@ namespace IdPhotos.Package {
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void UpdateSourceAfterRetouch(Bitmap newSource) {
+            if (this.photoFile != null) {
+                this.photoFile.UpdateSource(newSource);
+                this.updatePreviewPhotoObject();
+                this.Refresh();
+            }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -1081,10 +1183,11 @@ namespace IdPhotos.Package {
 
             this.updateCropEyesArea();
 
-            // A preview narrower than the required photo width cannot be fixed by cropping, so it
-            // overrides every geometric check. The check needs idSpecification to be set.
+            // A crop of the photo narrower than the required photo width (in pixels) cannot be
+            // fixed by cropping, so it overrides every geometric check. The check needs
+            // idSpecification to be set.
             if (this.PreviewPhoto != null
-                && this.PreviewPhoto.Size.Width < this.idSpecification.PhotoSize.Width) {
+                && this.photoFile.Photo.CropFrame.Width < this.photoFile.OutputPixelSize(SizeF.Empty).Width) {
                 this.cropError = CropErrors.TooLowResolution;
             } else {
                 if (this.photoFile != null) {
@@ -1104,12 +1207,12 @@ namespace IdPhotos.Package {
                     float bottomLine = this.FaceBottomLine;
                     RectangleF cropFrame = this.CropFrame;
 
-                    float cropAspect = this.idSpecification.PhotoSize.Aspect();
+                    float cropAspect = (float)(this.idSpecification.Size.Width.ConvertTo(Unit.Mm).Value / this.idSpecification.Size.Height.ConvertTo(Unit.Mm).Value);
 
-                    // The ideal width is the eye distance scaled by the specification's factor,
-                    // and the height follows from the photo aspect. For example, eyes 100px apart
-                    // with a factor of 3 and an aspect of 0.8 give a 300px by 375px frame.
-                    float idealFrameWidth = eyesDist*this.idSpecification.UnitsSize.EyesStepMin.Max.Width;
+                    // The ideal frame is the face: as high as the face lines lie apart, with the
+                    // photo aspect, centred between the eyes. For example, face lines 375px apart
+                    // and an aspect of 0.8 give a 300px by 375px frame.
+                    float idealFrameWidth = (bottomLine - topLine)*cropAspect;
                     float idealFrameHeight = idealFrameWidth/cropAspect;
                     PointF idealFrameCenter = eyesMiddlePoint;
                     float idealFrameLeft = idealFrameCenter.X - (idealFrameWidth/2.0f);
