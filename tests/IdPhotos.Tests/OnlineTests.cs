@@ -195,6 +195,11 @@ namespace IdPhotos.Tests
             {
                 var thread = new Thread(() =>
                 {
+                    // The send's continuation is posted to this thread's own queue, drained below:
+                    // Mono's WinForms context would post it to whichever thread made the first window.
+                    var posted = new System.Collections.Concurrent.ConcurrentQueue<Action>();
+                    System.Windows.Forms.WindowsFormsSynchronizationContext.AutoInstall = false;
+                    SynchronizationContext.SetSynchronizationContext(new QueueContext(posted));
                     using (var form = new EmailMessageForm("Passport", "photo.jpg", "Ann", ""))
                     {
                         form.SendToEmailAddress = "ann@example.org";
@@ -206,6 +211,9 @@ namespace IdPhotos.Tests
                             // the window's messages are pumped without showing it, until the send sets its result
                             for (int i = 0; i < 2000 && sending.DialogResult == System.Windows.Forms.DialogResult.None; i++)
                             {
+                                Action action;
+                                while (posted.TryDequeue(out action))
+                                    action();
                                 System.Windows.Forms.Application.DoEvents();
                                 Thread.Sleep(10);
                             }
@@ -219,6 +227,15 @@ namespace IdPhotos.Tests
             }
             stored = Directory.GetFiles(folder, "*.eml");
             return error;
+        }
+
+        private class QueueContext : SynchronizationContext
+        {
+            private readonly System.Collections.Concurrent.ConcurrentQueue<Action> posted;
+
+            public QueueContext(System.Collections.Concurrent.ConcurrentQueue<Action> posted) { this.posted = posted; }
+
+            public override void Post(SendOrPostCallback d, object state) { posted.Enqueue(() => d(state)); }
         }
 
         [Fact]
