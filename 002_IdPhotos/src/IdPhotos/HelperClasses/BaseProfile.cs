@@ -78,11 +78,13 @@ public abstract class BaseProfile
         [MethodImpl(MethodImplOptions.NoInlining)]
         get
         {
-            return null;
+            return profileName;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         set
-        { }
+        {
+            profileName = value;
+        }
     }
 
     public IcmProcessors IcmProcessor
@@ -90,11 +92,13 @@ public abstract class BaseProfile
         [MethodImpl(MethodImplOptions.NoInlining)]
         get
         {
-            return default;
+            return icmProcessor;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         set
-        { }
+        {
+            icmProcessor = value;
+        }
     }
 
     public int Yellow
@@ -102,11 +106,13 @@ public abstract class BaseProfile
         [MethodImpl(MethodImplOptions.NoInlining)]
         get
         {
-            return default;
+            return yellow;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         set
-        { }
+        {
+            yellow = value;
+        }
     }
 
     public int Magenta
@@ -114,11 +120,13 @@ public abstract class BaseProfile
         [MethodImpl(MethodImplOptions.NoInlining)]
         get
         {
-            return default;
+            return magenta;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         set
-        { }
+        {
+            magenta = value;
+        }
     }
 
     public int Cyan
@@ -126,11 +134,13 @@ public abstract class BaseProfile
         [MethodImpl(MethodImplOptions.NoInlining)]
         get
         {
-            return default;
+            return cyan;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         set
-        { }
+        {
+            cyan = value;
+        }
     }
 
     public int Gamma
@@ -138,11 +148,13 @@ public abstract class BaseProfile
         [MethodImpl(MethodImplOptions.NoInlining)]
         get
         {
-            return default;
+            return gamma;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         set
-        { }
+        {
+            gamma = value;
+        }
     }
 
     public int Contrast
@@ -150,11 +162,13 @@ public abstract class BaseProfile
         [MethodImpl(MethodImplOptions.NoInlining)]
         get
         {
-            return default;
+            return contrast;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         set
-        { }
+        {
+            contrast = value;
+        }
     }
 
     public int Brightnest
@@ -162,11 +176,13 @@ public abstract class BaseProfile
         [MethodImpl(MethodImplOptions.NoInlining)]
         get
         {
-            return default;
+            return brightnest;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         set
-        { }
+        {
+            brightnest = value;
+        }
     }
 
     public int Saturation
@@ -174,11 +190,13 @@ public abstract class BaseProfile
         [MethodImpl(MethodImplOptions.NoInlining)]
         get
         {
-            return default;
+            return saturation;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         set
-        { }
+        {
+            saturation = value;
+        }
     }
 
     /// <summary>
@@ -197,6 +215,16 @@ public abstract class BaseProfile
     [MethodImpl(MethodImplOptions.NoInlining)]
     public virtual void Assign(BaseProfile pp)
     {
+        ProfileName = pp.ProfileName;
+        IcmProcessor = pp.IcmProcessor;
+        Yellow = pp.Yellow;
+        Magenta = pp.Magenta;
+        Cyan = pp.Cyan;
+        Gamma = pp.Gamma;
+        Contrast = pp.Contrast;
+        Brightnest = pp.Brightnest;
+        Saturation = pp.Saturation;
+        ResetBmpCorrection();
     }
 
     /// <summary>
@@ -204,7 +232,33 @@ public abstract class BaseProfile
     /// </summary>
     [MethodImpl(MethodImplOptions.NoInlining)]
     public void ResetBmpCorrection()
-    { }
+    {
+        bmpCorr = null;
+    }
+
+    /// <summary>
+    /// The corrections of this profile as the imaging code applies them.
+    /// </summary>
+    protected BitmapCorrections CreateBmpCorrection()
+    {
+        BitmapCorrections corrections = new BitmapCorrections();
+        corrections.Yellow = Yellow;
+        corrections.Magenta = Magenta;
+        corrections.Cyan = Cyan;
+        corrections.Contrast = Contrast;
+        corrections.Exposure = Brightnest;
+        corrections.Saturation = Saturation;
+        return corrections;
+    }
+
+    /// <summary>
+    /// True when the colour corrections of both profiles are the same.
+    /// </summary>
+    protected bool IsCorrectionEqual(BaseProfile other)
+    {
+        return other != null && Yellow == other.Yellow && Magenta == other.Magenta && Cyan == other.Cyan && Gamma == other.Gamma
+            && Contrast == other.Contrast && Brightnest == other.Brightnest && Saturation == other.Saturation;
+    }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
     protected BaseProfile()

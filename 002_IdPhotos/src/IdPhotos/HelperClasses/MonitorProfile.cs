@@ -10,7 +10,7 @@ namespace IdPhotos.HelperClasses
     /// Профиль монитора (цветокоррекция и цветовой профиль)
     /// </summary>
     [Serializable]
-    public class MonitorProfile : BaseProfile
+    public class MonitorProfile : BaseProfile, IDisposable
     {
         /// <summary>
         /// Cached transform; ClearCachedIcmTransformation is the entry point for dropping it.
@@ -34,7 +34,10 @@ namespace IdPhotos.HelperClasses
         /// </summary>
         public static MonitorProfile Zero(string defPrinter = "", string defPaper = "")
         {
-            return null;
+            MonitorProfile profile = new MonitorProfile();
+            profile.DefaultPrinterName = defPrinter;
+            profile.DefaultPaperName = defPaper;
+            return profile;
         }
 
         /// <summary>
@@ -42,7 +45,7 @@ namespace IdPhotos.HelperClasses
         /// </summary>
         public static MonitorProfile ImportFromFile(string path)
         {
-            return null;
+            return ImportFromXml(System.IO.File.ReadAllText(path));
         }
 
         /// <summary>
@@ -50,11 +53,15 @@ namespace IdPhotos.HelperClasses
         /// </summary>
         public static MonitorProfile ImportFromXml(string xml)
         {
-            return null;
+            using (System.IO.StringReader reader = new System.IO.StringReader(xml))
+            {
+                return (MonitorProfile)new XmlSerializer(typeof(MonitorProfile)).Deserialize(reader);
+            }
         }
 
         public override void ExportToFile(string path)
         {
+            System.IO.File.WriteAllText(path, ExportToXml());
         }
 
         /// <summary>
@@ -62,11 +69,25 @@ namespace IdPhotos.HelperClasses
         /// </summary>
         public override string ExportToXml()
         {
-            return null;
+            using (System.IO.StringWriter writer = new System.IO.StringWriter())
+            {
+                new XmlSerializer(typeof(MonitorProfile)).Serialize(writer, this);
+                return writer.ToString();
+            }
         }
 
         public override void Assign(BaseProfile bp)
         {
+            base.Assign(bp);
+            MonitorProfile mp = bp as MonitorProfile;
+            if (mp != null)
+            {
+                DefaultPrinterName = mp.DefaultPrinterName;
+                DefaultPaperName = mp.DefaultPaperName;
+                IcmMatchPrintsColor = mp.IcmMatchPrintsColor;
+                IcmProfilePath = mp.IcmProfilePath;
+            }
+            ClearCachedIcmTransformation();
         }
 
         /// <summary>
@@ -74,11 +95,17 @@ namespace IdPhotos.HelperClasses
         /// </summary>
         public override bool IsCorrectionAndIccEqual(BaseProfile bOther)
         {
-            return true;
+            MonitorProfile other = bOther as MonitorProfile;
+            return other != null && IsCorrectionEqual(other) && IcmProfilePath == other.IcmProfilePath && IcmMatchPrintsColor == other.IcmMatchPrintsColor;
         }
 
         public void ClearCachedIcmTransformation()
         {
+            if (icmTransform != null)
+            {
+                icmTransform.Dispose();
+                icmTransform = null;
+            }
         }
 
         /// <summary>
@@ -86,20 +113,33 @@ namespace IdPhotos.HelperClasses
         /// </summary>
         public Bitmap TransformBitmap(Bitmap source)
         {
-            return null;
+            if (IcmTransformation == null)
+            {
+                return source;
+            }
+            return IcmTransformation.TranslateToNewBitmap(source);
         }
 
         /// <summary>
         /// Reads null whatever was assigned; the value is not stored in defaultPrinterName.
         /// </summary>
+        /// <summary>The monitor's ICC profile file; empty when the monitor is not calibrated.</summary>
+        public string IcmProfilePath { get; set; }
+
+        public void Dispose()
+        {
+            ClearCachedIcmTransformation();
+        }
+
         public string DefaultPrinterName
         {
             get
             {
-                return null;
+                return defaultPrinterName;
             }
             set
             {
+                defaultPrinterName = value;
             }
         }
 
@@ -110,10 +150,11 @@ namespace IdPhotos.HelperClasses
         {
             get
             {
-                return null;
+                return defaultPaperName;
             }
             set
             {
+                defaultPaperName = value;
             }
         }
 
@@ -124,21 +165,29 @@ namespace IdPhotos.HelperClasses
         {
             get
             {
-                return true;
+                return icmMatchPrintsColor;
             }
             set
             {
+                icmMatchPrintsColor = value;
             }
         }
 
         /// <summary>
         /// Returns null; this property does not return the cached icmTransform field.
         /// </summary>
+        [XmlIgnore]
         public IcmDisplayTransform IcmTransformation
         {
             get
             {
-                return null;
+                if (icmTransform == null && !string.IsNullOrEmpty(IcmProfilePath) && System.IO.File.Exists(IcmProfilePath))
+                {
+                    icmTransform = new IcmDisplayTransform();
+                    icmTransform.MonitorProfile = new IcmProfile(IcmProfilePath);
+                    icmTransform.MatchPrintColors = IcmMatchPrintsColor;
+                }
+                return icmTransform;
             }
         }
 
@@ -150,7 +199,7 @@ namespace IdPhotos.HelperClasses
         {
             get
             {
-                return null;
+                return bmpCorr ?? (bmpCorr = CreateBmpCorrection());
             }
         }
     }

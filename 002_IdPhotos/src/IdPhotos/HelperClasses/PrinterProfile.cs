@@ -1,4 +1,3 @@
-using MelnoLia.HelperClasses;
 using MelnoLia.Imaging;
 using MelnoLia.Printer;
 using System;
@@ -44,11 +43,13 @@ public class PrinterProfile : BaseProfile
         [MethodImpl(MethodImplOptions.NoInlining)]
         get
         {
-            return null;
+            return icmProfilePath;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         set
-        { }
+        {
+            icmProfilePath = value;
+        }
     }
 
     public IcmIntent IcmIntent
@@ -56,11 +57,13 @@ public class PrinterProfile : BaseProfile
         [MethodImpl(MethodImplOptions.NoInlining)]
         get
         {
-            return default;
+            return icmIntent;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         set
-        { }
+        {
+            icmIntent = value;
+        }
     }
 
     public bool IcmBlackPointCompensation
@@ -68,11 +71,13 @@ public class PrinterProfile : BaseProfile
         [MethodImpl(MethodImplOptions.NoInlining)]
         get
         {
-            return true;
+            return icmBlackPointCompensation;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         set
-        { }
+        {
+            icmBlackPointCompensation = value;
+        }
     }
 
     public string IcmProfileName
@@ -80,11 +85,13 @@ public class PrinterProfile : BaseProfile
         [MethodImpl(MethodImplOptions.NoInlining)]
         get
         {
-            return null;
+            return icmProfileName;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         set
-        { }
+        {
+            icmProfileName = value;
+        }
     }
 
     public string IcmProfileGroup
@@ -92,11 +99,13 @@ public class PrinterProfile : BaseProfile
         [MethodImpl(MethodImplOptions.NoInlining)]
         get
         {
-            return null;
+            return icmProfileGroup;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         set
-        { }
+        {
+            icmProfileGroup = value;
+        }
     }
 
     public string TargetPrinterName
@@ -104,11 +113,13 @@ public class PrinterProfile : BaseProfile
         [MethodImpl(MethodImplOptions.NoInlining)]
         get
         {
-            return null;
+            return targetPrinterName;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         set
-        { }
+        {
+            targetPrinterName = value;
+        }
     }
 
     public string TargetPaperName
@@ -116,11 +127,13 @@ public class PrinterProfile : BaseProfile
         [MethodImpl(MethodImplOptions.NoInlining)]
         get
         {
-            return null;
+            return targetPaperName;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         set
-        { }
+        {
+            targetPaperName = value;
+        }
     }
 
     public int Sharpness
@@ -128,11 +141,13 @@ public class PrinterProfile : BaseProfile
         [MethodImpl(MethodImplOptions.NoInlining)]
         get
         {
-            return default;
+            return sharpness;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         set
-        { }
+        {
+            sharpness = value;
+        }
     }
 
     /// <summary>
@@ -142,7 +157,20 @@ public class PrinterProfile : BaseProfile
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static PrinterProfile Zero(string printer, string paper)
     {
-        return default;
+        PrinterProfile profile = new PrinterProfile();
+        profile.TargetPrinterName = printer;
+        profile.TargetPaperName = paper;
+        return profile;
+    }
+
+    /// <summary>
+    /// A copy of this profile.
+    /// </summary>
+    public PrinterProfile Clone()
+    {
+        PrinterProfile copy = new PrinterProfile();
+        copy.Assign(this);
+        return copy;
     }
 
     /// <summary>
@@ -151,23 +179,32 @@ public class PrinterProfile : BaseProfile
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static PrinterProfile ImportFromFile(string path)
     {
-        return default;
+        return ImportFromXml(System.IO.File.ReadAllText(path));
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static PrinterProfile ImportFromXml(string xml)
     {
-        return default;
+        using (System.IO.StringReader reader = new System.IO.StringReader(xml))
+        {
+            return (PrinterProfile)new XmlSerializer(typeof(PrinterProfile)).Deserialize(reader);
+        }
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
     public override void ExportToFile(string path)
-    { }
+    {
+        System.IO.File.WriteAllText(path, ExportToXml());
+    }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
     public override string ExportToXml()
     {
-        return default;
+        using (System.IO.StringWriter writer = new System.IO.StringWriter())
+        {
+            new XmlSerializer(typeof(PrinterProfile)).Serialize(writer, this);
+            return writer.ToString();
+        }
     }
 
     /// <summary>
@@ -176,7 +213,21 @@ public class PrinterProfile : BaseProfile
     /// </summary>
     [MethodImpl(MethodImplOptions.NoInlining)]
     public override void Assign(BaseProfile bp)
-    { }
+    {
+        base.Assign(bp);
+        PrinterProfile pp = bp as PrinterProfile;
+        if (pp != null)
+        {
+            IcmProfilePath = pp.IcmProfilePath;
+            IcmIntent = pp.IcmIntent;
+            IcmBlackPointCompensation = pp.IcmBlackPointCompensation;
+            IcmProfileName = pp.IcmProfileName;
+            IcmProfileGroup = pp.IcmProfileGroup;
+            TargetPrinterName = pp.TargetPrinterName;
+            TargetPaperName = pp.TargetPaperName;
+            Sharpness = pp.Sharpness;
+        }
+    }
 
     /// <summary>
     /// Compares only correction and ICC settings, not names. Two profiles for different printers
@@ -185,7 +236,9 @@ public class PrinterProfile : BaseProfile
     [MethodImpl(MethodImplOptions.NoInlining)]
     public override bool IsCorrectionAndIccEqual(BaseProfile bOther)
     {
-        return true;
+        PrinterProfile other = bOther as PrinterProfile;
+        return other != null && IsCorrectionEqual(other) && IcmProfilePath == other.IcmProfilePath && IcmIntent == other.IcmIntent
+            && IcmBlackPointCompensation == other.IcmBlackPointCompensation && Sharpness == other.Sharpness;
     }
 
     /// <summary>
@@ -195,7 +248,12 @@ public class PrinterProfile : BaseProfile
     [MethodImpl(MethodImplOptions.NoInlining)]
     public Printer.ForcedIcmMethod GetIcmMethodForDevmode(int dmICMMethod)
     {
-        return default;
+        // With a profile of its own the program matches the colours itself, so the driver must not.
+        if (!string.IsNullOrEmpty(IcmProfilePath))
+        {
+            return Printer.ForcedIcmMethod.None;
+        }
+        return (Printer.ForcedIcmMethod)dmICMMethod;
     }
 
     /// <summary>
@@ -208,7 +266,12 @@ public class PrinterProfile : BaseProfile
         [MethodImpl(MethodImplOptions.NoInlining)]
         get
         {
-            return null;
+            if (bmpCorr == null)
+            {
+                bmpCorr = CreateBmpCorrection();
+                bmpCorr.Sharpness = Sharpness;
+            }
+            return bmpCorr;
         }
     }
 

@@ -91,7 +91,7 @@ namespace IdPhotos.HelperClasses
 	    {
             int indx = profiles.FindIndex(delegate(PrinterProfile p)
             {
-                return (p.PrinterName == printerName && p.PaperName == paperName);
+                return (p.TargetPrinterName == printerName && p.TargetPaperName == paperName);
             });
 
             if(-1 != indx)
@@ -124,7 +124,7 @@ namespace IdPhotos.HelperClasses
             {
                 foreach (PrinterProfile profile in profiles)
                 {
-                    if (profile.PaperName == paperName && profile.PrinterName == printerName)
+                    if (profile.TargetPaperName == paperName && profile.TargetPrinterName == printerName)
                     {
 						return profile.Clone();
                     }
