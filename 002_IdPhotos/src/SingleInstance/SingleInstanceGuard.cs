@@ -18,7 +18,8 @@ namespace SingleInstance
             // Prende il nome del file dell'assembly
             string currentLocation = Assembly.GetExecutingAssembly().Location;
             FileSystemInfo currentFileInfo = new FileInfo(currentLocation);
-            string eventName = Path.Combine(Path.GetTempPath(), currentFileInfo.Name);
+            // Il nome viene dal percorso completo: ogni copia installata del programma ha la sua istanza.
+            string eventName = Path.Combine(Path.GetTempPath(), currentFileInfo.FullName.Replace(Path.DirectorySeparatorChar, '_'));
             signalPath = eventName + ".signal";
 
             bool createdNew = true;
@@ -31,6 +32,10 @@ namespace SingleInstance
             {
                 createdNew = false;
             }
+
+            // Come l'evento appena creato, un'istanza nuova parte non segnalata.
+            if (createdNew)
+                File.Delete(signalPath);
 
             if (setEventOnly)
                 Signal();
