@@ -1,7 +1,6 @@
 #region Using Directives
 
 using IdPhotos.Api1;
-using IdPhotos.Licensing;
 using IdPhotos.Statistics;
 
 using NLog;
