@@ -193,29 +193,24 @@ namespace IdPhotos.Tests
             string error = null;
             using (var smtp = new Servers.SmtpServer(folder, 0, "studio", "right"))
             {
-                var thread = new Thread(() =>
+                using (var form = new EmailMessageForm("Passport", "photo.jpg", "Ann", ""))
                 {
-                    using (var form = new EmailMessageForm("Passport", "photo.jpg", "Ann", ""))
+                    form.SendToEmailAddress = "ann@example.org";
+                    form.Subject = "Your photos";
+                    form.Email = "Here they are.";
+                    var message = PhotoEmail.CreateMessage(form, new[] { photo });
+                    using (var sending = new EmailSendingForm(message, "127.0.0.1", smtp.Port, "studio", password, 0, 0))
                     {
-                        form.SendToEmailAddress = "ann@example.org";
-                        form.Subject = "Your photos";
-                        form.Email = "Here they are.";
-                        var message = PhotoEmail.CreateMessage(form, new[] { photo });
-                        using (var sending = new EmailSendingForm(message, "127.0.0.1", smtp.Port, "studio", password, 0, 0))
+                        // the window's messages are pumped without showing it, until the send sets its result
+                        for (int i = 0; i < 2000 && sending.DialogResult == System.Windows.Forms.DialogResult.None; i++)
                         {
-                            // the window's messages are pumped without showing it, until the send sets its result
-                            for (int i = 0; i < 2000 && sending.DialogResult == System.Windows.Forms.DialogResult.None; i++)
-                            {
-                                System.Windows.Forms.Application.DoEvents();
-                                Thread.Sleep(10);
-                            }
-                            error = sending.ErrorMessage;
+                            System.Windows.Forms.Application.DoEvents();
+                            Thread.Sleep(10);
                         }
+                        Assert.Equal(System.Windows.Forms.DialogResult.OK, sending.DialogResult);
+                        error = sending.ErrorMessage;
                     }
-                });
-                thread.SetApartmentState(ApartmentState.STA);
-                thread.Start();
-                Assert.True(thread.Join(30000));
+                }
             }
             stored = Directory.GetFiles(folder, "*.eml");
             return error;
