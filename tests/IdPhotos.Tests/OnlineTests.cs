@@ -235,5 +235,33 @@ namespace IdPhotos.Tests
             Assert.NotNull(SendMail("wrong", out stored));
             Assert.Empty(stored);
         }
+
+        [Fact]
+        public void PppsReportIsDueOnceAPeriodEndsUncoveredAndMayBePutOffOnlyAtFirst()
+        {
+            try
+            {
+                HelperClasses.PPPSReport.InitializeReporting(HelperClasses.PPPSReport.ReportingMode.Every2Months);
+                HelperClasses.PPPSReport.TEST(new DateTime(2026, 3, 15), new DateTime(2026, 5, 3), DateTime.MinValue, null);
+                Assert.True(HelperClasses.PPPSReport.NeedToSendReport(false));
+                Assert.Equal(new DateTime(2026, 3, 1), HelperClasses.PPPSReport.GetLastPeriod().StartDate);
+                Assert.Equal(new DateTime(2026, 4, 30), HelperClasses.PPPSReport.GetEndDateForReport().Date);
+                Assert.True(HelperClasses.PPPSReport.CanSkipSend());
+
+                HelperClasses.PPPSReport.TEST(new DateTime(2026, 3, 15), new DateTime(2026, 5, 8), DateTime.MinValue, null);
+                Assert.False(HelperClasses.PPPSReport.CanSkipSend());
+                HelperClasses.PPPSReport.TEST(new DateTime(2026, 3, 15), new DateTime(2026, 5, 8), new DateTime(2026, 5, 2), null);
+                Assert.False(HelperClasses.PPPSReport.NeedToSendReport(false));
+
+                HelperClasses.PPPSReport.InitializeReporting(HelperClasses.PPPSReport.ReportingMode.Monthly);
+                HelperClasses.PPPSReport.TEST(new DateTime(2025, 12, 20), new DateTime(2026, 1, 2), DateTime.MinValue, null);
+                Assert.True(HelperClasses.PPPSReport.NeedToSendReport(false));
+                Assert.Equal(new DateTime(2025, 12, 1), HelperClasses.PPPSReport.GetLastPeriod().StartDate);
+            }
+            finally
+            {
+                HelperClasses.PPPSReport.ForceDisableDebugValues();
+            }
+        }
     }
 }

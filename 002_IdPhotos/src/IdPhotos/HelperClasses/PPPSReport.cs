@@ -22,7 +22,7 @@ namespace IdPhotos.HelperClasses
 				[MethodImpl(MethodImplOptions.NoInlining)]
 				get
 				{
-					return default(DateTime);
+					return startDate;
 				}
 			}
 
@@ -31,7 +31,7 @@ namespace IdPhotos.HelperClasses
 				[MethodImpl(MethodImplOptions.NoInlining)]
 				get
 				{
-					return default(DateTime);
+					return endDate;
 				}
 			}
 
@@ -41,18 +41,29 @@ namespace IdPhotos.HelperClasses
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			public ReportPeriod(int year, int startMonth, int endMonth)
 			{
+				startDate = new DateTime(year, startMonth, 1);
+				endDate = new DateTime(year, endMonth, DateTime.DaysInMonth(year, endMonth), 23, 59, 59);
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			public static List<ReportPeriod> CreatePeriodsList(ReportingMode mode, DateTime lastReportDate)
 			{
-				return null;
+				// the periods of the last report's year (at most the year before) up to the current year
+				List<ReportPeriod> periods = new List<ReportPeriod>();
+				int months = mode == ReportingMode.Monthly ? 1 : 2;
+				if (mode == ReportingMode.Disabled)
+					return periods;
+				int firstYear = Math.Max(lastReportDate.Year, CurrentDate.Year - 1);
+				for (int year = firstYear; year <= CurrentDate.Year; year++)
+					for (int month = 1; month <= 12; month += months)
+						periods.Add(new ReportPeriod(year, month, month + months - 1));
+				return periods;
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			public static ReportPeriod GetPeriod(List<ReportPeriod> periods, DateTime checkDate)
 			{
-				return null;
+				return periods.Find(p => p.StartDate <= checkDate && checkDate <= p.EndDate);
 			}
 		}
 
@@ -94,7 +105,7 @@ namespace IdPhotos.HelperClasses
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return default(DateTime);
+				return debugLastReportTime ?? Properties.Settings.Default.ppps_LastReportDate;
 			}
 		}
 
@@ -103,7 +114,7 @@ namespace IdPhotos.HelperClasses
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return default(DateTime);
+				return debugManualReportTime ?? Properties.Settings.Default.ppps_ManualReportDate;
 			}
 		}
 
@@ -112,7 +123,7 @@ namespace IdPhotos.HelperClasses
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return default(TimeSpan);
+				return debugSnoozeTime ?? _snoozeTime;
 			}
 		}
 
@@ -121,7 +132,7 @@ namespace IdPhotos.HelperClasses
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return default(DateTime);
+				return debugCurrentDate ?? DateTime.Now;
 			}
 		}
 
@@ -130,11 +141,12 @@ namespace IdPhotos.HelperClasses
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return null;
+				return _reportPeriods;
 			}
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			private set
 			{
+				_reportPeriods = value;
 			}
 		}
 
@@ -143,58 +155,65 @@ namespace IdPhotos.HelperClasses
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return default(ReportingMode);
+				return _mode;
 			}
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			private set
 			{
+				_mode = value;
 			}
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static void InitializeReporting(ReportingMode mode)
 		{
+			Mode = mode;
+			ReportPeriods = ReportPeriod.CreatePeriodsList(mode, lastReportDate);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static void ForceDisableDebugValues()
 		{
+			debugLastReportTime = null;
+			debugCurrentDate = null;
+			debugManualReportTime = null;
+			debugSnoozeTime = null;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static ReportPeriod GetLastPeriod()
 		{
-			return null;
+			return ReportPeriod.GetPeriod(ReportPeriods, GetCurrentPeriod().StartDate.AddDays(-1));
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static DateTime GetLastReportTime()
 		{
-			return default(DateTime);
+			return GetLastAutomaticReportTime() > GetLastManualReportTime() ? GetLastAutomaticReportTime() : GetLastManualReportTime();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static DateTime GetLastAutomaticReportTime()
 		{
-			return default(DateTime);
+			return lastReportDate;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static DateTime GetLastManualReportTime()
 		{
-			return default(DateTime);
+			return manualReportDate;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static ReportPeriod GetCurrentPeriod()
 		{
-			return null;
+			return ReportPeriod.GetPeriod(ReportPeriods, CurrentDate);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static DateTime GetEndDateForReport()
 		{
-			return default(DateTime);
+			return GetLastPeriod().EndDate;
 		}
 
 		/// <summary>
@@ -204,29 +223,44 @@ namespace IdPhotos.HelperClasses
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static bool NeedToSendReport(bool includeSnoozeTime)
 		{
-			return true;
+			// due once a period has ended that no report covers
+			if (Mode == ReportingMode.Disabled)
+				return false;
+			if (GetLastReportTime() >= GetCurrentPeriod().StartDate)
+				return false;
+			return !(includeSnoozeTime && IsSnooze());
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static bool CanSkipSend()
 		{
-			return true;
+			// a due report may be put off during the first snooze length of the new period only
+			return CurrentDate - GetCurrentPeriod().StartDate < snoozeTime;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static bool CanSendReport()
 		{
-			return true;
+			return Mode != ReportingMode.Disabled;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static void NotifyReportSend(bool manualReport)
 		{
+			if (manualReport)
+				Properties.Settings.Default.ppps_ManualReportDate = CurrentDate;
+			else
+				Properties.Settings.Default.ppps_LastReportDate = CurrentDate;
+			Properties.Settings.Default.ppps_Snooze = false;
+			Properties.Settings.Default.Save();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static void NotifySnooze()
 		{
+			Properties.Settings.Default.ppps_Snooze = true;
+			Properties.Settings.Default.ppps_SnoozeDate = CurrentDate;
+			Properties.Settings.Default.Save();
 		}
 
 		/// <summary>
@@ -235,23 +269,30 @@ namespace IdPhotos.HelperClasses
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static void EnableSnoozeFor1Hour()
 		{
+			Properties.Settings.Default.ppps_Snooze = true;
+			Properties.Settings.Default.ppps_SnoozeDate = CurrentDate + TimeSpan.FromHours(1) - snoozeTime;
+			Properties.Settings.Default.Save();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static bool IsSnooze()
 		{
-			return true;
+			return Properties.Settings.Default.ppps_Snooze && CurrentDate < Properties.Settings.Default.ppps_SnoozeDate + snoozeTime;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static TimeSpan SnoozeLeftTime()
 		{
-			return default(TimeSpan);
+			return IsSnooze() ? Properties.Settings.Default.ppps_SnoozeDate + snoozeTime - CurrentDate : TimeSpan.Zero;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static void ResetData()
 		{
+			Properties.Settings.Default.ppps_LastReportDate = DateTime.MinValue;
+			Properties.Settings.Default.ppps_ManualReportDate = DateTime.MinValue;
+			Properties.Settings.Default.ppps_Snooze = false;
+			Properties.Settings.Default.Save();
 		}
 
 		/// <summary>
@@ -260,6 +301,11 @@ namespace IdPhotos.HelperClasses
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static void TEST(DateTime? fakeLastReportDate, DateTime? fakeCurrentDate, DateTime? fakeManualReportDate, TimeSpan? fakeSnoozeTime)
 		{
+			debugLastReportTime = fakeLastReportDate;
+			debugCurrentDate = fakeCurrentDate;
+			debugManualReportTime = fakeManualReportDate;
+			debugSnoozeTime = fakeSnoozeTime;
+			ReportPeriods = ReportPeriod.CreatePeriodsList(Mode, lastReportDate);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
