@@ -193,23 +193,33 @@ namespace IdPhotos.Tests
             string error = null;
             using (var smtp = new Servers.SmtpServer(folder, 0, "studio", "right"))
             {
-                using (var form = new EmailMessageForm("Passport", "photo.jpg", "Ann", ""))
+                // the sending window continues on the window thread's context: this test thread's, pumped below
+                var previous = SynchronizationContext.Current;
+                SynchronizationContext.SetSynchronizationContext(new System.Windows.Forms.WindowsFormsSynchronizationContext());
+                try
                 {
-                    form.SendToEmailAddress = "ann@example.org";
-                    form.Subject = "Your photos";
-                    form.Email = "Here they are.";
-                    var message = PhotoEmail.CreateMessage(form, new[] { photo });
-                    using (var sending = new EmailSendingForm(message, "127.0.0.1", smtp.Port, "studio", password, 0, 0))
+                    using (var form = new EmailMessageForm("Passport", "photo.jpg", "Ann", ""))
                     {
-                        // the window's messages are pumped without showing it, until the send sets its result
-                        for (int i = 0; i < 2000 && sending.DialogResult == System.Windows.Forms.DialogResult.None; i++)
+                        form.SendToEmailAddress = "ann@example.org";
+                        form.Subject = "Your photos";
+                        form.Email = "Here they are.";
+                        var message = PhotoEmail.CreateMessage(form, new[] { photo });
+                        using (var sending = new EmailSendingForm(message, "127.0.0.1", smtp.Port, "studio", password, 0, 0))
                         {
-                            System.Windows.Forms.Application.DoEvents();
-                            Thread.Sleep(10);
+                            // the window's messages are pumped without showing it, until the send sets its result
+                            for (int i = 0; i < 2000 && sending.DialogResult == System.Windows.Forms.DialogResult.None; i++)
+                            {
+                                System.Windows.Forms.Application.DoEvents();
+                                Thread.Sleep(10);
+                            }
+                            Assert.Equal(System.Windows.Forms.DialogResult.OK, sending.DialogResult);
+                            error = sending.ErrorMessage;
                         }
-                        Assert.Equal(System.Windows.Forms.DialogResult.OK, sending.DialogResult);
-                        error = sending.ErrorMessage;
                     }
+                }
+                finally
+                {
+                    SynchronizationContext.SetSynchronizationContext(previous);
                 }
             }
             stored = Directory.GetFiles(folder, "*.eml");
