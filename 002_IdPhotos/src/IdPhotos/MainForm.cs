@@ -854,14 +854,14 @@ this.firstShown = true;
                     cropBarButton_Click(null, null);
                     ((PhotoChildForm)photoForm).SetPhotoPanel();
                     ((PhotoChildForm)photoForm).RefreshContetnt();
-                } else if (photoForm is Printing) {
+                } else if (photoForm is PrintChildForm) {
                     this.leftBar_PrintButton.Parent.Parent.Parent = this.contextParentPanel;
                     printerCalibaritionButton_Click(null, null);
-                    ((Printing)photoForm).RefreshContetnt();
-                } else if (photoForm is IdPhotos.Statistics) {
+                    ((PrintChildForm)photoForm).RefreshContetnt();
+                } else if (photoForm is StatisticsChildForm) {
                     this.leftBar_StatsButton.Parent.Parent.Parent = this.contextParentPanel;
                     statisticsBarButtonItem_Click(null, null);
-                    ((IdPhotos.Statistics)photoForm).doInitialSelection();
+                    ((StatisticsChildForm)photoForm).doInitialSelection();
                 }
 
             }
@@ -2353,15 +2353,15 @@ ApplSettings.Default.BackPhotoFromArchiveSync = UC_CropBackPanel.IsAlignmentAndF
         [MethodImpl(MethodImplOptions.NoInlining)]
         public DialogResult CloseAllMidiChildsMessageBox(Form parent) {
             DialogResult result = DialogResult.Yes;
-            Printing printingWindow = null;
+            PrintChildForm printingWindow = null;
             // Every closing-aware child is asked in turn; the first Cancel stops the loop and
             // leaves all windows open.
             foreach (Form form in this.MdiChildren) {
                 if (form is BaseClosingForm) {
                     DialogResult r = LngProvider.ShowMessageDialog(I18n.CloseMdiChildForm,  form.Text);
 
-                    if (form is Printing) {
-                        printingWindow = (Printing)form;
+                    if (form is PrintChildForm) {
+                        printingWindow = (PrintChildForm)form;
                     }
 
                     if (r == DialogResult.Cancel) {
