@@ -2540,6 +2540,14 @@ var ds = pd.ShowDialog();
                 updateWatchedFolderIcon();
             }
         }
+        /// <summary>
+        /// The watched and Wi-Fi folder buttons show their folders' current state.
+        /// </summary>
+        internal void RefreshWatcherIcons() {
+            updateWatchedFolderIcon();
+            updateEyeFiIcon();
+        }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void updateWatchedFolderIcon() {
             FolderWatcher watcher = FilesCollector.Instance.WatchFolder;
