@@ -1438,7 +1438,7 @@ optionsForm.ShowDialog();
 
             if (exists) {
                 try {
-                    Launcher.LaunchFile(fileName);
+                    MelnoLia.WinSystem.Launcher.LaunchFile(fileName);
                 } catch (Exception e1) {
                     LngProvider.ShowMessageDialog(
                          " Msg:" + e1.Message + "\nFile: " + fileName + "\nStack: " + e1.StackTrace
@@ -1487,9 +1487,9 @@ optionsForm.ShowDialog();
                 // The serial number is appended to the dealer link only when the licence server
                 // data validates.
                 if (LicenceObject.validateLicenceServerData(licenceObj))
-                    Launcher.LaunchURL(this.dealerLogo.SmsWWWLink + "?LicNumber=" + licenceObj.GetSerialNumber());
+                    MelnoLia.WinSystem.Launcher.LaunchURL(this.dealerLogo.SmsWWWLink + "?LicNumber=" + licenceObj.GetSerialNumber());
                 else
-                    Launcher.LaunchURL(this.dealerLogo.SmsWWWLink);
+                    MelnoLia.WinSystem.Launcher.LaunchURL(this.dealerLogo.SmsWWWLink);
             }
         }
 
@@ -1572,7 +1572,7 @@ optionsForm.ShowDialog();
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void smsGdprAssistantButton_Click(object sender, EventArgs e) {
-            Launcher.EnqueueCommand(
+            MelnoLia.WinSystem.Launcher.EnqueueCommand(
                 new MelnoLia.WinSystem.InetLauncherCommand(
                     AppGenParams.WebSiteLinks.GetAssistantSurveyGdprLink(Application.StartupPath,
                     Settings.Default.ActualLicenseNumber, Settings.Default.opUserLogin,
@@ -1684,7 +1684,7 @@ optionsForm.ShowDialog();
                     licenceObj.SendData6Service();
 
                     try {
-                        Launcher.LaunchFile(sSave);
+                        MelnoLia.WinSystem.Launcher.LaunchFile(sSave);
                     } catch {}
 
                     CalrenixDocuments.TryGetGlobalCRC16 = false;
@@ -2981,7 +2981,7 @@ applicationMenu.HidePopup();
                     : null;
 
             try {
-Launcher.EnqueueCommand(new TaskManagerLauncherCommand(""));
+MelnoLia.WinSystem.Launcher.EnqueueCommand(new TaskManagerLauncherCommand(""));
             } catch(Exception x) { MessageBox.Show(x.Message + "\n" + x.StackTrace); }
 
             if (pp != null) {
