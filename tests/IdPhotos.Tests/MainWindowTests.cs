@@ -1,0 +1,52 @@
+using System;
+using System.Windows.Forms;
+using Pixel.Controls;
+using Xunit;
+
+namespace IdPhotos.Tests
+{
+    public class MainWindowTests
+    {
+        private static Notebook wizard(params string[] pages)
+        {
+            Notebook notebook = new Notebook();
+            foreach (string name in pages)
+                notebook.Controls.Add(new NotebookPage { Name = name });
+            return notebook;
+        }
+
+        [Fact]
+        public void WizardNotebookShowsOnePageAndStepsThroughThem()
+        {
+            using (Notebook notebook = wizard("serial", "sending", "result"))
+            {
+                Assert.Equal("serial", notebook.SelectedPage.Name);
+                Assert.False(((Control)notebook.TabPages["sending"]).Visible);
+
+                notebook.NextPage();
+                notebook.NextPage();
+                notebook.NextPage();
+                Assert.Equal("result", notebook.SelectedPage.Name);
+                Assert.True(((Control)notebook.TabPages["result"]).Visible);
+                Assert.False(((Control)notebook.TabPages["serial"]).Visible);
+
+                notebook.PreviousPage();
+                Assert.Equal(1, notebook.SelectedPageIndex);
+            }
+        }
+
+        [Fact]
+        public void RemovingTheShownPageShowsTheFirstAndAForeignPageIsRefused()
+        {
+            using (Notebook notebook = wizard("serial", "sending"))
+            {
+                notebook.SelectedTabPage = notebook.TabPages["sending"];
+                notebook.TabPages.Remove(notebook.TabPages["sending"]);
+                Assert.Equal("serial", notebook.SelectedPage.Name);
+                Assert.Equal(1, notebook.PageCount);
+
+                Assert.Throws<ApplicationException>(() => notebook.RemovePage(new NotebookPage()));
+            }
+        }
+    }
+}
