@@ -3455,6 +3455,8 @@ File.Delete(MainForm.ApplicationExternalSignalWatcherQuitFile);
             }
 
             Show();
+            // It went to the tray minimized; it comes back in its normal size.
+            WindowState = FormWindowState.Normal;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -786,6 +786,10 @@ namespace MelnoLia.CustomLookControls
                 }
             }
 
+            // A window that minimizes to the tray tells its owner, which hides it behind the tray icon.
+            if (WindowState == FormWindowState.Minimized && MinimizeToTray && OnMinimizeToTry != null)
+                OnMinimizeToTry(this, EventArgs.Empty);
+
             // Every resize sets the visibility of the maximize and restore controls from
             // WindowState; a minimized window counts as not maximized.
             if (WindowState == FormWindowState.Maximized)
