@@ -4242,5 +4242,25 @@ namespace IdPhotos.Properties
 				return defaultInstance;
 			}
 		}
+
+		[UserScopedSetting]
+		[DefaultSettingValue("")]
+		[DebuggerNonUserCode]
+		[SettingsProvider(typeof(PTSettingsProvider))]
+		public string burnerStandInFolder
+		{
+			get { return (string)this["burnerStandInFolder"]; }
+			set { this["burnerStandInFolder"] = value; }
+		}
+
+		[UserScopedSetting]
+		[DefaultSettingValue("")]
+		[DebuggerNonUserCode]
+		[SettingsProvider(typeof(PTSettingsProvider))]
+		public string portableDeviceStandInFolder
+		{
+			get { return (string)this["portableDeviceStandInFolder"]; }
+			set { this["portableDeviceStandInFolder"] = value; }
+		}
 	}
 }

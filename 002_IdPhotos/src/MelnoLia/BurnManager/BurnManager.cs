@@ -74,38 +74,108 @@ namespace MelnoLia.BurnManager
 
         #region methods
 
+        /// <summary>
+        /// One line per recorder: its drive path and product name, e.g. "D:\ [DVD RW]".
+        /// </summary>
         public List<string> GetAvailableRecorderSimpleInfo()
         {
-            return null;
+            List<string> info = new List<string>();
+            foreach (MsftDiscRecorder2 recorder in this.recordingDevices)
+            {
+                info.Add(BurnManager.SimpleInfo(recorder));
+            }
+            return info;
         }
 
         public List<string> GetAvailableRecorderAdvInfo()
         {
-            return null;
+            List<string> info = new List<string>();
+            foreach (MsftDiscRecorder2 recorder in this.recordingDevices)
+            {
+                info.Add(string.Format("{0} {1} {2} ({3})", recorder.VendorId, recorder.ProductId, recorder.ProductRevision, BurnManager.SimpleInfo(recorder)));
+            }
+            return info;
         }
 
+        /// <summary>
+        /// An empty name picks the first recorder; a name no recorder has is refused.
+        /// </summary>
         public void SetCurrentRecorder(string _driver)
         {
+            if (string.IsNullOrEmpty(_driver))
+            {
+                this.currentRecorder = this.recordingDevices.Count > 0 ? this.recordingDevices[0] : null;
+                return;
+            }
+
+            foreach (MsftDiscRecorder2 recorder in this.recordingDevices)
+            {
+                if (BurnManager.SimpleInfo(recorder) == _driver)
+                {
+                    this.currentRecorder = recorder;
+                    return;
+                }
+            }
+            throw new BurnDeviceSelectionException("Recorder not found: " + _driver);
         }
 
         public void SetConfiguration(string _driver, VerificationType _verification, bool _closeMedia, bool _eject, string _volume)
         {
+            this.SetCurrentRecorder(_driver);
+            this.Veryfication = _verification;
+            this.CloseMedia = _closeMedia;
+            this.EjectAfterBurn = _eject;
+            this.VolumeName = _volume;
         }
 
+        /// <summary>
+        /// Starts the burn on the background worker; OnBeginBurn is raised first, on the caller's
+        /// thread.
+        /// </summary>
         public void LetsBurn(List<string> _files)
         {
+            if (this.currentRecorder == null)
+            {
+                throw new BurnDeviceSelectionException("No recorder selected");
+            }
+            if (this.isBurning || this.backgroundBurnWorker.IsBusy)
+            {
+                return;
+            }
+
+            this.PrepareFilesToBurn(_files);
+            this.isBurning = true;
+            this.burnData.uniqueRecorderId = this.currentRecorder.ActiveDiscRecorder;
+
+            if (this.beginBurnHandler != null)
+            {
+                this.beginBurnHandler();
+            }
+            this.backgroundBurnWorker.RunWorkerAsync(this.burnData);
         }
 
         public void CancelBurning()
         {
+            if (this.backgroundBurnWorker.IsBusy)
+            {
+                this.backgroundBurnWorker.CancelAsync();
+            }
         }
 
         public void StartDetectingMedia()
         {
+            if (!this.backgroundDetectWorker.IsBusy)
+            {
+                this.backgroundDetectWorker.RunWorkerAsync(this.currentRecorder);
+            }
         }
 
         public void CancelDetecting()
         {
+            if (this.backgroundDetectWorker.IsBusy)
+            {
+                this.backgroundDetectWorker.CancelAsync();
+            }
         }
 
         /// <summary>
@@ -113,6 +183,12 @@ namespace MelnoLia.BurnManager
         /// </summary>
         public void StopMediaWatching()
         {
+            if (this.mediaWatcher != null)
+            {
+                this.mediaWatcher.Stop();
+                this.mediaWatcher.Dispose();
+                this.mediaWatcher = null;
+            }
         }
 
         /// <summary>
@@ -120,7 +196,36 @@ namespace MelnoLia.BurnManager
         /// </summary>
         private static List<MsftDiscRecorder2> FillRecordingDevice()
         {
-            return null;
+            List<MsftDiscRecorder2> devices = new List<MsftDiscRecorder2>();
+            try
+            {
+                MsftDiscMaster2 discMaster = new MsftDiscMaster2();
+                if (!discMaster.IsSupportedEnvironment)
+                {
+                    return devices;
+                }
+                foreach (string uniqueRecorderId in discMaster)
+                {
+                    MsftDiscRecorder2 discRecorder = new MsftDiscRecorder2();
+                    discRecorder.InitializeDiscRecorder(uniqueRecorderId);
+                    devices.Add(discRecorder);
+                }
+            }
+            catch (COMException ex)
+            {
+                throw new BurnIMAPI2DetectionException(ex);
+            }
+            return devices;
+        }
+
+        private static string SimpleInfo(IDiscRecorder2 recorder)
+        {
+            string devicePaths = string.Empty;
+            foreach (string volumePath in recorder.VolumePathNames)
+            {
+                devicePaths += (devicePaths.Length > 0 ? "," : string.Empty) + volumePath;
+            }
+            return string.Format("{0} [{1}]", devicePaths, recorder.ProductId);
         }
 
         private void registerCDWatcherEvent()
@@ -149,6 +254,18 @@ namespace MelnoLia.BurnManager
         /// <param name="e">Argumenty zdarzenia useranego.</param>
         private void backgroundDetectWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            bool ready = e.Error == null && !e.Cancelled && (bool)e.Result;
+            if (e.Error != null)
+            {
+                this.fullCapacity = 0;
+                this.spaceInMB = 0;
+                this.formatedSpaceMessage = e.Error.Message;
+            }
+
+            if (this.detectionFinishHandler != null)
+            {
+                this.detectionFinishHandler(ready, e.Error);
+            }
         }
 
         /// <summary>
@@ -156,6 +273,26 @@ namespace MelnoLia.BurnManager
         /// </summary>
         private void backgroundDetectWorker_DoWork(object sender, DoWorkEventArgs e)
         {
+            MsftDiscRecorder2 recorder = (MsftDiscRecorder2)e.Argument;
+            if (recorder == null)
+            {
+                throw new BurnDeviceSelectionException("No recorder selected");
+            }
+
+            MsftDiscFormat2Data discFormatData = new MsftDiscFormat2Data();
+            discFormatData.Recorder = recorder;
+            if (!discFormatData.IsCurrentMediaSupported(recorder))
+            {
+                // No disc (or one the recorder cannot write): nothing to measure.
+                this.fullCapacity = 0;
+                this.spaceInMB = 0;
+                this.formatedSpaceMessage = "There is no media in the device.";
+                e.Result = false;
+                return;
+            }
+
+            this.GetMediaFreeSizeInMB(out this.fullCapacity, out this.spaceInMB, out this.formatedSpaceMessage);
+            e.Result = true;
         }
 
         /// <summary>
@@ -165,6 +302,51 @@ namespace MelnoLia.BurnManager
         /// <param name="e">Argument Zdarzenia.</param>
         private void backgroundBurnWorker_DoWork(object sender, DoWorkEventArgs e)
         {
+            MsftDiscRecorder2 discRecorder = new MsftDiscRecorder2();
+            discRecorder.InitializeDiscRecorder(this.burnData.uniqueRecorderId);
+            discRecorder.AcquireExclusiveAccess(true, this.mainSWName);
+            try
+            {
+                MsftDiscFormat2Data discFormatData = new MsftDiscFormat2Data();
+                discFormatData.Recorder = discRecorder;
+                discFormatData.ClientName = this.mainSWName;
+                discFormatData.ForceMediaToBeClosed = this.closeMedia;
+                ((IBurnVerification)discFormatData).BurnVerificationLevel = (IMAPI_BURN_VERIFICATION_LEVEL)this.verification;
+
+                // An appendable disc brings its earlier sessions into the new image.
+                object[] multisessionInterfaces = null;
+                if (discFormatData.IsCurrentMediaSupported(discRecorder) && !discFormatData.MediaHeuristicallyBlank)
+                {
+                    multisessionInterfaces = discFormatData.MultisessionInterfaces;
+                }
+
+                IStream fileSystem;
+                if (!this.CreateMediaFileSystem(discRecorder, multisessionInterfaces, out fileSystem))
+                {
+                    e.Result = -1;
+                    return;
+                }
+
+                discFormatData.Update += this.discFormatData_Update;
+                try
+                {
+                    discFormatData.Write(fileSystem);
+                    e.Result = 0;
+                }
+                finally
+                {
+                    discFormatData.Update -= this.discFormatData_Update;
+                }
+
+                if (this.ejectAfterBurn)
+                {
+                    discRecorder.EjectMedia();
+                }
+            }
+            finally
+            {
+                discRecorder.ReleaseExclusiveAccess();
+            }
         }
 
         /// <summary>
@@ -172,6 +354,17 @@ namespace MelnoLia.BurnManager
         /// </summary>
         private void backgroundBurnWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            this.isBurning = false;
+            bool success = e.Error == null && !e.Cancelled && (int)e.Result == 0;
+
+            if (e.Error != null && this.throwExceptionHandler != null)
+            {
+                this.throwExceptionHandler(e.Error, BurnManager.TryAnalyseErrorCode(e.Error.Message));
+            }
+            if (this.burnProcessCompleteHandler != null)
+            {
+                this.burnProcessCompleteHandler(success);
+            }
         }
 
         /// <summary>
@@ -179,7 +372,32 @@ namespace MelnoLia.BurnManager
         /// </summary>
         private void backgroundBurnWorker_ProgressChanged(object sender, ProgressChangedEventArgs e)
         {
+            BurnData data = (BurnData)e.UserState;
+            if (this.burnProcessProgressHandler == null)
+            {
+                return;
+            }
 
+            if (data.task == BURN_MEDIA_TASK.BURN_MEDIA_TASK_FILE_SYSTEM)
+            {
+                this.burnProcessProgressHandler(e.ProgressPercentage, BurnProgress.TaskFileSystem, data.statusMessage);
+                return;
+            }
+
+            BurnProgress progress;
+            switch (data.currentAction)
+            {
+                case IMAPI_FORMAT2_DATA_WRITE_ACTION.IMAPI_FORMAT2_DATA_WRITE_ACTION_VALIDATING_MEDIA: progress = BurnProgress.ActionValidatingMedia; break;
+                case IMAPI_FORMAT2_DATA_WRITE_ACTION.IMAPI_FORMAT2_DATA_WRITE_ACTION_FORMATTING_MEDIA: progress = BurnProgress.ActionFormatingMedia; break;
+                case IMAPI_FORMAT2_DATA_WRITE_ACTION.IMAPI_FORMAT2_DATA_WRITE_ACTION_INITIALIZING_HARDWARE: progress = BurnProgress.ActionInitializingHardware; break;
+                case IMAPI_FORMAT2_DATA_WRITE_ACTION.IMAPI_FORMAT2_DATA_WRITE_ACTION_CALIBRATING_POWER: progress = BurnProgress.ActionCalibratingPower; break;
+                case IMAPI_FORMAT2_DATA_WRITE_ACTION.IMAPI_FORMAT2_DATA_WRITE_ACTION_WRITING_DATA: progress = BurnProgress.ActionWritingData; break;
+                case IMAPI_FORMAT2_DATA_WRITE_ACTION.IMAPI_FORMAT2_DATA_WRITE_ACTION_FINALIZATION: progress = BurnProgress.ActionFinalization; break;
+                case IMAPI_FORMAT2_DATA_WRITE_ACTION.IMAPI_FORMAT2_DATA_WRITE_ACTION_COMPLETED: progress = BurnProgress.ActionComplete; break;
+                case IMAPI_FORMAT2_DATA_WRITE_ACTION.IMAPI_FORMAT2_DATA_WRITE_ACTION_VERIFYING: progress = BurnProgress.ActionVerifying; break;
+                default: progress = BurnProgress.MediaTaskWriting; break;
+            }
+            this.burnProcessProgressHandler(e.ProgressPercentage, progress, data.statusMessage);
         }
         #endregion background worker methods - metody wątków w tle
 
@@ -190,7 +408,11 @@ namespace MelnoLia.BurnManager
         /// </summary>
         private void PrepareFilesToBurn(List<string> _files)
         {
-
+            this.filesToBurn = new List<FileItem>();
+            foreach (string file in _files)
+            {
+                this.filesToBurn.Add(new FileItem(file));
+            }
         }
 
         /// <summary>
@@ -204,6 +426,37 @@ namespace MelnoLia.BurnManager
             // An out parameter must be assigned on every return path, so _dataStream is set even
             // when no stream is produced.
             _dataStream = null;
+
+            MsftFileSystemImage fileSystemImage = new MsftFileSystemImage();
+            fileSystemImage.ChooseImageDefaults(_discRecorder);
+            fileSystemImage.FileSystemsToCreate = FsiFileSystems.FsiFileSystemJoliet | FsiFileSystems.FsiFileSystemISO9660;
+            fileSystemImage.VolumeName = this.volumeName;
+            fileSystemImage.Update += this.fileSystemImage_Update;
+
+            if (_multisessionInterfaces != null)
+            {
+                fileSystemImage.MultisessionInterfaces = _multisessionInterfaces;
+                fileSystemImage.ImportFileSystem();
+            }
+
+            IFsiDirectoryItem rootItem = fileSystemImage.Root;
+            foreach (FileItem item in this.filesToBurn)
+            {
+                if (this.backgroundBurnWorker.CancellationPending)
+                {
+                    break;
+                }
+                item.AddToFileSystem(rootItem);
+            }
+
+            if (this.backgroundBurnWorker.CancellationPending)
+            {
+                fileSystemImage.Update -= this.fileSystemImage_Update;
+                return false;
+            }
+
+            _dataStream = fileSystemImage.CreateResultImage().ImageStream;
+            fileSystemImage.Update -= this.fileSystemImage_Update;
             return true;
         }
 
@@ -213,6 +466,18 @@ namespace MelnoLia.BurnManager
         [SuppressMessage("Microsoft.Usage", "CA2208:InstantiateArgumentExceptionsCorrectly")]
         private void fileSystemImage_Update([In, MarshalAs(UnmanagedType.IDispatch)] object _sender, [In, MarshalAs(UnmanagedType.BStr)] string _currentFile, [In] int _copiedSectors, [In] int _totalSectors)
         {
+            int percentProgress = 0;
+            if (_copiedSectors > 0 && _totalSectors > 0)
+            {
+                percentProgress = (_copiedSectors * 100) / _totalSectors;
+            }
+
+            if (!string.IsNullOrEmpty(_currentFile))
+            {
+                this.burnData.statusMessage = "Adding \"" + System.IO.Path.GetFileName(_currentFile) + "\" to image...";
+            }
+            this.burnData.task = BURN_MEDIA_TASK.BURN_MEDIA_TASK_FILE_SYSTEM;
+            this.backgroundBurnWorker.ReportProgress(Math.Min(100, percentProgress), this.burnData.Copy());
         }
 
         /// <summary>
@@ -221,6 +486,51 @@ namespace MelnoLia.BurnManager
         [System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Maintainability", "CA1502:AvoidExcessiveComplexity")]
         private void discFormatData_Update([In, MarshalAs(UnmanagedType.IDispatch)] object sender, [In, MarshalAs(UnmanagedType.IDispatch)] object progress)
         {
+            // A cancel asked of the worker stops the writer.
+            if (this.backgroundBurnWorker.CancellationPending)
+            {
+                ((MsftDiscFormat2Data)sender).CancelWrite();
+                return;
+            }
+
+            IDiscFormat2DataEventArgs eventArgs = (IDiscFormat2DataEventArgs)progress;
+
+            this.burnData.task = BURN_MEDIA_TASK.BURN_MEDIA_TASK_WRITING;
+            this.burnData.elapsedTime = eventArgs.ElapsedTime;
+            this.burnData.remainingTime = eventArgs.RemainingTime;
+            this.burnData.totalTime = eventArgs.TotalTime;
+            this.burnData.currentAction = eventArgs.CurrentAction;
+            this.burnData.startLba = eventArgs.StartLba;
+            this.burnData.sectorCount = eventArgs.SectorCount;
+            this.burnData.lastReadLba = eventArgs.LastReadLba;
+            this.burnData.lastWrittenLba = eventArgs.LastWrittenLba;
+            this.burnData.totalSystemBuffer = eventArgs.TotalSystemBuffer;
+            this.burnData.usedSystemBuffer = eventArgs.UsedSystemBuffer;
+            this.burnData.freeSystemBuffer = eventArgs.FreeSystemBuffer;
+
+            int percent;
+            switch (eventArgs.CurrentAction)
+            {
+                case IMAPI_FORMAT2_DATA_WRITE_ACTION.IMAPI_FORMAT2_DATA_WRITE_ACTION_WRITING_DATA:
+                    long written = eventArgs.LastWrittenLba - eventArgs.StartLba + 1;
+                    percent = eventArgs.SectorCount > 0 ? (int)Math.Min(99, written * 100 / eventArgs.SectorCount) : 0;
+                    this.burnData.statusMessage = string.Format("Writing data: {0} %", percent);
+                    break;
+                case IMAPI_FORMAT2_DATA_WRITE_ACTION.IMAPI_FORMAT2_DATA_WRITE_ACTION_FINALIZATION:
+                case IMAPI_FORMAT2_DATA_WRITE_ACTION.IMAPI_FORMAT2_DATA_WRITE_ACTION_VERIFYING:
+                    percent = 99;
+                    this.burnData.statusMessage = eventArgs.CurrentAction == IMAPI_FORMAT2_DATA_WRITE_ACTION.IMAPI_FORMAT2_DATA_WRITE_ACTION_VERIFYING ? "Verifying" : "Finalizing writing";
+                    break;
+                case IMAPI_FORMAT2_DATA_WRITE_ACTION.IMAPI_FORMAT2_DATA_WRITE_ACTION_COMPLETED:
+                    percent = 100;
+                    this.burnData.statusMessage = "Completed!";
+                    break;
+                default:
+                    percent = 0;
+                    this.burnData.statusMessage = eventArgs.CurrentAction.ToString();
+                    break;
+            }
+            this.backgroundBurnWorker.ReportProgress(percent, this.burnData.Copy());
         }
 
         /// <summary>
@@ -228,6 +538,31 @@ namespace MelnoLia.BurnManager
         /// </summary>
         private static ErrorCode TryAnalyseErrorCode(string _errorMess)
         {
+            string message = (_errorMess ?? string.Empty).ToLowerInvariant();
+            if (message.Contains("no media"))
+                return ErrorCode.NoMediaInDevice;
+            if (message.Contains("too large"))
+                return ErrorCode.StreamToLargeForCurrentMedia;
+            if (message.Contains("not blank"))
+                return ErrorCode.MediaNotBlank;
+            if (message.Contains("cancel"))
+                return ErrorCode.RequestCanceled;
+            if (message.Contains("verification"))
+                return ErrorCode.BurnVeryficationFailed;
+            if (message.Contains("too many tracks"))
+                return ErrorCode.TooManyTracks;
+            if (message.Contains("upside down"))
+                return ErrorCode.MediaUpsideDown;
+            if (message.Contains("becoming ready"))
+                return ErrorCode.MediaBecomingReady;
+            if (message.Contains("busy"))
+                return ErrorCode.MediaBusy;
+            if (message.Contains("write protected"))
+                return ErrorCode.MediaDriverProtected;
+            if (message.Contains("incompatible") || message.Contains("not supported"))
+                return ErrorCode.MediaIncompatible;
+            if (message.Contains("invalid response"))
+                return ErrorCode.InvalideResponseFromDevice;
             return ErrorCode.Unknown;
         }
         #endregion
@@ -239,6 +574,18 @@ namespace MelnoLia.BurnManager
             _spaceInMB = 0;
             _fullCapacity = 0;
             _formatedSpaceMessage = string.Empty;
+
+            MsftDiscFormat2Data discFormatData = new MsftDiscFormat2Data();
+            discFormatData.Recorder = this.currentRecorder;
+            if (!discFormatData.IsCurrentMediaSupported(this.currentRecorder))
+            {
+                return;
+            }
+
+            const long sectorSize = 2048;
+            _fullCapacity = discFormatData.TotalSectorsOnMedia * sectorSize / (1024 * 1024);
+            _spaceInMB = discFormatData.FreeSectorsOnMedia * sectorSize / (1024 * 1024);
+            _formatedSpaceMessage = string.Format("{0} MB / {1} MB", _spaceInMB, _fullCapacity);
         }
 
         #region Outside Events
@@ -294,38 +641,38 @@ namespace MelnoLia.BurnManager
 
         public event BeginBurnDelegate OnBeginBurn
         {
-            add { }
-            remove { }
+            add { this.beginBurnHandler += value; }
+            remove { this.beginBurnHandler -= value; }
         }
 
         public event BurnProcessCompleteDelegate OnBurnProcessComplete
         {
-            add { }
-            remove { }
+            add { this.burnProcessCompleteHandler += value; }
+            remove { this.burnProcessCompleteHandler -= value; }
         }
 
         public event BurnProcessProgressDelegate OnBurnProcessProgress
         {
-            add { }
-            remove { }
+            add { this.burnProcessProgressHandler += value; }
+            remove { this.burnProcessProgressHandler -= value; }
         }
 
         public event ThrowExceptionDelegate OnThrowException
         {
-            add { }
-            remove { }
+            add { this.throwExceptionHandler += value; }
+            remove { this.throwExceptionHandler -= value; }
         }
 
         public event DetectionFinishDelegate OnDetectionFinish
         {
-            add { }
-            remove { }
+            add { this.detectionFinishHandler += value; }
+            remove { this.detectionFinishHandler -= value; }
         }
 
         public event MediaStatusChangedDelegate OnMediaStatusChanged
         {
-            add { }
-            remove { }
+            add { this.mediaStatusChangedHandler += value; }
+            remove { this.mediaStatusChangedHandler -= value; }
         }
         #endregion
 
@@ -333,52 +680,52 @@ namespace MelnoLia.BurnManager
 
         public VerificationType Veryfication
         {
-            get { return VerificationType.None; }
-            set { }
+            get { return this.verification; }
+            set { this.verification = value; }
         }
 
         public Boolean CloseMedia
         {
-            get { return true; }
-            set { }
+            get { return this.closeMedia; }
+            set { this.closeMedia = value; }
         }
 
         public Boolean EjectAfterBurn
         {
-            get { return true; }
-            set { }
+            get { return this.ejectAfterBurn; }
+            set { this.ejectAfterBurn = value; }
         }
 
         public string MainSwName
         {
-            get { return null; }
-            set { }
+            get { return this.mainSWName; }
+            set { this.mainSWName = value; }
         }
 
         public bool IsBurning
         {
-            get { return true; }
+            get { return this.isBurning; }
         }
 
         public string VolumeName
         {
-            get { return null; }
-            set { }
+            get { return this.volumeName; }
+            set { this.volumeName = value; }
         }
 
         public long FullCapacity
         {
-            get { return 0; }
+            get { return this.fullCapacity; }
         }
 
         public long SpaceInMb
         {
-            get { return 0; }
+            get { return this.spaceInMB; }
         }
 
         public string FormatedSpaceMessage
         {
-            get { return null; }
+            get { return this.formatedSpaceMessage; }
         }
         #endregion
 
@@ -389,6 +736,11 @@ namespace MelnoLia.BurnManager
         [SuppressMessage("Microsoft.Design", "CA1063:ImplementIDisposableCorrectly")]
         public void Dispose()
         {
+            this.CancelBurning();
+            this.CancelDetecting();
+            this.StopMediaWatching();
+            this.backgroundBurnWorker.Dispose();
+            this.backgroundDetectWorker.Dispose();
         }
         #endregion IDisposable pattern
         #endregion methods
