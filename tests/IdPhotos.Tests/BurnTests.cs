@@ -18,7 +18,13 @@ namespace IdPhotos.Tests
         {
             Directory.CreateDirectory(recorder);
             Directory.CreateDirectory(photos);
+        }
+
+        private BurnManager Manager()
+        {
+            // Set each time: the start tests reload the settings beside these.
             IdPhotos.Properties.Settings.Default.burnerStandInFolder = recorder;
+            return new BurnManager();
         }
 
         public void Dispose()
@@ -52,7 +58,7 @@ namespace IdPhotos.Tests
         {
             var run = new Run();
             var done = new ManualResetEventSlim();
-            using (var manager = new BurnManager())
+            using (var manager = Manager())
             {
                 manager.OnBurnProcessProgress += (percent, step, message) => { lock (run) { run.Steps.Add(step); run.MaxPercent = Math.Max(run.MaxPercent, percent); run.LastReport = Environment.TickCount; } };
                 manager.OnThrowException += (ex, code) => run.Errors.Add(code);
@@ -90,7 +96,7 @@ namespace IdPhotos.Tests
         {
             var detected = new ManualResetEventSlim();
             bool ready = true;
-            using (var manager = new BurnManager())
+            using (var manager = Manager())
             {
                 manager.OnDetectionFinish += (ok, error) => { ready = ok; detected.Set(); };
                 manager.StartDetectingMedia();
