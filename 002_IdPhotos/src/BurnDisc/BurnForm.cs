@@ -7,12 +7,10 @@ using System.Windows.Forms;
 using IdPhotos.Properties;
 using DevExpress.XtraEditors;
 using System.IO;
-using uVf2tWQFRmmpU1vgVb;
-using ArI39qFu4UqwMXNLU29;
-using ixfDtcfEZDNGCCasiX;
-using KMdNydcXdSpRgrG3q0;
-using sY0pL2LEg9PbrjH52M;
-using h5aOCj15Pj45yE3A8f;
+using MelnoLia.BurnManager;
+using MelnoLia.Controls;
+using MelnoLia.ExDevExpressControls;
+using IdPhotos.CustomMessageBoxes;
 using StringLookup;
 
 namespace BurnDisc
@@ -25,26 +23,26 @@ namespace BurnDisc
             BurnFiles = 1
         }
 
-        public delegate string FileNameProvider(string fileName, int fileExtFilterIndex, i2XudiaSynH8mYebsjQ.JuXXWFasiCUleZloMYH.SelectionResult renderType);
-        private delegate void BurnErrorHandler(Exception _ex, DiscBurner.BurnErrorCode _erroCode);
+        public delegate string FileNameProvider(string fileName, int fileExtFilterIndex, PhotosSelectionMessageBox.RenderType renderType);
+        private delegate void BurnErrorHandler(Exception _ex, BurnManager.ErrorCode _erroCode);
         private delegate void DiscInsertedHandler(bool inserted);
 
         // fields
 
         private Boolean burnRequested;
-        private DiscBurner use_ms_driver;
+        private BurnManager use_ms_driver;
         private List<String> fileNames;
         private readonly BurnMode burnMode;
         private Boolean presetLocked;
         private Boolean showDeviceErrors;
         private Boolean initializingRecorder;
         private Boolean autoBurnStarted;
-        private i2XudiaSynH8mYebsjQ.JuXXWFasiCUleZloMYH.SelectionResult renderType;
+        private PhotosSelectionMessageBox.RenderType renderType;
         private FileNameProvider fileNameRequested;
 
         // constructors
 
-        public BurnForm(BurnMode mode, List<String> files, i2XudiaSynH8mYebsjQ.JuXXWFasiCUleZloMYH.SelectionResult selectionRenderType)
+        public BurnForm(BurnMode mode, List<String> files, PhotosSelectionMessageBox.RenderType selectionRenderType)
         {
             fileNames = new List<String>();
 
@@ -72,9 +70,9 @@ namespace BurnDisc
         void ApplyThemeColors()
         {
             // standard background color
-            BackColor = ThemeProvider.rbIlLJQq47().I2SQcZV7U7E();
+            BackColor = SystemColors.Control;
 
-            xtraTabControl_lngi.BackColor = ThemeProvider.rbIlLJQq47().I2SQcZV7U7E();
+            xtraTabControl_lngi.BackColor = SystemColors.Control;
         }
 
         void InitializeBurnPages()
@@ -136,7 +134,7 @@ namespace BurnDisc
                         }
                         else
                         {
-                            use_ms_driver.ynFvgWdqoZ(selectedRecorder);
+                            use_ms_driver.SetCurrentRecorder(selectedRecorder);
                             parseFilesToBurn();
                         }
                     }
@@ -174,15 +172,15 @@ namespace BurnDisc
             {
                 // Each handler is attached before the device list is read, so nothing the driver
                 // raises after this point is missed.
-                use_ms_driver = new DiscBurner() { VolumeName = Application.ProductName };
-                use_ms_driver.Oh9vVYrhTL(new DiscBurner.BurnCompletedHandler(disableCtrlForProgressResponse));
-                use_ms_driver.dSwvJfP8We(new DiscBurner.DeviceReadyHandler(onSupportedActions));
-                use_ms_driver.oSevQCWbOE(new DiscBurner.StepProgressHandler(HandleBurnEvent));
-                use_ms_driver.bScvzVUpBw(new DiscBurner.BurnErrorEventHandler(HandleBurnDataEvent));
-                use_ms_driver.VTULqNTkCW(new DiscBurner.BurnProgressHandler(HandleDeviceState));
-                use_ms_driver.XlwLKeEg4E(new DiscBurner.PrepareFinishedHandler(HandleEraseEvent));
+                use_ms_driver = new BurnManager() { VolumeName = Application.ProductName };
+                use_ms_driver.OnBeginBurn += new BeginBurnDelegate(disableCtrlForProgressResponse);
+                use_ms_driver.OnBurnProcessComplete += new BurnProcessCompleteDelegate(onSupportedActions);
+                use_ms_driver.OnBurnProcessProgress += new BurnProcessProgressDelegate(HandleBurnEvent);
+                use_ms_driver.OnThrowException += new ThrowExceptionDelegate(HandleBurnDataEvent);
+                use_ms_driver.OnDetectionFinish += new DetectionFinishDelegate(HandleDeviceState);
+                use_ms_driver.OnMediaStatusChanged += new MediaStatusChangedDelegate(HandleEraseEvent);
 
-                List<string> devices = use_ms_driver.O7rvkWkQih();
+                List<string> devices = use_ms_driver.GetAvailableRecorderSimpleInfo();
 
                 // The list is sorted so its order, and the index 0 fallback, do not depend on how
                 // the driver enumerates devices.
@@ -207,21 +205,21 @@ namespace BurnDisc
                 return true;
 
             }
-            catch (Bg8mMARcNQoPh0bjPv2.W1WDtgRCmPNS4kxmCZ4 e)
+            catch (BurnCDWatchException e)
             {
                 // When this exception type is caught, the user sees a message but the method still
                 // returns true, so the burn pages open anyway. Any exception not caught here
                 // propagates to the constructor.
-                MessageDisplay.rFt2fYfjih(this, StringDecoder.Fjvm75ysdE(9, "7djxrjzuQBN5YauayKjhNjMZbHmReTl7tKXxFg9ZwM4="));
-                DiagnosticLog.LifmAe3jeH(e, "BurnCDWatchException", null);
+                XtraMessageBox.Show(this, StringDecoder.Fjvm75ysdE(9, "7djxrjzuQBN5YauayKjhNjMZbHmReTl7tKXxFg9ZwM4="));
+                NLog.LogManager.GetCurrentClassLogger().Error(e, "BurnCDWatchException");
                 return true;
             }
-            catch (BOkJrRRb21jYi64lgAo.fsWJiMR52v4bE4rTLbe e)
+            catch (BurnIMAPI2DetectionException e)
             {
                 // For this exception type the error is only logged. Control falls through to
                 // return false, and the caller then shows the IMAPI-not-detected page.
-                DiagnosticLog.x0Ymd6mA9c(e, "BurnCDWatchException");
-                DiagnosticLog.LifmAe3jeH(e, "BurnCDWatchException", null);
+                NLog.LogManager.GetCurrentClassLogger().Debug(e, "BurnCDWatchException");
+                NLog.LogManager.GetCurrentClassLogger().Error(e, "BurnCDWatchException");
             }
 
             return false;
@@ -255,7 +253,7 @@ namespace BurnDisc
             // nothing.
             if (IsPresetLocked())
             {
-                use_ms_driver.ynFvgWdqoZ(_deviceID);
+                use_ms_driver.SetCurrentRecorder(_deviceID);
                 this.veryficationCheckEdit.Checked = _verifyDisc;
                 this.allowMultiSesionCheckEdit.Checked = _allowMultisession;
                 this.ejectCheckEdit.Checked = _ejectDisk;
@@ -325,12 +323,12 @@ namespace BurnDisc
         private DevExpress.XtraEditors.LabelControl fileTypeLabel;
         private DevExpress.XtraEditors.CheckEdit ejectCheckEdit;
         private DevExpress.XtraEditors.CheckEdit allowMultiSesionCheckEdit;
-        private InfoLabel unsupportedOSTitleLabel;
+        private TextLabel unsupportedOSTitleLabel;
         private DevExpress.XtraEditors.LabelControl unsupportedOSInfoLabel;
         private DevExpress.XtraEditors.LabelControl unsupportedSPInfoLabel;
-        private InfoLabel unsupportedSPTitleLabel;
+        private TextLabel unsupportedSPTitleLabel;
         private DevExpress.XtraEditors.LabelControl NoIMAPIInfoLabel;
-        private InfoLabel NoIMAPITitleLabel;
+        private TextLabel NoIMAPITitleLabel;
         private DevExpress.XtraEditors.LabelControl usedSizeLabel;
         private System.Windows.Forms.Label lngi_imapiLinkLabel;
         private System.Windows.Forms.Label lngi_spLinkLabel;
@@ -343,9 +341,9 @@ namespace BurnDisc
         private DevExpress.XtraEditors.LabelControl lngi_statusLabelControl;
         private DevExpress.XtraEditors.LabelControl infoStatusLabel;
         private DevExpress.XtraEditors.ProgressBarControl progressBarControl;
-        private ActionButton burnSimpleButton;
-        private ActionButton cancelSimpleButton;
-        private ActionButton lngi_simpleButton;
+        private ExSimpleButton burnSimpleButton;
+        private ExSimpleButton cancelSimpleButton;
+        private ExSimpleButton lngi_simpleButton;
         private System.Windows.Forms.PictureBox pictureBox1;
         private System.Windows.Forms.PictureBox pictureBox5;
         private System.Windows.Forms.PictureBox pictureBox6;
@@ -373,19 +371,19 @@ namespace BurnDisc
             this.pictureBox6 = new System.Windows.Forms.PictureBox();
             this.pictureBox3 = new System.Windows.Forms.PictureBox();
             this.unsupportedOSInfoLabel = new DevExpress.XtraEditors.LabelControl();
-            this.unsupportedOSTitleLabel = new InfoLabel();
+            this.unsupportedOSTitleLabel = new TextLabel();
             this.noSuppSPTabPage = new DevExpress.XtraTab.XtraTabPage();
             this.pictureBox7 = new System.Windows.Forms.PictureBox();
             this.pictureBox4 = new System.Windows.Forms.PictureBox();
             this.lngi_spLinkLabel = new System.Windows.Forms.Label();
             this.unsupportedSPInfoLabel = new DevExpress.XtraEditors.LabelControl();
-            this.unsupportedSPTitleLabel = new InfoLabel();
+            this.unsupportedSPTitleLabel = new TextLabel();
             this.noDetectIMAPITabPage = new DevExpress.XtraTab.XtraTabPage();
             this.pictureBox1 = new System.Windows.Forms.PictureBox();
             this.pictureBox2 = new System.Windows.Forms.PictureBox();
             this.lngi_imapiLinkLabel = new System.Windows.Forms.Label();
             this.NoIMAPIInfoLabel = new DevExpress.XtraEditors.LabelControl();
-            this.NoIMAPITitleLabel = new InfoLabel();
+            this.NoIMAPITitleLabel = new TextLabel();
             this.burnTabPage = new DevExpress.XtraTab.XtraTabPage();
             this.pictureBox5 = new System.Windows.Forms.PictureBox();
             this.burnOptionsGroupControl = new DevExpress.XtraEditors.GroupControl();
@@ -411,9 +409,9 @@ namespace BurnDisc
             this.lngi_statusLabelControl = new DevExpress.XtraEditors.LabelControl();
             this.infoStatusLabel = new DevExpress.XtraEditors.LabelControl();
             this.progressBarControl = new DevExpress.XtraEditors.ProgressBarControl();
-            this.lngi_simpleButton = new ActionButton();
-            this.burnSimpleButton = new ActionButton();
-            this.cancelSimpleButton = new ActionButton();
+            this.lngi_simpleButton = new ExSimpleButton();
+            this.burnSimpleButton = new ExSimpleButton();
+            this.cancelSimpleButton = new ExSimpleButton();
             ((System.ComponentModel.ISupportInitialize)(this.xtraTabControl_lngi)).BeginInit();
             this.xtraTabControl_lngi.SuspendLayout();
             this.simpleBurnTabPage.SuspendLayout();
@@ -484,7 +482,7 @@ namespace BurnDisc
             // 
             this.pictureBox9.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(234)))), ((int)(((byte)(234)))), ((int)(((byte)(234)))));
             this.pictureBox9.Dock = System.Windows.Forms.DockStyle.Left;
-            this.pictureBox9.Image = global::IdPhotos.Properties.Resources.Options;
+            this.pictureBox9.Image = global::IdPhotos.Properties.Resources.BurnForm_Theme;
             this.pictureBox9.Location = new System.Drawing.Point(0, 0);
             this.pictureBox9.Name = "pictureBox9";
             this.pictureBox9.Size = new System.Drawing.Size(152, 359);
@@ -518,7 +516,7 @@ namespace BurnDisc
             // 
             this.pictureBox6.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(234)))), ((int)(((byte)(234)))), ((int)(((byte)(234)))));
             this.pictureBox6.Dock = System.Windows.Forms.DockStyle.Left;
-            this.pictureBox6.Image = global::IdPhotos.Properties.Resources.Options;
+            this.pictureBox6.Image = global::IdPhotos.Properties.Resources.BurnForm_Theme;
             this.pictureBox6.Location = new System.Drawing.Point(0, 0);
             this.pictureBox6.Name = "pictureBox6";
             this.pictureBox6.Size = new System.Drawing.Size(152, 359);
@@ -528,7 +526,7 @@ namespace BurnDisc
             // 
             // pictureBox3
             // 
-            this.pictureBox3.Image = global::IdPhotos.Properties.Resources.Warning;
+            this.pictureBox3.Image = global::IdPhotos.Properties.Resources.BurnForm_Warning;
             this.pictureBox3.Location = new System.Drawing.Point(178, 114);
             this.pictureBox3.Name = "pictureBox3";
             this.pictureBox3.Size = new System.Drawing.Size(56, 56);
@@ -572,7 +570,7 @@ namespace BurnDisc
             // 
             this.pictureBox7.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(234)))), ((int)(((byte)(234)))), ((int)(((byte)(234)))));
             this.pictureBox7.Dock = System.Windows.Forms.DockStyle.Left;
-            this.pictureBox7.Image = global::IdPhotos.Properties.Resources.Options;
+            this.pictureBox7.Image = global::IdPhotos.Properties.Resources.BurnForm_Theme;
             this.pictureBox7.Location = new System.Drawing.Point(0, 0);
             this.pictureBox7.Name = "pictureBox7";
             this.pictureBox7.Size = new System.Drawing.Size(152, 359);
@@ -582,7 +580,7 @@ namespace BurnDisc
             // 
             // pictureBox4
             // 
-            this.pictureBox4.Image = global::IdPhotos.Properties.Resources.Tips;
+            this.pictureBox4.Image = global::IdPhotos.Properties.Resources.BurnForm_Error;
             this.pictureBox4.Location = new System.Drawing.Point(177, 85);
             this.pictureBox4.Name = "pictureBox4";
             this.pictureBox4.Size = new System.Drawing.Size(56, 56);
@@ -640,7 +638,7 @@ namespace BurnDisc
             // 
             this.pictureBox1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(234)))), ((int)(((byte)(234)))), ((int)(((byte)(234)))));
             this.pictureBox1.Dock = System.Windows.Forms.DockStyle.Left;
-            this.pictureBox1.Image = global::IdPhotos.Properties.Resources.Options;
+            this.pictureBox1.Image = global::IdPhotos.Properties.Resources.BurnForm_Theme;
             this.pictureBox1.Location = new System.Drawing.Point(0, 0);
             this.pictureBox1.Name = "pictureBox1";
             this.pictureBox1.Size = new System.Drawing.Size(152, 359);
@@ -650,7 +648,7 @@ namespace BurnDisc
             // 
             // pictureBox2
             // 
-            this.pictureBox2.Image = global::IdPhotos.Properties.Resources.Tips;
+            this.pictureBox2.Image = global::IdPhotos.Properties.Resources.BurnForm_Error;
             this.pictureBox2.Location = new System.Drawing.Point(163, 78);
             this.pictureBox2.Name = "pictureBox2";
             this.pictureBox2.Size = new System.Drawing.Size(56, 56);
@@ -692,7 +690,6 @@ namespace BurnDisc
             this.NoIMAPITitleLabel.Size = new System.Drawing.Size(322, 94);
             this.NoIMAPITitleLabel.TabIndex = 0;
             this.NoIMAPITitleLabel.Text = StringDecoder.DZ7m1m2Dkn("Jg7F81OSYIre3+LfmACxX+wPC8t4kAGefRMJm8j1m3M=");
-            this.NoIMAPITitleLabel.vRlKRLY0jv = true;
             // 
             // burnTabPage
             // 
@@ -708,7 +705,7 @@ namespace BurnDisc
             // 
             this.pictureBox5.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(234)))), ((int)(((byte)(234)))), ((int)(((byte)(234)))));
             this.pictureBox5.Dock = System.Windows.Forms.DockStyle.Left;
-            this.pictureBox5.Image = global::IdPhotos.Properties.Resources.Options;
+            this.pictureBox5.Image = global::IdPhotos.Properties.Resources.BurnForm_Theme;
             this.pictureBox5.Location = new System.Drawing.Point(0, 0);
             this.pictureBox5.Name = "pictureBox5";
             this.pictureBox5.Size = new System.Drawing.Size(152, 359);
@@ -930,7 +927,7 @@ namespace BurnDisc
             // 
             this.pictureBox8.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(234)))), ((int)(((byte)(234)))), ((int)(((byte)(234)))));
             this.pictureBox8.Dock = System.Windows.Forms.DockStyle.Left;
-            this.pictureBox8.Image = global::IdPhotos.Properties.Resources.Options;
+            this.pictureBox8.Image = global::IdPhotos.Properties.Resources.BurnForm_Theme;
             this.pictureBox8.Location = new System.Drawing.Point(0, 0);
             this.pictureBox8.Name = "pictureBox8";
             this.pictureBox8.Size = new System.Drawing.Size(152, 359);
@@ -972,12 +969,7 @@ namespace BurnDisc
             this.lngi_simpleButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
             this.lngi_simpleButton.Appearance.Font = new System.Drawing.Font("Segoe UI", 9.75F);
             this.lngi_simpleButton.Appearance.Options.UseFont = true;
-            this.lngi_simpleButton.yLEK0srvET = System.Drawing.Color.Empty;
-            this.lngi_simpleButton.WZjKTVJMp8 = System.Drawing.Color.Empty;
             this.lngi_simpleButton.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-            this.lngi_simpleButton.FPkKrjPTMW = ImageEditing.ButtonAlignment.ButtonBorderStyle2.Cancel;
-            this.lngi_simpleButton.rMLKXoShWM = System.Drawing.Color.Empty;
-            this.lngi_simpleButton.lU0KGcuSah = false;
             this.lngi_simpleButton.Location = new System.Drawing.Point(417, 205);
             this.lngi_simpleButton.Name = "lngi_simpleButton";
             this.lngi_simpleButton.Size = new System.Drawing.Size(125, 30);
@@ -989,13 +981,8 @@ namespace BurnDisc
             this.burnSimpleButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
             this.burnSimpleButton.Appearance.Font = new System.Drawing.Font("Segoe UI", 9.75F);
             this.burnSimpleButton.Appearance.Options.UseFont = true;
-            this.burnSimpleButton.yLEK0srvET = System.Drawing.Color.Empty;
-            this.burnSimpleButton.WZjKTVJMp8 = System.Drawing.Color.Empty;
             this.burnSimpleButton.Enabled = false;
-            this.burnSimpleButton.FPkKrjPTMW = ImageEditing.ButtonAlignment.ButtonBorderStyle2.Cancel;
-            this.burnSimpleButton.Image = global::IdPhotos.Properties.Resources.BurnDisk_0;
-            this.burnSimpleButton.rMLKXoShWM = System.Drawing.Color.Empty;
-            this.burnSimpleButton.lU0KGcuSah = false;
+            this.burnSimpleButton.Image = global::IdPhotos.Properties.Resources.BurnForm_Button_Burn;
             this.burnSimpleButton.Location = new System.Drawing.Point(339, 381);
             this.burnSimpleButton.Name = "burnSimpleButton";
             this.burnSimpleButton.Size = new System.Drawing.Size(125, 30);
@@ -1008,12 +995,7 @@ namespace BurnDisc
             this.cancelSimpleButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
             this.cancelSimpleButton.Appearance.Font = new System.Drawing.Font("Segoe UI", 9.75F);
             this.cancelSimpleButton.Appearance.Options.UseFont = true;
-            this.cancelSimpleButton.yLEK0srvET = System.Drawing.Color.Empty;
-            this.cancelSimpleButton.WZjKTVJMp8 = System.Drawing.Color.Empty;
             this.cancelSimpleButton.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-            this.cancelSimpleButton.FPkKrjPTMW = ImageEditing.ButtonAlignment.ButtonBorderStyle2.Cancel;
-            this.cancelSimpleButton.rMLKXoShWM = System.Drawing.Color.Empty;
-            this.cancelSimpleButton.lU0KGcuSah = false;
             this.cancelSimpleButton.Location = new System.Drawing.Point(470, 381);
             this.cancelSimpleButton.Name = "cancelSimpleButton";
             this.cancelSimpleButton.Size = new System.Drawing.Size(125, 30);
@@ -1092,17 +1074,17 @@ namespace BurnDisc
         {
             // When the field loses focus, its text is replaced by the converted result. The same
             // conversion also applies to text typed by the user.
-            fileNameTextEdit.Text = rxk6SvaqKxvI8i5rhTB.HU3MXOaJWaq1uttXoSK.U71HC7CSVJ(fileNameTextEdit.Text);
+            fileNameTextEdit.Text = String.Concat(fileNameTextEdit.Text.Split(Path.GetInvalidFileNameChars()));
         }
 
         private void lngi_imapiLinkLabel_Click(object sender, EventArgs e)
         {
-            T2yBiaFcbqPVPN1IUa1.wXou8yFCr5UkTYdBYaH.nNBOQLCb3Q("IDPBurnIMAPI");
+            System.Diagnostics.Process.Start("http://www.support.example/");
         }
 
         private void lngi_spLinkLabel_Click(object sender, EventArgs e)
         {
-            T2yBiaFcbqPVPN1IUa1.wXou8yFCr5UkTYdBYaH.nNBOQLCb3Q("IDPBurnXPSP3");
+            System.Diagnostics.Process.Start("http://www.support.example/");
         }
 
         private void CancelProcessingInPlugin(object sender, EventArgs e)
@@ -1110,7 +1092,7 @@ namespace BurnDisc
             // Cancel is forwarded to the driver only when one was created, because on unsupported
             // systems it never is.
             if (use_ms_driver != null)
-                use_ms_driver.FDfvlhdZUG();
+                use_ms_driver.CancelBurning();
         }
 
         private void BurnForm_FormClosing(object sender, FormClosingEventArgs e)
@@ -1119,14 +1101,14 @@ namespace BurnDisc
             {
                 // Closing is refused while sEtvueVxIj returns true. Otherwise FDfvlhdZUG is called
                 // before wjGviEmbiP.
-                if (use_ms_driver.sEtvueVxIj())
+                if (use_ms_driver.IsBurning)
                 {
                     e.Cancel = true;
                 }
                 else
                 {
-                    use_ms_driver.FDfvlhdZUG();
-                    use_ms_driver.wjGviEmbiP();
+                    use_ms_driver.CancelBurning();
+                    use_ms_driver.Dispose();
                 }
             }
 
@@ -1137,7 +1119,7 @@ namespace BurnDisc
             // The cast yields null when nothing is selected, and that null is passed on to the
             // driver.
             String deviceName = recorderComboBoxEdit.SelectedItem as String;
-            use_ms_driver.ynFvgWdqoZ(deviceName);
+            use_ms_driver.SetCurrentRecorder(deviceName);
 
             // Selection changes that happen while initializingRecorder is set leave device errors
             // silent.
@@ -1160,18 +1142,18 @@ namespace BurnDisc
                 }
 
 
-                DiscBurner.BurnOptions type = veryficationCheckEdit.Checked ? DiscBurner.BurnOptions.WithVerification : DiscBurner.BurnOptions.NoVerification;
+                BurnManager.VerificationType type = veryficationCheckEdit.Checked ? BurnManager.VerificationType.Quick : BurnManager.VerificationType.None;
                 // The multisession box is inverted. When it is checked, noOverride is false.
                 Boolean noOverride = !allowMultiSesionCheckEdit.Checked;
-                use_ms_driver.eiTvBXBame(recorderComboBoxEdit.SelectedItem as String, type, noOverride, ejectCheckEdit.Checked, volumeTextEdit.Text);
-                use_ms_driver.v9IvZAVTn2(fileNames);
+                use_ms_driver.SetConfiguration(recorderComboBoxEdit.SelectedItem as String, type, noOverride, ejectCheckEdit.Checked, volumeTextEdit.Text);
+                use_ms_driver.LetsBurn(fileNames);
                 // This is set only after both driver calls return without throwing. Callers read
                 // it through IsBurnRequested.
                 burnRequested = true;
             }
-            catch (uqXjsyRl1wGwSsyIDlL.jWkKQpR20PF5RN7s1kw)
+            catch (BurnDeviceSelectionException)
             {
-                MessageDisplay.rFt2fYfjih(this, StringDecoder.Fjvm75ysdE(6, "Z9KuUhrR1+kYTUed2YTsSxTzS3o2uiia3/dLR4u6Y+A="));
+                XtraMessageBox.Show(this, StringDecoder.Fjvm75ysdE(6, "Z9KuUhrR1+kYTUed2YTsSxTzS3o2uiia3/dLR4u6Y+A="));
             }
         }
 
@@ -1185,7 +1167,7 @@ namespace BurnDisc
             maxCapacityLabel.Text = StringDecoder.Fjvm75ysdE(4, "LkxeU85umAEAsGvk4SginzQvYzbcIQ4ilPZ09BvbXKM=");
             maxCapacityLabel.Left = deviceGroupControl.ClientRectangle.Width - maxCapacityLabel.Width - 15;
 
-            use_ms_driver.BF3vmZvidn();
+            use_ms_driver.StartDetectingMedia();
 
             // Burn stays disabled and the recorder stays locked until HandleDeviceState or
             // HandleEraseEvent reports back.
@@ -1200,14 +1182,14 @@ namespace BurnDisc
         /// </summary>
         private void HandleDeviceState(Boolean ready, Exception error)
         {
-            if (ready && (int)use_ms_driver.aF6v1TZ89o() > 0)
+            if (ready && (int)use_ms_driver.FullCapacity > 0)
             {
-                capacityProgressBar_lngi.Properties.Maximum = (int)use_ms_driver.aF6v1TZ89o();
+                capacityProgressBar_lngi.Properties.Maximum = (int)use_ms_driver.FullCapacity;
                 // The bar's maximum is the aF6v1TZ89o value and its position is that value minus
                 // Geiv0mI517. For example, 700 and 650 give a bar at 50 out of 700.
-                capacityProgressBar_lngi.Position = (int)(use_ms_driver.aF6v1TZ89o() - use_ms_driver.Geiv0mI517());
+                capacityProgressBar_lngi.Position = (int)(use_ms_driver.FullCapacity - use_ms_driver.SpaceInMb);
 
-                maxCapacityLabel.Text = String.Format("{0} MB", use_ms_driver.aF6v1TZ89o());
+                maxCapacityLabel.Text = String.Format("{0} MB", use_ms_driver.FullCapacity);
                 // The label is right-aligned with a 15 pixel margin. For example, a client width
                 // of 420 and a label width of 150 give Left = 255.
                 maxCapacityLabel.Left = deviceGroupControl.ClientRectangle.Width - maxCapacityLabel.Width - 15;
@@ -1229,22 +1211,22 @@ namespace BurnDisc
             {
                 // Only this exception type gets a message, and the inner exception's text is
                 // appended when there is one.
-                if (error is jvGameFM4XK1iIjflBF.fnRIseFhVu3AG0Cm3xp)
+                if (error is BurnDeviceSelectionException)
                 {
                     if (error.InnerException == null)
-                        MessageDisplay.rFt2fYfjih(this, StringDecoder.Fjvm75ysdE(6, "Z9KuUhrR1+kYTUed2YTsSxTzS3o2uiia3/dLR4u6Y+A="));
+                        XtraMessageBox.Show(this, StringDecoder.Fjvm75ysdE(6, "Z9KuUhrR1+kYTUed2YTsSxTzS3o2uiia3/dLR4u6Y+A="));
                     else
-                        MessageDisplay.rFt2fYfjih(this, String.Format(StringDecoder.Fjvm75ysdE(6, "Z9KuUhrR1+kYTUed2YTsSxTzS3o2uiia3/dLR4u6Y+A=") + "\r\n---\r\n({0})", error.InnerException.Message));
+                        XtraMessageBox.Show(this, String.Format(StringDecoder.Fjvm75ysdE(6, "Z9KuUhrR1+kYTUed2YTsSxTzS3o2uiia3/dLR4u6Y+A=") + "\r\n---\r\n({0})", error.InnerException.Message));
                 }
 
-                maxCapacityLabel.Text = use_ms_driver.O7CvIqtSh7();
+                maxCapacityLabel.Text = use_ms_driver.FormatedSpaceMessage;
                 capacityProgressBar_lngi.Position = 0;
                 maxCapacityLabel.Left = deviceGroupControl.ClientRectangle.Width - maxCapacityLabel.Width - 15;
 
                 // Error dialogs appear only when the user changed the recorder. Selections made
                 // during initialization stay silent.
                 if (showDeviceErrors)
-                    MessageDisplay.ru72uDXt6H(this, StringDecoder.Fjvm75ysdE(10, "KVMLW1PBx5Knm5NCsGublqqOt9NN/1W26rA5ZrsHZgI="), StringDecoder.Fjvm75ysdE(11, "bK/LB0+2hNQ95LCwY4e78QIqsKQ5hv76qsu4gmblfA0="), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    XtraMessageBox.Show(this, StringDecoder.Fjvm75ysdE(10, "KVMLW1PBx5Knm5NCsGublqqOt9NN/1W26rA5ZrsHZgI="), StringDecoder.Fjvm75ysdE(11, "bK/LB0+2hNQ95LCwY4e78QIqsKQ5hv76qsu4gmblfA0="), MessageBoxButtons.OK, MessageBoxIcon.Error);
 
                 burnSimpleButton.Enabled = false;
             }
@@ -1256,7 +1238,7 @@ namespace BurnDisc
         }
 
 
-        private void HandleBurnDataEvent(Exception _ex, DiscBurner.BurnErrorCode _erroCode)
+        private void HandleBurnDataEvent(Exception _ex, BurnManager.ErrorCode _erroCode)
         {
             // Driver callbacks may arrive on another thread, so the call is re-posted to the UI
             // thread before any control is touched.
@@ -1269,43 +1251,43 @@ namespace BurnDisc
             String text;
             switch (_erroCode)
             {
-                case DiscBurner.BurnErrorCode.NoError:
+                case BurnManager.ErrorCode.Unknown:
                     // NoError rethrows the exception it was given rather than showing a message.
                     throw _ex;
-                case DiscBurner.BurnErrorCode.ForbiddenDeviceLetter:
+                case BurnManager.ErrorCode.BurnVeryficationFailed:
                     text = StringDecoder.Fjvm75ysdE(257, "1htzFsdIvkFOkU0Pl4tBzw9P3bMTJm08+MmG6WWhA3w=");
                     break;
-                case DiscBurner.BurnErrorCode.AnotherInstanceArePerformingBurning:
+                case BurnManager.ErrorCode.TooManyTracks:
                     text = StringDecoder.Fjvm75ysdE(258, "+ttVLodrSiihQxSDGop0KO+TXUYIEGMnmfWdl98DLE0=");
                     break;
-                case DiscBurner.BurnErrorCode.NoMediaIsInRecoder:
+                case BurnManager.ErrorCode.NoMediaInDevice:
                     text = StringDecoder.Fjvm75ysdE(259, "EAe1bi++HeSmtCJlGmIXKzpTj/OpicijhdHRA2TPd4M=");
                     break;
-                case DiscBurner.BurnErrorCode.WrongMediaInRecorder:
+                case BurnManager.ErrorCode.MediaIncompatible:
                     text = StringDecoder.Fjvm75ysdE(260, "aA8q3ghlbpfqfVaHTEoxuW2haK5TKCK2wqHe++874RQ=");
                     break;
-                case DiscBurner.BurnErrorCode.MediaIsBusy:
+                case BurnManager.ErrorCode.MediaUpsideDown:
                     text = StringDecoder.Fjvm75ysdE(261, "9wMhdJT+LyRj2obA11WdcLdx/xQE1UQPTxhIgslEQ0k=");
                     break;
-                case DiscBurner.BurnErrorCode.DeviceCharacteristicsChanged:
+                case BurnManager.ErrorCode.MediaBecomingReady:
                     text = StringDecoder.Fjvm75ysdE(262, "snZQST6bf/fW2fvm+Pxuu6VpDyE3kw/aSGqUOTI09TU=");
                     break;
-                case DiscBurner.BurnErrorCode.DidDeviceStateChange:
+                case BurnManager.ErrorCode.MediaBusy:
                     text = StringDecoder.Fjvm75ysdE(263, "RSJtyEfF86OG4wiUQPlWMmyq9jFFux4b69lNw21peJs=");
                     break;
-                case DiscBurner.BurnErrorCode.ErrorWhenOpeningDiscSession:
+                case BurnManager.ErrorCode.MediaDriverProtected:
                     text = StringDecoder.Fjvm75ysdE(264, "wTuPvF9JY7pL5kVOjNfUotbSZrIkkEkSrSS3lovB3Ik=");
                     break;
-                case DiscBurner.BurnErrorCode.SessionIDIsIncorrect:
+                case BurnManager.ErrorCode.InvalideResponseFromDevice:
                     text = StringDecoder.Fjvm75ysdE(265, "P6Ada2ImrttDVKWH7cM/ijtBZWe1IimrcmsZqw1iDAo=");
                     break;
-                case DiscBurner.BurnErrorCode.WriteEngineOutOfMemory:
+                case BurnManager.ErrorCode.StreamToLargeForCurrentMedia:
                     text = StringDecoder.Fjvm75ysdE(266, "/VuO/nn9HgL2i6PfhrVMVnponDNGKvTzWQnMA/GjryA=");
                     break;
-                case DiscBurner.BurnErrorCode.UnexpectedWriteEngineError:
+                case BurnManager.ErrorCode.MediaNotBlank:
                     text = StringDecoder.Fjvm75ysdE(267, "DAeP1C/xZ5PJjwZonumL2DwIGfohXe4PCUcBdyY37SU=");
                     break;
-                case DiscBurner.BurnErrorCode.WriteEngineApiCallLimitReached:
+                case BurnManager.ErrorCode.RequestCanceled:
                     text = StringDecoder.Fjvm75ysdE(268, "6ylJTNIyL8cIlmhAa7NlFjE5MFAkgerbvGMZLPIRktQ=");
                     break;
                 default:
@@ -1313,10 +1295,10 @@ namespace BurnDisc
                     throw new ArgumentOutOfRangeException("_errorCode", _erroCode, "Unsupported error code");
             }
 
-            MessageDisplay.ru72uDXt6H(this, text, StringDecoder.Fjvm75ysdE(7, "hUiQwT2xtbH+utHZYgzy0JIrwtzOZE7+rcNIZ7ZoTNE="), MessageBoxButtons.OK, MessageBoxIcon.Error);
+            XtraMessageBox.Show(this, text, StringDecoder.Fjvm75ysdE(7, "hUiQwT2xtbH+utHZYgzy0JIrwtzOZE7+rcNIZ7ZoTNE="), MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
 
-        private void HandleBurnEvent(int _progressPercent, DiscBurner.BurnStepKind _status, String _statusMessage)
+        private void HandleBurnEvent(int _progressPercent, BurnManager.BurnProgress _status, String _statusMessage)
         {
             ChangeProgressBarPositionAndLabelStatus(_progressPercent);
             ChangeStatusInfo(_statusMessage);
@@ -1326,6 +1308,10 @@ namespace BurnDisc
         {
             if (_success)
             {
+                // Each burnt disc is an order in the statistics.
+                if (StatisticsStorage.StatisticsDb.IsInitialized)
+                    StatisticsStorage.StatisticsDb.AddOrder(string.Empty, 0, fileNames.Count, volumeTextEdit.Text, StatisticsStorage.StatisticsDb.OrderTypes.Burn);
+
                 ChangeStatusInfo(StringDecoder.Fjvm75ysdE(3, "cNJ+1ymBAXAhP5RNoqIF/sOJDUrumWZ42JHkZ/UPlLk="));
                 ChangeProgressBarPositionAndLabelStatus(100);
                 SetProcessingStatus();
