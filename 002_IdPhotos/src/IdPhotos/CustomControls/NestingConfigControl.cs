@@ -5,12 +5,9 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using System.IO;
-using IdPhotos.Models;
 using IdPhotos.Nesting;
-using IdPhotos.SerializableClasses;
 using IdPhotos.HelperClasses;
 
-using MelnoLia.DbLinq;
 
 namespace IdPhotos.CustomControls
 {

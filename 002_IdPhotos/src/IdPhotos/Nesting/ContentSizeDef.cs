@@ -8,7 +8,7 @@ namespace IdPhotos.Nesting
     /// One photo content size entry: minimum and maximum width and height, display texts, and flags
     /// marking custom entries, separators and groups.
     /// </summary>
-    public class ContentSizeDef
+    public class ContentSizeDef : IComparable<ContentSizeDef>
     {
         /// <summary>
         /// The minimum width and height are kept in the unprefixed fields; the maximum values have
@@ -96,6 +96,30 @@ namespace IdPhotos.Nesting
         {
             get { return mIsGroup; }
             set { mIsGroup = value; }
+        }
+    
+        /// <summary>Width of the box in this size entry (its minimum width).</summary>
+        public int Width
+        {
+            get { return mContentWidth; }
+        }
+
+        public int Height
+        {
+            get { return mContentHeight; }
+        }
+
+        /// <summary>Text shown in the size list: the main text and, when present, the description.</summary>
+        public string FormattedName
+        {
+            get { return string.IsNullOrEmpty(mDescription) ? mMainText : mMainText + " - " + mDescription; }
+        }
+
+        /// <summary>Smaller boxes first: by area, then by id.</summary>
+        public int CompareTo(ContentSizeDef other)
+        {
+            int result = (Width * Height).CompareTo(other.Width * other.Height);
+            return result != 0 ? result : Id.CompareTo(other.Id);
         }
     }
 }

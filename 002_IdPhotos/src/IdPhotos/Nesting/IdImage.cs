@@ -1,7 +1,6 @@
 using IdPhotos.Package;
 using MelnoLia.Settings;
 using MelnoLia.Units;
-using MelnoLia.UserInterface;
 using System;
 using System.Drawing;
 using System.Drawing.Drawing2D;

@@ -7,12 +7,10 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Drawing.Drawing2D;
 
-using IdPhotos.Classes.Printing;
 using System.Drawing.Text;
 using IdPhotos.Properties;
 using DevExpress.XtraEditors.Controls;
 using MelnoLia.Settings;
-using IdPhotos.FileObject;
 using Ionic.Zip;
 
 namespace IdPhotos.Nesting
@@ -448,13 +446,13 @@ namespace IdPhotos.Nesting
                 if (this.BackgroundColor.GetBrightness() > 0.5)
                 {
                     // Light background - darker icon
-                    this.resizeImg = Resources.resizeIcoDarkSmall;
+                    this.resizeImg = Properties.Resources.resizeIcoDarkSmall;
                     this.resizeRect = new Rectangle(this.displayImageArea.Right - this.resizeImg.Width - 1, this.displayImageArea.Bottom - this.resizeImg.Height - 1, this.resizeImg.Width, this.resizeImg.Height);
                 }
                 else
                 {
                     // Dark background - typical icon
-                    this.resizeImg = Resources.resizeIcoSmall;
+                    this.resizeImg = Properties.Resources.resizeIcoSmall;
                     this.resizeRect = new Rectangle(this.displayImageArea.Right - this.resizeImg.Width - 1, this.displayImageArea.Bottom - this.resizeImg.Height - 1, this.resizeImg.Width, this.resizeImg.Height);
                 }
             }

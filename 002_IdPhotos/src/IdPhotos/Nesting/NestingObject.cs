@@ -4,7 +4,6 @@ using System.Drawing;
 using MelnoLia.Units;
 using System.Drawing.Drawing2D;
 using System.Drawing.Imaging;
-using IdPhotos.Lib;
 using System.IO;
 using System.Xml.Serialization;
 using System.Linq;

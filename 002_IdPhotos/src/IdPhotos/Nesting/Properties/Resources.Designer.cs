@@ -449,5 +449,19 @@ namespace IdPhotos.Nesting.Properties
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
+    
+        private static System.Drawing.Bitmap resizeIcon;
+
+        /// <summary>Resize handle drawn on light boxes (no image resources ship: a blank placeholder).</summary>
+        internal static System.Drawing.Bitmap resizeIcoDarkSmall
+        {
+            get { return resizeIcon ?? (resizeIcon = new System.Drawing.Bitmap(12, 12)); }
+        }
+
+        /// <summary>Resize handle drawn on dark boxes.</summary>
+        internal static System.Drawing.Bitmap resizeIcoSmall
+        {
+            get { return resizeIcoDarkSmall; }
+        }
     }
 }
