@@ -854,14 +854,14 @@ this.firstShown = true;
                     cropBarButton_Click(null, null);
                     ((PhotoChildForm)photoForm).SetPhotoPanel();
                     ((PhotoChildForm)photoForm).RefreshContetnt();
-                } else if (photoForm is Printing) {
+                } else if (photoForm is PrintChildForm) {
                     this.leftBar_PrintButton.Parent.Parent.Parent = this.contextParentPanel;
                     printerCalibaritionButton_Click(null, null);
-                    ((Printing)photoForm).RefreshContetnt();
-                } else if (photoForm is IdPhotos.Statistics) {
+                    ((PrintChildForm)photoForm).RefreshContetnt();
+                } else if (photoForm is StatisticsChildForm) {
                     this.leftBar_StatsButton.Parent.Parent.Parent = this.contextParentPanel;
                     statisticsBarButtonItem_Click(null, null);
-                    ((IdPhotos.Statistics)photoForm).doInitialSelection();
+                    ((StatisticsChildForm)photoForm).doInitialSelection();
                 }
 
             }
@@ -1438,7 +1438,7 @@ optionsForm.ShowDialog();
 
             if (exists) {
                 try {
-                    Launcher.LaunchFile(fileName);
+                    MelnoLia.WinSystem.Launcher.LaunchFile(fileName);
                 } catch (Exception e1) {
                     LngProvider.ShowMessageDialog(
                          " Msg:" + e1.Message + "\nFile: " + fileName + "\nStack: " + e1.StackTrace
@@ -1487,9 +1487,9 @@ optionsForm.ShowDialog();
                 // The serial number is appended to the dealer link only when the licence server
                 // data validates.
                 if (LicenceObject.validateLicenceServerData(licenceObj))
-                    Launcher.LaunchURL(this.dealerLogo.SmsWWWLink + "?LicNumber=" + licenceObj.GetSerialNumber());
+                    MelnoLia.WinSystem.Launcher.LaunchURL(this.dealerLogo.SmsWWWLink + "?LicNumber=" + licenceObj.GetSerialNumber());
                 else
-                    Launcher.LaunchURL(this.dealerLogo.SmsWWWLink);
+                    MelnoLia.WinSystem.Launcher.LaunchURL(this.dealerLogo.SmsWWWLink);
             }
         }
 
@@ -1572,7 +1572,7 @@ optionsForm.ShowDialog();
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void smsGdprAssistantButton_Click(object sender, EventArgs e) {
-            Launcher.EnqueueCommand(
+            MelnoLia.WinSystem.Launcher.EnqueueCommand(
                 new MelnoLia.WinSystem.InetLauncherCommand(
                     AppGenParams.WebSiteLinks.GetAssistantSurveyGdprLink(Application.StartupPath,
                     Settings.Default.ActualLicenseNumber, Settings.Default.opUserLogin,
@@ -1684,7 +1684,7 @@ optionsForm.ShowDialog();
                     licenceObj.SendData6Service();
 
                     try {
-                        Launcher.LaunchFile(sSave);
+                        MelnoLia.WinSystem.Launcher.LaunchFile(sSave);
                     } catch {}
 
                     CalrenixDocuments.TryGetGlobalCRC16 = false;
@@ -2353,15 +2353,15 @@ ApplSettings.Default.BackPhotoFromArchiveSync = UC_CropBackPanel.IsAlignmentAndF
         [MethodImpl(MethodImplOptions.NoInlining)]
         public DialogResult CloseAllMidiChildsMessageBox(Form parent) {
             DialogResult result = DialogResult.Yes;
-            Printing printingWindow = null;
+            PrintChildForm printingWindow = null;
             // Every closing-aware child is asked in turn; the first Cancel stops the loop and
             // leaves all windows open.
             foreach (Form form in this.MdiChildren) {
                 if (form is BaseClosingForm) {
                     DialogResult r = LngProvider.ShowMessageDialog(I18n.CloseMdiChildForm,  form.Text);
 
-                    if (form is Printing) {
-                        printingWindow = (Printing)form;
+                    if (form is PrintChildForm) {
+                        printingWindow = (PrintChildForm)form;
                     }
 
                     if (r == DialogResult.Cancel) {
@@ -2540,6 +2540,14 @@ var ds = pd.ShowDialog();
                 updateWatchedFolderIcon();
             }
         }
+        /// <summary>
+        /// The watched and Wi-Fi folder buttons show their folders' current state.
+        /// </summary>
+        internal void RefreshWatcherIcons() {
+            updateWatchedFolderIcon();
+            updateEyeFiIcon();
+        }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void updateWatchedFolderIcon() {
             FolderWatcher watcher = FilesCollector.Instance.WatchFolder;
@@ -2973,7 +2981,7 @@ applicationMenu.HidePopup();
                     : null;
 
             try {
-Launcher.EnqueueCommand(new TaskManagerLauncherCommand(""));
+MelnoLia.WinSystem.Launcher.EnqueueCommand(new TaskManagerLauncherCommand(""));
             } catch(Exception x) { MessageBox.Show(x.Message + "\n" + x.StackTrace); }
 
             if (pp != null) {
@@ -3447,6 +3455,8 @@ File.Delete(MainForm.ApplicationExternalSignalWatcherQuitFile);
             }
 
             Show();
+            // It went to the tray minimized; it comes back in its normal size.
+            WindowState = FormWindowState.Normal;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
