@@ -151,6 +151,9 @@ namespace MelnoLia.ExDevExpressControls
         /// <summary>The state set in the designer.</summary>
         public MelnoLia.Design.ExButtonStates State { get; set; }
 
+        /// <summary>The colour style set in the designer.</summary>
+        public MelnoLia.Settings.ExControlColor ColorStyle { get; set; }
+
         /// <summary>A checked button paints pressed.</summary>
         public bool Checked { get { return isChecked; } set { isChecked = value; Invalidate(); } }
 
