@@ -281,7 +281,7 @@ namespace DevExpress.XtraEditors
             {
                 if (!b.Visible || b.Kind == ButtonPredefines.Combo && Editor is ComboBox) continue;
                 var eb = b;
-                var btn = new Button { Text = b.Image != null ? "" : b.Kind == ButtonPredefines.Ellipsis ? "…" : b.Kind == ButtonPredefines.Plus ? "+" : b.Kind == ButtonPredefines.Delete ? "×" : b.Caption, Image = b.Image, Width = 22, Dock = DockStyle.Right, TabStop = false };
+                var btn = new Button { Text = b.Image != null ? "" : b.Kind == ButtonPredefines.Ellipsis ? "..." : b.Kind == ButtonPredefines.Plus ? "+" : b.Kind == ButtonPredefines.Delete ? "x" : b.Kind == ButtonPredefines.Combo ? "v" : b.Caption, Image = b.Image, Width = 22, Dock = DockStyle.Right, TabStop = false };
                 btn.Click += (s, e) => OnButtonClick(eb);
                 shown.Add(btn);
                 Controls.Add(btn);
