@@ -19,28 +19,43 @@ namespace IdPhotos.Tests
         public static readonly int Port = Servers.StandIns.FreePort();
         private static Servers.HttpHost host;
 
+        private static readonly string[] names = { "IdPhotosServiceUrl", "UpdateMetadataUrl", "EPassfotoUrl", "NetherlandsServiceUrl", "ScsServiceUrl" };
+        private static readonly string[] paths = { "/", "/update/version.txt", "/api/session", "/nl/api", "/scs/" };
+        private static string[] saved;
+
         /// <summary>Starts the stand-ins once and points the settings at them (again on every test: another test reloads the settings).</summary>
         public static void Start()
         {
             lock (Data)
             {
                 var settings = Properties.Settings.Default;
-                settings.IdPhotosServiceUrl = "http://127.0.0.1:" + Port + "/";
-                settings.UpdateMetadataUrl = "http://127.0.0.1:" + Port + "/update/version.txt";
-                settings.EPassfotoUrl = "http://127.0.0.1:" + Port + "/api/session";
-                settings.NetherlandsServiceUrl = "http://127.0.0.1:" + Port + "/nl/api";
-                settings.ScsServiceUrl = "http://127.0.0.1:" + Port + "/scs/";
+                saved = names.Select(n => (string)settings[n]).ToArray();
+                for (int i = 0; i < names.Length; i++)
+                    settings[names[i]] = "http://127.0.0.1:" + Port + paths[i];
                 if (host == null)
                     host = Servers.StandIns.StartHttp(Data, Port);
             }
         }
+
+        /// <summary>Puts the settings back, so that a test saving the settings does not keep the stand-ins' port.</summary>
+        public static void Restore()
+        {
+            lock (Data)
+                for (int i = 0; i < names.Length; i++)
+                    Properties.Settings.Default[names[i]] = saved[i];
+        }
     }
 
-    public class OnlineTests
+    public class OnlineTests : IDisposable
     {
         public OnlineTests()
         {
             OnlineStandIns.Start();
+        }
+
+        public void Dispose()
+        {
+            OnlineStandIns.Restore();
         }
 
         [Fact]
@@ -193,16 +208,14 @@ namespace IdPhotos.Tests
             string error = null;
             using (var smtp = new Servers.SmtpServer(folder, 0, "studio", "right"))
             {
-                // the sending window continues on the window thread's context: this test thread's, pumped below
+                // The send's continuation is posted to this thread's own queue, drained below:
+                // Mono's WinForms context would post it to whichever thread made the first window.
                 var previous = SynchronizationContext.Current;
-                SynchronizationContext.SetSynchronizationContext(new System.Windows.Forms.WindowsFormsSynchronizationContext());
+                var posted = new System.Collections.Concurrent.ConcurrentQueue<Action>();
+                System.Windows.Forms.WindowsFormsSynchronizationContext.AutoInstall = false;
+                SynchronizationContext.SetSynchronizationContext(new QueueContext(posted));
                 try
                 {
-                    // The send's continuation is posted to this thread's own queue, drained below:
-                    // Mono's WinForms context would post it to whichever thread made the first window.
-                    var posted = new System.Collections.Concurrent.ConcurrentQueue<Action>();
-                    System.Windows.Forms.WindowsFormsSynchronizationContext.AutoInstall = false;
-                    SynchronizationContext.SetSynchronizationContext(new QueueContext(posted));
                     using (var form = new EmailMessageForm("Passport", "photo.jpg", "Ann", ""))
                     {
                         form.SendToEmailAddress = "ann@example.org";
@@ -227,6 +240,7 @@ namespace IdPhotos.Tests
                 }
                 finally
                 {
+                    System.Windows.Forms.WindowsFormsSynchronizationContext.AutoInstall = true;
                     SynchronizationContext.SetSynchronizationContext(previous);
                 }
             }

@@ -35,7 +35,7 @@ namespace IdPhotos.Api1
         }
 
         /// <summary>
-        /// Not serialized. Path of the file whose content is sent; Load reads it into Name and Content.
+        /// Not serialized. Path of the file whose content is sent; Load reads it into Name and Content when it exists.
         /// </summary>
         [JsonIgnore]
         public string FileName { get; set; }
@@ -48,7 +48,7 @@ namespace IdPhotos.Api1
 
         public void Load()
         {
-            if (this.content == null && this.FileName != null)
+            if (this.content == null && this.FileName != null && System.IO.File.Exists(this.FileName))
                 Set(System.IO.Path.GetFileName(this.FileName), System.IO.File.ReadAllBytes(this.FileName));
         }
 
