@@ -6,8 +6,9 @@ using IdPhotos.Api1;
 namespace IdPhotos
 {
     /// <summary>
-    /// Parameter-dictionary front of the feedback service: the result is a dictionary whose "status" is "0" when
-    /// the service stored the message, and whose "message" is the service's text.
+    /// Parameter-dictionary front of the feedback service (which delivers to its own support mailbox, so "toAddress"
+    /// is not sent): the result is a dictionary whose "status" is "0" when the service stored the message, and
+    /// whose "message" is the service's text.
     /// </summary>
     public class ApiClient
     {
@@ -19,7 +20,6 @@ namespace IdPhotos
                 {
                     new FeedbackInfo
                     {
-                        Sender = parameters["toAddress"] as string,
                         Subject = parameters["subject"] as string,
                         Body = parameters["body"] as string,
                         IsBodyHtml = true
