@@ -117,6 +117,8 @@ namespace IdPhotos.DealerLogo
         public DealerLogoPresenter()
         {
             InitializeComponent();
+            // The strip lies half-transparent over the message area.
+            SetStyle(ControlStyles.SupportsTransparentBackColor, true);
         }
 
         [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]

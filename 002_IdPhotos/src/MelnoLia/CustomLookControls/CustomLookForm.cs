@@ -838,7 +838,10 @@ namespace MelnoLia.CustomLookControls
         [System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Gendarme.Runtime.Disposable", "EmptyDisposeInDisposableType", Justification = "See OnPaint")]
         protected override void OnPaintBackground(System.Windows.Forms.PaintEventArgs e)
         {
-            // See OnPaint.
+            // See OnPaint: the custom look paints its own background there; the other styles
+            // take the base painting, as OnPaint does.
+            if (this.formStyle != FormStyles.CustomLook)
+                base.OnPaintBackground(e);
         }
 
         /// <summary>
@@ -1373,8 +1376,10 @@ namespace MelnoLia.CustomLookControls
         [Browsable(false)]
         public override bool AutoSize
         {
-            // AutoSize and AutoScroll always report true, and setting them does nothing.
-            get { return true; }
+            // The window never sizes itself to its content (reporting true lets the layout shrink
+            // the MDI client area to nothing); AutoScroll always reports true. Setting either
+            // does nothing.
+            get { return false; }
             set { ; }
         }
 
