@@ -193,8 +193,16 @@ namespace IdPhotos.Tests
             string error = null;
             using (var smtp = new Servers.SmtpServer(folder, 0, "studio", "right"))
             {
-                var thread = new Thread(() =>
+                // the sending window continues on the window thread's context: this test thread's, pumped below
+                var previous = SynchronizationContext.Current;
+                SynchronizationContext.SetSynchronizationContext(new System.Windows.Forms.WindowsFormsSynchronizationContext());
+                try
                 {
+                    // The send's continuation is posted to this thread's own queue, drained below:
+                    // Mono's WinForms context would post it to whichever thread made the first window.
+                    var posted = new System.Collections.Concurrent.ConcurrentQueue<Action>();
+                    System.Windows.Forms.WindowsFormsSynchronizationContext.AutoInstall = false;
+                    SynchronizationContext.SetSynchronizationContext(new QueueContext(posted));
                     using (var form = new EmailMessageForm("Passport", "photo.jpg", "Ann", ""))
                     {
                         form.SendToEmailAddress = "ann@example.org";
@@ -206,19 +214,33 @@ namespace IdPhotos.Tests
                             // the window's messages are pumped without showing it, until the send sets its result
                             for (int i = 0; i < 2000 && sending.DialogResult == System.Windows.Forms.DialogResult.None; i++)
                             {
+                                Action action;
+                                while (posted.TryDequeue(out action))
+                                    action();
                                 System.Windows.Forms.Application.DoEvents();
                                 Thread.Sleep(10);
                             }
+                            Assert.Equal(System.Windows.Forms.DialogResult.OK, sending.DialogResult);
                             error = sending.ErrorMessage;
                         }
                     }
-                });
-                thread.SetApartmentState(ApartmentState.STA);
-                thread.Start();
-                Assert.True(thread.Join(30000));
+                }
+                finally
+                {
+                    SynchronizationContext.SetSynchronizationContext(previous);
+                }
             }
             stored = Directory.GetFiles(folder, "*.eml");
             return error;
+        }
+
+        private class QueueContext : SynchronizationContext
+        {
+            private readonly System.Collections.Concurrent.ConcurrentQueue<Action> posted;
+
+            public QueueContext(System.Collections.Concurrent.ConcurrentQueue<Action> posted) { this.posted = posted; }
+
+            public override void Post(SendOrPostCallback d, object state) { posted.Enqueue(() => d(state)); }
         }
 
         [Fact]
@@ -239,6 +261,34 @@ namespace IdPhotos.Tests
             string[] stored;
             Assert.NotNull(SendMail("wrong", out stored));
             Assert.Empty(stored);
+        }
+
+        [Fact]
+        public void PppsReportIsDueOnceAPeriodEndsUncoveredAndMayBePutOffOnlyAtFirst()
+        {
+            try
+            {
+                HelperClasses.PPPSReport.InitializeReporting(HelperClasses.PPPSReport.ReportingMode.Every2Months);
+                HelperClasses.PPPSReport.TEST(new DateTime(2026, 3, 15), new DateTime(2026, 5, 3), DateTime.MinValue, null);
+                Assert.True(HelperClasses.PPPSReport.NeedToSendReport(false));
+                Assert.Equal(new DateTime(2026, 3, 1), HelperClasses.PPPSReport.GetLastPeriod().StartDate);
+                Assert.Equal(new DateTime(2026, 4, 30), HelperClasses.PPPSReport.GetEndDateForReport().Date);
+                Assert.True(HelperClasses.PPPSReport.CanSkipSend());
+
+                HelperClasses.PPPSReport.TEST(new DateTime(2026, 3, 15), new DateTime(2026, 5, 8), DateTime.MinValue, null);
+                Assert.False(HelperClasses.PPPSReport.CanSkipSend());
+                HelperClasses.PPPSReport.TEST(new DateTime(2026, 3, 15), new DateTime(2026, 5, 8), new DateTime(2026, 5, 2), null);
+                Assert.False(HelperClasses.PPPSReport.NeedToSendReport(false));
+
+                HelperClasses.PPPSReport.InitializeReporting(HelperClasses.PPPSReport.ReportingMode.Monthly);
+                HelperClasses.PPPSReport.TEST(new DateTime(2025, 12, 20), new DateTime(2026, 1, 2), DateTime.MinValue, null);
+                Assert.True(HelperClasses.PPPSReport.NeedToSendReport(false));
+                Assert.Equal(new DateTime(2025, 12, 1), HelperClasses.PPPSReport.GetLastPeriod().StartDate);
+            }
+            finally
+            {
+                HelperClasses.PPPSReport.ForceDisableDebugValues();
+            }
         }
     }
 }
