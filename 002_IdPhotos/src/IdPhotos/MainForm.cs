@@ -1360,7 +1360,7 @@ calibrationForm.ShowDialog();
             if (this.leftBar_SettingsButton.Parent != null && this.leftBar_SettingsButton.Parent.Parent != null)
                 this.leftBar_SettingsButton.Parent.Parent.Parent = this.contextParentPanel;
 
-            Dialogs.OptionsForm optionsForm = new Dialogs.OptionsForm();
+            SettingsForm optionsForm = new SettingsForm();
 
 optionsForm.ShowDialog();
         }
