@@ -1,5 +1,8 @@
 using System;
+using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
+using MelnoLia.CustomLookControls;
 using Pixel.Controls;
 using Xunit;
 
@@ -48,5 +51,28 @@ namespace IdPhotos.Tests
                 Assert.Throws<ApplicationException>(() => notebook.RemovePage(new NotebookPage()));
             }
         }
+
+#if MAINFORM_BUILT
+        // Compiled once IdPhotos/MainForm.cs is in the build (define MAINFORM_BUILT in the test project).
+        [Fact]
+        public void MainWindowOpensTheStatisticsWindowFromItsLeftBar()
+        {
+            // As Main does: the window in the default frame style, then shown.
+            using (MainForm form = new MainForm(new string[0], CustomLookForm.FormStyles.Default))
+            {
+                form.Show();
+                Application.DoEvents();
+
+                Control statsButton = form.Controls.Find("leftBar_StatsButton", true).Single();
+                // A mouse click on the button raises its Click.
+                typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(statsButton, new object[] { EventArgs.Empty });
+                Application.DoEvents();
+
+                Assert.Contains(form.MdiChildren, child => child is StatisticsChildForm);
+                MainForm.DiscardClosingQuestions = true;
+                form.Close();
+            }
+        }
+#endif
     }
 }
