@@ -700,6 +700,9 @@ licenceObj.LicenceVerificationAsyncResult += this.licenceVerificationAsyncResult
 
 this.firstShown = true;
 
+            // The designer starts the window fully transparent; it shows once it is up.
+            this.Opacity = 1;
+
             try{
                 if (ApplSettings.Default.IdentifyEyeFiCardCropping == true
                     && FilesCollector.Instance != null
@@ -1861,8 +1864,6 @@ this.purchaseButton.Visible = false;
             Kit.lastWindowWidth = this.Width;
             Kit.lastWindowHeight = this.Height;
 
-            // The designer starts the window fully transparent, so it shows only once placed.
-            this.Opacity = 1;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
