@@ -345,11 +345,6 @@ namespace IdPhotos {
 
             this.initializeLicense();
 
-            // Main read the settings before initializeLicense subscribed to SettingsLoaded; they
-            // are reloaded and read again, so the window's set-up in that handler runs now.
-            Settings.Default.Reload();
-            this.DefCountryCode = Settings.Default.opRegionID;
-
             LngProvider.AddLngForm(this);
 
             Settings.Default.SettingsSaved += new EventHandler(Default_SettingsSaved);
