@@ -348,6 +348,7 @@ namespace IdPhotos {
             LngProvider.AddLngForm(this);
 
             Settings.Default.SettingsSaved += new EventHandler(Default_SettingsSaved);
+            PhotoPanel.FormIconCursor.DisplayResetableForm.ApplicationWatcherIconsRequested += delegate { RefreshWatcherIcons(); };
             generateComponentsLayoutManager();
 
             // The message area is scaled by the same ratio as the buttons.

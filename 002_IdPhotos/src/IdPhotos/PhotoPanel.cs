@@ -74,12 +74,15 @@ namespace IdPhotos
             public static class DisplayResetableForm
             {
                 /// <summary>
-                /// The watched and Wi-Fi folder buttons take the icons of their folders' state.
+                /// Raised to have the watched and Wi-Fi folder buttons (on the main window) show
+                /// their folders' state.
                 /// </summary>
+                public static event System.EventHandler ApplicationWatcherIconsRequested;
+
                 public static void LoadApplicationWatcherIcons()
                 {
-                    if (MainForm.Instance != null)
-                        MainForm.Instance.RefreshWatcherIcons();
+                    if (ApplicationWatcherIconsRequested != null)
+                        ApplicationWatcherIconsRequested(null, System.EventArgs.Empty);
                 }
             }
         }
