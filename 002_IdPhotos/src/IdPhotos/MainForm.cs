@@ -1131,7 +1131,13 @@ calibrationForm.ShowDialog();
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void sendMsgBarButton_Click(object sender, EventArgs e) {
+            if (this.leftBar_ContactButton.Parent != null && this.leftBar_ContactButton.Parent.Parent != null)
+                this.leftBar_ContactButton.Parent.Parent.Parent = this.contextParentPanel;
 
+            // The support message window: a message with the program's technical log to the
+            // feedback service.
+            SupportForm supportForm = new SupportForm();
+            supportForm.ShowDialog(this);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -1139,7 +1145,7 @@ calibrationForm.ShowDialog();
             if (this.leftBar_NewFormatButton.Parent != null && this.leftBar_NewFormatButton.Parent.Parent != null)
                 this.leftBar_NewFormatButton.Parent.Parent.Parent = this.contextParentPanel;
 
-            PhotoSizeRequestForm f = new PhotoSizeRequestForm("");
+            SupportNewFmtForm f = new SupportNewFmtForm();
 
             bool formIsVisible = false;
             foreach (Form form in this.MdiChildren) {
