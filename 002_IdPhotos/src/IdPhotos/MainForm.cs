@@ -854,16 +854,16 @@ this.firstShown = true;
                 if (photoForm is PhotoChildForm) {
                     // The button's grandparent group is moved into the context panel before the
                     // matching handler runs.
-                    this.leftBar_PhotoButton.Parent.Parent.Parent = this.contextParentPanel;
+                    if (!(this.leftBar_PhotoButton.Parent.Parent is Form)) this.leftBar_PhotoButton.Parent.Parent.Parent = this.contextParentPanel;
                     cropBarButton_Click(null, null);
                     ((PhotoChildForm)photoForm).SetPhotoPanel();
                     ((PhotoChildForm)photoForm).RefreshContetnt();
                 } else if (photoForm is PrintChildForm) {
-                    this.leftBar_PrintButton.Parent.Parent.Parent = this.contextParentPanel;
+                    if (!(this.leftBar_PrintButton.Parent.Parent is Form)) this.leftBar_PrintButton.Parent.Parent.Parent = this.contextParentPanel;
                     printerCalibaritionButton_Click(null, null);
                     ((PrintChildForm)photoForm).RefreshContetnt();
                 } else if (photoForm is StatisticsChildForm) {
-                    this.leftBar_StatsButton.Parent.Parent.Parent = this.contextParentPanel;
+                    if (!(this.leftBar_StatsButton.Parent.Parent is Form)) this.leftBar_StatsButton.Parent.Parent.Parent = this.contextParentPanel;
                     statisticsBarButtonItem_Click(null, null);
                     ((StatisticsChildForm)photoForm).doInitialSelection();
                 }
@@ -1065,7 +1065,7 @@ calibrationForm.ShowDialog();
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void cropBarButton_Click(object sender, EventArgs e) {
-            if (this.leftBar_PhotoButton.Parent != null && this.leftBar_PhotoButton.Parent.Parent != null)
+            if (this.leftBar_PhotoButton.Parent != null && this.leftBar_PhotoButton.Parent.Parent != null && !(this.leftBar_PhotoButton.Parent.Parent is Form))
                 this.leftBar_PhotoButton.Parent.Parent.Parent = this.contextParentPanel;
 
             // With no photo window yet, the files given at startup are opened, or the default
@@ -1096,7 +1096,7 @@ calibrationForm.ShowDialog();
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void nestingBarButton_Click(object sender, EventArgs e) {
-            if (this.leftBar_PrintButton.Parent != null && this.leftBar_PrintButton.Parent.Parent != null)
+            if (this.leftBar_PrintButton.Parent != null && this.leftBar_PrintButton.Parent.Parent != null && !(this.leftBar_PrintButton.Parent.Parent is Form))
                 this.leftBar_PrintButton.Parent.Parent.Parent = this.contextParentPanel;
 
             ShowPrintingWindow();
@@ -1107,7 +1107,7 @@ calibrationForm.ShowDialog();
                FolderWatcher watchedFolder = FilesCollector.Instance.WatchFolder;
                if (watchedFolder != null) watchedFolder.ScanFolder();
 
-                if (this.leftBar_WatchedFolderButton.Parent != null && this.leftBar_WatchedFolderButton.Parent.Parent != null)
+                if (this.leftBar_WatchedFolderButton.Parent != null && this.leftBar_WatchedFolderButton.Parent.Parent != null && !(this.leftBar_WatchedFolderButton.Parent.Parent is Form))
                     this.leftBar_WatchedFolderButton.Parent.Parent.Parent = this.contextParentPanel;
 
                 ShowWatchedFoldersWindow();
@@ -1119,7 +1119,7 @@ calibrationForm.ShowDialog();
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void eyefiBarButton_Click(object sender, EventArgs e) {
-                if (this.leftBar_WiFiFolderButton.Parent != null && this.leftBar_WiFiFolderButton.Parent.Parent != null)
+                if (this.leftBar_WiFiFolderButton.Parent != null && this.leftBar_WiFiFolderButton.Parent.Parent != null && !(this.leftBar_WiFiFolderButton.Parent.Parent is Form))
                     this.leftBar_WiFiFolderButton.Parent.Parent.Parent = this.contextParentPanel;
 
                 ShowWiFiFolderWindow();
@@ -1131,7 +1131,7 @@ calibrationForm.ShowDialog();
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void sendMsgBarButton_Click(object sender, EventArgs e) {
-            if (this.leftBar_ContactButton.Parent != null && this.leftBar_ContactButton.Parent.Parent != null)
+            if (this.leftBar_ContactButton.Parent != null && this.leftBar_ContactButton.Parent.Parent != null && !(this.leftBar_ContactButton.Parent.Parent is Form))
                 this.leftBar_ContactButton.Parent.Parent.Parent = this.contextParentPanel;
 
             // The support message window: a message with the program's technical log to the
@@ -1142,7 +1142,7 @@ calibrationForm.ShowDialog();
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void submitNewFmtButtonItem_Click(object sender, EventArgs e) {
-            if (this.leftBar_NewFormatButton.Parent != null && this.leftBar_NewFormatButton.Parent.Parent != null)
+            if (this.leftBar_NewFormatButton.Parent != null && this.leftBar_NewFormatButton.Parent.Parent != null && !(this.leftBar_NewFormatButton.Parent.Parent is Form))
                 this.leftBar_NewFormatButton.Parent.Parent.Parent = this.contextParentPanel;
 
             SupportNewFmtForm f = new SupportNewFmtForm();
@@ -1161,14 +1161,14 @@ calibrationForm.ShowDialog();
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void settingsBarButton2_Click(object sender, EventArgs e) {
-            if (this.leftBar_SettingsButton.Parent != null && this.leftBar_SettingsButton.Parent.Parent != null)
+            if (this.leftBar_SettingsButton.Parent != null && this.leftBar_SettingsButton.Parent.Parent != null && !(this.leftBar_SettingsButton.Parent.Parent is Form))
                 this.leftBar_SettingsButton.Parent.Parent.Parent = this.contextParentPanel;
 
             optionsBarButton_ItemClick(null, null);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void printerCalibaritionButton_Click(object sender, EventArgs e) {
-            if (this.leftBar_PrinterCalibButton.Parent != null && this.leftBar_PrinterCalibButton.Parent.Parent != null)
+            if (this.leftBar_PrinterCalibButton.Parent != null && this.leftBar_PrinterCalibButton.Parent.Parent != null && !(this.leftBar_PrinterCalibButton.Parent.Parent is Form))
                 this.leftBar_PrinterCalibButton.Parent.Parent.Parent = this.contextParentPanel;
 
             IdPhotos.Dialogs.PrinterCalibration.PrinterCallibrationForrm callibrationForm =
@@ -1178,7 +1178,7 @@ callibrationForm.ShowDialog();
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void monitorCallibrationButton_Click(object sender, EventArgs e) {
-            if (this.leftBar_MonitorCalibButton.Parent != null && this.leftBar_MonitorCalibButton.Parent.Parent != null)
+            if (this.leftBar_MonitorCalibButton.Parent != null && this.leftBar_MonitorCalibButton.Parent.Parent != null && !(this.leftBar_MonitorCalibButton.Parent.Parent is Form))
                 this.leftBar_MonitorCalibButton.Parent.Parent.Parent = this.contextParentPanel;
 
             IdPhotos.Dialogs.MonitorCalibration.MonitorCallibrationForm calibrationForm = new IdPhotos.Dialogs.MonitorCalibration.MonitorCallibrationForm();
@@ -1188,7 +1188,7 @@ calibrationForm.ShowDialog();
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void academyBarButtonItem_Click(object sender, EventArgs e) {
-            if (this.leftBar_ContactButton.Parent != null && this.leftBar_ContactButton.Parent.Parent != null)
+            if (this.leftBar_ContactButton.Parent != null && this.leftBar_ContactButton.Parent.Parent != null && !(this.leftBar_ContactButton.Parent.Parent is Form))
                 this.leftBar_ContactButton.Parent.Parent.Parent = this.contextParentPanel;
             MelnoLia.WinSystem.Launcher.LaunchURL(Common.Globals.IdPhotosUrlPortal+MelnoLia.Language.CurrentLanguageCode+"/Tutorials/VideoTutorials.aspx");
         }
@@ -1200,7 +1200,7 @@ calibrationForm.ShowDialog();
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void menuBarButton_Click(object sender, EventArgs e) {
-            if (this.leftBar_MenuButton.Parent != null && this.leftBar_MenuButton.Parent.Parent != null)
+            if (this.leftBar_MenuButton.Parent != null && this.leftBar_MenuButton.Parent.Parent != null && !(this.leftBar_MenuButton.Parent.Parent is Form))
                 this.leftBar_MenuButton.Parent.Parent.Parent = this.contextParentPanel;
 
             if (Settings.Default.AddVisualGlitterSound == true) {
@@ -1210,7 +1210,7 @@ calibrationForm.ShowDialog();
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void leftBar_Cloud_PPPS_Button_Click(object sender, EventArgs e) {
-            if (this.leftBar_Cloud_PPPS_Button_lngi.Parent != null && this.leftBar_Cloud_PPPS_Button_lngi.Parent.Parent != null)
+            if (this.leftBar_Cloud_PPPS_Button_lngi.Parent != null && this.leftBar_Cloud_PPPS_Button_lngi.Parent.Parent != null && !(this.leftBar_Cloud_PPPS_Button_lngi.Parent.Parent is Form))
                 this.leftBar_Cloud_PPPS_Button_lngi.Parent.Parent.Parent = this.contextParentPanel;
 
             if (Settings.Default.AddVisualGlitterSound == true) {
@@ -1237,7 +1237,7 @@ calibrationForm.ShowDialog();
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void leftBar_Eos_PPPS_Button_lngi_Click(object sender, EventArgs e) {
-            if (this.leftBar_Eos_PPPS_Button_lngi.Parent != null && this.leftBar_Eos_PPPS_Button_lngi.Parent.Parent != null)
+            if (this.leftBar_Eos_PPPS_Button_lngi.Parent != null && this.leftBar_Eos_PPPS_Button_lngi.Parent.Parent != null && !(this.leftBar_Eos_PPPS_Button_lngi.Parent.Parent is Form))
                 this.leftBar_Eos_PPPS_Button_lngi.Parent.Parent.Parent = this.contextParentPanel;
 
             if (Settings.Default.AddVisualGlitterSound == true) {
@@ -1262,7 +1262,7 @@ calibrationForm.ShowDialog();
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void exitBarButtonItem_Click(object sender, EventArgs e) {
-            if (this.leftBar_ExitButton.Parent != null && this.leftBar_ExitButton.Parent.Parent != null)
+            if (this.leftBar_ExitButton.Parent != null && this.leftBar_ExitButton.Parent.Parent != null && !(this.leftBar_ExitButton.Parent.Parent is Form))
                 this.leftBar_ExitButton.Parent.Parent.Parent = this.contextParentPanel;
 
             this.Close();
@@ -1298,7 +1298,7 @@ calibrationForm.ShowDialog();
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void aboutBarButton_ItemClick(object sender, ItemClickEventArgs e) {
-            if (this.leftBar_ContactButton.Parent != null && this.leftBar_ContactButton.Parent.Parent != null)
+            if (this.leftBar_ContactButton.Parent != null && this.leftBar_ContactButton.Parent.Parent != null && !(this.leftBar_ContactButton.Parent.Parent is Form))
                 this.leftBar_ContactButton.Parent.Parent.Parent = this.contextParentPanel;
             AboutForm aboutForm = new AboutForm();
 
@@ -1367,7 +1367,7 @@ calibrationForm.ShowDialog();
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void optionsBarButton_ItemClick(object sender, ItemClickEventArgs e) {
-            if (this.leftBar_SettingsButton.Parent != null && this.leftBar_SettingsButton.Parent.Parent != null)
+            if (this.leftBar_SettingsButton.Parent != null && this.leftBar_SettingsButton.Parent.Parent != null && !(this.leftBar_SettingsButton.Parent.Parent is Form))
                 this.leftBar_SettingsButton.Parent.Parent.Parent = this.contextParentPanel;
 
             SettingsForm optionsForm = new SettingsForm();
@@ -2852,7 +2852,7 @@ GenericCacheLib.Caching.GenericCache.Instance.Dispose();
         private void showServiceMenu() {
             PhotoChildForm pp = PhotoPanel.current;
 
-            if (this.lngi_ServiceButton.Parent != null && this.lngi_ServiceButton.Parent.Parent != null)
+            if (this.lngi_ServiceButton.Parent != null && this.lngi_ServiceButton.Parent.Parent != null && !(this.lngi_ServiceButton.Parent.Parent is Form))
                 this.lngi_ServiceButton.Parent.Parent.Parent = this.contextParentPanel;
 
             foreach (ToolStripItem item in serviceMenuStrip.Items) {
@@ -3094,7 +3094,7 @@ showLanguage.ShowDialog();
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void enableDesignLayoutModeMenuItem_lngi_Click(object sender, EventArgs e) {
-            if (this.leftBar_PhotoButton.Parent != null && this.leftBar_PhotoButton.Parent.Parent != null)
+            if (this.leftBar_PhotoButton.Parent != null && this.leftBar_PhotoButton.Parent.Parent != null && !(this.leftBar_PhotoButton.Parent.Parent is Form))
                 this.leftBar_PhotoButton.Parent.Parent.Parent = this.contextParentPanel;
 
 IdPhotos.Dialogs.TestAsLayoutDialog layoutTestDialog =
