@@ -1878,8 +1878,7 @@ this.purchaseButton.Visible = false;
             statsDemoDBName = "IDP_DemoStats_2_0";
 
             // Creates the database file on first start; an existing one is used as it is.
-            IdPhotos.Statistics.StatisticDB.InitializeStatisticDB(Settings.Default.stats_LogThumbnails,
-                MelnoLia.Settings.AppData.GetAppDataPath(), statsDBName, statsDemoDBName);
+            StatisticsStorage.StatisticsDb.InitializeDatabase(false, MelnoLia.Settings.AppData.GetAppDataPath(), statsDBName);
         }
 
         #region PPPS Reporting
