@@ -36,9 +36,6 @@ namespace IdPhotos
         {
             PortableFilesImportForm form = new IdPhotos.PortableFilesImportForm(device, filesToImport, destinationPath);
 
-            if (Main.Instance != null)
-                Main.Instance.addFormToForms(form);
-
             return form;
         }
 
@@ -62,9 +59,9 @@ namespace IdPhotos
             // the label reads "1/3".
             MethodInvoker del = delegate
             {
-                sendingLabel.Text = ResourcesText.sendingText + " " + (currentIndex + 1) + "/" + toExport.Count;
+                sendingLabel.Text = StringLookup.StringDecoder.DZ7m1m2Dkn("8mi7S6fhxPiAdgA+Rsuy9HQ0K8dXE4eSb+xJn9IlCD0=") + " " + (currentIndex + 1) + "/" + toExport.Count;
                 if (toExport.Count > 0)
-                    cancelButton.Text = ResourcesText.cancel;
+                    cancelButton.Text = StringLookup.StringDecoder.DZ7m1m2Dkn("4tkTZV/a1vKoCQO+FG58xusaRzYImI1wqxHHV8ft1u8=");
                 else
                     cancelButton.Visible = false;
             };
@@ -112,7 +109,7 @@ namespace IdPhotos
                 }
                 catch (Exception ex)
                 {
-                    Main.WriteExceptionToLog(ex, "OnFileTransferFinished");
+                    NLog.LogManager.GetCurrentClassLogger().Error(ex, "OnFileTransferFinished");
                 }
             };
             device.OnFileTransferProgress += (i, max, percent, obj) =>
@@ -169,7 +166,7 @@ namespace IdPhotos
                 }
                 catch (Exception ex)
                 {
-                    Main.WriteExceptionToLog(ex, "OnFileTransferProgress");
+                    NLog.LogManager.GetCurrentClassLogger().Error(ex, "OnFileTransferProgress");
                 }
             };
 
@@ -184,12 +181,12 @@ namespace IdPhotos
         }
 
         private void setUIColors() {
-            BackColor = CultureInfo.WindowNormalColor;
-            cancelButton.BackColor = CultureInfo.WindowNormalColor;
-            cancelButton.Appearance.BackColor = CultureInfo.WindowNormalColor;
-            cancelButton.Appearance.BackColor2 = CultureInfo.WindowNormalColor;
-            cancelButton.Appearance.BorderColor = CultureInfo.SmallControlBorderColor;
-            cancelButton.Appearance.ForeColor = CultureInfo.NormalTextColor;
+            BackColor = System.Drawing.SystemColors.Window;
+            cancelButton.BackColor = System.Drawing.SystemColors.Window;
+            cancelButton.Appearance.BackColor = System.Drawing.SystemColors.Window;
+            cancelButton.Appearance.BackColor2 = System.Drawing.SystemColors.Window;
+            cancelButton.Appearance.BorderColor = System.Drawing.SystemColors.ControlDark;
+            cancelButton.Appearance.ForeColor = System.Drawing.SystemColors.ControlText;
         }
 
         private void cancelButton_Click(object sender, EventArgs e)
@@ -214,7 +211,7 @@ namespace IdPhotos
             }).ContinueWith(t =>
             {
                 if (t.Exception != null)
-                    Main.WriteExceptionToLog(t.Exception);
+                    NLog.LogManager.GetCurrentClassLogger().Error(t.Exception);
             });
         }
     }

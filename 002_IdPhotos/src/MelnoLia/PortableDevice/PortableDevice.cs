@@ -1,4 +1,8 @@
+using System;
 using System.Collections.Generic;
+using System.IO;
+using System.Runtime.InteropServices;
+using System.Runtime.InteropServices.ComTypes;
 using PortableDeviceApiLib;
 using PortableDeviceTypesLib;
 namespace MelnoLia.PortableDevice
@@ -19,7 +23,7 @@ namespace MelnoLia.PortableDevice
 		};
 		string model;
 		/// <summary>
-		/// The COM device object; it is readonly and assigned nowhere in the code shown here.
+		/// The COM device object, created with this object.
 		/// </summary>
 		private readonly PortableDeviceClass device;
 		private PortableDeviceFolder root;
@@ -131,35 +135,129 @@ namespace MelnoLia.PortableDevice
 			}
 		}
 		/// <summary>
-		/// Only stores the id; nothing here connects to the device or fills the properties.
+		/// Stores the id; Connect opens the device and reads its description.
 		/// </summary>
 		public PortableDevice(string deviceId)
 		{
 			this.DeviceId = deviceId;
+			this.device = new PortableDeviceClass();
 		}
 		private void setDeviceDescriptionProperties()
 		{
+			IPortableDeviceContent content;
+			IPortableDeviceProperties properties;
+			PortableDeviceApiLib.IPortableDeviceValues values;
+			this.device.Content(out content);
+			content.Properties(out properties);
+			properties.GetValues("DEVICE", null, out values);
+
+			string text;
+			_tagpropertykey key = WPD_DEVICE_FRIENDLY_NAME;
+			values.GetStringValue(ref key, out text);
+			this.FriendlyName = text;
+			key = WPD_DEVICE_MANUFACTURER;
+			values.GetStringValue(ref key, out text);
+			this.Manufacturer = text;
+			key = WPD_DEVICE_MODEL;
+			values.GetStringValue(ref key, out text);
+			this.model = text;
+
+			uint type;
+			key = WPD_DEVICE_TYPE;
+			values.GetUnsignedIntegerValue(ref key, out type);
+			this.DeviceType = Enum.IsDefined(typeof(PortableDevice.WpdDeviceTypes), (int)type) ? (PortableDevice.WpdDeviceTypes)type : PortableDevice.WpdDeviceTypes.Unknown;
 		}
+		/// <summary>
+		/// Walks the device depth-first: each folder's files and folders go into its Files list.
+		/// </summary>
 		private void enumerateContents(ref IPortableDeviceContent content, PortableDeviceObject parent, string fullParentPath)
 		{
+			IPortableDeviceProperties properties;
+			content.Properties(out properties);
+
+			IEnumPortableDeviceObjectIDs objectIds;
+			content.EnumObjects(0, parent.Id, null, out objectIds);
+
+			uint fetched = 0;
+			do
+			{
+				string objectId;
+				objectIds.Next(1, out objectId, ref fetched);
+				if (fetched > 0)
+				{
+					PortableDeviceObject currentObject = this.wrapObject(properties, parent, fullParentPath, objectId);
+					((PortableDeviceFolder)parent).Files.Add(currentObject);
+
+					if (currentObject is PortableDeviceFolder)
+					{
+						this.enumerateContents(ref content, currentObject, fullParentPath + "\\" + currentObject.Name);
+					}
+				}
+			} while (fetched > 0);
 		}
+		/// <summary>
+		/// True when the object is a folder (or the device's storage object).
+		/// </summary>
 		private bool wrapObject(IPortableDeviceProperties properties, string objectId)
 		{
-			return true;
+			PortableDeviceApiLib.IPortableDeviceValues values;
+			properties.GetValues(objectId, null, out values);
+
+			Guid contentType;
+			_tagpropertykey key = WPD_OBJECT_CONTENT_TYPE;
+			values.GetGuidValue(ref key, out contentType);
+			return contentType == WPD_CONTENT_TYPE_FOLDER || contentType == WPD_CONTENT_TYPE_FUNCTIONAL_OBJECT;
 		}
 		private PortableDeviceObject wrapObject(IPortableDeviceProperties properties, PortableDeviceObject parent, string path, string objectId)
 		{
-            return null;
+			PortableDeviceApiLib.IPortableDeviceValues values;
+			properties.GetValues(objectId, null, out values);
+
+			string name;
+			_tagpropertykey key = WPD_OBJECT_NAME;
+			values.GetStringValue(ref key, out name);
+
+			if (this.wrapObject(properties, objectId))
+			{
+				return new PortableDeviceFolder(objectId, path, name);
+			}
+
+			// Files are named as they were stored, with their extension.
+			key = WPD_OBJECT_ORIGINAL_FILE_NAME;
+			values.GetStringValue(ref key, out name);
+			return new PortableDeviceFile(objectId, path, name, (PortableDeviceFolder)parent);
 		}
 		public PortableDeviceFolder FillContents()
 		{
-            return null;
+			IPortableDeviceContent content;
+			this.device.Content(out content);
+
+			this.root = new PortableDeviceFolder("DEVICE", string.Empty, this.FriendlyName);
+			this.enumerateContents(ref content, this.root, string.Empty);
+			this.Refreshed = true;
+			return this.root;
 		}
 		public void Connect()
 		{
+			if (this.IsConnected)
+			{
+				return;
+			}
+
+			PortableDeviceApiLib.IPortableDeviceValues clientInfo = new PortableDeviceValuesClass();
+			this.device.Open(this.DeviceId, clientInfo);
+			this.IsConnected = true;
+			this.setDeviceDescriptionProperties();
 		}
 		public void Disconnect()
 		{
+			if (!this.IsConnected)
+			{
+				return;
+			}
+
+			this.device.Close();
+			this.IsConnected = false;
 		}
 		/// <summary>
 		/// Files are written into destPath; callers rely on the progress and finished events to
@@ -167,14 +265,129 @@ namespace MelnoLia.PortableDevice
 		/// </summary>
 		public void DownloadFiles(PortableDeviceFile[] files, string destPath)
 		{
-            return;
+			this.DownloadInProgress = true;
+			this.CancelDownload = false;
+			try
+			{
+				for (int i = 0; i < files.Length && !this.CancelDownload; i++)
+				{
+					bool success = false;
+					try
+					{
+						this.downloadFile(files[i], destPath, i, files.Length);
+						success = true;
+					}
+					catch (COMException)
+					{
+					}
+					catch (IOException)
+					{
+					}
+					if (this.fileTransferFinishedDel != null)
+					{
+						this.fileTransferFinishedDel(files[i], success);
+					}
+					// A file that could not be read still ends its share of the progress.
+					if (!success && this.fileTransferProgressDel != null)
+					{
+						this.fileTransferProgressDel(i, files.Length, 100, files[i]);
+					}
+				}
+			}
+			finally
+			{
+				this.DownloadInProgress = false;
+			}
 		}
 		public void DownloadFile(PortableDeviceFile file, string saveToPath)
 		{
+			this.downloadFile(file, saveToPath, 0, 1);
 		}
+		/// <summary>
+		/// Copies the file's default resource into saveToPath under the file's name, reporting
+		/// each block as a percent of the file.
+		/// </summary>
+		private void downloadFile(PortableDeviceFile file, string saveToPath, int index, int count)
+		{
+			IPortableDeviceContent content;
+			IPortableDeviceProperties properties;
+			IPortableDeviceResources resources;
+			this.device.Content(out content);
+			content.Properties(out properties);
+			content.Transfer(out resources);
+
+			PortableDeviceApiLib.IPortableDeviceValues values;
+			properties.GetValues(file.Id, null, out values);
+			ulong size;
+			_tagpropertykey key = WPD_OBJECT_SIZE;
+			values.GetUnsignedLargeIntegerValue(ref key, out size);
+
+			IStream stream;
+			uint optimalTransferSize = 0;
+			key = WPD_RESOURCE_DEFAULT;
+			resources.GetStream(file.Id, ref key, 0, ref optimalTransferSize, out stream);
+
+			byte[] buffer = new byte[optimalTransferSize > 0 ? optimalTransferSize : 64 * 1024];
+			IntPtr read = Marshal.AllocHGlobal(sizeof(int));
+			try
+			{
+				using (FileStream target = new FileStream(Path.Combine(saveToPath, file.Name), FileMode.Create, FileAccess.Write))
+				{
+					ulong copied = 0;
+					while (true)
+					{
+						stream.Read(buffer, buffer.Length, read);
+						int n = Marshal.ReadInt32(read);
+						if (n <= 0)
+						{
+							break;
+						}
+						target.Write(buffer, 0, n);
+						copied += (ulong)n;
+						if (this.fileTransferProgressDel != null && copied < size)
+						{
+							this.fileTransferProgressDel(index, count, (int)(copied * 100 / size), file);
+						}
+					}
+				}
+			}
+			finally
+			{
+				Marshal.FreeHGlobal(read);
+			}
+			if (this.fileTransferProgressDel != null)
+			{
+				this.fileTransferProgressDel(index, count, 100, file);
+			}
+		}
+		/// <summary>
+		/// The device files whose full paths are given, found in the contents read last.
+		/// </summary>
 		public List<PortableDeviceFile> MapToFolder(string[] files)
 		{
-            return null;
+			List<PortableDeviceFile> mapped = new List<PortableDeviceFile>();
+			if (this.root == null)
+			{
+				this.FillContents();
+			}
+			List<string> wanted = new List<string>(files);
+			Stack<PortableDeviceFolder> folders = new Stack<PortableDeviceFolder>();
+			folders.Push(this.root);
+			while (folders.Count > 0)
+			{
+				foreach (PortableDeviceObject item in folders.Pop().Files)
+				{
+					if (item is PortableDeviceFolder)
+					{
+						folders.Push((PortableDeviceFolder)item);
+					}
+					else if (wanted.Exists(f => string.Equals(f, ((PortableDeviceFile)item).FullPath, StringComparison.OrdinalIgnoreCase)))
+					{
+						mapped.Add((PortableDeviceFile)item);
+					}
+				}
+			}
+			return mapped;
 		}
 		/// <summary>
 		/// Unknown is given the value 99, so adding a new named type after it does not shift the

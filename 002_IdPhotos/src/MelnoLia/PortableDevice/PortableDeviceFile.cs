@@ -19,6 +19,15 @@ namespace MelnoLia.PortableDevice
 		/// <summary>
 		/// The folder that contains this file on the device.
 		/// </summary>
+		/// <summary>
+		/// path is the device path of the folder that holds the file.
+		/// </summary>
+		public PortableDeviceFile(string id, string path, string name, PortableDeviceFolder parent)
+			: base(id, path, name)
+		{
+			this.Parent = parent;
+			this.FullPath = path + "\\" + name;
+		}
 		public PortableDeviceFolder Parent {
             get {
                 return this.parent;

@@ -44,7 +44,7 @@ namespace MelnoLia.PortableDevice
 		}
 		public override string ToString()
 		{
-            return null;
+            return this.Name;
 		}
 	}
 }
