@@ -13,7 +13,7 @@ namespace IdPhotos.Nesting
     {
         #region Fields
         private Bitmap mainImage;
-        private UnitSize mySize = null;
+        private UnitSize mySize;
         private string fileName = null;
         private bool wasPreviewRotated = false;
 
@@ -47,14 +47,14 @@ namespace IdPhotos.Nesting
         public static IdImage ConvertFrom(IDPhotoFile idPhoto, UnitValue cutMargin, bool drawFaceMask, bool fitToMode)
         {
             IdImage erg = null;
-            UnitSize mySize = idPhoto.IdType.SizeDef.ToUnitSize();
+            UnitSize mySize = idPhoto.OutputSize;
             // The size plus the cut margin is divided by 100 px, giving the same scale that
             // PageContent uses with Resolution / 100.
-            UnitSizeAndValue realMySize = new UnitSizeAndValue(mySize.Width, mySize.Height, cutMargin, UnitSize.UnitsRealSize.Mm).DivideByValue(new UnitValue(100, UnitValue.UnitsUnitValue.Px));
+            UnitSize realMySize = new UnitSize((mySize.Width + cutMargin + cutMargin).ConvertTo(Unit.Mm).Value / 100m, (mySize.Height + cutMargin + cutMargin).ConvertTo(Unit.Mm).Value / 100m, Unit.Px);
             Image preview = null;
             try
             {
-                preview = idPhoto.Preview;
+                preview = idPhoto.Preview?.Image;
             }
             catch (Exception e)
             {
@@ -63,7 +63,7 @@ namespace IdPhotos.Nesting
             bool wasPreviewRotated = false;
             if (preview == null)
             {
-                preview = idPhoto.Photo;
+                preview = idPhoto.Photo?.Image;
             }
             else
             {
@@ -71,13 +71,11 @@ namespace IdPhotos.Nesting
                 {
                     // The distance between the corners is treated as a percentage that scales both
                     // the real size and the displayed size.
-                    float sntrX = idPhoto.SecondCorner.X - idPhoto.UpperCorner.X;
-                    float sntrY = idPhoto.SecondCorner.Y - idPhoto.UpperCorner.Y;
+                    float sntrX = idPhoto.CropFrame.Width;
+                    float sntrY = idPhoto.CropFrame.Height;
 
-                    realMySize.HeightValue = new UnitValue(realMySize.HeightValue * sntrY / 100, UnitValue.UnitsUnitValue.Px);
-                    realMySize.WidthValue = new UnitValue(realMySize.WidthValue * sntrX / 100, UnitValue.UnitsUnitValue.Px);
-                    mySize.Width = new UnitValue(mySize.Width.Value * sntrX / 100, UnitValue.UnitsUnitValue.Px);
-                    mySize.Height = new UnitValue(mySize.Height.Value * sntrY / 100, UnitValue.UnitsUnitValue.Px);
+                    realMySize = new UnitSize(realMySize.Width * (decimal)sntrX / 100, realMySize.Height * (decimal)sntrY / 100);
+                    mySize = new UnitSize(mySize.Width * (decimal)sntrX / 100, mySize.Height * (decimal)sntrY / 100);
                 }
                 Image myClip = preview;
                 if (drawFaceMask)
@@ -87,11 +85,11 @@ namespace IdPhotos.Nesting
                     using (Graphics gr = Graphics.FromImage(myClip))
                     {
                         Pen pen = new Pen(new SolidBrush(Color.LightGray), 25);
-                        gr.DrawEllipse(pen, idPhoto.FaceSize.X, idPhoto.FaceSize.Y, idPhoto.FaceSize.Width, idPhoto.FaceSize.Height);
+                        gr.DrawEllipse(pen, FaceSize(idPhoto));
                     }
                 }
                 // The preview is shrunk to half size in each direction.
-                Bitmap myZoom = new Bitmap(myClip, (new UnitSizeAndValue(myClip.Width, myClip.Height, UnitSize.UnitsRealSize.Pixel)).Width.Value / 2, (new UnitSizeAndValue(myClip.Width, myClip.Height, UnitSize.UnitsRealSize.Pixel)).Height.Value / 2);
+                Bitmap myZoom = new Bitmap(myClip, myClip.Width / 2, myClip.Height / 2);
 
                 // Turned by 180 degrees only when the angle is over 180.5; the flag records this
                 // for the caller.
@@ -121,7 +119,7 @@ namespace IdPhotos.Nesting
                         }
                     }
 
-                    erg = new IdImage(source, realMySize, idPhoto.PhotoFile.FileName);
+                    erg = new IdImage(source, realMySize, idPhoto.FileName);
                     erg.underMouseSelected = false;
                     erg.WasPreviewRotated = wasPreviewRotated;
                 }
@@ -129,7 +127,7 @@ namespace IdPhotos.Nesting
 
                 catch (OutOfMemoryException e)
                 {
-                    Global.Error(e.Message + "\nNie mam pamięci aby stworzyć nowy obrazek, idPhoto1.Photo = " + idPhoto.PhotoFile.FileName + "\n");
+                    Global.Error(e.Message + "\nNie mam pamięci aby stworzyć nowy obrazek, idPhoto1.Photo = " + idPhoto.FileName + "\n");
                     // Out-of-memory is logged and rethrown; other errors only log, and the method
                     // returns null.
                     throw e;

@@ -40,12 +40,29 @@ namespace IdPhotos.Nesting
 
         public bool IsDefaultPicture { get; set; }
 
+        /// <summary>Place and size of the box on the page, in millimetres.</summary>
+        public decimal RealX { get; set; }
+
+        public decimal RealY { get; set; }
+
+        public decimal RealWidth { get; set; }
+
+        public decimal RealHeight { get; set; }
+
+        /// <summary>Colour of a text box's text (HTML colour).</summary>
+        public string FontColor { get; set; } = "#000000";
+
+        /// <summary>Place and size of the box in the editor, in pixels.</summary>
+        [XmlIgnore]
         public int X { get; set; }
 
+        [XmlIgnore]
         public int Y { get; set; }
 
+        [XmlIgnore]
         public int Width { get; set; }
 
+        [XmlIgnore]
         public int Height { get; set; }
 
         /// <summary>Quarter turns clockwise (0..3), the RotateFlipType value of the turn.</summary>

@@ -65,7 +65,7 @@ namespace IdPhotos.Nesting
         #endregion
 
         #region Enumerable
-        public enum TextShowType { All = 0, OnlyPosition = 1, OnlySize = 2 };
+        public enum TextShowType { All = 0, OnlyPosition = 1, OnlySize = 2, StampToEveryImage = 3, OnlyIntepretation = 4 };
         protected enum StateType { notActive = 0, Active = 1, duringMove = 2, duringDrag = 3, duringResize = 4, selected = 5 }
         public enum WorkingMode { Design = 0, Locked = 1 }
         protected enum CursorState { outside = 0, move = 1, inside = 2 }

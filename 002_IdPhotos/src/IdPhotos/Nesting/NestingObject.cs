@@ -98,7 +98,7 @@ namespace IdPhotos.Nesting
 
             // The default cut margin is the sum of the two page cut margins, in the grid's default
             // unit.
-            cutMargin = new UnitValue(PhotoPrintPage.CutMarginFirst.NativeValue + PhotoPrintPage.CutMarginSecond.NativeValue, GridMgr.DefaultUnit);
+            cutMargin = new UnitValue(PhotoPrintPage.CutMarginFirst.Value + PhotoPrintPage.CutMarginSecond.Value, GridMgr.DefaultUnit);
 
             showCutMargin = true;
             CertificateType = CertificateType.NoCertificate;
@@ -176,7 +176,7 @@ namespace IdPhotos.Nesting
                 Size resulSize = CalcZoomPreviewParams(maxSize, photoSize);
 
                 Bitmap preview = GenerateNestingPreview(drawText);
-                Bitmap zommimg = ImageUtils.ResizeImageToBitmap(preview, resulSize.Width, resulSize.Height, InterpolationMode.HighQualityBicubic);
+                Bitmap zommimg = MelnoLia.Utils.ImageUtils.ResizeImageToBitmap(preview, resulSize.Width, resulSize.Height, InterpolationMode.HighQualityBicubic);
                 // Resampling drops the DPI metadata, so it is copied back from the unscaled
                 // preview.
                 zommimg.SetResolution(preview.HorizontalResolution, preview.VerticalResolution);
@@ -230,7 +230,7 @@ namespace IdPhotos.Nesting
                 RectangleF rectangle = new RectangleF(myArea.X, myArea.Y, myArea.Width, myArea.Height);
 
                 CharacterRange[] ranges = { new CharacterRange(0, text.Length) };
-                Region[] regions = new Region[1];
+                System.Drawing.Region[] regions = new System.Drawing.Region[1];
 
                 format.SetMeasurableCharacterRanges(ranges);
 
@@ -685,7 +685,7 @@ namespace IdPhotos.Nesting
                 if (height < 64 || height > 4048)
                     currentDPI = defaultPrintDPI;
                 else
-                    currentDPI = ((decimal)height * 100m) / canvasSize.Height.NativeValue;
+                    currentDPI = ((decimal)height * 100m) / canvasSize.Height.Value;
             }
             catch (Exception ex)
             {
@@ -832,9 +832,9 @@ namespace IdPhotos.Nesting
                                 container.Settings.ReferencedAssemblies.Add("MelnoLia.Units.dll");
                                 container.Load(stream);
 
-                                Object obj = container.Get<NestingObject>("Nesting");
+                                Object fileObj = container.Get<NestingObject>("Nesting");
 
-                                tmp = (NestingObject)obj;
+                                tmp = (NestingObject)fileObj;
 
                                 foreach (PhotoContent pc in tmp.PhotoContentList)
                                 {
@@ -1024,7 +1024,7 @@ namespace IdPhotos.Nesting
         /// </summary>
         public void GetPrintableArea(out UnitRectangle area)
         {
-            area = new UnitRectangle(new UnitPoint(0, 0), canvasSize);
+            area = new UnitRectangle(new UnitPoint(0, 0, canvasSize.Unit), canvasSize);
         }
 
         public UnitRectangle GetPrintableArea()
@@ -1050,8 +1050,8 @@ namespace IdPhotos.Nesting
                 {
                     decimal drawDPI = this.PrintDPIResolution;
 
-                    decimal realWidth = photoContent.GetRealUnitWidth(drawDPI).NativeValue;
-                    decimal realHeight = destHeight.NativeValue;
+                    decimal realWidth = photoContent.GetRealUnitWidth(drawDPI).Value;
+                    decimal realHeight = destHeight.Value;
 
                     int angle = (int)photoContent.Angle;
                     // Example: -30 becomes 330 here, which the steps below turn into 270.
@@ -1077,14 +1077,14 @@ namespace IdPhotos.Nesting
                             }
                             else
                             {
-                                realWidth = photoContent.GetRealUnitWidth(drawDPI).NativeValue;
+                                realWidth = photoContent.GetRealUnitWidth(drawDPI).Value;
                             }
                             break;
                         case 90:
                         case 90 + 180:
                             // At 90 and 270 degrees, width and height swap roles.
-                            realWidth = photoContent.GetRealUnitHeight(drawDPI).NativeValue;
-                            realHeight = destWidth.NativeValue;
+                            realWidth = photoContent.GetRealUnitHeight(drawDPI).Value;
+                            realHeight = destWidth.Value;
 
                             if (mySize.Width.Unit == MelnoLia.Units.Unit.mm)
                             {
@@ -1092,7 +1092,7 @@ namespace IdPhotos.Nesting
                             }
                             else
                             {
-                                realWidth = photoContent.GetRealUnitWidth(drawDPI).NativeValue;
+                                realWidth = photoContent.GetRealUnitWidth(drawDPI).Value;
                             }
                             break;
                     }
@@ -1105,11 +1105,11 @@ namespace IdPhotos.Nesting
                     decimal realOffsetCoefY;
                     Point localSum;
 
-                    newRealX = photoContent.RealPositionLocation.X.NativeValue;
-                    newRealY = photoContent.RealPositionLocation.Y.NativeValue;
-                    realOffsetCoefX = photoContent.RealPositionOffsetLocation.X.NativeValue -
+                    newRealX = photoContent.RealPositionLocation.X.Value;
+                    newRealY = photoContent.RealPositionLocation.Y.Value;
+                    realOffsetCoefX = photoContent.RealPositionOffsetLocation.X.Value -
                     (Convert.ToDecimal(Math.Round(Convert.ToDecimal(realWidth) / 2m)));
-                    realOffsetCoefY = photoContent.RealPositionOffsetLocation.Y.NativeValue -
+                    realOffsetCoefY = photoContent.RealPositionOffsetLocation.Y.Value -
                     (Convert.ToDecimal(Math.Round(Convert.ToDecimal(realHeight) / 2m)));
 
                     localSum = Point.Empty;
@@ -1213,7 +1213,7 @@ namespace IdPhotos.Nesting
         {
             string result =
                 string.Format("{0} ({1})", 
-                    CutMargin.NativeValue,
+                    CutMargin.Value,
                     CertificateType == Documents.CertificateType.NoCertificate ? "" : CertificateType.ToString()
                 );
 
@@ -1408,31 +1408,31 @@ namespace IdPhotos.Nesting
         [XmlIgnore]
         public List<PhotoContent> PhotoContentList
         {
-            get { return photoContentList; }
+            get { return photoContentList ?? (photoContentList = RestorePhotoContents()); }
         }
 
         [XmlIgnore]
         public List<TextContent> TextContentList
         {
-            get { return textContentList; }
+            get { return textContentList ?? (textContentList = RestoreTextContents()); }
         }
 
         [XmlIgnore]
         public List<ImageContent> ImageContentList
         {
-            get { return imageContentList; }
+            get { return imageContentList ?? (imageContentList = RestoreImageContents()); }
         }
 
         [XmlIgnore]
         public List<SignatureContent> SignatureContentList
         {
-            get { return signatureContentList; }
+            get { return signatureContentList ?? (signatureContentList = RestoreSignatureContents()); }
         }
          
         [XmlIgnore]
         public List<QRcodeContent> QRcodeContentList
         {
-            get { return qrcodeContentList; }
+            get { return qrcodeContentList ?? (qrcodeContentList = RestoreQRcodeContents()); }
         }
 
         /// <summary>
@@ -1446,6 +1446,9 @@ namespace IdPhotos.Nesting
         {
             get
             {
+                // While the file is read the boxes do not exist yet: the serializer fills the stored list.
+                if (photoContentList == null)
+                    return photoContentDataList;
                 List<IdPhotoData> result = new List<IdPhotoData>();
                 foreach (PhotoContent pc in PhotoContentList)
                     result.Add(pc.Data);
@@ -1464,6 +1467,9 @@ namespace IdPhotos.Nesting
         {
             get
             {
+                // While the file is read the boxes do not exist yet: the serializer fills the stored list.
+                if (textContentList == null)
+                    return textContentDataList;
                 List<IdPhotoData> result = new List<IdPhotoData>();
                 foreach (TextContent tc in TextContentList)
                     result.Add(tc.Data);
@@ -1482,6 +1488,9 @@ namespace IdPhotos.Nesting
         {
             get
             {
+                // While the file is read the boxes do not exist yet: the serializer fills the stored list.
+                if (imageContentList == null)
+                    return imageContentDataList;
                 List<IdPhotoData> result = new List<IdPhotoData>();
                 foreach (ImageContent ic in ImageContentList)
                     result.Add(ic.Data);
@@ -1500,6 +1509,9 @@ namespace IdPhotos.Nesting
         {
             get
             {
+                // While the file is read the boxes do not exist yet: the serializer fills the stored list.
+                if (signatureContentList == null)
+                    return signatureContentDataList;
                 List<IdPhotoData> result = new List<IdPhotoData>();
                 foreach (SignatureContent sc in SignatureContentList)
                     result.Add(sc.Data);
@@ -1518,6 +1530,9 @@ namespace IdPhotos.Nesting
         {
             get
             {
+                // While the file is read the boxes do not exist yet: the serializer fills the stored list.
+                if (qrcodeContentList == null)
+                    return qrcodeContentDataList;
                 List<IdPhotoData> result = new List<IdPhotoData>();
                 foreach (QRcodeContent qr in QRcodeContentList)
                     result.Add(qr.Data);

@@ -121,8 +121,7 @@ namespace IdPhotos.Nesting
             string newFileNameFromConfig = newTemplateNameWithoutExt + Path.GetExtension(ImageContent.FileName);
             ImageContent.FileName = Path.GetFileName(ImageContent.ReplaceWithTemplateName(basePath + newFileNameFromConfig));
             ImageContent.PhotoFile.SaveToFile(basePath + "\\" + ImageContent.FileName);
-            ImageContent.PhotoFile.FileName = ImageContent.FileName;
-            ImageContent.PhotoFile.Photo.Save(basePath + "\\" + ImageContent.FileName);
+            ImageContent.PhotoFile.Save(basePath + "\\" + ImageContent.FileName);
             // This map entry is keyed by file name, while the other methods key it by ImageID.
             Global.GetImageDictionaryMap()[ImageContent.FileName] = new ViewImageData(ImageContent.MySize, ImageContent.MainImage, ImageContent.FileName);
         }
@@ -135,7 +134,6 @@ namespace IdPhotos.Nesting
             if (ImageContent.FileName != null && ImageContent.FileName.Length > 0)
             {
                 ImageContent.FileName = ImageContent.ReplaceWithTemplateName(currentTemplateName);
-                ImageContent.PhotoFile.FileName = ImageContent.FileName;
             }
             Global.GetImageDictionaryMap()[ImageID] = new ViewImageData(ImageContent.MySize, ImageContent.MainImage, ImageContent.FileName);
         }
