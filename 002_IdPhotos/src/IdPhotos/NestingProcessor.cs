@@ -248,6 +248,14 @@ namespace IdPhotos
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void drawText(Graphics gr, Rectangle rect, TextContentProperties tcProp, string text, Color backColor, bool isCertificate)
         {
+            if (backColor != Color.Empty)
+            {
+                using (SolidBrush back = new SolidBrush(backColor))
+                    gr.FillRectangle(back, rect);
+            }
+            using (Font font = GetFont(gr, text, rect))
+            using (StringFormat format = new StringFormat { Alignment = StringAlignment.Center, LineAlignment = StringAlignment.Center })
+                gr.DrawString(text, font, Brushes.Black, rect, format);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -263,13 +271,21 @@ namespace IdPhotos
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static bool IsTextInside(Graphics gr, string text, Font font, Rectangle myArea)
         {
-            return true;
+            SizeF size = gr.MeasureString(text, font);
+            return size.Width <= myArea.Width && size.Height <= myArea.Height;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private Font GetFont(Graphics gr, string text, Rectangle area)
         {
-            return default(Font);
+            // Grows from the last size while the text fits, then shrinks until it fits.
+            float size = this.lastFontSize > 1f ? this.lastFontSize : 8f;
+            while (size < 400f && IsTextInside(gr, text, new Font(FontFamily.GenericSansSerif, size + 1f, GraphicsUnit.Pixel), area))
+                size += 1f;
+            while (size > 1f && !IsTextInside(gr, text, new Font(FontFamily.GenericSansSerif, size, GraphicsUnit.Pixel), area))
+                size -= 1f;
+            this.lastFontSize = size;
+            return new Font(FontFamily.GenericSansSerif, size, GraphicsUnit.Pixel);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -281,6 +297,10 @@ namespace IdPhotos
         [MethodImpl(MethodImplOptions.NoInlining)]
         public NestingProcessor(bool isPreviewRender)
         {
+            this.isPreviewRender = isPreviewRender;
+            this.imagesCache = new Dictionary<string, Bitmap>();
+            this.procPics = new List<NestingProcessor.ProcessedPicInfo>();
+            this.icmTransformsCache = new Dictionary<PrinterProfile, IcmTransform>();
         }
 
         /// <summary>
@@ -290,6 +310,10 @@ namespace IdPhotos
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void Clear()
         {
+            foreach (Bitmap bmp in this.imagesCache.Values)
+                bmp.Dispose();
+            this.imagesCache.Clear();
+            this.procPics.Clear();
         }
 
         /// <summary>
@@ -299,7 +323,23 @@ namespace IdPhotos
         [MethodImpl(MethodImplOptions.NoInlining)]
         public Bitmap GetImageFromCache(string imgPath, RotateFlipType rotateType, PixelFormat format = PixelFormat.Format24bppRgb, bool fillBkg = true)
         {
-            return default(Bitmap);
+            Bitmap result;
+            if (!this.imagesCache.TryGetValue(imgPath, out result))
+            {
+                using (Image source = Image.FromFile(imgPath))
+                {
+                    result = new Bitmap(source.Width, source.Height, format);
+                    using (Graphics gr = Graphics.FromImage(result))
+                    {
+                        if (fillBkg)
+                            gr.Clear(Color.White);
+                        gr.DrawImage(source, 0, 0, source.Width, source.Height);
+                    }
+                }
+                result.RotateFlip(rotateType);
+                this.imagesCache[imgPath] = result;
+            }
+            return result;
         }
 
         /// <summary>
@@ -315,6 +355,9 @@ namespace IdPhotos
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void RenderToGraphic(Graphics gr, NestingObject nObj, IDPhotoClassCollection idFiles, decimal drawDpi, string userText, AdditionalParams additionalParams, bool forceDrawCutLines, bool forceDrawCenterLines, bool forceUsingCutMargin, bool disableFaceMask, string printerName, string formatName)
         {
+            bool allSizesValid;
+            Dictionary<Guid, Rectangle> contentsLocation;
+            RenderToGraphic(gr, nObj, idFiles, drawDpi, userText, additionalParams, forceDrawCutLines, forceDrawCenterLines, forceUsingCutMargin, disableFaceMask, printerName, formatName, false, out allSizesValid, out contentsLocation);
         }
 
         /// <summary>
@@ -325,14 +368,73 @@ namespace IdPhotos
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void RenderToGraphic(Graphics gr, NestingObject nObj, IDPhotoClassCollection idFiles, decimal drawDpi, string userText, AdditionalParams additionalParams, bool forceDrawCutLines, bool forceDrawCenterLines, bool forceUsingCutMargin, bool disableFaceMask, string printerName, string formatName, bool validateSizesAndDrawWarningSignIfNeeded, out bool allSizesValid, out Dictionary<Guid, Rectangle> contentsLocation)
         {
-            allSizesValid = default(bool);
-            contentsLocation = default(Dictionary<Guid, Rectangle>);
+            allSizesValid = true;
+            contentsLocation = new Dictionary<Guid, Rectangle>();
+            gr.InterpolationMode = InterpolationMode.HighQualityBicubic;
+            gr.TextRenderingHint = TextRenderingHint.AntiAlias;
+
+            // Image boxes first, as the page background, then the photos and the texts over them.
+            foreach (ImageContent ic in nObj.ImageContentList)
+            {
+                Rectangle rect = ic.GetRealUnitRectangle(drawDpi).ToRectangle();
+                contentsLocation[Guid.Parse(ic.Data.GUID)] = rect;
+                if (!string.IsNullOrEmpty(ic.Data.Path) && System.IO.File.Exists(ic.Data.Path))
+                    gr.DrawImage(GetImageFromCache(ic.Data.Path, RotateFlipType.RotateNoneFlipNone), rect);
+            }
+
+            // The photos fill the photo boxes in order; when there are fewer photos than boxes
+            // they repeat, so one prepared photo fills the whole page.
+            int photoIndex = 0;
+            UnitValue cutMargin = forceUsingCutMargin || nObj.ShowCutMargin ? nObj.CutMargin : UnitValue.Mm(0m);
+            foreach (PhotoContent pc in nObj.PhotoContentList)
+            {
+                Rectangle rect = pc.GetRealUnitRectangle(drawDpi).ToRectangle();
+                contentsLocation[Guid.Parse(pc.Data.GUID)] = rect;
+                if (idFiles == null || idFiles.Count == 0)
+                    continue;
+                IDPhotoFile idFile = idFiles[photoIndex % idFiles.Count];
+                photoIndex++;
+                Size boxSize = pc.Data.Rotate % 2 == 1 ? new Size(rect.Height, rect.Width) : rect.Size;
+                using (Bitmap photo = idFile.Photo.ProcessImage(cutMargin, drawDpi, false, !disableFaceMask && this.isPreviewRender, boxSize))
+                {
+                    if (pc.Data.Rotate != 0)
+                        photo.RotateFlip((RotateFlipType)pc.Data.Rotate);
+                    gr.DrawImage(photo, rect);
+                }
+                if (validateSizesAndDrawWarningSignIfNeeded && (rect.Width < 2 || rect.Height < 2))
+                    allSizesValid = false;
+                if (forceDrawCutLines || nObj.ShowCutMargin)
+                {
+                    using (Pen pen = new Pen(Color.LightGray, 1f))
+                        gr.DrawRectangle(pen, rect.X, rect.Y, rect.Width - 1, rect.Height - 1);
+                }
+                if (forceDrawCenterLines)
+                {
+                    using (Pen pen = new Pen(Color.LightGray, 1f))
+                    {
+                        gr.DrawLine(pen, rect.Left + rect.Width / 2, rect.Top, rect.Left + rect.Width / 2, rect.Bottom);
+                        gr.DrawLine(pen, rect.Left, rect.Top + rect.Height / 2, rect.Right, rect.Top + rect.Height / 2);
+                    }
+                }
+            }
+
+            // Text boxes print their own text, or the user's text when they have none.
+            foreach (TextContent tc in nObj.TextContentList)
+            {
+                Rectangle rect = tc.GetRealUnitRectangle(drawDpi).ToRectangle();
+                contentsLocation[Guid.Parse(tc.Data.GUID)] = rect;
+                string text = string.IsNullOrEmpty(tc.Data.Text) ? userText : tc.Data.Text;
+                if (!string.IsNullOrEmpty(text))
+                    drawText(gr, rect, null, text, Color.Empty, nObj.IsCertificate);
+            }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public Bitmap RenderToBitmap(NestingObject nObj, IDPhotoClassCollection idFiles, decimal drawDpi, Color bkColor, string userText, AdditionalParams additionalParams, bool forceDrawCutLines, bool forceDrawCenterLines, bool forceUsingCutLines, bool disableFaceMask, string printerName, string formatName)
         {
-            return default(Bitmap);
+            bool allSizesValid;
+            Dictionary<Guid, Rectangle> contentsLocation;
+            return RenderToBitmap(nObj, idFiles, drawDpi, bkColor, userText, additionalParams, forceDrawCutLines, forceDrawCenterLines, forceUsingCutLines, disableFaceMask, printerName, formatName, false, out allSizesValid, out contentsLocation);
         }
 
         /// <summary>
@@ -341,14 +443,26 @@ namespace IdPhotos
         [MethodImpl(MethodImplOptions.NoInlining)]
         public Bitmap RenderToBitmap(NestingObject nObj, IDPhotoClassCollection idFiles, decimal drawDpi, Color bkColor, string userText, AdditionalParams additionalParams, bool forceDrawCutLines, bool forceDrawCenterLines, bool forceUsingCutLines, bool disableFaceMask, string printerName, string formatName, bool validateSizesAndDrawWarningSignIfNeeded, out bool allSizesValid, out Dictionary<Guid, Rectangle> contentsLocation)
         {
-            allSizesValid = default(bool);
-            contentsLocation = default(Dictionary<Guid, Rectangle>);
-            return default(Bitmap);
+            // The page at the drawing resolution: its size in pixels, filled with the background.
+            Size size = new Size((int)Math.Round(nObj.MySize.Width.ConvertTo(Unit.Pixels(drawDpi)).Value), (int)Math.Round(nObj.MySize.Height.ConvertTo(Unit.Pixels(drawDpi)).Value));
+            Bitmap result = new Bitmap(Math.Max(1, size.Width), Math.Max(1, size.Height), PixelFormat.Format24bppRgb);
+            result.SetResolution((float)drawDpi, (float)drawDpi);
+            using (Graphics gr = Graphics.FromImage(result))
+            {
+                gr.Clear(bkColor);
+                RenderToGraphic(gr, nObj, idFiles, drawDpi, userText, additionalParams, forceDrawCutLines, forceDrawCenterLines, forceUsingCutLines, disableFaceMask, printerName, formatName, validateSizesAndDrawWarningSignIfNeeded, out allSizesValid, out contentsLocation);
+            }
+            return result;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void Dispose()
         {
+            if (!this.isDisposed)
+            {
+                Clear();
+                this.isDisposed = true;
+            }
         }
     }
 }

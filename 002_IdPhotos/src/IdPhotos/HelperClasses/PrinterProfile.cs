@@ -1,4 +1,3 @@
-using MelnoLia.HelperClasses;
 using MelnoLia.Imaging;
 using MelnoLia.Printer;
 using System;

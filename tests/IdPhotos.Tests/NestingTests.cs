@@ -1,0 +1,154 @@
+using System;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using IdPhotos.Nesting;
+using IdPhotos.Package;
+using MelnoLia.Imaging;
+using MelnoLia.Units;
+using Xunit;
+
+namespace IdPhotos.Tests
+{
+    public class NestingTests
+    {
+        /// <summary>A 10x15 cm page with four 35x45 mm photo boxes, two by two, 10 mm apart.</summary>
+        private static NestingObject FourPassportPhotosPage()
+        {
+            var page = new NestingObject(new UnitSize(102m, 152m, Unit.Mm), "Templates", "-", "-");
+            for (int i = 0; i < 4; i++)
+            {
+                var box = new PhotoContent(null);
+                page.AddNewContent(box);
+                box.Data.RealX = 11m + (i % 2) * 45m;
+                box.Data.RealY = 10m + (i / 2) * 55m;
+                box.Data.RealWidth = 35m;
+                box.Data.RealHeight = 45m;
+                page.PhotoContentList.Add(box);
+            }
+            return page;
+        }
+
+        private static string TempFile(string name)
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "idphotos-nesting-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            return Path.Combine(folder, name);
+        }
+
+        /// <summary>A prepared photo of one colour: loaded and cropped to the whole picture.</summary>
+        private static IDPhotoFile Photo(Color color)
+        {
+            string path = TempFile("photo.jpg");
+            using (var bmp = new Bitmap(350, 450))
+            {
+                using (var g = Graphics.FromImage(bmp))
+                    g.Clear(color);
+                bmp.Save(path, ImageFormat.Jpeg);
+            }
+            var photo = new IDPhotoFile(path, new AutoRotateOptions());
+            photo.CropFrame = new RectangleF(0, 0, 350, 450);
+            return photo;
+        }
+
+        private static IDPhotoFile RedPhoto()
+        {
+            return Photo(Color.FromArgb(220, 20, 20));
+        }
+
+        [Fact]
+        public void PhotosAreLaidOutOnAPageFromATemplateAndRendered()
+        {
+            // The default layout shipped beside the program: four 35x45 photos on a 10x15 page.
+            string file = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "LayoutTemplates", "page_10x15_4x_35x45.xml");
+            NestingObject page = NestingObject.LoadFromFile(file, false);
+            Assert.Equal(4, page.PhotoContentList.Count);
+
+            using (var processor = new NestingProcessor(false))
+            using (Bitmap sheet = processor.RenderToBitmap(page, new IDPhotoClassCollection(new[] { RedPhoto() }), 300m, Color.White, "", null, false, false, false, true, "", ""))
+            {
+                // 102 x 152 mm at 300 dpi.
+                Assert.Equal(1205, sheet.Width);
+                Assert.Equal(1795, sheet.Height);
+                // The one photo fills all four boxes (the centre of each box is red)...
+                foreach (var centre in new[] { new PointF(28.5f, 32.5f), new PointF(73.5f, 32.5f), new PointF(28.5f, 87.5f), new PointF(73.5f, 87.5f) })
+                {
+                    Color c = sheet.GetPixel((int)(centre.X / 25.4f * 300f), (int)(centre.Y / 25.4f * 300f));
+                    Assert.True(c.R > 180 && c.G < 80, "box at " + centre + " is " + c);
+                }
+                // ...and the page between and below them stays white.
+                Assert.Equal(Color.White.ToArgb(), sheet.GetPixel((int)(51f / 25.4f * 300f), (int)(32.5f / 25.4f * 300f)).ToArgb());
+                Assert.Equal(Color.White.ToArgb(), sheet.GetPixel(600, 1700).ToArgb());
+            }
+        }
+
+        [Fact]
+        public void TemplateSavedAndReloadedKeepsItsPageAndBoxes()
+        {
+            string file = TempFile("template.xml");
+            NestingObject saved = FourPassportPhotosPage();
+            saved.PosWeight = 7;
+            saved.SaveToFile(file);
+
+            NestingObject loaded = NestingObject.LoadFromFile(file, false);
+
+            Assert.Equal(file, loaded.SourceFileName);
+            Assert.Equal(7, loaded.PosWeight);
+            Assert.Equal(102m, loaded.MySize.Width.ConvertTo(Unit.Mm).Value);
+            Assert.Equal(152m, loaded.MySize.Height.ConvertTo(Unit.Mm).Value);
+            Assert.Equal(4, loaded.PhotoContentList.Count);
+            IdPhotoData last = loaded.PhotoContentList[3].Data;
+            Assert.Equal(saved.PhotoContentList[3].Data.GUID, last.GUID);
+            Assert.Equal(new[] { 56m, 65m, 35m, 45m }, new[] { last.RealX, last.RealY, last.RealWidth, last.RealHeight });
+        }
+
+        [Fact]
+        public void BoxesAreMeasuredInMillimetresAndDrawnAtTheResolutionAsked()
+        {
+            NestingObject page = FourPassportPhotosPage();
+            PhotoContent box = page.PhotoContentList[1];
+
+            // 56 mm from the left at 300 dpi is 661 px; 35 mm is 413 px.
+            Rectangle at300 = box.GetRealUnitRectangle(300m).ToRectangle();
+            Assert.Equal(new Rectangle(661, 118, 413, 531), at300);
+            Rectangle at150 = box.GetRealUnitRectangle(150m).ToRectangle();
+            Assert.Equal(331, at150.X);
+            Assert.Equal(207, at150.Width);
+        }
+
+        [Fact]
+        public void BoxReachingPastThePageIsMovedBackOntoItAndCutToIt()
+        {
+            NestingObject page = FourPassportPhotosPage();
+            IdPhotoData d = page.PhotoContentList[3].Data;
+            d.RealX = 90m;
+            d.RealY = -5m;
+            page.PhotoContentList[3].CalculateSizes(page.MySize, 300m);
+            Assert.Equal(new[] { 67m, 0m, 35m, 45m }, new[] { d.RealX, d.RealY, d.RealWidth, d.RealHeight });
+
+            d.RealWidth = 200m;
+            page.PhotoContentList[3].CalculateSizes(page.MySize, 300m);
+            Assert.Equal(0m, d.RealX);
+            Assert.Equal(102m, d.RealWidth);
+        }
+
+        [Fact]
+        public void MorePhotosThanBoxesFillThePageInOrderAndTheRestWait()
+        {
+            NestingObject page = FourPassportPhotosPage();
+            Color green = Color.FromArgb(20, 200, 20);
+            var photos = new IDPhotoClassCollection(new[] { RedPhoto(), Photo(green), RedPhoto(), RedPhoto(), Photo(green) });
+
+            using (var processor = new NestingProcessor(false))
+            using (Bitmap sheet = processor.RenderToBitmap(page, photos, 100m, Color.White, "", null, false, false, false, true, "", ""))
+            {
+                // Boxes take photos 1..4: red, green, red, red (the fifth photo is not on this page).
+                Func<float, float, Color> at = (x, y) => sheet.GetPixel((int)(x / 25.4f * 100f), (int)(y / 25.4f * 100f));
+                Assert.True(at(28.5f, 32.5f).R > 180);
+                Assert.True(at(73.5f, 32.5f).G > 150);
+                Assert.True(at(28.5f, 87.5f).R > 180);
+                Assert.True(at(73.5f, 87.5f).R > 180);
+            }
+        }
+    }
+}
