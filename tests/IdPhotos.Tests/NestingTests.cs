@@ -5,7 +5,9 @@ using System.IO;
 using IdPhotos.Nesting;
 using IdPhotos.Package;
 using MelnoLia.Imaging;
+using MelnoLia.SDKPrinters;
 using MelnoLia.Units;
+using StatisticsStorage;
 using Xunit;
 
 namespace IdPhotos.Tests
@@ -79,6 +81,48 @@ namespace IdPhotos.Tests
                 // ...and the page between and below them stays white.
                 Assert.Equal(Color.White.ToArgb(), sheet.GetPixel((int)(51f / 25.4f * 300f), (int)(32.5f / 25.4f * 300f)).ToArgb());
                 Assert.Equal(Color.White.ToArgb(), sheet.GetPixel(600, 1700).ToArgb());
+            }
+        }
+
+        [Fact]
+        public void PrintingToTheVirtualPrinterAndExportingWriteThePagesAndRecordOrders()
+        {
+            string root = Path.GetDirectoryName(TempFile("x"));
+            StatisticsDb.ResetInitialized();
+            Assert.True(StatisticsDb.InitializeDatabase(false, Path.Combine(root, "stats"), "Stats"));
+            try
+            {
+                var printer = (VirtualPrinter)PrinterDrivers.VIRTUAL_FILE.CreatePrinter(null);
+                printer.OutputFolder = Path.Combine(root, "printed");
+                printer.Refresh();
+                // Five photos on four boxes a page: two pages.
+                var helper = new PrintAndExportHelper(FourPassportPhotosPage(), new IDPhotoClassCollection(new[] { RedPhoto(), RedPhoto(), RedPhoto(), RedPhoto(), RedPhoto() }));
+                Assert.Equal(2, helper.PagesCount);
+
+                helper.Print(printer, "order1");
+                string[] printed = Directory.GetFiles(printer.OutputFolder);
+                Assert.Equal(2, printed.Length);
+                using (var page = new Bitmap(printed[0]))
+                {
+                    Assert.Equal(new Size(1205, 1795), page.Size);
+                    Assert.True(page.GetPixel(337, 384).R > 180 && page.GetPixel(337, 384).G < 80);   // centre of the first box
+                    Assert.True(page.GetPixel(600, 1700).G > 215);                                     // below the boxes: white
+                }
+
+                string[] exported = helper.Export(Path.Combine(root, "export"), "order2", 100m);
+                Assert.Equal(2, exported.Length);
+                using (var page = new Bitmap(exported[1]))
+                    Assert.Equal(402, page.Width);
+
+                var orders = StatisticsDb.GetOrdersInRange(DateTime.Today, DateTime.Today.AddDays(1));
+                Assert.Equal(new[] { (int)StatisticsDb.OrderTypes.Prints, (int)StatisticsDb.OrderTypes.Export }, Array.ConvertAll(orders, o => o.OrderTypeID));
+                Assert.All(orders, o => Assert.Equal(5, o.HeadsCount));
+                Assert.All(orders, o => Assert.Equal(2, o.Count));
+                Assert.Equal("102x152", orders[0].PrintFormat);
+            }
+            finally
+            {
+                StatisticsDb.ResetInitialized();
             }
         }
 

@@ -6,7 +6,6 @@ using MelnoLia.Settings;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Drawing;
 using DevExpress.XtraEditors.ViewInfo;
-using MelnoLia.Log;
 using IdPhotos.Package;
 
 namespace IdPhotos

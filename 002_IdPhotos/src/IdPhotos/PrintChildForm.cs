@@ -4,11 +4,9 @@ using System.ComponentModel;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
-using IdPhotos.Data;
 using IdPhotos.Package;
 using IdPhotos.HelperClasses;
 using MelnoLia.Utilities;
-using ControlExtension;
 using MelnoLia.Controls;
 using MelnoLia.ExDevExpressControls;
 using DevExpress.XtraEditors;
@@ -16,9 +14,7 @@ using DevExpress.XtraEditors.Filtering;
 using DevExpress;
 using DevExpress.XtraEditors.Internal;
 using IdPhotos.CustomControls;
-using MelnoLia.EDSDKLib;
 using MelnoLia.Settings;
-using Alrovio.Utilities;
 
 namespace IdPhotos
 {

@@ -9,10 +9,8 @@ using System.Runtime.InteropServices;
 using System.Drawing.Imaging;
 using System.Windows.Forms;
 using IdPhotos;
-using IdPhotos.Design;
 using IdPhotos.Nesting;
-using IdPhotos.Utils;
-using MelnoLia.UserManagement;
+using static IdPhotos.Utils;
 using MelnoLia;
 using MelnoLia.Utils;
 

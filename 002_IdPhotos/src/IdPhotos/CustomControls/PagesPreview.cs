@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using DevExpress.XtraLayout.Utils;
-using IdPhotos.Common.Diagnostic;
 using IdPhotos.HelperClasses;
 using IdPhotos.Nesting;
 using IdPhotos.Package;
