@@ -1,5 +1,4 @@
 using DevExpress.XtraEditors;
-using MelnoLia.Diagnostics;
 using MelnoLia.IO;
 using System;
 using System.Collections.Generic;
@@ -8,7 +7,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using IdPhotos.Package;
 using System.Reflection.Emit;
-using MelnoLia.Windows;
 using MelnoLia.Imaging;
 using IdPhotos.Documents;
 using IdPhotos.CustomMessageBoxes;

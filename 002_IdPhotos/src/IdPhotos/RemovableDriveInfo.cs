@@ -1,5 +1,3 @@
-using IdPhotos.BizControllers.WindowsShellIntegration;
-using MelnoLia.OS.Utilities.Helpers;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

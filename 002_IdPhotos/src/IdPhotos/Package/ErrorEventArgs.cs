@@ -1,5 +1,4 @@
 using System;
-using Pixel.Utility;
 
 namespace IdPhotos.Package
 {
@@ -12,6 +11,7 @@ namespace IdPhotos.Package
 
         public ErrorEventArgs(Exception exception)
         {
+            this.exception = exception;
         }
 
         /// <summary>

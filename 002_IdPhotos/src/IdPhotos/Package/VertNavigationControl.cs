@@ -1,4 +1,3 @@
-using pxPhotoTool.My.Resources;
 using System;
 using System.Drawing;
 using System.Windows.Forms;
