@@ -469,6 +469,27 @@ namespace IdPhotos
             // Set after InitializeComponent, so the designer-created controls already exist by the
             // time localId holds its value.
             this.localId = photoTypeID;
+            this.fileToOpenAtStartup = fileToOpenAtStartup;
+            this.modeToJump = modeToJump;
+            this.visitedModes = new List<Package.PhotoBox.Modes>();
+            this.filesGroup = new List<string>();
+            this.adaptiveOrginalBounds = new Dictionary<Control, Rectangle>();
+            // The first filter entry joins every supported extension, so it acts as the default
+            // "all images" choice.
+            this.openFileDialog.Filter = "Images|*.bmp;*.jpg;*.jpe;*.jpeg;*.png;*.tif;*.tiff|Bitmap (*.bmp)|*.bmp|"
+                + "JPG (*.jpg,*.jpe,*.jpeg)|*.jpg;*.jpe;*.jpeg|PNG (*.png)|*.png|TIF (*.tif,*.tiff)|*.tif;*.tiff";
+            // Document format fallback order: the type passed in, then the first passport of the UI
+            // language's country, and finally the fixed "UK_PASSPORT" entry.
+            if (IdCollection.Instance != null) {
+                this.opIDGridLookUpEdit_lngi.Properties.DataSource = IdCollection.Instance;
+                string country = System.Globalization.CultureInfo.CurrentUICulture.TwoLetterISOLanguageName.ToUpperInvariant();
+                this.refreshIdSpecificationData(IdCollection.Instance.FindByID(photoTypeID)
+                    ?? IdCollection.Instance.FindFirstPassportFromCountry(country)
+                    ?? IdCollection.Instance.FindByID("UK_PASSPORT")
+                    ?? IdCollection.Instance.FirstOrDefault());
+            }
+            PhotoChildForm.lastInstance = this;
+            this.exeFileToOpen();
         }
 
         /// <summary>
@@ -487,6 +508,127 @@ namespace IdPhotos
             // Returns at once; calling it changes no layout and is safe to repeat.
             return;
         }
+
+        #region Members the main window calls
+
+        /// <summary>
+        /// The photo window last activated (the one the main window brings back).
+        /// </summary>
+        private static PhotoChildForm lastInstance;
+        private bool isDemoMode;
+
+        /// <summary>
+        /// Set when the photo window asks for the program to be restarted on exit.
+        /// </summary>
+        public static bool IsProcessRestartRequest { get; set; }
+
+        public bool IsCurrentInstanceDeactivateInFavorOfOtherPanelWindows { get; set; }
+
+        /// <summary>
+        /// Brings the open photo window back in front.
+        /// </summary>
+        public static void ShowClosedInstance()
+        {
+            if (lastInstance != null && !lastInstance.IsDisposed) {
+                lastInstance.Show();
+                lastInstance.Activate();
+            }
+        }
+
+        /// <summary>
+        /// This window becomes the current photo window.
+        /// </summary>
+        public void SetPhotoPanel()
+        {
+            lastInstance = this;
+        }
+
+        /// <summary>
+        /// Shows the photo again as it now stands (after the main window changed settings or tabs).
+        /// </summary>
+        public void RefreshContetnt()
+        {
+            this.updateWindowTitle();
+            this.photoBox.Refresh();
+        }
+
+        /// <summary>
+        /// The licence runs in demo mode: the window says so in its title.
+        /// </summary>
+        public void SetToDemoMode()
+        {
+            this.isDemoMode = true;
+            this.updateWindowTitle();
+        }
+
+        public void SetToFullMode()
+        {
+            this.isDemoMode = false;
+            this.updateWindowTitle();
+        }
+
+        public void Reset()
+        {
+            this.Reset(false);
+        }
+
+        /// <summary>
+        /// Back to the start: the photo is dropped, the corrections zeroed, the format kept.
+        /// </summary>
+        public void Reset(bool keepGroup)
+        {
+            if (this.retouchControl != null)
+                this.retouchControl.Cancel();
+            if (!keepGroup)
+                this.filesGroup.Clear();
+            this.photoBox.PhotoCorrections.Zero();
+            this.acRestoreFromBitmapCorrectionsObject(this.photoBox.PhotoCorrections);
+            this.photoBox.LoadPhotoFromFile((IDPhotoFile)null, Package.PhotoBox.Modes.PreloadFile);
+            this.opErrorPanel.Visible = false;
+            this.crErrorPanel.Visible = false;
+            this.updateFileGroupControls();
+            this.updateWindowTitle();
+        }
+
+        /// <summary>
+        /// Moves the crop frame by fractions of its size and scales it round its centre; the checks follow.
+        /// </summary>
+        private void changeCropFrame(float dx, float dy, float scale)
+        {
+            IDPhotoFile file = this.photoBox.PhotoFile;
+            if (file == null || this.currentIdSpec == null)
+                return;
+            RectangleF f = file.CropFrame;
+            float w = f.Width * scale, h = f.Height * scale;
+            file.CropFrame = new RectangleF(f.X + f.Width * dx - (w - f.Width) / 2, f.Y + f.Height * dy - (h - f.Height) / 2, w, h);
+            this.photoBox.UpdateCropErrors();
+            this.photoBox.Refresh();
+        }
+
+        private void setBWMode(int bwMode)
+        {
+            if (this.photoBox.PhotoFile == null)
+                return;
+            if (this.photoBox.Mode != Package.PhotoBox.Modes.ColorCorrections)
+                this.photoBox.Mode = Package.PhotoBox.Modes.ColorCorrections;
+            this.photoBox.PhotoCorrections.BWMode = bwMode;
+        }
+
+        private void photoBox_DragEnter(object sender, DragEventArgs e)
+        {
+            e.Effect = e.Data.GetDataPresent(DataFormats.FileDrop) ? DragDropEffects.Copy : DragDropEffects.None;
+        }
+
+        /// <summary>
+        /// Photos dropped on the window are opened as a group.
+        /// </summary>
+        private void photoBox_DragDrop(object sender, DragEventArgs e)
+        {
+            string[] files = e.Data.GetData(DataFormats.FileDrop) as string[];
+            if (files != null && files.Length > 0)
+                this.LoadGroupFiles(files, false);
+        }
+        #endregion
 
         #region IChildInterface implementation
 
@@ -516,9 +658,7 @@ namespace IdPhotos
         {
             get
             {
-                // Always null and never an empty list; callers must check for null before
-                // enumerating.
-                return null;
+                return this.filesGroup;
             }
         }
 
@@ -532,9 +672,7 @@ namespace IdPhotos
         {
             get
             {
-                // Always null, so callers cannot tell an unsaved photo from a saved one through
-                // this property.
-                return null;
+                return this.repositoryIDPFileName;
             }
         }
 
@@ -584,7 +722,7 @@ namespace IdPhotos
 
         private void photoBox_OnException(object sender, Package.ErrorEventArgs e)
         {
-            return;
+            MessageBox.Show(this, e.Error != null ? e.Error.Message : "", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
 
 
@@ -596,7 +734,9 @@ namespace IdPhotos
         /// instance containing the event data.</param>
         private void photoBox_ModeChanged(object sender, EventArgs e)
         {
-            return;
+            if (!this.visitedModes.Contains(this.photoBox.Mode))
+                this.visitedModes.Add(this.photoBox.Mode);
+            this.ShowAndHidePanels();
         }
 
         /// <summary>
@@ -628,7 +768,9 @@ namespace IdPhotos
         /// <param name="e">The <see cref="IdPhotos.Package.WhiteBalanceArgs"/> instance containing the event data.</param>
         private void photoBox_WhiteBalanceEyedropper(object sender, WhiteBalanceArgs e)
         {
-            return;
+            // The picked colour becomes the white balance; the eyedropper is released after one pick.
+            this.photoBox.PhotoCorrections.SetWhiteBalance(e.WhiteBalance);
+            this.acWhiteBalanceEyedropperButton.Checked = false;
         }
 
         /// <summary>
@@ -646,7 +788,7 @@ namespace IdPhotos
         /// </summary>
         private void openButtonItem_Click(object sender, EventArgs e)
         {
-            return;
+            this.doOpenDialog(null);
         }
         #region Operations for Cropping
         /// <summary>
@@ -656,7 +798,8 @@ namespace IdPhotos
         /// <param name="e">The <see cref="System.EventArgs"/> instance containing the event data.</param>
         private void cropButtonItem_Click(object sender, EventArgs e)
         {
-            return;
+            if (this.photoBox.PhotoFile != null)
+                this.photoBox.Mode = Package.PhotoBox.Modes.Cropping;
         }
         #endregion
         #region Operation for Correction/ChargesAndDeviceProperties
@@ -667,7 +810,8 @@ namespace IdPhotos
         /// <param name="e">The <see cref="System.EventArgs"/> instance containing the event data.</param>
         private void colorButtonItem_Click(object sender, EventArgs e)
         {
-            return;
+            if (this.photoBox.PhotoFile != null)
+                this.photoBox.Mode = Package.PhotoBox.Modes.ColorCorrections;
         }
         #endregion
         #region Save Operation
@@ -678,7 +822,7 @@ namespace IdPhotos
         /// <param name="e">The <see cref="System.EventArgs"/> instance containing the event data.</param>
         private void saveButtonItem_Click(object sender, EventArgs e)
         {
-            return;
+            this.saveButton_Click(sender, e);
         }
         #endregion
         #region Operations for back and next navigatins
@@ -689,7 +833,13 @@ namespace IdPhotos
         /// <param name="e">The <see cref="System.EventArgs"/> instance containing the event data.</param>
         private void backButtonItem_Click(object sender, EventArgs e)
         {
-            return;
+            // Steps back through the placing steps: right eye, left eye.
+            if (this.photoBox.PhotoFile == null)
+                return;
+            if (this.photoBox.Mode == Package.PhotoBox.Modes.RightEyeSelection)
+                this.photoBox.Mode = Package.PhotoBox.Modes.LeftEyeSelection;
+            else if (this.photoBox.Mode != Package.PhotoBox.Modes.LeftEyeSelection)
+                this.photoBox.Mode = Package.PhotoBox.Modes.RightEyeSelection;
         }
 
         /// <summary>
@@ -699,7 +849,13 @@ namespace IdPhotos
         /// <param name="e">The <see cref="System.EventArgs"/> instance containing the event data.</param>
         private void nextButtonItem_Click(object sender, EventArgs e)
         {
-            return;
+            // Steps forward: left eye, right eye, then the crop.
+            if (this.photoBox.PhotoFile == null)
+                return;
+            if (this.photoBox.Mode == Package.PhotoBox.Modes.LeftEyeSelection)
+                this.photoBox.Mode = Package.PhotoBox.Modes.RightEyeSelection;
+            else
+                this.photoBox.Mode = Package.PhotoBox.Modes.Cropping;
         }
 
         /// <summary>
@@ -709,7 +865,7 @@ namespace IdPhotos
         /// <param name="e">The <see cref="System.EventArgs"/> instance containing the event data.</param>
         private void nextButton_Click(object sender, EventArgs e)
         {
-            return;
+            this.nextButtonItem_Click(sender, e);
         }
         #endregion
 
@@ -730,7 +886,7 @@ namespace IdPhotos
         /// <param name="e">The <see cref="System.EventArgs"/> instance containing the event data.</param>
         private void CroppingChildForm_Activated(object sender, EventArgs e)
         {
-            return;
+            PhotoChildForm.lastInstance = this;
         }
 
         /// <summary>
@@ -750,7 +906,10 @@ namespace IdPhotos
         /// <param name="e">The <see cref="System.Windows.Forms.FormClosedEventArgs"/> instance containing the event data.</param>
         private void CroppingChildForm_FormClosed(object sender, FormClosedEventArgs e)
         {
-            return;
+            if (PhotoChildForm.lastInstance == this)
+                PhotoChildForm.lastInstance = null;
+            if (this.idForm != null && !this.idForm.IsDisposed)
+                this.idForm.Close();
         }
 
         /// <summary>
@@ -804,22 +963,70 @@ namespace IdPhotos
 
         private void exeFileToOpen()
         {
-            return;
+            // A file handed over at startup (command line, drop on the main window) is opened once.
+            if (!string.IsNullOrEmpty(this.fileToOpenAtStartup)) {
+                string file = this.fileToOpenAtStartup;
+                this.fileToOpenAtStartup = null;
+                this.LoadGroupFiles(new string[] { file }, false);
+            }
         }
         private void updateWindowTitle()
         {
-            return;
+            string title = this.photoBox.PhotoFile != null ? System.IO.Path.GetFileName(this.photoBox.PhotoFile.FileName) : "Photo";
+            if (this.currentIdSpec != null)
+                title += " - " + this.currentIdSpec.CountryCodeDisplayNameAndSize;
+            if (this.isDemoMode)
+                title += " (DEMO)";
+            this.Text = title;
         }
 
         private bool doOpenFile(string fileName, Package.PhotoBox.Modes openInMode)
         {
-            // Always reports success, for any file name and mode, even a null or missing path.
+            // The photo is loaded turned as its EXIF says, the face and eyes are looked for, and the
+            // chosen format's crop frame is placed from them.
+            if (string.IsNullOrEmpty(fileName) || !System.IO.File.Exists(fileName))
+                return false;
+            IDPhotoFile file;
+            try {
+                file = new IDPhotoFile(fileName, new AutoRotateOptions { RotateAccordingToExif = true });
+            } catch (Exception ex) {
+                MessageBox.Show(this, ex.Message, fileName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return false;
+            }
+            if (file.IsCorrupted) {
+                MessageBox.Show(this, file.CorruptedException != null ? file.CorruptedException.Message : fileName, fileName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                file.Dispose();
+                return false;
+            }
+            Cursor former = this.Cursor;
+            this.Cursor = Cursors.WaitCursor;
+            try {
+                AutoDetectProfile detected = AutoDetectProfile.AutoDetectionAndAutoRotation(file.Photo.Image, IcaoComplianceLevels.FaceAndEyes, SELVEMEX.RotateDetection.Disabled);
+                file.AssignAutoDetectProfile(detected, this.currentIdSpec);
+            } finally {
+                this.Cursor = former;
+            }
+            this.photoBox.PhotoCorrections.Zero();
+            this.photoBox.LoadPhotoFromFile(file, openInMode == Package.PhotoBox.Modes.PreloadFile ? Package.PhotoBox.Modes.Cropping : openInMode);
+            this.photoBox.IdSpecification = this.currentIdSpec;
+            this.acRestoreFromBitmapCorrectionsObject(this.photoBox.PhotoCorrections);
+            this.updateMessagesFromAutoDetect(file, this.currentIdSpec, null);
+            this.updateWindowTitle();
             return true;
         }
 
         private void ShowAndHidePanels()
         {
-            return;
+            bool loaded = this.photoBox.PhotoFile != null;
+            this.acFunctionsPanel_lngi.Enabled = loaded;
+            this.crPositionPanel.Enabled = loaded;
+            this.crRotatePanel.Enabled = loaded;
+            bool placingEyes = this.photoBox.Mode == Package.PhotoBox.Modes.LeftEyeSelection
+                || this.photoBox.Mode == Package.PhotoBox.Modes.RightEyeSelection;
+            this.leTitleLabel.Visible = this.photoBox.Mode == Package.PhotoBox.Modes.LeftEyeSelection;
+            this.reTitleLabel.Visible = this.photoBox.Mode == Package.PhotoBox.Modes.RightEyeSelection;
+            this.nextButtonItem.Enabled = loaded;
+            this.backButtonItem.Enabled = loaded && placingEyes;
         }
 
         private void removableDrivesClear()
@@ -841,7 +1048,11 @@ namespace IdPhotos
 
         private void doOpenDialog(string initialDirectory)
         {
-            return;
+            if (!string.IsNullOrEmpty(initialDirectory))
+                this.openFileDialog.InitialDirectory = initialDirectory;
+            this.openFileDialog.Multiselect = true;
+            if (this.openFileDialog.ShowDialog(this) == DialogResult.OK)
+                this.LoadGroupFiles(this.openFileDialog.FileNames, true);
         }
 
         /// <summary>
@@ -854,32 +1065,52 @@ namespace IdPhotos
         public void LoadGroupFiles(string[] files, bool viaDialogBox,
             bool addToGroup = false, Package.PhotoBox.Modes? nextMode = null)
         {
-            // Returns at once for any input, including a null or empty files array; the group and
-            // the selected index stay as they were.
-            return;
+            // The files become the group (or join it); the first new one is opened.
+            if (files == null || files.Length == 0)
+                return;
+            if (!addToGroup)
+                this.filesGroup.Clear();
+            int first = this.filesGroup.Count;
+            this.filesGroup.AddRange(files);
+            this.fileGroupSelectedIndex = first;
+            this.doOpenFile(this.filesGroup[first], nextMode ?? Package.PhotoBox.Modes.Cropping);
+            this.updateFileGroupControls();
         }
 
         public void  AddFileToGroup(string file)
         {
-            // Returns at once; the file is not appended to filesGroup.
-            return;
+            this.LoadGroupFiles(new string[] { file }, false, true);
         }
 
         private void openFileButton_Click(object sender, EventArgs e)
         {
-            return;
+            this.doOpenDialog(null);
         }
 
 
 
         private void updateFileGroupControls()
         {
-            return;
+            bool group = this.filesGroup.Count > 1;
+            this.opGroupLoadPanel.Visible = group;
+            this.opGroupIndexLabel.Text = (this.fileGroupSelectedIndex + 1) + " / " + this.filesGroup.Count;
+            this.opGroupFileNameLabel.Text = this.filesGroup.Count > 0 ? System.IO.Path.GetFileName(this.filesGroup[this.fileGroupSelectedIndex]) : "";
+            this.opGroupPriorButton.Enabled = this.fileGroupSelectedIndex > 0;
+            this.opGroupNextButton.Enabled = this.fileGroupSelectedIndex < this.filesGroup.Count - 1;
         }
 
         private void updateMessagesFromAutoDetect(IDPhotoFile file, IdSpecification newSpec, IdSpecification oldSpec)
         {
-            return;
+            // Without a face and both eyes the eyes are left to be placed by hand: the window goes to
+            // the left-eye step and says so; otherwise the crop checks speak.
+            AutoDetectProfile ad = file != null ? file.AutoDetectProfile : null;
+            bool found = ad != null && ad.IsFaceDetected && ad.IsLeftEyeDetected && ad.IsRightEyeDetected;
+            this.opErrorPanel.Visible = file != null && !found;
+            if (file != null && !found) {
+                this.opErrorInfo_lngi.Text = "The face and eyes were not found. Click the left eye, then Next, then the right eye.";
+                this.photoBox.Mode = Package.PhotoBox.Modes.LeftEyeSelection;
+            }
+            this.photoBox_OnCropErrorChanged(this.photoBox, EventArgs.Empty);
         }
 
         /// <summary>
@@ -892,13 +1123,27 @@ namespace IdPhotos
 
         private void refreshIdSpecificationData(IdSpecification newSpec, bool force = false)
         {
-            // The force flag has no effect; the method returns at once in every case.
-            return;
+            // The chosen format becomes the photo's: the face lines follow its measure and the crop
+            // frame is placed by its rule, then checked.
+            if (newSpec == null || (newSpec == this.currentIdSpec && !force) || !this.isIDNotBlockedByDeepDemo(newSpec))
+                return;
+            IdSpecification oldSpec = this.currentIdSpec;
+            this.currentIdSpec = newSpec;
+            this.localId = newSpec.ID;
+            if (this.opIDGridLookUpEdit_lngi.EditValue != newSpec)
+                this.opIDGridLookUpEdit_lngi.EditValue = newSpec;
+            IDPhotoFile file = this.photoBox.PhotoFile;
+            if (file != null && file.AutoDetectProfile != null)
+                file.AssignAutoDetectProfile(file.AutoDetectProfile, newSpec);
+            this.photoBox.IdSpecification = newSpec;
+            if (file != null)
+                this.updateMessagesFromAutoDetect(file, newSpec, oldSpec);
+            this.updateWindowTitle();
         }
 
         private void opIDGridLookUpEdit_EditValueChanged(object sender, EventArgs e)
         {
-            return;
+            this.refreshIdSpecificationData(this.opIDGridLookUpEdit_lngi.EditValue as IdSpecification);
         }
 
         /// <summary>
@@ -911,42 +1156,52 @@ namespace IdPhotos
 
         private void rotate90CCWBtn_Click(object sender, EventArgs e)
         {
-            return;
+            this.photoBox.Rotate(RotateFlipType.Rotate270FlipNone);
         }
 
         private void rotate180Btn_Click(object sender, EventArgs e)
         {
-            return;
+            this.photoBox.Rotate(RotateFlipType.Rotate180FlipNone);
         }
 
         private void rotate90CWBtn_Click(object sender, EventArgs e)
         {
-            return;
+            this.photoBox.Rotate(RotateFlipType.Rotate90FlipNone);
         }
 
         private void opClientNameTextBox_TextChanged(object sender, EventArgs e)
         {
-            return;
+            if (this.photoBox.PhotoFile != null)
+                this.photoBox.PhotoFile.CustomerName = this.opClientNameTextBox_lngi.Text;
         }
 
         private void opShowButtons_CheckedChanged(object sender, EventArgs e)
         {
-            return;
+            this.photoBox.SetLoadModeViews(this.opShowCropButton.Checked, this.opShowLinesButton.Checked, this.opShowMaskButton.Checked);
+            this.photoBox.Refresh();
         }
 
         private void opErrorIgoreButton_Click(object sender, EventArgs e)
         {
-            return;
+            this.opErrorPanel.Visible = false;
         }
 
         private void opGroupPriorButton_Click(object sender, EventArgs e)
         {
-            return;
+            if (this.fileGroupSelectedIndex > 0) {
+                this.fileGroupSelectedIndex--;
+                this.doOpenFile(this.filesGroup[this.fileGroupSelectedIndex], Package.PhotoBox.Modes.Cropping);
+                this.updateFileGroupControls();
+            }
         }
 
         private void opGroupNextButton_Click(object sender, EventArgs e)
         {
-            return;
+            if (this.fileGroupSelectedIndex < this.filesGroup.Count - 1) {
+                this.fileGroupSelectedIndex++;
+                this.doOpenFile(this.filesGroup[this.fileGroupSelectedIndex], Package.PhotoBox.Modes.Cropping);
+                this.updateFileGroupControls();
+            }
         }
         /// <summary>
         /// Handles the Tick event of the groupLoadTimer control.
@@ -1013,7 +1268,10 @@ namespace IdPhotos
         /// </summary>
         private string acSerializeToPresetString()
         {
-            return null;
+            // The corrections as a flat list of integers, in a fixed order.
+            BitmapCorrections c = this.photoBox.PhotoCorrections;
+            return string.Join(";", new int[] { c.Temp, c.Tint, c.Exposure, c.Contrast, c.Highlights, c.Shadows, c.Whites, c.Blacks,
+                c.Red, c.Green, c.Blue, c.Saturation, c.Sharpness, c.BWMode });
         }
 
         /// <summary>
@@ -1022,42 +1280,54 @@ namespace IdPhotos
         /// </summary>
         private void acDeserializeFromPresetString(string strVal)
         {
-            return;
+            if (string.IsNullOrEmpty(strVal))
+                return;
+            int[] v = strVal.Split(';').Select(x => { int i; int.TryParse(x, out i); return i; }).ToArray();
+            if (v.Length < 14)
+                return;
+            BitmapCorrections c = this.photoBox.PhotoCorrections;
+            c.BeginUpdate();
+            c.Temp = v[0]; c.Tint = v[1]; c.Exposure = v[2]; c.Contrast = v[3]; c.Highlights = v[4]; c.Shadows = v[5];
+            c.Whites = v[6]; c.Blacks = v[7]; c.Red = v[8]; c.Green = v[9]; c.Blue = v[10]; c.Saturation = v[11];
+            c.Sharpness = v[12]; c.BWMode = v[13];
+            c.EndUpdate();
+            this.acRestoreFromBitmapCorrectionsObject(c);
         }
 
         private void acSaveAsPreset(string presetName, string propertyName)
         {
-            return;
+            IdPhotos.Properties.Settings.Default[propertyName] = this.acSerializeToPresetString();
+            IdPhotos.Properties.Settings.Default.Save();
         }
 
         private void acmSetDefColorToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            return;
+            this.acSaveAsPreset("Color", "defColorPreset");
         }
 
         private void acmSetDefBWToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            return;
+            this.acSaveAsPreset("BW", "defBWPreset");
         }
 
         private void acmSetDefSepiaToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            return;
+            this.acSaveAsPreset("Sepia", "defSepiaPreset");
         }
 
         private void acmSetDefCustom1ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            return;
+            this.acSaveAsPreset("Custom 1", "defCustom1Preset");
         }
 
         private void acmSetDefCustom2ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            return;
+            this.acSaveAsPreset("Custom 2", "defCustom2Preset");
         }
 
         private void acmSetDefCustom3ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            return;
+            this.acSaveAsPreset("Custom 3", "defCustom3Preset");
         }
 
         /// <summary>
@@ -1065,43 +1335,47 @@ namespace IdPhotos
         /// </summary>
         private void acRestoreFromPreset(string simpleStringProfile, string profileName, string defValue)
         {
-            return;
+            this.acDeserializeFromPresetString(string.IsNullOrEmpty(simpleStringProfile) ? defValue : simpleStringProfile);
         }
 
         private void corrZeroButton_Click(object sender, EventArgs e)
         {
-            return;
+            this.photoBox.PhotoCorrections.Zero();
+            this.acRestoreFromBitmapCorrectionsObject(this.photoBox.PhotoCorrections);
         }
 
         private void acGrayscaleButton_Click(object sender, EventArgs e)
         {
-            return;
+            this.acRestoreFromPreset(IdPhotos.Properties.Settings.Default.defBWPreset, "BW", null);
+            this.setBWMode(1);
         }
 
         private void acSepiaButton_Click(object sender, EventArgs e)
         {
-            return;
+            this.acRestoreFromPreset(IdPhotos.Properties.Settings.Default.defSepiaPreset, "Sepia", null);
+            this.setBWMode(2);
         }
 
         private void acColorButton_Click(object sender, EventArgs e)
         {
-            return;
+            this.acRestoreFromPreset(IdPhotos.Properties.Settings.Default.defColorPreset, "Color", null);
+            this.setBWMode(0);
         }
         #region Color Correction Presets
 
         private void acmCustom1ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            return;
+            this.acRestoreFromPreset(IdPhotos.Properties.Settings.Default.defCustom1Preset, "Custom 1", null);
         }
 
         private void acmCustom2ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            return;
+            this.acRestoreFromPreset(IdPhotos.Properties.Settings.Default.defCustom2Preset, "Custom 2", null);
         }
 
         private void acmCustom3ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            return;
+            this.acRestoreFromPreset(IdPhotos.Properties.Settings.Default.defCustom3Preset, "Custom 3", null);
         }
         #endregion
         #region Visibility Switcher
@@ -1117,16 +1391,55 @@ namespace IdPhotos
         /// <param name="colorCorrections">The color corrections.</param>
         private void acRestoreFromBitmapCorrectionsObject(BitmapCorrections colorCorrections)
         {
-            // Returns at once; the correction controls are not updated from the passed object,
-            // which may even be null.
-            return;
+            // The sliders take the values without writing them back (see correction_ValueChanged).
+            if (colorCorrections == null)
+                return;
+            this.lockOpLoadButtons = true;
+            try {
+                this.acTempTrackBar.Value = colorCorrections.Temp;
+                this.acTintTrackBar.Value = colorCorrections.Tint;
+                this.acExposureTrackBar.Value = colorCorrections.Exposure;
+                this.acContrastTrackBar.Value = colorCorrections.Contrast;
+                this.acHighlightsTrackBar.Value = colorCorrections.Highlights;
+                this.acShadowsTrackBar.Value = colorCorrections.Shadows;
+                this.acWhitesTrackBar.Value = colorCorrections.Whites;
+                this.acBlacksTrackBar.Value = colorCorrections.Blacks;
+                this.acRedTrackBar.Value = colorCorrections.Red;
+                this.acGreenTrackBar.Value = colorCorrections.Green;
+                this.acBlueTrackBar.Value = colorCorrections.Blue;
+                this.acSaturationTrackBar.Value = colorCorrections.Saturation;
+                this.acSharpnessTrackBar.Value = colorCorrections.Sharpness;
+            } finally {
+                this.lockOpLoadButtons = false;
+            }
         }
 
         #region Correction Events
 
         private void correction_ValueChanged(object sender, EventArgs e)
         {
-            return;
+            // A moved slider goes into the photo's corrections; the preview shows them from the
+            // colour step on.
+            if (this.lockOpLoadButtons || this.photoBox.PhotoFile == null)
+                return;
+            if (this.photoBox.Mode != Package.PhotoBox.Modes.ColorCorrections)
+                this.photoBox.Mode = Package.PhotoBox.Modes.ColorCorrections;
+            BitmapCorrections c = this.photoBox.PhotoCorrections;
+            c.BeginUpdate();
+            c.Temp = this.acTempTrackBar.Value;
+            c.Tint = this.acTintTrackBar.Value;
+            c.Exposure = this.acExposureTrackBar.Value;
+            c.Contrast = this.acContrastTrackBar.Value;
+            c.Highlights = this.acHighlightsTrackBar.Value;
+            c.Shadows = this.acShadowsTrackBar.Value;
+            c.Whites = this.acWhitesTrackBar.Value;
+            c.Blacks = this.acBlacksTrackBar.Value;
+            c.Red = this.acRedTrackBar.Value;
+            c.Green = this.acGreenTrackBar.Value;
+            c.Blue = this.acBlueTrackBar.Value;
+            c.Saturation = this.acSaturationTrackBar.Value;
+            c.Sharpness = this.acSharpnessTrackBar.Value;
+            c.EndUpdate();
         }
         #endregion
         /// <summary>
@@ -1136,7 +1449,7 @@ namespace IdPhotos
         /// <param name="e">The <see cref="EventArgs"/> instance containing the event data.</param>
         private void acMoreButton_Click(object sender, EventArgs e)
         {
-            return;
+            this.acPresetPopupMenu.Show(this.acMoreButton, new Point(0, this.acMoreButton.Height));
         }
 
         private void spCornerCBox_lngi_SelectedIndexChanged(object sender, EventArgs e)
@@ -1146,7 +1459,7 @@ namespace IdPhotos
 
         private void acWhiteBalanceEyedropperButton_CheckedChanged(object sender, EventArgs e)
         {
-            return;
+            this.photoBox.WhiteBalanceEyedropperEnabled = this.acWhiteBalanceEyedropperButton.Checked;
         }
 
         /// <summary>
@@ -1156,7 +1469,7 @@ namespace IdPhotos
         /// <param name="e">The <see cref="EventArgs"/> instance containing the event data.</param>
         private void corrRetouchButton_Click(object sender, EventArgs e)
         {
-            return;
+            this.openRetouch(true);
         }
 
         /// <summary>
@@ -1191,17 +1504,43 @@ namespace IdPhotos
 
         private void corrBackgroundEditButton_Click(object sender, EventArgs e)
         {
-            return;
+            // The background is found (GrabCut) and made flat; the photo takes the edited picture.
+            if (this.photoBox.PhotoFile == null)
+                return;
+            Cursor former = this.Cursor;
+            this.Cursor = Cursors.WaitCursor;
+            try {
+                using (Bitmap edited = BackgroundMarker.Apply(this.photoBox.PhotoFile.Photo.Image))
+                    this.photoBox.UpdateSourceAfterRetouch(edited);
+            } finally {
+                this.Cursor = former;
+            }
         }
 
         private void openRetouch(bool useInternalEditor)
         {
-            return;
+            // The photo editor covers the photo box until the retouch is accepted or cancelled.
+            if (this.photoBox.PhotoFile == null || this.retouchControl != null)
+                return;
+            this.retouchControl = new RetouchControl { Dock = DockStyle.Fill };
+            this.retouchControl.Finished += (s, e) => this.closeRetouch();
+            this.clientPanel.Controls.Add(this.retouchControl);
+            this.retouchControl.BringToFront();
+            this.retouchControl.Open(this.photoBox.PhotoFile.Photo.Image);
         }
 
         private void closeRetouch()
         {
-            return;
+            if (this.retouchControl == null)
+                return;
+            RetouchControl rc = this.retouchControl;
+            this.retouchControl = null;
+            if (rc.Result != null) {
+                this.photoBox.UpdateSourceAfterRetouch(rc.Result);
+                rc.Result.Dispose();
+            }
+            this.clientPanel.Controls.Remove(rc);
+            rc.Dispose();
         }
 
         #region Operations on Color Corrections
@@ -1209,66 +1548,91 @@ namespace IdPhotos
 
         private void rotateUpDown_ValueChanged(object sender, EventArgs e)
         {
-            return;
+            if (this.photoBox.PhotoFile != null && (float)this.chRotateUpDown_lngi.Value != this.photoBox.RotateAngle)
+                this.photoBox.RotateAngle = (float)this.chRotateUpDown_lngi.Value;
         }
 
         private void rotateZeroBtn_Click(object sender, EventArgs e)
         {
-            return;
+            if (this.photoBox.PhotoFile != null)
+                this.photoBox.RotateAngle = 0.0f;
         }
 
         private void rotateAutoBtn_Click(object sender, EventArgs e)
         {
-            return;
+            // The face is looked for again on the photo turned as it lies; a found face also levels the eyes.
+            if (this.photoBox.PhotoFile == null)
+                return;
+            this.photoBox.AutoRotate();
+            this.updateMessagesFromAutoDetect(this.photoBox.PhotoFile, this.currentIdSpec, this.currentIdSpec);
         }
 
         private void photoBox_RotateChanged(object sender, EventArgs e)
         {
-            return;
+            if (this.photoBox.PhotoFile != null)
+                this.chRotateUpDown_lngi.Value = (decimal)this.photoBox.RotateAngle;
         }
 
         private void photoBox_OnCropErrorChanged(object sender, EventArgs e)
         {
-            return;
+            string text = null;
+            switch (this.photoBox.PhotoFile != null && this.currentIdSpec != null ? this.photoBox.CropError : Package.PhotoBox.CropErrors.None) {
+                case Package.PhotoBox.CropErrors.TooLowResolution:
+                    text = "The photo's resolution is too low for this format.";
+                    break;
+                case Package.PhotoBox.CropErrors.FaceOutOfCrop:
+                    text = "The face is not within the crop.";
+                    break;
+                case Package.PhotoBox.CropErrors.NotEnoughImage:
+                    text = "There is not enough photo around the face for this format.";
+                    break;
+                case Package.PhotoBox.CropErrors.EyesOutOfArea:
+                    text = "The eyes are outside the format's eyes area.";
+                    break;
+            }
+            this.crErrorLabel_lngi.Text = text ?? "";
+            this.crErrorPanel.Visible = text != null;
         }
         private void crCropBiggerButton_Click(object sender, EventArgs e)
         {
-            return;
+            this.changeCropFrame(0, 0, 1.02f);
         }
 
         private void crCropSmallerButton_Click(object sender, EventArgs e)
         {
-            return;
+            this.changeCropFrame(0, 0, 1 / 1.02f);
         }
 
         private void crCropLeftButton_Click(object sender, EventArgs e)
         {
-            return;
+            this.changeCropFrame(-0.01f, 0, 1);
         }
 
         private void crCropRightButton_Click(object sender, EventArgs e)
         {
-            return;
+            this.changeCropFrame(0.01f, 0, 1);
         }
 
         private void crCropUpButton_Click(object sender, EventArgs e)
         {
-            return;
+            this.changeCropFrame(0, -0.01f, 1);
         }
 
         private void crCropDownButton_Click(object sender, EventArgs e)
         {
-            return;
+            this.changeCropFrame(0, 0.01f, 1);
         }
 
         private void chRotateUpButton_Click(object sender, EventArgs e)
         {
-            return;
+            if (this.photoBox.PhotoFile != null)
+                this.photoBox.RotateAngle += 0.5f;
         }
 
         private void chRotateDownButton_Click(object sender, EventArgs e)
         {
-            return;
+            if (this.photoBox.PhotoFile != null)
+                this.photoBox.RotateAngle -= 0.5f;
         }
         #region Save Operation
 
@@ -1279,12 +1643,29 @@ namespace IdPhotos
 
         private void doSaveFile(string fileName, ImageFileFormat fileFormat, PhotosSelectionMessageBox.RenderType renderType)
         {
-            return;
+            // The cropped photo at the format's pixel size, in the format of the file's extension.
+            if (this.photoBox.PhotoFile == null || renderType == PhotosSelectionMessageBox.RenderType.Cancel)
+                return;
+            this.photoBox.SavePhotoToFile(fileName, true);
         }
 
         private void doSaveDialog(string initialDirectory, bool defaultAction)
         {
-            return;
+            if (this.photoBox.PhotoFile == null)
+                return;
+            SaveDialogHelper helper = createSaveHelper(this.currentIdSpec, PhotosSelectionMessageBox.RenderType.FullProcessed);
+            this.saveFileDialog.Filter = helper.GetFilter();
+            this.saveFileDialog.FilterIndex = 1;
+            if (!string.IsNullOrEmpty(initialDirectory))
+                this.saveFileDialog.InitialDirectory = initialDirectory;
+            string name = System.IO.Path.GetFileNameWithoutExtension(this.photoBox.PhotoFile.FileName);
+            if (this.currentIdSpec != null)
+                name += "_" + this.currentIdSpec.ID;
+            this.saveFileDialog.FileName = SaveDialogHelper.NormalizeFileName(name);
+            if (this.saveFileDialog.ShowDialog(this) != DialogResult.OK)
+                return;
+            string fileName = helper.MakeCorrectionOfFileExt(this.saveFileDialog.FileName, this.saveFileDialog.FilterIndex);
+            this.doSaveFile(fileName, helper.GetFileFormat(this.saveFileDialog.FilterIndex), PhotosSelectionMessageBox.RenderType.FullProcessed);
         }
         #endregion
 
@@ -1307,7 +1688,7 @@ namespace IdPhotos
         /// </summary>
         private static SaveDialogHelper createSaveHelper(IdSpecification idSpec, PhotosSelectionMessageBox.RenderType renderType)
         {
-            return null;
+            return new SaveDialogHelper(ImageFileFormat.JpegFile, ImageFileFormat.PngFile, ImageFileFormat.BmpFile);
         }
 
         private void saveImageToFile(Bitmap bmp, string fileName, ImageFileFormat fileFormat, ExifInfo exif, PhotosSelectionMessageBox.RenderType renderType)
@@ -1317,7 +1698,7 @@ namespace IdPhotos
 
         private void saveButton_Click(object sender, EventArgs e)
         {
-            return;
+            this.doSaveDialog(null, false);
         }
 
         private bool fileAlreadyExistsInRepository()
@@ -1357,12 +1738,20 @@ namespace IdPhotos
 
         private void spBurnButton_Click(object sender, EventArgs e)
         {
-            return;
+            // The burn window is not in the build yet (part burn); the photo is saved for burning instead.
+            this.doSaveDialog(null, false);
         }
 
         private void spSendByEmail_Click(object sender, EventArgs e)
         {
-            return;
+            // The cropped photo is written to a temporary JPEG and sent through the e-mail windows.
+            if (this.photoBox.PhotoFile == null)
+                return;
+            string name = SaveDialogHelper.NormalizeFileName(System.IO.Path.GetFileNameWithoutExtension(this.photoBox.PhotoFile.FileName)
+                + (this.currentIdSpec != null ? "_" + this.currentIdSpec.ID : "")) + ".jpg";
+            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), name);
+            this.doSaveFile(file, ImageFileFormat.JpegFile, PhotosSelectionMessageBox.RenderType.FullProcessed);
+            PhotoEmail.SendPhoto(this, this.currentIdSpec != null ? this.currentIdSpec.DisplayName : "", file, this.opClientNameTextBox_lngi.Text);
         }
 
         private void prUploadToSCSButton_Click(object sender, EventArgs e)
@@ -1385,19 +1774,29 @@ namespace IdPhotos
 
         private void opIDGridLookUpEdit_lngi_QueryPopUp(object sender, CancelEventArgs e)
         {
-            return;
+            // The long list is replaced by the searchable format chooser.
+            e.Cancel = true;
+            this.showAdvancedFormatSelectionForm(this.formatSearchLastValue);
         }
 
         #region Operations on Advanced format select form
 
         private void showAdvancedFormatSelectionForm(string searchPath = null)
         {
-            return;
+            if (this.idForm != null && !this.idForm.IsDisposed)
+                this.idForm.Close();
+            this.idForm = new IdFormatSelectForm();
+            this.idForm.OdIdFormatSelectClose += this.idForm_OdIdFormatSelectClose;
+            this.idForm.Popup(this.RectangleToScreen(this.ClientRectangle), searchPath);
+            this.idForm.Show(this);
         }
 
         private void idForm_OdIdFormatSelectClose(DialogResult result, IdSpecification idSpec)
         {
-            return;
+            if (this.idForm != null)
+                this.formatSearchLastValue = this.idForm.CurrentSearch;
+            if (result == DialogResult.OK && idSpec != null)
+                this.refreshIdSpecificationData(idSpec);
         }
         #endregion
 
@@ -1509,13 +1908,360 @@ namespace IdPhotos
 
         protected override void Dispose(bool disposing)
         {
-            // Returns at once for both disposing values; no component or control is released here.
-            return;
+            if (disposing && this.components != null)
+                this.components.Dispose();
+            base.Dispose(disposing);
         }
 
         private void InitializeComponent()
         {
-            return;
+            // The plainest layout of the window: the photo box fills the middle, the opening, format,
+            // rotation, eyes and crop controls stand on the left, the colour and output controls on
+            // the right.
+            this.components = new System.ComponentModel.Container();
+            this.photoBox = new IdPhotos.Package.PhotoBox();
+            this.clientPanel = new System.Windows.Forms.Panel();
+            this.contextPanel = new System.Windows.Forms.Panel();
+            this.acFunctionsPanel_lngi = new System.Windows.Forms.Panel();
+            this.opOpenFileButton = new DevExpress.XtraEditors.DropDownButton();
+            this.opIDGridLookUpEdit_lngi = new MelnoLia.ExDevExpressControls.ExGridLookupEdit();
+            this.opClientNameLabel = new System.Windows.Forms.Label();
+            this.opClientNameTextBox_lngi = new System.Windows.Forms.TextBox();
+            this.crRotatePanel = new System.Windows.Forms.Panel();
+            this.rotate90CCWBtn = new MelnoLia.ExDevExpressControls.ExSimpleButton();
+            this.rotate180Btn = new MelnoLia.ExDevExpressControls.ExSimpleButton();
+            this.rotate90CWBtn = new MelnoLia.ExDevExpressControls.ExSimpleButton();
+            this.chRotateAutoBtn = new MelnoLia.ExDevExpressControls.ExSimpleButton();
+            this.chRotateZeroBtn = new MelnoLia.ExDevExpressControls.ExSimpleButton();
+            this.chRotateDownButton = new MelnoLia.ExDevExpressControls.ExSimpleButton();
+            this.chRotateUpButton = new MelnoLia.ExDevExpressControls.ExSimpleButton();
+            this.chRotateUpDown_lngi = new DevExpress.XtraEditors.SpinEdit();
+            this.crPositionPanel = new System.Windows.Forms.Panel();
+            this.crCropUpButton = new MelnoLia.ExDevExpressControls.ExSimpleButton();
+            this.crCropDownButton = new MelnoLia.ExDevExpressControls.ExSimpleButton();
+            this.crCropLeftButton = new MelnoLia.ExDevExpressControls.ExSimpleButton();
+            this.crCropRightButton = new MelnoLia.ExDevExpressControls.ExSimpleButton();
+            this.crCropBiggerButton = new MelnoLia.ExDevExpressControls.ExSimpleButton();
+            this.crCropSmallerButton = new MelnoLia.ExDevExpressControls.ExSimpleButton();
+            this.backButtonItem = new MelnoLia.ExDevExpressControls.ExSimpleButton();
+            this.nextButtonItem = new MelnoLia.ExDevExpressControls.ExSimpleButton();
+            this.leTitleLabel = new MelnoLia.Controls.TextLabel();
+            this.reTitleLabel = new MelnoLia.Controls.TextLabel();
+            this.opShowCropButton = new MelnoLia.ExDevExpressControls.ExCheckButton();
+            this.opShowLinesButton = new MelnoLia.ExDevExpressControls.ExCheckButton();
+            this.opShowMaskButton = new MelnoLia.ExDevExpressControls.ExCheckButton();
+            this.crErrorPanel = new System.Windows.Forms.Panel();
+            this.crErrorLabel_lngi = new System.Windows.Forms.Label();
+            this.opErrorPanel = new System.Windows.Forms.Panel();
+            this.opErrorInfo_lngi = new MelnoLia.Controls.BulletLabel();
+            this.opErrorIgnoreButton = new System.Windows.Forms.Button();
+            this.opGroupLoadPanel = new System.Windows.Forms.Panel();
+            this.opGroupPriorButton = new MelnoLia.ExDevExpressControls.ExSimpleButton();
+            this.opGroupNextButton = new MelnoLia.ExDevExpressControls.ExSimpleButton();
+            this.opGroupIndexLabel = new System.Windows.Forms.Label();
+            this.opGroupFileNameLabel = new System.Windows.Forms.Label();
+            this.acExposureTrackBar = new IdPhotos.CustomControls.CorrTrackBar();
+            this.acContrastTrackBar = new IdPhotos.CustomControls.CorrTrackBar();
+            this.acHighlightsTrackBar = new IdPhotos.CustomControls.CorrTrackBar();
+            this.acShadowsTrackBar = new IdPhotos.CustomControls.CorrTrackBar();
+            this.acWhitesTrackBar = new IdPhotos.CustomControls.CorrTrackBar();
+            this.acBlacksTrackBar = new IdPhotos.CustomControls.CorrTrackBar();
+            this.acTempTrackBar = new IdPhotos.CustomControls.CorrTrackBar();
+            this.acTintTrackBar = new IdPhotos.CustomControls.CorrTrackBar();
+            this.acRedTrackBar = new IdPhotos.CustomControls.CorrTrackBar();
+            this.acGreenTrackBar = new IdPhotos.CustomControls.CorrTrackBar();
+            this.acBlueTrackBar = new IdPhotos.CustomControls.CorrTrackBar();
+            this.acSaturationTrackBar = new IdPhotos.CustomControls.CorrTrackBar();
+            this.acSharpnessTrackBar = new IdPhotos.CustomControls.CorrTrackBar();
+            this.acColorButton = new MelnoLia.ExDevExpressControls.ExSimpleButton();
+            this.acGrayscaleButton = new MelnoLia.ExDevExpressControls.ExSimpleButton();
+            this.acSepiaButton = new MelnoLia.ExDevExpressControls.ExSimpleButton();
+            this.acMoreButton = new MelnoLia.ExDevExpressControls.ExSimpleButton();
+            this.acWhiteBalanceEyedropperButton = new MelnoLia.ExDevExpressControls.ExCheckButton();
+            this.corrRetouchButton = new MelnoLia.ExDevExpressControls.ExSimpleButton();
+            this.corrBackgroundEditButton = new MelnoLia.ExDevExpressControls.ExSimpleButton();
+            this.spSaveToFileButton = new MelnoLia.ExDevExpressControls.ExSimpleButton();
+            this.spSendByEmail = new MelnoLia.ExDevExpressControls.ExSimpleButton();
+            this.spBurnButton = new MelnoLia.ExDevExpressControls.ExSimpleButton();
+            this.acPresetPopupMenu = new System.Windows.Forms.ContextMenuStrip(this.components);
+            this.zeroToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.separatorToolStripMenuItem = new System.Windows.Forms.ToolStripSeparator();
+            this.acmCustom1ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.acmCustom2ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.acmCustom3ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.acmSaveAsPresetToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.acmSetDefColorToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.acmSetDefBWToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.acmSetDefSepiaToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.acmSetDefCustom1ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.acmSetDefCustom2ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.acmSetDefCustom3ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.saveFileDialog = new System.Windows.Forms.SaveFileDialog();
+            this.openFileDialog = new System.Windows.Forms.OpenFileDialog();
+            this.SuspendLayout();
+            //
+            // photoBox
+            //
+            this.photoBox.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.photoBox.BackColor = System.Drawing.Color.FromArgb(64, 64, 64);
+            this.photoBox.Name = "photoBox";
+            this.photoBox.ModeChanged += new System.EventHandler(this.photoBox_ModeChanged);
+            this.photoBox.RotateChanged += new System.EventHandler(this.photoBox_RotateChanged);
+            this.photoBox.CropErrorChanged += new System.EventHandler(this.photoBox_OnCropErrorChanged);
+            this.photoBox.OnException += new System.EventHandler<IdPhotos.Package.ErrorEventArgs>(this.photoBox_OnException);
+            this.photoBox.WhiteBalanceEyedropper += new System.EventHandler<WhiteBalanceArgs>(this.photoBox_WhiteBalanceEyedropper);
+            this.photoBox.DragEnter += new System.Windows.Forms.DragEventHandler(this.photoBox_DragEnter);
+            this.photoBox.DragDrop += new System.Windows.Forms.DragEventHandler(this.photoBox_DragDrop);
+            //
+            // clientPanel
+            //
+            this.clientPanel.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.clientPanel.Name = "clientPanel";
+            this.clientPanel.Controls.Add(this.photoBox);
+            //
+            // contextPanel: the left side, laid out top-down
+            //
+            this.contextPanel.Dock = System.Windows.Forms.DockStyle.Left;
+            this.contextPanel.Width = 250;
+            this.contextPanel.AutoScroll = true;
+            this.contextPanel.Padding = new System.Windows.Forms.Padding(6);
+            this.contextPanel.Name = "contextPanel";
+            this.opOpenFileButton.Text = "Open photo...";
+            this.opOpenFileButton.Name = "opOpenFileButton";
+            this.opOpenFileButton.Click += new System.EventHandler(this.openFileButton_Click);
+            this.opIDGridLookUpEdit_lngi.Name = "opIDGridLookUpEdit_lngi";
+            this.opIDGridLookUpEdit_lngi.EditValueChanged += new System.EventHandler(this.opIDGridLookUpEdit_EditValueChanged);
+            this.opIDGridLookUpEdit_lngi.Popup += (s, e) => this.opIDGridLookUpEdit_lngi_QueryPopUp(s, new System.ComponentModel.CancelEventArgs());
+            this.opClientNameLabel.Text = "Customer name";
+            this.opClientNameLabel.Name = "opClientNameLabel";
+            this.opClientNameTextBox_lngi.Name = "opClientNameTextBox_lngi";
+            this.opClientNameTextBox_lngi.TextChanged += new System.EventHandler(this.opClientNameTextBox_TextChanged);
+            this.opGroupLoadPanel.Name = "opGroupLoadPanel";
+            this.opGroupLoadPanel.Height = 50;
+            this.opGroupLoadPanel.Visible = false;
+            this.opGroupPriorButton.Text = "<";
+            this.opGroupPriorButton.Bounds = new System.Drawing.Rectangle(0, 0, 30, 24);
+            this.opGroupPriorButton.Click += new System.EventHandler(this.opGroupPriorButton_Click);
+            this.opGroupNextButton.Text = ">";
+            this.opGroupNextButton.Bounds = new System.Drawing.Rectangle(34, 0, 30, 24);
+            this.opGroupNextButton.Click += new System.EventHandler(this.opGroupNextButton_Click);
+            this.opGroupIndexLabel.Bounds = new System.Drawing.Rectangle(70, 4, 160, 20);
+            this.opGroupFileNameLabel.Bounds = new System.Drawing.Rectangle(0, 28, 230, 20);
+            this.opGroupLoadPanel.Controls.Add(this.opGroupPriorButton);
+            this.opGroupLoadPanel.Controls.Add(this.opGroupNextButton);
+            this.opGroupLoadPanel.Controls.Add(this.opGroupIndexLabel);
+            this.opGroupLoadPanel.Controls.Add(this.opGroupFileNameLabel);
+            this.crRotatePanel.Name = "crRotatePanel";
+            this.crRotatePanel.Height = 86;
+            this.rotate90CCWBtn.Text = "Rotate left";
+            this.rotate90CCWBtn.Bounds = new System.Drawing.Rectangle(0, 0, 76, 24);
+            this.rotate90CCWBtn.Click += new System.EventHandler(this.rotate90CCWBtn_Click);
+            this.rotate180Btn.Text = "180";
+            this.rotate180Btn.Bounds = new System.Drawing.Rectangle(80, 0, 76, 24);
+            this.rotate180Btn.Click += new System.EventHandler(this.rotate180Btn_Click);
+            this.rotate90CWBtn.Text = "Rotate right";
+            this.rotate90CWBtn.Bounds = new System.Drawing.Rectangle(160, 0, 76, 24);
+            this.rotate90CWBtn.Click += new System.EventHandler(this.rotate90CWBtn_Click);
+            this.chRotateDownButton.Text = "-";
+            this.chRotateDownButton.Bounds = new System.Drawing.Rectangle(0, 30, 24, 24);
+            this.chRotateDownButton.Click += new System.EventHandler(this.chRotateDownButton_Click);
+            this.chRotateUpDown_lngi.Bounds = new System.Drawing.Rectangle(28, 30, 70, 24);
+            this.chRotateUpDown_lngi.Properties.Minimum = -45;
+            this.chRotateUpDown_lngi.Properties.Maximum = 45;
+            this.chRotateUpDown_lngi.Properties.IsFloatValue = true;
+            this.chRotateUpDown_lngi.ValueChanged += new System.EventHandler(this.rotateUpDown_ValueChanged);
+            this.chRotateUpButton.Text = "+";
+            this.chRotateUpButton.Bounds = new System.Drawing.Rectangle(102, 30, 24, 24);
+            this.chRotateUpButton.Click += new System.EventHandler(this.chRotateUpButton_Click);
+            this.chRotateZeroBtn.Text = "0";
+            this.chRotateZeroBtn.Bounds = new System.Drawing.Rectangle(130, 30, 30, 24);
+            this.chRotateZeroBtn.Click += new System.EventHandler(this.rotateZeroBtn_Click);
+            this.chRotateAutoBtn.Text = "Find face";
+            this.chRotateAutoBtn.Bounds = new System.Drawing.Rectangle(0, 58, 236, 24);
+            this.chRotateAutoBtn.Click += new System.EventHandler(this.rotateAutoBtn_Click);
+            this.crRotatePanel.Controls.AddRange(new System.Windows.Forms.Control[] { this.rotate90CCWBtn, this.rotate180Btn, this.rotate90CWBtn,
+                this.chRotateDownButton, this.chRotateUpDown_lngi, this.chRotateUpButton, this.chRotateZeroBtn, this.chRotateAutoBtn });
+            this.crPositionPanel.Name = "crPositionPanel";
+            this.crPositionPanel.Height = 124;
+            this.leTitleLabel.Text = "Click the left eye";
+            this.leTitleLabel.Bounds = new System.Drawing.Rectangle(0, 0, 236, 20);
+            this.leTitleLabel.Visible = false;
+            this.reTitleLabel.Text = "Click the right eye";
+            this.reTitleLabel.Bounds = new System.Drawing.Rectangle(0, 0, 236, 20);
+            this.reTitleLabel.Visible = false;
+            this.backButtonItem.Text = "Back";
+            this.backButtonItem.Bounds = new System.Drawing.Rectangle(0, 22, 116, 24);
+            this.backButtonItem.Click += new System.EventHandler(this.backButtonItem_Click);
+            this.nextButtonItem.Text = "Next";
+            this.nextButtonItem.Bounds = new System.Drawing.Rectangle(120, 22, 116, 24);
+            this.nextButtonItem.Click += new System.EventHandler(this.nextButtonItem_Click);
+            this.crCropUpButton.Text = "Up";
+            this.crCropUpButton.Bounds = new System.Drawing.Rectangle(80, 50, 76, 22);
+            this.crCropUpButton.Click += new System.EventHandler(this.crCropUpButton_Click);
+            this.crCropLeftButton.Text = "Left";
+            this.crCropLeftButton.Bounds = new System.Drawing.Rectangle(0, 74, 76, 22);
+            this.crCropLeftButton.Click += new System.EventHandler(this.crCropLeftButton_Click);
+            this.crCropRightButton.Text = "Right";
+            this.crCropRightButton.Bounds = new System.Drawing.Rectangle(160, 74, 76, 22);
+            this.crCropRightButton.Click += new System.EventHandler(this.crCropRightButton_Click);
+            this.crCropDownButton.Text = "Down";
+            this.crCropDownButton.Bounds = new System.Drawing.Rectangle(80, 98, 76, 22);
+            this.crCropDownButton.Click += new System.EventHandler(this.crCropDownButton_Click);
+            this.crCropBiggerButton.Text = "Bigger";
+            this.crCropBiggerButton.Bounds = new System.Drawing.Rectangle(0, 50, 76, 22);
+            this.crCropBiggerButton.Click += new System.EventHandler(this.crCropBiggerButton_Click);
+            this.crCropSmallerButton.Text = "Smaller";
+            this.crCropSmallerButton.Bounds = new System.Drawing.Rectangle(160, 50, 76, 22);
+            this.crCropSmallerButton.Click += new System.EventHandler(this.crCropSmallerButton_Click);
+            this.crPositionPanel.Controls.AddRange(new System.Windows.Forms.Control[] { this.leTitleLabel, this.reTitleLabel, this.backButtonItem, this.nextButtonItem,
+                this.crCropUpButton, this.crCropLeftButton, this.crCropRightButton, this.crCropDownButton, this.crCropBiggerButton, this.crCropSmallerButton });
+            this.opShowCropButton.Text = "Crop";
+            this.opShowCropButton.Checked = true;
+            this.opShowCropButton.Width = 76;
+            this.opShowCropButton.Dock = System.Windows.Forms.DockStyle.Left;
+            this.opShowCropButton.CheckedChanged += new System.EventHandler(this.opShowButtons_CheckedChanged);
+            this.opShowLinesButton.Text = "Lines";
+            this.opShowLinesButton.Checked = true;
+            this.opShowLinesButton.Width = 76;
+            this.opShowLinesButton.Dock = System.Windows.Forms.DockStyle.Left;
+            this.opShowLinesButton.CheckedChanged += new System.EventHandler(this.opShowButtons_CheckedChanged);
+            this.opShowMaskButton.Text = "Mask";
+            this.opShowMaskButton.Checked = true;
+            this.opShowMaskButton.Width = 76;
+            this.opShowMaskButton.Dock = System.Windows.Forms.DockStyle.Left;
+            this.opShowMaskButton.CheckedChanged += new System.EventHandler(this.opShowButtons_CheckedChanged);
+            this.panel4 = new System.Windows.Forms.Panel();
+            this.panel4.Height = 26;
+            this.panel4.Controls.Add(this.opShowMaskButton);
+            this.panel4.Controls.Add(this.opShowLinesButton);
+            this.panel4.Controls.Add(this.opShowCropButton);
+            this.crErrorPanel.Name = "crErrorPanel";
+            this.crErrorPanel.Height = 44;
+            this.crErrorPanel.Visible = false;
+            this.crErrorLabel_lngi.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.crErrorLabel_lngi.ForeColor = System.Drawing.Color.Firebrick;
+            this.crErrorLabel_lngi.Name = "crErrorLabel_lngi";
+            this.crErrorPanel.Controls.Add(this.crErrorLabel_lngi);
+            this.opErrorPanel.Name = "opErrorPanel";
+            this.opErrorPanel.Height = 84;
+            this.opErrorPanel.Visible = false;
+            this.opErrorInfo_lngi.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.opErrorInfo_lngi.ForeColor = System.Drawing.Color.DarkOrange;
+            this.opErrorInfo_lngi.Name = "opErrorInfo_lngi";
+            this.opErrorIgnoreButton.Text = "OK";
+            this.opErrorIgnoreButton.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.opErrorIgnoreButton.Click += new System.EventHandler(this.opErrorIgoreButton_Click);
+            this.opErrorPanel.Controls.Add(this.opErrorInfo_lngi);
+            this.opErrorPanel.Controls.Add(this.opErrorIgnoreButton);
+            foreach (System.Windows.Forms.Control c in new System.Windows.Forms.Control[] { this.opOpenFileButton, this.opIDGridLookUpEdit_lngi,
+                this.opClientNameLabel, this.opClientNameTextBox_lngi, this.opGroupLoadPanel, this.crRotatePanel, this.crPositionPanel, this.panel4,
+                this.crErrorPanel, this.opErrorPanel }) {
+                // Docked to the top in reverse order, so they stand top-down in the order listed.
+                if (c.Height < 24) c.Height = 24;
+                c.Dock = System.Windows.Forms.DockStyle.Top;
+                this.contextPanel.Controls.Add(c);
+                c.BringToFront();
+            }
+            //
+            // acFunctionsPanel_lngi: the right side, colour and output
+            //
+            this.acFunctionsPanel_lngi.Dock = System.Windows.Forms.DockStyle.Right;
+            this.acFunctionsPanel_lngi.Width = 300;
+            this.acFunctionsPanel_lngi.AutoScroll = true;
+            this.acFunctionsPanel_lngi.Padding = new System.Windows.Forms.Padding(6);
+            this.acFunctionsPanel_lngi.Name = "acFunctionsPanel_lngi";
+            this.acExposureTrackBar.LeftLabel = "Brightness";
+            this.acContrastTrackBar.LeftLabel = "Contrast";
+            this.acHighlightsTrackBar.LeftLabel = "Highlights";
+            this.acShadowsTrackBar.LeftLabel = "Shadows";
+            this.acWhitesTrackBar.LeftLabel = "Whites";
+            this.acBlacksTrackBar.LeftLabel = "Blacks";
+            this.acTempTrackBar.LeftLabel = "Temperature";
+            this.acTintTrackBar.LeftLabel = "Tint";
+            this.acRedTrackBar.LeftLabel = "Red";
+            this.acGreenTrackBar.LeftLabel = "Green";
+            this.acBlueTrackBar.LeftLabel = "Blue";
+            this.acSaturationTrackBar.LeftLabel = "Saturation";
+            this.acSharpnessTrackBar.LeftLabel = "Sharpness";
+            this.acExposureTrackBar.Name = "acExposureTrackBar";
+            this.acColorButton.Text = "Colour";
+            this.acColorButton.Click += new System.EventHandler(this.acColorButton_Click);
+            this.acGrayscaleButton.Text = "Black and white";
+            this.acGrayscaleButton.Click += new System.EventHandler(this.acGrayscaleButton_Click);
+            this.acSepiaButton.Text = "Sepia";
+            this.acSepiaButton.Click += new System.EventHandler(this.acSepiaButton_Click);
+            this.acMoreButton.Text = "Presets...";
+            this.acMoreButton.Click += new System.EventHandler(this.acMoreButton_Click);
+            this.acWhiteBalanceEyedropperButton.Text = "White balance eyedropper";
+            this.acWhiteBalanceEyedropperButton.CheckedChanged += new System.EventHandler(this.acWhiteBalanceEyedropperButton_CheckedChanged);
+            this.corrRetouchButton.Text = "Retouch...";
+            this.corrRetouchButton.Click += new System.EventHandler(this.corrRetouchButton_Click);
+            this.corrBackgroundEditButton.Text = "Background";
+            this.corrBackgroundEditButton.Click += new System.EventHandler(this.corrBackgroundEditButton_Click);
+            this.spSaveToFileButton.Text = "Save...";
+            this.spSaveToFileButton.Name = "spSaveToFileButton";
+            this.spSaveToFileButton.Click += new System.EventHandler(this.saveButton_Click);
+            this.spSendByEmail.Text = "E-mail...";
+            this.spSendByEmail.Click += new System.EventHandler(this.spSendByEmail_Click);
+            this.spBurnButton.Text = "Burn...";
+            this.spBurnButton.Click += new System.EventHandler(this.spBurnButton_Click);
+            foreach (System.Windows.Forms.Control c in new System.Windows.Forms.Control[] { this.acExposureTrackBar, this.acContrastTrackBar,
+                this.acHighlightsTrackBar, this.acShadowsTrackBar, this.acWhitesTrackBar, this.acBlacksTrackBar, this.acTempTrackBar, this.acTintTrackBar,
+                this.acRedTrackBar, this.acGreenTrackBar, this.acBlueTrackBar, this.acSaturationTrackBar, this.acSharpnessTrackBar }) {
+                c.Height = 44;
+                ((IdPhotos.CustomControls.CorrTrackBar)c).ValueChanged += new System.EventHandler(this.correction_ValueChanged);
+            }
+            foreach (System.Windows.Forms.Control c in new System.Windows.Forms.Control[] { this.acColorButton, this.acGrayscaleButton, this.acSepiaButton,
+                this.acMoreButton, this.acWhiteBalanceEyedropperButton, this.acExposureTrackBar, this.acContrastTrackBar, this.acHighlightsTrackBar,
+                this.acShadowsTrackBar, this.acWhitesTrackBar, this.acBlacksTrackBar, this.acTempTrackBar, this.acTintTrackBar, this.acRedTrackBar,
+                this.acGreenTrackBar, this.acBlueTrackBar, this.acSaturationTrackBar, this.acSharpnessTrackBar, this.corrRetouchButton,
+                this.corrBackgroundEditButton, this.spSaveToFileButton, this.spSendByEmail, this.spBurnButton }) {
+                if (c.Height < 26) c.Height = 26;
+                c.Dock = System.Windows.Forms.DockStyle.Top;
+                this.acFunctionsPanel_lngi.Controls.Add(c);
+                c.BringToFront();
+            }
+            //
+            // acPresetPopupMenu
+            //
+            this.zeroToolStripMenuItem.Text = "Zero";
+            this.zeroToolStripMenuItem.Click += new System.EventHandler(this.corrZeroButton_Click);
+            this.acmCustom1ToolStripMenuItem.Text = "Custom 1";
+            this.acmCustom1ToolStripMenuItem.Click += new System.EventHandler(this.acmCustom1ToolStripMenuItem_Click);
+            this.acmCustom2ToolStripMenuItem.Text = "Custom 2";
+            this.acmCustom2ToolStripMenuItem.Click += new System.EventHandler(this.acmCustom2ToolStripMenuItem_Click);
+            this.acmCustom3ToolStripMenuItem.Text = "Custom 3";
+            this.acmCustom3ToolStripMenuItem.Click += new System.EventHandler(this.acmCustom3ToolStripMenuItem_Click);
+            this.acmSaveAsPresetToolStripMenuItem.Text = "Save as preset";
+            this.acmSetDefColorToolStripMenuItem.Text = "Colour";
+            this.acmSetDefColorToolStripMenuItem.Click += new System.EventHandler(this.acmSetDefColorToolStripMenuItem_Click);
+            this.acmSetDefBWToolStripMenuItem.Text = "Black and white";
+            this.acmSetDefBWToolStripMenuItem.Click += new System.EventHandler(this.acmSetDefBWToolStripMenuItem_Click);
+            this.acmSetDefSepiaToolStripMenuItem.Text = "Sepia";
+            this.acmSetDefSepiaToolStripMenuItem.Click += new System.EventHandler(this.acmSetDefSepiaToolStripMenuItem_Click);
+            this.acmSetDefCustom1ToolStripMenuItem.Text = "Custom 1";
+            this.acmSetDefCustom1ToolStripMenuItem.Click += new System.EventHandler(this.acmSetDefCustom1ToolStripMenuItem_Click);
+            this.acmSetDefCustom2ToolStripMenuItem.Text = "Custom 2";
+            this.acmSetDefCustom2ToolStripMenuItem.Click += new System.EventHandler(this.acmSetDefCustom2ToolStripMenuItem_Click);
+            this.acmSetDefCustom3ToolStripMenuItem.Text = "Custom 3";
+            this.acmSetDefCustom3ToolStripMenuItem.Click += new System.EventHandler(this.acmSetDefCustom3ToolStripMenuItem_Click);
+            this.acmSaveAsPresetToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { this.acmSetDefColorToolStripMenuItem,
+                this.acmSetDefBWToolStripMenuItem, this.acmSetDefSepiaToolStripMenuItem, this.acmSetDefCustom1ToolStripMenuItem,
+                this.acmSetDefCustom2ToolStripMenuItem, this.acmSetDefCustom3ToolStripMenuItem });
+            this.acPresetPopupMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.zeroToolStripMenuItem, this.separatorToolStripMenuItem,
+                this.acmCustom1ToolStripMenuItem, this.acmCustom2ToolStripMenuItem, this.acmCustom3ToolStripMenuItem, this.acmSaveAsPresetToolStripMenuItem });
+            //
+            // PhotoChildForm
+            //
+            this.ClientSize = new System.Drawing.Size(1200, 780);
+            this.Controls.Add(this.clientPanel);
+            this.Controls.Add(this.acFunctionsPanel_lngi);
+            this.Controls.Add(this.contextPanel);
+            this.Name = "PhotoChildForm";
+            this.Text = "Photo";
+            this.Activated += new System.EventHandler(this.CroppingChildForm_Activated);
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.CroppingChildForm_FormClosed);
+            this.ResumeLayout(false);
         }
     }
 }

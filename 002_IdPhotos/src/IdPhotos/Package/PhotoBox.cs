@@ -1191,6 +1191,8 @@ namespace IdPhotos.Package {
                 this.cropError = CropErrors.TooLowResolution;
             } else {
                 if (this.photoFile != null) {
+                    // The checks start clean, so an error that was mended does not stay.
+                    this.cropError = CropErrors.None;
                     // Everything below measures in preview-photo pixels; the ideal frame is
                     // centred on the midpoint between the eyes.
                     PointF eyesMiddlePoint = this.photoFile.EyesMiddlePointOnPhoto;

@@ -1,0 +1,73 @@
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using IdPhotos.CustomMessageBoxes;
+using IdPhotos.Documents;
+using IdPhotos.Package;
+using MelnoLia.Imaging;
+using Xunit;
+
+namespace IdPhotos.Tests
+{
+    public class PhotoWindowTests
+    {
+        private static object Call(PhotoChildForm form, string method, params object[] args)
+        {
+            return typeof(PhotoChildForm).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, args);
+        }
+
+        private static T Field<T>(PhotoChildForm form, string field)
+        {
+            return (T)typeof(PhotoChildForm).GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+        }
+
+        private static string DrawnPhoto(string name, bool withFace)
+        {
+            string path = Path.Combine(Path.GetTempPath(), name);
+            using (var bmp = ImagingTests.DrawFace(withFace))
+                bmp.Save(path, ImageFormat.Jpeg);
+            return path;
+        }
+
+        [Fact]
+        public void OpensAPhotoChoosesAFormatAndSavesTheCropAtItsPixelSize()
+        {
+            IdCollection.Initialize(false, null, null, "EN");
+            var spec = IdCollection.Instance.FindByID("DE_PASSPORT");
+            using (var form = new PhotoChildForm(DrawnPhoto("photo-window.jpg", true), PhotoBox.Modes.PreloadFile))
+            {
+                var box = Field<PhotoBox>(form, "photoBox");
+                Assert.NotNull(box.PhotoFile);
+                Assert.True(box.PhotoFile.AutoDetectProfile.IsFaceDetected);
+
+                // the format chooser pops up; its choice becomes the photo's format
+                Call(form, "showAdvancedFormatSelectionForm", (string)null);
+                var chooser = Field<IdFormatSelectForm>(form, "idForm");
+                Call(form, "idForm_OdIdFormatSelectClose", DialogResult.OK, spec);
+                chooser.Close();
+                Assert.Same(spec, box.IdSpecification);
+                Assert.Equal(PhotoBox.CropErrors.None, box.CropError);
+
+                string output = Path.Combine(Path.GetTempPath(), "photo-window-out.jpg");
+                File.Delete(output);
+                Call(form, "doSaveFile", output, ImageFileFormat.JpegFile, PhotosSelectionMessageBox.RenderType.FullProcessed);
+                using (var saved = (Bitmap)Image.FromFile(output))
+                    Assert.Equal((Size)spec.Size.ConvertTo(MelnoLia.Units.Unit.Pixels(spec.DPI > 0 ? spec.DPI : 300)), saved.Size);
+            }
+        }
+
+        [Fact]
+        public void APhotoWithoutAFaceWaitsForTheEyesToBePlacedByHand()
+        {
+            IdCollection.Initialize(false, null, null, "EN");
+            using (var form = new PhotoChildForm(DrawnPhoto("photo-window-noface.jpg", false), PhotoBox.Modes.PreloadFile))
+            {
+                var box = Field<PhotoBox>(form, "photoBox");
+                Assert.Equal(PhotoBox.Modes.LeftEyeSelection, box.Mode);
+                Assert.NotEqual("", Field<MelnoLia.Controls.BulletLabel>(form, "opErrorInfo_lngi").Text);
+            }
+        }
+    }
+}
