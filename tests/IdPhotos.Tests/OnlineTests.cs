@@ -193,7 +193,10 @@ namespace IdPhotos.Tests
             string error = null;
             using (var smtp = new Servers.SmtpServer(folder, 0, "studio", "right"))
             {
-                var thread = new Thread(() =>
+                // the sending window continues on the window thread's context: this test thread's, pumped below
+                var previous = SynchronizationContext.Current;
+                SynchronizationContext.SetSynchronizationContext(new System.Windows.Forms.WindowsFormsSynchronizationContext());
+                try
                 {
                     // The send's continuation is posted to this thread's own queue, drained below:
                     // Mono's WinForms context would post it to whichever thread made the first window.
@@ -217,13 +220,15 @@ namespace IdPhotos.Tests
                                 System.Windows.Forms.Application.DoEvents();
                                 Thread.Sleep(10);
                             }
+                            Assert.Equal(System.Windows.Forms.DialogResult.OK, sending.DialogResult);
                             error = sending.ErrorMessage;
                         }
                     }
-                });
-                thread.SetApartmentState(ApartmentState.STA);
-                thread.Start();
-                Assert.True(thread.Join(30000));
+                }
+                finally
+                {
+                    SynchronizationContext.SetSynchronizationContext(previous);
+                }
             }
             stored = Directory.GetFiles(folder, "*.eml");
             return error;
@@ -256,6 +261,34 @@ namespace IdPhotos.Tests
             string[] stored;
             Assert.NotNull(SendMail("wrong", out stored));
             Assert.Empty(stored);
+        }
+
+        [Fact]
+        public void PppsReportIsDueOnceAPeriodEndsUncoveredAndMayBePutOffOnlyAtFirst()
+        {
+            try
+            {
+                HelperClasses.PPPSReport.InitializeReporting(HelperClasses.PPPSReport.ReportingMode.Every2Months);
+                HelperClasses.PPPSReport.TEST(new DateTime(2026, 3, 15), new DateTime(2026, 5, 3), DateTime.MinValue, null);
+                Assert.True(HelperClasses.PPPSReport.NeedToSendReport(false));
+                Assert.Equal(new DateTime(2026, 3, 1), HelperClasses.PPPSReport.GetLastPeriod().StartDate);
+                Assert.Equal(new DateTime(2026, 4, 30), HelperClasses.PPPSReport.GetEndDateForReport().Date);
+                Assert.True(HelperClasses.PPPSReport.CanSkipSend());
+
+                HelperClasses.PPPSReport.TEST(new DateTime(2026, 3, 15), new DateTime(2026, 5, 8), DateTime.MinValue, null);
+                Assert.False(HelperClasses.PPPSReport.CanSkipSend());
+                HelperClasses.PPPSReport.TEST(new DateTime(2026, 3, 15), new DateTime(2026, 5, 8), new DateTime(2026, 5, 2), null);
+                Assert.False(HelperClasses.PPPSReport.NeedToSendReport(false));
+
+                HelperClasses.PPPSReport.InitializeReporting(HelperClasses.PPPSReport.ReportingMode.Monthly);
+                HelperClasses.PPPSReport.TEST(new DateTime(2025, 12, 20), new DateTime(2026, 1, 2), DateTime.MinValue, null);
+                Assert.True(HelperClasses.PPPSReport.NeedToSendReport(false));
+                Assert.Equal(new DateTime(2025, 12, 1), HelperClasses.PPPSReport.GetLastPeriod().StartDate);
+            }
+            finally
+            {
+                HelperClasses.PPPSReport.ForceDisableDebugValues();
+            }
         }
     }
 }
