@@ -17,7 +17,7 @@ using IdPhotos.HelperClasses;
 
 namespace IdPhotos
 {
-    public class PhotoChildForm : DevExpress.XtraEditors.XtraForm, IChildInterface
+    public partial class PhotoChildForm : DevExpress.XtraEditors.XtraForm, IChildInterface
     {
         /// <summary>
         /// Resolved once, when the instance is created, through the language wrapper; field
@@ -488,7 +488,7 @@ namespace IdPhotos
                     ?? IdCollection.Instance.FindByID("UK_PASSPORT")
                     ?? IdCollection.Instance.FirstOrDefault());
             }
-            PhotoChildForm.lastInstance = this;
+            this.panelOpened();
             this.exeFileToOpen();
         }
 
@@ -511,10 +511,6 @@ namespace IdPhotos
 
         #region Members the main window calls
 
-        /// <summary>
-        /// The photo window last activated (the one the main window brings back).
-        /// </summary>
-        private static PhotoChildForm lastInstance;
         private bool isDemoMode;
 
         /// <summary>
@@ -524,24 +520,11 @@ namespace IdPhotos
 
         public bool IsCurrentInstanceDeactivateInFavorOfOtherPanelWindows { get; set; }
 
-        /// <summary>
-        /// Brings the open photo window back in front.
-        /// </summary>
-        public static void ShowClosedInstance()
-        {
-            if (lastInstance != null && !lastInstance.IsDisposed) {
-                lastInstance.Show();
-                lastInstance.Activate();
-            }
-        }
-
-        /// <summary>
-        /// This window becomes the current photo window.
-        /// </summary>
-        public void SetPhotoPanel()
-        {
-            lastInstance = this;
-        }
+        // Opening, activating and closing tell the photo panel (PhotoChildForm.Panel.cs, which
+        // comes into the build with the main window).
+        partial void panelOpened();
+        partial void panelActivated();
+        partial void panelClosed();
 
         /// <summary>
         /// Shows the photo again as it now stands (after the main window changed settings or tabs).
@@ -886,7 +869,7 @@ namespace IdPhotos
         /// <param name="e">The <see cref="System.EventArgs"/> instance containing the event data.</param>
         private void CroppingChildForm_Activated(object sender, EventArgs e)
         {
-            PhotoChildForm.lastInstance = this;
+            this.panelActivated();
         }
 
         /// <summary>
@@ -906,8 +889,7 @@ namespace IdPhotos
         /// <param name="e">The <see cref="System.Windows.Forms.FormClosedEventArgs"/> instance containing the event data.</param>
         private void CroppingChildForm_FormClosed(object sender, FormClosedEventArgs e)
         {
-            if (PhotoChildForm.lastInstance == this)
-                PhotoChildForm.lastInstance = null;
+            this.panelClosed();
             if (this.idForm != null && !this.idForm.IsDisposed)
                 this.idForm.Close();
         }
