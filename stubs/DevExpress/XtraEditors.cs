@@ -561,9 +561,11 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>A panel with an optional border.</summary>
-    public class PanelControl : Panel
+    public class PanelControl : Panel, ISupportInitialize
     {
         BorderStyles borderStyle = BorderStyles.Default;
+        public void BeginInit() { }
+        public void EndInit() { }
         public PanelControl()
         {
             Appearance.Changed += (s, e) => { Appearance.ApplyTo(this); Invalidate(); };

@@ -19,9 +19,11 @@ namespace DevExpress.XtraTab
     }
 
     /// <summary>A tab control whose pages can be hidden (PageVisible) and whose page changes are raised as SelectedPageChanging/Changed.</summary>
-    public class XtraTabControl : TabControl
+    public class XtraTabControl : TabControl, System.ComponentModel.ISupportInitialize
     {
         readonly List<TabPage> order = new List<TabPage>();
+        public void BeginInit() { }
+        public void EndInit() { }
         TabPage previous;
         DefaultBoolean showTabHeader = DefaultBoolean.Default;
 
