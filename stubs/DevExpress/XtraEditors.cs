@@ -60,6 +60,7 @@ namespace DevExpress.XtraEditors
     {
         internal BaseStyleControlViewInfo viewInfo;
         bool hot, pressed;
+        Color foreBeforeHover;
 
         public SimpleButton()
         {
@@ -68,7 +69,7 @@ namespace DevExpress.XtraEditors
 
         protected virtual BaseStyleControlViewInfo CreateViewInfo() { return new SimpleButtonViewInfo(this); }
 
-        public BaseStyleControlViewInfo ViewInfo { get { return viewInfo ?? (viewInfo = CreateViewInfo()); } }
+        protected BaseStyleControlViewInfo ViewInfo { get { return viewInfo ?? (viewInfo = CreateViewInfo()); } }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public AppearanceObject AppearanceHovered { get; } = new AppearanceObject();
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
@@ -83,7 +84,7 @@ namespace DevExpress.XtraEditors
         public BorderStyles ButtonStyle { get; set; }
 
         /// <summary>Mouse and press state, as the painters read it.</summary>
-        public ObjectState State
+        internal ObjectState State
         {
             get
             {
@@ -92,8 +93,21 @@ namespace DevExpress.XtraEditors
             }
         }
 
-        protected override void OnMouseEnter(EventArgs e) { hot = true; Invalidate(); base.OnMouseEnter(e); }
-        protected override void OnMouseLeave(EventArgs e) { hot = false; Invalidate(); base.OnMouseLeave(e); }
+        protected override void OnMouseEnter(EventArgs e)
+        {
+            hot = true;
+            if (!AppearanceHovered.ForeColor.IsEmpty) { foreBeforeHover = ForeColor; ForeColor = AppearanceHovered.ForeColor; }
+            Invalidate();
+            base.OnMouseEnter(e);
+        }
+
+        protected override void OnMouseLeave(EventArgs e)
+        {
+            hot = false;
+            if (!AppearanceHovered.ForeColor.IsEmpty && !foreBeforeHover.IsEmpty) ForeColor = foreBeforeHover;
+            Invalidate();
+            base.OnMouseLeave(e);
+        }
         protected override void OnMouseDown(MouseEventArgs e) { if (e.Button == MouseButtons.Left) { pressed = true; Invalidate(); } base.OnMouseDown(e); }
         protected override void OnMouseUp(MouseEventArgs e) { pressed = false; Invalidate(); base.OnMouseUp(e); }
 
@@ -131,14 +145,31 @@ namespace DevExpress.XtraEditors
     /// <summary>A label; draws an optional line beside its text.</summary>
     public class LabelControl : Label
     {
+        ImageAlignToText imageAlignToText;
+
         public LabelControl()
         {
-            Appearance.Changed += (s, e) => { Appearance.ApplyTo(this); Invalidate(); };
+            AutoSize = true;
+            BackColor = Color.Transparent;
+            Appearance.Changed += (s, e) => { Appearance.ApplyTo(this); ApplyImage(); Invalidate(); };
         }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public bool AllowHtmlString { get; set; }
         public Color LineColor { get; set; }
         public LineLocation LineLocation { get; set; }
+        public bool LineVisible { get; set; }
+
+        /// <summary>Where Appearance.Image stands against the text.</summary>
+        public ImageAlignToText ImageAlignToText { get { return imageAlignToText; } set { imageAlignToText = value; ApplyImage(); } }
+
+        void ApplyImage()
+        {
+            var img = imageAlignToText == ImageAlignToText.None ? null : Appearance.Image;
+            Image = img;
+            ImageAlign = imageAlignToText == ImageAlignToText.RightCenter ? ContentAlignment.MiddleRight : imageAlignToText == ImageAlignToText.TopCenter ? ContentAlignment.TopCenter : imageAlignToText == ImageAlignToText.BottomCenter ? ContentAlignment.BottomCenter : imageAlignToText == ImageAlignToText.LeftTop ? ContentAlignment.TopLeft : ContentAlignment.MiddleLeft;
+            int w = img == null ? 0 : img.Width + 4;
+            Padding = imageAlignToText == ImageAlignToText.RightCenter ? new Padding(0, 0, w, 0) : imageAlignToText == ImageAlignToText.LeftCenter || imageAlignToText == ImageAlignToText.LeftTop ? new Padding(w, 0, 0, 0) : Padding.Empty;
+        }
 
         public LabelAutoSizeMode AutoSizeMode
         {
@@ -149,7 +180,7 @@ namespace DevExpress.XtraEditors
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
-            if (LineLocation == LineLocation.Bottom || LineLocation == LineLocation.Top)
+            if (LineVisible && (LineLocation == LineLocation.Bottom || LineLocation == LineLocation.Top))
             {
                 int y = LineLocation == LineLocation.Bottom ? Height - 1 : 0;
                 using (var pen = new Pen(LineColor.IsEmpty ? ForeColor : LineColor))
@@ -250,7 +281,7 @@ namespace DevExpress.XtraEditors
             {
                 if (!b.Visible || b.Kind == ButtonPredefines.Combo && Editor is ComboBox) continue;
                 var eb = b;
-                var btn = new Button { Text = b.Image != null ? "" : b.Kind == ButtonPredefines.Ellipsis ? "…" : b.Kind == ButtonPredefines.Plus ? "+" : b.Kind == ButtonPredefines.Delete ? "×" : b.Caption, Image = b.Image, Width = 22, Dock = DockStyle.Right, TabStop = false };
+                var btn = new Button { Text = b.Image != null ? "" : b.Kind == ButtonPredefines.Ellipsis ? "..." : b.Kind == ButtonPredefines.Plus ? "+" : b.Kind == ButtonPredefines.Delete ? "x" : b.Kind == ButtonPredefines.Combo ? "v" : b.Caption, Image = b.Image, Width = 22, Dock = DockStyle.Right, TabStop = false };
                 btn.Click += (s, e) => OnButtonClick(eb);
                 shown.Add(btn);
                 Controls.Add(btn);
@@ -530,9 +561,11 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>A panel with an optional border.</summary>
-    public class PanelControl : Panel
+    public class PanelControl : Panel, ISupportInitialize
     {
         BorderStyles borderStyle = BorderStyles.Default;
+        public void BeginInit() { }
+        public void EndInit() { }
         public PanelControl()
         {
             Appearance.Changed += (s, e) => { Appearance.ApplyTo(this); Invalidate(); };

@@ -63,7 +63,8 @@ namespace IdPhotos.Tests
                     var store = new MemoryStore();
                     LicenceObject licence = LoadedLicence(store);
 
-                    Assert.Equal(LicenceObject.Result.LicenceNotValid, licence.EnterSerialNumber("D1234", WellFormedSerial));
+                    // What the activation window does with the serial number typed in.
+                    Assert.Equal(Licensing.LicenseService.LicenseStatus.LicenceNotValid, new Licensing.LicenseService(licence).ValidateSerial("D1234", WellFormedSerial));
                     Assert.Equal(LicenceObject.Result.WrongSerialNumber, licence.EnterActivationCode("RRH-2222-2222-222", "RRH-2222-2222-222", false));
                     Assert.Null(store.Data);
                     Assert.Null(licence.SNumber);
@@ -76,6 +77,22 @@ namespace IdPhotos.Tests
                     File.Delete(log);
                 }
             }
+        }
+
+        [Fact]
+        public void DeactivationWithoutALicenceEndsBeforeTheLicenceService()
+        {
+            LicenceServer.Address = "http://127.0.0.1:9/";
+            var store = new MemoryStore();
+            LicenceObject licence = LoadedLicence(store);
+            var done = new ManualResetEventSlim();
+            LicenceObject.Result result = LicenceObject.Result.OK;
+            string code = "unset";
+            licence.UninstallLicenceAsync((r, c) => { result = r; code = c; done.Set(); });
+            Assert.True(done.Wait(10000));
+            Assert.Equal(LicenceObject.Result.WrongSerialNumber, result);
+            Assert.Null(code);
+            Assert.Null(store.Data);
         }
 
         [Theory]

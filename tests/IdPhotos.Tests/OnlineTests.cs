@@ -19,28 +19,43 @@ namespace IdPhotos.Tests
         public static readonly int Port = Servers.StandIns.FreePort();
         private static Servers.HttpHost host;
 
+        private static readonly string[] names = { "IdPhotosServiceUrl", "UpdateMetadataUrl", "EPassfotoUrl", "NetherlandsServiceUrl", "ScsServiceUrl" };
+        private static readonly string[] paths = { "/", "/update/version.txt", "/api/session", "/nl/api", "/scs/" };
+        private static string[] saved;
+
         /// <summary>Starts the stand-ins once and points the settings at them (again on every test: another test reloads the settings).</summary>
         public static void Start()
         {
             lock (Data)
             {
                 var settings = Properties.Settings.Default;
-                settings.IdPhotosServiceUrl = "http://127.0.0.1:" + Port + "/";
-                settings.UpdateMetadataUrl = "http://127.0.0.1:" + Port + "/update/version.txt";
-                settings.EPassfotoUrl = "http://127.0.0.1:" + Port + "/api/session";
-                settings.NetherlandsServiceUrl = "http://127.0.0.1:" + Port + "/nl/api";
-                settings.ScsServiceUrl = "http://127.0.0.1:" + Port + "/scs/";
+                saved = names.Select(n => (string)settings[n]).ToArray();
+                for (int i = 0; i < names.Length; i++)
+                    settings[names[i]] = "http://127.0.0.1:" + Port + paths[i];
                 if (host == null)
                     host = Servers.StandIns.StartHttp(Data, Port);
             }
         }
+
+        /// <summary>Puts the settings back, so that a test saving the settings does not keep the stand-ins' port.</summary>
+        public static void Restore()
+        {
+            lock (Data)
+                for (int i = 0; i < names.Length; i++)
+                    Properties.Settings.Default[names[i]] = saved[i];
+        }
     }
 
-    public class OnlineTests
+    public class OnlineTests : IDisposable
     {
         public OnlineTests()
         {
             OnlineStandIns.Start();
+        }
+
+        public void Dispose()
+        {
+            OnlineStandIns.Restore();
         }
 
         [Fact]
@@ -193,7 +208,13 @@ namespace IdPhotos.Tests
             string error = null;
             using (var smtp = new Servers.SmtpServer(folder, 0, "studio", "right"))
             {
-                var thread = new Thread(() =>
+                // The send's continuation is posted to this thread's own queue, drained below:
+                // Mono's WinForms context would post it to whichever thread made the first window.
+                var previous = SynchronizationContext.Current;
+                var posted = new System.Collections.Concurrent.ConcurrentQueue<Action>();
+                System.Windows.Forms.WindowsFormsSynchronizationContext.AutoInstall = false;
+                SynchronizationContext.SetSynchronizationContext(new QueueContext(posted));
+                try
                 {
                     using (var form = new EmailMessageForm("Passport", "photo.jpg", "Ann", ""))
                     {
@@ -206,19 +227,34 @@ namespace IdPhotos.Tests
                             // the window's messages are pumped without showing it, until the send sets its result
                             for (int i = 0; i < 2000 && sending.DialogResult == System.Windows.Forms.DialogResult.None; i++)
                             {
+                                Action action;
+                                while (posted.TryDequeue(out action))
+                                    action();
                                 System.Windows.Forms.Application.DoEvents();
                                 Thread.Sleep(10);
                             }
+                            Assert.Equal(System.Windows.Forms.DialogResult.OK, sending.DialogResult);
                             error = sending.ErrorMessage;
                         }
                     }
-                });
-                thread.SetApartmentState(ApartmentState.STA);
-                thread.Start();
-                Assert.True(thread.Join(30000));
+                }
+                finally
+                {
+                    System.Windows.Forms.WindowsFormsSynchronizationContext.AutoInstall = true;
+                    SynchronizationContext.SetSynchronizationContext(previous);
+                }
             }
             stored = Directory.GetFiles(folder, "*.eml");
             return error;
+        }
+
+        private class QueueContext : SynchronizationContext
+        {
+            private readonly System.Collections.Concurrent.ConcurrentQueue<Action> posted;
+
+            public QueueContext(System.Collections.Concurrent.ConcurrentQueue<Action> posted) { this.posted = posted; }
+
+            public override void Post(SendOrPostCallback d, object state) { posted.Enqueue(() => d(state)); }
         }
 
         [Fact]
@@ -239,6 +275,34 @@ namespace IdPhotos.Tests
             string[] stored;
             Assert.NotNull(SendMail("wrong", out stored));
             Assert.Empty(stored);
+        }
+
+        [Fact]
+        public void PppsReportIsDueOnceAPeriodEndsUncoveredAndMayBePutOffOnlyAtFirst()
+        {
+            try
+            {
+                HelperClasses.PPPSReport.InitializeReporting(HelperClasses.PPPSReport.ReportingMode.Every2Months);
+                HelperClasses.PPPSReport.TEST(new DateTime(2026, 3, 15), new DateTime(2026, 5, 3), DateTime.MinValue, null);
+                Assert.True(HelperClasses.PPPSReport.NeedToSendReport(false));
+                Assert.Equal(new DateTime(2026, 3, 1), HelperClasses.PPPSReport.GetLastPeriod().StartDate);
+                Assert.Equal(new DateTime(2026, 4, 30), HelperClasses.PPPSReport.GetEndDateForReport().Date);
+                Assert.True(HelperClasses.PPPSReport.CanSkipSend());
+
+                HelperClasses.PPPSReport.TEST(new DateTime(2026, 3, 15), new DateTime(2026, 5, 8), DateTime.MinValue, null);
+                Assert.False(HelperClasses.PPPSReport.CanSkipSend());
+                HelperClasses.PPPSReport.TEST(new DateTime(2026, 3, 15), new DateTime(2026, 5, 8), new DateTime(2026, 5, 2), null);
+                Assert.False(HelperClasses.PPPSReport.NeedToSendReport(false));
+
+                HelperClasses.PPPSReport.InitializeReporting(HelperClasses.PPPSReport.ReportingMode.Monthly);
+                HelperClasses.PPPSReport.TEST(new DateTime(2025, 12, 20), new DateTime(2026, 1, 2), DateTime.MinValue, null);
+                Assert.True(HelperClasses.PPPSReport.NeedToSendReport(false));
+                Assert.Equal(new DateTime(2025, 12, 1), HelperClasses.PPPSReport.GetLastPeriod().StartDate);
+            }
+            finally
+            {
+                HelperClasses.PPPSReport.ForceDisableDebugValues();
+            }
         }
     }
 }

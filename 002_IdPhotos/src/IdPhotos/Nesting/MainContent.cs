@@ -7,12 +7,10 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Drawing.Drawing2D;
 
-using IdPhotos.Classes.Printing;
 using System.Drawing.Text;
 using IdPhotos.Properties;
 using DevExpress.XtraEditors.Controls;
 using MelnoLia.Settings;
-using IdPhotos.FileObject;
 using Ionic.Zip;
 
 namespace IdPhotos.Nesting
@@ -67,7 +65,7 @@ namespace IdPhotos.Nesting
         #endregion
 
         #region Enumerable
-        public enum TextShowType { All = 0, OnlyPosition = 1, OnlySize = 2 };
+        public enum TextShowType { All = 0, OnlyPosition = 1, OnlySize = 2, StampToEveryImage = 3, OnlyIntepretation = 4 };
         protected enum StateType { notActive = 0, Active = 1, duringMove = 2, duringDrag = 3, duringResize = 4, selected = 5 }
         public enum WorkingMode { Design = 0, Locked = 1 }
         protected enum CursorState { outside = 0, move = 1, inside = 2 }
@@ -448,13 +446,13 @@ namespace IdPhotos.Nesting
                 if (this.BackgroundColor.GetBrightness() > 0.5)
                 {
                     // Light background - darker icon
-                    this.resizeImg = Resources.resizeIcoDarkSmall;
+                    this.resizeImg = Properties.Resources.resizeIcoDarkSmall;
                     this.resizeRect = new Rectangle(this.displayImageArea.Right - this.resizeImg.Width - 1, this.displayImageArea.Bottom - this.resizeImg.Height - 1, this.resizeImg.Width, this.resizeImg.Height);
                 }
                 else
                 {
                     // Dark background - typical icon
-                    this.resizeImg = Resources.resizeIcoSmall;
+                    this.resizeImg = Properties.Resources.resizeIcoSmall;
                     this.resizeRect = new Rectangle(this.displayImageArea.Right - this.resizeImg.Width - 1, this.displayImageArea.Bottom - this.resizeImg.Height - 1, this.resizeImg.Width, this.resizeImg.Height);
                 }
             }
