@@ -306,7 +306,7 @@ namespace IdPhotos
 			this.searchCBox.Properties.Sorted = true;
 			this.searchCBox.Size = new System.Drawing.Size(296, 20);
 			this.searchCBox.TabIndex = 15;
-			this.searchCBox.SelectedIndexChanged += new System.EventHandler(this.searchCBox_EditValueChanged);
+			this.searchCBox.EditValueChanged += new System.EventHandler(this.searchCBox_EditValueChanged);
 			this.searchCBox.MouseEnter += new System.EventHandler(this.searchCBox_MouseEnter);
 			this.mainPanel.Controls.Add(this.videoTutorialBtn);
 			this.mainPanel.Controls.Add(this.searchCBox);
