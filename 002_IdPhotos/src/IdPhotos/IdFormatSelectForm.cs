@@ -519,7 +519,12 @@ namespace IdPhotos
 				base.MinimumSize = minimumSize1;
 				base.Location = new Point(rect.X, rect.Y + num1);
 			}
-			// The list starts fresh (nothing selected) on the catalogue's tree, filtered by search.
+			// The list starts fresh (nothing selected) on the catalogue's tree, filtered by search;
+			// the first popup builds the tree from the one kept in the settings.
+			if (IdCollection.IdSelectorManager == null)
+			{
+				IdCollection.InitializeIdSelectorManager(IdPhotos.Properties.Settings.Default.IdFormatSelector_v6, System.Globalization.RegionInfo.CurrentRegion.TwoLetterISORegionName);
+			}
 			IdCollection.IdSelectorManager.ResetSettings(null);
 			this.idListView.SetCatalog(IdCollection.IdSelectorManager);
 			this.idListView.SetSearchText(search);
