@@ -622,7 +622,24 @@ namespace DevExpress.XtraEditors
 
     public class SplitContainerControl : SplitContainer
     {
-        public int SplitterPosition { get { return SplitterDistance; } set { SplitterDistance = value; } }
+        int pending = -1;
+
+        /// <summary>The splitter distance; a position the current size cannot take yet is applied once the control is large enough.</summary>
+        public int SplitterPosition
+        {
+            get { return pending >= 0 ? pending : SplitterDistance; }
+            set { pending = value; ApplyPending(); }
+        }
+
+        void ApplyPending()
+        {
+            int length = Orientation == System.Windows.Forms.Orientation.Vertical ? Width : Height;
+            if (pending < 0 || pending < Panel1MinSize || pending > length - Panel2MinSize - SplitterWidth) return;
+            SplitterDistance = pending;
+            pending = -1;
+        }
+
+        protected override void OnSizeChanged(EventArgs e) { base.OnSizeChanged(e); ApplyPending(); }
     }
 
     /// <summary>A list box; DrawItem hands over the owner-drawn item.</summary>

@@ -53,7 +53,7 @@ namespace DevExpress.XtraTab
         {
             base.OnControlAdded(e);
             if (e.Control is TabPage p && !order.Contains(p)) order.Add(p);
-            if (e.Control is XtraTabPage xp) xp.Owner = this;
+            if (e.Control is XtraTabPage xp) { xp.Owner = this; if (!xp.PageVisible) TabPages.Remove(xp); }
         }
 
         internal void SetPageVisible(TabPage page, bool visible)
