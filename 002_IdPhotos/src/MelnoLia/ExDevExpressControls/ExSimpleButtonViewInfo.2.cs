@@ -26,6 +26,7 @@ namespace MelnoLia.ExDevExpressControls
                     new ExEditorButtonPainter(UserLookAndFeel.Default)
                     {
                         BorderColor = BorderColor,
+                        BackgroundColorForFlats = BackgroundColorForFlats,
                         ExButtonStyle = ExButtonStyle,
                         InvertedForeColor = InvertedForeColor,
                         InvertTextColorIfNotOver = InvertTextColorIfNotOver,
