@@ -96,7 +96,7 @@ namespace IdPhotos.Tests
                 printer.OutputFolder = Path.Combine(root, "printed");
                 printer.Refresh();
                 // Five photos on four boxes a page: two pages.
-                var helper = new PrintAndExportHelper(FourPassportPhotosPage(), new IDPhotoClassCollection(new[] { RedPhoto(), RedPhoto(), RedPhoto(), RedPhoto(), RedPhoto() }));
+                var helper = new PrintAndExportHelper { Template = FourPassportPhotosPage(), Photos = new IDPhotoClassCollection(new[] { RedPhoto(), RedPhoto(), RedPhoto(), RedPhoto(), RedPhoto() }) };
                 Assert.Equal(2, helper.PagesCount);
 
                 helper.Print(printer, "order1");

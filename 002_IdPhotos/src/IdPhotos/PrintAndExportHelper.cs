@@ -19,13 +19,25 @@ namespace IdPhotos
     /// </summary>
     public class PrintAndExportHelper
     {
-        private readonly NestingObject template;
-        private readonly IDPhotoClassCollection photos;
+        private NestingObject template;
+        private IDPhotoClassCollection photos = new IDPhotoClassCollection();
 
-        public PrintAndExportHelper(NestingObject template, IDPhotoClassCollection photos)
+        public PrintAndExportHelper()
         {
-            this.template = template;
-            this.photos = photos;
+        }
+
+        /// <summary>The page layout the photos are placed by.</summary>
+        public NestingObject Template
+        {
+            get { return template; }
+            set { template = value; }
+        }
+
+        /// <summary>The prepared photos, in the order they fill the pages.</summary>
+        public IDPhotoClassCollection Photos
+        {
+            get { return photos; }
+            set { photos = value ?? new IDPhotoClassCollection(); }
         }
 
         /// <summary>Text printed in the template's text boxes that have none of their own.</summary>
