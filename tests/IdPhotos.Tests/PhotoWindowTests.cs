@@ -35,6 +35,7 @@ namespace IdPhotos.Tests
         public void OpensAPhotoChoosesAFormatAndSavesTheCropAtItsPixelSize()
         {
             IdCollection.Initialize(false, null, null, "EN");
+            IdCollection.InitializeIdSelectorManager(null, "DE");
             var spec = IdCollection.Instance.FindByID("DE_PASSPORT");
             using (var form = new PhotoChildForm(DrawnPhoto("photo-window.jpg", true), PhotoBox.Modes.PreloadFile))
             {
