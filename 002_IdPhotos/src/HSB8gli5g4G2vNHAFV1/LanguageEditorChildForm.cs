@@ -4,15 +4,17 @@ using System.Text;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using MainForms;
+using MelnoLia;
 
-namespace HSB8gli5g4G2vNHAFV1
+namespace IdPhotos
 {
     /// <summary>
     /// Language Editor
     /// </summary>
-    public class LanguageEditorChildForm : XtraForm, IChildForm
+    public class LanguageEditForm : XtraForm, IChildForm
     {
-        private LanguageDocument currentLanguage;
+        private LngResource currentLanguage;
+        private LngResource fileLanguage;
         private DevExpress.XtraGrid.GridControl gridControl;
         private DevExpress.XtraGrid.Views.Grid.GridView gridView2;
         private DevExpress.XtraGrid.Columns.GridColumn sectionGridColumn;
@@ -30,17 +32,17 @@ namespace HSB8gli5g4G2vNHAFV1
         private System.Windows.Forms.SaveFileDialog saveLanguageDlg;
         private System.Windows.Forms.SaveFileDialog exportINIDlg;
         private DevExpress.XtraGrid.Columns.GridColumn colInconsistencyCheckAsString;
-        private IconButton saveButton;
-        private IconButton removeButton;
-        private IconButton exportToINIFile;
-        private IconButton autoTranslateButton;
+        private MelnoLia.ExDevExpressControls.ExSimpleButton saveButton;
+        private MelnoLia.ExDevExpressControls.ExSimpleButton removeButton;
+        private MelnoLia.ExDevExpressControls.ExSimpleButton exportToINIFile;
+        private MelnoLia.ExDevExpressControls.ExSimpleButton autoTranslateButton;
         private DevExpress.XtraGrid.Columns.GridColumn colLocalTimestamp_lngi;
         private System.ComponentModel.IContainer components = null;
 
         /// <summary>
         /// Default constructor
         /// </summary>
-        public LanguageEditorChildForm() : this(null, false)
+        public LanguageEditForm() : this(null, false)
         {
         }
 
@@ -49,7 +51,7 @@ namespace HSB8gli5g4G2vNHAFV1
         /// </summary>
         /// <param name="InLanguage">If null new Language will be created</param>
         /// <param name="InFilterRequiresTranslation">Filter untranslated or out of date text</param>
-        public LanguageEditorChildForm(LanguageDocument InLanguage, bool InFilterRequiresTranslation)
+        public LanguageEditForm(LngResource InLanguage, bool InFilterRequiresTranslation)
         {
             InitializeComponent();
             SetupLayout();
@@ -60,7 +62,7 @@ namespace HSB8gli5g4G2vNHAFV1
             if (InLanguage == null || InLanguage.IsNew())// New Language
             {
                 Text = "New\r\nLanguage Editor";
-                currentLanguage = FontResources.FontNames.CreateLanguage();
+                currentLanguage = Lng.CreateNewResource();
                 removeButton.Enabled = false;
             }
             else
@@ -77,29 +79,56 @@ namespace HSB8gli5g4G2vNHAFV1
                 // column binds to, so the enum names must match what TranslationStateAsString
                 // returns.
                 FilterExpression = string.Format("[TranslationStateAsString] = '{0}' Or [TranslationStateAsString] = '{1}'",
-                                                 ResourceModels.TranslationItem.TranslationStates.Untranslated.ToString(),
-                                                 ResourceModels.TranslationItem.TranslationStates.OutOfDate.ToString());
+                                                 LngResourceItem.TranslationStates.Untranslated.ToString(),
+                                                 LngResourceItem.TranslationStates.OutOfDate.ToString());
                 gridView2.ActiveFilterString = FilterExpression;
             }
         }
+
+        /// <summary>
+        /// As the main window opens it, with the language of the given file: the editor starts on
+        /// a new language; setting Edit turns it to the file's language.
+        /// </summary>
+        public LanguageEditForm(string cultureCode, System.Globalization.CultureInfo uiCulture, string lsdFileName, string genFolderOfLanguageFiles) : this(null, false)
+        {
+            fileLanguage = LngProvider.ResourceByCultureCode(cultureCode) ?? LngResource.LoadFromFile(lsdFileName);
+            if (fileLanguage.IsNew())
+                fileLanguage.SetFile(lsdFileName);
+            saveLanguageDlg.InitialDirectory = genFolderOfLanguageFiles;
+        }
+
+        public bool Edit
+        {
+            get { return currentLanguage == fileLanguage; }
+            set
+            {
+                if (value)
+                {
+                    currentLanguage = fileLanguage;
+                    Text = currentLanguage.DisplayName + "\r\nLanguage Editor";
+                    removeButton.Enabled = true;
+                }
+            }
+        }
+
+        /// <summary>The reference language the edited one is translated from.</summary>
+        public LngResource MasterResource { get; set; }
 
         /// <summary>
         /// Setup visual properties like colors, fonts from central themes manager
         /// </summary>
         private void SetupLayout()
         {
-            ThemeHelper.ApplyTheme(this);
-
             // Set all colors
-            BackColor = PluginLoader.ThemeProvider.GetCurrentTheme().GetBackColor();
+            BackColor = Appearance.BackColor;
 
             // The read-only colours set in the designer are replaced here by the current theme's
             // colours, since both memo edits are read-only.
-            lngi_LocalTextEdit.Properties.AppearanceReadOnly.ForeColor = PluginLoader.ThemeProvider.GetCurrentTheme().GetForeColor();
-            lngi_LocalTextEdit.Properties.AppearanceReadOnly.BackColor = PluginLoader.ThemeProvider.GetCurrentTheme().GetBackColor();
+            lngi_LocalTextEdit.Properties.AppearanceReadOnly.ForeColor = Properties.Settings.Default.TextColor;
+            lngi_LocalTextEdit.Properties.AppearanceReadOnly.BackColor = Appearance.BackColor;
 
-            lngi_refTextEdit.Properties.AppearanceReadOnly.ForeColor = PluginLoader.ThemeProvider.GetCurrentTheme().GetForeColor();
-            lngi_refTextEdit.Properties.AppearanceReadOnly.BackColor = PluginLoader.ThemeProvider.GetCurrentTheme().GetBackColor();
+            lngi_refTextEdit.Properties.AppearanceReadOnly.ForeColor = Properties.Settings.Default.TextColor;
+            lngi_refTextEdit.Properties.AppearanceReadOnly.BackColor = Appearance.BackColor;
         }
 
         /// <summary>
@@ -145,8 +174,8 @@ namespace HSB8gli5g4G2vNHAFV1
 
             // The editor is given the view, so it works on whichever row is focused at the moment
             // it opens.
-            TranslationEditorCommand edtgridTermf = new TranslationEditorCommand(gridView2,currentLanguage);
-            DialogService.HideAndParentChildCaller(edtgridTermf, this);
+            LanguageTranslation.TranslationForm edtgridTermf = new LanguageTranslation.TranslationForm(gridView2,currentLanguage);
+            edtgridTermf.ShowDialog(this);
         }
 
         /// <summary>
@@ -169,20 +198,21 @@ namespace HSB8gli5g4G2vNHAFV1
         void buttonRemove_Click(object sender, EventArgs e)
         {
             // Delete current language
-            if (MessageDisplay.Show(this, "This translation will be deleted permanently", "Confirmation",
+            if (XtraMessageBox.Show(this, "This translation will be deleted permanently", "Confirmation",
                               MessageBoxButtons.OKCancel, MessageBoxIcon.Exclamation) == DialogResult.OK)
             {
                 // Delete xml language data storage                                                          
-                System.IO.File.Delete(currentLanguage.GetFilePath());
+                System.IO.File.Delete(currentLanguage.FilePath);
 
                 // *v6.18.0 Why close bofore deleting the language on gui?
                 Close();
 
                 // Remove from language storage manager
-                FontResources.FontNames.RemoveLanguage(currentLanguage);
+                Lng.RemoveResource(currentLanguage);
 
                 // Select and change current language in global settings
-                MainForm.EventPublisher.ChangeLanguage(FontResources.FontNames.Resources[0]);
+                Lng.SetCurrent(Lng.Resources[0]);
+                LngProvider.UpdateComponentsUsingCurrentLanguage();
             }
             
         }
@@ -198,21 +228,21 @@ namespace HSB8gli5g4G2vNHAFV1
             // A language that has never been saved has no file path; this flag decides below
             // whether the language is added to the manager, so it must be taken before SaveToFile
             // gives the language a path.
-            if (IsNewLanguage = currentLanguage.GetFilePath() == null)
+            if (IsNewLanguage = currentLanguage.IsNew())
             {
                 // Clear previous dialog data
                 saveLanguageDlg.FileName = string.Empty;
                 // Set default dir
-                saveLanguageDlg.InitialDirectory = FontResources.FontNames.GetLanguagesDirectory();
+                saveLanguageDlg.InitialDirectory = Lng.HomeDirectory;
             }
             else
             {
                 // Setup previous dialog data
-                saveLanguageDlg.FileName = currentLanguage.GetFileName();
-                saveLanguageDlg.InitialDirectory = System.IO.Path.GetDirectoryName(currentLanguage.GetFilePath());
+                saveLanguageDlg.FileName = currentLanguage.FileName;
+                saveLanguageDlg.InitialDirectory = System.IO.Path.GetDirectoryName(currentLanguage.FilePath);
             }
 
-            if (DialogService.ShowDialog(saveLanguageDlg, this) == DialogResult.OK)
+            if (saveLanguageDlg.ShowDialog(this) == DialogResult.OK)
             {
                 // The remove button is only enabled once a file exists, since removing deletes
                 // that file.
@@ -225,7 +255,7 @@ namespace HSB8gli5g4G2vNHAFV1
                 }
                 catch
                 {
-                    MessageDisplay.Show(this, "Unable to save file: " + saveLanguageDlg.FileName, "Error",
+                    XtraMessageBox.Show(this, "Unable to save file: " + saveLanguageDlg.FileName, "Error",
                                      MessageBoxButtons.OK, MessageBoxIcon.Error);
                     // On a failed save the language is neither registered nor made current, so the
                     // session never refers to a language without a file.
@@ -236,11 +266,12 @@ namespace HSB8gli5g4G2vNHAFV1
                 if (IsNewLanguage)
                 {
                     // Add reference to current language to language manager (current session)
-                    FontResources.FontNames.AddLanguage(currentLanguage);
+                    Lng.AddResource(currentLanguage);
                 }
 
                 // Select and change current language in global settings
-                MainForm.EventPublisher.ChangeLanguage(currentLanguage);
+                Lng.SetCurrent(currentLanguage);
+                LngProvider.UpdateComponentsUsingCurrentLanguage();
 
                 // Change window title
                 Text = currentLanguage.DisplayName + "\r\nLanguage editor";
@@ -249,7 +280,7 @@ namespace HSB8gli5g4G2vNHAFV1
 
         private void saveExportDlg_Click(object sender, EventArgs e)
         {
-            if (DialogService.ShowDialog(exportINIDlg, this) == DialogResult.OK)
+            if (exportINIDlg.ShowDialog(this) == DialogResult.OK)
             {
                 // The extension is upper-cased so the switch matches regardless of the case the
                 // user typed.
@@ -264,11 +295,11 @@ namespace HSB8gli5g4G2vNHAFV1
                         // current order.
                         for (int i = 0; i < gridView2.DataRowCount; i++)
                         {
-                            ResourceModels.TranslationItem row = gridView2.GetRow(i) as ResourceModels.TranslationItem;
+                            LngResourceItem row = gridView2.GetRow(i) as LngResourceItem;
                             sb.AppendLine(string.Format("{0}={1}", row.ID, row.LocalText));
                         }
                         System.IO.File.WriteAllText(exportINIDlg.FileName, sb.ToString());
-                        MessageDisplay.Show(this, "Export to INI file sucessfull");
+                        XtraMessageBox.Show(this, "Export to INI file sucessfull");
                         break;
 
                     case ".RTF":
@@ -285,7 +316,7 @@ namespace HSB8gli5g4G2vNHAFV1
                         break;
 
                     default:
-                        MessageDisplay.Show(this, "Unsupported export format: " + Extension);
+                        XtraMessageBox.Show(this, "Unsupported export format: " + Extension);
                         break;
                 }
             }
@@ -297,9 +328,9 @@ namespace HSB8gli5g4G2vNHAFV1
             Dictionary<string, string> engLocTextLookup = new Dictionary<string, string>();
 
             //prepare english<->localized text loopup
-            foreach (ResourceModels.TranslationItem item in currentLanguage.Items)
+            foreach (LngResourceItem item in currentLanguage.Items)
             {
-                if (item.GetTranslationState() == ResourceModels.TranslationItem.TranslationStates.Translated)
+                if (item.TranslationState == LngResourceItem.TranslationStates.Translated)
                 {
                     // Builds a reference-text to translation lookup from translated items only.
                     // When two translated items share a reference text but differ in translation,
@@ -314,11 +345,11 @@ namespace HSB8gli5g4G2vNHAFV1
             }
 
             //make translation
-            foreach (ResourceModels.TranslationItem item in currentLanguage.Items)
+            foreach (LngResourceItem item in currentLanguage.Items)
             {
                 string val;
-                if ((item.GetTranslationState() == ResourceModels.TranslationItem.TranslationStates.Untranslated
-                    || item.GetTranslationState() == ResourceModels.TranslationItem.TranslationStates.OutOfDate)
+                if ((item.TranslationState == LngResourceItem.TranslationStates.Untranslated
+                    || item.TranslationState == LngResourceItem.TranslationStates.OutOfDate)
                     && engLocTextLookup.TryGetValue(item.RefText, out val)
                     && !string.IsNullOrEmpty(val))
                 {
@@ -367,13 +398,13 @@ namespace HSB8gli5g4G2vNHAFV1
             this.lngi_LocalTextEdit = new DevExpress.XtraEditors.MemoEdit();
             this.refTextlabel = new DevExpress.XtraEditors.LabelControl();
             this.localizedLabel = new DevExpress.XtraEditors.LabelControl();
-            this.saveButton = new IconButton();
-            this.removeButton = new IconButton();
+            this.saveButton = new MelnoLia.ExDevExpressControls.ExSimpleButton();
+            this.removeButton = new MelnoLia.ExDevExpressControls.ExSimpleButton();
             this.timer1 = new System.Windows.Forms.Timer();
             this.saveLanguageDlg = new System.Windows.Forms.SaveFileDialog();
-            this.exportToINIFile = new IconButton();
+            this.exportToINIFile = new MelnoLia.ExDevExpressControls.ExSimpleButton();
             this.exportINIDlg = new System.Windows.Forms.SaveFileDialog();
-            this.autoTranslateButton = new IconButton();
+            this.autoTranslateButton = new MelnoLia.ExDevExpressControls.ExSimpleButton();
             this.colLocalTimestamp_lngi = new DevExpress.XtraGrid.Columns.GridColumn();
             ((System.ComponentModel.ISupportInitialize)(this.gridControl)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.languageItemBindingSource)).BeginInit();
@@ -432,7 +463,7 @@ namespace HSB8gli5g4G2vNHAFV1
             // languageItemBindingSource
             //
             this.languageItemBindingSource.AllowNew = false;
-            this.languageItemBindingSource.DataSource = typeof(ResourceModels.TranslationItem);
+            this.languageItemBindingSource.DataSource = typeof(LngResourceItem);
             //
             // gridView2
             //
@@ -469,7 +500,6 @@ namespace HSB8gli5g4G2vNHAFV1
             styleFormatCondition1,
             styleFormatCondition2});
             this.gridView2.GridControl = this.gridControl;
-            this.gridView2.GroupCount = 1;
             this.gridView2.Name = "gridView2";
             this.gridView2.OptionsBehavior.AllowIncrementalSearch = true;
             this.gridView2.OptionsBehavior.AutoExpandAllGroups = true;
@@ -594,12 +624,7 @@ namespace HSB8gli5g4G2vNHAFV1
             this.saveButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
             this.saveButton.Appearance.ForeColor = System.Drawing.Color.MidnightBlue;
             this.saveButton.Appearance.Options.UseForeColor = true;
-            this.saveButton.HoveredBackColor = System.Drawing.Color.Empty;
-            this.saveButton.HoveredBorderColor = System.Drawing.Color.Empty;
-            this.saveButton.Buttonstyle = ButtonRenderStyle.Grid;
             this.saveButton.Image = global::IdPhotos.Properties.Resources.GeneralSmallGlyph_Save;
-            this.saveButton.ImageExplication = System.Drawing.Color.Empty;
-            this.saveButton.IsRounded = false;
             this.saveButton.Location = new System.Drawing.Point(735, 427);
             this.saveButton.Name = "saveButton";
             this.saveButton.Size = new System.Drawing.Size(156, 51);
@@ -612,12 +637,7 @@ namespace HSB8gli5g4G2vNHAFV1
             this.removeButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
             this.removeButton.Appearance.ForeColor = System.Drawing.Color.MidnightBlue;
             this.removeButton.Appearance.Options.UseForeColor = true;
-            this.removeButton.HoveredBackColor = System.Drawing.Color.Empty;
-            this.removeButton.HoveredBorderColor = System.Drawing.Color.Empty;
-            this.removeButton.Buttonstyle = ButtonRenderStyle.Grid;
             this.removeButton.Image = global::IdPhotos.Properties.Resources.GeneralSmallGlyph_Delete;
-            this.removeButton.ImageExplication = System.Drawing.Color.Empty;
-            this.removeButton.IsRounded = false;
             this.removeButton.Location = new System.Drawing.Point(735, 484);
             this.removeButton.Name = "removeButton";
             this.removeButton.Size = new System.Drawing.Size(156, 23);
@@ -634,8 +654,8 @@ namespace HSB8gli5g4G2vNHAFV1
             //
             // saveLanguageDlg
             //
-            this.saveLanguageDlg.DefaultExt = "xml";
-            this.saveLanguageDlg.Filter = "XML Language file (.xml)|*.xml";
+            this.saveLanguageDlg.DefaultExt = "lng";
+            this.saveLanguageDlg.Filter = "Language file (.lng)|*.lng";
             this.saveLanguageDlg.SupportMultiDottedExtensions = true;
             //
             // exportToINIFile
@@ -643,11 +663,6 @@ namespace HSB8gli5g4G2vNHAFV1
             this.exportToINIFile.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
             this.exportToINIFile.Appearance.ForeColor = System.Drawing.Color.MidnightBlue;
             this.exportToINIFile.Appearance.Options.UseForeColor = true;
-            this.exportToINIFile.HoveredBackColor = System.Drawing.Color.Empty;
-            this.exportToINIFile.HoveredBorderColor = System.Drawing.Color.Empty;
-            this.exportToINIFile.Buttonstyle = ButtonRenderStyle.Grid;
-            this.exportToINIFile.ImageExplication = System.Drawing.Color.Empty;
-            this.exportToINIFile.IsRounded = false;
             this.exportToINIFile.Location = new System.Drawing.Point(687, 484);
             this.exportToINIFile.Name = "exportToINIFile";
             this.exportToINIFile.Size = new System.Drawing.Size(42, 23);
@@ -667,11 +682,6 @@ namespace HSB8gli5g4G2vNHAFV1
             this.autoTranslateButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
             this.autoTranslateButton.Appearance.ForeColor = System.Drawing.Color.MidnightBlue;
             this.autoTranslateButton.Appearance.Options.UseForeColor = true;
-            this.autoTranslateButton.HoveredBackColor = System.Drawing.Color.Empty;
-            this.autoTranslateButton.HoveredBorderColor = System.Drawing.Color.Empty;
-            this.autoTranslateButton.Buttonstyle = ButtonRenderStyle.Grid;
-            this.autoTranslateButton.ImageExplication = System.Drawing.Color.Empty;
-            this.autoTranslateButton.IsRounded = false;
             this.autoTranslateButton.Location = new System.Drawing.Point(687, 455);
             this.autoTranslateButton.Name = "autoTranslateButton";
             this.autoTranslateButton.Size = new System.Drawing.Size(42, 23);

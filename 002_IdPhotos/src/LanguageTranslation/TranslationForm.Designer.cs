@@ -19,9 +19,9 @@ namespace LanguageTranslation
         private Label label1;
         private Label stateLabel;
         private Label label4;
-        private BorderedPanel mainPanel;
-        private ImageButton markAsTranslatedButton;
-        private ImageButton exitButton;
+        private Licensing.Activation.BorderedPanel mainPanel;
+        private MelnoLia.ExDevExpressControls.ExSimpleButton markAsTranslatedButton;
+        private MelnoLia.ExDevExpressControls.ExSimpleButton exitButton;
         private Panel obsoletePanel;
         private CheckBox keepObsoleteStatusCBox;
         
@@ -58,13 +58,13 @@ namespace LanguageTranslation
             this.label2 = new System.Windows.Forms.Label();
             this.obsoletePanel = new System.Windows.Forms.Panel();
             this.keepObsoleteStatusCBox = new System.Windows.Forms.CheckBox();
-            this.markAsTranslatedButton = new ImageButton();
+            this.markAsTranslatedButton = new MelnoLia.ExDevExpressControls.ExSimpleButton();
             this.functionPanel = new System.Windows.Forms.Panel();
             this.label4 = new System.Windows.Forms.Label();
             this.stateLabel = new System.Windows.Forms.Label();
             this.controlNavigator = new DevExpress.XtraEditors.ControlNavigator();
-            this.exitButton = new ImageButton();
-            this.mainPanel = new BorderedPanel();
+            this.exitButton = new MelnoLia.ExDevExpressControls.ExSimpleButton();
+            this.mainPanel = new Licensing.Activation.BorderedPanel();
             this.tableLayoutPanel1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.LocalRefTextEdit.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.refTextEdit.Properties)).BeginInit();
@@ -207,7 +207,7 @@ namespace LanguageTranslation
             // validationIcon
             // 
             this.validationIcon.BackColor = System.Drawing.Color.Transparent;
-            this.validationIcon.Image = IdPhotos.Properties.Resources.Validation_32;
+            this.validationIcon.Image = IdPhotos.Properties.Resources.LanguageTranslation_Warning;
             this.validationIcon.Location = new System.Drawing.Point(25, 13);
             this.validationIcon.Name = "validationIcon_lngi";
             this.validationIcon.Size = new System.Drawing.Size(45, 39);
@@ -217,7 +217,7 @@ namespace LanguageTranslation
             // 
             // validationLabel
             // 
-            this.validationLabel.Font = new System.Drawing.Font(FontCatalog.Resolve("Segoe UI"), 8.25F, System.Drawing.FontStyle.Bold);
+            this.validationLabel.Font = new System.Drawing.Font(FontResources.FontNames.GetFontName("Segoe UI"), 8.25F, System.Drawing.FontStyle.Bold);
             this.validationLabel.ForeColor = System.Drawing.Color.Red;
             this.validationLabel.Location = new System.Drawing.Point(3, 55);
             this.validationLabel.Name = "validationLabel_lngi";
@@ -264,9 +264,7 @@ namespace LanguageTranslation
             this.markAsTranslatedButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.markAsTranslatedButton.TextColor = System.Drawing.Color.Empty;
             this.markAsTranslatedButton.BorderColor = System.Drawing.Color.Empty;
-            this.markAsTranslatedButton.ButtonStyle = ButtonAppearance.Default;
             this.markAsTranslatedButton.HoverColor = System.Drawing.Color.Empty;
-            this.markAsTranslatedButton.UseThemeColors = false;
             this.markAsTranslatedButton.Location = new System.Drawing.Point(430, 2);
             this.markAsTranslatedButton.Name = "markAsTranslatedButton";
             this.markAsTranslatedButton.Size = new System.Drawing.Size(124, 22);
@@ -291,7 +289,7 @@ namespace LanguageTranslation
             // label4
             // 
             this.label4.AutoSize = true;
-            this.label4.Font = new System.Drawing.Font(FontCatalog.Resolve("Segoe UI"), 11F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
+            this.label4.Font = new System.Drawing.Font(FontResources.FontNames.GetFontName("Segoe UI"), 11F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
             this.label4.ForeColor = System.Drawing.Color.Black;
             this.label4.Location = new System.Drawing.Point(184, 9);
             this.label4.Name = "label4_lngi";
@@ -302,7 +300,7 @@ namespace LanguageTranslation
             // stateLabel
             // 
             this.stateLabel.AutoSize = true;
-            this.stateLabel.Font = new System.Drawing.Font(FontCatalog.Resolve("Segoe UI"), 11F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
+            this.stateLabel.Font = new System.Drawing.Font(FontResources.FontNames.GetFontName("Segoe UI"), 11F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
             this.stateLabel.ForeColor = System.Drawing.Color.Black;
             this.stateLabel.Location = new System.Drawing.Point(227, 9);
             this.stateLabel.Name = "stateLabel";
@@ -334,9 +332,7 @@ namespace LanguageTranslation
             this.exitButton.TextColor = System.Drawing.Color.Empty;
             this.exitButton.BorderColor = System.Drawing.Color.Empty;
             this.exitButton.DialogResult = System.Windows.Forms.DialogResult.OK;
-            this.exitButton.ButtonStyle = ButtonAppearance.Default;
             this.exitButton.HoverColor = System.Drawing.Color.Empty;
-            this.exitButton.UseThemeColors = false;
             this.exitButton.Location = new System.Drawing.Point(456, 1);
             this.exitButton.Name = "exitButton";
             this.exitButton.Size = new System.Drawing.Size(95, 26);
@@ -361,7 +357,7 @@ namespace LanguageTranslation
             // TranslationForm
             // 
             this.Appearance.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(253)))), ((int)(((byte)(253)))), ((int)(((byte)(253)))));
-            this.Appearance.Font = new System.Drawing.Font(FontCatalog.Resolve("Segoe UI"), 8.25F);
+            this.Appearance.Font = new System.Drawing.Font(FontResources.FontNames.GetFontName("Segoe UI"), 8.25F);
             this.Appearance.ForeColor = System.Drawing.Color.Black;
             this.Appearance.Options.UseBackColor = true;
             this.Appearance.Options.UseFont = true;

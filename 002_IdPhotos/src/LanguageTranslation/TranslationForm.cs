@@ -6,6 +6,7 @@ using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Views.Grid;
+using MelnoLia;
 
 namespace LanguageTranslation
 {
@@ -13,18 +14,18 @@ namespace LanguageTranslation
     {
         #region Variables
         private const string LineBreakMark = "¶";
-        private TranslationEntry m_dr;
+        private LngResourceItem m_dr;
         private GridView m_data;
-        TranslationEntry.TranslationStates m_state;
+        LngResourceItem.TranslationStates m_state;
         private bool m_dataChanging;
         private bool m_lineChanged;
-        TranslationProject m_languageData; 
+        LngResource m_languageData; 
         private string[] m_recommendedVaules;
         #endregion
 
         #region Constructor and Deconstractor
         
-        public TranslationForm(GridView data, TranslationProject languageData)
+        public TranslationForm(GridView data, LngResource languageData)
         {
             m_dataChanging = false;
             components = null;
@@ -43,24 +44,24 @@ namespace LanguageTranslation
         #region Methods
         private void InitializeThemeColor()
         {
-            ControlLocalizer.Localize(this);
-            this.BackColor = ThemeProvider.GetCurrentTheme().GetBackColor1();
-            this.mainPanel.BackColor = ThemeProvider.GetCurrentTheme().GetContentBackColor1();
-            this.mainPanel.SetBorderColor(ThemeProvider.GetCurrentTheme().GetControlBorderColor());
-            this.functionPanel.BackColor = ThemeProvider.GetCurrentTheme().GetBackColor1();
-            this.label4.ForeColor = ThemeProvider.GetCurrentTheme().GetTextColor();
+            MelnoLia.LngProvider.AddLngForm(this);
+            this.BackColor = Appearance.BackColor;
+            this.mainPanel.BackColor = Appearance.BackColor;
+            this.mainPanel.SetBorderColor(System.Drawing.Color.Gray);
+            this.functionPanel.BackColor = Appearance.BackColor;
+            this.label4.ForeColor = ForeColor;
         }
 
         private void LocalTextEdit_TextChanged(object sender, EventArgs e)
         {
             if (!m_dataChanging)
             {
-                m_state = LocalTextEdit.Text.Length > 0 ? TranslationEntry.TranslationStates.Translated : TranslationEntry.TranslationStates.Untranslated;
+                m_state = LocalTextEdit.Text.Length > 0 ? LngResourceItem.TranslationStates.Translated : LngResourceItem.TranslationStates.Untranslated;
                 // The keep option wins over the computed state, so an out-of-date entry stays
                 // OutOfDate even after being edited or emptied.
                 if (obsoletePanel.Visible && keepObsoleteStatusCBox.Checked)
                 {
-                    m_state = TranslationEntry.TranslationStates.OutOfDate;
+                    m_state = LngResourceItem.TranslationStates.OutOfDate;
                 }
                 ValidateTranslation();
                 m_lineChanged = true;
@@ -122,13 +123,13 @@ namespace LanguageTranslation
             {
                 // The check runs only when a row is loaded. When it fails, the result name is
                 // shown as the message.
-                if (Validator.Validate(this.refTextEdit.Text, this.LocalTextEdit.Text) == Validator.Results.OK)
+                if (LngLocalTextValidator.Validate(this.refTextEdit.Text, this.LocalTextEdit.Text) == LngLocalTextValidator.Results.OK)
                 {
                     validationPanel.Visible = false;
                 }
                 else
                 {
-                    this.validationLabel.Text = Validator.Validate(this.refTextEdit.Text, this.LocalTextEdit.Text).ToString();
+                    this.validationLabel.Text = LngLocalTextValidator.Validate(this.refTextEdit.Text, this.LocalTextEdit.Text).ToString();
                     validationPanel.Visible = true;
                 }
             }
@@ -223,12 +224,12 @@ namespace LanguageTranslation
         #region Private Methods
         private void SetLinePosition(int rowHandle)
         {
-            TranslationEntry drv = m_data.GetRow(rowHandle) as TranslationEntry;
+            LngResourceItem drv = m_data.GetRow(rowHandle) as LngResourceItem;
             if (drv != null)
             {
                 m_data.FocusedRowHandle = rowHandle;
                 m_dr = drv;
-                m_state = m_dr.GetTranslationState();
+                m_state = m_dr.TranslationState;
                 // Suppresses LocalTextEdit_TextChanged while the three editors are filled, so
                 // loading a row does not mark it as changed or show "*" in the state label.
                 m_dataChanging = true;
@@ -246,11 +247,11 @@ namespace LanguageTranslation
                 this.stateLabel.Text = m_state.ToString();
 
                 this.controlNavigator.Refresh();
-                obsoletePanel.Visible = (m_state == TranslationEntry.TranslationStates.OutOfDate);
+                obsoletePanel.Visible = (m_state == LngResourceItem.TranslationStates.OutOfDate);
                 // Recommendations are the distinct local texts of other entries that are not
                 // untranslated and whose normalized reference text matches this one. For example,
                 // "Save." and " save" both normalize to "SAVE".
-                m_recommendedVaules = ((IEnumerable<TranslationEntry>)m_languageData.RowList).Where(IsRecommendationCandidate).Select(item => item.LocalText).Distinct().ToArray();
+                m_recommendedVaules = ((IEnumerable<LngResourceItem>)m_languageData.Items).Where(IsRecommendationCandidate).Select(item => item.LocalText).Distinct().ToArray();
                 if (m_recommendedVaules.Length != 0)
                 {
                     this.recommLabel.Visible = true;
@@ -270,9 +271,9 @@ namespace LanguageTranslation
             }
         }
 
-        private bool IsRecommendationCandidate(TranslationEntry entry) 
+        private bool IsRecommendationCandidate(LngResourceItem entry) 
         { 
-            return entry.GetTranslationState() != TranslationEntry.TranslationStates.Untranslated && !entry.Equals(m_dr) && NormalizeText(entry.RefText) == NormalizeText(m_dr.RefText); 
+            return entry.TranslationState != LngResourceItem.TranslationStates.Untranslated && !entry.Equals(m_dr) && NormalizeText(entry.RefText) == NormalizeText(m_dr.RefText); 
         }
 
         private static string NormalizeText(string text) 
@@ -288,7 +289,7 @@ namespace LanguageTranslation
         {
             // Forces a save even when the localized text was not edited.
             this.m_lineChanged = true;
-            this.stateLabel.Text = "* " + TranslationEntry.TranslationStates.Translated.ToString();
+            this.stateLabel.Text = "* " + LngResourceItem.TranslationStates.Translated.ToString();
             bool keepObsolete = keepObsoleteStatusCBox.Checked;
             // Clears the checkbox only for the move, so SaveDataRow copies RefText into
             // LocalRefText even when "Keep OutOfDate" is ticked. The user's choice is restored

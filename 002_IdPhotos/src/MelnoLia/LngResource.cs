@@ -13,7 +13,7 @@ namespace MelnoLia
     /// One translation file: its items, its culture taken from the file name, and counts from the
     /// last Update; ordered by culture name.
     /// </summary>
-    public class LngResource : IComparable<LngResource>
+    public partial class LngResource : IComparable<LngResource>
     {
         private string filePath;
         private string fileName;
@@ -31,7 +31,7 @@ namespace MelnoLia
 
         /// <summary>
         /// The culture comes from a name ending in "_xxxx": for "Resources_de-DE", the character
-        /// five from the end is '_' so the culture is "de-DE". Shorter or other names fall back to
+        /// six from the end is '_' so the culture is "de-DE". Shorter or other names fall back to
         /// the invariant culture.
         /// </summary>
         void updateCultureInfo(string filePath)
@@ -44,7 +44,7 @@ namespace MelnoLia
 
             if (lstr.Length > 5)
             {
-                int index = lstr.Length - 5;
+                int index = lstr.Length - 6;
                 if (lstr[index] == '_')
                 {
                     cultureShortName = lstr.Substring(index + 1);
