@@ -11,12 +11,12 @@ namespace IdPhotos
     public partial class LegalNoticesForm : XtraForm
     {
         /// <summary>
-        /// These static fields keep the resolved file names, so later openings reuse whichever
-        /// variant was found first.
+        /// These static fields start at the notices' base names in the program folder and keep the
+        /// resolved file names, so later openings reuse whichever variant was found first.
         /// </summary>
-        private static string copyrightsFilePath;
-        private static string licenseFilePath;
-        private static string scsFilePath;
+        private static string copyrightsFilePath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Copyrights");
+        private static string licenseFilePath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "License");
+        private static string scsFilePath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SCS");
 
         public static void ShowLegalNotice(Form owner)
         {
@@ -45,7 +45,7 @@ namespace IdPhotos
             }
             catch (Exception e)
             {
-                Main.WriteExceptionToLog(e);
+                ExceptionHelper.LogException(e, "Legal notices", null);
                 MessageBox.Show("Cannot display legal notice. Details are logged to log file", "Info", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
         }
@@ -75,11 +75,11 @@ namespace IdPhotos
                 }
             }
 
-            var f = Main.Instance.Language.LoadFile(file);
+            var f = File.ReadAllText(file);
             try
             {
                 // A decoding failure clears the box and returns false, but file keeps its path.
-                Enc.UnXMLDecodeIn(ref f);
+                f = System.Net.WebUtility.HtmlDecode(f);
                 destTextBox.Text = f;
                 return true;
             }
