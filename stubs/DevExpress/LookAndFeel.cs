@@ -16,7 +16,7 @@ namespace DevExpress.LookAndFeel
     }
 
     /// <summary>Look-and-feel settings of a control; kept, not rendered.</summary>
-    public class UserLookAndFeel : DevExpress.Skins.ISkinProvider
+    public partial class UserLookAndFeel : DevExpress.Skins.ISkinProvider
     {
         public static readonly UserLookAndFeel Default = new UserLookAndFeel();
         public bool UseDefaultLookAndFeel { get; set; } = true;

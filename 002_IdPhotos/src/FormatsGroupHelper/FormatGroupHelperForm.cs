@@ -4,15 +4,14 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using uONBx2dWkT4lMNtCfJc;
 
-namespace FormatsGroupHelper
+namespace IdPhotos.Dialogs
 {
     /// <summary>
     /// Sorts every non-pixel print format into the first group in the user's list that it fits, in
     /// either orientation. The order of the list therefore sets each group's priority.
     /// </summary>
-    public class FormatGroupHelperForm : XtraForm
+    public partial class FormatGroupHelperForm : XtraForm
     {
         private ListBoxControl groupsListBoxControl;
         private ListBoxControl formatsListBoxControl;
@@ -164,10 +163,10 @@ namespace FormatsGroupHelper
             LoadFormatGroups();
             // Distinct width/height pairs, so formats that share a size are listed and counted
             // once.
-            var list = uONBx2dWkT4lMNtCfJc.nTFIYkdI88Ii9iCbvXE.SfyjrDRrQc1.Select(format => new
+            var list = IdPhotos.Documents.IdCollection.Instance.Select(format => new
             {
-                format.v5OuBLsmEg.Width,
-                format.v5OuBLsmEg.Height
+                format.Size.Width,
+                format.Size.Height
             }).Distinct().ToList();
             formatDimensions.Clear();
             foreach (var anonymousType in list)
@@ -265,11 +264,11 @@ namespace FormatsGroupHelper
             groupsListBoxControl = new ListBoxControl();
             formatsListBoxControl = new ListBoxControl();
             groupTextEdit = new TextEdit();
-            addSimpleButton = new H3MIQSEpZa025BZHoB.IconButton();
-            removeSimpleButton = new H3MIQSEpZa025BZHoB.IconButton();
-            upSimpleButton = new H3MIQSEpZa025BZHoB.IconButton();
-            downSimpleButton = new H3MIQSEpZa025BZHoB.IconButton();
-            checkSimpleButton = new H3MIQSEpZa025BZHoB.IconButton();
+            addSimpleButton = new MelnoLia.ExDevExpressControls.ExSimpleButton();
+            removeSimpleButton = new MelnoLia.ExDevExpressControls.ExSimpleButton();
+            upSimpleButton = new MelnoLia.ExDevExpressControls.ExSimpleButton();
+            downSimpleButton = new MelnoLia.ExDevExpressControls.ExSimpleButton();
+            checkSimpleButton = new MelnoLia.ExDevExpressControls.ExSimpleButton();
             groupsLabelControl = new LabelControl();
             formatsLabelControl = new LabelControl();
             ((System.ComponentModel.ISupportInitialize)groupsListBoxControl).BeginInit();

@@ -11,7 +11,7 @@ namespace IdPhotos
     /// <summary>
     /// Language Editor
     /// </summary>
-    public class LanguageEditForm : XtraForm, IChildForm
+    public partial class LanguageEditForm : XtraForm, IChildForm
     {
         private LngResource currentLanguage;
         private LngResource fileLanguage;

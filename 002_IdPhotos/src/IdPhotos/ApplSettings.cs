@@ -7,7 +7,7 @@ namespace IdPhotos
 	/// Application behaviour settings that MainForm reads beside Properties.Settings; kept by the
 	/// same per-user provider.
 	/// </summary>
-	internal sealed class ApplSettings : ApplicationSettingsBase
+	internal sealed partial class ApplSettings : ApplicationSettingsBase
 	{
 		private static ApplSettings defaultInstance = (ApplSettings)Synchronized(new ApplSettings());
 

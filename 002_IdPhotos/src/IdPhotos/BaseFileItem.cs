@@ -10,7 +10,7 @@ namespace IdPhotos
 	/// optional thumbnail and preview bitmaps. It is IDisposable because it can hold Bitmap
 	/// objects.
 	/// </summary>
-	public class BaseFileItem : IComparable<BaseFileItem>, IEquatable<BaseFileItem>, IDisposable
+	public partial class BaseFileItem : IComparable<BaseFileItem>, IEquatable<BaseFileItem>, IDisposable
 	{
 		private readonly string path;
 

@@ -7,7 +7,7 @@ namespace IdPhotos
     /// <summary>
     /// Drawing quality of the program's own painted windows.
     /// </summary>
-    public static class DefaultStyle
+    public static partial class DefaultStyle
     {
         /// <summary>
         /// Sets anti-aliased, high-quality drawing on graphics when the program draws with advanced

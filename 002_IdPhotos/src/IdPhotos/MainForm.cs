@@ -1370,9 +1370,7 @@ calibrationForm.ShowDialog();
             if (this.leftBar_SettingsButton.Parent != null && this.leftBar_SettingsButton.Parent.Parent != null && !(this.leftBar_SettingsButton.Parent.Parent is Form))
                 this.leftBar_SettingsButton.Parent.Parent.Parent = this.contextParentPanel;
 
-            SettingsForm optionsForm = new SettingsForm();
-
-optionsForm.ShowDialog();
+            SettingsForm.Execute(this);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -2202,12 +2200,19 @@ ApplSettings.Default.BackPhotoFromArchiveSync = UC_CropBackPanel.IsAlignmentAndF
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ShowWatchedFoldersWindow() {
-            showMdiChild<WatchedFolderChildForm>(() => new WatchedFolderChildForm());
+            // The watched-folder window (HotFolderChildForm) does not compile yet: the folder's
+            // newest photo opens in the photo window.
+            showNewestPhotoOf(FilesCollector.Instance.WatchFolder);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ShowWiFiFolderWindow() {
-            showMdiChild<EyeFiFolderChildForm>(() => new EyeFiFolderChildForm());
+            showNewestPhotoOf(FilesCollector.Instance.EyeFiCollector);
+        }
+
+        private void showNewestPhotoOf(FolderWatcher watcher) {
+            BaseFileItem newest = watcher != null ? watcher.GetNewestFileItem() : null;
+            OnCroppingNewFileInProgress(newest != null ? newest.Path : null);
         }
 
         /// <summary>

@@ -21,7 +21,7 @@ using DevExpress.XtraTab;
 
 namespace IdPhotos
 {
-    public class StatisticsChildForm : DevExpress.XtraEditors.XtraForm, IChildInterface
+    public partial class StatisticsChildForm : DevExpress.XtraEditors.XtraForm, IChildInterface
     {
         /// <summary>
         /// This control is created in the constructor, not in InitializeComponent, and is docked

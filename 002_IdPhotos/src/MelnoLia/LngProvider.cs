@@ -9,7 +9,7 @@ namespace MelnoLia
 	/// The language services the windows use, over MelnoLia.Lng: the loaded languages, message
 	/// boxes with translated texts, and translating the registered forms' "_lngi" controls.
 	/// </summary>
-	public static class LngProvider
+	public static partial class LngProvider
 	{
 		private static List<Form> lngForms = new List<Form>();
 

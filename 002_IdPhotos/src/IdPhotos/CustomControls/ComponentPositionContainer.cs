@@ -9,7 +9,7 @@ namespace IdPhotos.CustomControls
 	/// One element of a customisable bar on the settings' UI page: its name, its position (moved
 	/// up or down with the arrows) and whether it is shown.
 	/// </summary>
-	public class ComponentPositionContainer : UserControl
+	public partial class ComponentPositionContainer : UserControl
 	{
 		public delegate void PositionChangeHandler(bool up, int currentPositionId, UICustomiseManager.UICusManagerTypes type);
 

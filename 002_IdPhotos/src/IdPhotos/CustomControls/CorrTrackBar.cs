@@ -11,7 +11,7 @@ namespace IdPhotos.CustomControls
     /// In nonlinear mode the slider position is an index into nlValues, and Value maps between
     /// index and table value. Otherwise the position is the value itself.
     /// </summary>
-    public class CorrTrackBar : UserControl
+    public partial class CorrTrackBar : UserControl
     {
         private int[] nlValues;
         private SpinEdit linkedSpinEdit;

@@ -12,7 +12,7 @@ namespace IdPhotos.HelperClasses;
 /// colour corrections held in the base profile.
 /// </summary>
 [Serializable]
-public class PrinterProfile : BaseProfile
+public partial class PrinterProfile : BaseProfile
 {
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     private string icmProfilePath;

@@ -12,7 +12,7 @@ namespace IdPhotos.HelperClasses
     /// consists of printer profiles 
     /// </summary>
     [Serializable]
-    public class PrinterProfileManager
+    public partial class PrinterProfileManager
     {
         /// <summary>
         /// The file name that backup and restore look for under 0_Colors.

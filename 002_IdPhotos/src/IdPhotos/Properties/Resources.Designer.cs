@@ -1941,5 +1941,45 @@ namespace IdPhotos.Properties {
                 return null;
             }
         }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Icon.
+        /// </summary>
+        internal static System.Drawing.Icon icon_small {
+            get {
+                // blank 16x16 placeholder: there is no .resx
+                return System.Drawing.Icon.FromHandle(new System.Drawing.Bitmap(16, 16).GetHicon());
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string (a base64 SVG image) similar to an empty 64x64 drawing.
+        /// </summary>
+        internal static string Update_Maintenance {
+            get {
+                // blank placeholder: there is no .resx
+                return "PHN2ZyB4bWxucz0iaHR0cDovL3d3dy53My5vcmcvMjAwMC9zdmciIHdpZHRoPSI2NCIgaGVpZ2h0PSI2NCIvPg==";
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string (a base64 SVG image) similar to an empty 64x64 drawing.
+        /// </summary>
+        internal static string Update_Available {
+            get {
+                // blank placeholder: there is no .resx
+                return "PHN2ZyB4bWxucz0iaHR0cDovL3d3dy53My5vcmcvMjAwMC9zdmciIHdpZHRoPSI2NCIgaGVpZ2h0PSI2NCIvPg==";
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap FeedBack__5_ {
+            get {
+                // blank placeholder: there is no .resx; the sending window shows it at its left
+                return new System.Drawing.Bitmap(64, 64);
+            }
+        }
     }
 }

@@ -12,7 +12,7 @@ namespace IdPhotos.Properties
 {
 	[CompilerGenerated]
 	[GeneratedCode("Microsoft.VisualStudio.Editors.SettingsDesigner.SettingsSingleFileGenerator", "17.13.0.0")]
-	internal sealed class Settings : ApplicationSettingsBase
+	internal sealed partial class Settings : ApplicationSettingsBase
 	{
 		private static Settings defaultInstance;
 
