@@ -52,12 +52,12 @@ namespace IdPhotos.Tests
             }
         }
 
-#if MAINFORM_BUILT
-        // Compiled once IdPhotos/MainForm.cs is in the build (define MAINFORM_BUILT in the test project).
         [Fact]
         public void MainWindowOpensTheStatisticsWindowFromItsLeftBar()
         {
-            // As Main does: the window in the default frame style, then shown.
+            // As Main does: the language first, then the window in the default frame style, shown.
+            MelnoLia.Lng.Initialize(Documents.ProgramMode.BrandName, AppDomain.CurrentDomain.BaseDirectory, new MelnoLia.LngResourceItem[0]);
+            MelnoLia.Lng.SetCurrent("en-US");
             using (MainForm form = new MainForm(new string[0], CustomLookForm.FormStyles.Default))
             {
                 form.Show();
@@ -73,6 +73,5 @@ namespace IdPhotos.Tests
                 form.Close();
             }
         }
-#endif
     }
 }

@@ -2195,7 +2195,13 @@ ApplSettings.Default.BackPhotoFromArchiveSync = UC_CropBackPanel.IsAlignmentAndF
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ShowStatisticsWindow() {
-            showMdiChild<StatisticsChildForm>(() => new StatisticsChildForm());
+            // The window is initialised and given its texts (the grouping list) before it shows.
+            showMdiChild<StatisticsChildForm>(() => {
+                StatisticsChildForm statistics = new StatisticsChildForm();
+                statistics.LanguageChanged();
+                statistics.Initialize();
+                return statistics;
+            });
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
