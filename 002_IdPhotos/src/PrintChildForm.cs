@@ -23,6 +23,9 @@ namespace IdPhotos
         private readonly Button printButton = new Button();
         private readonly Button exportButton = new Button();
         private readonly FlowLayoutPanel pagesPanel = new FlowLayoutPanel();
+        private readonly ComboBox printersComboBox = new ComboBox();
+        private readonly Label printerStatusLabel = new Label();
+        private Printer printer;
 
         public PrintChildForm()
         {
@@ -37,7 +40,11 @@ namespace IdPhotos
             exportButton.SetBounds(378, 6, 90, 25);
             exportButton.Text = "Export";
             exportButton.Click += exportButton_Click;
-            topPanel.Controls.AddRange(new Control[] { templatesComboBox, printButton, exportButton });
+            printersComboBox.SetBounds(480, 7, 200, 24);
+            printersComboBox.DropDownStyle = ComboBoxStyle.DropDownList;
+            printersComboBox.SelectedIndexChanged += printersComboBox_SelectedIndexChanged;
+            printerStatusLabel.SetBounds(690, 10, 400, 20);
+            topPanel.Controls.AddRange(new Control[] { templatesComboBox, printButton, exportButton, printersComboBox, printerStatusLabel });
             pagesPanel.Dock = DockStyle.Fill;
             pagesPanel.AutoScroll = true;
             Controls.Add(pagesPanel);
@@ -47,6 +54,15 @@ namespace IdPhotos
                 templatesComboBox.Items.Add(new TemplateItem(template));
             if (templatesComboBox.Items.Count > 0)
                 templatesComboBox.SelectedIndex = 0;
+
+            // The printers with a driver that makes a printer object; the virtual file printer first.
+            foreach (PrinterDriver driver in PrinterDrivers.Drivers.OrderBy(d => d == PrinterDrivers.VIRTUAL_FILE ? 0 : 1))
+            {
+                if (driver.CreatePrinter(null) != null)
+                    printersComboBox.Items.Add(driver);
+            }
+            if (printersComboBox.Items.Count > 0)
+                printersComboBox.SelectedIndex = 0;
         }
 
         /// <summary>The prepared photos to lay out, in order.</summary>
@@ -80,7 +96,10 @@ namespace IdPhotos
                 page.Dispose();
             }
             bool hasPages = paeHelper.Template != null && paeHelper.PagesCount > 0;
-            printButton.Enabled = exportButton.Enabled = hasPages;
+            exportButton.Enabled = hasPages;
+            // Pages go to the virtual file printer; the SDK printers show their state here and print
+            // through the system's spooler, which this window does not drive.
+            printButton.Enabled = hasPages && printer is VirtualPrinter && printer.IsReadyToPrint;
             if (!hasPages)
                 return;
             for (int i = 0; i < paeHelper.PagesCount; i++)
@@ -103,12 +122,21 @@ namespace IdPhotos
             RefreshContetnt();
         }
 
+        /// <summary>Creates the chosen printer, asks it for its state and shows state and media.</summary>
+        private void printersComboBox_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            printer = ((PrinterDriver)printersComboBox.SelectedItem).CreatePrinter(null);
+            if (printer is VirtualPrinter)
+                ((VirtualPrinter)printer).OutputFolder = VirtualPrinterFolder;
+            printer.Refresh();
+            printerStatusLabel.Text = printer.PrinterStatusText + (printer.CurrentMedia != null ? ", " + printer.CurrentMedia.Name : string.Empty);
+            RefreshContetnt();
+        }
+
         private void printButton_Click(object sender, EventArgs e)
         {
-            VirtualPrinter printer = (VirtualPrinter)PrinterDrivers.VIRTUAL_FILE.CreatePrinter(null);
-            printer.OutputFolder = VirtualPrinterFolder;
-            printer.Refresh();
-            paeHelper.Print(printer, "IdPhotos_" + DateTime.Now.ToString("yyyyMMdd_HHmmss"));
+            ((VirtualPrinter)printer).OutputFolder = VirtualPrinterFolder;
+            paeHelper.Print((VirtualPrinter)printer, "IdPhotos_" + DateTime.Now.ToString("yyyyMMdd_HHmmss"));
         }
 
         private void exportButton_Click(object sender, EventArgs e)
