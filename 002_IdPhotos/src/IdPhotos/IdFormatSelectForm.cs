@@ -257,6 +257,7 @@ namespace IdPhotos
 			this.customSCLButton.MinimumSize = new System.Drawing.Size(88, 68);
 			this.customSCLButton.Name = "customSCLButton";
 			this.customSCLButton.Size = new System.Drawing.Size(88, 68);
+			this.customSCLButton.State = MelnoLia.Design.ExButtonStates.Normal;
 			this.customSCLButton.TabIndex = 10;
 			this.customSCLButton.CheckedChanged += new System.EventHandler(this.customSCLButton_CheckedChanged);
 			this.backSCLButton.AccessibleDescription = "";
@@ -272,6 +273,7 @@ namespace IdPhotos
 			this.backSCLButton.MinimumSize = new System.Drawing.Size(93, 68);
 			this.backSCLButton.Name = "backSCLButton";
 			this.backSCLButton.Size = new System.Drawing.Size(93, 68);
+			this.backSCLButton.State = MelnoLia.Design.ExButtonStates.Normal;
 			this.backSCLButton.TabIndex = 14;
 			this.backSCLButton.Click += new System.EventHandler(this.backSCLButton_Click);
 			this.idListView.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
@@ -292,6 +294,7 @@ namespace IdPhotos
 			this.resetSCLButton.MinimumSize = new System.Drawing.Size(88, 68);
 			this.resetSCLButton.Name = "resetSCLButton";
 			this.resetSCLButton.Size = new System.Drawing.Size(88, 68);
+			this.resetSCLButton.State = MelnoLia.Design.ExButtonStates.Normal;
 			this.resetSCLButton.TabIndex = 11;
 			this.resetSCLButton.Click += new System.EventHandler(this.resetSCLButton_Click);
 			this.searchCBox.EditValue = "";
@@ -335,6 +338,7 @@ namespace IdPhotos
 			this.videoTutorialBtn.MinimumSize = new System.Drawing.Size(88, 68);
 			this.videoTutorialBtn.Name = "videoTutorialBtn";
 			this.videoTutorialBtn.Size = new System.Drawing.Size(88, 68);
+			this.videoTutorialBtn.State = MelnoLia.Design.ExButtonStates.Normal;
 			this.videoTutorialBtn.TabIndex = 16;
 			this.videoTutorialBtn.CheckedChanged += new System.EventHandler(this.videoTutorialBtn_CheckedChanged);
 			base.AutoScaleDimensions = new System.Drawing.SizeF(6f, 13f);
