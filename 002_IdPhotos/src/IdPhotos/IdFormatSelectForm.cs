@@ -257,6 +257,7 @@ namespace IdPhotos
 			this.customSCLButton.MinimumSize = new System.Drawing.Size(88, 68);
 			this.customSCLButton.Name = "customSCLButton";
 			this.customSCLButton.Size = new System.Drawing.Size(88, 68);
+			this.customSCLButton.State = MelnoLia.Design.ExButtonStates.Normal;
 			this.customSCLButton.TabIndex = 10;
 			this.customSCLButton.CheckedChanged += new System.EventHandler(this.customSCLButton_CheckedChanged);
 			this.backSCLButton.AccessibleDescription = "";
@@ -272,6 +273,7 @@ namespace IdPhotos
 			this.backSCLButton.MinimumSize = new System.Drawing.Size(93, 68);
 			this.backSCLButton.Name = "backSCLButton";
 			this.backSCLButton.Size = new System.Drawing.Size(93, 68);
+			this.backSCLButton.State = MelnoLia.Design.ExButtonStates.Normal;
 			this.backSCLButton.TabIndex = 14;
 			this.backSCLButton.Click += new System.EventHandler(this.backSCLButton_Click);
 			this.idListView.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
@@ -292,6 +294,7 @@ namespace IdPhotos
 			this.resetSCLButton.MinimumSize = new System.Drawing.Size(88, 68);
 			this.resetSCLButton.Name = "resetSCLButton";
 			this.resetSCLButton.Size = new System.Drawing.Size(88, 68);
+			this.resetSCLButton.State = MelnoLia.Design.ExButtonStates.Normal;
 			this.resetSCLButton.TabIndex = 11;
 			this.resetSCLButton.Click += new System.EventHandler(this.resetSCLButton_Click);
 			this.searchCBox.EditValue = "";
@@ -306,7 +309,7 @@ namespace IdPhotos
 			this.searchCBox.Properties.Sorted = true;
 			this.searchCBox.Size = new System.Drawing.Size(296, 20);
 			this.searchCBox.TabIndex = 15;
-			this.searchCBox.SelectedIndexChanged += new System.EventHandler(this.searchCBox_EditValueChanged);
+			this.searchCBox.EditValueChanged += new System.EventHandler(this.searchCBox_EditValueChanged);
 			this.searchCBox.MouseEnter += new System.EventHandler(this.searchCBox_MouseEnter);
 			this.mainPanel.Controls.Add(this.videoTutorialBtn);
 			this.mainPanel.Controls.Add(this.searchCBox);
@@ -335,6 +338,7 @@ namespace IdPhotos
 			this.videoTutorialBtn.MinimumSize = new System.Drawing.Size(88, 68);
 			this.videoTutorialBtn.Name = "videoTutorialBtn";
 			this.videoTutorialBtn.Size = new System.Drawing.Size(88, 68);
+			this.videoTutorialBtn.State = MelnoLia.Design.ExButtonStates.Normal;
 			this.videoTutorialBtn.TabIndex = 16;
 			this.videoTutorialBtn.CheckedChanged += new System.EventHandler(this.videoTutorialBtn_CheckedChanged);
 			base.AutoScaleDimensions = new System.Drawing.SizeF(6f, 13f);
@@ -519,7 +523,12 @@ namespace IdPhotos
 				base.MinimumSize = minimumSize1;
 				base.Location = new Point(rect.X, rect.Y + num1);
 			}
-			// The list starts fresh (nothing selected) on the catalogue's tree, filtered by search.
+			// The list starts fresh (nothing selected) on the catalogue's tree, filtered by search;
+			// the first popup builds the tree from the one kept in the settings.
+			if (IdCollection.IdSelectorManager == null)
+			{
+				IdCollection.InitializeIdSelectorManager(IdPhotos.Properties.Settings.Default.IdFormatSelector_v6, System.Globalization.RegionInfo.CurrentRegion.TwoLetterISORegionName);
+			}
 			IdCollection.IdSelectorManager.ResetSettings(null);
 			this.idListView.SetCatalog(IdCollection.IdSelectorManager);
 			this.idListView.SetSearchText(search);
