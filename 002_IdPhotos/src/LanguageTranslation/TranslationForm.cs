@@ -237,8 +237,8 @@ namespace LanguageTranslation
                 // The pilcrow is inserted before each CRLF only for display. SaveDataRow strips
                 // every "¶" again, so a typed pilcrow is lost on save as well.
                 this.refTextEdit.Text = m_dr.RefText.Replace("\r\n", LineBreakMark + "\r\n");
-                this.LocalTextEdit.Text = m_dr.LocalText.Replace("\r\n", LineBreakMark + "\r\n");
-                this.LocalRefTextEdit.Text = m_dr.LocalRefText.Replace("\r\n", LineBreakMark + "\r\n");
+                this.LocalTextEdit.Text = (m_dr.LocalText ?? "").Replace("\r\n", LineBreakMark + "\r\n");
+                this.LocalRefTextEdit.Text = (m_dr.LocalRefText ?? "").Replace("\r\n", LineBreakMark + "\r\n");
                 ValidateTranslation();
                 m_dataChanging = false;
                 // Cleared after the editors are filled, because the text assignments above would
