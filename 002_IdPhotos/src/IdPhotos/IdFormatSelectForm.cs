@@ -309,7 +309,7 @@ namespace IdPhotos
 			this.searchCBox.Properties.Sorted = true;
 			this.searchCBox.Size = new System.Drawing.Size(296, 20);
 			this.searchCBox.TabIndex = 15;
-			this.searchCBox.SelectedIndexChanged += new System.EventHandler(this.searchCBox_EditValueChanged);
+			this.searchCBox.EditValueChanged += new System.EventHandler(this.searchCBox_EditValueChanged);
 			this.searchCBox.MouseEnter += new System.EventHandler(this.searchCBox_MouseEnter);
 			this.mainPanel.Controls.Add(this.videoTutorialBtn);
 			this.mainPanel.Controls.Add(this.searchCBox);
@@ -344,9 +344,10 @@ namespace IdPhotos
 			base.AutoScaleDimensions = new System.Drawing.SizeF(6f, 13f);
 			base.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			base.ClientSize = new System.Drawing.Size(387, 635);
+			base.Controls.Add(this.mainPanel);
 			this.DoubleBuffered = true;
 			base.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
-			this.Icon = (System.Drawing.Icon)componentResourceManager.GetObject("$this.Icon");
+			this.Icon = System.Drawing.SystemIcons.Application;
 			this.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
 			this.MaximizeBox = false;
 			this.MaximumSize = new System.Drawing.Size(393, 720);
@@ -522,7 +523,12 @@ namespace IdPhotos
 				base.MinimumSize = minimumSize1;
 				base.Location = new Point(rect.X, rect.Y + num1);
 			}
-			// The list starts fresh (nothing selected) on the catalogue's tree, filtered by search.
+			// The list starts fresh (nothing selected) on the catalogue's tree, filtered by search;
+			// the first popup builds the tree from the one kept in the settings.
+			if (IdCollection.IdSelectorManager == null)
+			{
+				IdCollection.InitializeIdSelectorManager(IdPhotos.Properties.Settings.Default.IdFormatSelector_v6, System.Globalization.RegionInfo.CurrentRegion.TwoLetterISORegionName);
+			}
 			IdCollection.IdSelectorManager.ResetSettings(null);
 			this.idListView.SetCatalog(IdCollection.IdSelectorManager);
 			this.idListView.SetSearchText(search);
