@@ -149,6 +149,7 @@ namespace DevExpress.Utils.Drawing
         public void FillRectangle(Brush brush, Rectangle r) { Graphics.FillRectangle(brush, r); }
         public void FillRectangle(Color color, Rectangle r) { using (var b = new SolidBrush(color)) Graphics.FillRectangle(b, r); }
         public void DrawString(string s, Font font, Brush brush, Rectangle r, StringFormat format) { Graphics.DrawString(s, font, brush, r, format); }
+        public void DrawString(string s, Font font, Brush brush, RectangleF r) { Graphics.DrawString(s, font, brush, r); }
         public void Dispose() { }
         public GraphicsCache(Graphics graphics) { Graphics = graphics; }
         public Graphics Graphics { get; }

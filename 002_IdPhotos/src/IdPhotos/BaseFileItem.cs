@@ -56,6 +56,14 @@ namespace IdPhotos
 
 		public string FileName => System.IO.Path.GetFileName(path);
 
+		/// <summary>The file on disk.</summary>
+		public FileSystemInfo BaseFileInfo => new FileInfo(path);
+
+		/// <summary>When the file came into the folder (the time the lists show).</summary>
+		public DateTime ChangeTime => AddToFolderTime;
+
+		public string Name => FileName;
+
 		public string RelativePath
 		{
 			get

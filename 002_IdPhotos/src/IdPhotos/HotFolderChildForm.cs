@@ -4,11 +4,8 @@ using System.Threading;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using IdPhotos.HelperClasses;
-using IdPhotos.Interop;
-using IdPhotos.Models;
 using System.Diagnostics;
 using MelnoLia.Properties;
-using MelnoLia.LangLIB;
 
 namespace IdPhotos
 {
@@ -100,7 +97,7 @@ namespace IdPhotos
         {
             if (folderWatcher.IsValidFolder)
             {
-                picWatchedFolderList.ReloadList();
+                picWatchedFolderList.AddRange(folderWatcher.GetFileItemList().ToArray());
 
                 foreach (var item in folderWatcher.GetCurrentFiles(IdPhotos.Properties.Settings.Default.CameraType))
                 {
@@ -137,18 +134,14 @@ namespace IdPhotos
 
         private void FolderWatcher_OnSignalNewFileAppear(BaseFileItem fileItem, bool isNewest)
         {
-            picWatchedFolderList.AppendFileItem(fileItem);
-            if (isNewest)
-            {
-                picWatchedFolderList.LastSelectItem();
-            }
+            picWatchedFolderList.Add(fileItem, isNewest);
 
             picWatchedFolderList.Invalidate();
         }
 
         private void FolderWatcher_OnSignalDeleteFile(BaseFileItem fileItem)
         {
-            picWatchedFolderList.RemoveFileItem(fileItem);
+            picWatchedFolderList.Delete(fileItem);
 
             picWatchedFolderList.Invalidate();
             selectedFilePath = null;
@@ -163,7 +156,7 @@ namespace IdPhotos
             listPanel.Top = (contentPanel.Height - 322) / 2;
         }
 
-        private void picWatchedFolderList_ChangeSelection(BaseFileItem file)
+        private void picWatchedFolderList_ChangeSelection(object sender, BaseFileItem file)
         {
 #if DEBUG
             Debug.WriteLine("Selected file = {0}", file.FileName);

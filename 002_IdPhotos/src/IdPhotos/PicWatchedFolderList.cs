@@ -391,6 +391,19 @@ namespace IdPhotos
 
         private void picturesListBox_DoubleClick(object sender, EventArgs e)
         {
+            // A double click behaves like the open button.
+            openButton_Click(sender, e);
+        }
+
+        /// <summary>
+        /// Opens the selected photo in the photo window; its body is in
+        /// PicWatchedFolderList.ShowImage.cs, which builds with the main window.
+        /// </summary>
+        partial void ShowImage();
+
+        private void DeleteFile(FileInfo file)
+        {
+            file.Delete();
         }
 
 

@@ -8,12 +8,17 @@ namespace IdPhotos
     public class WatchedFolderChildForm : HotFolderChildForm
     {
         #region Constructor(s)
-
+        public WatchedFolderChildForm() : base(FilesCollector.Instance.WatchFolder)
+        {
+        }
         #endregion
     }
 
     public class EyeFiFolderChildForm : HotFolderChildForm
     {
+        public EyeFiFolderChildForm() : base(FilesCollector.Instance.EyeFiCollector)
+        {
+        }
 
     }
 }

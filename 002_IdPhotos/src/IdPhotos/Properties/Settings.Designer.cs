@@ -862,6 +862,22 @@ namespace IdPhotos.Properties
 			}
 		}
 
+		[DefaultSettingValue("0")]
+		[DebuggerNonUserCode]
+		[UserScopedSetting]
+		[SettingsProvider(typeof(PTSettingsProvider))]
+		public int CameraType
+		{
+			get
+			{
+				return (int)this["CameraType"];
+			}
+			set
+			{
+				this["CameraType"] = value;
+			}
+		}
+
 		[DebuggerNonUserCode]
 		[DefaultSettingValue("1")]
 		[UserScopedSetting]

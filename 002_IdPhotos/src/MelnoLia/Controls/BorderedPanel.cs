@@ -5,7 +5,7 @@ namespace MelnoLia.Controls
     using System.Drawing;
     using System.Windows.Forms;
 
-    public class BorderedPanel : Panel
+    public partial class BorderedPanel : Panel
     {
         private Color borderColor;
         private ButtonBorderStyle borderStyle;

@@ -9,5 +9,8 @@ namespace MelnoLia.Properties
     internal static class Resources
     {
         internal static Bitmap dealer_bg { get { return new Bitmap(559, 95); } }
+
+        /// <summary>Text of the hot-folder window's transfer button.</summary>
+        internal static string Transfer { get { return "Transfer"; } }
     }
 }
