@@ -11,6 +11,7 @@ namespace IdPhotos
 		private SettingsForm()
 		{
 			InitializeComponent();
+			InitializeComponentExtra();
 		}
 
 		/// <summary>
@@ -1272,6 +1273,33 @@ namespace IdPhotos
 
 		private void InitializeComponentExtra()
 		{
+			// Line widths: 1 px, then 0.1 mm to 1.0 mm in 0.1 mm steps (with the inch value on inch
+			// systems); the settings keep the index.
+			foreach (DevExpress.XtraEditors.ComboBoxEdit combo in new[] { spDrawBorderWidthComboEdit_lngi, spDrawCutLinesWidthComboEdit_lngi, spDrawCenterLinesWidthComboEdit_lngi })
+			{
+				combo.Properties.Items.Add("1 px");
+				for (int i = 1; i <= 10; i++)
+				{
+					MelnoLia.Units.UnitValue val = MelnoLia.Units.UnitValue.Mm(((decimal)i) / 10);
+					string txt = val.ToString(1);
+					if (MelnoLia.Units.Unit.SystemDefault.Kind == MelnoLia.Units.UnitKind.Inch)
+					{
+						txt += string.Format(" ({0})", val.ConvertTo(MelnoLia.Units.Unit.Inch).ToString(3));
+					}
+					combo.Properties.Items.Add(txt);
+				}
+			}
+			foreach (DevExpress.XtraEditors.ComboBoxEdit combo in new[] { gdprStartProgramCBox, gdprExportCBox, gdprMailCBox, gdprCDCBox, gdprSCSCBox })
+			{
+				combo.Properties.Items.AddRange(GlobalsConfig.Options);
+			}
+			photoEditorFormatEdit_lngi.Properties.Items.AddRange(new object[] { ".bmp", ".jpg", ".png", ".tif" });
+			icaoComplianceCBox.Properties.Items.AddRange(new object[] { "0", "1", "2" });
+			smtpPortNumeric.Maximum = 65535;
+			foreach (DevExpress.XtraEditors.SpinEdit spin in new[] { repositorySizeSpinEdit_lngi, watchedFolderLimitEdit_lngi, eyefiLimitEdit_lngi, tetheredHoldTimeSpinEdit_lngi, arch_gdprRepositoryDaysEdit, gdprRepositoryDaysEdit, gdprStatsEdit, stats_gdprStatsEdit, gdprArchiveEdit, arch_gdprArchiveEdit })
+			{
+				spin.Properties.Maximum = 100000;
+			}
 		}
 
 		#region Windows Form Designer generated fields
