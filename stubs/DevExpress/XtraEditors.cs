@@ -645,9 +645,13 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>A list box; DrawItem hands over the owner-drawn item.</summary>
-    public class ListBoxControl : ListBox
+    public class ListBoxControl : ListBox, ISupportInitialize
     {
         public ListBoxControl() { Appearance.Changed += (s, e) => { Appearance.ApplyTo(this); Invalidate(); }; }
+        public void BeginInit() { }
+        public void EndInit() { }
+        /// <summary>A WinForms list box can't be see-through: a transparent colour is drawn opaque (Transparent: white).</summary>
+        public override Color BackColor { get { return base.BackColor; } set { base.BackColor = Color.FromArgb(255, value); } }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public int ItemCount { get { return Items.Count; } }
         public new BorderStyles BorderStyle { get { return base.BorderStyle == System.Windows.Forms.BorderStyle.None ? BorderStyles.NoBorder : BorderStyles.Default; } set { base.BorderStyle = value == BorderStyles.NoBorder ? System.Windows.Forms.BorderStyle.None : System.Windows.Forms.BorderStyle.FixedSingle; } }

@@ -66,6 +66,98 @@ namespace IdPhotos.Tests
             Assert.Equal(new[] { "c.jpg", "b.jpg" }, names);
         }
 
+        private static void pump(Func<bool> done)
+        {
+            for (int i = 0; i < 100 && !done(); i++)
+            {
+                System.Windows.Forms.Application.DoEvents();
+                Thread.Sleep(50);
+            }
+        }
+
+        [Fact]
+        public void WatchedFolderWindowListsThePhotosAndFollowsTheFolder()
+        {
+            var previous = SynchronizationContext.Current;
+            SynchronizationContext.SetSynchronizationContext(new System.Windows.Forms.WindowsFormsSynchronizationContext());
+            try
+            {
+                writeJpeg("a.jpg");
+                writeJpeg("b.jpg");
+                FilesCollector collector = FilesCollector.Instance;
+                FolderWatcher.InitializeAndStartWatcherFolder(true, folder, 10);
+                using (System.Windows.Forms.Form main = new System.Windows.Forms.Form { IsMdiContainer = true })
+                using (WatchedFolderChildForm form = new WatchedFolderChildForm { MdiParent = main })
+                {
+                    main.Show();
+                    form.Show();
+                    form.RefreshAllData();
+                    var list = (PicWatchedFolderList)form.Controls.Find("picWatchedFolderList", true)[0];
+                    Assert.Equal(2, list.AllFiles.Length);
+
+                    writeJpeg("c.jpg");
+                    pump(() => list.AllFiles.Length == 3);
+                    Assert.Equal("c.jpg", list.AllFiles[0].FileName);
+                    Assert.Equal("c.jpg", list.SelectedFile.FileName);
+                    Assert.Equal(1, collector.WatchFolder.UnReadedFiles);
+
+                    File.Delete(Path.Combine(folder, "a.jpg"));
+                    pump(() => list.AllFiles.Length == 2);
+                    Assert.Equal(new[] { "c.jpg", "b.jpg" }, Array.ConvertAll(list.AllFiles, f => f.FileName));
+                }
+            }
+            finally
+            {
+                SynchronizationContext.SetSynchronizationContext(previous);
+            }
+        }
+
+        [Fact]
+        public void ListKeepsOneEntryPerFileAndALayoutFileReplacesItsNamesakes()
+        {
+            using (PicWatchedFolderList list = new PicWatchedFolderList())
+            {
+                BaseFileItem photo = new BaseFileItem(Path.Combine(folder, "a.jpg"));
+                list.Add(photo, false);
+                list.Add(photo, true);
+                list.Add(new BaseFileItem(Path.Combine(folder, "b.jpg")), false);
+                Assert.Equal(new[] { "b.jpg", "a.jpg" }, Array.ConvertAll(list.AllFiles, f => f.FileName));
+                Assert.Null(list.SelectedFile);
+
+                list.Add(new LayoutFileItem(Path.Combine(folder, "layouts", "a.jpg")), true);
+                Assert.Equal(new[] { "a.jpg", "b.jpg" }, Array.ConvertAll(list.AllFiles, f => f.FileName));
+                Assert.IsType<LayoutFileItem>(list.SelectedFile);
+            }
+        }
+
+        [Fact]
+        public void DeleteButtonRemovesTheFileAndKeepsThePosition()
+        {
+            foreach (string name in new[] { "a.jpg", "b.jpg", "c.jpg" })
+                writeJpeg(name);
+            using (PicWatchedFolderList list = new PicWatchedFolderList())
+            using (System.Windows.Forms.Timer answer = new System.Windows.Forms.Timer { Interval = 100 })
+            {
+                list.AddRange(Array.ConvertAll(new[] { "c.jpg", "b.jpg", "a.jpg" }, n => new BaseFileItem(Path.Combine(folder, n))));
+                list.PicturesListBox.SelectedIndex = 1;
+                answer.Tick += (s, e) =>
+                {
+                    foreach (System.Windows.Forms.Form open in System.Windows.Forms.Application.OpenForms)
+                        if (open is FrmMessageBox box)
+                        {
+                            ((System.Windows.Forms.Button)box.AcceptButton).PerformClick();
+                            break;
+                        }
+                };
+                answer.Start();
+                ((System.Windows.Forms.Button)list.Controls.Find("deleteButton", true)[0]).PerformClick();
+
+                Assert.False(File.Exists(Path.Combine(folder, "b.jpg")));
+                Assert.Equal(new[] { "c.jpg", "a.jpg" }, Array.ConvertAll(list.AllFiles, f => f.FileName));
+                Assert.Equal("a.jpg", list.SelectedFile.FileName);
+            }
+        }
+
         [Fact]
         public void MissingFolderIsNotValid()
         {

@@ -240,6 +240,7 @@ namespace IdPhotos
             this.openButton.InvertTextColorIfNotOver = true;
             this.openButton.LookAndFeel.UseDefaultLookAndFeel = false;
             
+            this.openButton.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
             this.openButton.Location = new System.Drawing.Point(6, 469);
             this.openButton.Name = "openButton";
             this.openButton.Size = new System.Drawing.Size(423, 33);
@@ -260,6 +261,7 @@ namespace IdPhotos
             this.deleteButton.InvertedForeColor = System.Drawing.Color.White;
             this.deleteButton.InvertTextColorIfNotOver = true;
             this.deleteButton.LookAndFeel.UseDefaultLookAndFeel = false;             
+            this.deleteButton.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
             this.deleteButton.Location = new System.Drawing.Point(6, 507);
             this.deleteButton.Name = "deleteButton";
             this.deleteButton.Size = new System.Drawing.Size(423, 33);
@@ -301,6 +303,7 @@ namespace IdPhotos
             this.PicturesListBox.Appearance.BackColor = System.Drawing.Color.Transparent;
             this.PicturesListBox.Appearance.Options.UseBackColor = true;
             this.PicturesListBox.Appearance.Options.UseFont = true;
+            this.PicturesListBox.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
             this.PicturesListBox.Location = new System.Drawing.Point(6, 20);
             this.PicturesListBox.Name = "PicturesListBox";
             this.PicturesListBox.ItemHeight = 35;
@@ -371,6 +374,8 @@ namespace IdPhotos
                     e.Cache.DrawString(changeDateTime, new Font("微软雅黑", 8F), new SolidBrush(Color.White), new RectangleF(e.Bounds.X, e.Bounds.Y + 19, e.Bounds.Width, e.Bounds.Height));
                     e.Cache.FillRectangle(new SolidBrush(Color.White), new Rectangle(e.Bounds.X, e.Bounds.Y + e.Bounds.Height, e.Bounds.Width, 1));
                 }
+                // The row is drawn here; the list's own painting would draw the path over it.
+                e.Handled = true;
             }
         }
 
