@@ -55,22 +55,42 @@ namespace IdPhotos.Tests
         [Fact]
         public void MainWindowOpensTheStatisticsWindowFromItsLeftBar()
         {
-            // As Main does: the language first, then the window in the default frame style, shown.
-            MelnoLia.Lng.Initialize(Documents.ProgramMode.BrandName, AppDomain.CurrentDomain.BaseDirectory, new MelnoLia.LngResourceItem[0]);
-            MelnoLia.Lng.SetCurrent("en-US");
-            using (MainForm form = new MainForm(new string[0], CustomLookForm.FormStyles.Default))
+            // The main window hangs on the settings' static events for the life of the process,
+            // so it is built in a domain of its own.
+            AppDomain domain = AppDomain.CreateDomain("MainWindow", null, AppDomain.CurrentDomain.SetupInformation);
+            try
             {
-                form.Show();
-                Application.DoEvents();
+                MainWindowRun run = (MainWindowRun)domain.CreateInstanceAndUnwrap(typeof(MainWindowRun).Assembly.FullName, typeof(MainWindowRun).FullName);
+                Assert.Equal(typeof(StatisticsChildForm).FullName, run.ClickLeftBarButton("leftBar_StatsButton"));
+            }
+            finally
+            {
+                AppDomain.Unload(domain);
+            }
+        }
 
-                Control statsButton = form.Controls.Find("leftBar_StatsButton", true).Single();
-                // A mouse click on the button raises its Click.
-                typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(statsButton, new object[] { EventArgs.Empty });
-                Application.DoEvents();
+        public class MainWindowRun : MarshalByRefObject
+        {
+            /// <summary>
+            /// As Main does: the language first, then the window in the default frame style,
+            /// shown; the button is clicked and the child windows opened are named.
+            /// </summary>
+            public string ClickLeftBarButton(string buttonName)
+            {
+                MelnoLia.Lng.Initialize(Documents.ProgramMode.BrandName, AppDomain.CurrentDomain.BaseDirectory, new MelnoLia.LngResourceItem[0]);
+                MelnoLia.Lng.SetCurrent("en-US");
+                using (MainForm form = new MainForm(new string[0], CustomLookForm.FormStyles.Default))
+                {
+                    form.Show();
+                    Application.DoEvents();
 
-                Assert.Contains(form.MdiChildren, child => child is StatisticsChildForm);
-                MainForm.DiscardClosingQuestions = true;
-                form.Close();
+                    Control button = form.Controls.Find(buttonName, true).Single();
+                    // A mouse click on the button raises its Click.
+                    typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(button, new object[] { EventArgs.Empty });
+                    Application.DoEvents();
+
+                    return string.Join(",", form.MdiChildren.Select(child => child.GetType().FullName));
+                }
             }
         }
     }

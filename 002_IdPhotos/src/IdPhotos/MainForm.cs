@@ -2206,19 +2206,12 @@ ApplSettings.Default.BackPhotoFromArchiveSync = UC_CropBackPanel.IsAlignmentAndF
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ShowWatchedFoldersWindow() {
-            // The watched-folder window (HotFolderChildForm) does not compile yet: the folder's
-            // newest photo opens in the photo window.
-            showNewestPhotoOf(FilesCollector.Instance.WatchFolder);
+            showMdiChild<WatchedFolderChildForm>(() => new WatchedFolderChildForm());
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ShowWiFiFolderWindow() {
-            showNewestPhotoOf(FilesCollector.Instance.EyeFiCollector);
-        }
-
-        private void showNewestPhotoOf(FolderWatcher watcher) {
-            BaseFileItem newest = watcher != null ? watcher.GetNewestFileItem() : null;
-            OnCroppingNewFileInProgress(newest != null ? newest.Path : null);
+            showMdiChild<EyeFiFolderChildForm>(() => new EyeFiFolderChildForm());
         }
 
         /// <summary>
