@@ -1073,7 +1073,7 @@ calibrationForm.ShowDialog();
             if (PhotoPanel.current == null) {
                 //binary input file never opened, so we need to open default photo
 
-                if (filesToOpen != null) {
+                if (filesToOpen != null && filesToOpen.Length > 0) {
                     int count = filesToOpen.Length;
                     for (int i = 0; i < count; i++)
                         OnCroppingNewFileInProgress(filesToOpen[i]);
