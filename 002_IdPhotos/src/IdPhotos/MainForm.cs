@@ -763,7 +763,7 @@ this.firstShown = true;
                                         if (  !(f is BaseFileItem) )
                                             return false;
 
-                                        files.Add(f.FileName);
+                                        files.Add(f.FilePath);
                                         return false;
                                     });
 
@@ -785,7 +785,7 @@ this.firstShown = true;
                                 if (  !(f is BaseFileItem) )
                                     return false;
 
-                                files.Add(f.FileName);
+                                files.Add(f.FilePath);
                                 return false;
                             });
 
