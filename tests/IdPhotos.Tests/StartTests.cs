@@ -1,5 +1,6 @@
 using System;
 using System.Configuration;
+using System.Diagnostics;
 using System.IO;
 using IdPhotos.Classes.EDS;
 using MelnoLia;
@@ -12,21 +13,45 @@ namespace IdPhotos.Tests
     public class StartTests
     {
         [Fact]
-        public void SecondStartHandsItsArgumentsToTheFirstInstance()
+        public void SecondStartHandsItsFileToTheFirstInstance()
         {
-            Assert.False(SingleInstanceGuard.TryAcquire(false));
-            SingleInstanceGuard.ResetSignal();
-            RunSingnalArgs.LoadArguments();
+            // This test process is the first instance; the second start is the program itself.
+            AppData.IncludeCompanyName = false;
+            try
+            {
+                Assert.False(SingleInstanceGuard.TryAcquire(false));
+                RunSingnalArgs.LoadArguments();
+                string photo = Path.Combine(Path.GetTempPath(), "hand off.jpg");
 
-            // What Main does on a second start, once it finds the first instance.
-            string photo = Path.Combine(Path.GetTempPath(), "hand off.jpg");
-            RunSingnalArgs.SaveArguments(new[] { photo });
-            SingleInstanceGuard.Signal();
+                Assert.Equal(0, RunProgram("\"" + photo + "\""));
+                Assert.True(SingleInstanceGuard.IsSignaled());
+                Assert.Equal(new[] { photo }, RunSingnalArgs.LoadArguments());
+            }
+            finally
+            {
+                SingleInstanceGuard.ResetSignal();
+                AppData.IncludeCompanyName = true;
+            }
+        }
 
-            Assert.True(SingleInstanceGuard.IsSignaled());
-            Assert.Equal(new[] { photo }, RunSingnalArgs.LoadArguments());
-            SingleInstanceGuard.ResetSignal();
-            Assert.False(SingleInstanceGuard.IsSignaled());
+        [Fact]
+        public void SwitchesEndTheStartEarly()
+        {
+            Assert.Equal(255, RunProgram("-U"));
+            Assert.Equal(0, RunProgram("-Ac true false"));
+            Assert.Equal("True", OfflineApp.Settings.GetSetting(null, OfflineApp.KnownSettings.AppSettings, OfflineApp.OfflineSettings.SETTING_AUTOUPDATE));
+            Assert.Equal("False", OfflineApp.Settings.GetSetting(null, OfflineApp.KnownSettings.AppSettings, OfflineApp.OfflineSettings.SETTING_AUTOSUBSCHECK));
+        }
+
+        static int RunProgram(string arguments)
+        {
+            var start = new ProcessStartInfo("mono", "\"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "IdPhotos.exe") + "\" " + arguments) { UseShellExecute = false };
+            start.EnvironmentVariables["MONO_IOMAP"] = "all";
+            using (var program = Process.Start(start))
+            {
+                Assert.True(program.WaitForExit(60000));
+                return program.ExitCode;
+            }
         }
 
         [Fact]
