@@ -237,6 +237,22 @@ namespace IdPhotos
 				// given a live handle.
 				MouseIntercept.MainInterceptForm = form;
 
+				// The files a second start saved for this instance (RunSingnalArgs) open here, as the
+				// open-single-file command of another instance does in MainForm.WndProc.
+				System.Windows.Forms.Timer secondStartWatcher = new System.Windows.Forms.Timer();
+				secondStartWatcher.Interval = 500;
+				secondStartWatcher.Tick += delegate
+				{
+					if (SingleInstance.SingleInstanceGuard.IsSignaled())
+					{
+						SingleInstance.SingleInstanceGuard.ResetSignal();
+						foreach (string file in RunSingnalArgs.LoadArguments())
+							form.OnCroppingNewFileInProgress(CalrenixDocuments.ConvertPathToLoadToValidFile(file));
+						form.Activate();
+					}
+				};
+				secondStartWatcher.Start();
+
 				if(!MelnoLia.InternalDebug.InternalDebug.IsMelnoLiaMachine)
 					htManager = HookThread.CreateManager(form.Handle);
 
