@@ -142,6 +142,7 @@ namespace LanguageTranslation
                 string localText = LocalTextEdit.Text;
                 localText = localText.Replace(LineBreakMark, string.Empty);
                 m_dr.LocalText = localText;
+                m_dr.LocalTimestamp = DateTime.Now.ToString("s");
                 // LocalRefText records which reference text the translation was made for. It is
                 // left unchanged only while the entry is shown as out of date and the user chose
                 // to keep that status.
