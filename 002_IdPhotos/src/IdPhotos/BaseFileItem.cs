@@ -10,7 +10,7 @@ namespace IdPhotos
 	/// optional thumbnail and preview bitmaps. It is IDisposable because it can hold Bitmap
 	/// objects.
 	/// </summary>
-	public class BaseFileItem : IComparable<BaseFileItem>, IEquatable<BaseFileItem>, IDisposable
+	public partial class BaseFileItem : IComparable<BaseFileItem>, IEquatable<BaseFileItem>, IDisposable
 	{
 		private readonly string path;
 
@@ -55,6 +55,14 @@ namespace IdPhotos
 		public string FilePath => path;
 
 		public string FileName => System.IO.Path.GetFileName(path);
+
+		/// <summary>The file on disk.</summary>
+		public FileSystemInfo BaseFileInfo => new FileInfo(path);
+
+		/// <summary>When the file came into the folder (the time the lists show).</summary>
+		public DateTime ChangeTime => AddToFolderTime;
+
+		public string Name => FileName;
 
 		public string RelativePath
 		{

@@ -12,7 +12,7 @@ namespace IdPhotos.Properties
 {
 	[CompilerGenerated]
 	[GeneratedCode("Microsoft.VisualStudio.Editors.SettingsDesigner.SettingsSingleFileGenerator", "17.13.0.0")]
-	internal sealed class Settings : ApplicationSettingsBase
+	internal sealed partial class Settings : ApplicationSettingsBase
 	{
 		private static Settings defaultInstance;
 
@@ -859,6 +859,22 @@ namespace IdPhotos.Properties
 			set
 			{
 				this["WatchedFolderLimit"] = value;
+			}
+		}
+
+		[DefaultSettingValue("0")]
+		[DebuggerNonUserCode]
+		[UserScopedSetting]
+		[SettingsProvider(typeof(PTSettingsProvider))]
+		public int CameraType
+		{
+			get
+			{
+				return (int)this["CameraType"];
+			}
+			set
+			{
+				this["CameraType"] = value;
 			}
 		}
 
