@@ -114,18 +114,6 @@ namespace IdPhotos
         /// <summary>The reference language the edited one is translated from.</summary>
         public LngResource MasterResource { get; set; }
 
-        /// <summary>Shows how far the file's language is translated: its entries counted by state.</summary>
-        public void DisplayLanguageStat()
-        {
-            int[] counts = new int[4];
-            foreach (LngResourceItem item in fileLanguage.Items)
-                counts[(int)item.TranslationState]++;
-            XtraMessageBox.Show(this, string.Format("{0}\r\nEntries: {1}\r\nTranslated: {2}\r\nUntranslated: {3}\r\nOut of date: {4}",
-                                fileLanguage.DisplayName, fileLanguage.Items.Count, counts[(int)LngResourceItem.TranslationStates.Translated],
-                                counts[(int)LngResourceItem.TranslationStates.Untranslated], counts[(int)LngResourceItem.TranslationStates.OutOfDate]),
-                                "Language statistics", MessageBoxButtons.OK, MessageBoxIcon.Information);
-        }
-
         /// <summary>
         /// Setup visual properties like colors, fonts from central themes manager
         /// </summary>
