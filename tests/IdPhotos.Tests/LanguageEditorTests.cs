@@ -36,6 +36,7 @@ namespace IdPhotos.Tests
             Assert.Equal("Schließen", reloaded.Items.Find(i => i.ID == "Exception:Close").LocalText);
             Assert.Equal("Programmfehler", reloaded.Items.Find(i => i.ID == "Exception:Title").LocalText);
             Assert.Equal(LngResource.LoadFromFile(englishFile).Count, reloaded.Count);
+            Directory.Delete(dir, true);
         }
 
         [Fact]
@@ -50,6 +51,7 @@ namespace IdPhotos.Tests
             Assert.Equal("Program error", Lng.ILGetString("Exception:Title"));
             Lng.Initialize("IdPhotos", AppDomain.CurrentDomain.BaseDirectory, new LngResourceItem[0]);
             Lng.SetCurrent("en-US");
+            Directory.Delete(dir, true);
         }
 
         [Fact]
