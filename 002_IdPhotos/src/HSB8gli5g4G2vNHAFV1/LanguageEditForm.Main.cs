@@ -13,6 +13,18 @@ namespace IdPhotos
     public partial class LanguageEditForm
     {
         /// <summary>
+        /// Shows how many texts of the language are in each translation state.
+        /// </summary>
+        public void DisplayLanguageStat()
+        {
+            StringBuilder text = new StringBuilder(fileLanguage.DisplayName + "\n");
+            foreach (var state in fileLanguage.Items.GroupBy(item => item.TranslationState).OrderBy(g => g.Key))
+                text.Append("\n" + state.Key + ": " + state.Count());
+            text.Append("\n\n" + fileLanguage.Items.Count);
+            MessageBox.Show(text.ToString(), Text);
+        }
+
+        /// <summary>
         /// Writes the language's texts (section, id, text) to a tab-separated file for the service API.
         /// </summary>
         public void ExportDataToAPI()
