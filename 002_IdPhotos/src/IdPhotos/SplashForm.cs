@@ -39,9 +39,9 @@ namespace IdPhotos
 
 		public static void AbortIt()
 		{
-			Application.Idle -= application_Idle;
 			if (splash != null)
 			{
+				Application.Idle -= application_Idle;
 				splash.Close();
 				splash = null;
 			}
