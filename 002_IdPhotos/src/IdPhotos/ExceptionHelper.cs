@@ -60,10 +60,9 @@ namespace IdPhotos
             msgLabel.Name = "msgLabel";
             msgLabel.AutoSize = true;
 
-            // Takes the colour from the first open form, which must have a Label named
-            // "MainTitleLabel". If that form has no such control, the cast or the ForeColor read
-            // throws.
-            if (Application.OpenForms.Count > 0)
+            // Takes the colour from the first open form's Label named "MainTitleLabel", when it
+            // has one.
+            if (Application.OpenForms.Count > 0 && Application.OpenForms[0].Controls["MainTitleLabel"] is Label)
             {
                 msgLabel.ForeColor = ((Label)Application.OpenForms[0].Controls["MainTitleLabel"]).ForeColor;
             }
