@@ -98,5 +98,24 @@ namespace IdPhotos.Tests
                 if (kept != null) File.WriteAllText(file, kept); else File.Delete(file);
             }
         }
+    
+        [Fact]
+        public void TheErrorDialogOpensOverAWindowWithoutATitleLabel()
+        {
+            // Before: the dialog read the first open window's "MainTitleLabel" and failed when the
+            // main window had none, so an error ended the program in the fatal-error box.
+            using (var mainWindow = new System.Windows.Forms.Form())
+            using (var closer = new System.Windows.Forms.Timer { Interval = 500 })
+            {
+                mainWindow.Show();
+                closer.Tick += (s, e) =>
+                {
+                    foreach (System.Windows.Forms.Form f in System.Windows.Forms.Application.OpenForms)
+                        if (f != mainWindow) { f.Close(); break; }
+                };
+                closer.Start();
+                Assert.Equal(System.Windows.Forms.DialogResult.Cancel, ExceptionHelper.ShowExceptionDialog(new Exception("test"), "test"));
+            }
+        }
     }
 }
