@@ -31,18 +31,24 @@ namespace IdPhotos.Tests
                 var settings = Properties.Settings.Default;
                 saved = names.Select(n => (string)settings[n]).ToArray();
                 for (int i = 0; i < names.Length; i++)
+                {
                     settings[names[i]] = "http://127.0.0.1:" + Port + paths[i];
+                    settings.PropertyValues[names[i]].IsDirty = false; // never saved into the user's settings
+                }
                 if (host == null)
                     host = Servers.StandIns.StartHttp(Data, Port);
             }
         }
 
-        /// <summary>Puts the settings back, so that a test saving the settings does not keep the stand-ins' port.</summary>
+        /// <summary>Puts the settings back as they were.</summary>
         public static void Restore()
         {
             lock (Data)
                 for (int i = 0; i < names.Length; i++)
+                {
                     Properties.Settings.Default[names[i]] = saved[i];
+                    Properties.Settings.Default.PropertyValues[names[i]].IsDirty = false;
+                }
         }
     }
 
