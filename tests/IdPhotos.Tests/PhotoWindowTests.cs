@@ -50,6 +50,11 @@ namespace IdPhotos.Tests
                 Assert.Same(spec, box.IdSpecification);
                 Assert.Equal(PhotoBox.CropErrors.None, box.CropError);
 
+                // raising the brightness slider brightens the preview
+                int before = box.PreviewPhoto.Image.GetPixel(20, 20).R;
+                Field<IdPhotos.CustomControls.CorrTrackBar>(form, "acExposureTrackBar").Value = 60;
+                Assert.True(box.PreviewPhoto.Image.GetPixel(20, 20).R > before);
+
                 string output = Path.Combine(Path.GetTempPath(), "photo-window-out.jpg");
                 File.Delete(output);
                 Call(form, "doSaveFile", output, ImageFileFormat.JpegFile, PhotosSelectionMessageBox.RenderType.FullProcessed);

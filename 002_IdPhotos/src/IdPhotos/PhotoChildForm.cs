@@ -1268,11 +1268,9 @@ namespace IdPhotos
             if (v.Length < 14)
                 return;
             BitmapCorrections c = this.photoBox.PhotoCorrections;
-            c.BeginUpdate();
             c.Temp = v[0]; c.Tint = v[1]; c.Exposure = v[2]; c.Contrast = v[3]; c.Highlights = v[4]; c.Shadows = v[5];
             c.Whites = v[6]; c.Blacks = v[7]; c.Red = v[8]; c.Green = v[9]; c.Blue = v[10]; c.Saturation = v[11];
             c.Sharpness = v[12]; c.BWMode = v[13];
-            c.EndUpdate();
             this.acRestoreFromBitmapCorrectionsObject(c);
         }
 
@@ -1407,7 +1405,6 @@ namespace IdPhotos
             if (this.photoBox.Mode != Package.PhotoBox.Modes.ColorCorrections)
                 this.photoBox.Mode = Package.PhotoBox.Modes.ColorCorrections;
             BitmapCorrections c = this.photoBox.PhotoCorrections;
-            c.BeginUpdate();
             c.Temp = this.acTempTrackBar.Value;
             c.Tint = this.acTintTrackBar.Value;
             c.Exposure = this.acExposureTrackBar.Value;
@@ -1421,7 +1418,6 @@ namespace IdPhotos
             c.Blue = this.acBlueTrackBar.Value;
             c.Saturation = this.acSaturationTrackBar.Value;
             c.Sharpness = this.acSharpnessTrackBar.Value;
-            c.EndUpdate();
         }
         #endregion
         /// <summary>
@@ -1558,7 +1554,8 @@ namespace IdPhotos
         private void photoBox_OnCropErrorChanged(object sender, EventArgs e)
         {
             string text = null;
-            switch (this.photoBox.PhotoFile != null && this.currentIdSpec != null ? this.photoBox.CropError : Package.PhotoBox.CropErrors.None) {
+            // Without a placed crop frame (no face yet) there is nothing to check.
+            switch (this.photoBox.PhotoFile != null && this.currentIdSpec != null && !this.photoBox.CropFrame.IsEmpty ? this.photoBox.CropError : Package.PhotoBox.CropErrors.None) {
                 case Package.PhotoBox.CropErrors.TooLowResolution:
                     text = "The photo's resolution is too low for this format.";
                     break;
@@ -2129,20 +2126,20 @@ namespace IdPhotos
             this.opErrorPanel.Visible = false;
             this.opErrorInfo_lngi.Dock = System.Windows.Forms.DockStyle.Fill;
             this.opErrorInfo_lngi.ForeColor = System.Drawing.Color.DarkOrange;
+            this.opErrorInfo_lngi.TextRenderColorIntent = System.Drawing.Color.DarkOrange;
             this.opErrorInfo_lngi.Name = "opErrorInfo_lngi";
             this.opErrorIgnoreButton.Text = "OK";
             this.opErrorIgnoreButton.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.opErrorIgnoreButton.Click += new System.EventHandler(this.opErrorIgoreButton_Click);
             this.opErrorPanel.Controls.Add(this.opErrorInfo_lngi);
             this.opErrorPanel.Controls.Add(this.opErrorIgnoreButton);
-            foreach (System.Windows.Forms.Control c in new System.Windows.Forms.Control[] { this.opOpenFileButton, this.opIDGridLookUpEdit_lngi,
+            foreach (System.Windows.Forms.Control c in System.Linq.Enumerable.Reverse(new System.Windows.Forms.Control[] { this.opOpenFileButton, this.opIDGridLookUpEdit_lngi,
                 this.opClientNameLabel, this.opClientNameTextBox_lngi, this.opGroupLoadPanel, this.crRotatePanel, this.crPositionPanel, this.panel4,
-                this.crErrorPanel, this.opErrorPanel }) {
-                // Docked to the top in reverse order, so they stand top-down in the order listed.
+                this.crErrorPanel, this.opErrorPanel })) {
+                // Docked to the top; the last added docks first, so they are added in reverse.
                 if (c.Height < 24) c.Height = 24;
                 c.Dock = System.Windows.Forms.DockStyle.Top;
                 this.contextPanel.Controls.Add(c);
-                c.BringToFront();
             }
             //
             // acFunctionsPanel_lngi: the right side, colour and output
