@@ -60,6 +60,7 @@ namespace DevExpress.XtraEditors
     {
         internal BaseStyleControlViewInfo viewInfo;
         bool hot, pressed;
+        Color foreBeforeHover;
 
         public SimpleButton()
         {
@@ -68,7 +69,7 @@ namespace DevExpress.XtraEditors
 
         protected virtual BaseStyleControlViewInfo CreateViewInfo() { return new SimpleButtonViewInfo(this); }
 
-        public BaseStyleControlViewInfo ViewInfo { get { return viewInfo ?? (viewInfo = CreateViewInfo()); } }
+        protected BaseStyleControlViewInfo ViewInfo { get { return viewInfo ?? (viewInfo = CreateViewInfo()); } }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public AppearanceObject AppearanceHovered { get; } = new AppearanceObject();
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
@@ -83,7 +84,7 @@ namespace DevExpress.XtraEditors
         public BorderStyles ButtonStyle { get; set; }
 
         /// <summary>Mouse and press state, as the painters read it.</summary>
-        public ObjectState State
+        internal ObjectState State
         {
             get
             {
@@ -92,8 +93,21 @@ namespace DevExpress.XtraEditors
             }
         }
 
-        protected override void OnMouseEnter(EventArgs e) { hot = true; Invalidate(); base.OnMouseEnter(e); }
-        protected override void OnMouseLeave(EventArgs e) { hot = false; Invalidate(); base.OnMouseLeave(e); }
+        protected override void OnMouseEnter(EventArgs e)
+        {
+            hot = true;
+            if (!AppearanceHovered.ForeColor.IsEmpty) { foreBeforeHover = ForeColor; ForeColor = AppearanceHovered.ForeColor; }
+            Invalidate();
+            base.OnMouseEnter(e);
+        }
+
+        protected override void OnMouseLeave(EventArgs e)
+        {
+            hot = false;
+            if (!AppearanceHovered.ForeColor.IsEmpty && !foreBeforeHover.IsEmpty) ForeColor = foreBeforeHover;
+            Invalidate();
+            base.OnMouseLeave(e);
+        }
         protected override void OnMouseDown(MouseEventArgs e) { if (e.Button == MouseButtons.Left) { pressed = true; Invalidate(); } base.OnMouseDown(e); }
         protected override void OnMouseUp(MouseEventArgs e) { pressed = false; Invalidate(); base.OnMouseUp(e); }
 
@@ -267,7 +281,7 @@ namespace DevExpress.XtraEditors
             {
                 if (!b.Visible || b.Kind == ButtonPredefines.Combo && Editor is ComboBox) continue;
                 var eb = b;
-                var btn = new Button { Text = b.Image != null ? "" : b.Kind == ButtonPredefines.Ellipsis ? "…" : b.Kind == ButtonPredefines.Plus ? "+" : b.Kind == ButtonPredefines.Delete ? "×" : b.Caption, Image = b.Image, Width = 22, Dock = DockStyle.Right, TabStop = false };
+                var btn = new Button { Text = b.Image != null ? "" : b.Kind == ButtonPredefines.Ellipsis ? "..." : b.Kind == ButtonPredefines.Plus ? "+" : b.Kind == ButtonPredefines.Delete ? "x" : b.Kind == ButtonPredefines.Combo ? "v" : b.Caption, Image = b.Image, Width = 22, Dock = DockStyle.Right, TabStop = false };
                 btn.Click += (s, e) => OnButtonClick(eb);
                 shown.Add(btn);
                 Controls.Add(btn);
@@ -547,9 +561,11 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>A panel with an optional border.</summary>
-    public class PanelControl : Panel
+    public class PanelControl : Panel, ISupportInitialize
     {
         BorderStyles borderStyle = BorderStyles.Default;
+        public void BeginInit() { }
+        public void EndInit() { }
         public PanelControl()
         {
             Appearance.Changed += (s, e) => { Appearance.ApplyTo(this); Invalidate(); };
@@ -608,13 +624,34 @@ namespace DevExpress.XtraEditors
 
     public class SplitContainerControl : SplitContainer
     {
-        public int SplitterPosition { get { return SplitterDistance; } set { SplitterDistance = value; } }
+        int pending = -1;
+
+        /// <summary>The splitter distance; a position the current size cannot take yet is applied once the control is large enough.</summary>
+        public int SplitterPosition
+        {
+            get { return pending >= 0 ? pending : SplitterDistance; }
+            set { pending = value; ApplyPending(); }
+        }
+
+        void ApplyPending()
+        {
+            int length = Orientation == System.Windows.Forms.Orientation.Vertical ? Width : Height;
+            if (pending < 0 || pending < Panel1MinSize || pending > length - Panel2MinSize - SplitterWidth) return;
+            SplitterDistance = pending;
+            pending = -1;
+        }
+
+        protected override void OnSizeChanged(EventArgs e) { base.OnSizeChanged(e); ApplyPending(); }
     }
 
     /// <summary>A list box; DrawItem hands over the owner-drawn item.</summary>
-    public class ListBoxControl : ListBox
+    public class ListBoxControl : ListBox, ISupportInitialize
     {
         public ListBoxControl() { Appearance.Changed += (s, e) => { Appearance.ApplyTo(this); Invalidate(); }; }
+        public void BeginInit() { }
+        public void EndInit() { }
+        /// <summary>A WinForms list box can't be see-through: a transparent colour is drawn opaque (Transparent: white).</summary>
+        public override Color BackColor { get { return base.BackColor; } set { base.BackColor = Color.FromArgb(255, value); } }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public int ItemCount { get { return Items.Count; } }
         public new BorderStyles BorderStyle { get { return base.BorderStyle == System.Windows.Forms.BorderStyle.None ? BorderStyles.NoBorder : BorderStyles.Default; } set { base.BorderStyle = value == BorderStyles.NoBorder ? System.Windows.Forms.BorderStyle.None : System.Windows.Forms.BorderStyle.FixedSingle; } }

@@ -19,9 +19,11 @@ namespace DevExpress.XtraTab
     }
 
     /// <summary>A tab control whose pages can be hidden (PageVisible) and whose page changes are raised as SelectedPageChanging/Changed.</summary>
-    public class XtraTabControl : TabControl
+    public class XtraTabControl : TabControl, System.ComponentModel.ISupportInitialize
     {
         readonly List<TabPage> order = new List<TabPage>();
+        public void BeginInit() { }
+        public void EndInit() { }
         TabPage previous;
         DefaultBoolean showTabHeader = DefaultBoolean.Default;
 
@@ -53,7 +55,7 @@ namespace DevExpress.XtraTab
         {
             base.OnControlAdded(e);
             if (e.Control is TabPage p && !order.Contains(p)) order.Add(p);
-            if (e.Control is XtraTabPage xp) xp.Owner = this;
+            if (e.Control is XtraTabPage xp) { xp.Owner = this; if (!xp.PageVisible) TabPages.Remove(xp); }
         }
 
         internal void SetPageVisible(TabPage page, bool visible)
