@@ -73,6 +73,14 @@ namespace IdPhotos.Tests
                 var box = Field<PhotoBox>(form, "photoBox");
                 Assert.Equal(PhotoBox.Modes.LeftEyeSelection, box.Mode);
                 Assert.NotEqual("", Field<MelnoLia.Controls.BulletLabel>(form, "opErrorInfo_lngi").Text);
+
+                // a click in the photo box places the left eye, in preview pixels
+                box.Dock = DockStyle.None;
+                box.Size = new Size(400, 400);
+                typeof(Control).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(box, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 200, 200, 0) });
+                Assert.Equal(box.PhotoFile.Preview.Width / 2f, box.LeftEye.X, 0);
+                Assert.Equal(box.PhotoFile.Preview.Height / 2f, box.LeftEye.Y, 0);
             }
         }
     }

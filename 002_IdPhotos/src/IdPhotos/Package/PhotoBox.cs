@@ -309,6 +309,20 @@ namespace IdPhotos.Package {
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void OnMouseDown(MouseEventArgs e) {
+            base.OnMouseDown(e);
+            // In the eye steps a click places that eye (by hand, when detection found none); the
+            // client point is taken back through the fit-and-centre of OnPaint to preview pixels.
+            if (this.photoFile == null || this.photoFile.Preview == null || e.Button != MouseButtons.Left) {
+                return;
+            }
+            float scale = this.drawScale;
+            PointF p = new PointF((e.X - (this.ClientSize.Width - this.photoFile.Preview.Width * scale) / 2) / scale,
+                                  (e.Y - (this.ClientSize.Height - this.photoFile.Preview.Height * scale) / 2) / scale);
+            if (this.mode == Modes.LeftEyeSelection) {
+                this.LeftEye = p;
+            } else if (this.mode == Modes.RightEyeSelection) {
+                this.RightEye = p;
+            }
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void OnMouseDoubleClick(MouseEventArgs e) {
