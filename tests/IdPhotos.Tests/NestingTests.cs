@@ -194,5 +194,22 @@ namespace IdPhotos.Tests
                 Assert.True(at(73.5f, 87.5f).R > 180);
             }
         }
+
+        [Fact]
+        public void PrintWindowInTheMainWindowTakesThePhotoPreparedInThePhotoWindow()
+        {
+            IdPhotos.Documents.IdCollection.Initialize(false, null, null, "EN");
+            string path = TempFile("face.jpg");
+            using (var bmp = ImagingTests.DrawFace())
+                bmp.Save(path, ImageFormat.Jpeg);
+            using (var main = new System.Windows.Forms.Form { IsMdiContainer = true })
+            using (var photoWindow = new PhotoChildForm(path, PhotoBox.Modes.PreloadFile) { MdiParent = main })
+            using (var printWindow = new PrintChildForm { MdiParent = main })
+            {
+                printWindow.RefreshContetnt();
+                Assert.NotNull(photoWindow.PhotoFile);
+                Assert.Same(photoWindow.PhotoFile, Assert.Single(printWindow.Photos));
+            }
+        }
     }
 }
