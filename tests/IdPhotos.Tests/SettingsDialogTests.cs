@@ -68,5 +68,24 @@ namespace IdPhotos.Tests
             Assert.Equal(HelperClasses.GDPRManger.RiskType.HighRisk, HelperClasses.GDPRManger.Instance.Risk(HelperClasses.GDPRManger.PropType.ExportToFile));
             settings.GDPRExportToFile = old;
         }
+    
+
+        [Fact]
+        public void SettingsAskForTheStoredUserPasswordOnlyWhenChosen()
+        {
+            var settings = Settings.Default;
+            PasswordProtection.PasswordGate.StorePassword("s3cret");
+            Assert.True(PasswordProtection.PasswordGate.VerifyPassword("s3cret"));
+            Assert.False(PasswordProtection.PasswordGate.VerifyPassword("s3cret "));
+            Assert.False(PasswordProtection.PasswordGate.VerifyPassword(""));
+            settings.UsePasswordForSettings = 2;
+            Assert.False(PasswordProtection.PasswordGate.IsPasswordRequiredForSettings());
+            settings.UsePasswordForSettings = 1;
+            Assert.True(PasswordProtection.PasswordGate.IsPasswordRequiredForSettings());
+            PasswordProtection.PasswordGate.StorePassword("");
+            settings.UsePasswordForSettings = 0;
+            settings.Save();
+            Assert.False(PasswordProtection.PasswordGate.HasUserPassword());
+        }
     }
 }

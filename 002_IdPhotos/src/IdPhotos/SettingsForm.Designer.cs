@@ -1228,8 +1228,11 @@ namespace IdPhotos
 			this.simpleButton1.Text = "Cancel";
 			this.simpleButton1.DialogResult = System.Windows.Forms.DialogResult.Cancel;
 			this.resetSimpleButton.Text = "Reset";
-			this.okButton.Click += this.okButton_Click;
-			this.resetSimpleButton.Click += this.resetSimpleButton_Click;
+			foreach (DevExpress.XtraEditors.ComboBoxEdit box in new[] { this.adminStartProgramCBox, this.adminSettingsCBox, this.adminExitCBox, this.adminStatisticsCBox, this.adminLicenseCBox })
+			{
+				box.Properties.Items.AddRange(new object[] { "No password", "User password", "Administrator password" });
+				box.SelectedIndexChanged += this.passwordCBox_SelectedIndexChanged;
+			}
 			// form
 			this.tabControl.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.tabControl.Name = "tabControl";

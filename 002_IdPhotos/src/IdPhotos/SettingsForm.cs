@@ -26,6 +26,8 @@ using IdPhotos.Properties;
 using MelnoLia.Controls;
 using MelnoLia.ExDevExpressControls;
 
+using PasswordProtection;
+
 namespace IdPhotos
 {
 	public partial class SettingsForm : XtraForm
@@ -190,6 +192,9 @@ namespace IdPhotos
 		{
 			// The form is disposed when the using block ends. GlobalsConfig is written to disk
 			// only when the dialog returns OK.
+			if (PasswordGate.IsPasswordRequiredForSettings() && !PasswordGate.IsAccessGranted())
+				return DialogResult.Cancel;
+
 			using (var form = new SettingsForm())
 			{
 				form.LookAndFeel.ParentLookAndFeel = pxColors.MYLOOK;
@@ -311,6 +316,7 @@ namespace IdPhotos
 			tetheredHoldTimeSpinEdit_lngi.Value = settings.holdPreviewAfterShot;
 
 			ForwardValuesToGdprTab();
+			refreshAccessCtrls(false);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -409,6 +415,12 @@ namespace IdPhotos
 			settings.cameraTemporaryFolder = tetheredStorageTextEdit.Text;
 			settings.cameraSettingsReadOnly = tetheredSettingsReadOnlyCBox.Checked;
 			settings.holdPreviewAfterShot = (int)tetheredHoldTimeSpinEdit_lngi.Value;
+
+			settings.UsePasswordForStart = adminStartProgramCBox.SelectedIndex;
+			settings.UsePasswordForSettings = adminSettingsCBox.SelectedIndex;
+			settings.UsePasswordForClose = adminExitCBox.SelectedIndex;
+			settings.UsePasswordForStatistics = adminStatisticsCBox.SelectedIndex;
+			settings.UsePasswordForLicense = adminLicenseCBox.SelectedIndex;
 
 			ForwardValuesFromGdprTab();
 			settings.Save();
@@ -583,6 +595,18 @@ namespace IdPhotos
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void refreshAccessCtrls(bool onlyPassInfo)
 		{
+			admin_UserPassSetInfoLabel.Text = actrlSettingUserPassChangeButton.Text = PasswordGate.HasUserPassword() ? "Clear user password" : "Set user password";
+			if (onlyPassInfo)
+				return;
+
+			lockACtrlEvent = true;
+			Settings settings = Settings.Default;
+			adminStartProgramCBox.SelectedIndex = Math.Max(0, settings.UsePasswordForStart);
+			adminSettingsCBox.SelectedIndex = Math.Max(0, settings.UsePasswordForSettings);
+			adminExitCBox.SelectedIndex = Math.Max(0, settings.UsePasswordForClose);
+			adminStatisticsCBox.SelectedIndex = Math.Max(0, settings.UsePasswordForStatistics);
+			adminLicenseCBox.SelectedIndex = Math.Max(0, settings.UsePasswordForLicense);
+			lockACtrlEvent = false;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -593,11 +617,23 @@ namespace IdPhotos
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void actrlSettingUserPassChangeButton_Click(object sender, EventArgs e)
 		{
+			if (PasswordGate.HasUserPassword())
+				UserChangePasswordForm.ExecuteToClear(this);
+			else
+				UserChangePasswordForm.ExecuteToSet(this);
+			refreshAccessCtrls(true);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void passwordCBox_SelectedIndexChanged(object sender, EventArgs e)
 		{
+			// Asking for a password where none is set yet sets one first; refusing takes the choice back.
+			ComboBoxEdit box = (ComboBoxEdit)sender;
+			if (lockACtrlEvent || box.SelectedIndex != 1 || PasswordGate.HasUserPassword())
+				return;
+			if (!UserChangePasswordForm.ExecuteToSet(this))
+				box.SelectedIndex = 0;
+			refreshAccessCtrls(true);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
