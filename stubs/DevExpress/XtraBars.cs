@@ -182,7 +182,7 @@ namespace DevExpress.XtraBars.Ribbon
     }
 
     /// <summary>The application menu: a context menu of bar items.</summary>
-    public class ApplicationMenu : Component, ISupportInitialize
+    public partial class ApplicationMenu : Component, ISupportInitialize
     {
         readonly ContextMenuStrip menu = new ContextMenuStrip();
         public ApplicationMenu() : this(null) { }

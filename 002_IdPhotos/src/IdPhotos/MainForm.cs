@@ -1206,6 +1206,9 @@ calibrationForm.ShowDialog();
             if (Settings.Default.AddVisualGlitterSound == true) {
                 Sound.PlayMP3(new Sound.MP3Handler(PhotoPanel.ButtonSoundProcessed), Resources.sound_menu, ApplSettings.Default.SoundOnMenuSelectedCountOfTimes);
             }
+
+            // The application menu opens beside the button.
+            this.applicationMenu.ShowPopup(this.leftBar_MenuButton.PointToScreen(new Point(this.leftBar_MenuButton.Width, 0)));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
