@@ -468,7 +468,9 @@ Settings.Default.SettingsLoaded += delegate {
                 };
 
 // Subscribe before initWhenUnknownLicence, so a result raised during that call is not missed.
-licenceObj.LicenceVerificationAsyncResult += this.licenceVerificationAsyncResult;
+// The result comes on the licence's worker thread; the window handles it on its own thread.
+SynchronizationContext uiContext = SynchronizationContext.Current;
+licenceObj.LicenceVerificationAsyncResult += result => uiContext.Post(state => this.licenceVerificationAsyncResult(result), null);
                 licenceObj.initWhenUnknownLicence();
 
                 string snStr = licenceObj.GetSerialNumber();
@@ -1836,10 +1838,16 @@ this.purchaseButton.Visible = false;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void showActivationForm(ActivationForm.Mode mode) {
+            ActivationForm activationForm = new ActivationForm(licenceObj, mode);
+            // A finished activation is verified again; its result switches the view.
+            if (activationForm.ShowDialog(this) == DialogResult.OK)
+                licenceObj.CheckActualizationRequest();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void showUninstallForm() {
+            DeactivationForm deactivationForm = new DeactivationForm(licenceObj);
+            deactivationForm.ShowDialog(this);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -1875,8 +1883,9 @@ this.purchaseButton.Visible = false;
             statsDBName = "IDP_Stats";
             statsDemoDBName = "IDP_DemoStats_2_0";
 
-            // Creates the database file on first start; an existing one is used as it is.
-            StatisticsStorage.StatisticsDb.InitializeDatabase(false, MelnoLia.Settings.AppData.GetAppDataPath(), statsDBName);
+            // Creates the database file on first start; an existing one is used as it is. Demo mode
+            // keeps its orders in a database of its own.
+            StatisticsStorage.StatisticsDb.InitializeDatabase(false, MelnoLia.Settings.AppData.GetAppDataPath(), licenceObj.DemoMode ? statsDemoDBName : statsDBName);
         }
 
         #region PPPS Reporting
