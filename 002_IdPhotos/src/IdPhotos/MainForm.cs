@@ -466,6 +466,9 @@ Settings.Default.SettingsLoaded += delegate {
 
                     this.MinimumSize = new System.Drawing.Size(1024, 768);
                 };
+// The start has read the settings before this handler was attached, so SettingsLoaded does not
+// come at start: the statistics database is opened here (a later SettingsLoaded leaves it open).
+initializeStatisticDB();
 
 // Subscribe before initWhenUnknownLicence, so a result raised during that call is not missed.
 // The result comes on the licence's worker thread; the window handles it on its own thread.
