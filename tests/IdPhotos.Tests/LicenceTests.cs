@@ -1,9 +1,11 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
+using System.Windows.Forms;
 using LIC3;
 using Xunit;
 
@@ -46,6 +48,42 @@ namespace IdPhotos.Tests
             Assert.True(reported.Wait(10000));
             Assert.Equal(LicenceObject.Result.NotFound, result);
             Assert.True(PassfotoLicenceObject.DemoMode);
+        }
+
+        [Fact]
+        public void MainWindowStartsWithItsDemoPanel()
+        {
+            AppDomain domain = AppDomain.CreateDomain("MainWindowLicence", null, AppDomain.CurrentDomain.SetupInformation);
+            try
+            {
+                var run = (MainWindowStart)domain.CreateInstanceAndUnwrap(typeof(MainWindowStart).Assembly.FullName, typeof(MainWindowStart).FullName);
+                Assert.Equal("demo NotFound, demo panel shown", run.LicenceState());
+            }
+            finally
+            {
+                AppDomain.Unload(domain);
+            }
+        }
+
+        public class MainWindowStart : MarshalByRefObject
+        {
+            public string LicenceState()
+            {
+                MelnoLia.Lng.Initialize(Documents.ProgramMode.BrandName, AppDomain.CurrentDomain.BaseDirectory, new MelnoLia.LngResourceItem[0]);
+                MelnoLia.Lng.SetCurrent("en-US");
+                using (MainForm form = new MainForm(new string[0], MelnoLia.CustomLookControls.CustomLookForm.FormStyles.Default))
+                {
+                    form.Show();
+                    Control demoPanel = form.Controls.Find("demoModePanel", true).Single();
+                    // The licence result comes from the licence's worker thread through the window's queue.
+                    for (int i = 0; i < 200 && !demoPanel.Visible; i++)
+                    {
+                        Application.DoEvents();
+                        Thread.Sleep(50);
+                    }
+                    return (PassfotoLicenceObject.DemoMode ? "demo " : "licensed ") + PassfotoLicenceObject.ActualResult + (demoPanel.Visible ? ", demo panel shown" : ", no demo panel");
+                }
+            }
         }
 
         [Fact]
