@@ -45,9 +45,8 @@ namespace IdPhotos
         {
             InitializeComponent();
 
-            dateFilterControl = new IdPhotos.Statistics.DateFilterControl();
-            dateFilterControl.Dock = DockStyle.Left;
-            controlPanel.Controls.Add(dateFilterControl);
+            // The period is chosen in the control dropped down from the window's period editor.
+            dateFilterControl = new IdPhotos.Statistics.DateFilterControl(ribbonDatePopupContainerEdit);
         }
 
         /// <summary>
@@ -545,6 +544,8 @@ namespace IdPhotos
         
         private void dateFilterControl_DateFilterChanged(object sender, EventArgs e)
         {
+            // The grids take the new period too, also when the grouping stays the same.
+            RefreshData();
             dataBindingSource_CurrentItemChanged(sender, e);
         }
 

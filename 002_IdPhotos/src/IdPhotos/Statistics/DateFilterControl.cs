@@ -351,14 +351,14 @@ namespace IdPhotos.Statistics
         }
 
         /// <summary>
-        /// The control docked in a window rather than dropped down from an editor: every period
-        /// type is offered, the last 7 days first.
+        /// The control dropped down from a window's period editor: every period type is offered,
+        /// the last 7 days first.
         /// </summary>
-        public DateFilterControl()
-            : this(new PopupContainerEdit(), allFilterTypes(), DateFilterType.PeriodLast7Days)
+        public DateFilterControl(PopupContainerEdit popupEdit)
+            : this(popupEdit, allFilterTypes(), DateFilterType.PeriodLast7Days)
         {
-            // Apply and Cancel close the owner's popup; docked, there is none open.
-            popupContainer.OwnerEdit = new PopupContainerEdit();
+            // Apply and Cancel close the owner's popup.
+            popupContainer.OwnerEdit = popupEdit;
         }
 
         private static DateFilterAllowTypes allFilterTypes()
