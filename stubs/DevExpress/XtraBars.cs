@@ -200,6 +200,7 @@ namespace DevExpress.XtraBars.Ribbon
         /// <summary>The menu now open, or null.</summary>
         public ApplicationMenu OpenedMenu { get { return menu.Visible ? this : null; } }
         public void HidePopup() { menu.Close(); }
+        public void ShowPopup(Point screenPoint) { menu.Show(screenPoint); }
         public void BeginInit() { }
         public void EndInit() { }
         protected override void Dispose(bool disposing) { if (disposing) menu.Dispose(); base.Dispose(disposing); }

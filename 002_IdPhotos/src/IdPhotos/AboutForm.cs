@@ -13,6 +13,7 @@ namespace IdPhotos
 	{
 		private readonly Label infoLabel = new Label();
 		private readonly Button okButton = new Button();
+		private readonly Button legalButton = new Button();
 
 		public AboutForm()
 		{
@@ -35,6 +36,10 @@ namespace IdPhotos
 			okButton.Text = "OK";
 			okButton.DialogResult = DialogResult.OK;
 			AcceptButton = okButton;
+			legalButton.SetBounds(20, 155, 120, 28);
+			legalButton.Text = "Legal notices";
+			legalButton.Click += (s, e) => LegalNoticesForm.ShowLegalNotice(this);
+			Controls.Add(legalButton);
 			Controls.Add(infoLabel);
 			Controls.Add(okButton);
 		}

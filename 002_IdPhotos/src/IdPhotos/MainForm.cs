@@ -346,6 +346,8 @@ namespace IdPhotos {
             this.initializeLicense();
 
             LngProvider.AddLngForm(this);
+            // The settings were loaded before this window listens to SettingsLoaded: the language list is built here.
+            rebuildLanguageMenu();
 
             Settings.Default.SettingsSaved += new EventHandler(Default_SettingsSaved);
             PhotoPanel.FormIconCursor.DisplayResetableForm.ApplicationWatcherIconsRequested += delegate { RefreshWatcherIcons(); };
@@ -1206,6 +1208,8 @@ calibrationForm.ShowDialog();
             if (Settings.Default.AddVisualGlitterSound == true) {
                 Sound.PlayMP3(new Sound.MP3Handler(PhotoPanel.ButtonSoundProcessed), Resources.sound_menu, ApplSettings.Default.SoundOnMenuSelectedCountOfTimes);
             }
+            // The application menu opens beside the button.
+            this.applicationMenu.ShowPopup(this.leftBar_MenuButton.PointToScreen(new Point(this.leftBar_MenuButton.Width, 0)));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -1270,7 +1274,7 @@ calibrationForm.ShowDialog();
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void fawBarButton_ItemClick(object sender, ItemClickEventArgs e) {
-
+            MelnoLia.WinSystem.Launcher.LaunchURL(Common.Globals.IdPhotosUrlPortal + MelnoLia.Language.CurrentLanguageCode + "/Support/FAQ.aspx");
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -1307,7 +1311,9 @@ aboutForm.ShowDialog();
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void lngLanguage_ItemClick(object sender, ItemClickEventArgs e) {
-
+            // Each language item carries its resource's index; the choice is kept for the next start.
+            SwitchToLanguage(LngProvider.Resources[e.Item.ImageIndex]);
+            LngProvider.SaveSettings();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -2092,10 +2098,14 @@ ApplSettings.Default.BackPhotoFromArchiveSync = UC_CropBackPanel.IsAlignmentAndF
                 languageItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.lngLanguage_ItemClick);
                 lngBarSubItem.ItemLinks.Add(languageItem, initialSeparator);
             }
-            // Removing and re-adding the status bar moves it to the end of the toolbar's control
+            // New and Edit follow the languages (the Clear above took them out).
+            lngBarSubItem.ItemLinks.Add(lngNewBarButton, true);
+            lngBarSubItem.ItemLinks.Add(lngEditBarButton);
+            // Removing and re-adding the status bar moves it to the end of its container's control
             // collection.
-            leftToolbarPanel.Controls.Remove(statusBarTableLayoutPanel);
-            leftToolbarPanel.Controls.Add(statusBarTableLayoutPanel);
+            Control statusBarParent = statusBarTableLayoutPanel.Parent;
+            statusBarParent.Controls.Remove(statusBarTableLayoutPanel);
+            statusBarParent.Controls.Add(statusBarTableLayoutPanel);
 
             PhotoPanel.rebuildLanguageMenu();
         }
@@ -2336,6 +2346,7 @@ ApplSettings.Default.BackPhotoFromArchiveSync = UC_CropBackPanel.IsAlignmentAndF
                     MelnoLia.LngProvider.DiscardChanges();
             }
 
+            MelnoLia.Lng.SetCurrent(resource.CultureCode);
             CultureInfo culture = LngProvider.CultureFromName(resource.CultureCode);//culture naming
             Thread.CurrentThread.CurrentUICulture = culture;//initialize UI thread
             // A culture whose calendar is Julian falls back to en-US for formatting; others use

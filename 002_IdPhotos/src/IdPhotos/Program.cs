@@ -140,8 +140,9 @@ namespace IdPhotos
 
 				#region Lang
 				MelnoLia.Lng.Initialize(ProgramMode.BrandName, Application.StartupPath, buildAddLngItemsArray());
-				// The language is fixed to en-US right after initialization.
-				MelnoLia.Lng.SetCurrent("en-US");
+				// The language saved by the language menu; en-US when none (or no file for it) is there.
+				string languageFile = Properties.Settings.Default.LanguageFile;
+				MelnoLia.Lng.SetCurrent(MelnoLia.Lng.Resources.Any(r => r.CultureCode == languageFile) ? languageFile : "en-US");
 				MelnoLia.Lng.InitializeFontModernizer();
 				#endregion
 

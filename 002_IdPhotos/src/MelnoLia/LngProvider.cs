@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
+using System.Reflection;
 using System.Windows.Forms;
 
 namespace MelnoLia
@@ -115,6 +116,11 @@ namespace MelnoLia
 		/// </summary>
 		private static void translateControls(Form form, Control parent)
 		{
+			// The form's menu items are no controls: its "_lngi" item fields take their texts the same way.
+			if (parent == form)
+				foreach (FieldInfo field in form.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic))
+					if (field.Name.EndsWith("_lngi") && field.GetValue(form) is ToolStripItem item)
+						try { item.Text = Lng.CurrentResource.GetTextNoReplace(form.GetType().Name, field.Name); } catch (LngException) { }
 			foreach (Control control in parent.Controls)
 			{
 				if (control.Name.EndsWith("_lngi"))

@@ -47,7 +47,8 @@ namespace MelnoLia
         public string LocalRefText
         {
             get { return localRefText; }
-            set { localRefText = value; }
+            // Naming the reference text a translation was made from dates it now.
+            set { localRefText = value; localTimestamp = DateTime.UtcNow.ToString("o"); }
         }
 
         private string localTimestamp;
@@ -205,6 +206,8 @@ namespace MelnoLia
         {
             LngResourceItem item = new LngResourceItem(r.GetAttribute("Section"), r.GetAttribute("ID"), r.GetAttribute("Reference"));
             item.LocalText = r.GetAttribute("Translated");
+            item.localRefText = r.GetAttribute("LocalReference");
+            item.localTimestamp = r.GetAttribute("LocalTimestamp");
             item.Md5 = r.GetAttribute("Md5") ?? item.HashID;
             item.TranslatorComments = r.GetAttribute("Comments");
             string status = r.GetAttribute("Status");
@@ -224,6 +227,10 @@ namespace MelnoLia
             w.WriteAttributeString("Reference", RefText);
             if (LocalText != null)
                 w.WriteAttributeString("Translated", LocalText);
+            if (LocalRefText != null)
+                w.WriteAttributeString("LocalReference", LocalRefText);
+            if (LocalTimestamp != null)
+                w.WriteAttributeString("LocalTimestamp", LocalTimestamp);
             w.WriteAttributeString("Md5", Md5 ?? HashID);
             w.WriteAttributeString("Status", TranslatedStatus.ToString());
             w.WriteAttributeString("Props", Props.ToString());

@@ -20,7 +20,19 @@ namespace MelnoLia.WinSystem
 
         public static void LaunchFile(string fileName)
         {
-            Process.Start(new ProcessStartInfo(fileName) { UseShellExecute = true });
+            Open(fileName);
+        }
+
+        /// <summary>
+        /// Hands a web address, file or folder to the system's opener: the shell on Windows,
+        /// xdg-open elsewhere (Mono's shell execute does not reach it).
+        /// </summary>
+        internal static void Open(string target)
+        {
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+                Process.Start(new ProcessStartInfo("xdg-open", "\"" + target + "\"") { UseShellExecute = false });
+            else
+                Process.Start(new ProcessStartInfo(target) { UseShellExecute = true });
         }
 
         public static void EnqueueCommand(LauncherCommand command)
@@ -47,7 +59,7 @@ namespace MelnoLia.WinSystem
     {
         private readonly string url;
         public InetLauncherCommand(string url) { this.url = url; }
-        public override void Execute() { Process.Start(new ProcessStartInfo(url) { UseShellExecute = true }); }
+        public override void Execute() { Launcher.Open(url); }
     }
 
     /// <summary>Shows a folder (or the folder of a file) in the file manager.</summary>
@@ -55,7 +67,7 @@ namespace MelnoLia.WinSystem
     {
         private readonly string path;
         public NetPathExplorerLauncherCommand(string path) { this.path = path; }
-        public override void Execute() { Process.Start(new ProcessStartInfo(path) { UseShellExecute = true }); }
+        public override void Execute() { Launcher.Open(path); }
     }
 
     /// <summary>Runs a command line in the system shell.</summary>
