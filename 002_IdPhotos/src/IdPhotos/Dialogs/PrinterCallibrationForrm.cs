@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Drawing;
 using System.Drawing.Printing;
 using System.IO;
@@ -85,8 +86,10 @@ namespace IdPhotos.Dialogs.PrinterCalibration
 		private void fillPapers()
 		{
 			paperComboBox.Items.Clear();
-			PrinterSettings settings = new PrinterSettings { PrinterName = (string)printerComboBox.SelectedItem };
-			if (settings.IsValid)
+			// Only a system printer has papers to ask for (Mono fails on naming any other).
+			string printer = (string)printerComboBox.SelectedItem;
+			PrinterSettings settings = PrinterSettings.InstalledPrinters.Cast<string>().Contains(printer) ? new PrinterSettings { PrinterName = printer } : null;
+			if (settings != null && settings.IsValid)
 			{
 				foreach (PaperSize paper in settings.PaperSizes)
 				{
