@@ -1,0 +1,90 @@
+using System;
+using System.IO;
+using System.Threading;
+using System.Windows.Forms;
+using MelnoLia;
+using Xunit;
+
+namespace IdPhotos.Tests
+{
+    public class HelpTests
+    {
+        /// <summary>A window with a menu item named the way the language files name it.</summary>
+        class MenuWindow : Form
+        {
+            internal ToolStripMenuItem memoryStatusMenuItem_lngi = new ToolStripMenuItem("Memory status");
+        }
+
+        [Fact]
+        public void ChosenLanguageRenamesTheMenuItemsAndIsKeptForTheNextStart()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "helptest_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Resources_en-US.lng"), Path.Combine(dir, "Resources_en-US.lng"));
+            File.WriteAllText(Path.Combine(dir, "Resources_de-DE.lng"), "<?xml version=\"1.0\" encoding=\"utf-8\"?><LngResource Language=\"de-DE\" Format=\"1\">"
+                + "<LngResourceItem Section=\"MenuWindow\" ID=\"memoryStatusMenuItem_lngi\" Reference=\"Memory status\" Translated=\"Speicherstatus\" /></LngResource>");
+            string saved = IdPhotos.Properties.Settings.Default.LanguageFile;
+            Lng.Initialize("IdPhotos", dir, new LngResourceItem[0]);
+            Lng.SetCurrent("en-US");
+            MenuWindow window = new MenuWindow();
+            LngProvider.AddLngForm(window);
+            Assert.Equal("Memory status", window.memoryStatusMenuItem_lngi.Text);
+
+            Lng.SetCurrent(LngProvider.ResourceByCultureCode("de-DE"));
+            LngProvider.UpdateComponentsUsingCurrentLanguage();
+            LngProvider.SaveSettings();
+            Assert.Equal("Speicherstatus", window.memoryStatusMenuItem_lngi.Text);
+            Assert.Equal("de-DE", IdPhotos.Properties.Settings.Default.LanguageFile);
+
+            window.Close();
+            IdPhotos.Properties.Settings.Default.LanguageFile = saved;
+            IdPhotos.Properties.Settings.Default.Save();
+            Lng.Initialize("IdPhotos", AppDomain.CurrentDomain.BaseDirectory, new LngResourceItem[0]);
+            Lng.SetCurrent("en-US");
+            Directory.Delete(dir, true);
+        }
+
+        [Fact]
+        public void TranslationMarkedDoneStaysDoneInTheFile()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "helptest_" + Guid.NewGuid().ToString("N") + ".lng");
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Resources_en-US.lng"), file);
+            LngResource res = LngResource.LoadFromFile(file);
+            LngResourceItem item = res.Items.Find(i => i.ID == "Exception:Close");
+            item.LocalText = "Schließen";
+            item.LocalRefText = item.RefText;
+            res.SaveToFile(file);
+
+            LngResourceItem reloaded = LngResource.LoadFromFile(file).Items.Find(i => i.ID == "Exception:Close");
+            Assert.Equal(LngResourceItem.TranslationStates.Translated, reloaded.TranslationState);
+            Assert.Equal(LngResourceItem.TranslationStates.Untranslated, LngResource.LoadFromFile(file).Items.Find(i => i.ID == "Exception:Title").TranslationState);
+            File.Delete(file);
+        }
+
+        [Fact]
+        public void WebLinkIsHandedToTheSystemOpener()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "helptest_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            string log = Path.Combine(dir, "opened.txt");
+            string opener = Path.Combine(dir, "xdg-open");
+            File.WriteAllText(opener, "#!/bin/sh\necho \"$1\" >> '" + log + "'\n");
+            System.Diagnostics.Process.Start("chmod", "+x " + opener).WaitForExit();
+            string path = Environment.GetEnvironmentVariable("PATH");
+            Environment.SetEnvironmentVariable("PATH", dir + Path.PathSeparator + path);
+            try
+            {
+                MelnoLia.WinSystem.Launcher.LaunchURL("https://www.example.org/FAQ.aspx?a=1#b");
+                for (int i = 0; i < 100 && !File.Exists(log); i++)
+                    Thread.Sleep(50);
+                Thread.Sleep(100);
+                Assert.Equal("https://www.example.org/FAQ.aspx?a=1#b", File.ReadAllText(log).Trim());
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("PATH", path);
+                Directory.Delete(dir, true);
+            }
+        }
+    }
+}
