@@ -873,6 +873,16 @@ namespace IdPhotos
         }
 
         /// <summary>
+        /// Under Mono the side panels are first painted only after a change of the enabled state;
+        /// one toggle when the window shows paints them.
+        /// </summary>
+        private void CroppingChildForm_Shown(object sender, EventArgs e)
+        {
+            this.Enabled = false;
+            this.Enabled = true;
+        }
+
+        /// <summary>
         /// Croppings the child form_ deactivated.
         /// </summary>
         /// <param name="sender">The sender.</param>
@@ -1717,8 +1727,15 @@ namespace IdPhotos
 
         private void spBurnButton_Click(object sender, EventArgs e)
         {
-            // The burn window is not in the build yet (part burn); the photo is saved for burning instead.
-            this.doSaveDialog(null, false);
+            // The burn window asks for the photo's file when it burns (burnForm_OnSaveExecutedFile).
+            if (this.photoBox.PhotoFile == null)
+                return;
+            string name = SaveDialogHelper.NormalizeFileName(System.IO.Path.GetFileNameWithoutExtension(this.photoBox.PhotoFile.FileName)
+                + (this.currentIdSpec != null ? "_" + this.currentIdSpec.ID : ""));
+            using (var burnForm = new BurnDisc.BurnForm(BurnDisc.BurnForm.BurnMode.SaveEditedMedia, new List<string> { name }, PhotosSelectionMessageBox.RenderType.FullProcessed)) {
+                burnForm.AddFileNameRequested(this.burnForm_OnSaveExecutedFile);
+                burnForm.ShowDialog(this);
+            }
         }
 
         private void spSendByEmail_Click(object sender, EventArgs e)
@@ -1747,8 +1764,14 @@ namespace IdPhotos
         private string burnForm_OnSaveExecutedFile(string fileName, int fileExtFilterIndex,
             PhotosSelectionMessageBox.RenderType renderType)
         {
-            // Returns null rather than a path, so the burn caller receives no file name to write.
-            return null;
+            // The crop is written to a temporary file of the chosen type (JPEG when none), whose path
+            // the burn window burns.
+            SaveDialogHelper helper = createSaveHelper(this.currentIdSpec, renderType);
+            int index = helper.GetFileFormat(fileExtFilterIndex) != null ? fileExtFilterIndex : 1;
+            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(),
+                helper.MakeCorrectionOfFileExt(SaveDialogHelper.NormalizeFileName(fileName), index));
+            this.doSaveFile(file, helper.GetFileFormat(index), renderType);
+            return file;
         }
 
         private void opIDGridLookUpEdit_lngi_QueryPopUp(object sender, CancelEventArgs e)
@@ -2239,6 +2262,7 @@ namespace IdPhotos
             this.Name = "PhotoChildForm";
             this.Text = "Photo";
             this.Activated += new System.EventHandler(this.CroppingChildForm_Activated);
+            this.Shown += new System.EventHandler(this.CroppingChildForm_Shown);
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.CroppingChildForm_FormClosed);
             this.ResumeLayout(false);
         }
