@@ -1,4 +1,6 @@
 using System;
+using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using IdPhotos.Properties;
@@ -86,6 +88,66 @@ namespace IdPhotos.Tests
             settings.UsePasswordForSettings = 0;
             settings.Save();
             Assert.False(PasswordProtection.PasswordGate.HasUserPassword());
+        }
+        [Fact]
+        public void BackupHoldsSettingsLayoutsAndStatisticsAndRestoreBringsTheSettingBack()
+        {
+            var settings = Settings.Default;
+            string layouts = Path.Combine(Path.GetTempPath(), "backup-layouts");
+            Directory.CreateDirectory(layouts);
+            File.WriteAllText(Path.Combine(layouts, "group1.xml"), "<layout />");
+            string archive = Path.Combine(Path.GetTempPath(), "IdPhotos 1.0 2026_01_02_03_04_05.bkp");
+            StatisticsStorage.StatisticsDb.InitializeDatabase(false, MelnoLia.Settings.AppData.GetAppDataPath(), "IDP_Stats");
+            settings.PageLayoutsFolder = layouts;
+            settings.PhotographerName = "Before Backup";
+            settings.Save();
+
+            using (var form = new BackupOptionsForm(true))
+            {
+                FieldInfo options = typeof(BackupOptionsForm).GetField("restoreOptions", BindingFlags.Instance | BindingFlags.NonPublic);
+                options.SetValue(form, Enum.ToObject(options.FieldType, 1 | 2 | 8));
+                Field<SaveFileDialog>(form, "saveFileDialog_lngi").FileName = archive;
+                AnsweringNo(() => Call(form, "backupAsyncProcess"));
+            }
+            using (var zip = Ionic.Zip.ZipFile.Read(archive))
+            {
+                Assert.Contains(zip.EntryFileNames, n => n == "0_Data/user.config");
+                Assert.Contains(zip.EntryFileNames, n => n == "0_Data/IDP_Stats.sqlite");
+                Assert.Contains(zip.EntryFileNames, n => n.EndsWith("_0_0_/group1.xml"));
+                // The program files beside the test binaries are not written back over them.
+                zip.RemoveEntries(zip.Entries.Where(e => e.FileName.StartsWith("0_0_/")).ToList());
+                zip.Save();
+            }
+
+            settings.PhotographerName = "After Backup";
+            settings.Save();
+            using (var form = new BackupOptionsForm(false))
+            {
+                Field<OpenFileDialog>(form, "openFileDialog_lngi").FileName = archive;
+                AnsweringNo(() => typeof(BackupOptionsForm).GetMethod("restoreAsyncProcess", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { archive }));
+            }
+            settings.Reload();
+            Assert.Equal("Before Backup", settings.PhotographerName);
+            settings.PageLayoutsFolder = "";
+            settings.Save();
+        }
+
+        /// <summary>Runs the action while every message box it shows is answered No.</summary>
+        private static void AnsweringNo(Action action)
+        {
+            bool done = false;
+            var answering = new System.Threading.Thread(() =>
+            {
+                while (!done)
+                {
+                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                        box.BeginInvoke(new Action(() => box.DialogResult = DialogResult.No));
+                    System.Threading.Thread.Sleep(200);
+                }
+            });
+            answering.Start();
+            try { action(); }
+            finally { done = true; answering.Join(); }
         }
     }
 }

@@ -160,8 +160,8 @@ namespace IdPhotos
             }
             else
             {
-                MessageBox.Show(MelnoLia.Lng.ILGetString(998),
-                          MelnoLia.Lng.ILGetString(33340), MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show(MelnoLia.Lng.ILGetString("998"),
+                          MelnoLia.Lng.ILGetString("33340"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }
 
@@ -212,59 +212,22 @@ namespace IdPhotos
             okButton.Enabled = true;
             cancelButton.Enabled = false;
 
-            // migruje do SQLite jeśli nadal danych brakuje, nie stanie się nwzrazie że zrobi dwa razy
-            MelnoLia.MigrationManager.MigrationManager.MigrateCommonStatistics();
-
-            // If the tree form is not open, a new one is created only so that its data can be
-            // reloaded. It is never shown here.
+            // Restored layouts are read again (NestingTemplates); the statistics database and the
+            // settings are taken up after the restart offered below.
             if (restoreOptions.HasFlag(RestoreOptions.AllLayouts))
-            {
-                TreeForm tf = (TreeForm)Application.OpenForms["TreeForm"];
-                
-                if (tf != null)
-                {
-                    // This assumes the main form is open. The cast yields null if it is not, and
-                    // the next line would then throw.
-                    MainForm mf = (MainForm)Application.OpenForms["MainForm"];
-                    ExportConfigurationForm export = new ExportConfigurationForm(mf.LoadLayoutsPath);
-                    export.Show();
-
-                    tf.ReloadTreeData();
-
-                    var mainForm = (MainForm)Application.OpenForms["MainForm"];
-                    mainForm.ReloadStatisticsMode();
-                    
-                }
-                else
-                {
-                    tf = new TreeForm();
-
-                    tf.ReloadTreeData();
-
-                    var mainForm = (MainForm)Application.OpenForms["MainForm"];
-                    mainForm.ReloadStatisticsMode();
-                }
-            }
-            
-            // Profiles are applied again only if the quick-photos form is open at that moment.
-            if (restoreOptions.HasFlag(RestoreOptions.PrintersProfile))
-            {
-                QuickPhotosForm qpForm = (QuickPhotosForm)Application.OpenForms["QuickPhotosForm"];
-                if(qpForm != null)
-                    qpForm.ApplyProfileForAllZoners();
-            }
+                NestingTemplates.Recreate();
 
             // Priority order: an error beats a cancel, and a cancel beats success. A run that
             // failed after the user cancelled is reported as an error.
             if(wasErrorDuringProcess)
             {
-                MessageBox.Show(MelnoLia.Lng.ILGetString(33325), MelnoLia.Lng.ILGetString(33340), 
+                MessageBox.Show(MelnoLia.Lng.ILGetString("33325"), MelnoLia.Lng.ILGetString("33340"), 
                                                                     MessageBoxButtons.OK, MessageBoxIcon.Information);
                 DialogResult = DialogResult.Abort;
             }
             else if (cancelProcess)
             {
-                MessageBox.Show(MelnoLia.Lng.ILGetString(506), MelnoLia.Lng.ILGetString(33340),
+                MessageBox.Show(MelnoLia.Lng.ILGetString("506"), MelnoLia.Lng.ILGetString("33340"),
                                                                         MessageBoxButtons.OK, MessageBoxIcon.Information);
                 DialogResult = DialogResult.Cancel;
             }
@@ -272,22 +235,22 @@ namespace IdPhotos
             {
                 if (isBackupMode)
                 {
-                    if (DialogResult.Yes == MessageBox.Show(MelnoLia.Lng.ILGetString(992) + Tools.NL + MelnoLia.Lng.ILGetString(993),
-                                                                    MelnoLia.Lng.ILGetString(33340), MessageBoxButtons.YesNo, MessageBoxIcon.Information))
+                    if (DialogResult.Yes == MessageBox.Show(MelnoLia.Lng.ILGetString("992") + Tools.NL + MelnoLia.Lng.ILGetString("993"),
+                                                                    MelnoLia.Lng.ILGetString("33340"), MessageBoxButtons.YesNo, MessageBoxIcon.Information))
                     {
-                        AboutForm.SafeStart(MelnoLia.Lng.ILGetString(995));
+                        MelnoLia.WinSystem.Launcher.LaunchFile(Path.GetDirectoryName(saveFileDialog_lngi.FileName));
                     }
                 }
                 else // restore mode
                 {
                     // Yes restarts the program, No keeps working without a restart, and Cancel
                     // closes the dialog as cancelled.
-                    var result = MessageBox.Show(MelnoLia.Lng.ILGetString(1025) + Tools.NL + Tools.NL + MelnoLia.Lng.ILGetString(1026) + Tools.NL
-                        + MelnoLia.Lng.ILGetString(1027), MelnoLia.Lng.ILGetString(33340), MessageBoxButtons.YesNoCancel);
+                    var result = MessageBox.Show(MelnoLia.Lng.ILGetString("1025") + Tools.NL + Tools.NL + MelnoLia.Lng.ILGetString("1026") + Tools.NL
+                        + MelnoLia.Lng.ILGetString("1027"), MelnoLia.Lng.ILGetString("33340"), MessageBoxButtons.YesNoCancel);
 
                     if (DialogResult.Yes == result) // ponowne uruchomienie aplikacji
                     {
-                        Program.ReloadProgram();
+                        Application.Restart();
                     }
                     else if (DialogResult.No == result) // kontynuować pracę z programu bez restartu
                     {
@@ -361,17 +324,17 @@ namespace IdPhotos
                 }
 
                 string pathToProgram = Application.StartupPath; 
-                string pathToProgramData = Tools.GetApplicationDataFolder() + Path.DirectorySeparatorChar + Program.NewAppNameForce;
-                string pathToProgramDataLayouts = pathToProgramData + Path.DirectorySeparatorChar + "Layouts";
+                string pathToProgramData = Tools.GetCommonAppPathForProgram();
+                string pathToProgramDataLayouts = Tools.GetLayoutsFolder();
 
                 string copyPath, tempPath = Path.GetTempPath();
-                copyPath = tempPath + "Program_0_0";
+                copyPath = tempPath + "0_0_";
                 // Program files go next to the executable. Subfolders and files are copied with
                 // overwrite, and then the temp copy is removed.
                 if (cancelProcess == false && Directory.Exists(copyPath)) // JUST COPY LIKE SIMPLE COPY DIRECTORY BUT - FROM TEMP DIRECTORY IF EXIST
                 {
                     IncrementProgress();
-                    SetStatus(MelnoLia.Lng.ILGetString(502));
+                    SetStatus(MelnoLia.Lng.ILGetString("502"));
 
                     string[] dirs = Directory.GetDirectories(copyPath);
                     for(int i=0;i<dirs.Length;++i)
@@ -395,11 +358,11 @@ namespace IdPhotos
                 }
 
                 // Data files go into the per-user application data folder.
-                copyPath = tempPath + "Program_0_Data";
+                copyPath = tempPath + "0_Data";
                 if (cancelProcess == false && Directory.Exists(copyPath))  
                 {
                     IncrementProgress();
-                    SetStatus(MelnoLia.Lng.ILGetString(503));
+                    SetStatus(MelnoLia.Lng.ILGetString("503"));
 
                     string[] dirs = Directory.GetDirectories(copyPath);
                     for (int i = 0; i < dirs.Length; ++i)
@@ -423,11 +386,11 @@ namespace IdPhotos
                 // Layouts are copied with their relative paths kept. The part after copyPath plus
                 // its separator becomes the path under Layouts. Example: temp\X\A\b.lyt with
                 // copyPath temp\X gives Layouts\A\b.lyt.
-                copyPath = tempPath + "Program_0_0_DataLayouts";
+                copyPath = tempPath + Program.NewAppNameForce + "_0_0_";
                 if (cancelProcess == false && Directory.Exists(copyPath))
                 {
                     IncrementProgress();
-                    SetStatus(MelnoLia.Lng.ILGetString(505));
+                    SetStatus(MelnoLia.Lng.ILGetString("505"));
 
                     // The DevExpress subfolders are matched at any depth and copied whole. The
                     // file loop below then copies every file again, including those inside them.
@@ -460,11 +423,11 @@ namespace IdPhotos
 
                 // Colour profiles land in Layouts\Profiles, the same folder the backup reads them
                 // from.
-                copyPath = tempPath + "Program_0_Colors";
+                copyPath = tempPath + "0_Colors";
                 if (cancelProcess == false && Directory.Exists(copyPath))
                 {
                     IncrementProgress();
-                    SetStatus(MelnoLia.Lng.ILGetString(504));
+                    SetStatus(MelnoLia.Lng.ILGetString("504"));
 
                     string[] dirs = Directory.GetDirectories(copyPath);
                     for (int i = 0; i < dirs.Length; ++i)
@@ -533,19 +496,19 @@ namespace IdPhotos
                     {
                         // The executable entry marks a program-settings backup. This assignment
                         // sets the count to 1, and the following options add to it.
-                        if (checkForContainsEntry(zip, @"0_0_\IdPhotos.exe"))
+                        if (checkForContainsEntry(zip, "0_0_/IdPhotos.exe"))
                         _result = 1;
                     }
 
                     if (restoreOptions.HasFlag(RestoreOptions.AllLayouts))
                     {
-                        if(checkForContainsEntry(zip, @"0_0_\Group1.lyt"))
+                        if(checkForContainsEntry(zip, "_0_0_/"))
                             ++_result;
                     }
 
                     if (restoreOptions.HasFlag(RestoreOptions.PrintersProfile))
                     { 
-                        if (checkForContainsEntry(zip, @"0_Colors\PrintersProfile.xml"))
+                        if (checkForContainsEntry(zip, "0_Colors/PrintersProfile.xml"))
                             ++_result;
                     }
 
@@ -603,8 +566,7 @@ namespace IdPhotos
         {
             try
             {
-                string pathToLayouts = Tools.GetApplicationDataFolder() + Path.DirectorySeparatorChar
-                                        + Program.NewAppNameForce + Path.DirectorySeparatorChar + "Layouts";
+                string pathToLayouts = Tools.GetLayoutsFolder();
 
                 // Entry names are encoded with code page 1250. getRestoreOptions reads with the
                 // same code page, so names outside ASCII survive the round trip.
@@ -641,6 +603,9 @@ namespace IdPhotos
                         zip.AddFile(Path.Combine(Tools.GetCommonAppPathForProgram(), Path.GetFileName(Tools.GetFenteViaIniPath())), "0_Data");
                     }
 
+                    if (restoreOptions.HasFlag(RestoreOptions.Statistics))
+                        zip.AddSelectedFiles("name = *.sqlite", Tools.GetCommonAppPathForProgram(), "0_Data", false);
+
                     zip.Save(saveFileDialog_lngi.FileName);
                 }
             }
@@ -670,8 +635,8 @@ namespace IdPhotos
                     break;
 
                 // The extension test is case-sensitive, so ".LYT" is not included.
-                if(fi.Extension == ".lyt" || fi.Extension == ".imgs")
-                    zip.AddFile(fi.FullName, relDir).FileName = fi.Name; // set new file name is important for restore
+                if(fi.Extension == ".lyt" || fi.Extension == ".imgs" || fi.Extension == ".xml" || fi.Extension == ".nlay")
+                    zip.AddFile(fi.FullName, relDir).FileName = relDir + "/" + fi.Name; // set new file name is important for restore
             }
 
             if (cancelProcess == false)
@@ -746,19 +711,19 @@ namespace IdPhotos
                     {
                         // The match is a substring test, so an entry nested deeper that ends with
                         // the marker also counts.
-                        if (-1 != entry.FileName.IndexOf(@"0_0_\IdPhotos.exe"))
+                        if (-1 != entry.FileName.IndexOf("0_0_/IdPhotos.exe"))
                         {
                             restoreOptions |= RestoreOptions.ProgramSettings;
                             continue;
                         }
 
-                        if (-1 != entry.FileName.IndexOf(@"0_0_\Group1.lyt"))
+                        if (-1 != entry.FileName.IndexOf("_0_0_/"))
                         {
                             restoreOptions |= RestoreOptions.AllLayouts;
                             continue;
                         }
 
-                        if (-1 != entry.FileName.IndexOf(@"0_Colors\PrintersProfile.xml"))
+                        if (-1 != entry.FileName.IndexOf("0_Colors/PrintersProfile.xml"))
                         { 
                             restoreOptions |= RestoreOptions.PrintersProfile;
                             continue;
@@ -789,6 +754,11 @@ namespace IdPhotos
         {
             if (!isBackupMode)
             {
+                if (DialogResult.OK != openFileDialog_lngi.ShowDialog(this))
+                {
+                    DialogResult = DialogResult.Cancel;
+                    return;
+                }
                 // In restore mode the entry count is unknown until the worker opens the archive.
                 // int.MaxValue stands in until then.
                 elementsInRestoreZip = int.MaxValue;
@@ -798,7 +768,7 @@ namespace IdPhotos
                 colorProfCBox.Checked = colorProfCBox.Enabled = allProgramCBox.Checked = allProgramCBox.Enabled = allLayoutsCBox.Checked = allLayoutsCBox.Enabled = false; // has preceedence then IsBackup state
                 commentLabel_lngi.Text = openFileDialog_lngi.FileName;
                 commentLabel_lngi.Text = commentLabel_lngi.Text.Substring(commentLabel_lngi.Text.LastIndexOf(Path.DirectorySeparatorChar) + 1);
-                commentLabel_lngi.Text = commentLabel_lngi.Text.Remove(commentLabel_lngi.Text.LastIndexOf('_'), 21); // NameApp_yy_mm_dd_hh_mm_ss.bkp remove _yy_mm_dd_hh_mm_ss
+                commentLabel_lngi.Text = commentLabel_lngi.Text.Remove(commentLabel_lngi.Text.IndexOf('_') - 4); // NameApp yyyy_mm_dd_hh_mm_ss.bkp remove yyyy_mm_dd_hh_mm_ss.bkp
 
                 RestoreOptions availableOptions = getRestoreOptions();
                 allProgramCBox.Enabled = allProgramCBox.Checked = availableOptions.HasFlag(RestoreOptions.ProgramSettings);

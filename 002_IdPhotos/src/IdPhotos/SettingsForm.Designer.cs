@@ -1269,6 +1269,8 @@ namespace IdPhotos
 			bar.Dock = System.Windows.Forms.DockStyle.Bottom;
 			bar.FlowDirection = System.Windows.Forms.FlowDirection.RightToLeft;
 			bar.Height = 40;
+			foreach (System.Windows.Forms.Control button in buttons)
+				button.Size = new System.Drawing.Size(120, 30);
 			bar.Controls.AddRange(buttons);
 			return bar;
 		}

@@ -639,11 +639,22 @@ namespace IdPhotos
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void backupButton_Click(object sender, EventArgs e)
 		{
+			using (BackupOptionsForm form = new BackupOptionsForm(true))
+				form.ShowDialog(this);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void restoreButton_Click(object sender, EventArgs e)
 		{
+			// Continuing without a restart shows the restored settings here at once.
+			using (BackupOptionsForm form = new BackupOptionsForm(false))
+			{
+				if (form.ShowDialog(this) == DialogResult.OK)
+				{
+					Settings.Default.Reload();
+					loadSettings();
+				}
+			}
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
