@@ -516,7 +516,7 @@ namespace IdPhotos
 			this.tabPageEmail.Name = "tabPageEmail";
 			this.tabPageEmail.Text = "Email";
 			this.tabPageEmail.Controls.Add(layoutPage(
-				this.emailTestButton, this.senderNameTextEdit, this.senderEmailTextEdit, this.userNameLabel, this.senderEmailAddressLabel, this.revEmailTextEdit, this.smtpPortLabel, this.revEmailLabel, this.smtpServerLabel, this.senderNameLabel, this.emailPasswordTextEdit, this.emailUserNameTextBox, this.smtpServerTextEdit, this.emailTemplateMemoEdit, this.notifyIfCustomerNameIsEmptyCBox, this.enableAutoFillCutomerNameCBox, this.subjectLineTextEdit, this.emailSubjectLabel, this.enableEmailCBox, this.emailTemplateLabel, this.smtpPortDefLabel, this.emailCCTextEdit, this.emailCCLabel, this.emailToTextEdit, this.emailToLabel, this.emailBCCTextEdit, this.emailBCCLabel));
+				this.emailTestButton, this.senderNameTextEdit, this.senderEmailTextEdit, this.userNameLabel, this.senderEmailAddressLabel, this.revEmailTextEdit, this.smtpPortLabel, this.smtpPortNumeric, this.revEmailLabel, this.smtpServerLabel, this.senderNameLabel, this.emailPasswordTextEdit, this.emailUserNameTextBox, this.smtpServerTextEdit, this.emailTemplateMemoEdit, this.notifyIfCustomerNameIsEmptyCBox, this.enableAutoFillCutomerNameCBox, this.subjectLineTextEdit, this.emailSubjectLabel, this.enableEmailCBox, this.emailTemplateLabel, this.smtpPortDefLabel, this.emailCCTextEdit, this.emailCCLabel, this.emailToTextEdit, this.emailToLabel, this.emailBCCTextEdit, this.emailBCCLabel));
 			this.tabControl.TabPages.Add(this.tabPageEmail);
 			// uiCustomiseTabPage
 			this.uiCustomiseTabPage.Name = "uiCustomiseTabPage";
@@ -1233,6 +1233,8 @@ namespace IdPhotos
 				box.Properties.Items.AddRange(new object[] { "No password", "User password", "Administrator password" });
 				box.SelectedIndexChanged += this.passwordCBox_SelectedIndexChanged;
 			}
+			this.conSecurityCBox.Properties.Items.AddRange(new object[] { "None", "STARTTLS", "SSL/TLS" });
+			this.authMethodCBox.Properties.Items.AddRange(new object[] { "Normal password", "Encrypted password", "NTLM" });
 			// form
 			this.tabControl.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.tabControl.Name = "tabControl";

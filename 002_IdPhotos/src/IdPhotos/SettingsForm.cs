@@ -295,6 +295,8 @@ namespace IdPhotos
 			smtpPortNumeric.Value = settings.emailSmtpServerPort;
 			emailUserNameTextBox.Text = settings.emailUserName;
 			emailPasswordTextEdit.Text = settings.emailPassword;
+			conSecurityCBox.SelectedIndex = settings.emailConnectionSecurity;
+			authMethodCBox.SelectedIndex = settings.emailAuthenticationMethod;
 			revEmailTextEdit.Text = settings.emailReversEmail;
 			senderEmailTextEdit.Text = settings.emailSenderEmail;
 			senderNameTextEdit.Text = settings.emailSenderName;
@@ -316,6 +318,7 @@ namespace IdPhotos
 			tetheredHoldTimeSpinEdit_lngi.Value = settings.holdPreviewAfterShot;
 
 			ForwardValuesToGdprTab();
+			actualizeGdprStatuses();
 			refreshAccessCtrls(false);
 		}
 
@@ -395,6 +398,8 @@ namespace IdPhotos
 			settings.emailSmtpServerPort = (int)smtpPortNumeric.Value;
 			settings.emailUserName = emailUserNameTextBox.Text;
 			settings.emailPassword = emailPasswordTextEdit.Text;
+			settings.emailConnectionSecurity = conSecurityCBox.SelectedIndex;
+			settings.emailAuthenticationMethod = authMethodCBox.SelectedIndex;
 			settings.emailReversEmail = revEmailTextEdit.Text;
 			settings.emailSenderEmail = senderEmailTextEdit.Text;
 			settings.emailSenderName = senderNameTextEdit.Text;
@@ -688,6 +693,19 @@ namespace IdPhotos
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void emailTestButton_Click(object sender, EventArgs e)
 		{
+			// A test message from the sender to the sender, through the server typed here (not yet saved).
+			if (!ValidateEmailFields())
+				return;
+			var message = new MimeKit.MimeMessage();
+			message.From.Add(new MimeKit.MailboxAddress(senderNameTextEdit.Text, senderEmailTextEdit.Text));
+			message.To.Add(new MimeKit.MailboxAddress(senderNameTextEdit.Text, senderEmailTextEdit.Text));
+			message.Subject = subjectLineTextEdit.Text;
+			message.Body = new MimeKit.TextPart("plain") { Text = emailTemplateMemoEdit.Text };
+			using (var sending = new EmailSendingForm(message, smtpServerTextEdit.Text, (int)smtpPortNumeric.Value, emailUserNameTextBox.Text, emailPasswordTextEdit.Text, conSecurityCBox.SelectedIndex, authMethodCBox.SelectedIndex))
+			{
+				if (sending.ShowDialog(this) == DialogResult.OK)
+					XtraMessageBox.Show(sending.ErrorMessage ?? "The test e-mail was sent.", "E-mail", MessageBoxButtons.OK, sending.ErrorMessage == null ? MessageBoxIcon.Information : MessageBoxIcon.Error);
+			}
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void keywordsMenuItem_Click(object sender, EventArgs e)
