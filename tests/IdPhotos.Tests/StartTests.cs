@@ -111,7 +111,7 @@ namespace IdPhotos.Tests
                 closer.Tick += (s, e) =>
                 {
                     foreach (System.Windows.Forms.Form f in System.Windows.Forms.Application.OpenForms)
-                        if (f != mainWindow) { f.Close(); break; }
+                        if (f is BaseForm) { f.Close(); break; }
                 };
                 closer.Start();
                 Assert.Equal(System.Windows.Forms.DialogResult.Cancel, ExceptionHelper.ShowExceptionDialog(new Exception("test"), "test"));
