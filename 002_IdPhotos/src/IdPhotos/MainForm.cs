@@ -468,9 +468,14 @@ Settings.Default.SettingsLoaded += delegate {
 
                     this.MinimumSize = new System.Drawing.Size(1024, 768);
                 };
+// The start has read the settings before this handler was attached, so SettingsLoaded does not
+// come at start: the statistics database is opened here (a later SettingsLoaded leaves it open).
+initializeStatisticDB();
 
 // Subscribe before initWhenUnknownLicence, so a result raised during that call is not missed.
-licenceObj.LicenceVerificationAsyncResult += this.licenceVerificationAsyncResult;
+// The result comes on the licence's worker thread; the window handles it on its own thread.
+SynchronizationContext uiContext = SynchronizationContext.Current;
+licenceObj.LicenceVerificationAsyncResult += result => uiContext.Post(state => this.licenceVerificationAsyncResult(result), null);
                 licenceObj.initWhenUnknownLicence();
 
                 string snStr = licenceObj.GetSerialNumber();
@@ -1075,7 +1080,7 @@ calibrationForm.ShowDialog();
             if (PhotoPanel.current == null) {
                 //binary input file never opened, so we need to open default photo
 
-                if (filesToOpen != null) {
+                if (filesToOpen != null && filesToOpen.Length > 0) {
                     int count = filesToOpen.Length;
                     for (int i = 0; i < count; i++)
                         OnCroppingNewFileInProgress(filesToOpen[i]);
@@ -1842,10 +1847,16 @@ this.purchaseButton.Visible = false;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void showActivationForm(ActivationForm.Mode mode) {
+            ActivationForm activationForm = new ActivationForm(licenceObj, mode);
+            // A finished activation is verified again; its result switches the view.
+            if (activationForm.ShowDialog(this) == DialogResult.OK)
+                licenceObj.CheckActualizationRequest();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void showUninstallForm() {
+            DeactivationForm deactivationForm = new DeactivationForm(licenceObj);
+            deactivationForm.ShowDialog(this);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -1881,8 +1892,9 @@ this.purchaseButton.Visible = false;
             statsDBName = "IDP_Stats";
             statsDemoDBName = "IDP_DemoStats_2_0";
 
-            // Creates the database file on first start; an existing one is used as it is.
-            StatisticsStorage.StatisticsDb.InitializeDatabase(false, MelnoLia.Settings.AppData.GetAppDataPath(), statsDBName);
+            // Creates the database file on first start; an existing one is used as it is. Demo mode
+            // keeps its orders in a database of its own.
+            StatisticsStorage.StatisticsDb.InitializeDatabase(false, MelnoLia.Settings.AppData.GetAppDataPath(), licenceObj.DemoMode ? statsDemoDBName : statsDBName);
         }
 
         #region PPPS Reporting
