@@ -121,6 +121,16 @@ namespace DevExpress.XtraEditors
 
         /// <summary>The state painted: a checked toggle button paints as pressed.</summary>
         protected virtual ObjectState PaintState { get { return State; } }
+
+        // A colour set for the length of one paint (as the toggle buttons do) asks for no new paint.
+        bool inPaint;
+        protected override void WndProc(ref Message m)
+        {
+            if (m.Msg != 0x000F) { base.WndProc(ref m); return; }
+            inPaint = true;
+            try { base.WndProc(ref m); } finally { inPaint = false; }
+        }
+        protected override void OnBackColorChanged(EventArgs e) { if (!inPaint) base.OnBackColorChanged(e); }
     }
 
     /// <summary>A toggle button.</summary>
