@@ -343,6 +343,11 @@ namespace IdPhotos {
             this.DefCountryCode = Settings.Default.opRegionID;
             this.DefCountryName = Settings.Default.opRegionName;
 
+            // The format catalogue, seeded as the other copy of this window does: the region and the
+            // UI language (upper-cased), then the selector's tree from the newer setting, else the older.
+            IdPhotos.Documents.IdCollection.Initialize(false, null, null, RegionInfo.CurrentRegion.TwoLetterISORegionName.ToUpper(), CultureInfo.CurrentUICulture.TwoLetterISOLanguageName.ToUpper());
+            IdPhotos.Documents.IdCollection.InitializeIdSelectorManager(string.IsNullOrWhiteSpace(Settings.Default.IdFormatSelector_v6) ? Settings.Default.IdFormatSelector : Settings.Default.IdFormatSelector_v6, RegionInfo.CurrentRegion.TwoLetterISORegionName);
+
             this.initializeLicense();
 
             LngProvider.AddLngForm(this);
