@@ -343,9 +343,16 @@ namespace IdPhotos {
             this.DefCountryCode = Settings.Default.opRegionID;
             this.DefCountryName = Settings.Default.opRegionName;
 
+            // The format catalogue, seeded as the other copy of this window does: the region and the
+            // UI language (upper-cased), then the selector's tree from the newer setting, else the older.
+            IdPhotos.Documents.IdCollection.Initialize(false, null, null, RegionInfo.CurrentRegion.TwoLetterISORegionName.ToUpper(), CultureInfo.CurrentUICulture.TwoLetterISOLanguageName.ToUpper());
+            IdPhotos.Documents.IdCollection.InitializeIdSelectorManager(string.IsNullOrWhiteSpace(Settings.Default.IdFormatSelector_v6) ? Settings.Default.IdFormatSelector : Settings.Default.IdFormatSelector_v6, RegionInfo.CurrentRegion.TwoLetterISORegionName);
+
             this.initializeLicense();
 
             LngProvider.AddLngForm(this);
+            // The settings were loaded before this window listens to SettingsLoaded: the language list is built here.
+            rebuildLanguageMenu();
 
             Settings.Default.SettingsSaved += new EventHandler(Default_SettingsSaved);
             PhotoPanel.FormIconCursor.DisplayResetableForm.ApplicationWatcherIconsRequested += delegate { RefreshWatcherIcons(); };
@@ -466,9 +473,14 @@ Settings.Default.SettingsLoaded += delegate {
 
                     this.MinimumSize = new System.Drawing.Size(1024, 768);
                 };
+// The start has read the settings before this handler was attached, so SettingsLoaded does not
+// come at start: the statistics database is opened here (a later SettingsLoaded leaves it open).
+initializeStatisticDB();
 
 // Subscribe before initWhenUnknownLicence, so a result raised during that call is not missed.
-licenceObj.LicenceVerificationAsyncResult += this.licenceVerificationAsyncResult;
+// The result comes on the licence's worker thread; the window handles it on its own thread.
+SynchronizationContext uiContext = SynchronizationContext.Current;
+licenceObj.LicenceVerificationAsyncResult += result => uiContext.Post(state => this.licenceVerificationAsyncResult(result), null);
                 licenceObj.initWhenUnknownLicence();
 
                 string snStr = licenceObj.GetSerialNumber();
@@ -1273,7 +1285,7 @@ calibrationForm.ShowDialog();
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void fawBarButton_ItemClick(object sender, ItemClickEventArgs e) {
-
+            MelnoLia.WinSystem.Launcher.LaunchURL(Common.Globals.IdPhotosUrlPortal + MelnoLia.Language.CurrentLanguageCode + "/Support/FAQ.aspx");
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -1310,7 +1322,9 @@ aboutForm.ShowDialog();
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void lngLanguage_ItemClick(object sender, ItemClickEventArgs e) {
-
+            // Each language item carries its resource's index; the choice is kept for the next start.
+            SwitchToLanguage(LngProvider.Resources[e.Item.ImageIndex]);
+            LngProvider.SaveSettings();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -1839,10 +1853,16 @@ this.purchaseButton.Visible = false;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void showActivationForm(ActivationForm.Mode mode) {
+            ActivationForm activationForm = new ActivationForm(licenceObj, mode);
+            // A finished activation is verified again; its result switches the view.
+            if (activationForm.ShowDialog(this) == DialogResult.OK)
+                licenceObj.CheckActualizationRequest();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void showUninstallForm() {
+            DeactivationForm deactivationForm = new DeactivationForm(licenceObj);
+            deactivationForm.ShowDialog(this);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -1878,8 +1898,9 @@ this.purchaseButton.Visible = false;
             statsDBName = "IDP_Stats";
             statsDemoDBName = "IDP_DemoStats_2_0";
 
-            // Creates the database file on first start; an existing one is used as it is.
-            StatisticsStorage.StatisticsDb.InitializeDatabase(false, MelnoLia.Settings.AppData.GetAppDataPath(), statsDBName);
+            // Creates the database file on first start; an existing one is used as it is. Demo mode
+            // keeps its orders in a database of its own.
+            StatisticsStorage.StatisticsDb.InitializeDatabase(false, MelnoLia.Settings.AppData.GetAppDataPath(), licenceObj.DemoMode ? statsDemoDBName : statsDBName);
         }
 
         #region PPPS Reporting
@@ -2095,10 +2116,14 @@ ApplSettings.Default.BackPhotoFromArchiveSync = UC_CropBackPanel.IsAlignmentAndF
                 languageItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.lngLanguage_ItemClick);
                 lngBarSubItem.ItemLinks.Add(languageItem, initialSeparator);
             }
-            // Removing and re-adding the status bar moves it to the end of the toolbar's control
+            // New and Edit follow the languages (the Clear above took them out).
+            lngBarSubItem.ItemLinks.Add(lngNewBarButton, true);
+            lngBarSubItem.ItemLinks.Add(lngEditBarButton);
+            // Removing and re-adding the status bar moves it to the end of its container's control
             // collection.
-            leftToolbarPanel.Controls.Remove(statusBarTableLayoutPanel);
-            leftToolbarPanel.Controls.Add(statusBarTableLayoutPanel);
+            Control statusBarParent = statusBarTableLayoutPanel.Parent;
+            statusBarParent.Controls.Remove(statusBarTableLayoutPanel);
+            statusBarParent.Controls.Add(statusBarTableLayoutPanel);
 
             PhotoPanel.rebuildLanguageMenu();
         }
@@ -2338,6 +2363,7 @@ ApplSettings.Default.BackPhotoFromArchiveSync = UC_CropBackPanel.IsAlignmentAndF
                     MelnoLia.LngProvider.DiscardChanges();
             }
 
+            MelnoLia.Lng.SetCurrent(resource.CultureCode);
             CultureInfo culture = LngProvider.CultureFromName(resource.CultureCode);//culture naming
             Thread.CurrentThread.CurrentUICulture = culture;//initialize UI thread
             // A culture whose calendar is Julian falls back to en-US for formatting; others use
