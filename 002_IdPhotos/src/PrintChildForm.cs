@@ -91,9 +91,9 @@ namespace IdPhotos
         public void RefreshContetnt()
         {
             paeHelper.Template = (templatesComboBox.SelectedItem as TemplateItem)?.Template;
-            // Opened in the main window: the photos are those prepared in its open photo windows.
+            // Opened in the main window: the photos are those prepared (cropped to a format) in its open photo windows.
             if (MdiParent != null)
-                paeHelper.Photos = new IDPhotoClassCollection(MdiParent.MdiChildren.OfType<PhotoChildForm>().Select(f => f.PhotoFile).Where(f => f != null));
+                paeHelper.Photos = new IDPhotoClassCollection(MdiParent.MdiChildren.OfType<PhotoChildForm>().Select(f => f.PhotoFile).Where(f => f != null && !f.CropFrame.IsEmpty));
             foreach (Control page in pagesPanel.Controls.Cast<Control>().ToArray())
             {
                 page.Dispose();

@@ -860,7 +860,7 @@ this.firstShown = true;
                     ((PhotoChildForm)photoForm).RefreshContetnt();
                 } else if (photoForm is PrintChildForm) {
                     if (!(this.leftBar_PrintButton.Parent.Parent is Form)) this.leftBar_PrintButton.Parent.Parent.Parent = this.contextParentPanel;
-                    printerCalibaritionButton_Click(null, null);
+                    nestingBarButton_Click(null, null);
                     ((PrintChildForm)photoForm).RefreshContetnt();
                 } else if (photoForm is StatisticsChildForm) {
                     if (!(this.leftBar_StatsButton.Parent.Parent is Form)) this.leftBar_StatsButton.Parent.Parent.Parent = this.contextParentPanel;
