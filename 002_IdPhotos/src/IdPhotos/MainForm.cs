@@ -346,6 +346,8 @@ namespace IdPhotos {
             this.initializeLicense();
 
             LngProvider.AddLngForm(this);
+            // The settings were loaded before this window listens to SettingsLoaded: the language list is built here.
+            rebuildLanguageMenu();
 
             Settings.Default.SettingsSaved += new EventHandler(Default_SettingsSaved);
             PhotoPanel.FormIconCursor.DisplayResetableForm.ApplicationWatcherIconsRequested += delegate { RefreshWatcherIcons(); };
@@ -466,9 +468,14 @@ Settings.Default.SettingsLoaded += delegate {
 
                     this.MinimumSize = new System.Drawing.Size(1024, 768);
                 };
+// The start has read the settings before this handler was attached, so SettingsLoaded does not
+// come at start: the statistics database is opened here (a later SettingsLoaded leaves it open).
+initializeStatisticDB();
 
 // Subscribe before initWhenUnknownLicence, so a result raised during that call is not missed.
-licenceObj.LicenceVerificationAsyncResult += this.licenceVerificationAsyncResult;
+// The result comes on the licence's worker thread; the window handles it on its own thread.
+SynchronizationContext uiContext = SynchronizationContext.Current;
+licenceObj.LicenceVerificationAsyncResult += result => uiContext.Post(state => this.licenceVerificationAsyncResult(result), null);
                 licenceObj.initWhenUnknownLicence();
 
                 string snStr = licenceObj.GetSerialNumber();
@@ -1073,7 +1080,7 @@ calibrationForm.ShowDialog();
             if (PhotoPanel.current == null) {
                 //binary input file never opened, so we need to open default photo
 
-                if (filesToOpen != null) {
+                if (filesToOpen != null && filesToOpen.Length > 0) {
                     int count = filesToOpen.Length;
                     for (int i = 0; i < count; i++)
                         OnCroppingNewFileInProgress(filesToOpen[i]);
@@ -1206,6 +1213,8 @@ calibrationForm.ShowDialog();
             if (Settings.Default.AddVisualGlitterSound == true) {
                 Sound.PlayMP3(new Sound.MP3Handler(PhotoPanel.ButtonSoundProcessed), Resources.sound_menu, ApplSettings.Default.SoundOnMenuSelectedCountOfTimes);
             }
+            // The application menu opens beside the button.
+            this.applicationMenu.ShowPopup(this.leftBar_MenuButton.PointToScreen(new Point(this.leftBar_MenuButton.Width, 0)));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -1270,7 +1279,7 @@ calibrationForm.ShowDialog();
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void fawBarButton_ItemClick(object sender, ItemClickEventArgs e) {
-
+            MelnoLia.WinSystem.Launcher.LaunchURL(Common.Globals.IdPhotosUrlPortal + MelnoLia.Language.CurrentLanguageCode + "/Support/FAQ.aspx");
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -1307,7 +1316,9 @@ aboutForm.ShowDialog();
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void lngLanguage_ItemClick(object sender, ItemClickEventArgs e) {
-
+            // Each language item carries its resource's index; the choice is kept for the next start.
+            SwitchToLanguage(LngProvider.Resources[e.Item.ImageIndex]);
+            LngProvider.SaveSettings();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -1836,10 +1847,16 @@ this.purchaseButton.Visible = false;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void showActivationForm(ActivationForm.Mode mode) {
+            ActivationForm activationForm = new ActivationForm(licenceObj, mode);
+            // A finished activation is verified again; its result switches the view.
+            if (activationForm.ShowDialog(this) == DialogResult.OK)
+                licenceObj.CheckActualizationRequest();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void showUninstallForm() {
+            DeactivationForm deactivationForm = new DeactivationForm(licenceObj);
+            deactivationForm.ShowDialog(this);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -1875,8 +1892,9 @@ this.purchaseButton.Visible = false;
             statsDBName = "IDP_Stats";
             statsDemoDBName = "IDP_DemoStats_2_0";
 
-            // Creates the database file on first start; an existing one is used as it is.
-            StatisticsStorage.StatisticsDb.InitializeDatabase(false, MelnoLia.Settings.AppData.GetAppDataPath(), statsDBName);
+            // Creates the database file on first start; an existing one is used as it is. Demo mode
+            // keeps its orders in a database of its own.
+            StatisticsStorage.StatisticsDb.InitializeDatabase(false, MelnoLia.Settings.AppData.GetAppDataPath(), licenceObj.DemoMode ? statsDemoDBName : statsDBName);
         }
 
         #region PPPS Reporting
@@ -2092,10 +2110,14 @@ ApplSettings.Default.BackPhotoFromArchiveSync = UC_CropBackPanel.IsAlignmentAndF
                 languageItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.lngLanguage_ItemClick);
                 lngBarSubItem.ItemLinks.Add(languageItem, initialSeparator);
             }
-            // Removing and re-adding the status bar moves it to the end of the toolbar's control
+            // New and Edit follow the languages (the Clear above took them out).
+            lngBarSubItem.ItemLinks.Add(lngNewBarButton, true);
+            lngBarSubItem.ItemLinks.Add(lngEditBarButton);
+            // Removing and re-adding the status bar moves it to the end of its container's control
             // collection.
-            leftToolbarPanel.Controls.Remove(statusBarTableLayoutPanel);
-            leftToolbarPanel.Controls.Add(statusBarTableLayoutPanel);
+            Control statusBarParent = statusBarTableLayoutPanel.Parent;
+            statusBarParent.Controls.Remove(statusBarTableLayoutPanel);
+            statusBarParent.Controls.Add(statusBarTableLayoutPanel);
 
             PhotoPanel.rebuildLanguageMenu();
         }
@@ -2195,24 +2217,23 @@ ApplSettings.Default.BackPhotoFromArchiveSync = UC_CropBackPanel.IsAlignmentAndF
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ShowStatisticsWindow() {
-            showMdiChild<StatisticsChildForm>(() => new StatisticsChildForm());
+            // The window is initialised and given its texts (the grouping list) before it shows.
+            showMdiChild<StatisticsChildForm>(() => {
+                StatisticsChildForm statistics = new StatisticsChildForm();
+                statistics.LanguageChanged();
+                statistics.Initialize();
+                return statistics;
+            });
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ShowWatchedFoldersWindow() {
-            // The watched-folder window (HotFolderChildForm) does not compile yet: the folder's
-            // newest photo opens in the photo window.
-            showNewestPhotoOf(FilesCollector.Instance.WatchFolder);
+            showMdiChild<WatchedFolderChildForm>(() => new WatchedFolderChildForm());
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ShowWiFiFolderWindow() {
-            showNewestPhotoOf(FilesCollector.Instance.EyeFiCollector);
-        }
-
-        private void showNewestPhotoOf(FolderWatcher watcher) {
-            BaseFileItem newest = watcher != null ? watcher.GetNewestFileItem() : null;
-            OnCroppingNewFileInProgress(newest != null ? newest.Path : null);
+            showMdiChild<EyeFiFolderChildForm>(() => new EyeFiFolderChildForm());
         }
 
         /// <summary>
@@ -2336,6 +2357,7 @@ ApplSettings.Default.BackPhotoFromArchiveSync = UC_CropBackPanel.IsAlignmentAndF
                     MelnoLia.LngProvider.DiscardChanges();
             }
 
+            MelnoLia.Lng.SetCurrent(resource.CultureCode);
             CultureInfo culture = LngProvider.CultureFromName(resource.CultureCode);//culture naming
             Thread.CurrentThread.CurrentUICulture = culture;//initialize UI thread
             // A culture whose calendar is Julian falls back to en-US for formatting; others use

@@ -140,8 +140,9 @@ namespace IdPhotos
 
 				#region Lang
 				MelnoLia.Lng.Initialize(ProgramMode.BrandName, Application.StartupPath, buildAddLngItemsArray());
-				// The language is fixed to en-US right after initialization.
-				MelnoLia.Lng.SetCurrent("en-US");
+				// The language saved by the language menu; en-US when none (or no file for it) is there.
+				string languageFile = Properties.Settings.Default.LanguageFile;
+				MelnoLia.Lng.SetCurrent(MelnoLia.Lng.Resources.Any(r => r.CultureCode == languageFile) ? languageFile : "en-US");
 				MelnoLia.Lng.InitializeFontModernizer();
 				#endregion
 
@@ -236,6 +237,22 @@ namespace IdPhotos
 				// Reading form.Handle creates the window handle before Run, so the hook manager is
 				// given a live handle.
 				MouseIntercept.MainInterceptForm = form;
+
+				// The files a second start saved for this instance (RunSingnalArgs) open here, as the
+				// open-single-file command of another instance does in MainForm.WndProc.
+				System.Windows.Forms.Timer secondStartWatcher = new System.Windows.Forms.Timer();
+				secondStartWatcher.Interval = 500;
+				secondStartWatcher.Tick += delegate
+				{
+					if (SingleInstance.SingleInstanceGuard.IsSignaled())
+					{
+						SingleInstance.SingleInstanceGuard.ResetSignal();
+						foreach (string file in RunSingnalArgs.LoadArguments())
+							form.OnCroppingNewFileInProgress(CalrenixDocuments.ConvertPathToLoadToValidFile(file));
+						form.Activate();
+					}
+				};
+				secondStartWatcher.Start();
 
 				if(!MelnoLia.InternalDebug.InternalDebug.IsMelnoLiaMachine)
 					htManager = HookThread.CreateManager(form.Handle);

@@ -516,7 +516,7 @@ namespace IdPhotos
 			this.tabPageEmail.Name = "tabPageEmail";
 			this.tabPageEmail.Text = "Email";
 			this.tabPageEmail.Controls.Add(layoutPage(
-				this.emailTestButton, this.senderNameTextEdit, this.senderEmailTextEdit, this.userNameLabel, this.senderEmailAddressLabel, this.revEmailTextEdit, this.smtpPortLabel, this.revEmailLabel, this.smtpServerLabel, this.senderNameLabel, this.emailPasswordTextEdit, this.emailUserNameTextBox, this.smtpServerTextEdit, this.emailTemplateMemoEdit, this.notifyIfCustomerNameIsEmptyCBox, this.enableAutoFillCutomerNameCBox, this.subjectLineTextEdit, this.emailSubjectLabel, this.enableEmailCBox, this.emailTemplateLabel, this.smtpPortDefLabel, this.emailCCTextEdit, this.emailCCLabel, this.emailToTextEdit, this.emailToLabel, this.emailBCCTextEdit, this.emailBCCLabel));
+				this.emailTestButton, this.senderNameTextEdit, this.senderEmailTextEdit, this.userNameLabel, this.senderEmailAddressLabel, this.revEmailTextEdit, this.smtpPortLabel, this.smtpPortNumeric, this.revEmailLabel, this.smtpServerLabel, this.senderNameLabel, this.emailPasswordTextEdit, this.emailUserNameTextBox, this.smtpServerTextEdit, this.emailTemplateMemoEdit, this.notifyIfCustomerNameIsEmptyCBox, this.enableAutoFillCutomerNameCBox, this.subjectLineTextEdit, this.emailSubjectLabel, this.enableEmailCBox, this.emailTemplateLabel, this.smtpPortDefLabel, this.emailCCTextEdit, this.emailCCLabel, this.emailToTextEdit, this.emailToLabel, this.emailBCCTextEdit, this.emailBCCLabel));
 			this.tabControl.TabPages.Add(this.tabPageEmail);
 			// uiCustomiseTabPage
 			this.uiCustomiseTabPage.Name = "uiCustomiseTabPage";
@@ -1228,8 +1228,13 @@ namespace IdPhotos
 			this.simpleButton1.Text = "Cancel";
 			this.simpleButton1.DialogResult = System.Windows.Forms.DialogResult.Cancel;
 			this.resetSimpleButton.Text = "Reset";
-			this.okButton.Click += this.okButton_Click;
-			this.resetSimpleButton.Click += this.resetSimpleButton_Click;
+			foreach (DevExpress.XtraEditors.ComboBoxEdit box in new[] { this.adminStartProgramCBox, this.adminSettingsCBox, this.adminExitCBox, this.adminStatisticsCBox, this.adminLicenseCBox })
+			{
+				box.Properties.Items.AddRange(new object[] { "No password", "User password", "Administrator password" });
+				box.SelectedIndexChanged += this.passwordCBox_SelectedIndexChanged;
+			}
+			this.conSecurityCBox.Properties.Items.AddRange(new object[] { "None", "STARTTLS", "SSL/TLS" });
+			this.authMethodCBox.Properties.Items.AddRange(new object[] { "Normal password", "Encrypted password", "NTLM" });
 			// form
 			this.tabControl.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.tabControl.Name = "tabControl";
@@ -1266,6 +1271,8 @@ namespace IdPhotos
 			bar.Dock = System.Windows.Forms.DockStyle.Bottom;
 			bar.FlowDirection = System.Windows.Forms.FlowDirection.RightToLeft;
 			bar.Height = 40;
+			foreach (System.Windows.Forms.Control button in buttons)
+				button.Size = new System.Drawing.Size(120, 30);
 			bar.Controls.AddRange(buttons);
 			return bar;
 		}

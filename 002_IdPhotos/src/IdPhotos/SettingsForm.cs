@@ -26,6 +26,8 @@ using IdPhotos.Properties;
 using MelnoLia.Controls;
 using MelnoLia.ExDevExpressControls;
 
+using PasswordProtection;
+
 namespace IdPhotos
 {
 	public partial class SettingsForm : XtraForm
@@ -190,6 +192,9 @@ namespace IdPhotos
 		{
 			// The form is disposed when the using block ends. GlobalsConfig is written to disk
 			// only when the dialog returns OK.
+			if (PasswordGate.IsPasswordRequiredForSettings() && !PasswordGate.IsAccessGranted())
+				return DialogResult.Cancel;
+
 			using (var form = new SettingsForm())
 			{
 				form.LookAndFeel.ParentLookAndFeel = pxColors.MYLOOK;
@@ -290,6 +295,8 @@ namespace IdPhotos
 			smtpPortNumeric.Value = settings.emailSmtpServerPort;
 			emailUserNameTextBox.Text = settings.emailUserName;
 			emailPasswordTextEdit.Text = settings.emailPassword;
+			conSecurityCBox.SelectedIndex = settings.emailConnectionSecurity;
+			authMethodCBox.SelectedIndex = settings.emailAuthenticationMethod;
 			revEmailTextEdit.Text = settings.emailReversEmail;
 			senderEmailTextEdit.Text = settings.emailSenderEmail;
 			senderNameTextEdit.Text = settings.emailSenderName;
@@ -311,6 +318,8 @@ namespace IdPhotos
 			tetheredHoldTimeSpinEdit_lngi.Value = settings.holdPreviewAfterShot;
 
 			ForwardValuesToGdprTab();
+			actualizeGdprStatuses();
+			refreshAccessCtrls(false);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -389,6 +398,8 @@ namespace IdPhotos
 			settings.emailSmtpServerPort = (int)smtpPortNumeric.Value;
 			settings.emailUserName = emailUserNameTextBox.Text;
 			settings.emailPassword = emailPasswordTextEdit.Text;
+			settings.emailConnectionSecurity = conSecurityCBox.SelectedIndex;
+			settings.emailAuthenticationMethod = authMethodCBox.SelectedIndex;
 			settings.emailReversEmail = revEmailTextEdit.Text;
 			settings.emailSenderEmail = senderEmailTextEdit.Text;
 			settings.emailSenderName = senderNameTextEdit.Text;
@@ -409,6 +420,12 @@ namespace IdPhotos
 			settings.cameraTemporaryFolder = tetheredStorageTextEdit.Text;
 			settings.cameraSettingsReadOnly = tetheredSettingsReadOnlyCBox.Checked;
 			settings.holdPreviewAfterShot = (int)tetheredHoldTimeSpinEdit_lngi.Value;
+
+			settings.UsePasswordForStart = adminStartProgramCBox.SelectedIndex;
+			settings.UsePasswordForSettings = adminSettingsCBox.SelectedIndex;
+			settings.UsePasswordForClose = adminExitCBox.SelectedIndex;
+			settings.UsePasswordForStatistics = adminStatisticsCBox.SelectedIndex;
+			settings.UsePasswordForLicense = adminLicenseCBox.SelectedIndex;
 
 			ForwardValuesFromGdprTab();
 			settings.Save();
@@ -583,6 +600,18 @@ namespace IdPhotos
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void refreshAccessCtrls(bool onlyPassInfo)
 		{
+			admin_UserPassSetInfoLabel.Text = actrlSettingUserPassChangeButton.Text = PasswordGate.HasUserPassword() ? "Clear user password" : "Set user password";
+			if (onlyPassInfo)
+				return;
+
+			lockACtrlEvent = true;
+			Settings settings = Settings.Default;
+			adminStartProgramCBox.SelectedIndex = Math.Max(0, settings.UsePasswordForStart);
+			adminSettingsCBox.SelectedIndex = Math.Max(0, settings.UsePasswordForSettings);
+			adminExitCBox.SelectedIndex = Math.Max(0, settings.UsePasswordForClose);
+			adminStatisticsCBox.SelectedIndex = Math.Max(0, settings.UsePasswordForStatistics);
+			adminLicenseCBox.SelectedIndex = Math.Max(0, settings.UsePasswordForLicense);
+			lockACtrlEvent = false;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -593,21 +622,44 @@ namespace IdPhotos
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void actrlSettingUserPassChangeButton_Click(object sender, EventArgs e)
 		{
+			if (PasswordGate.HasUserPassword())
+				UserChangePasswordForm.ExecuteToClear(this);
+			else
+				UserChangePasswordForm.ExecuteToSet(this);
+			refreshAccessCtrls(true);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void passwordCBox_SelectedIndexChanged(object sender, EventArgs e)
 		{
+			// Asking for a password where none is set yet sets one first; refusing takes the choice back.
+			ComboBoxEdit box = (ComboBoxEdit)sender;
+			if (lockACtrlEvent || box.SelectedIndex != 1 || PasswordGate.HasUserPassword())
+				return;
+			if (!UserChangePasswordForm.ExecuteToSet(this))
+				box.SelectedIndex = 0;
+			refreshAccessCtrls(true);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void backupButton_Click(object sender, EventArgs e)
 		{
+			using (BackupOptionsForm form = new BackupOptionsForm(true))
+				form.ShowDialog(this);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void restoreButton_Click(object sender, EventArgs e)
 		{
+			// Continuing without a restart shows the restored settings here at once.
+			using (BackupOptionsForm form = new BackupOptionsForm(false))
+			{
+				if (form.ShowDialog(this) == DialogResult.OK)
+				{
+					Settings.Default.Reload();
+					loadSettings();
+				}
+			}
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -641,6 +693,19 @@ namespace IdPhotos
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void emailTestButton_Click(object sender, EventArgs e)
 		{
+			// A test message from the sender to the sender, through the server typed here (not yet saved).
+			if (!ValidateEmailFields())
+				return;
+			var message = new MimeKit.MimeMessage();
+			message.From.Add(new MimeKit.MailboxAddress(senderNameTextEdit.Text, senderEmailTextEdit.Text));
+			message.To.Add(new MimeKit.MailboxAddress(senderNameTextEdit.Text, senderEmailTextEdit.Text));
+			message.Subject = subjectLineTextEdit.Text;
+			message.Body = new MimeKit.TextPart("plain") { Text = emailTemplateMemoEdit.Text };
+			using (var sending = new EmailSendingForm(message, smtpServerTextEdit.Text, (int)smtpPortNumeric.Value, emailUserNameTextBox.Text, emailPasswordTextEdit.Text, conSecurityCBox.SelectedIndex, authMethodCBox.SelectedIndex))
+			{
+				if (sending.ShowDialog(this) == DialogResult.OK)
+					XtraMessageBox.Show(sending.ErrorMessage ?? "The test e-mail was sent.", "E-mail", MessageBoxButtons.OK, sending.ErrorMessage == null ? MessageBoxIcon.Information : MessageBoxIcon.Error);
+			}
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void keywordsMenuItem_Click(object sender, EventArgs e)
