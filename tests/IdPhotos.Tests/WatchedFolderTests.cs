@@ -91,7 +91,6 @@ namespace IdPhotos.Tests
                 {
                     main.Show();
                     form.Show();
-                    form.RefreshAllData();
                     var list = (PicWatchedFolderList)form.Controls.Find("picWatchedFolderList", true)[0];
                     Assert.Equal(2, list.AllFiles.Length);
 

@@ -113,6 +113,8 @@ namespace IdPhotos
         #region Event Handlers
         private void WatchedFolderChildForm_Activated(object sender, EventArgs e)
         {
+            // Nothing else lists the folder: the list is read again whenever the window comes forward.
+            RefreshAllData();
             this.folderWatcher.OnSignalNewFileAppear += FolderWatcher_OnSignalNewFileAppear;
             this.folderWatcher.OnSignalDeleteFile += FolderWatcher_OnSignalDeleteFile;
             this.folderWatcher.OnSignalUnmountFolder += FolderWatcher_OnSignalUnmountFolder;
