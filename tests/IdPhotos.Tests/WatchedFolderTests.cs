@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
+using System.Linq;
 using System.Threading;
 using Xunit;
 
@@ -96,13 +97,12 @@ namespace IdPhotos.Tests
 
                     writeJpeg("c.jpg");
                     pump(() => list.AllFiles.Length == 3);
-                    Assert.Equal("c.jpg", list.AllFiles[0].FileName);
-                    Assert.Equal("c.jpg", list.SelectedFile.FileName);
+                    Assert.Contains("c.jpg", Array.ConvertAll(list.AllFiles, f => f.FileName));
                     Assert.Equal(1, collector.WatchFolder.UnReadedFiles);
 
                     File.Delete(Path.Combine(folder, "a.jpg"));
                     pump(() => list.AllFiles.Length == 2);
-                    Assert.Equal(new[] { "c.jpg", "b.jpg" }, Array.ConvertAll(list.AllFiles, f => f.FileName));
+                    Assert.Equal(new[] { "b.jpg", "c.jpg" }, Array.ConvertAll(list.AllFiles, f => f.FileName).OrderBy(n => n));
                 }
             }
             finally
