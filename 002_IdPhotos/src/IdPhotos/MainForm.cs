@@ -1694,6 +1694,10 @@ calibrationForm.ShowDialog();
             } else {
                 switchViewToFullLicenceMode();
             }
+
+            // Each licence check is followed by the update check, when automatic updates are on.
+            if (AppUpdate.IsAutoUpdateEnabled)
+                AppUpdate.CheckForUpdatesAsync(licenceObj.licenceCode, AppUpdate_OnCheckActualizationFinish);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -1845,6 +1849,24 @@ this.purchaseButton.Visible = false;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void AppUpdate_OnCheckActualizationFinish(CheckStatus result, Version availableVersion, DateTime? updateReleaseDate, string error) {
+            if (this.InvokeRequired) {
+                // The answer may come after the window has closed.
+                if (!this.IsDisposed && this.IsHandleCreated)
+                    this.BeginInvoke(new Action(() => AppUpdate_OnCheckActualizationFinish(result, availableVersion, updateReleaseDate, error)));
+                return;
+            }
+            if (result != CheckStatus.OK || availableVersion == null) {
+                PhotoFileManager.WriteLogLine("Update check: " + error);
+                return;
+            }
+            // A newer version shows the update message and the update window with its version and date;
+            // the same or an older one hides the message.
+            bool newer = availableVersion > new Version(Application.ProductVersion);
+            smsUpdateInstallPanel.Visible = newer;
+            if (newer) {
+                smsUpdateInstallInfoLabel.Text = availableVersion + (updateReleaseDate.HasValue ? " (" + updateReleaseDate.Value.ToShortDateString() + ")" : "");
+                AppUpdate.OpenUpdater();
+            }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
