@@ -67,10 +67,22 @@ namespace IdPhotos.Tests
             Assert.Equal(new[] { "c.jpg", "b.jpg" }, names);
         }
 
+        // The watcher's signals are posted here and run by pump: Mono's WinForms context posts to the
+        // thread of the first window ever made, which in a test run may be another test's.
+        private static readonly System.Collections.Concurrent.ConcurrentQueue<Action> posted = new System.Collections.Concurrent.ConcurrentQueue<Action>();
+
+        private class QueueContext : SynchronizationContext
+        {
+            public override void Post(SendOrPostCallback d, object state) { posted.Enqueue(() => d(state)); }
+        }
+
         private static void pump(Func<bool> done)
         {
             for (int i = 0; i < 100 && !done(); i++)
             {
+                Action action;
+                while (posted.TryDequeue(out action))
+                    action();
                 System.Windows.Forms.Application.DoEvents();
                 Thread.Sleep(50);
             }
@@ -80,7 +92,7 @@ namespace IdPhotos.Tests
         public void WatchedFolderWindowListsThePhotosAndFollowsTheFolder()
         {
             var previous = SynchronizationContext.Current;
-            SynchronizationContext.SetSynchronizationContext(new System.Windows.Forms.WindowsFormsSynchronizationContext());
+            SynchronizationContext.SetSynchronizationContext(new QueueContext());
             try
             {
                 writeJpeg("a.jpg");
