@@ -1,6 +1,6 @@
 namespace IdPhotos
 {
-    public static class Globals
+    public static partial class Globals
     {
         /// <summary>
         /// The address of a service, held in the setting of that name.

@@ -10,9 +10,9 @@ namespace IdPhotos
   /// A layout group is keyed by group, printer and paper name. Templates are collected per group
   /// and kept in attach order.
   /// </summary>
-  public class NestingGroup : IComparable<NestingGroup>, IComparable
+  public partial class NestingGroup : IComparable<NestingGroup>, IComparable
   {
-    private readonly string groupName;
+    internal readonly string groupName;
     private readonly string printerName;
     private readonly string paperName;
     private readonly List<NestingObject> templates = new List<NestingObject>();
@@ -52,6 +52,7 @@ namespace IdPhotos
     /// <summary>
     /// Returns a copy, so changing the returned array does not change the group's list.
     /// </summary>
+    [Newtonsoft.Json.JsonIgnore]
     public NestingObject[] Templates
     {
       get { return this.templates.ToArray(); }

@@ -12,7 +12,7 @@ namespace IdPhotos
     /// Template list control with edit, delete and move buttons; the buttons start hidden and are
     /// shown when the control gains focus.
     /// </summary>
-    public class NestingTemplatesList : UserControl
+    public partial class NestingTemplatesList : UserControl
     {
         /// <summary>
         /// The static tick is shared by all instances and starts above the local tick of 0, so a
@@ -71,14 +71,24 @@ namespace IdPhotos
 
         private void TemplatesListBox_SelectedIndexChanged(object sender, EventArgs e)
         {
+            ChangeSelection?.Invoke(SelectedItem);
         }
 
         private void editButton_Click(object sender, EventArgs e)
         {
+            EditItem?.Invoke(SelectedItem);
         }
 
+        /// <summary>The template's file is deleted and taken out of its group; the owner then reloads the list.</summary>
         private void deleteButton_Click(object sender, EventArgs e)
         {
+            NestingObject nobj = SelectedItem;
+            if (nobj == null)
+                return;
+            if (NestingTemplates.Templates != null)
+                NestingTemplates.Delete(nobj.SourceFileName);
+            PhotoService.RemoveFromGroup(nobj.GroupName, nobj.SourceFileName);
+            DeleteItem?.Invoke(nobj);
         }
 
         private void upButton_Click(object sender, EventArgs e)
@@ -125,6 +135,16 @@ namespace IdPhotos
 
         void ShowFunctionButtons()
         {
+            ExSimpleButton[] buttons = { editButton, deleteButton, upButton, downButton };
+            string[] texts = { "Edit", "Delete", "Up", "Down" };
+            for (int i = 0; i < buttons.Length; i++)
+            {
+                buttons[i].Text = texts[i];
+                buttons[i].SetBounds(i * 62, Height - 26, 60, 26);
+                buttons[i].Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
+                buttons[i].Visible = true;
+                buttons[i].BringToFront();
+            }
         }
 
         /// <summary>
@@ -266,8 +286,8 @@ namespace IdPhotos
             this.ResumeLayout(false);
         }
 
-        public delegate void ChangeSelectionEvent();
-        public delegate void OperationEvent();
+        public delegate void ChangeSelectionEvent(NestingObject nobj);
+        public delegate void OperationEvent(NestingObject nobj);
 
     }
 }

@@ -298,7 +298,7 @@ namespace IdPhotos.CustomControls
                     int itemIndex = templatesList.SelectedIndex;
                     lockEvents = true;
                     NestingGroup g = lstGroups.Find(delegate (NestingGroup k) { return k.groupName == groupComboBox.SelectedItem as string; });
-                    Nest nest = new Nest(this.Printer_GeneratePreview,false, "", "", "", "");
+                    Nest nest = new Nest(this.Printer_GeneratePreview,false, this.groupComboBox.Text, "", "", "");
                     nest.LoadGroup();
                     nest.list.Find(el => el.nname == nest.groupName).index = -1;
                     templatesList.Items = nest.temp;
@@ -407,8 +407,10 @@ namespace IdPhotos.CustomControls
             }
 
             // Clearing first makes the next assignment a real change, so the handler runs even if
-            // the same item was already selected.
-            groupComboBox.SelectedItem = null; // triggers the event by the way
+            // the same item was already selected; the clearing itself loads no group.
+            lockEvents = true;
+            groupComboBox.SelectedItem = null;
+            lockEvents = false;
             // Selects the item whose text is the name followed by the code in parentheses.
             groupComboBox.SelectedItem = templateName+"("+templateCode+")";
             foreach (NestingObject n in templatesList.Items)

@@ -835,6 +835,9 @@ namespace IdPhotos.Nesting
                                 Object fileObj = container.Get<NestingObject>("Nesting");
 
                                 tmp = (NestingObject)fileObj;
+                                // Another XML file of the folder (a group file) holds no page.
+                                if (tmp == null)
+                                    continue;
 
                                 foreach (PhotoContent pc in tmp.PhotoContentList)
                                 {
@@ -874,8 +877,7 @@ namespace IdPhotos.Nesting
                                     qc.Initialize(tmp.CurrentDPI);
                                 }
 
-                                // SourceFileName is set only when at least one *.xml file in the
-                                // folder loads without error.
+                                // SourceFileName is set once a page file of the folder loads.
                                 result.sourceFileName = fileName;
                             }
                         }
