@@ -148,7 +148,8 @@ namespace IdPhotos
             Nesting.NestingObject template = templates.Find(item => item.SourceFileName == fileName);
             if (template == null)
                 throw new ArgumentOutOfRangeException("fileName");
-            templates.Remove(template);
+            // Found by its file: Remove would take the first template Equal to it (same cut margin).
+            templates.RemoveAt(templates.FindIndex(item => item.SourceFileName == fileName));
             File.Delete(fileName);
             RebuildGroups();
         }

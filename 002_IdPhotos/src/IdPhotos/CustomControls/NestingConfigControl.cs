@@ -300,7 +300,9 @@ namespace IdPhotos.CustomControls
                     NestingGroup g = lstGroups.Find(delegate (NestingGroup k) { return k.groupName == groupComboBox.SelectedItem as string; });
                     Nest nest = new Nest(this.Printer_GeneratePreview,false, this.groupComboBox.Text, "", "", "");
                     nest.LoadGroup();
-                    nest.list.Find(el => el.nname == nest.groupName).index = -1;
+                    // A group whose last template was deleted has no entry to mark.
+                    if (nest.list.Count > 0)
+                        nest.list.Find(el => el.nname == nest.groupName).index = -1;
                     templatesList.Items = nest.temp;
                     templatesList.count = nest.list.Count;
                     templatesList.CId = templatesList.Items.Count;

@@ -53,7 +53,13 @@ namespace IdPhotos.Nesting
         {
             if (File.Exists(GroupFile(groupName)))
                 WriteGroup(groupName, "", GroupTemplateFiles(groupName).Where(f => f != templateFile));
-            loadedNestingGroups.Clear();
+            int index = loadedNestingGroups.FindIndex(g => g.groupName == groupName);
+            if (index >= 0)
+            {
+                NestingGroup group = new NestingGroup(groupName, "-", "-") { GroupDescription = loadedNestingGroups[index].GroupDescription };
+                group.AttachToGroup(loadedNestingGroups[index].Templates.Where(t => t.SourceFileName != templateFile));
+                loadedNestingGroups[index] = group;
+            }
         }
 
         /// <summary>
