@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using IdPhotos.Nesting;
 
 namespace IdPhotos.CustomControls
@@ -21,13 +22,22 @@ namespace IdPhotos.CustomControls
             }
         }
 
-        /// <summary>Draws the selected template, fitted to the preview box.</summary>
+        /// <summary>The selected template as the printer gets it (40 dpi), with the outline of each box.</summary>
         private void Printer_GeneratePreview()
         {
             NestingObject template = templatesList.GetSelectedTemplate;
             System.Drawing.Image old = pictureBox1.Image;
-            pictureBox1.Image = template == null ? null : template.GenerateNestingPreview(pictureBox1.Size, true);
+            pictureBox1.Image = null;
             old?.Dispose();
+            if (template == null)
+                return;
+            using (NestingProcessor processor = new NestingProcessor(true))
+                pictureBox1.Image = processor.RenderToBitmap(template, new Package.IDPhotoClassCollection(), 40m, System.Drawing.Color.White, string.Empty, null, true, false, false, true, string.Empty, string.Empty);
+            using (System.Drawing.Graphics gr = System.Drawing.Graphics.FromImage(pictureBox1.Image))
+            {
+                foreach (MainContent box in template.PhotoContentList.Cast<MainContent>().Concat(template.TextContentList))
+                    gr.DrawRectangle(System.Drawing.Pens.Gray, box.GetRealUnitRectangle(40m).ToRectangle());
+            }
         }
 
         private bool CheckFileExists(string filename)
