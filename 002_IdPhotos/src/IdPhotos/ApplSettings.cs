@@ -107,7 +107,7 @@ namespace IdPhotos
 		}
 
 		[UserScopedSetting]
-		[DefaultSettingValue("0123|45")]
+		[DefaultSettingValue("")]
 		[SettingsProvider(typeof(PTSettingsProvider))]
 		public string MenuButtonOrder
 		{
@@ -116,7 +116,7 @@ namespace IdPhotos
 		}
 
 		[UserScopedSetting]
-		[DefaultSettingValue("|6")]
+		[DefaultSettingValue("")]
 		[SettingsProvider(typeof(PTSettingsProvider))]
 		public string MenuButtonOrderReversedSide
 		{

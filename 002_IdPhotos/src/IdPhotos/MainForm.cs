@@ -333,7 +333,7 @@ namespace IdPhotos {
         public MainForm(string[] filesToOpen, FormStyles formStyle) : base(formStyle) {
             Instance = this;
                 InitializeComponent();
-            
+            this.Text = Application.ProductName;
 
             this.filesToOpen = filesToOpen;
 
@@ -351,8 +351,6 @@ namespace IdPhotos {
             this.initializeLicense();
 
             LngProvider.AddLngForm(this);
-            // The settings were loaded before this window listens to SettingsLoaded: the language list is built here.
-            rebuildLanguageMenu();
 
             Settings.Default.SettingsSaved += new EventHandler(Default_SettingsSaved);
             PhotoPanel.FormIconCursor.DisplayResetableForm.ApplicationWatcherIconsRequested += delegate { RefreshWatcherIcons(); };
@@ -441,7 +439,7 @@ licenceObj.boot();
 
 // This handler runs on every SettingsLoaded event, not only once. It depends on licenceObj having
 // been booted above.
-Settings.Default.SettingsLoaded += delegate {
+System.Configuration.SettingsLoadedEventHandler settingsLoaded = delegate {
 
                     String licDealerCode = licenceObj.GetDealerCode();
 
@@ -473,9 +471,9 @@ Settings.Default.SettingsLoaded += delegate {
 
                     this.MinimumSize = new System.Drawing.Size(1024, 768);
                 };
-// The start has read the settings before this handler was attached, so SettingsLoaded does not
-// come at start: the statistics database is opened here (a later SettingsLoaded leaves it open).
-initializeStatisticDB();
+Settings.Default.SettingsLoaded += settingsLoaded;
+// The start has read the settings before this handler was attached: it runs once for them here.
+settingsLoaded(Settings.Default, null);
 
 // Subscribe before initWhenUnknownLicence, so a result raised during that call is not missed.
 // The result comes on the licence's worker thread; the window handles it on its own thread.
@@ -731,6 +729,9 @@ this.firstShown = true;
 
             if (MelnoLia.LngProvider.IsResourceChanged == true)
                 Settings.Default.opUITranslation = MelnoLia.LngProvider.LoadedCultureCode;
+
+            // The tray icon goes with the window: left to the finalizer, it would reach a display already closed.
+            notifyIcon.Dispose();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

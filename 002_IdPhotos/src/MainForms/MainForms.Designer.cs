@@ -2425,6 +2425,7 @@ namespace IdPhotos
 			// notifyIcon
 			// 
 			this.notifyIcon.ContextMenuStrip = this.trayMenuStrip;
+			this.notifyIcon.Icon = global::IdPhotos.Properties.Resources.AppIcon;
 			this.notifyIcon.DoubleClick += new System.EventHandler(this.notifyIcon_DoubleClick);
 			// 
 			// classAllTabsButton

@@ -127,7 +127,7 @@ namespace IdPhotos.Properties {
         /// </summary>
         internal static System.Drawing.Icon AppIcon {
             get {
-                return null;
+                return System.Drawing.SystemIcons.Application;
             }
         }
         

@@ -826,12 +826,11 @@ namespace MelnoLia.CustomLookControls
         [System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Design", "CA1062:Validate arguments of public methods", MessageId = "0")]
         protected override void OnTextChanged(System.EventArgs e)
         {
-            // While synchronization is on, the title goes to the caption control and
-            // base.OnTextChanged is skipped, so TextChanged is not raised.
+            // While synchronization is on, the title also goes to the caption control. The base
+            // is told in any case: an MDI parent keeps the title it shows beside a maximized child there.
             if (captionControlTextSynchronization && captionControl != null)
                 captionControl.Text = base.Text;
-            else
-                base.OnTextChanged(e);
+            base.OnTextChanged(e);
         }
 
 
