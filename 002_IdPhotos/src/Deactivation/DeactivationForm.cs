@@ -1,6 +1,9 @@
-namespace Deactivation
+namespace IdPhotos
 {
     using DevExpress.XtraEditors;
+    using Licensing.Activation;
+    using ProgressNotebook = Licensing.Activation.NotebookControl;
+    using ImageButton = Licensing.Activation.IconButton;
     using System;
     using System.ComponentModel;
     using System.Diagnostics;
@@ -9,7 +12,7 @@ namespace Deactivation
 
     public class DeactivationForm : XtraForm
     {
-        private Licensing2.LicenceManager licenceManager;
+        private LIC3.LicenceObject licenceManager;
         private bool uninstallSucceeded;
         private IContainer components;
         private Label page0StartLabel;
@@ -36,7 +39,7 @@ namespace Deactivation
         private BorderedPanel borderedPanel1;
         private BorderedPanel borderedPanel3;
 
-        public DeactivationForm(Licensing2.LicenceManager manager)
+        public DeactivationForm(LIC3.LicenceObject manager)
         {
             uninstallSucceeded = false;
             components = null;
@@ -61,15 +64,15 @@ namespace Deactivation
             }
         }
 
-        private void OnUninstallCompleted(Licensing2.LicenceManager.LicenceStatus status, string code)
+        private void OnUninstallCompleted(LIC3.LicenceObject.Result status, string code)
         {
             if (InvokeRequired)
             {
                 // The licence manager may call back on a worker thread; this re-enters on the UI
                 // thread so the notebook and text box are only touched there.
-                Invoke(new Licensing2.LicenceManager.LicenceCodeCallback(OnUninstallCompleted), status, code);
+                Invoke(new LIC3.UninstallAsyncResult(OnUninstallCompleted), status, code);
             }
-            else if (status != Licensing2.LicenceManager.LicenceStatus.Success)
+            else if (status != LIC3.LicenceObject.Result.OK)
             {
                 // On failure the notebook steps back from the progress page to the start page, so
                 // the user can retry.
@@ -95,7 +98,7 @@ namespace Deactivation
             // The page turns before the asynchronous call so the progress page is visible even if
             // the callback arrives at once.
             notebook_lngi.NextPage();
-            licenceManager.UninstallAsync(new Licensing2.LicenceManager.UninstallCallback(OnUninstallCompleted));
+            licenceManager.UninstallLicenceAsync(new LIC3.UninstallAsyncResult(OnUninstallCompleted));
         }
 
         private void page2FinishButton_Click(object sender, EventArgs e)
@@ -225,7 +228,7 @@ namespace Deactivation
             this.page0StartButton.HoverColor = Color.Empty;
             this.page0StartButton.PressedColor = Color.Empty;
             this.page0StartButton.ButtonStyle = SkinPainting.ButtonPainter.ButtonStyle.Default;
-            this.page0StartButton.Image = IdPhotos.Properties.Resources.run;
+            this.page0StartButton.Image = IdPhotos.Properties.Resources.LicActivationForm_OK;
             this.page0StartButton.ImageLocation = DevExpress.XtraEditors.ImageLocation.MiddleRight;
             this.page0StartButton.AccentColor = Color.Empty;
             this.page0StartButton.UseAccentColor = false;
@@ -291,7 +294,7 @@ namespace Deactivation
             this.page2ImportantPanel_lngi.Name = "page2ImportantPanel_lngi";
             this.page2ImportantPanel_lngi.Size = new Size(396, 0x91);
             this.page2ImportantPanel_lngi.TabIndex = 83;
-            this.page2ImportantPictureBox_lngi.Image = IdPhotos.Properties.Resources.warning;
+            this.page2ImportantPictureBox_lngi.Image = IdPhotos.Properties.Resources.LicDeactivationForm_Warning;
             this.page2ImportantPictureBox_lngi.Location = new Point(13, 12);
             this.page2ImportantPictureBox_lngi.Name = "page2ImportantPictureBox_lngi";
             this.page2ImportantPictureBox_lngi.Size = new Size(0x20, 0x20);
@@ -360,7 +363,7 @@ namespace Deactivation
             this.page2UninstallCodeLabel.TabIndex = 0x1f;
             this.page2UninstallCodeLabel.Text = Localization.StringDecoder.Decode("k2YIbqXXElmc4+/iRQvizv58/WCoaJpcryDwlBFNZ/o=");
             this.page2UninstallCodeLabel.TextAlign = ContentAlignment.MiddleLeft;
-            this.borderedPanel2.BackgroundImage = IdPhotos.Properties.Resources.leftside;
+            this.borderedPanel2.BackgroundImage = IdPhotos.Properties.Resources.LicDeactivationForm_Theme;
             this.borderedPanel2.BackgroundImageLayout = ImageLayout.Center;
             this.borderedPanel2.SetBackColor(Color.Gray);
             this.borderedPanel2.Dock = DockStyle.Left;
@@ -368,7 +371,7 @@ namespace Deactivation
             this.borderedPanel2.Name = "borderedPanel2";
             this.borderedPanel2.Size = new Size(0x9f, 0x159);
             this.borderedPanel2.TabIndex = 88;
-            this.borderedPanel1.BackgroundImage = IdPhotos.Properties.Resources.leftside;
+            this.borderedPanel1.BackgroundImage = IdPhotos.Properties.Resources.LicDeactivationForm_Theme;
             this.borderedPanel1.BackgroundImageLayout = ImageLayout.Center;
             this.borderedPanel1.SetBackColor(Color.Gray);
             this.borderedPanel1.Dock = DockStyle.Left;
@@ -376,7 +379,7 @@ namespace Deactivation
             this.borderedPanel1.Name = "borderedPanel1";
             this.borderedPanel1.Size = new Size(0x9f, 0x159);
             this.borderedPanel1.TabIndex = 88;
-            this.borderedPanel3.BackgroundImage = IdPhotos.Properties.Resources.leftside;
+            this.borderedPanel3.BackgroundImage = IdPhotos.Properties.Resources.LicDeactivationForm_Theme;
             this.borderedPanel3.BackgroundImageLayout = ImageLayout.Center;
             this.borderedPanel3.SetBackColor(Color.Gray);
             this.borderedPanel3.Dock = DockStyle.Left;

@@ -30,6 +30,17 @@ namespace Licensing.Activation
 
         public bool ShowFocusFrame { get; set; } = true;
 
+        // The deactivation window's names for the same colours, its accent and its painter style.
+        public Color HoverColor { get { return HoverBackColor; } set { HoverBackColor = value; } }
+
+        public Color PressedColor { get { return PressedBackColor; } set { PressedBackColor = value; } }
+
+        public Color AccentColor { get; set; }
+
+        public bool UseAccentColor { get; set; }
+
+        public SkinPainting.ButtonPainter.ButtonStyle ButtonStyle { get; set; }
+
         protected override bool ShowFocusCues => ShowFocusFrame && base.ShowFocusCues;
 
         protected override void OnMouseEnter(EventArgs e)
@@ -67,6 +78,11 @@ namespace Licensing.Activation
         public BorderedPanel()
         {
             SetStyle(ControlStyles.ResizeRedraw | ControlStyles.OptimizedDoubleBuffer, true);
+        }
+
+        public void SetBackColor(Color color)
+        {
+            BackColor = color;
         }
 
         public void SetBorderColor(Color color)
@@ -114,7 +130,6 @@ namespace Licensing.Activation
                     pages[i].Dock = DockStyle.Fill;
                     pages[i].Visible = i == value;
                 }
-                pages[value].BringToFront();
             }
         }
 
