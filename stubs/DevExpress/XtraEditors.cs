@@ -128,9 +128,10 @@ namespace DevExpress.XtraEditors
         {
             if (m.Msg != 0x000F) { base.WndProc(ref m); return; }
             inPaint = true;
-            try { base.WndProc(ref m); } finally { inPaint = false; }
+            try { base.WndProc(ref m); } finally { inPaint = false; paintBack = Color.Empty; }
         }
-        protected override void OnBackColorChanged(EventArgs e) { if (!inPaint) base.OnBackColorChanged(e); }
+        Color paintBack;
+        public override Color BackColor { get { return inPaint && !paintBack.IsEmpty ? paintBack : base.BackColor; } set { if (inPaint) paintBack = value; else base.BackColor = value; } }
     }
 
     /// <summary>A toggle button.</summary>

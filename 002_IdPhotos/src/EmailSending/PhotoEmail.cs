@@ -62,7 +62,12 @@ namespace IdPhotos
 		{
 			using (var form = new EmailMessageForm(docName, Path.GetFileName(photoFile), customerName, Properties.Settings.Default.emailReversEmail))
 			{
-				if (form.ShowDialog(owner) != DialogResult.OK)
+				// The message window marks a bad address ("E-mail error") but closes all the same: it is shown
+				// again, with its mark, until the address is one or the window is cancelled.
+				bool valid = false;
+				while (!valid && form.ShowDialog(owner) == DialogResult.OK)
+					EmailMessageForm.EmailAddress(form.SendToEmailAddress, out valid);
+				if (!valid)
 					return;
 				string error = Send(owner, CreateMessage(form, new[] { photoFile }), form.CustomerName, docName);
 				if (error != null)
