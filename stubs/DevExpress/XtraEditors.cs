@@ -419,8 +419,9 @@ namespace DevExpress.XtraEditors
         public new RepositoryItemSpinEdit Properties { get { return (RepositoryItemSpinEdit)base.Properties; } }
         internal override RepositoryItem CreateRepositoryItem() { return new RepositoryItemSpinEdit(this); }
         internal override void OnTextEditValueChanged() { }
-        public decimal Value { get { return Spin.Value; } set { Spin.Value = Math.Max(Spin.Minimum, Math.Min(Spin.Maximum, value)); } }
-        public override object EditValue { get { return Spin.Value; } set { Value = Convert.ToDecimal(value ?? 0m); } }
+        // Text typed into the box counts as the value as soon as it is read (the box may never have lost the focus).
+        public decimal Value { get { decimal typed; if (decimal.TryParse(Spin.Text, out typed) && typed != Spin.Value) Value = typed; return Spin.Value; } set { Spin.Value = Math.Max(Spin.Minimum, Math.Min(Spin.Maximum, value)); } }
+        public override object EditValue { get { return Value; } set { Value = Convert.ToDecimal(value ?? 0m); } }
     }
 
     /// <summary>A date editor over a DateTimePicker.</summary>

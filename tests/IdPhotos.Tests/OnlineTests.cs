@@ -172,6 +172,15 @@ namespace IdPhotos.Tests
         }
 
         [Fact]
+        public void FormatAndFlagExportsArriveAtTheService()
+        {
+            Assert.Equal("success", IdPhotosClient.UpladFormats(new UploadFormatsRequest { Formats = new List<string> { "DE\tPassport" } }).Result.Status);
+            Assert.Equal("success", IdPhotosClient.UploadRegionFlag(new UploadRegionFlagRequest { Flags = new List<string> { "DE\tGermany" } }).Result.Status);
+            Assert.Contains("DE\\tPassport", File.ReadAllText(Directory.GetFiles(Path.Combine(OnlineStandIns.Data, "formats"), "request.json", SearchOption.AllDirectories).Single()));
+            Assert.Contains("DE\\tGermany", File.ReadAllText(Directory.GetFiles(Path.Combine(OnlineStandIns.Data, "region-flags"), "request.json", SearchOption.AllDirectories).Single()));
+        }
+
+        [Fact]
         public void FrenchEPhotoSubscriptionCountsTheUsedPhotos()
         {
             Directory.CreateDirectory(Path.Combine(OnlineStandIns.Data, "ephoto"));

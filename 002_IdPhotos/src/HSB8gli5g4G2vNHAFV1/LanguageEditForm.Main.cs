@@ -25,19 +25,23 @@ namespace IdPhotos
         }
 
         /// <summary>
-        /// Writes the language's texts (section, id, text) to a tab-separated file for the service API.
+        /// Writes the language's texts (section, id, text) to a tab-separated file and posts them to the service API.
         /// </summary>
         public void ExportDataToAPI()
         {
-            saveToFile("txt", fileLanguage.Items.Select(item => item.Section + "\t" + item.ID + "\t" + item.ResultText));
+            var lines = fileLanguage.Items.Select(item => item.Section + "\t" + item.ID + "\t" + item.ResultText).ToList();
+            saveToFile("txt", lines);
+            MessageBox.Show(Api1.IdPhotosClient.UpladFormats(new Api1.UploadFormatsRequest { Formats = lines }).Result.Message, Text);
         }
 
         /// <summary>
-        /// Writes the countries that have formats (code and name) to a tab-separated file for the service API.
+        /// Writes the countries that have formats (code and name) to a tab-separated file and posts them to the service API.
         /// </summary>
         public void ExportFlags()
         {
-            saveToFile("txt", IdCollection.GetListOfAllFormats().Select(spec => spec.Country?.Code + "\t" + spec.CountryFullName).Distinct());
+            var lines = IdCollection.GetListOfAllFormats().Select(spec => spec.Country?.Code + "\t" + spec.CountryFullName).Distinct().ToList();
+            saveToFile("txt", lines);
+            MessageBox.Show(Api1.IdPhotosClient.UploadRegionFlag(new Api1.UploadRegionFlagRequest { Flags = lines }).Result.Message, Text);
         }
 
         /// <summary>
