@@ -407,10 +407,10 @@ namespace DevExpress.XtraEditors
     {
     }
 
-    /// <summary>A number editor over a NumericUpDown.</summary>
+    /// <summary>A number editor over a NumericUpDown; no limits until they are set.</summary>
     public class SpinEdit : ButtonEdit
     {
-        public SpinEdit() : base(new NumericUpDown { Maximum = 100 })
+        public SpinEdit() : base(new NumericUpDown { Minimum = decimal.MinValue, Maximum = decimal.MaxValue })
         {
             Spin.ValueChanged += (s, e) => { ValueChanged?.Invoke(this, e); OnEditValueChanged(); };
         }

@@ -97,6 +97,7 @@ namespace IdPhotos.Tests
             Directory.CreateDirectory(layouts);
             File.WriteAllText(Path.Combine(layouts, "group1.xml"), "<layout />");
             string archive = Path.Combine(Path.GetTempPath(), "IdPhotos 1.0 2026_01_02_03_04_05.bkp");
+            File.Delete(archive);
             StatisticsStorage.StatisticsDb.InitializeDatabase(false, MelnoLia.Settings.AppData.GetAppDataPath(), "IDP_Stats");
             settings.PageLayoutsFolder = layouts;
             settings.PhotographerName = "Before Backup";
