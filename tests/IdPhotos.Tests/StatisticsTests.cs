@@ -81,7 +81,37 @@ namespace IdPhotos.Tests
 
             Assert.Equal(3, StatisticsDb.GetOrdersInRange(DateTime.Today, DateTime.Now.AddMinutes(1)).Single().Count);
         }
-            [Fact]
+        [Fact]
+        public void DailyGroupingSumsPrintedHeadsPerDayAndFillsEmptyDays()
+        {
+            DateTime day = DateTime.Today.AddDays(-2);
+            StatisticsDb.InsertOrder(day.AddHours(9), "Anderson", 2, 1, "Passport", StatisticsDb.OrderTypes.Prints, null, "Printer A", "10x15");
+            StatisticsDb.InsertOrder(day.AddHours(15), "Baker", 1, 3, "Visa", StatisticsDb.OrderTypes.Prints, null, "Printer A", "10x15");
+            StatisticsDb.InsertOrder(day.AddDays(1), "Clark", 1, 4, "ID card", StatisticsDb.OrderTypes.Export);
+
+            MelnoLia.Lng.Initialize(Documents.ProgramMode.BrandName, AppDomain.CurrentDomain.BaseDirectory, new MelnoLia.LngResourceItem[0]);
+            MelnoLia.Lng.SetCurrent("en-US");
+            // As the main window opens it; then the last seven days, grouped by day.
+            using (var window = new StatisticsChildForm())
+            {
+                window.LanguageChanged();
+                window.Initialize();
+                Field<DateFilterControl>(window, "dateFilterControl").SelectFilter(DateFilterTypes.PeriodLast7Days);
+                Field<DevExpress.XtraEditors.ComboBoxEdit>(window, "agregationComboBoxEdit").SelectedIndex = 1;
+
+                DateAgrSummaryItem[] days = Field<System.Windows.Forms.BindingSource>(window, "printsDateAgrSummaryBindingSource").List.Cast<DateAgrSummaryItem>().ToArray();
+                Assert.Equal(Enumerable.Range(-6, 7).Select(d => DateTime.Today.AddDays(d)), days.Select(d => d.ArgumentDate));
+                Assert.Equal(5, days.Single(d => d.ArgumentDate == day).Amount);
+                Assert.Equal(0, days.Where(d => d.ArgumentDate != day).Sum(d => d.Amount));
+            }
+        }
+
+        private static T Field<T>(object form, string name)
+        {
+            return (T)form.GetType().GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(form);
+        }
+
+        [Fact]
         public void DateFilterPeriodsStartOnTheirFirstDayAndEndAfterTheirLastDay()
         {
             var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
