@@ -1,5 +1,4 @@
 using System.IO;
-using System.Windows.Forms;
 
 namespace IdPhotos
 {
@@ -7,17 +6,16 @@ namespace IdPhotos
     public static partial class Globals
     {
         /// <summary>
-        /// The folder holding the program's layout folder "Nesting/": the layouts folder of the
-        /// settings (else "LayoutTemplates" beside the program), with a closing separator, so
-        /// the templates kept there are among those the print window reads.
+        /// The folder holding the program's layout folder "Nesting/": the folder the print
+        /// window's templates are read from (the layouts folder of the settings, else
+        /// "LayoutTemplates" beside the program), with a closing separator, so the templates
+        /// kept there are among those the print window reads.
         /// </summary>
         public static string LauncherFolder
         {
             get
             {
-                string folder = Properties.Settings.Default.PageLayoutsFolder;
-                if (string.IsNullOrEmpty(folder))
-                    folder = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "LayoutTemplates");
+                string folder = NestingTemplates.Templates != null ? NestingTemplates.Folder : null;
                 Directory.CreateDirectory(Path.Combine(folder, "Nesting"));
                 return folder.TrimEnd('/', '\\') + "/";
             }

@@ -111,6 +111,7 @@ namespace IdPhotos.Tests
             finally
             {
                 Settings.Default.PageLayoutsFolder = "";
+                Directory.Delete(folder, true);
             }
         }
 
@@ -140,6 +141,7 @@ namespace IdPhotos.Tests
             finally
             {
                 Settings.Default.PageLayoutsFolder = "";
+                Directory.Delete(folder, true);
             }
         }
     }

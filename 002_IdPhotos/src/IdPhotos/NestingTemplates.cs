@@ -51,6 +51,7 @@ namespace IdPhotos
                 files = Directory.GetFiles(layoutsFolder, "*.xml", SearchOption.AllDirectories);
             }
 
+            Folder = layoutsFolder;
             templates = new List<Nesting.NestingObject>();
             foreach (string file in files)
             {
@@ -227,6 +228,9 @@ namespace IdPhotos
             int index = groups.FindIndex(g => g.GroupName == groupName);
             return withAll ? index : index - 1;
         }
+
+        /// <summary>The folder the templates were read from.</summary>
+        internal static string Folder { get; private set; }
 
         internal static Nesting.NestingObject[] Templates
         {
