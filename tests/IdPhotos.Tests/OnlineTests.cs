@@ -152,12 +152,67 @@ namespace IdPhotos.Tests
             Assert.False(TalbeTec.CheckApiCode("NL-41").Ok);
             Assert.True(TalbeTec.CheckApiCode("NL-42").Ok);
 
-            var nl = new TalbeTec { ApiCode = "NL-42" };
-            var clients = nl.GetClientCodesAsync(CancellationToken.None).Result;
-            Assert.Equal("C7 - Studio", clients.Clients.Single().ToString());
-            byte[] jpeg = { 0xFF, 0xD8, 0xFF, 0xE0, 1, 2, 3 };
-            Assert.True(nl.UploadPhotoAsync("C7", Convert.ToBase64String(jpeg), CancellationToken.None).Result.Result.IsOkResult);
-            Assert.Equal(jpeg, File.ReadAllBytes(Directory.GetFiles(Path.Combine(OnlineStandIns.Data, "netherlands", "NL-42", "C7")).Single()));
+            // The photo window's Upload button opens the sending window for a passfoto.org format;
+            // the window lists the studio's clients and sends the prepared photo to the chosen one.
+            string apiCode = GlobalsConfig.nlPassfotoOrgApiCode;
+            GlobalsConfig.nlPassfotoOrgApiCode = "NL-42";
+            Properties.Settings.Default.PropertyValues["nlPassfotoOrgApiCode"].IsDirty = false;
+            Documents.IdCollection.Initialize(false, null, null, "EN");
+            string photo = Path.Combine(OnlineStandIns.Data, "nl-face.jpg");
+            using (var bmp = ImagingTests.DrawFace())
+                bmp.Save(photo, System.Drawing.Imaging.ImageFormat.Jpeg);
+            string shown = null;
+            var flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+            var previous = SynchronizationContext.Current;
+            var posted = new System.Collections.Concurrent.ConcurrentQueue<Action>();
+            System.Windows.Forms.WindowsFormsSynchronizationContext.AutoInstall = false;
+            SynchronizationContext.SetSynchronizationContext(new QueueContext(posted));
+            try
+            {
+                using (var form = new PhotoChildForm(photo, Package.PhotoBox.Modes.PreloadFile))
+                using (var timer = new System.Windows.Forms.Timer { Interval = 50 })
+                {
+                    typeof(PhotoChildForm).GetMethod("idForm_OdIdFormatSelectClose", flags).Invoke(form, new object[] { System.Windows.Forms.DialogResult.OK, Documents.IdCollection.Instance.FindByID("NL_PF_ORG_1082x2316") });
+                    int ticks = 0;
+                    timer.Tick += (s, e) =>
+                    {
+                        Action action;
+                        while (posted.TryDequeue(out action))
+                            action();
+                        var sending = System.Windows.Forms.Application.OpenForms.OfType<NetherlandsRaldeZoSendingForm>().FirstOrDefault();
+                        if (sending == null)
+                            return;
+                        Func<string, object> field = n => typeof(NetherlandsRaldeZoSendingForm).GetField(n, flags).GetValue(sending);
+                        var clients = (DevExpress.XtraEditors.ComboBoxEdit)field("ClientCBoxEdit_lngi");
+                        var cancel = (System.Windows.Forms.Button)field("cancelButton");
+                        if (cancel.Text == "Close" || ++ticks > 300)
+                        {
+                            shown = ((System.Windows.Forms.Label)field("sendingInfoLabel")).Text;
+                            cancel.PerformClick();
+                        }
+                        else if (clients.Enabled && clients.SelectedIndex < 0)
+                        {
+                            clients.SelectedIndex = 0;
+                            ((System.Windows.Forms.Button)field("uploadButton")).PerformClick();
+                        }
+                    };
+                    timer.Start();
+                    typeof(PhotoChildForm).GetMethod("uploadToButton_Click", flags).Invoke(form, new object[] { null, EventArgs.Empty });
+                    timer.Stop();
+
+                    Assert.StartsWith("The photo was sent to C7 - Studio.", shown);
+                    string expected = Path.Combine(OnlineStandIns.Data, "nl-expected.jpg");
+                    form.PhotoFile.Save(expected);
+                    Assert.Equal(File.ReadAllBytes(expected), File.ReadAllBytes(Directory.GetFiles(Path.Combine(OnlineStandIns.Data, "netherlands", "NL-42", "C7")).Single()));
+                }
+            }
+            finally
+            {
+                System.Windows.Forms.WindowsFormsSynchronizationContext.AutoInstall = true;
+                SynchronizationContext.SetSynchronizationContext(previous);
+                GlobalsConfig.nlPassfotoOrgApiCode = apiCode;
+                Properties.Settings.Default.PropertyValues["nlPassfotoOrgApiCode"].IsDirty = false;
+            }
         }
 
         [Fact]

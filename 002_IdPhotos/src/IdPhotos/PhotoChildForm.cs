@@ -1817,7 +1817,8 @@ namespace IdPhotos
 
         private void uploadToButton_Click(object sender, EventArgs e)
         {
-            return;
+            // The prepared photo goes to the service that takes photos of the chosen format.
+            this.uploadToDocumentService();
         }
 
         private void opIDGridLookUpEdit_lngi_QueryCloseUp(object sender, CancelEventArgs e)
@@ -1985,6 +1986,7 @@ namespace IdPhotos
             this.spSaveToFileButton = new MelnoLia.ExDevExpressControls.ExSimpleButton();
             this.spSendByEmail = new MelnoLia.ExDevExpressControls.ExSimpleButton();
             this.spBurnButton = new MelnoLia.ExDevExpressControls.ExSimpleButton();
+            this.uploadToButton = new MelnoLia.ExDevExpressControls.ExSimpleButton();
             this.acPresetPopupMenu = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.zeroToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.separatorToolStripMenuItem = new System.Windows.Forms.ToolStripSeparator();
@@ -2207,6 +2209,9 @@ namespace IdPhotos
             this.spSendByEmail.Click += new System.EventHandler(this.spSendByEmail_Click);
             this.spBurnButton.Text = "Burn...";
             this.spBurnButton.Click += new System.EventHandler(this.spBurnButton_Click);
+            this.uploadToButton.Text = "Upload...";
+            this.uploadToButton.Name = "uploadToButton";
+            this.uploadToButton.Click += new System.EventHandler(this.uploadToButton_Click);
             foreach (System.Windows.Forms.Control c in new System.Windows.Forms.Control[] { this.acExposureTrackBar, this.acContrastTrackBar,
                 this.acHighlightsTrackBar, this.acShadowsTrackBar, this.acWhitesTrackBar, this.acBlacksTrackBar, this.acTempTrackBar, this.acTintTrackBar,
                 this.acRedTrackBar, this.acGreenTrackBar, this.acBlueTrackBar, this.acSaturationTrackBar, this.acSharpnessTrackBar }) {
@@ -2217,7 +2222,7 @@ namespace IdPhotos
                 this.acMoreButton, this.acWhiteBalanceEyedropperButton, this.acExposureTrackBar, this.acContrastTrackBar, this.acHighlightsTrackBar,
                 this.acShadowsTrackBar, this.acWhitesTrackBar, this.acBlacksTrackBar, this.acTempTrackBar, this.acTintTrackBar, this.acRedTrackBar,
                 this.acGreenTrackBar, this.acBlueTrackBar, this.acSaturationTrackBar, this.acSharpnessTrackBar, this.corrRetouchButton,
-                this.corrBackgroundEditButton, this.spSaveToFileButton, this.spSendByEmail, this.spBurnButton }) {
+                this.corrBackgroundEditButton, this.spSaveToFileButton, this.spSendByEmail, this.spBurnButton, this.uploadToButton }) {
                 if (c.Height < 26) c.Height = 26;
                 c.Dock = System.Windows.Forms.DockStyle.Top;
                 this.acFunctionsPanel_lngi.Controls.Add(c);
