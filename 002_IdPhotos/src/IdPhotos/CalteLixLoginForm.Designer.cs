@@ -4,10 +4,6 @@ using IdPhotos.CalteLixService.EPhotoService;
 using IdPhotos.CalteLixService.Exceptions;
 using IdPhotos.CalteLixService.Interfaces;
 using IdPhotos.HelperClasses;
-using IdPhotos.Languages;
-using IdPhotos.Messages;
-using TalbeTec.CameraApi.Models;
-using MelnoLia.Formi;
 using System.Windows.Forms;
 
 namespace IdPhotos
