@@ -122,15 +122,18 @@ namespace DevExpress.XtraEditors
         /// <summary>The state painted: a checked toggle button paints as pressed.</summary>
         protected virtual ObjectState PaintState { get { return State; } }
 
-        // A colour set for the length of one paint (as the toggle buttons do) asks for no new paint.
+        // A colour set for the length of one paint (as the toggle buttons do) is painted but asks for no new
+        // paint (Mono's BackColor setter invalidates the control itself).
         bool inPaint;
+        Color paintBackColor;
         protected override void WndProc(ref Message m)
         {
             if (m.Msg != 0x000F) { base.WndProc(ref m); return; }
+            paintBackColor = base.BackColor;
             inPaint = true;
             try { base.WndProc(ref m); } finally { inPaint = false; }
         }
-        protected override void OnBackColorChanged(EventArgs e) { if (!inPaint) base.OnBackColorChanged(e); }
+        public override Color BackColor { get { return inPaint ? paintBackColor : base.BackColor; } set { if (inPaint) paintBackColor = value; else base.BackColor = value; } }
     }
 
     /// <summary>A toggle button.</summary>
