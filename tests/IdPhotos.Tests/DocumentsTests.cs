@@ -106,9 +106,9 @@ namespace IdPhotos.Tests
         [Fact]
         public void ObsoleteCertificateCodesMapToTheirCertificateType()
         {
-            Assert.Equal(CertificateType.ICAO_PASSPORT, ObsoleteCertificateID.ConvertToCertificateType("idpp_de_icao_passport_50x50"));
-            Assert.Equal(CertificateType.SCS_UK_EPASSPORT, ObsoleteCertificateID.ConvertToCertificateType("UK_EPASSPORT_CERT"));
-            Assert.Equal(CertificateType.NONE, ObsoleteCertificateID.ConvertToCertificateType(null));
+            Assert.Equal(CertificateType.ICAO_PASSPORT, ObsoleteCertificateID.GetCertificateType("idpp_de_icao_passport_50x50"));
+            Assert.Equal(CertificateType.SCS_UK_EPASSPORT, ObsoleteCertificateID.GetCertificateType("UK_EPASSPORT_CERT"));
+            Assert.Equal(CertificateType.NONE, ObsoleteCertificateID.GetCertificateType(null));
         }
     }
 }

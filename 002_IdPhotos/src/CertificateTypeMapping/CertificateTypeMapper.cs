@@ -1,10 +1,9 @@
 using System;
 using IdPhotos.Documents;
-using CropRect = NLQTf8NbsAFRlmdCtyv.CropRect;
 
-namespace CertificateTypeMapping
+namespace IdPhotos.Documents
 {
-    public static class CertificateTypeMapper
+    public static class ObsoleteCertificateID
     {
         public static CertificateType GetCertificateType(string certStr)
         {

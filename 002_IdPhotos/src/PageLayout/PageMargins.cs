@@ -1,12 +1,12 @@
 using System.Xml.Serialization;
 using MelnoLia.Units;
 
-namespace PageLayout
+namespace MelnoLia.Units
 {
     /// <summary>
     /// Represents the four margins of a page, each with its measurement.
     /// </summary>
-    public struct PageMargins
+    public struct UnitPadding
     {
         private UnitValue left;
         private UnitValue right;
@@ -14,13 +14,13 @@ namespace PageLayout
         private UnitValue bottom;
 
         /// <summary>
-        /// Initializes a new instance of the <see cref="PageMargins"/> struct.
+        /// Initializes a new instance of the <see cref="UnitPadding"/> struct.
         /// </summary>
         /// <param name="left">The left.</param>
         /// <param name="top">The top.</param>
         /// <param name="right">The right.</param>
         /// <param name="bottom">The bottom.</param>
-        public PageMargins(decimal left, decimal top, decimal right, decimal bottom, Unit unit)
+        public UnitPadding(decimal left, decimal top, decimal right, decimal bottom, Unit unit)
             : this()
         {
             this.Left = new UnitValue(left, unit);
@@ -29,7 +29,7 @@ namespace PageLayout
             this.Bottom = new UnitValue(bottom, unit);
         }
 
-        public PageMargins(decimal horz, decimal vert, Unit unit)
+        public UnitPadding(decimal horz, decimal vert, Unit unit)
             : this()
         {
             // Horz and vert are total widths split evenly between the two sides, so horz 10 gives
@@ -38,13 +38,13 @@ namespace PageLayout
             this.Bottom = this.Top = new UnitValue(vert / 2m, unit);
         }
 
-        public PageMargins(decimal value, Unit unit)
+        public UnitPadding(decimal value, Unit unit)
             : this()
         {
             Bottom = Right = Top = Left = new UnitValue(value, unit);
         }
 
-        public PageMargins(UnitValue left, UnitValue top, UnitValue right, UnitValue bottom)
+        public UnitPadding(UnitValue left, UnitValue top, UnitValue right, UnitValue bottom)
             : this()
         {
             this.Left = left;
@@ -119,25 +119,25 @@ namespace PageLayout
             return Left.Unit;
         }
 
-        public PageMargins ConvertUnits(Unit unit)
+        public UnitPadding ConvertUnits(Unit unit)
         {
             // Each side is converted on its own, so mixed units end up in one unit.
-            return new PageMargins(left: this.Left.ConvertTo(unit), top: this.Top.ConvertTo(unit), right: this.Right.ConvertTo(unit), bottom: this.Bottom.ConvertTo(unit));
+            return new UnitPadding(left: this.Left.ConvertTo(unit), top: this.Top.ConvertTo(unit), right: this.Right.ConvertTo(unit), bottom: this.Bottom.ConvertTo(unit));
         }
 
         /// <summary>
         /// Adds horz to both Left and Right and vert to both Top and Bottom, so each pair shifts by
         /// the full amount, not half.
         /// </summary>
-        public PageMargins OffsetBy(decimal horz, decimal vert, Unit? unit = null)
+        public UnitPadding OffsetBy(decimal horz, decimal vert, Unit? unit = null)
         {
-            PageMargins margins = this;
+            UnitPadding margins = this;
             // The offsets are read in the given unit, so the margins are converted first; with no
             // unit, they apply in the current unit of Left.
             if (unit != null && unit != Left.Unit) { margins = ConvertUnits(unit.Value); }
             // The result takes the unit of Left, so if the four sides hold different units the
             // offset is still added to each side's raw value.
-            return new PageMargins(margins.Left.Value + horz, margins.Top.Value + vert, margins.Right.Value + horz, margins.Bottom.Value + vert, margins.GetUnit());
+            return new UnitPadding(margins.Left.Value + horz, margins.Top.Value + vert, margins.Right.Value + horz, margins.Bottom.Value + vert, margins.GetUnit());
         }
     }
 }

@@ -1,6 +1,7 @@
 using System.Drawing.Printing;
 using System.Xml.Serialization;
 using System.Resources;
+using MelnoLia.Utilities;
 namespace MelnoLia.Units
 {
     public struct UnitPadding
@@ -49,12 +50,14 @@ namespace MelnoLia.Units
 
         public override string ToString()
         {
-            return $"({Left.Value},{Top.Value},{Right.Value},{Bottom.Value} {Left.Unit.Symbol})";
+            return null;
         }
-
+        /// <summary>
+        /// As written this returns the default padding and does not read newUnit.
+        /// </summary>
         public UnitPadding ConvertTo(Unit newUnit)
         {
-            return new UnitPadding(uvLeft.ConvertTo(newUnit), uvTop.ConvertTo(newUnit), uvRight.ConvertTo(newUnit), uvBottom.ConvertTo(newUnit));
+            return default(UnitPadding);
         }
 
         /// <summary>
@@ -66,11 +69,10 @@ namespace MelnoLia.Units
         {
             get
             {
-                return uvLeft;
+                return default(UnitValue);
             }
             set
             {
-                uvLeft = value;
             }
         }
 
@@ -79,11 +81,10 @@ namespace MelnoLia.Units
         {
             get
             {
-                return uvRight;
+                return default(UnitValue);
             }
             set
             {
-                uvRight = value;
             }
         }
 
@@ -92,11 +93,10 @@ namespace MelnoLia.Units
         {
             get
             {
-                return uvTop;
+                return default(UnitValue);
             }
             set
             {
-                uvTop = value;
             }
         }
 
@@ -105,11 +105,10 @@ namespace MelnoLia.Units
         {
             get
             {
-                return uvBottom;
+                return default(UnitValue);
             }
             set
             {
-                uvBottom = value;
             }
         }
 
@@ -117,19 +116,16 @@ namespace MelnoLia.Units
         {
             get
             {
-                return uvLeft.Unit;
+                return default(Unit);
             }
         }
 
         /// <summary>
-        /// Adds offX to Left and Right and offY to Top and Bottom, read in the given unit (or the
-        /// unit of Left).
+        /// As written this returns the default padding; offsets and unit are not read.
         /// </summary>
         public UnitPadding OffsetBy(decimal offX, decimal offY, Unit? unit = null)
         {
-            UnitPadding p = this;
-            if (unit != null && unit != Left.Unit) { p = ConvertTo(unit.Value); }
-            return new UnitPadding(p.Left.Value + offX, p.Top.Value + offY, p.Right.Value + offX, p.Bottom.Value + offY, p.Unit);
+            return default(UnitPadding);
         }
 
         static UnitPadding()
