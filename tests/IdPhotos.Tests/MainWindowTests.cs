@@ -69,8 +69,33 @@ namespace IdPhotos.Tests
             }
         }
 
+        [Fact]
+        public void MainWindowRunsItsSettingsLoadedHandlerAtStartAndShowsItsName()
+        {
+            AppDomain domain = AppDomain.CreateDomain("MainWindow", null, AppDomain.CurrentDomain.SetupInformation);
+            try
+            {
+                MainWindowRun run = (MainWindowRun)domain.CreateInstanceAndUnwrap(typeof(MainWindowRun).Assembly.FullName, typeof(MainWindowRun).FullName);
+                // The handler's last step sets the minimum size; the caption follows the window's title.
+                Assert.Equal("1024x768|IdPhotos|IdPhotos", run.SizeAndCaption());
+            }
+            finally
+            {
+                AppDomain.Unload(domain);
+            }
+        }
+
         public class MainWindowRun : MarshalByRefObject
         {
+            public string SizeAndCaption()
+            {
+                MelnoLia.Lng.Initialize(Documents.ProgramMode.BrandName, AppDomain.CurrentDomain.BaseDirectory, new MelnoLia.LngResourceItem[0]);
+                MelnoLia.Lng.SetCurrent("en-US");
+                using (MainForm form = new MainForm(new string[0], CustomLookForm.FormStyles.Default))
+                    return form.MinimumSize.Width + "x" + form.MinimumSize.Height + "|" + form.Text + "|" + form.CaptionControl.Text;
+            }
+
+
             /// <summary>
             /// As Main does: the language first, then the window in the default frame style,
             /// shown; the button is clicked and the child windows opened are named.
