@@ -85,8 +85,45 @@ namespace IdPhotos.Tests
             }
         }
 
+        [Fact]
+        public void MinimizedToTheTrayTheWindowComesBackFromTheTrayMenu()
+        {
+            AppDomain domain = AppDomain.CreateDomain("MainWindow", null, AppDomain.CurrentDomain.SetupInformation);
+            try
+            {
+                MainWindowRun run = (MainWindowRun)domain.CreateInstanceAndUnwrap(typeof(MainWindowRun).Assembly.FullName, typeof(MainWindowRun).FullName);
+                // Hidden with the tray icon (which has an icon to show), then shown again by Open.
+                Assert.Equal("False True True|True", run.MinimizeToTrayAndOpen());
+            }
+            finally
+            {
+                AppDomain.Unload(domain);
+            }
+        }
+
         public class MainWindowRun : MarshalByRefObject
         {
+            public string MinimizeToTrayAndOpen()
+            {
+                MelnoLia.Lng.Initialize(Documents.ProgramMode.BrandName, AppDomain.CurrentDomain.BaseDirectory, new MelnoLia.LngResourceItem[0]);
+                MelnoLia.Lng.SetCurrent("en-US");
+                using (MainForm form = new MainForm(new string[0], CustomLookForm.FormStyles.Default))
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    // What the window raises once minimized (CustomLookForm.OnMinimizeToTry).
+                    typeof(MainForm).GetMethod("MainForm_OnMinimizeToTry", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { form, EventArgs.Empty });
+                    NotifyIcon tray = (NotifyIcon)typeof(MainForm).GetField("notifyIcon", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                    string inTray = form.Visible + " " + tray.Visible + " " + (tray.Icon != null);
+                    tray.ContextMenuStrip.Items[0].PerformClick();
+                    Application.DoEvents();
+                    string result = inTray + "|" + form.Visible;
+                    tray.Visible = false;
+                    return result;
+                }
+            }
+
+
             public string SizeAndCaption()
             {
                 MelnoLia.Lng.Initialize(Documents.ProgramMode.BrandName, AppDomain.CurrentDomain.BaseDirectory, new MelnoLia.LngResourceItem[0]);
