@@ -78,7 +78,7 @@ namespace IdPhotos
                 this.Cursor = Cursors.AppStarting;
                 Uri manualUri;
                 if (Uri.TryCreate(selfUpdate.ManualUpdateUrl, UriKind.Absolute, out manualUri) && (manualUri.Scheme == Uri.UriSchemeHttp || manualUri.Scheme == Uri.UriSchemeHttps))
-                    Process.Start(manualUri.AbsoluteUri);
+                    MelnoLia.WinSystem.Launcher.LaunchURL(manualUri.AbsoluteUri);
                 DialogResult = DialogResult.Cancel;
                 this.Cursor = Cursors.Default;
                 Close();
