@@ -213,9 +213,6 @@ namespace IdPhotos
         #region Static
 
         /// <summary>
-        /// Binary megabytes, for example 1,572,864 bytes gives 1.5.
-        /// </summary>
-        /// <summary>
         /// Sends the request with the filled attachment slots to the feedback service; the sending window's
         /// error text is shown when it fails.
         /// </summary>
@@ -242,6 +239,9 @@ namespace IdPhotos
             }
         }
 
+        /// <summary>
+        /// Binary megabytes, for example 1,572,864 bytes gives 1.5.
+        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static float ConvertBytesToMegabytes(long bytes)
         {
