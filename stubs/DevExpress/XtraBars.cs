@@ -13,9 +13,11 @@ namespace DevExpress.XtraBars
     public enum MenuDrawMode { Default, SmallImagesText, LargeImagesText }
 
     /// <summary>Holds the bar items of a form and its dock controls.</summary>
-    public class BarManager : Component
+    public class BarManager : Component, ISupportInitialize
     {
         public BarManager() { }
+        public void BeginInit() { }
+        public void EndInit() { }
         public BarManager(IContainer container) { container?.Add(this); }
         public Control Form { get; set; }
         public Bar StatusBar { get; set; }

@@ -211,7 +211,7 @@ namespace IdPhotos.Tests
                 typeof(PhotoChildForm).GetMethod("refreshIdSpecificationData", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
                     .Invoke(photoWindow, new object[] { IdPhotos.Documents.IdCollection.Instance.FindByID("DE_PASSPORT"), false });
                 printWindow.RefreshContetnt();
-                Assert.Same(photoWindow.PhotoFile, Assert.Single(printWindow.Photos));
+                Assert.Same(photoWindow.PhotoFile, Assert.Single(IDPhotoFile.files));
             }
         }
     }

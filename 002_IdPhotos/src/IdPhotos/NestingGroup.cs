@@ -10,7 +10,7 @@ namespace IdPhotos
   /// A layout group is keyed by group, printer and paper name. Templates are collected per group
   /// and kept in attach order.
   /// </summary>
-  public class NestingGroup : IComparable<NestingGroup>, IComparable
+  public partial class NestingGroup : IComparable<NestingGroup>, IComparable
   {
     private readonly string groupName;
     private readonly string printerName;

@@ -349,7 +349,17 @@ namespace IdPhotos
         [MethodImpl(MethodImplOptions.NoInlining)]
         public IcmTransform GetIcmTransformFromCache(PrinterProfile printerProfile, MonitorProfile monitorProfile)
         {
-            return default(IcmTransform);
+            // No transform without a printer profile file: the colours stay as they are.
+            if (printerProfile == null || string.IsNullOrEmpty(printerProfile.IcmProfilePath) || !System.IO.File.Exists(printerProfile.IcmProfilePath))
+                return null;
+            IcmTransform transform;
+            if (!this.icmTransformsCache.TryGetValue(printerProfile, out transform))
+            {
+                // The photo (sRGB) converted into the printer's colours.
+                transform = new IcmPrintTransform(IcmProfile.GetDefault(), new IcmProfile(printerProfile.IcmProfilePath)) { Intent = printerProfile.IcmIntent, BlackPointCompensation = printerProfile.IcmBlackPointCompensation };
+                this.icmTransformsCache[printerProfile] = transform;
+            }
+            return transform;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -385,6 +395,9 @@ namespace IdPhotos
             // The photos fill the photo boxes in order; when there are fewer photos than boxes
             // they repeat, so one prepared photo fills the whole page.
             int photoIndex = 0;
+            // The photos go through the colour profile stored for this printer and paper.
+            PrinterProfile printProfile = new PrinterProfileManager(printerName).GetProfileFor(printerName, formatName);
+            IcmTransform icmTransform = GetIcmTransformFromCache(printProfile, null);
             UnitValue cutMargin = forceUsingCutMargin || nObj.ShowCutMargin ? nObj.CutMargin : UnitValue.Mm(0m);
             foreach (PhotoContent pc in nObj.PhotoContentList)
             {
@@ -399,6 +412,8 @@ namespace IdPhotos
                 {
                     if (pc.Data.Rotate != 0)
                         photo.RotateFlip((RotateFlipType)pc.Data.Rotate);
+                    if (icmTransform != null && !icmTransform.IsTransparent)
+                        icmTransform.TranslateBitmapBits(photo);
                     gr.DrawImage(photo, rect);
                 }
                 if (validateSizesAndDrawWarningSignIfNeeded && (rect.Width < 2 || rect.Height < 2))

@@ -204,7 +204,9 @@ namespace IdPhotos
 
         private void PicturesListBox_MouseDoubleClick(object sender, MouseEventArgs e)
         {
-
+            int index = PicturesListBox.IndexFromPoint(e.Location);
+            if (index >= 0 && index < files.Count)
+                DoubleClickItem?.Invoke(files[index]);
         }
 
         private void openButton_Click(object sender, EventArgs e)
@@ -375,6 +377,10 @@ namespace IdPhotos
         /// </summary>
         private void InitializeComponent()
         {
+            this.PicturesListBox = new DevExpress.XtraEditors.ListBoxControl();
+            this.PicturesListBox.Dock = DockStyle.Fill;
+            this.PicturesListBox.MouseDoubleClick += this.PicturesListBox_MouseDoubleClick;
+            this.Controls.Add(this.PicturesListBox);
         }
 
         private MelnoLia.ExDevExpressControls.ExSimpleButton cropButton, colorButton, openButton, deleteButton;
@@ -390,8 +396,27 @@ namespace IdPhotos
 
         public PicRepositoryList()
         {
-
+            InitializeComponent();
         }
+
+        /// <summary>
+        ///  Fills the list with the photos for the print window's layout: each with the photos per
+        ///  page of the template they are laid out on (columns x rows).
+        /// </summary>
+        public void InitLayout(PrintChildForm.ModeType layout, IDPhotoClassCollection files, bool lockSelection, IdPhotos.Nesting.NestingObject anchor, int capacityX, int capacityY)
+        {
+            ReloadContent(layout, files, lockSelection, anchor, capacityX, capacityY);
+        }
+
+        public void ReloadContent(PrintChildForm.ModeType layout, IDPhotoClassCollection files, bool lockSelection, IdPhotos.Nesting.NestingObject anchor, int capacityX, int capacityY)
+        {
+            this.files = files;
+            PicturesListBox.Items.Clear();
+            foreach (IDPhotoFile file in files)
+                PicturesListBox.Items.Add(System.IO.Path.GetFileName(file.FileName) + (anchor != null ? string.Format(" ({0} x {1})", capacityX, capacityY) : string.Empty));
+        }
+
+        private IDPhotoClassCollection files = new IDPhotoClassCollection();
         #endregion
     }
 }

@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
+using IdPhotos.HelperClasses;
 using IdPhotos.Nesting;
 using IdPhotos.Package;
 using MelnoLia.SDKPrinters;
@@ -21,6 +22,7 @@ namespace IdPhotos
     {
         private NestingObject template;
         private IDPhotoClassCollection photos = new IDPhotoClassCollection();
+        private readonly List<Bitmap> previewPages = new List<Bitmap>();
 
         public PrintAndExportHelper()
         {
@@ -38,6 +40,15 @@ namespace IdPhotos
         {
             get { return photos; }
             set { photos = value ?? new IDPhotoClassCollection(); }
+        }
+
+        /// <summary>The printer the pages are drawn for: the photos pass through its colour profile for the paper.</summary>
+        public string PrinterName { get; set; } = string.Empty;
+
+        /// <summary>The paper (page size, "102x152"), as the printer profiles name it.</summary>
+        public string PaperName
+        {
+            get { return template.MySize.Width.ConvertTo(Unit.Mm).Value.ToString("0") + "x" + template.MySize.Height.ConvertTo(Unit.Mm).Value.ToString("0"); }
         }
 
         /// <summary>Text printed in the template's text boxes that have none of their own.</summary>
@@ -68,13 +79,35 @@ namespace IdPhotos
         public Bitmap RenderPage(int pageIndex, decimal dpi)
         {
             using (NestingProcessor processor = new NestingProcessor(false))
-                return processor.RenderToBitmap(template, PhotosOfPage(pageIndex), dpi, Color.White, UserText, null, false, false, false, true, string.Empty, string.Empty);
+                return processor.RenderToBitmap(template, PhotosOfPage(pageIndex), dpi, Color.White, UserText, null, false, false, false, true, PrinterName, PaperName);
+        }
+
+        /// <summary>One page as the print window shows it (kept until ClearOutputKeeploadCount).</summary>
+        public Bitmap PreviewPage(int pageIndex)
+        {
+            while (previewPages.Count <= pageIndex)
+                previewPages.Add(RenderPage(previewPages.Count, 40m));
+            return previewPages[pageIndex];
+        }
+
+        /// <summary>
+        /// Frees the pages drawn for the preview; keepLoadCount keeps the photos laid out (without
+        /// it the pages are emptied too).
+        /// </summary>
+        public void ClearOutputKeeploadCount(bool keepLoadCount)
+        {
+            foreach (Bitmap page in previewPages)
+                page.Dispose();
+            previewPages.Clear();
+            if (!keepLoadCount)
+                photos = new IDPhotoClassCollection();
         }
 
         /// <summary>Prints every page to the printer (at the template's print resolution) and records the order.</summary>
         public void Print(VirtualPrinter printer, string orderName)
         {
             decimal dpi = template.PrintDPIResolution > 0 ? template.PrintDPIResolution : EnviromentValues.DefaultPrintDPIResolution;
+            PrinterName = printer.PrinterName;
             SizeF pageSizeMm = new SizeF((float)template.MySize.Width.ConvertTo(Unit.Mm).Value, (float)template.MySize.Height.ConvertTo(Unit.Mm).Value);
             using (PrintDocument document = printer.CreatePrintDocument(orderName, pageSizeMm))
             {
@@ -99,6 +132,7 @@ namespace IdPhotos
         public string[] Export(string folder, string orderName, decimal dpi)
         {
             Directory.CreateDirectory(folder);
+            PrinterName = PrinterProfileManager.LayoutExportPrinterName;
             List<string> files = new List<string>();
             for (int i = 0; i < PagesCount; i++)
             {
@@ -118,8 +152,7 @@ namespace IdPhotos
                 return;
             using (Bitmap thumbnail = RenderPage(0, 30m))
             {
-                string format = template.MySize.Width.ConvertTo(Unit.Mm).Value.ToString("0") + "x" + template.MySize.Height.ConvertTo(Unit.Mm).Value.ToString("0");
-                StatisticsDb.AddOrder(photos[0].CustomerName ?? string.Empty, photos.Count, PagesCount, orderName, type, thumbnail, printerName, format);
+                StatisticsDb.AddOrder(photos[0].CustomerName ?? string.Empty, photos.Count, PagesCount, orderName, type, thumbnail, printerName, PaperName);
             }
         }
     }

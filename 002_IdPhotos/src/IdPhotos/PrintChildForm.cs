@@ -22,7 +22,7 @@ namespace IdPhotos
     /// Print screen: lays the selected ID photos out on pages of the chosen printer paper, and
     /// offers print, export, burn and a page description with keywords.
     /// </summary>
-    public class PrintChildForm : DevExpress.XtraEditors.XtraForm, IChildInterface
+    public partial class PrintChildForm : DevExpress.XtraEditors.XtraForm, IChildInterface
     {
         public enum ModeType
         {
@@ -270,6 +270,7 @@ namespace IdPhotos
 
         private void NestingChildForm_Shown(object sender, EventArgs e)
         {
+            ShownProcessInitialize();
         }
 
         /// <summary>
@@ -310,6 +311,43 @@ namespace IdPhotos
         {
             try
             {
+                // The pages of the selected group go to the printer, to JPEG files or to a disc.
+                PrintAndExportHelper helper = pagesViewer.ngSelected.Outputer;
+                if (helper.Template == null || helper.PagesCount == 0)
+                {
+                    MelnoLia.LngProvider.ShowMessageDialog(PrintAndExport.NoPhotosPrepared);
+                    return;
+                }
+                helper.UserText = spAddDescTextBox.Text;
+                string orderName = "IdPhotos_" + DateTime.Now.ToString("yyyyMMdd_HHmmss");
+                decimal dpi = Printer.paperSelected.GroupByRow;
+                if (operation == TabActionsMessageBox.Operation.spPrintButton)
+                {
+                    // The virtual file printer writes the pages; another printer tells its state.
+                    MelnoLia.SDKPrinters.Printer printer = Printer.printerSelected.Device;
+                    if (printer != null)
+                        printer.Refresh();
+                    if (printer is MelnoLia.SDKPrinters.VirtualPrinter && printer.IsReadyToPrint)
+                        helper.Print((MelnoLia.SDKPrinters.VirtualPrinter)printer, orderName);
+                    else
+                        MelnoLia.LngProvider.ShowMessageDialog(Printer.printerSelected.Name + ": " + (printer != null ? printer.PrinterStatusText : string.Empty));
+                }
+                else if (operation == TabActionsMessageBox.Operation.spExportButton)
+                {
+                    using (FolderBrowserDialog dialog = new FolderBrowserDialog())
+                    {
+                        if (dialog.ShowDialog(this) == DialogResult.OK)
+                            helper.Export(dialog.SelectedPath, orderName, dpi);
+                    }
+                }
+                else if (operation == TabActionsMessageBox.Operation.spBurnButton)
+                {
+                    // The pages are written to temporary JPEG files, burnt, then deleted.
+                    List<string> jpgFiles = new List<string>(helper.Export(Path.Combine(Path.GetTempPath(), orderName), orderName, dpi));
+                    using (BurnDisc.BurnForm burnForm = new BurnDisc.BurnForm(BurnDisc.BurnForm.BurnMode.BurnFiles, jpgFiles, IdPhotos.CustomMessageBoxes.PhotosSelectionMessageBox.RenderType.FullProcessed))
+                        burnForm.ShowDialog(this);
+                    spDeleteExportableTemporaryJPGFiles(jpgFiles);
+                }
             }
             catch (Exception exce)
             {
@@ -550,14 +588,17 @@ namespace IdPhotos
             this.dsTopPanel.Controls.Add(this.prTopDivideLine);
             this.dsTopPanel.Dock = DockStyle.Top;
             this.dsTopPanel.Name = "dsTopPanel";
+            this.dsTopPanel.Height = 72;
             // 
             // drTitleLabel
             // 
             this.drTitleLabel.Name = "drTitleLabel";
+            this.drTitleLabel.SetBounds(10, 8, 700, 28);
             // 
             // drSubtitleLabel
             // 
             this.drSubtitleLabel.Name = "drSubtitleLabel";
+            this.drSubtitleLabel.SetBounds(10, 40, 700, 24);
             // 
             // prTopDivideLine
             // 
@@ -586,16 +627,19 @@ namespace IdPhotos
             // 
             this.spAddDescLabel.AutoSize = true;
             this.spAddDescLabel.Name = "spAddDescLabel";
+            this.spAddDescLabel.Location = new Point(10, 8);
             // 
             // spAddDescTextBox
             // 
             this.spAddDescTextBox.Name = "spAddDescTextBox";
+            this.spAddDescTextBox.SetBounds(10, 28, 300, 60);
             this.spAddDescTextBox.EditValueChanged += new System.EventHandler(this.spAddDescTextBox_EditValueChanged);
             // 
             // keywordsLabel
             // 
             this.keywordsLabel.AutoSize = true;
             this.keywordsLabel.Name = "keywordsLabel";
+            this.keywordsLabel.Location = new Point(320, 28);
             this.keywordsLabel.MouseDown += new MouseEventHandler(this.keywordsLabel_MouseDown);
             // 
             // enableExportLinkLabel
@@ -616,21 +660,29 @@ namespace IdPhotos
             // spPrintPropertiesButton
             // 
             this.spPrintPropertiesButton.Name = "spPrintPropertiesButton";
+            this.spPrintPropertiesButton.SetBounds(105, 52, 90, 30);
+            this.spPrintPropertiesButton.Text = "Printer";
             this.spPrintPropertiesButton.Click += new System.EventHandler(this.spPrintPropertiesButton_Click);
             // 
             // spBurnButton
             // 
             this.spBurnButton.Name = "spBurnButton";
+            this.spBurnButton.SetBounds(5, 52, 90, 30);
+            this.spBurnButton.Text = "Burn";
             this.spBurnButton.Click += new System.EventHandler(this.spBurnButton_Click);
             // 
             // spExportButton
             // 
             this.spExportButton.Name = "spExportButton";
+            this.spExportButton.SetBounds(105, 14, 90, 30);
+            this.spExportButton.Text = "Export";
             this.spExportButton.Click += new System.EventHandler(this.spExportButton_Click);
             // 
             // spPrintButton
             // 
             this.spPrintButton.Name = "spPrintButton";
+            this.spPrintButton.SetBounds(5, 14, 90, 30);
+            this.spPrintButton.Text = "Print";
             this.spPrintButton.Click += new System.EventHandler(this.spPrintButton_Click);
             // 
             // contextPanel
@@ -759,6 +811,7 @@ namespace IdPhotos
             this.Controls.Add(this.barDockControlBottom);
             this.Controls.Add(this.barDockControlTop);
             this.Name = "PrintChildForm";
+            this.Text = "Print";
             this.Activated += new System.EventHandler(this.NestingChildForm_Activated);
             this.Deactivate += new System.EventHandler(this.NestingChildForm_Deactivate);
             this.FormClosed += new FormClosedEventHandler(this.NestingChildForm_FormClosed);
