@@ -128,9 +128,10 @@ namespace DevExpress.XtraEditors
         {
             if (m.Msg != 0x000F) { base.WndProc(ref m); return; }
             inPaint = true;
-            try { base.WndProc(ref m); } finally { inPaint = false; }
+            try { base.WndProc(ref m); } finally { inPaint = false; paintBack = Color.Empty; }
         }
-        protected override void OnBackColorChanged(EventArgs e) { if (!inPaint) base.OnBackColorChanged(e); }
+        Color paintBack;
+        public override Color BackColor { get { return inPaint && !paintBack.IsEmpty ? paintBack : base.BackColor; } set { if (inPaint) paintBack = value; else base.BackColor = value; } }
     }
 
     /// <summary>A toggle button.</summary>
@@ -418,8 +419,9 @@ namespace DevExpress.XtraEditors
         public new RepositoryItemSpinEdit Properties { get { return (RepositoryItemSpinEdit)base.Properties; } }
         internal override RepositoryItem CreateRepositoryItem() { return new RepositoryItemSpinEdit(this); }
         internal override void OnTextEditValueChanged() { }
-        public decimal Value { get { return Spin.Value; } set { Spin.Value = Math.Max(Spin.Minimum, Math.Min(Spin.Maximum, value)); } }
-        public override object EditValue { get { return Spin.Value; } set { Value = Convert.ToDecimal(value ?? 0m); } }
+        // Text typed into the box counts as the value as soon as it is read (the box may never have lost the focus).
+        public decimal Value { get { decimal typed; if (decimal.TryParse(Spin.Text, out typed) && typed != Spin.Value) Value = typed; return Spin.Value; } set { Spin.Value = Math.Max(Spin.Minimum, Math.Min(Spin.Maximum, value)); } }
+        public override object EditValue { get { return Value; } set { Value = Convert.ToDecimal(value ?? 0m); } }
     }
 
     /// <summary>A date editor over a DateTimePicker.</summary>

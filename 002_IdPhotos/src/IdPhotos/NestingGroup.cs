@@ -12,7 +12,7 @@ namespace IdPhotos
   /// </summary>
   public partial class NestingGroup : IComparable<NestingGroup>, IComparable
   {
-    private readonly string groupName;
+    internal readonly string groupName;
     private readonly string printerName;
     private readonly string paperName;
     private readonly List<NestingObject> templates = new List<NestingObject>();
@@ -52,6 +52,7 @@ namespace IdPhotos
     /// <summary>
     /// Returns a copy, so changing the returned array does not change the group's list.
     /// </summary>
+    [Newtonsoft.Json.JsonIgnore]
     public NestingObject[] Templates
     {
       get { return this.templates.ToArray(); }
