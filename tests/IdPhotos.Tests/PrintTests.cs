@@ -6,6 +6,9 @@ using System.Runtime.InteropServices;
 using MelnoLia.SDKPrinters;
 using MelnoLia.SDKPrinters.Citizen;
 using MelnoLia.SDKPrinters.Enums;
+using IdPhotos.CustomControls;
+using IdPhotos.Package;
+using StatisticsStorage;
 using Xunit;
 
 namespace IdPhotos.Tests
@@ -44,6 +47,54 @@ namespace IdPhotos.Tests
                 Assert.True(page.GetPixel(600, 900).R > 215);
             }
             Directory.Delete(folder, true);
+        }
+
+        [Fact]
+        public void PrintWindowPrintsThePreparedPhotoOnTheTemplatePageAndRecordsTheOrder()
+        {
+            string root = Path.Combine(Path.GetTempPath(), "idphotos-printwin-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(root);
+            string path = Path.Combine(root, "face.jpg");
+            using (var bmp = ImagingTests.DrawFace())
+                bmp.Save(path, System.Drawing.Imaging.ImageFormat.Jpeg);
+            IdPhotos.Documents.IdCollection.Initialize(false, null, null, "EN");
+            IdPhotos.Documents.IdCollection.InitializeIdSelectorManager(null, "DE");
+            StatisticsDb.ResetInitialized();
+            Assert.True(StatisticsDb.InitializeDatabase(false, Path.Combine(root, "stats"), "Stats"));
+            // The program's own template: four 35x45 photos on a 10x15 page.
+            IdPhotos.Properties.Settings.Default.PageLayoutsFolder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "LayoutTemplates");
+            NestingTemplates.Recreate();
+            try
+            {
+                using (var main = new System.Windows.Forms.Form { IsMdiContainer = true })
+                using (var photoWindow = new PhotoChildForm(path, PhotoBox.Modes.PreloadFile) { MdiParent = main })
+                using (var printWindow = new PrintChildForm { MdiParent = main })
+                {
+                    typeof(PhotoChildForm).GetMethod("refreshIdSpecificationData", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                        .Invoke(photoWindow, new object[] { IdPhotos.Documents.IdCollection.Instance.FindByID("DE_PASSPORT"), false });
+                    printWindow.RefreshContetnt();
+                    PrinterInfo virtualPrinter = IdPhotos.CustomControls.Printer.printersInfo.First(p => p.Device is VirtualPrinter);
+                    ((VirtualPrinter)virtualPrinter.Device).OutputFolder = Path.Combine(root, "printed");
+                    IdPhotos.CustomControls.Printer.printerSelected = virtualPrinter;
+                    // The window's Print button.
+                    typeof(PrintChildForm).GetMethod("whatToDoQuestion", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                        .Invoke(printWindow, new object[] { TabActionsMessageBox.Operation.spPrintButton });
+                }
+                using (var page = new Bitmap(Directory.GetFiles(Path.Combine(root, "printed")).Single()))
+                {
+                    Assert.Equal(new Size(1205, 1795), page.Size);      // 10x15 page at 300 dpi
+                    Assert.True(page.GetPixel(337, 384).B < 200);        // the photo in the first 35x45 box
+                    Assert.True(page.GetPixel(600, 1700).B > 215);       // below the boxes: white
+                }
+                var order = StatisticsDb.GetOrdersInRange(DateTime.Today, DateTime.Today.AddDays(1)).Single();
+                Assert.Equal((int)StatisticsDb.OrderTypes.Prints, order.OrderTypeID);
+                Assert.Equal("102x152", order.PrintFormat);
+            }
+            finally
+            {
+                IdPhotos.Properties.Settings.Default.PageLayoutsFolder = "";
+                StatisticsDb.ResetInitialized();
+            }
         }
 
         [Fact]

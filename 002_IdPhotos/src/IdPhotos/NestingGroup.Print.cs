@@ -12,13 +12,15 @@ namespace IdPhotos
   {
     private PrintAndExportHelper outputer;
 
-    /// <summary>Lays out, prints and exports the group's pages.</summary>
+    /// <summary>Lays out, prints and exports the group's pages (not part of the group's description).</summary>
+    [Newtonsoft.Json.JsonIgnore]
     public PrintAndExportHelper Outputer
     {
       get { return this.outputer ?? (this.outputer = new PrintAndExportHelper()); }
     }
 
     /// <summary>The template the photos are placed on.</summary>
+    [Newtonsoft.Json.JsonIgnore]
     public NestingObject Anchor
     {
       get { return this.Outputer.Template; }

@@ -29,7 +29,7 @@ namespace IdPhotos
 
 namespace IdPhotos.CustomControls
 {
-  public class Printer
+  public partial class Printer
   {
     public string name;
     public bool available;

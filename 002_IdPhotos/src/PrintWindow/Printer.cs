@@ -5,7 +5,7 @@ namespace IdPhotos.CustomControls
     /// <summary>
     /// The printers the print window offers, with the printer and paper chosen for the pages.
     /// </summary>
-    public static class Printer
+    public partial class Printer
     {
         public static readonly List<PrinterInfo> printersInfo = PrinterInfo.LoadAll();
         public static PrinterInfo printerSelected = printersInfo[0];
