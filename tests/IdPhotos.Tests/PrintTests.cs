@@ -98,6 +98,50 @@ namespace IdPhotos.Tests
         }
 
         [Fact]
+        public void ExportedPhotosPassThroughThePrinterProfileStoredForTheExportPrinterAndPaper()
+        {
+            string root = Path.Combine(Path.GetTempPath(), "idphotos-printicc-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(root);
+            string photoPath = Path.Combine(root, "red.jpg");
+            using (var bmp = new Bitmap(350, 450))
+            {
+                using (var g = Graphics.FromImage(bmp))
+                    g.Clear(Color.FromArgb(220, 20, 20));
+                bmp.Save(photoPath, System.Drawing.Imaging.ImageFormat.Jpeg);
+            }
+            var photo = new IDPhotoFile(photoPath, new MelnoLia.Imaging.AutoRotateOptions()) { CropFrame = new RectangleF(0, 0, 350, 450) };
+            var helper = new PrintAndExportHelper
+            {
+                Template = IdPhotos.Nesting.NestingObject.LoadFromFile(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "LayoutTemplates", "page_10x15_4x_35x45.xml"), true),
+                Photos = new IDPhotoClassCollection(new[] { photo })
+            };
+            string config = Environment.GetEnvironmentVariable("XDG_CONFIG_HOME");
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", root);
+            try
+            {
+                Color plain;
+                using (var page = new Bitmap(helper.Export(Path.Combine(root, "plain"), "order", 100m)[0]))
+                    plain = page.GetPixel(112, 128);   // centre of the first box at 100 dpi
+                // A profile for the export "printer" and the 10x15 paper, stored where the calibration window stores it.
+                var manager = new IdPhotos.HelperClasses.PrinterProfileManager();
+                var profile = IdPhotos.HelperClasses.PrinterProfile.Zero(IdPhotos.HelperClasses.PrinterProfileManager.LayoutExportPrinterName, "102x152");
+                profile.IcmProfilePath = (string)typeof(ImagingTests).GetMethod("MakeWideGamutProfile", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).Invoke(null, null);
+                manager.AddNewProfile(profile);
+                manager.ExportToFile(IdPhotos.HelperClasses.PrinterProfileManager.GetFilePath());
+                using (var page = new Bitmap(helper.Export(Path.Combine(root, "profiled"), "order", 100m)[0]))
+                {
+                    Color profiled = page.GetPixel(112, 128);
+                    Assert.True(plain.R > 200);
+                    Assert.InRange(profiled.R, 150, plain.R - 12);   // sRGB red in the wider gamut's numbers
+                }
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", config);
+            }
+        }
+
+        [Fact]
         public void CitizenPrinterReportsStateAndMediaOfItsStatusLibrary()
         {
             var cx2 = new CitizenCX2Printer();

@@ -656,25 +656,26 @@ namespace IdPhotos
             this.buttonsPanel_lngi.Controls.Add(this.spPrintButton);
             this.buttonsPanel_lngi.Dock = DockStyle.Right;
             this.buttonsPanel_lngi.Name = "buttonsPanel_lngi";
+            this.buttonsPanel_lngi.Width = 390;
             // 
             // spPrintPropertiesButton
             // 
             this.spPrintPropertiesButton.Name = "spPrintPropertiesButton";
-            this.spPrintPropertiesButton.SetBounds(105, 52, 90, 30);
+            this.spPrintPropertiesButton.SetBounds(290, 14, 90, 30);
             this.spPrintPropertiesButton.Text = "Printer";
             this.spPrintPropertiesButton.Click += new System.EventHandler(this.spPrintPropertiesButton_Click);
             // 
             // spBurnButton
             // 
             this.spBurnButton.Name = "spBurnButton";
-            this.spBurnButton.SetBounds(5, 52, 90, 30);
+            this.spBurnButton.SetBounds(195, 14, 90, 30);
             this.spBurnButton.Text = "Burn";
             this.spBurnButton.Click += new System.EventHandler(this.spBurnButton_Click);
             // 
             // spExportButton
             // 
             this.spExportButton.Name = "spExportButton";
-            this.spExportButton.SetBounds(105, 14, 90, 30);
+            this.spExportButton.SetBounds(100, 14, 90, 30);
             this.spExportButton.Text = "Export";
             this.spExportButton.Click += new System.EventHandler(this.spExportButton_Click);
             // 
