@@ -43,7 +43,7 @@ namespace IdPhotos.CustomControls
             {
                 MelnoLia.SDKPrinters.Printer printer = driver.CreatePrinter(null);
                 if (printer != null)
-                    list.Add(new PrinterInfo(printer.PrinterName, driver));
+                    list.Add(new PrinterInfo(string.IsNullOrEmpty(printer.PrinterName) ? driver.ToString() : printer.PrinterName, driver));
             }
             foreach (PrinterInformation info in IdPhotos.HelperClasses.PrintersManager.Instance.AvailablePrinters)
                 list.Add(new PrinterInfo(info.Setting.PrinterName, null));
