@@ -127,9 +127,9 @@ namespace IdPhotos
 
         /// <summary>
         /// Writes every page as a JPEG file into the folder (named after the order, numbered from 1)
-        /// and records the order; returns the files written.
+        /// and records the order (an export, or a burn when the files go to a disc); returns the files written.
         /// </summary>
-        public string[] Export(string folder, string orderName, decimal dpi)
+        public string[] Export(string folder, string orderName, decimal dpi, StatisticsDb.OrderTypes orderType = StatisticsDb.OrderTypes.Export)
         {
             Directory.CreateDirectory(folder);
             PrinterName = PrinterProfileManager.LayoutExportPrinterName;
@@ -141,7 +141,7 @@ namespace IdPhotos
                     page.Save(file, ImageFormat.Jpeg);
                 files.Add(file);
             }
-            RecordOrder(orderName, StatisticsDb.OrderTypes.Export, null);
+            RecordOrder(orderName, orderType, null);
             return files.ToArray();
         }
 

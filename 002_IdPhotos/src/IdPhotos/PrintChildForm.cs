@@ -343,7 +343,7 @@ namespace IdPhotos
                 else if (operation == TabActionsMessageBox.Operation.spBurnButton)
                 {
                     // The pages are written to temporary JPEG files, burnt, then deleted.
-                    List<string> jpgFiles = new List<string>(helper.Export(Path.Combine(Path.GetTempPath(), orderName), orderName, dpi));
+                    List<string> jpgFiles = new List<string>(helper.Export(Path.Combine(Path.GetTempPath(), orderName), orderName, dpi, StatisticsStorage.StatisticsDb.OrderTypes.Burn));
                     using (BurnDisc.BurnForm burnForm = new BurnDisc.BurnForm(BurnDisc.BurnForm.BurnMode.BurnFiles, jpgFiles, IdPhotos.CustomMessageBoxes.PhotosSelectionMessageBox.RenderType.FullProcessed))
                         burnForm.ShowDialog(this);
                     spDeleteExportableTemporaryJPGFiles(jpgFiles);
