@@ -115,8 +115,9 @@ namespace IdPhotos.Tests
                 Template = IdPhotos.Nesting.NestingObject.LoadFromFile(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "LayoutTemplates", "page_10x15_4x_35x45.xml"), true),
                 Photos = new IDPhotoClassCollection(new[] { photo })
             };
-            string config = Environment.GetEnvironmentVariable("XDG_CONFIG_HOME");
-            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", root);
+            // The stored profiles are kept and put back afterwards.
+            string stored = IdPhotos.HelperClasses.PrinterProfileManager.GetFilePath();
+            string kept = File.Exists(stored) ? File.ReadAllText(stored) : null;
             try
             {
                 Color plain;
@@ -126,8 +127,9 @@ namespace IdPhotos.Tests
                 var manager = new IdPhotos.HelperClasses.PrinterProfileManager();
                 var profile = IdPhotos.HelperClasses.PrinterProfile.Zero(IdPhotos.HelperClasses.PrinterProfileManager.LayoutExportPrinterName, "102x152");
                 profile.IcmProfilePath = (string)typeof(ImagingTests).GetMethod("MakeWideGamutProfile", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).Invoke(null, null);
+                profile.IcmProcessor = IdPhotos.HelperClasses.BaseProfile.IcmProcessors.Software;
                 manager.AddNewProfile(profile);
-                manager.ExportToFile(IdPhotos.HelperClasses.PrinterProfileManager.GetFilePath());
+                manager.ExportToFile(stored);
                 using (var page = new Bitmap(helper.Export(Path.Combine(root, "profiled"), "order", 100m)[0]))
                 {
                     Color profiled = page.GetPixel(112, 128);
@@ -137,7 +139,10 @@ namespace IdPhotos.Tests
             }
             finally
             {
-                Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", config);
+                if (kept != null)
+                    File.WriteAllText(stored, kept);
+                else
+                    File.Delete(stored);
             }
         }
 

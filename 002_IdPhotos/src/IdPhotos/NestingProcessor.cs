@@ -349,8 +349,9 @@ namespace IdPhotos
         [MethodImpl(MethodImplOptions.NoInlining)]
         public IcmTransform GetIcmTransformFromCache(PrinterProfile printerProfile, MonitorProfile monitorProfile)
         {
-            // No transform without a printer profile file: the colours stay as they are.
-            if (printerProfile == null || string.IsNullOrEmpty(printerProfile.IcmProfilePath) || !System.IO.File.Exists(printerProfile.IcmProfilePath))
+            // The program converts the colours only when the profile gives it the colour management
+            // (not the printer driver, not off) and names a profile file.
+            if (printerProfile == null || printerProfile.IcmProcessor != BaseProfile.IcmProcessors.Software || string.IsNullOrEmpty(printerProfile.IcmProfilePath) || !System.IO.File.Exists(printerProfile.IcmProfilePath))
                 return null;
             IcmTransform transform;
             if (!this.icmTransformsCache.TryGetValue(printerProfile, out transform))
