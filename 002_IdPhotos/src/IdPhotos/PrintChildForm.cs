@@ -632,14 +632,14 @@ namespace IdPhotos
             // spAddDescTextBox
             // 
             this.spAddDescTextBox.Name = "spAddDescTextBox";
-            this.spAddDescTextBox.SetBounds(10, 28, 300, 60);
+            this.spAddDescTextBox.SetBounds(10, 28, 120, 60);
             this.spAddDescTextBox.EditValueChanged += new System.EventHandler(this.spAddDescTextBox_EditValueChanged);
             // 
             // keywordsLabel
             // 
             this.keywordsLabel.AutoSize = true;
             this.keywordsLabel.Name = "keywordsLabel";
-            this.keywordsLabel.Location = new Point(320, 28);
+            this.keywordsLabel.Location = new Point(140, 8);
             this.keywordsLabel.MouseDown += new MouseEventHandler(this.keywordsLabel_MouseDown);
             // 
             // enableExportLinkLabel
