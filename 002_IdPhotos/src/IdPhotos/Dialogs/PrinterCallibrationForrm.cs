@@ -21,6 +21,7 @@ namespace IdPhotos.Dialogs.PrinterCalibration
 		private readonly TextBox profileTextBox = new TextBox();
 		private readonly Button browseButton = new Button { Text = "…" };
 		private readonly ComboBox intentComboBox = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList };
+		private readonly ComboBox processorComboBox = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList };
 		private readonly CheckBox blackPointCheckBox = new CheckBox { Text = "Black point compensation" };
 		private readonly Label cameraLabel = new Label();
 		private readonly Button saveButton = new Button { Text = "Save" };
@@ -33,20 +34,22 @@ namespace IdPhotos.Dialogs.PrinterCalibration
 			FormBorderStyle = FormBorderStyle.FixedDialog;
 			StartPosition = FormStartPosition.CenterParent;
 			MaximizeBox = MinimizeBox = false;
-			ClientSize = new Size(520, 250);
+			ClientSize = new Size(520, 280);
 			addRow("Printer", printerComboBox, 15);
 			addRow("Paper", paperComboBox, 50);
 			addRow("ICC profile", profileTextBox, 85);
 			profileTextBox.Width -= 30;
 			browseButton.SetBounds(profileTextBox.Right + 4, 84, 26, 24);
 			addRow("Intent", intentComboBox, 120);
-			blackPointCheckBox.SetBounds(130, 152, 300, 24);
-			cameraLabel.SetBounds(15, 185, 490, 20);
-			saveButton.SetBounds(320, 212, 90, 28);
-			closeButton.SetBounds(415, 212, 90, 28);
+			addRow("Colour management", processorComboBox, 150);
+			blackPointCheckBox.SetBounds(130, 182, 300, 24);
+			cameraLabel.SetBounds(15, 215, 490, 20);
+			saveButton.SetBounds(320, 242, 90, 28);
+			closeButton.SetBounds(415, 242, 90, 28);
 			Controls.AddRange(new Control[] { browseButton, blackPointCheckBox, cameraLabel, saveButton, closeButton });
 			intentComboBox.Items.AddRange(Array.ConvertAll((IcmIntent[])Enum.GetValues(typeof(IcmIntent)), i => (object)i));
 			intentComboBox.SelectedIndex = 0;
+			processorComboBox.Items.AddRange(Array.ConvertAll((BaseProfile.IcmProcessors[])Enum.GetValues(typeof(BaseProfile.IcmProcessors)), i => (object)i));
 			foreach (string printer in PrinterSettings.InstalledPrinters)
 			{
 				printerComboBox.Items.Add(printer);
@@ -105,6 +108,7 @@ namespace IdPhotos.Dialogs.PrinterCalibration
 			PrinterProfile profile = manager.GetProfileFor((string)printerComboBox.SelectedItem, paperComboBox.Text);
 			profileTextBox.Text = profile?.IcmProfilePath ?? "";
 			intentComboBox.SelectedItem = profile?.IcmIntent ?? IcmIntent.Perceptual;
+			processorComboBox.SelectedItem = profile?.IcmProcessor ?? BaseProfile.IcmProcessors.Disabled;
 			blackPointCheckBox.Checked = profile?.IcmBlackPointCompensation ?? false;
 		}
 
@@ -130,6 +134,7 @@ namespace IdPhotos.Dialogs.PrinterCalibration
 			profile.IcmProfilePath = profileTextBox.Text;
 			profile.IcmProfileName = Path.GetFileNameWithoutExtension(profileTextBox.Text);
 			profile.IcmIntent = (IcmIntent)intentComboBox.SelectedItem;
+			profile.IcmProcessor = (BaseProfile.IcmProcessors)processorComboBox.SelectedItem;
 			profile.IcmBlackPointCompensation = blackPointCheckBox.Checked;
 			if (manager.GetProfileFor(printer, paper) == null)
 			{
