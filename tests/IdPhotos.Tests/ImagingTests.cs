@@ -216,6 +216,34 @@ namespace IdPhotos.Tests
             }
         }
 
+        [Fact]
+        public void PhotoWindowKeepsTheRetouchedPictureForTheBackgroundEdit()
+        {
+            IdPhotos.Documents.IdCollection.Initialize(false, null, null, "EN");
+            string path = Path.Combine(Path.GetTempPath(), "imaging-window.jpg");
+            using (var bmp = DrawFace())
+                bmp.Save(path, ImageFormat.Jpeg);
+            using (var form = new PhotoChildForm(path, IdPhotos.Package.PhotoBox.Modes.PreloadFile))
+            {
+                var flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+                typeof(PhotoChildForm).GetMethod("openRetouch", flags).Invoke(form, new object[] { true });
+                ((IdPhotos.Package.RetouchControl)typeof(PhotoChildForm).GetField("retouchControl", flags).GetValue(form)).Accept();
+                typeof(PhotoChildForm).GetMethod("corrBackgroundEditButton_Click", flags).Invoke(form, new object[] { null, EventArgs.Empty });
+                var box = (IdPhotos.Package.PhotoBox)typeof(PhotoChildForm).GetField("photoBox", flags).GetValue(form);
+                Assert.Equal(System.Drawing.Color.White.ToArgb(), box.PhotoFile.Photo.Image.GetPixel(30, 30).ToArgb());
+            }
+            using (var bmp = DrawFace(false))
+                bmp.Save(path, ImageFormat.Jpeg);
+            using (var form = new PhotoChildForm(path, IdPhotos.Package.PhotoBox.Modes.PreloadFile))
+            {
+                // no face: the background edit leaves the photo as it is
+                var flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+                typeof(PhotoChildForm).GetMethod("corrBackgroundEditButton_Click", flags).Invoke(form, new object[] { null, EventArgs.Empty });
+                var box = (IdPhotos.Package.PhotoBox)typeof(PhotoChildForm).GetField("photoBox", flags).GetValue(form);
+                Assert.NotEqual(System.Drawing.Color.White.ToArgb(), box.PhotoFile.Photo.Image.GetPixel(30, 30).ToArgb());
+            }
+        }
+
         private class Canvas : MelnoLia.PhotoEditor.PhotoEditorControl
         {
             public void Click(System.Windows.Forms.MouseButtons button, params Point[] path)
@@ -225,6 +253,13 @@ namespace IdPhotos.Tests
                     OnMouseMove(new System.Windows.Forms.MouseEventArgs(button, 0, p.X, p.Y, 0));
                 var last = path[path.Length - 1];
                 OnMouseUp(new System.Windows.Forms.MouseEventArgs(button, 1, last.X, last.Y, 0));
+            }
+
+            public void PaintOnce()
+            {
+                using (var b = new Bitmap(Width, Height))
+                using (var g = Graphics.FromImage(b))
+                    OnPaint(new System.Windows.Forms.PaintEventArgs(g, ClientRectangle));
             }
         }
 
@@ -258,6 +293,11 @@ namespace IdPhotos.Tests
                 Assert.True(canvas.CanRedo);
                 canvas.Redo();
                 Assert.True(canvas.CurrentImage.GetPixel(150, 105).R > 200);
+                // painting a zoomed, scrolled part leaves the picture where it is
+                canvas.Zoom = 400;
+                canvas.ScrollOffset = new Point(400, 0);
+                canvas.PaintOnce();
+                Assert.Equal(System.Drawing.Color.Red.ToArgb(), canvas.CurrentImage.GetPixel(5, 5).ToArgb());
             }
         }
 

@@ -1492,13 +1492,15 @@ namespace IdPhotos
 
         private void corrBackgroundEditButton_Click(object sender, EventArgs e)
         {
-            // The background is found (GrabCut) and made flat; the photo takes the edited picture.
+            // The background is found (GrabCut) and made flat; the photo takes (and keeps) the edited picture.
+            // Without a face (Apply gives null) the photo stays as it is.
             if (this.photoBox.PhotoFile == null)
                 return;
             Cursor former = this.Cursor;
             this.Cursor = Cursors.WaitCursor;
             try {
-                using (Bitmap edited = BackgroundMarker.Apply(this.photoBox.PhotoFile.Photo.Image))
+                Bitmap edited = BackgroundMarker.Apply(this.photoBox.PhotoFile.Photo.Image);
+                if (edited != null)
                     this.photoBox.UpdateSourceAfterRetouch(edited);
             } finally {
                 this.Cursor = former;
@@ -1523,10 +1525,8 @@ namespace IdPhotos
                 return;
             RetouchControl rc = this.retouchControl;
             this.retouchControl = null;
-            if (rc.Result != null) {
-                this.photoBox.UpdateSourceAfterRetouch(rc.Result);
-                rc.Result.Dispose();
-            }
+            if (rc.Result != null)
+                this.photoBox.UpdateSourceAfterRetouch(rc.Result); // the photo keeps the picture
             this.clientPanel.Controls.Remove(rc);
             rc.Dispose();
         }

@@ -136,10 +136,11 @@ namespace MelnoLia.PhotoEditor
 
             BitmapData targetData = target.LockBits(targetRect, ImageLockMode.WriteOnly, PixelFormat.Format32bppArgb);
 
-            BitmapData zoomImageData = zoomImage.LockBits(zoomRect, ImageLockMode.ReadOnly, PixelFormat.Format32bppArgb);
+            BitmapData zoomWhole, maskWhole = null;
+            BitmapData zoomImageData = PhotoEditorTools.LockPart(zoomImage, zoomRect, ImageLockMode.ReadOnly, out zoomWhole);
             // The mask is locked with zoomRect, so it must be at least as large as the image. Its
             // pixels are read at the same offsets as the image pixels.
-            BitmapData maskData = (mask == null) ? null : mask.LockBits(zoomRect, ImageLockMode.ReadOnly, PixelFormat.Format32bppArgb);
+            BitmapData maskData = (mask == null) ? null : PhotoEditorTools.LockPart(mask, zoomRect, ImageLockMode.ReadOnly, out maskWhole);
 
             try
             {
@@ -200,8 +201,8 @@ namespace MelnoLia.PhotoEditor
                 // UnlockBits runs in finally so the bitmaps are never left locked if the loop
                 // throws.
                 target.UnlockBits(targetData);
-                zoomImage.UnlockBits(zoomImageData);
-                if (mask != null) mask.UnlockBits(maskData);
+                zoomImage.UnlockBits(zoomWhole);
+                if (mask != null) mask.UnlockBits(maskWhole);
             }
         }
 

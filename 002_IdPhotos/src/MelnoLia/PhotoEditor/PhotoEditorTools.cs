@@ -1,5 +1,6 @@
 using System.Drawing;
 using System.Drawing.Drawing2D;
+using System.Drawing.Imaging;
 
 namespace MelnoLia.PhotoEditor
 {
@@ -25,6 +26,17 @@ namespace MelnoLia.PhotoEditor
                 g.CompositingMode = CompositingMode.SourceCopy;
                 g.FillRectangle(brush, region);
             }
+        }
+
+        /// <summary>
+        /// Locks the whole bitmap (32bpp ARGB) and returns a view of the part; unlock <paramref name="whole"/>.
+        /// libgdiplus 6.1 moves a bitmap's pixel origin for good when only a part of it is locked in its own format.
+        /// </summary>
+        public static BitmapData LockPart(Bitmap bitmap, Rectangle part, ImageLockMode mode, out BitmapData whole)
+        {
+            whole = bitmap.LockBits(new Rectangle(Point.Empty, bitmap.Size), mode, PixelFormat.Format32bppArgb);
+            return new BitmapData { Width = part.Width, Height = part.Height, Stride = whole.Stride, PixelFormat = whole.PixelFormat,
+                Scan0 = whole.Scan0 + (part.Y * whole.Stride + part.X * 4) };
         }
     }
 }

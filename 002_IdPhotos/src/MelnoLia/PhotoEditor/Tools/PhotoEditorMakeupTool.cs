@@ -168,7 +168,8 @@ namespace MelnoLia.PhotoEditor.Tools
             var sampleRect = Rectangle.Intersect(new Rectangle(location.X - radius, location.Y - radius, radius * 2 + 1, radius * 2 + 1), new Rectangle(Point.Empty, currentStatePhoto.Size));
 
             long sumR = 0, sumG = 0, sumB = 0, count = 0;
-            BitmapData data = currentStatePhoto.LockBits(sampleRect, ImageLockMode.ReadOnly, PixelFormat.Format32bppArgb);
+            BitmapData whole;
+            BitmapData data = PhotoEditorTools.LockPart(currentStatePhoto, sampleRect, ImageLockMode.ReadOnly, out whole);
             unsafe
             {
                 var p = (byte*)data.Scan0;
@@ -190,7 +191,7 @@ namespace MelnoLia.PhotoEditor.Tools
                     }
                 }
             }
-            currentStatePhoto.UnlockBits(data);
+            currentStatePhoto.UnlockBits(whole);
 
             // Guards against dividing by zero when no pixel is within range.
             if (count == 0)

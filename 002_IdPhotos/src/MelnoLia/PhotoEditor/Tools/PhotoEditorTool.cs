@@ -512,11 +512,12 @@ namespace MelnoLia.PhotoEditor.Tools
 
             // All three locks cover rectangles of the same size, so one row index and one x step
             // are valid in every buffer.
-            var workData = workBitmap.LockBits(workRect, ImageLockMode.ReadWrite, PixelFormat.Format32bppArgb);
-            var brushData = brushBitmap.LockBits(brushRect, ImageLockMode.ReadOnly, PixelFormat.Format32bppArgb);
+            BitmapData workWhole, brushWhole, sourceWhole = null;
+            var workData = PhotoEditorTools.LockPart(workBitmap, workRect, ImageLockMode.ReadWrite, out workWhole);
+            var brushData = PhotoEditorTools.LockPart(brushBitmap, brushRect, ImageLockMode.ReadOnly, out brushWhole);
             BitmapData sourceData = null;
             if (sourceBitmap != null)
-                sourceData = sourceBitmap.LockBits(sourceRect, ImageLockMode.ReadOnly, PixelFormat.Format32bppArgb);
+                sourceData = PhotoEditorTools.LockPart(sourceBitmap, sourceRect, ImageLockMode.ReadOnly, out sourceWhole);
 
             try
             {
@@ -542,10 +543,10 @@ namespace MelnoLia.PhotoEditor.Tools
             }
             finally
             {
-                workBitmap.UnlockBits(workData);
-                brushBitmap.UnlockBits(brushData);
+                workBitmap.UnlockBits(workWhole);
+                brushBitmap.UnlockBits(brushWhole);
                 if (sourceData != null)
-                    sourceBitmap.UnlockBits(sourceData);
+                    sourceBitmap.UnlockBits(sourceWhole);
             }
         }
 
