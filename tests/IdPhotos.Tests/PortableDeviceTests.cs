@@ -89,6 +89,30 @@ namespace IdPhotos.Tests
         }
 
         [Fact]
+        public void AttachedDeviceIsListedAmongTheRemovableDrivesWithItsFiles()
+        {
+            IdPhotos.Properties.Settings.Default.portableDeviceStandInFolder = storage;
+            IdPhotos.HelperClasses.RemovableDrivesWatcher.Start();
+            try
+            {
+                RemovableDriveInfo device = null;
+                for (int i = 0; i < 100 && device == null; i++)
+                {
+                    Thread.Sleep(100);
+                    device = IdPhotos.HelperClasses.RemovableDrivesWatcher.GetInstance().GetDrives().FirstOrDefault(d => d.IsPortable);
+                }
+                Assert.NotNull(device);
+                Assert.Equal(storage, device.DeviceId);
+                Assert.Equal(3, device.ImageFilesCount);
+            }
+            finally
+            {
+                IdPhotos.HelperClasses.RemovableDrivesWatcher.Stop();
+                IdPhotos.Properties.Settings.Default.portableDeviceStandInFolder = "";
+            }
+        }
+
+        [Fact]
         public void DeviceListsNestedFoldersWithTheirPathsAndMapsFilesBack()
         {
             PortableDevice device = Connect();

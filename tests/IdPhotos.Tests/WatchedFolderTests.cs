@@ -112,6 +112,8 @@ namespace IdPhotos.Tests
                     Assert.Contains("c.jpg", Array.ConvertAll(list.AllFiles, f => f.FileName));
                     Assert.Equal(1, collector.WatchFolder.UnReadedFiles);
 
+                    // The file that goes is the one shown: the window is left with no selection.
+                    list.PicturesListBox.SelectedItem = list.AllFiles.First(f => f.FileName == "a.jpg");
                     File.Delete(Path.Combine(folder, "a.jpg"));
                     pump(() => list.AllFiles.Length == 2);
                     Assert.Equal(new[] { "b.jpg", "c.jpg" }, Array.ConvertAll(list.AllFiles, f => f.FileName).OrderBy(n => n));

@@ -6,14 +6,8 @@ using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using Drives;
-using DriveDetection;
-using PortableDevices;
-using DeviceModel;
-using DeviceContent;
-using NativeApi;
-using MainForms;
-namespace DriveWatching
+using MelnoLia.PortableDevice;
+namespace IdPhotos.HelperClasses
 {
 	public partial class RemovableDrivesWatcher : IDisposable
 	{
@@ -39,7 +33,7 @@ namespace DriveWatching
 		/// Ready/NotReady (set by the task) -&gt; Unchecked again after the next pass acts on it.
 		/// Written from both the poll thread and pool tasks without a lock.
 		/// </summary>
-		private readonly Dictionary<string,DriveState>	driveStates	= new Dictionary<string,DriveState>();
+		private readonly Dictionary<string,CheckState>	driveStates	= new Dictionary<string,CheckState>();
 		
 		/// <summary>
 		/// Single process-wide watcher; null means stopped.
@@ -112,7 +106,7 @@ namespace DriveWatching
 				}
 				catch ( Exception	ex )
 				{
-					ExceptionReporter.ErrorLogger.LogException(ex, "RemovableDrivesWatcher - TimerCallback Exception", null);
+					ExceptionHelper.LogException(ex, "RemovableDrivesWatcher - TimerCallback Exception", null);
 				}
 				finally
 				{
@@ -131,7 +125,7 @@ namespace DriveWatching
 		/// </summary>
 		public void Refresh(bool isInit)
 		{
-			DeviceDriveInfo[]	array	= DeviceDriveInfo.GetDrives();
+			pxDriveInfo[]	array	= pxDriveInfo.GetDrives();
 			bool	flag	= false;
 			lock(drives)
 			{
@@ -140,7 +134,7 @@ namespace DriveWatching
 				for ( int	i	= 0 ; i < this.drives.Count ; )
 				{
 					RemovableDriveInfo	known	= this.drives [ i ] ;
-					if ( array.All ( ( DeviceDriveInfo dr ) =>  dr.Name != known.GetDriveName() ) ) 
+					if ( array.All ( ( pxDriveInfo dr ) =>  dr.Name != known.RootPath ) ) 
 					{
 						this.drives.RemoveAt ( i ) ;
 						flag	= true;
@@ -153,34 +147,34 @@ namespace DriveWatching
 			}
 			if ( flag && this.drivesChanged !=  null ) 
 			{
-				MainForm.EventPublisher.Invoke ( this.drivesChanged , new object[] { this, EventArgs.Empty } ) ;
+				MainForm.Instance.Invoke ( this.drivesChanged , new object[] { this, EventArgs.Empty } ) ;
 			}
 			
-			DeviceDriveInfo[]	array2	= array;
+			pxDriveInfo[]	array2	= array;
 			for ( int	j	= 0 ; j < array2.Length ; j++ )
 			{
-				DeviceDriveInfo	drive	= array2 [ j ];
+				pxDriveInfo	drive	= array2 [ j ];
 				// Stop scanning drives as soon as a shutdown or restart is pending.
-				if ( ShutdownService.SecurityPolicy.IsShutdownPending() || ShutdownService.SecurityPolicy.IsRestartPending() ) 
+				if ( Environment.HasShutdownStarted ) 
 				{
 					break;
 				}
 				// Names starting with A or B are skipped unless they are portable devices, so
 				// floppy letters are never probed.
-				if ( ( drive.Name.StartsWith ( "A" , StringComparison.InvariantCultureIgnoreCase ) || drive.Name.StartsWith ( "B" , StringComparison.InvariantCultureIgnoreCase ) ) && drive.DriveType != DeviceDriveInfo.DeviceDriveType.PortableDevice ) 
+				if ( ( drive.Name.StartsWith ( "A" , StringComparison.InvariantCultureIgnoreCase ) || drive.Name.StartsWith ( "B" , StringComparison.InvariantCultureIgnoreCase ) ) && drive.DriveType != pxDriveInfo.DriveTypes.Portable ) 
 				{
 					continue;
 				}
 
-				if ( drive.DriveType == DeviceDriveInfo.DeviceDriveType.Removable || drive.DriveType == DeviceDriveInfo.DeviceDriveType.CDRom || drive.DriveType == DeviceDriveInfo.DeviceDriveType.PortableDevice ) 
+				if ( drive.DriveType == pxDriveInfo.DriveTypes.RemovableDisk || drive.DriveType == pxDriveInfo.DriveTypes.CompactDisc || drive.DriveType == pxDriveInfo.DriveTypes.Portable ) 
 				{
-					DriveState state = DriveState.Unchecked;
+					CheckState state = CheckState.WaitForRefresh;
 					if ( this.driveStates.ContainsKey ( drive.Name ) ) 
 					{
 						state = this.driveStates [ drive.Name ];
 						// A readiness task is still running for this drive; leave it alone this
 						// pass.
-						if ( state == DriveState.Checking ) 
+						if ( state == CheckState.DuringRefreshing ) 
 						{
 							continue;
 						}
@@ -189,9 +183,9 @@ namespace DriveWatching
 					{
 						this.driveStates.Add ( drive.Name , state ) ;
 					}
-					if ( state == DriveState.Unchecked ) 
+					if ( state == CheckState.WaitForRefresh ) 
 					{
-						this.driveStates [ drive.Name ]	= DriveState.Checking;
+						this.driveStates [ drive.Name ]	= CheckState.DuringRefreshing;
 						// IsReady can block on slow media, so it runs off the poll thread and the
 						// result is picked up next pass.
 						Task.Factory.StartNew(CheckDriveReady, drive);
@@ -200,16 +194,16 @@ namespace DriveWatching
 					{
 						try
 						{
-							if ( state == DriveState.Ready )
+							if ( state == CheckState.DriveReady )
 							{
 								RemovableDriveInfo	rdinfo;
 								lock(drives)
 								{
-									rdinfo	= this.drives.Find ( d =>  d.GetDriveName() == drive.Name ) ;
+									rdinfo	= this.drives.Find ( d =>  d.RootPath == drive.Name ) ;
 								}
 								if ( rdinfo ==  null ) 
 								{
-									if ( drive.DriveType == DeviceDriveInfo.DeviceDriveType.PortableDevice ) 
+									if ( drive.DriveType == pxDriveInfo.DriveTypes.Portable ) 
 									{
 										this.AddPortableDevice ( drive , isInit ) ;
 									}
@@ -225,7 +219,7 @@ namespace DriveWatching
 								flag	= false;
 								lock(drives)
 								{
-									RemovableDriveInfo	rdinfo2	= this.drives.Find ( rdi =>  rdi.GetDriveName() == drive.Name ) ;
+									RemovableDriveInfo	rdinfo2	= this.drives.Find ( rdi =>  rdi.RootPath == drive.Name ) ;
 									if ( rdinfo2 !=  null ) 
 									{
 										this.drives.Remove ( rdinfo2 ) ;
@@ -234,18 +228,18 @@ namespace DriveWatching
 								}
 								if ( flag && this.drivesChanged !=  null ) 
 								{
-									MainForm.EventPublisher.Invoke ( this.drivesChanged , new object[] { this, EventArgs.Empty } ) ;
+									MainForm.Instance.Invoke ( this.drivesChanged , new object[] { this, EventArgs.Empty } ) ;
 								}
 							}
 						}
 						catch ( Exception	ex )
 						{
-							ExceptionReporter.ErrorLogger.LogException(ex, "RemovableDrivesWatcher - Refresh (ContinueWith) Exception", null);
+							ExceptionHelper.LogException(ex, "RemovableDrivesWatcher - Refresh (ContinueWith) Exception", null);
 						}
 						finally
 						{
 							// Whatever the outcome, the drive is rechecked on the following pass.
-							this.driveStates [ drive.Name ]	= DriveState.Unchecked;
+							this.driveStates [ drive.Name ]	= CheckState.WaitForRefresh;
 						}
 					}
 				}
@@ -256,21 +250,21 @@ namespace DriveWatching
 		/// Adds a camera entry with the count of all files under its root, recursive; an unknown
 		/// device id adds nothing.
 		/// </summary>
-		private void AddPortableDevice(DeviceDriveInfo driveInfo, bool isInit)
+		private void AddPortableDevice(pxDriveInfo driveInfo, bool isInit)
 		{
-			PortableDevice	device	= PortableDeviceManager.GetInstance().FindDevice ( driveInfo.GetDeviceId() ) ;
+			PortableDevice	device	= PortableDeviceManager.GetInstance().FindDevice ( driveInfo.DeviceId ) ;
 			if ( device !=  null ) 
 			{
 				List<PortableDeviceObject>	list	= device.Root.GetFiles ( true ) ;
-				Bitmap	bitmap	= PluginLoader.ThemeProvider.GetBitmap ( "PhotoForm_Button_Camera" ) ;
+				Bitmap	bitmap	= IdPhotos.Properties.Resources.CameraForm_TakePhoto ;
 				lock(drives)
 				{
-					this.drives.Add ( new RemovableDriveInfo ( driveInfo.Name , driveInfo.IsReady() ? driveInfo.VolumeName : string.Empty , bitmap , string.Format ( "{0} ({1})" , driveInfo.Name , driveInfo.Description ) , false , driveInfo.IsReady() , isInit , driveInfo.DriveType == DeviceDriveInfo.DeviceDriveType.Removable , driveInfo.DriveType == DeviceDriveInfo.DeviceDriveType.PortableDevice , driveInfo.GetDeviceId ( ) , list.Count ) ) ;
+					this.drives.Add ( new RemovableDriveInfo ( driveInfo.Name , driveInfo.IsReady ? driveInfo.VolumeName : string.Empty , bitmap , string.Format ( "{0} ({1})" , driveInfo.Name , driveInfo.Description ) , false , driveInfo.IsReady , isInit , driveInfo.DriveType == pxDriveInfo.DriveTypes.RemovableDisk , driveInfo.DriveType == pxDriveInfo.DriveTypes.Portable , driveInfo.DeviceId , list.Count ) ) ;
 					this.drives.Sort ( ) ;
 				}
 				if ( this.drivesChanged !=  null ) 
 				{
-					MainForm.EventPublisher.Invoke ( this.drivesChanged , new object[] { this, EventArgs.Empty } ) ;
+					MainForm.Instance.Invoke ( this.drivesChanged , new object[] { this, EventArgs.Empty } ) ;
 				}
 			}
 		}
@@ -279,7 +273,7 @@ namespace DriveWatching
 		/// Adds a disk entry with the shell's icon and display name; if the shell lookup fails the
 		/// drive is left out and retried on later passes.
 		/// </summary>
-		private void AddDiskDrive(DeviceDriveInfo driveInfo, bool isInit)
+		private void AddDiskDrive(pxDriveInfo driveInfo, bool isInit)
 		{
 			List<string>	list	= this.GetImageFiles ( driveInfo ) ;
 			Win32.SHFILEINFO	shfileinfo	=  new Win32.SHFILEINFO { szDisplayName = string.Empty , szTypeName = string.Empty } ;
@@ -288,14 +282,14 @@ namespace DriveWatching
 				Icon	icon	= Icon.FromHandle ( shfileinfo.hIcon ) ;
 				lock(drives)
 				{
-					this.drives.Add ( new RemovableDriveInfo ( driveInfo.Name , driveInfo.IsReady() ? driveInfo.VolumeName : string.Empty , icon.ToBitmap ( ) , shfileinfo.szDisplayName , false , driveInfo.IsReady() , isInit , driveInfo.DriveType == DeviceDriveInfo.DeviceDriveType.Removable , driveInfo.DriveType == DeviceDriveInfo.DeviceDriveType.PortableDevice , string.Empty , list.Count ) ) ;
+					this.drives.Add ( new RemovableDriveInfo ( driveInfo.Name , driveInfo.IsReady ? driveInfo.VolumeName : string.Empty , icon.ToBitmap ( ) , shfileinfo.szDisplayName , false , driveInfo.IsReady , isInit , driveInfo.DriveType == pxDriveInfo.DriveTypes.RemovableDisk , driveInfo.DriveType == pxDriveInfo.DriveTypes.Portable , string.Empty , list.Count ) ) ;
 					this.drives.Sort ( ) ;
 				}
 				// The bitmap copy is kept, so the icon wrapper can go once the entry is built.
 				icon.Dispose ( ) ;
 				if ( this.drivesChanged !=  null ) 
 				{
-					MainForm.EventPublisher.Invoke ( this.drivesChanged , new object[] { this, EventArgs.Empty } ) ;
+					MainForm.Instance.Invoke ( this.drivesChanged , new object[] { this, EventArgs.Empty } ) ;
 				}
 			}
 		}
@@ -304,7 +298,7 @@ namespace DriveWatching
 		/// Collects image paths on the whole drive, one search per extension. A pattern whose
 		/// search fails is logged and skipped, so a partial list can come back.
 		/// </summary>
-		private List<string> GetImageFiles(DeviceDriveInfo driveInfo)
+		private List<string> GetImageFiles(pxDriveInfo driveInfo)
 		{
 			List<string>	list	=  new List<string> ( ) ;
 			string[]	array	=  new string[]
@@ -331,7 +325,7 @@ namespace DriveWatching
 				catch ( Exception	e )
 				{
 					// Logging is marshalled to the UI thread because this runs on the poll thread.
-					MainForm.EventPublisher.Invoke ( new MethodInvoker ( ( ) => ExceptionReporter.ErrorLogger.LogException ( e , "RemovableDrivesWatcher - Refresh (ContinueWith) Exception" , null ) ) ) ;
+					MainForm.Instance.Invoke ( new MethodInvoker ( ( ) => ExceptionHelper.LogException ( e , "RemovableDrivesWatcher - Refresh (ContinueWith) Exception" , null ) ) ) ;
 				}
 			}
 			list.Sort ( ) ;
@@ -392,14 +386,14 @@ namespace DriveWatching
 		
 		private void CheckDriveReady(object	ddriveInfo)
 		{
-			DeviceDriveInfo	driveInfo	= ddriveInfo as DeviceDriveInfo;
+			pxDriveInfo	driveInfo	= ddriveInfo as pxDriveInfo;
 			if ( driveInfo ==  null ) 
 			{
 				throw new NullReferenceException ( "pxDriveInfo in IsReady Task is NULL" ) ;
 			}
-			bool	flag	= driveInfo.IsReady();
+			bool	flag	= driveInfo.IsReady;
 			// Publishes the result for the poll thread to act on next pass.
-			this.driveStates [ driveInfo.Name ]	= (flag ? DriveState.Ready : DriveState.NotReady);
+			this.driveStates [ driveInfo.Name ]	= (flag ? CheckState.DriveReady : CheckState.DriveNotReady);
 		}
 		
 		/// <summary>
@@ -410,6 +404,46 @@ namespace DriveWatching
 			lock(drives)
 			{
 				return this.drives.ToArray();
+			}
+		}
+
+		/// <summary>
+		/// Explicit values keep the numbering stable if members are reordered.
+		/// </summary>
+		private enum CheckState
+		{
+			WaitForRefresh = 0,
+			DuringRefreshing = 1,
+			DriveReady = 2,
+			DriveNotReady = 3
+		}
+
+		/// <summary>
+		/// The shell's icon and display name of a drive (shell32).
+		/// </summary>
+		private static class Win32
+		{
+			[System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, CharSet = System.Runtime.InteropServices.CharSet.Auto)]
+			public struct SHFILEINFO
+			{
+				public IntPtr hIcon;
+				public int iIcon;
+				public uint dwAttributes;
+				[System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.ByValTStr, SizeConst = 260)]
+				public string szDisplayName;
+				[System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.ByValTStr, SizeConst = 80)]
+				public string szTypeName;
+			}
+
+			[System.Runtime.InteropServices.DllImport("shell32.dll", CharSet = System.Runtime.InteropServices.CharSet.Auto)]
+			static extern IntPtr SHGetFileInfo(string pszPath, uint dwFileAttributes, ref SHFILEINFO psfi, uint cbFileInfo, uint uFlags);
+
+			/// <summary>
+			/// Icon (SHGFI_ICON), display name and type name of the path; false when the shell knows it not.
+			/// </summary>
+			public static bool GetFileInfo(string path, ref SHFILEINFO info)
+			{
+				return SHGetFileInfo(path, 0, ref info, (uint)System.Runtime.InteropServices.Marshal.SizeOf(info), 0x100 | 0x200 | 0x400) != IntPtr.Zero;
 			}
 		}
 	}

@@ -35,7 +35,9 @@ namespace IdPhotos
             build(message);
             Button no = addButton("No", DialogResult.No, TwoButtonCheckOption.NoOptionChecked);
             Button yes = addButton("Yes", DialogResult.Yes, TwoButtonCheckOption.YesOptionChecked);
-            AcceptButton = preselected == TwoButtonCheckOption.YesOptionChecked ? yes : no;
+            Button chosen = preselected == TwoButtonCheckOption.YesOptionChecked ? yes : no;
+            AcceptButton = chosen;
+            ActiveControl = chosen;
             CancelButton = no;
         }
 

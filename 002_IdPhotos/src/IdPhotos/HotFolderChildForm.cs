@@ -160,6 +160,9 @@ namespace IdPhotos
 
         private void picWatchedFolderList_ChangeSelection(object sender, BaseFileItem file)
         {
+            // Removing the selected row leaves no selection for a moment: nothing to preview.
+            if (file == null)
+                return;
 #if DEBUG
             Debug.WriteLine("Selected file = {0}", file.FileName);
 #endif

@@ -711,6 +711,10 @@ this.firstShown = true;
             // The designer starts the window fully transparent; it shows once it is up.
             this.Opacity = 1;
 
+            if (FilesCollector.Instance != null && FilesCollector.Instance.WatchFolder != null)
+                FilesCollector.Instance.WatchFolder.OnSignalNewFileAppear += FolderWatcher_OnSignalNewFileAppear;
+            RefreshWatcherIcons();
+
             try{
                 if (ApplSettings.Default.IdentifyEyeFiCardCropping == true
                     && FilesCollector.Instance != null
@@ -2641,6 +2645,9 @@ var ds = pd.ShowDialog();
                 }
             }
 
+            // The button shows while the watched folder is switched on in the settings.
+            leftBar_WatchedFolderButton.Visible = watcher != null && watcher.Enabled;
+
             // Disabled and Unmount share an image, as do MountNew1 and MountNew2.
             switch (this.watchedFolderIcon) {
                 case WatchedFolderIcon.Disabled:
@@ -2695,6 +2702,8 @@ var ds = pd.ShowDialog();
                     leftBar_WiFiFolderButton.ShowIndicatorIcon = true;
                 }
             }
+
+            leftBar_WiFiFolderButton.Visible = watcher != null && watcher.Enabled;
 
             switch (this.eyefiIcon) {
                 case EyeFiIcon.Disabled:

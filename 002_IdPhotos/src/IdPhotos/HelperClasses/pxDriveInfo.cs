@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Management;
 using System.Diagnostics;
 using MelnoLia.PortableDevice;
@@ -27,90 +28,99 @@ namespace IdPhotos.HelperClasses
 		#endregion
 
 		#region Public Properties
-		/// <summary>
-		/// Every property getter here returns a fixed value and every setter discards its input.
-		/// </summary>
 		public string Description
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get {
-				return null;
+				return description;
 			}
 			[MethodImpl(MethodImplOptions.NoInlining)]
-			set { }
+			set { description = value; }
 		}
 
 		public pxDriveInfo.DriveTypes DriveType
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get {
-				// Unknown is value 0, so it is also the default of an uninitialised DriveTypes.
-				return DriveTypes.Unknown;
+				return driveType;
 			}
 			[MethodImpl(MethodImplOptions.NoInlining)]
-			set { }
+			set { driveType = value; }
 		}
 
 		public ulong Size
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get {
-				return 0;
+				return size;
 			}
 			[MethodImpl(MethodImplOptions.NoInlining)]
-			set { }
+			set { size = value; }
 		}
 
 		public string Name
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get {
-				return null;
+				return name;
 			}
 			[MethodImpl(MethodImplOptions.NoInlining)]
-			set { }
+			set { name = value; }
 		}
 
 		public string VolumeName
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get {
-				return null;
+				return volumeName;
 			}
 			[MethodImpl(MethodImplOptions.NoInlining)]
-			set { }
+			set { volumeName = value; }
 		}
 
 		public string DeviceId
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get {
-				return null;
+				return deviceId;
 			}
 			[MethodImpl(MethodImplOptions.NoInlining)]
-			set { }
+			set { deviceId = value; }
 		}
 
 		/// <summary>
-		/// Always true.
+		/// True while the drive's root (a portable device's folder) can be reached.
 		/// </summary>
 		public bool IsReady
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get {
-				return true;
+				return System.IO.Directory.Exists(name);
 			}
 		}
 		#endregion
 
 		#region Public Methods
-		/// <summary>
-		/// Returns null, not an empty array, so callers must check for null.
-		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static pxDriveInfo[] GetDrives() 
 		{
-			return null;
+			// The system's drives (DriveTypes follows System.IO.DriveType), then the portable devices attached.
+			List<pxDriveInfo> drives = new List<pxDriveInfo>();
+			foreach (System.IO.DriveInfo drive in System.IO.DriveInfo.GetDrives())
+			{
+				drives.Add(new pxDriveInfo { Name = drive.Name, DriveType = (DriveTypes)(int)drive.DriveType, Description = drive.DriveType.ToString(),
+					VolumeName = drive.IsReady ? drive.VolumeLabel : string.Empty });
+			}
+			PortableDeviceApiLib.PortableDeviceManagerClass manager = new PortableDeviceApiLib.PortableDeviceManagerClass();
+			uint count = 0;
+			manager.GetDevices(null, ref count);
+			string[] ids = new string[count];
+			manager.GetDevices(ids, ref count);
+			foreach (string id in ids)
+			{
+				drives.Add(new pxDriveInfo { Name = id, DeviceId = id, DriveType = DriveTypes.Portable, Description = "Portable", VolumeName = System.IO.Path.GetFileName(id) });
+			}
+			return drives.ToArray();
 		}
 		#endregion
 

@@ -18,5 +18,21 @@ namespace MelnoLia.PortableDevice
         {
             get { return this.files; }
         }
+
+        /// <summary>
+        /// The files of this folder (not its folders); with recursive, those of every folder below it too.
+        /// </summary>
+        public List<PortableDeviceObject> GetFiles(bool recursive)
+        {
+            List<PortableDeviceObject> found = new List<PortableDeviceObject>();
+            foreach (PortableDeviceObject item in this.files)
+            {
+                if (!(item is PortableDeviceFolder))
+                    found.Add(item);
+                else if (recursive)
+                    found.AddRange(((PortableDeviceFolder)item).GetFiles(true));
+            }
+            return found;
+        }
     }
 }
