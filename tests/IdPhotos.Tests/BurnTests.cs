@@ -140,3 +140,65 @@ namespace IdPhotos.Tests
         }
     }
 }
+
+namespace IdPhotos.Tests
+{
+    // The burn manager's signals go through the test thread's own queue (see WatchedFolderTests).
+    public class BurnWindowTests : IDisposable
+    {
+        private readonly string recorder = Path.Combine(Path.GetTempPath(), "idphotos-burner-" + Guid.NewGuid().ToString("N"));
+        private readonly string stats = Path.Combine(Path.GetTempPath(), "idphotos-burnstats-" + Guid.NewGuid().ToString("N"));
+
+        public void Dispose()
+        {
+            StatisticsStorage.StatisticsDb.ResetInitialized();
+            Directory.Delete(recorder, true);
+            Directory.Delete(stats, true);
+        }
+
+        [Fact]
+        public void BurningPagesFromTheWindowWritesThemAndRecordsABurnOrder()
+        {
+            Directory.CreateDirectory(recorder);
+            File.WriteAllText(Path.Combine(recorder, "media"), "CDR");
+            IdPhotos.Properties.Settings.Default.burnerStandInFolder = recorder;
+            StatisticsStorage.StatisticsDb.ResetInitialized();
+            Assert.True(StatisticsStorage.StatisticsDb.InitializeDatabase(false, stats, "Stats"));
+            // The print window hands the burn window its exported pages.
+            var pages = new List<string>();
+            foreach (string name in new[] { "page1.jpg", "page2.jpg" })
+            {
+                pages.Add(Path.Combine(stats, name));
+                using (var bmp = new Bitmap(120, 180))
+                    bmp.Save(pages[pages.Count - 1], ImageFormat.Jpeg);
+            }
+
+            var previous = SynchronizationContext.Current;
+            SynchronizationContext.SetSynchronizationContext(new WatchedFolderTests.QueueContext());
+            // The window's burn manager takes the context when the window is made: WinForms must not swap it.
+            System.Windows.Forms.WindowsFormsSynchronizationContext.AutoInstall = false;
+            try
+            {
+                using (var form = new BurnDisc.BurnForm(BurnDisc.BurnForm.BurnMode.BurnFiles, pages, IdPhotos.CustomMessageBoxes.PhotosSelectionMessageBox.RenderType.FullProcessed))
+                {
+                    var burn = (DevExpress.XtraEditors.SimpleButton)form.Controls.Find("burnSimpleButton", true)[0];
+                    form.Show();
+                    WatchedFolderTests.pump(() => burn.Enabled);
+                    burn.PerformClick();
+                    WatchedFolderTests.pump(() => StatisticsStorage.StatisticsDb.CountOrders() > 0);
+                }
+            }
+            finally
+            {
+                System.Windows.Forms.WindowsFormsSynchronizationContext.AutoInstall = true;
+                SynchronizationContext.SetSynchronizationContext(previous);
+            }
+
+            Assert.Equal(File.ReadAllBytes(pages[0]), File.ReadAllBytes(Path.Combine(recorder, "disc", "page1.jpg")));
+            Assert.True(File.Exists(Path.Combine(recorder, "disc", "page2.jpg")));
+            var order = Assert.Single(IdPhotos.Statistics.Settings.GetOrdersWithoutThumbnails(new IdPhotos.Statistics.DateFilter { FilterType = IdPhotos.Statistics.DateFilterType.Day, StartDate = DateTime.Today }));
+            Assert.True(order.IsBurnType);
+            Assert.Equal(2, order.Count);
+        }
+    }
+}

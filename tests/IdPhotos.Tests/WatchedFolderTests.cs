@@ -71,14 +71,14 @@ namespace IdPhotos.Tests
         // thread of the first window ever made, which in a test run may be another test's.
         private static readonly System.Collections.Concurrent.ConcurrentQueue<Action> posted = new System.Collections.Concurrent.ConcurrentQueue<Action>();
 
-        private class QueueContext : SynchronizationContext
+        internal class QueueContext : SynchronizationContext
         {
             public override void Post(SendOrPostCallback d, object state) { posted.Enqueue(() => d(state)); }
         }
 
-        private static void pump(Func<bool> done)
+        internal static void pump(Func<bool> done)
         {
-            for (int i = 0; i < 100 && !done(); i++)
+            for (int i = 0; i < 300 && !done(); i++)
             {
                 Action action;
                 while (posted.TryDequeue(out action))
