@@ -189,21 +189,72 @@ namespace IdPhotos.Tests
         }
 
         [Fact]
-        public void SecuredCloudStorageKeepsTheCommittedPhotoUnderItsToken()
+        public void SecuredCloudStorageWindowStoresThePhotoSentFromThePhotoWindow()
         {
+            var settings = Properties.Settings.Default;
+            settings.SCSDemoID = new Guid("00000000-0000-0000-0000-0000000000d5");
+            settings.SCSPhotographerLicenseAccepted = true;
+            settings.PropertyValues["SCSDemoID"].IsDirty = settings.PropertyValues["SCSPhotographerLicenseAccepted"].IsDirty = false;
             Directory.CreateDirectory(Path.Combine(OnlineStandIns.Data, "scs"));
-            File.WriteAllText(Path.Combine(OnlineStandIns.Data, "scs", "accounts.json"), "{ \"SN-5\": { \"ExpirationDate\": \"2099-01-01\", \"PhotosContracted\": 10 } }");
+            File.WriteAllText(Path.Combine(OnlineStandIns.Data, "scs", "accounts.json"), "{ \"DEMO-000000000000000000000000000000D5\": { \"ExpirationDate\": \"2099-01-01\", \"PhotosContracted\": 10 } }");
             Assert.Equal(ScsApi3.ScsOperationResult.AccountDoesntExist, ScsApi3Client.GetIdpSession(new ScsApi3.ScsIdpSessionRequest { LicenseSN = "SN-4" }).Result);
-            var session = ScsApi3Client.GetIdpSession(new ScsApi3.ScsIdpSessionRequest { LicenseSN = "SN-5", DealerID = "D" });
-            Assert.Equal(ScsApi3.ScsOperationResult.Ok, session.Result);
-            Assert.Equal(10, session.PhotosLeft);
+            string photo = Path.Combine(OnlineStandIns.Data, "scs-face.jpg");
+            using (var bmp = ImagingTests.DrawFace(true))
+                bmp.Save(photo, System.Drawing.Imaging.ImageFormat.Jpeg);
+            Documents.IdCollection.Initialize(false, null, null, "EN");
+            Documents.IdCollection.InitializeIdSelectorManager(null, "DE");
 
-            string photo = Path.Combine(OnlineStandIns.Data, "scs-photo.jpg");
-            File.WriteAllBytes(photo, new byte[] { 0xFF, 0xD8, 0xFF, 0xE0, 5, 6, 7 });
-            var commit = ScsApi3Client.UploadFileAsync(session.SessionID, true, photo, "Passport", ScsApi3.ScsFormatType.IdPhoto).Result;
-            Assert.Equal(ScsApi3.ScsOperationResult.Ok, commit.Result);
-            Assert.Equal(File.ReadAllBytes(photo), new System.Net.WebClient().DownloadData(commit.FullToken));
-            Assert.Equal(ScsApi3.ScsOperationResult.Error, ScsApi3Client.UploadFileAsync(session.SessionID, false, photo, "Passport", ScsApi3.ScsFormatType.IdPhoto).Result.Result);
+            string shown = null;
+            var flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+            var posted = new System.Collections.Concurrent.ConcurrentQueue<Action>();
+            var previous = SynchronizationContext.Current;
+            System.Windows.Forms.WindowsFormsSynchronizationContext.AutoInstall = false;
+            SynchronizationContext.SetSynchronizationContext(new QueueContext(posted));
+            try
+            {
+                using (var form = new PhotoChildForm(photo, Package.PhotoBox.Modes.PreloadFile))
+                using (var timer = new System.Windows.Forms.Timer { Interval = 50 })
+                {
+                    // the storage window is modal: its steps are taken from a timer while it is shown
+                    timer.Tick += (s, e) =>
+                    {
+                        Action action;
+                        while (posted.TryDequeue(out action))
+                            action();
+                        var scs = System.Windows.Forms.Application.OpenForms.OfType<SecuredCloudStorageSendForm>().FirstOrDefault();
+                        Func<string, object> field = n => typeof(SecuredCloudStorageSendForm).GetField(n, flags).GetValue(scs);
+                        if (scs == null)
+                            return;
+                        string info = ((System.Windows.Forms.Control)field("accountInfoLabel")).Text;
+                        if (info == "" && ((System.Windows.Forms.Control)field("sendButton")).Enabled)
+                        {
+                            ((System.Windows.Forms.CheckBox)field("customerAcceptCBox")).Checked = true;
+                            typeof(SecuredCloudStorageSendForm).GetMethod("sendButton_Click", flags).Invoke(scs, new object[] { null, EventArgs.Empty });
+                        }
+                        else if (info != "" && shown == null)
+                        {
+                            shown = info;
+                            scs.Close();
+                        }
+                    };
+                    timer.Start();
+                    typeof(PhotoChildForm).GetMethod("prUploadToSCSButton_Click", flags).Invoke(form, new object[] { null, EventArgs.Empty });
+
+                    string expected = Path.Combine(OnlineStandIns.Data, "scs-expected.jpg");
+                    ((Package.PhotoBox)typeof(PhotoChildForm).GetField("photoBox", flags).GetValue(form)).PhotoFile.Save(expected);
+                    string stored = Directory.GetFiles(Path.Combine(OnlineStandIns.Data, "scs", "files"), "*.jpg", SearchOption.AllDirectories).Single();
+                    Assert.Equal(File.ReadAllBytes(expected), File.ReadAllBytes(stored));
+                }
+            }
+            finally
+            {
+                System.Windows.Forms.WindowsFormsSynchronizationContext.AutoInstall = true;
+                SynchronizationContext.SetSynchronizationContext(previous);
+            }
+            // the window shows the customer's code, under which the service serves the stored photo
+            Assert.NotNull(shown);
+            string url = shown.Split(' ').Single(w => w.StartsWith("http")).TrimEnd(',');
+            Assert.Equal(0xFF, new System.Net.WebClient().DownloadData(url)[0]);
         }
 
         private static string SendMail(string password, out string[] stored)

@@ -1750,11 +1750,6 @@ namespace IdPhotos
             PhotoEmail.SendPhoto(this, this.currentIdSpec != null ? this.currentIdSpec.DisplayName : "", file, this.opClientNameTextBox_lngi.Text);
         }
 
-        private void prUploadToSCSButton_Click(object sender, EventArgs e)
-        {
-            return;
-        }
-
         /// <summary>
         /// Burns the form_ on save executed file.
         /// </summary>
@@ -1985,6 +1980,7 @@ namespace IdPhotos
             this.spSaveToFileButton = new MelnoLia.ExDevExpressControls.ExSimpleButton();
             this.spSendByEmail = new MelnoLia.ExDevExpressControls.ExSimpleButton();
             this.spBurnButton = new MelnoLia.ExDevExpressControls.ExSimpleButton();
+            this.spUploadToSCSButton = new MelnoLia.ExDevExpressControls.ExSimpleButton();
             this.acPresetPopupMenu = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.zeroToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.separatorToolStripMenuItem = new System.Windows.Forms.ToolStripSeparator();
@@ -2207,6 +2203,9 @@ namespace IdPhotos
             this.spSendByEmail.Click += new System.EventHandler(this.spSendByEmail_Click);
             this.spBurnButton.Text = "Burn...";
             this.spBurnButton.Click += new System.EventHandler(this.spBurnButton_Click);
+            this.spUploadToSCSButton.Text = "Secured cloud storage...";
+            this.spUploadToSCSButton.Name = "spUploadToSCSButton";
+            this.spUploadToSCSButton.Click += new System.EventHandler(this.prUploadToSCSButton_Click);
             foreach (System.Windows.Forms.Control c in new System.Windows.Forms.Control[] { this.acExposureTrackBar, this.acContrastTrackBar,
                 this.acHighlightsTrackBar, this.acShadowsTrackBar, this.acWhitesTrackBar, this.acBlacksTrackBar, this.acTempTrackBar, this.acTintTrackBar,
                 this.acRedTrackBar, this.acGreenTrackBar, this.acBlueTrackBar, this.acSaturationTrackBar, this.acSharpnessTrackBar }) {
@@ -2217,7 +2216,7 @@ namespace IdPhotos
                 this.acMoreButton, this.acWhiteBalanceEyedropperButton, this.acExposureTrackBar, this.acContrastTrackBar, this.acHighlightsTrackBar,
                 this.acShadowsTrackBar, this.acWhitesTrackBar, this.acBlacksTrackBar, this.acTempTrackBar, this.acTintTrackBar, this.acRedTrackBar,
                 this.acGreenTrackBar, this.acBlueTrackBar, this.acSaturationTrackBar, this.acSharpnessTrackBar, this.corrRetouchButton,
-                this.corrBackgroundEditButton, this.spSaveToFileButton, this.spSendByEmail, this.spBurnButton }) {
+                this.corrBackgroundEditButton, this.spSaveToFileButton, this.spSendByEmail, this.spBurnButton, this.spUploadToSCSButton }) {
                 if (c.Height < 26) c.Height = 26;
                 c.Dock = System.Windows.Forms.DockStyle.Top;
                 this.acFunctionsPanel_lngi.Controls.Add(c);

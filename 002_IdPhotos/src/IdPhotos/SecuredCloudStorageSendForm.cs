@@ -31,7 +31,7 @@ namespace IdPhotos
         /// form's lifetime.
         /// </summary>
         private readonly string layoutContext;
-        private readonly HelperClasses.PrintAndExportHelper paeHelper;
+        private readonly PrintAndExportHelper paeHelper;
         private readonly IdSpecification currentIdSpec;
         private readonly Package.IDPhotoFile photoFile;
         private ScsApi3.ScsIdpSessionRequest scsServiceRequest;
@@ -107,7 +107,13 @@ namespace IdPhotos
         {
             get
             {
-                return null;
+                // A demo installation is known to the storage by an id of its own, made once.
+                if (Properties.Settings.Default.SCSDemoID == Guid.Empty)
+                {
+                    Properties.Settings.Default.SCSDemoID = Guid.NewGuid();
+                    Properties.Settings.Default.Save();
+                }
+                return "DEMO-" + Properties.Settings.Default.SCSDemoID.ToString("N").ToUpperInvariant();
             }
         }
 
@@ -115,12 +121,20 @@ namespace IdPhotos
         {
             get
             {
-                return default(ScsApi3.ScsProgram);
+                return ScsApi3.ScsProgram.IdPhotos;
             }
         }
 
         public SecuredCloudStorageSendForm(IDPhotoFile photoFile, IdSpecification currentIdSpec, PhotosSelectionMessageBox.RenderType renderType)
         {
+            this.photoFile = photoFile;
+            this.currentIdSpec = currentIdSpec;
+            this.renderType = renderType;
+            InitializeComponent();
+            this.msgConnectionFailedGeneric = "Connection to the secured cloud storage failed.";
+            this.msgConnectionFailedTimestamp = "Connection to the secured cloud storage failed: the date and time of this computer are not right.";
+            this.spTitleSubLabel.Text = currentIdSpec != null ? currentIdSpec.DisplayName : "";
+            this.setUIColors();
         }
 
         /// <summary>
@@ -129,14 +143,91 @@ namespace IdPhotos
         /// </summary>
         protected override void OnShown(EventArgs e)
         {
+            base.OnShown(e);
+            // The photographer accepts the storage's terms once.
+            if (!Properties.Settings.Default.SCSPhotographerLicenseAccepted)
+            {
+                if (SecuredCloudStorageLegalForm.ShowLegalNotice(this) != DialogResult.OK)
+                {
+                    this.Close();
+                    return;
+                }
+                Properties.Settings.Default.SCSPhotographerLicenseAccepted = true;
+                Properties.Settings.Default.Save();
+            }
+            this.loginToSCS();
         }
 
         private void setUIColors()
         {
+            this.sendButton.setAsPresetAcceptButton();
+            this.cancelButton.setAsPresetCancelButton();
         }
 
         private void loginToSCS()
         {
+            this.lngi_vaildationFailedPanel.Visible = this.infoPanel.Visible = false;
+            this.svProgressPanel.Visible = true;
+            this.sendButton.Enabled = false;
+            Application.DoEvents();
+
+            bool demo = LIC3.PassfotoLicenceObject.DemoMode;
+            this.scsServiceRequest = new ScsApi3.ScsIdpSessionRequest
+            {
+                Program = ScsProgram,
+                ProgramVersion = Application.ProductVersion,
+                LicenseSN = demo ? DemoFakeSerialN : LIC3.PassfotoLicenceObject.Instance.GetSerialNumber(),
+                DealerID = demo ? null : LIC3.PassfotoLicenceObject.Instance.GetDealerCode()
+            };
+            string failed = null;
+            try
+            {
+                this.scsService = ScsApi3Client.GetIdpSession(this.scsServiceRequest);
+            }
+            catch (Exception ex)
+            {
+                this.scsService = null;
+                failed = this.msgConnectionFailedGeneric + " " + (ex.InnerException ?? ex).Message;
+            }
+            this.svProgressPanel.Visible = false;
+
+            if (this.scsService != null)
+            {
+                this.scsValidationError = this.scsService.Result != ScsApi3.ScsOperationResult.Ok;
+                this.scsAccountDoesntExists = this.scsService.Result == ScsApi3.ScsOperationResult.AccountDoesntExist;
+                this.scsAccountExpired = this.scsService.Result == ScsApi3.ScsOperationResult.AccountExpired;
+                this.scsInTrialMode = this.scsService.LicenseState == ScsApi3.ScsLicenseState.Trial;
+                this.idpSoftwareOutOfDate = this.scsService.IdpMustBeUpdated;
+                this.idpSubscriptionExpired = this.scsService.IdpSubsExpirationDate < DateTime.Today;
+
+                this.idpVerTextBox_lngi.Text = this.scsServiceRequest.ProgramVersion;
+                this.idpSubTextBox_lngi.Text = this.scsService.IdpSubsExpirationDate?.ToShortDateString() ?? "-";
+                this.idpStatusTextBox_lngi.Text = this.idpSoftwareOutOfDate ? "Update to " + this.scsService.IdpMustBeUpdatedVersion : this.idpSubscriptionExpired ? "Expired" : "OK";
+                this.scsSubTextBox_lngi.Text = this.scsService.ContractType
+                    + (this.scsService.ExpirationDate != null ? ", until " + this.scsService.ExpirationDate.Value.ToShortDateString() : "")
+                    + (this.scsService.PhotosLeft != null ? ", photos left: " + this.scsService.PhotosLeft : "");
+                this.scsStatusTextBox_lngi.Text = this.scsService.LicenseState + (this.scsInTrialMode ? " (trial)" : "");
+
+                if (this.scsService.Result == ScsApi3.ScsOperationResult.InvalidTimestamp)
+                    failed = this.msgConnectionFailedTimestamp;
+                else if (this.scsAccountDoesntExists)
+                    failed = "There is no secured cloud storage account for this licence.";
+                else if (this.scsAccountExpired)
+                    failed = "The secured cloud storage account has expired.";
+                else if (this.scsValidationError)
+                    failed = this.msgConnectionFailedGeneric + " " + this.scsService.ErrorDetails;
+                else if (this.idpSoftwareOutOfDate)
+                    failed = "Please update the program to version " + this.scsService.IdpMustBeUpdatedVersion + " to use the secured cloud storage.";
+            }
+
+            if (failed != null)
+            {
+                this.validationFailedInfoLabel.Text = failed;
+                this.lngi_vaildationFailedPanel.Visible = true;
+                this.infoPanel.Visible = this.scsService != null;
+                return;
+            }
+            this.switchUItoSendState();
         }
 
         private void pagesViewer_AddNewLayout(object sender, EventArgs e)
@@ -163,6 +254,9 @@ namespace IdPhotos
 
         private void switchUItoSendState()
         {
+            this.lngi_vaildationFailedPanel.Visible = false;
+            this.infoPanel.Visible = true;
+            this.sendButton.Enabled = true;
         }
 
         private void saveImageToFile(Bitmap bmp, string fileName, ImageFileFormat fileFormat, ExifInfo exif)
@@ -176,20 +270,32 @@ namespace IdPhotos
 
         private string processAndSaveToTempFile(ImageFileFormat fileFormat)
         {
-            return null;
+            // The cropped photo at the format's pixel size, named after the photo and the format.
+            string name = System.IO.Path.GetFileNameWithoutExtension(this.photoFile.FileName) + (this.currentIdSpec != null ? "_" + this.currentIdSpec.ID : "");
+            string tmpFile = System.IO.Path.Combine(System.IO.Path.GetTempPath(), SaveDialogHelper.NormalizeFileName(name) + fileFormat.FileExtension.TrimStart('*'));
+            this.photoFile.Save(tmpFile);
+            return tmpFile;
         }
 
         private static void removeTmpFile(string tmpFile)
         {
+            if (System.IO.File.Exists(tmpFile))
+                System.IO.File.Delete(tmpFile);
         }
 
         private bool areAllDataOk()
         {
+            if (!this.customerAcceptCBox.Checked)
+            {
+                XtraMessageBox.Show(this, "The customer has to agree to the terms and conditions and to the privacy policy of the secured cloud storage.", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return false;
+            }
             return true;
         }
 
         private void tryAgainButton_Click(object sender, EventArgs e)
         {
+            this.loginToSCS();
         }
 
         private void termsLink_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
@@ -210,10 +316,43 @@ namespace IdPhotos
         /// </summary>
         private async void sendButton_Click(object sender, EventArgs e)
         {
+            if (!this.areAllDataOk())
+                return;
+            this.sendButton.Enabled = this.cancelButton.Enabled = false;
+            this.svProgressPanel.Visible = true;
+            string tmpFile = null;
+            try
+            {
+                tmpFile = this.processAndSaveToTempFile(ImageFileFormat.JpegFile);
+                ScsApi3.ScsCommitFileResponse result = await ScsApi3Client.UploadFileAsync(this.scsService.SessionID, this.customerAcceptCBox.Checked, tmpFile,
+                    this.currentIdSpec != null ? this.currentIdSpec.DisplayName : null, ScsApi3.ScsFormatType.IdPhoto);
+                if (result.Result != ScsApi3.ScsOperationResult.Ok)
+                {
+                    XtraMessageBox.Show(this, this.msgConnectionFailedGeneric + " " + result.ErrorDetails, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    this.sendButton.Enabled = true;
+                    return;
+                }
+                // The customer fetches the photo with this code.
+                this.accountInfoLabel.Text = "The photo is stored. The customer's code: " + result.FullToken + ", valid until " + result.ExpirationDate.ToShortDateString() + ".";
+                this.sendButton.Visible = false;
+                this.cancelButton.Text = "Close";
+            }
+            catch (Exception ex)
+            {
+                XtraMessageBox.Show(this, this.msgConnectionFailedGeneric + " " + ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                this.sendButton.Enabled = true;
+            }
+            finally
+            {
+                removeTmpFile(tmpFile);
+                this.svProgressPanel.Visible = false;
+                this.cancelButton.Enabled = true;
+            }
         }
 
         private void cancelButton_Click(object sender, EventArgs e)
         {
+            this.Close();
         }
 
         /// <summary>
@@ -222,170 +361,106 @@ namespace IdPhotos
         /// </summary>
         protected override void Dispose(bool disposing)
         {
+            if (disposing && this.components != null)
+                this.components.Dispose();
+            base.Dispose(disposing);
         }
 
         private void InitializeComponent()
         {
+            this.components = new Container();
+            this.spTitleLabel = new TextLabel();
+            this.spTitleSubLabel = new Label();
+            this.svProgressPanel = new Panel();
+            this.svProgressInfoLabel = new TextLabel();
+            this.lngi_vaildationFailedPanel = new Panel();
+            this.validationFailedTitleLabel = new TextLabel();
+            this.validationFailedInfoLabel = new TextLabel();
+            this.tryAgainButton = new ExSimpleButton();
+            this.infoPanel = new Panel();
+            this.idpVersionLabel = new TextLabel();
+            this.idpVerTextBox_lngi = new TextBox();
+            this.idpSubscriptionLabel = new TextLabel();
+            this.idpSubTextBox_lngi = new TextBox();
+            this.idpStatusLabel = new TextLabel();
+            this.idpStatusTextBox_lngi = new TextBox();
+            this.scsSubscriptionLabel = new TextLabel();
+            this.scsSubTextBox_lngi = new TextBox();
+            this.scsStatusLabel = new TextLabel();
+            this.scsStatusTextBox_lngi = new TextBox();
+            this.customerAcceptCBox = new CheckBox();
+            this.accountInfoLabel = new TextLabel();
+            this.bottomPanel_lngi = new Panel();
+            this.sendButton = new ExSimpleButton();
+            this.cancelButton = new ExSimpleButton();
+            this.SuspendLayout();
+            this.spTitleLabel.Text = "Secured cloud storage";
+            this.spTitleLabel.Font = new Font("Tahoma", 12F, FontStyle.Bold);
+            this.spTitleLabel.Bounds = new Rectangle(12, 9, 536, 24);
+            this.spTitleSubLabel.Bounds = new Rectangle(12, 36, 536, 18);
+            // Progress and validation-failed panels share the middle of the window with the info panel.
+            this.svProgressPanel.Bounds = new Rectangle(12, 60, 536, 60);
+            this.svProgressInfoLabel.Text = "Connecting to the secured cloud storage, please wait...";
+            this.svProgressInfoLabel.Bounds = new Rectangle(0, 20, 536, 20);
+            this.svProgressPanel.Controls.Add(this.svProgressInfoLabel);
+            this.lngi_vaildationFailedPanel.Bounds = new Rectangle(12, 230, 536, 90);
+            this.lngi_vaildationFailedPanel.Visible = false;
+            this.validationFailedTitleLabel.Text = "Validation failed";
+            this.validationFailedTitleLabel.ForeColor = Color.Firebrick;
+            this.validationFailedTitleLabel.Bounds = new Rectangle(0, 0, 536, 20);
+            this.validationFailedInfoLabel.Name = "validationFailedInfoLabel";
+            this.validationFailedInfoLabel.Bounds = new Rectangle(0, 22, 536, 36);
+            this.tryAgainButton.Text = "Try again";
+            this.tryAgainButton.Bounds = new Rectangle(0, 62, 100, 26);
+            this.tryAgainButton.Click += new EventHandler(this.tryAgainButton_Click);
+            this.lngi_vaildationFailedPanel.Controls.AddRange(new Control[] { this.validationFailedTitleLabel, this.validationFailedInfoLabel, this.tryAgainButton });
+            this.infoPanel.Bounds = new Rectangle(12, 60, 536, 260);
+            this.infoPanel.Visible = false;
+            int y = 0;
+            foreach (var row in new Control[][] { new Control[] { this.idpVersionLabel, this.idpVerTextBox_lngi }, new Control[] { this.idpSubscriptionLabel, this.idpSubTextBox_lngi },
+                new Control[] { this.idpStatusLabel, this.idpStatusTextBox_lngi }, new Control[] { this.scsSubscriptionLabel, this.scsSubTextBox_lngi }, new Control[] { this.scsStatusLabel, this.scsStatusTextBox_lngi } })
+            {
+                row[0].Bounds = new Rectangle(0, y + 3, 170, 20);
+                row[1].Bounds = new Rectangle(175, y, 361, 22);
+                ((TextBox)row[1]).ReadOnly = true;
+                this.infoPanel.Controls.AddRange(row);
+                y += 28;
+            }
+            this.idpVersionLabel.Text = "Program version";
+            this.idpSubscriptionLabel.Text = "Program subscription";
+            this.idpStatusLabel.Text = "Program status";
+            this.scsSubscriptionLabel.Text = "Storage subscription";
+            this.scsStatusLabel.Text = "Storage account";
+            this.idpVerTextBox_lngi.Name = "idpVerTextBox_lngi";
+            this.scsSubTextBox_lngi.Name = "scsSubTextBox_lngi";
+            this.scsStatusTextBox_lngi.Name = "scsStatusTextBox_lngi";
+            this.customerAcceptCBox.Text = "The customer agrees to the terms and conditions and to the privacy policy";
+            this.customerAcceptCBox.Name = "customerAcceptCBox";
+            this.customerAcceptCBox.Bounds = new Rectangle(0, y + 4, 536, 22);
+            this.accountInfoLabel.Name = "accountInfoLabel";
+            this.accountInfoLabel.Bounds = new Rectangle(0, y + 32, 536, 40);
+            this.infoPanel.Controls.AddRange(new Control[] { this.customerAcceptCBox, this.accountInfoLabel });
+            this.bottomPanel_lngi.Dock = DockStyle.Bottom;
+            this.bottomPanel_lngi.Height = 44;
+            this.sendButton.Text = "Send";
+            this.sendButton.Name = "sendButton";
+            this.sendButton.Enabled = false;
+            this.sendButton.Bounds = new Rectangle(358, 9, 90, 27);
+            this.sendButton.Click += new EventHandler(this.sendButton_Click);
+            this.cancelButton.Text = "Cancel";
+            this.cancelButton.Name = "cancelButton";
+            this.cancelButton.Bounds = new Rectangle(458, 9, 90, 27);
+            this.cancelButton.Click += new EventHandler(this.cancelButton_Click);
+            this.bottomPanel_lngi.Controls.AddRange(new Control[] { this.sendButton, this.cancelButton });
+            this.ClientSize = new Size(560, 380);
+            this.Controls.AddRange(new Control[] { this.spTitleLabel, this.spTitleSubLabel, this.svProgressPanel, this.lngi_vaildationFailedPanel, this.infoPanel, this.bottomPanel_lngi });
+            this.FormBorderStyle = FormBorderStyle.FixedDialog;
+            this.MaximizeBox = this.MinimizeBox = false;
+            this.StartPosition = FormStartPosition.CenterParent;
+            this.Name = "SecuredCloudStorageSendForm";
+            this.Text = "Secured cloud storage";
+            this.ResumeLayout(false);
         }
-    }
-}
-
-namespace MelnoLia.Imaging
-{
-    public class ImageFileFormat
-    {
-        #region Constructors and Properties
-
-        private System.Drawing.Imaging.ImageFormat imageFormat;
-        private string[] extensions;
-        private string displayName;
-
-        /// <summary>
-        /// The constructor is private, so instances come only from CreateCustom and the static
-        /// format properties.
-        /// </summary>
-        private ImageFileFormat()
-        {
-        }
-
-        /// <summary>
-        /// Get the hashcode of instance.
-        /// </summary>
-        public override int GetHashCode()
-        {
-            return 0;
-        }
-
-        /// <summary>
-        /// Determine whether an object equals this instance.
-        /// </summary>
-        public override bool Equals(object obj)
-        {
-            return true;
-        }
-
-        /// <summary>
-        /// Get the DisplayName.
-        /// </summary>
-        public override string ToString()
-        {
-            return null;
-        }
-
-        /// <summary>
-        /// Return <c>true</c> if any of the <c>Extensions</c> match <c>ext</c>.
-        /// </summary>
-        public bool HasExtension(string ext)
-        {
-            return true;
-        }
-
-        /// <summary>
-        /// Gets the <c>System.Drawing.Imaging.ImageFormat</c>.
-        /// </summary>
-        public System.Drawing.Imaging.ImageFormat ImageFormat 
-        { 
-            get 
-            { 
-                return null;
-            } 
-        }
-
-        public string DefaultExtension 
-        { 
-            get 
-            { 
-                return null;
-            } 
-        }
-
-        /// <summary>
-        /// Gets an array of file extensions. 
-        /// </summary>
-        public string[] Extensions 
-        { 
-            get 
-            { 
-                return null;
-            } 
-        }
-
-
-        /// <summary>
-        /// Gets the name of the file format.
-        /// </summary>
-        public string DisplayName 
-        { 
-            get 
-            { 
-                return null;
-            } 
-        }
-
-        /// <summary>
-        /// Gets the dialog filter of this image format.
-        /// </summary>
-        public string DialogFilter 
-        { 
-            get 
-            { 
-                return null;
-            } 
-        }
-
-        #endregion
-
-        #region Factory Methods and Static Properties
-
-        /// <summary>
-        /// With no extensions given, params passes an empty array, not null.
-        /// </summary>
-        public static ImageFileFormat CreateCustom(string displayName, params string[] extensions)
-        {
-            return null;
-        }
-
-        public static ImageFileFormat JpegFile 
-        { 
-            get 
-            { 
-                return null;
-            } 
-        }
-
-        public static ImageFileFormat BmpFile 
-        { 
-            get 
-            { 
-                return null;
-            } 
-        }
-
-        public static ImageFileFormat PngFile 
-        { 
-            get 
-            { 
-                return null;
-            } 
-        }
-
-        public static ImageFileFormat TiffFile 
-        { 
-            get 
-            { 
-                return null;
-            } 
-        }
-
-        public static ImageFileFormat GifFile 
-        { 
-            get 
-            { 
-                return null;
-            } 
-        }
-
-        #endregion
     }
 }
 
@@ -394,6 +469,9 @@ namespace IdPhotos.ScsApi3 {
 
     public partial class ScsAuthenticationException : ScsException
     {
+        public ScsAuthenticationException(ScsOperationResult result, string details = null) : base(result, details)
+        {
+        }
     }
 
     /// <summary>

@@ -35,7 +35,9 @@ namespace IdPhotos.Common
             try {
                 EPassSessionOpenResponse session = await client.OpenSessionAsync(new EPassSessionOpenRequest {
                     LanguageCode = MelnoLia.LngProvider.LoadedCultureCode,
-                    DevMode = urlType == ApiTypes.SecureUrlType.staging
+                    DevMode = urlType == ApiTypes.SecureUrlType.staging,
+                    // the settings' EPhotos page: warn when the credits fall to this number
+                    CreditsWarningLimit = GlobalsConfig.deEPassfotoLowLevel ? GlobalsConfig.deEPassfotoLowLevelValue : 0
                 });
                 await client.LoginSessionAsync(session.SessionId);
                 return true;

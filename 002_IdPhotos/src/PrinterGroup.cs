@@ -1,0 +1,10 @@
+namespace IdPhotos.CustomControls
+{
+    /// <summary>
+    /// A group of page previews for one printer (smallest version for the send windows' printout
+    /// checks; IdPhotos/CustomControls/PrinterGroup.cs stays out with the page model it needs).
+    /// </summary>
+    public class PrinterGroup
+    {
+    }
+}
