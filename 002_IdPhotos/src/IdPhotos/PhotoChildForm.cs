@@ -1812,7 +1812,8 @@ namespace IdPhotos
 
         private void uploadToButton_Click(object sender, EventArgs e)
         {
-            return;
+            // The prepared photo goes to the service that takes photos of the chosen format.
+            this.uploadToDocumentService();
         }
 
         private void opIDGridLookUpEdit_lngi_QueryCloseUp(object sender, CancelEventArgs e)
@@ -1981,6 +1982,7 @@ namespace IdPhotos
             this.spSendByEmail = new MelnoLia.ExDevExpressControls.ExSimpleButton();
             this.spBurnButton = new MelnoLia.ExDevExpressControls.ExSimpleButton();
             this.spUploadToSCSButton = new MelnoLia.ExDevExpressControls.ExSimpleButton();
+            this.uploadToButton = new MelnoLia.ExDevExpressControls.ExSimpleButton();
             this.acPresetPopupMenu = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.zeroToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.separatorToolStripMenuItem = new System.Windows.Forms.ToolStripSeparator();
@@ -2206,6 +2208,9 @@ namespace IdPhotos
             this.spUploadToSCSButton.Text = "Secured cloud storage...";
             this.spUploadToSCSButton.Name = "spUploadToSCSButton";
             this.spUploadToSCSButton.Click += new System.EventHandler(this.prUploadToSCSButton_Click);
+            this.uploadToButton.Text = "Upload...";
+            this.uploadToButton.Name = "uploadToButton";
+            this.uploadToButton.Click += new System.EventHandler(this.uploadToButton_Click);
             foreach (System.Windows.Forms.Control c in new System.Windows.Forms.Control[] { this.acExposureTrackBar, this.acContrastTrackBar,
                 this.acHighlightsTrackBar, this.acShadowsTrackBar, this.acWhitesTrackBar, this.acBlacksTrackBar, this.acTempTrackBar, this.acTintTrackBar,
                 this.acRedTrackBar, this.acGreenTrackBar, this.acBlueTrackBar, this.acSaturationTrackBar, this.acSharpnessTrackBar }) {
@@ -2216,7 +2221,7 @@ namespace IdPhotos
                 this.acMoreButton, this.acWhiteBalanceEyedropperButton, this.acExposureTrackBar, this.acContrastTrackBar, this.acHighlightsTrackBar,
                 this.acShadowsTrackBar, this.acWhitesTrackBar, this.acBlacksTrackBar, this.acTempTrackBar, this.acTintTrackBar, this.acRedTrackBar,
                 this.acGreenTrackBar, this.acBlueTrackBar, this.acSaturationTrackBar, this.acSharpnessTrackBar, this.corrRetouchButton,
-                this.corrBackgroundEditButton, this.spSaveToFileButton, this.spSendByEmail, this.spBurnButton, this.spUploadToSCSButton }) {
+                this.corrBackgroundEditButton, this.spSaveToFileButton, this.spSendByEmail, this.spBurnButton, this.uploadToButton, this.spUploadToSCSButton }) {
                 if (c.Height < 26) c.Height = 26;
                 c.Dock = System.Windows.Forms.DockStyle.Top;
                 this.acFunctionsPanel_lngi.Controls.Add(c);
