@@ -244,6 +244,42 @@ namespace IdPhotos.Tests
             }
         }
 
+        [Fact]
+        public void ExternalEditorNamedInTheSettingsEditsThePhoto()
+        {
+            IdPhotos.Documents.IdCollection.Initialize(false, null, null, "EN");
+            string dir = Path.GetTempPath(), path = Path.Combine(dir, "imaging-external.jpg"), red = Path.Combine(dir, "imaging-external-red.bmp");
+            using (var bmp = DrawFace())
+                bmp.Save(path, ImageFormat.Jpeg);
+            using (var bmp = new Bitmap(600, 800))
+            {
+                using (var g = Graphics.FromImage(bmp))
+                    g.Clear(System.Drawing.Color.Red);
+                bmp.Save(red, ImageFormat.Bmp);
+            }
+            // the "editor": a script that saves a red picture over the file it is given
+            string editor = Path.Combine(dir, "imaging-external-editor.sh");
+            File.WriteAllText(editor, "#!/bin/sh\ncp '" + red + "' \"$1\"\n");
+            System.Diagnostics.Process.Start("chmod", "+x " + editor).WaitForExit();
+            var settings = IdPhotos.Properties.Settings.Default;
+            settings.ExternalPhotoEditor = editor;
+            settings.ExternalPhotoEditorFormat = ".bmp";
+            try
+            {
+                using (var form = new PhotoChildForm(path, IdPhotos.Package.PhotoBox.Modes.PreloadFile))
+                {
+                    var flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+                    typeof(PhotoChildForm).GetMethod("corrExternalRetourchButton_Click", flags).Invoke(form, new object[] { null, EventArgs.Empty });
+                    var box = (IdPhotos.Package.PhotoBox)typeof(PhotoChildForm).GetField("photoBox", flags).GetValue(form);
+                    Assert.Equal(System.Drawing.Color.Red.ToArgb(), box.PhotoFile.Photo.Image.GetPixel(300, 400).ToArgb());
+                }
+            }
+            finally
+            {
+                settings.ExternalPhotoEditor = string.Empty;
+            }
+        }
+
         private class Canvas : MelnoLia.PhotoEditor.PhotoEditorControl
         {
             public void Click(System.Windows.Forms.MouseButtons button, params Point[] path)

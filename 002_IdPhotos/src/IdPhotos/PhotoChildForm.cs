@@ -1467,7 +1467,7 @@ namespace IdPhotos
         /// <param name="e">The <see cref="EventArgs"/> instance containing the event data.</param>
         private void corrExternalRetourchButton_Click(object sender, EventArgs e)
         {
-            return;
+            this.openRetouch(false);
         }
 
         /// <summary>
@@ -1512,11 +1512,37 @@ namespace IdPhotos
             // The photo editor covers the photo box until the retouch is accepted or cancelled.
             if (this.photoBox.PhotoFile == null || this.retouchControl != null)
                 return;
+            if (!useInternalEditor) {
+                this.openExternalEditor();
+                return;
+            }
             this.retouchControl = new RetouchControl { Dock = DockStyle.Fill };
             this.retouchControl.Finished += (s, e) => this.closeRetouch();
             this.clientPanel.Controls.Add(this.retouchControl);
             this.retouchControl.BringToFront();
             this.retouchControl.Open(this.photoBox.PhotoFile.Photo.Image);
+        }
+
+        /// <summary>
+        /// The editor named in the settings gets a copy of the photo in the format chosen there; when it ends, the
+        /// photo takes what it saved.
+        /// </summary>
+        private void openExternalEditor()
+        {
+            string editor = IdPhotos.Properties.Settings.Default.ExternalPhotoEditor;
+            if (string.IsNullOrEmpty(editor) || !System.IO.File.Exists(editor)) {
+                MelnoLia.LngProvider.ShowMessageDialog("External editor not found: " + editor);
+                return;
+            }
+            string ext = IdPhotos.Properties.Settings.Default.ExternalPhotoEditorFormat;
+            System.Drawing.Imaging.ImageFormat format = ext == ".jpg" ? System.Drawing.Imaging.ImageFormat.Jpeg : ext == ".png" ? System.Drawing.Imaging.ImageFormat.Png
+                : ext == ".tif" ? System.Drawing.Imaging.ImageFormat.Tiff : System.Drawing.Imaging.ImageFormat.Bmp;
+            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "IdPhotos_retouch" + (format.Equals(System.Drawing.Imaging.ImageFormat.Bmp) ? ".bmp" : ext));
+            this.photoBox.PhotoFile.Photo.Image.Save(file, format);
+            using (System.Diagnostics.Process process = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo(editor, "\"" + file + "\"") { UseShellExecute = false }))
+                process.WaitForExit();
+            using (Bitmap edited = new Bitmap(file))
+                this.photoBox.UpdateSourceAfterRetouch(new Bitmap(edited));
         }
 
         private void closeRetouch()
@@ -1978,6 +2004,7 @@ namespace IdPhotos
             this.acWhiteBalanceEyedropperButton = new MelnoLia.ExDevExpressControls.ExCheckButton();
             this.corrRetouchButton = new MelnoLia.ExDevExpressControls.ExSimpleButton();
             this.corrBackgroundEditButton = new MelnoLia.ExDevExpressControls.ExSimpleButton();
+            this.lngi_corrExternalRetouchButton = new MelnoLia.ExDevExpressControls.ExSimpleButton();
             this.spSaveToFileButton = new MelnoLia.ExDevExpressControls.ExSimpleButton();
             this.spSendByEmail = new MelnoLia.ExDevExpressControls.ExSimpleButton();
             this.spBurnButton = new MelnoLia.ExDevExpressControls.ExSimpleButton();
@@ -2198,6 +2225,8 @@ namespace IdPhotos
             this.corrRetouchButton.Click += new System.EventHandler(this.corrRetouchButton_Click);
             this.corrBackgroundEditButton.Text = "Background";
             this.corrBackgroundEditButton.Click += new System.EventHandler(this.corrBackgroundEditButton_Click);
+            this.lngi_corrExternalRetouchButton.Text = "External editor...";
+            this.lngi_corrExternalRetouchButton.Click += new System.EventHandler(this.corrExternalRetourchButton_Click);
             this.spSaveToFileButton.Text = "Save...";
             this.spSaveToFileButton.Name = "spSaveToFileButton";
             this.spSaveToFileButton.Click += new System.EventHandler(this.saveButton_Click);
@@ -2221,7 +2250,7 @@ namespace IdPhotos
                 this.acMoreButton, this.acWhiteBalanceEyedropperButton, this.acExposureTrackBar, this.acContrastTrackBar, this.acHighlightsTrackBar,
                 this.acShadowsTrackBar, this.acWhitesTrackBar, this.acBlacksTrackBar, this.acTempTrackBar, this.acTintTrackBar, this.acRedTrackBar,
                 this.acGreenTrackBar, this.acBlueTrackBar, this.acSaturationTrackBar, this.acSharpnessTrackBar, this.corrRetouchButton,
-                this.corrBackgroundEditButton, this.spSaveToFileButton, this.spSendByEmail, this.spBurnButton, this.uploadToButton, this.spUploadToSCSButton }) {
+                this.lngi_corrExternalRetouchButton, this.corrBackgroundEditButton, this.spSaveToFileButton, this.spSendByEmail, this.spBurnButton, this.uploadToButton, this.spUploadToSCSButton }) {
                 if (c.Height < 26) c.Height = 26;
                 c.Dock = System.Windows.Forms.DockStyle.Top;
                 this.acFunctionsPanel_lngi.Controls.Add(c);
