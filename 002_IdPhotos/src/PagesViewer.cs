@@ -4,7 +4,7 @@ namespace IdPhotos.CustomControls
     /// The pages preview of the print step (smallest version for the photo window's field; the
     /// nesting part owns the layouts it shows).
     /// </summary>
-    public class PagesViewer : System.Windows.Forms.UserControl
+    public partial class PagesViewer : System.Windows.Forms.UserControl
     {
     }
 }

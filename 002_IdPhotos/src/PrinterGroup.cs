@@ -6,5 +6,7 @@ namespace IdPhotos.CustomControls
     /// </summary>
     public class PrinterGroup
     {
+        public int PrintoutCount { get; set; }
+        public SeriesLayout Nesting { get; set; } = new SeriesLayout();
     }
 }

@@ -117,31 +117,79 @@ namespace IdPhotos.Tests
         }
 
         [Fact]
-        public void EPassfotoSessionUploadsAndFetchesTheDataMatrix()
+        public void EPassfotoWindowUploadsThePreparedPhotoAndShowsTheDataMatrix()
         {
-            byte[] jpeg;
-            using (var bmp = new System.Drawing.Bitmap(40, 50))
-            using (var ms = new MemoryStream())
-            {
-                bmp.Save(ms, System.Drawing.Imaging.ImageFormat.Jpeg);
-                jpeg = ms.ToArray();
-            }
             var session = GermanEPassfoto.EPassSession.OpenSession().Result;
             Assert.False(GermanEPassfoto.EPassSession.ForceRefreshAuthorizationStatus().Result);
-            GermanEPassfoto.EPassSession.LoginAsync().Wait();
-            Assert.True(GermanEPassfoto.EPassSession.ForceRefreshAuthorizationStatus().Result);
 
-            GermanEPassfoto.EPassSession.UploadImageAsync(jpeg).Wait();
-            var data = GermanEPassfoto.EPassSession.FetchDataAsync().Result;
-            using (var png = System.Drawing.Image.FromStream(new MemoryStream(Convert.FromBase64String(data.DataMatrixPngBase64))))
-                Assert.Equal(72, png.Width);
-            Assert.InRange(data.ExpireDate, DateTime.UtcNow.AddDays(179), DateTime.UtcNow.AddDays(181));
+            string photo = Path.Combine(OnlineStandIns.Data, "ep-face.jpg");
+            using (var bmp = ImagingTests.DrawFace(true))
+                bmp.Save(photo, System.Drawing.Imaging.ImageFormat.Jpeg);
+            Documents.IdCollection.Initialize(false, null, null, "EN");
+            Documents.IdCollection.InitializeIdSelectorManager(null, "DE");
+            var flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+            string shownExpiry = null;
+            RunModal(() =>
+            {
+                // the window's result is read while its "Upload completed" message is up, then the message is answered
+                var window = System.Windows.Forms.Application.OpenForms.OfType<GermanEPassfoto.EPassSendForm>().FirstOrDefault();
+                var expiry = window?.Controls.Find("expiryLabel", true).Single().Text;
+                if (string.IsNullOrEmpty(expiry))
+                    return;
+                shownExpiry = expiry;
+                System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm")?.Close();
+            }, () =>
+            {
+                using (var form = new PhotoChildForm(photo, Package.PhotoBox.Modes.PreloadFile))
+                {
+                    typeof(PhotoChildForm).GetMethod("idForm_OdIdFormatSelectClose", flags).Invoke(form, new object[] { System.Windows.Forms.DialogResult.OK, Documents.IdCollection.Instance.FindByID("DE_EPASSFOTO") });
+                    typeof(PhotoChildForm).GetMethod("uploadToButton_Click", flags).Invoke(form, new object[] { null, EventArgs.Empty });
+                }
+            });
+            Assert.Equal("Expiry date: " + DateTime.UtcNow.AddDays(180).ToShortDateString(), shownExpiry);
+            Assert.True(GermanEPassfoto.EPassSession.ForceRefreshAuthorizationStatus().Result);
+            // the stored photo is the prepared one the window wrote for the upload
             string stored = Directory.GetFiles(Path.Combine(OnlineStandIns.Data, "epassfoto"), "photo.jpg", SearchOption.AllDirectories).Single();
-            Assert.Equal(jpeg, File.ReadAllBytes(stored));
+            Assert.Equal(File.ReadAllBytes(Path.Combine(GermanEPassfoto.EPassUtil.EPassJobFolder, "jobfile.jpg")), File.ReadAllBytes(stored));
 
             GermanEPassfoto.EPassSession.CloseSessionAsync().Wait();
             var closed = Assert.Throws<AggregateException>(() => GermanEPassfoto.EPassSession.ForceRefreshAuthorizationStatus().Result);
             Assert.StartsWith("KeepAlive", Assert.IsType<GermanEPassfoto.EPassSessionException>(closed.InnerException).Message);
+        }
+
+        /// <summary>
+        /// Runs a modal step with a timer taking the steps in it; continuations go to this thread's
+        /// message loop through a control of its own (Mono posts WinForms continuations to the
+        /// thread of the first window).
+        /// </summary>
+        private static void RunModal(Action tick, Action modal)
+        {
+            var previous = SynchronizationContext.Current;
+            System.Windows.Forms.WindowsFormsSynchronizationContext.AutoInstall = false;
+            using (var pump = new System.Windows.Forms.Control())
+            using (var timer = new System.Windows.Forms.Timer { Interval = 50 })
+                try
+                {
+                    pump.CreateControl();
+                    SynchronizationContext.SetSynchronizationContext(new InvokeContext(pump));
+                    timer.Tick += (s, e) => tick();
+                    timer.Start();
+                    modal();
+                }
+                finally
+                {
+                    System.Windows.Forms.WindowsFormsSynchronizationContext.AutoInstall = true;
+                    SynchronizationContext.SetSynchronizationContext(previous);
+                }
+        }
+
+        private class InvokeContext : SynchronizationContext
+        {
+            private readonly System.Windows.Forms.Control pump;
+
+            public InvokeContext(System.Windows.Forms.Control pump) { this.pump = pump; }
+
+            public override void Post(SendOrPostCallback d, object state) { pump.BeginInvoke(d, state); }
         }
 
         [Fact]

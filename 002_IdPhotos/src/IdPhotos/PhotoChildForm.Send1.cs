@@ -5,7 +5,7 @@ using IdPhotos.CustomMessageBoxes;
 namespace IdPhotos
 {
     /// <summary>
-    /// The photo window's upload to the secured cloud storage.
+    /// The photo window's uploads to the secured cloud storage and to the German ePassfoto.
     /// </summary>
     public partial class PhotoChildForm
     {
@@ -15,6 +15,12 @@ namespace IdPhotos
                 return;
             using (var form = new SecuredCloudStorageSendForm(this.photoBox.PhotoFile, this.currentIdSpec, PhotosSelectionMessageBox.RenderType.FullProcessed))
                 form.ShowDialog(this);
+        }
+
+        private void uploadToEPassfoto()
+        {
+            GermanEPassfoto.AppPages.AppSelectedPage = new GermanEPassfoto.AppPage { Photo = this.photoBox.PhotoFile };
+            GermanEPassfoto.EPassSendForm.ExecuteToPhotoUpload(this, this.photoBox.PhotoFile, this.currentIdSpec);
         }
     }
 }

@@ -14,6 +14,8 @@ namespace IdPhotos
                 return;
             if (this.currentIdSpec.ID.StartsWith("NL_PF_ORG"))
                 NetherlandsRaldeZoSendingForm.Execute(this, this.photoBox.PhotoFile, this.currentIdSpec);
+            else if (this.currentIdSpec.ID.StartsWith("DE_EPASSFOTO"))
+                this.uploadToEPassfoto();
         }
     }
 }

@@ -1,11 +1,9 @@
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
-using IdPhotos.General;
 using IdPhotos.Package;
 using Microsoft.Web.WebView2.Core;
 using Microsoft.Web.WebView2.WinForms;
 using Newtonsoft.Json;
-using MelnoLia.PortableDevices;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -21,6 +19,7 @@ using IdPhotos.HelperClasses;
 using Pixel.Controls;
 using MelnoLia.ExDevExpressControls;
 using IdPhotos.Documents;
+using IdPhotos.Properties;
 
 namespace IdPhotos.GermanEPassfoto
 {

@@ -18,6 +18,12 @@ namespace IdPhotos.GermanEPassfoto
     public string DataMatrixPngBase64 { get; set; }
 
     /// <summary>
+    /// The kind of document the data is for ("PV" for an identity card) and the session's token.
+    /// </summary>
+    public string DocumentType { get; set; }
+    public string Token { get; set; }
+
+    /// <summary>
     /// Expiry date returned by the service.
     /// </summary>
     public DateTime ExpireDate

@@ -3722,6 +3722,16 @@ namespace IdPhotos.Properties
 		[SettingsProvider(typeof(PTSettingsProvider))]
 		[UserScopedSetting]
 		[DebuggerNonUserCode]
+		[DefaultSettingValue("False")]
+		public bool EPassEuFaceDetectionEnabled
+		{
+			get { return (bool)this["EPassEuFaceDetectionEnabled"]; }
+			set { this["EPassEuFaceDetectionEnabled"] = value; }
+		}
+
+		[SettingsProvider(typeof(PTSettingsProvider))]
+		[UserScopedSetting]
+		[DebuggerNonUserCode]
 		[DefaultSettingValue("50")]
 		public int deEPassfotoLowLevelValue
 		{

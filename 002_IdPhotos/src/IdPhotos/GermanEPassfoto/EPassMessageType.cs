@@ -1,0 +1,10 @@
+namespace IdPhotos.GermanEPassfoto
+{
+    public enum EPassMessageType
+    {
+        None,
+        Information,
+        Warning,
+        Error
+    }
+}
