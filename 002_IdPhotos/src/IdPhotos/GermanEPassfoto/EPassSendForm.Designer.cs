@@ -48,6 +48,9 @@ namespace IdPhotos.GermanEPassfoto
             this.webViewPage_lngi.Controls.Add(this.webView);
             this.pagesViewer.Dock = DockStyle.Fill;
             this.pagesViewer.Name = "pagesViewer";
+            this.pagesViewer.AddNewLayout += new EventHandler(this.pagesViewer_AddNewLayout);
+            this.pagesViewer.OnSelectedGroupChagned += new PagesViewer.SelectedGroupChangedHandler(this.pagesViewer_OnSelectedGroupChagned);
+            this.pagesViewer.OnSetAsDefaultForFormat += new PagesViewer.SetAsDefaultForFormatHandler(this.pagesViewer_OnSetAsDefaultForFormat);
             this.printPage_lngi.Controls.Add(this.pagesViewer);
             this.clientNotebook_lngi.Dock = DockStyle.Fill;
             this.clientNotebook_lngi.Name = "clientNotebook_lngi";
