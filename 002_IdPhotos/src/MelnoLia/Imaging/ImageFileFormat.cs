@@ -5,8 +5,7 @@ namespace MelnoLia.Imaging
     /// <summary>
     /// An image file format offered in a save dialog: its name, its dialog extension patterns
     /// ("*.jpg", others) and the System.Drawing format it is written with. Written from
-    /// SaveDialogHelper's use (the copy in SecuredCloudStorageSendForm.cs has a different,
-    /// empty member set).
+    /// SaveDialogHelper's use.
     /// </summary>
     public class ImageFileFormat
     {
