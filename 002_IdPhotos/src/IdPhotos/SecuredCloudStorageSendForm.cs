@@ -134,7 +134,6 @@ namespace IdPhotos
             this.msgConnectionFailedGeneric = "Connection to the secured cloud storage failed.";
             this.msgConnectionFailedTimestamp = "Connection to the secured cloud storage failed: the date and time of this computer are not right.";
             this.spTitleSubLabel.Text = currentIdSpec != null ? currentIdSpec.DisplayName : "";
-            this.setUIColors();
         }
 
         /// <summary>
@@ -160,8 +159,6 @@ namespace IdPhotos
 
         private void setUIColors()
         {
-            this.sendButton.setAsPresetAcceptButton();
-            this.cancelButton.setAsPresetCancelButton();
         }
 
         private void loginToSCS()
