@@ -274,6 +274,9 @@ namespace MelnoLia.PhotoEditor
             hScrollBar.Visible = hScrollBar.Maximum > hScrollBar.LargeChange;
             vScrollBar.Height = this.ClientSize.Height - (hScrollBar.Visible ? hScrollBar.Height : 0);
             hScrollBar.Width = this.ClientSize.Width - (vScrollBar.Visible ? vScrollBar.Width : 0);
+            // placed again each time: under Mono the anchors lose the edges when the editor is docked into a shown panel
+            vScrollBar.Left = this.ClientSize.Width - vScrollBar.Width;
+            hScrollBar.Top = this.ClientSize.Height - hScrollBar.Height;
 
             // second pass: scrollbar visibility changes the viewport size
             if (!updatingScrollBars)
