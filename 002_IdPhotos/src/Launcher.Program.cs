@@ -1,16 +1,14 @@
-using System.Windows.Forms;
-
 namespace Launcher
 {
     /// <summary>
     /// Smallest form of the start-up class's state (the full class is Launcher/Program.cs):
-    /// the program counts as started once its message loop runs.
+    /// the program counts as started once Main has set its runtime mode.
     /// </summary>
     internal static class Program
     {
         public static bool GetIsStarted()
         {
-            return Application.MessageLoop;
+            return IdPhotos.Program.RuntimeMode;
         }
     }
 }

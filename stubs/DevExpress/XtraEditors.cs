@@ -306,6 +306,9 @@ namespace DevExpress.XtraEditors
     public class PopupBaseEdit : ButtonEdit
     {
         protected PopupBaseEdit(Control editor) : base(editor) { }
+        /// <summary>Raised before the drop-down opens; e.Cancel keeps it closed.</summary>
+        public event CancelEventHandler QueryPopUp;
+        internal bool OnQueryPopUp() { var args = new CancelEventArgs(); QueryPopUp?.Invoke(this, args); return args.Cancel; }
     }
 
     /// <summary>An editor whose button drops down Properties.PopupControl.</summary>
@@ -314,7 +317,6 @@ namespace DevExpress.XtraEditors
         Form popup;
         object editValue;
         public PopupContainerEdit() : base(new TextBox { ReadOnly = true, BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle }) { Properties.Buttons.Add(new EditorButton(ButtonPredefines.Combo)); }
-        public event CancelEventHandler QueryPopUp;
         public new RepositoryItemPopupContainerEdit Properties { get { return (RepositoryItemPopupContainerEdit)base.Properties; } }
         internal override RepositoryItem CreateRepositoryItem() { return new RepositoryItemPopupContainerEdit(this); }
         internal override void OnTextEditValueChanged() { }
@@ -330,9 +332,7 @@ namespace DevExpress.XtraEditors
         {
             var c = Properties.PopupControl;
             if (c == null || popup != null) return;
-            var args = new CancelEventArgs();
-            QueryPopUp?.Invoke(this, args);
-            if (args.Cancel) return;
+            if (OnQueryPopUp()) return;
             popup = new Form { FormBorderStyle = FormBorderStyle.None, ShowInTaskbar = false, StartPosition = FormStartPosition.Manual, ClientSize = c.Size, Location = PointToScreen(new Point(0, Height)) };
             c.OwnerEdit = this;
             c.Dock = DockStyle.Fill;
@@ -388,7 +388,7 @@ namespace DevExpress.XtraEditors
         {
             var c = (ComboBox)Editor;
             c.SelectedIndexChanged += (s, e) => OnEditValueChanged();
-            c.DropDown += (s, e) => Popup?.Invoke(this, EventArgs.Empty);
+            c.DropDown += (s, e) => { if (OnQueryPopUp()) c.BeginInvoke(new Action(() => c.DroppedDown = false)); else Popup?.Invoke(this, EventArgs.Empty); };
             c.DropDownClosed += (s, e) => CloseUp?.Invoke(this, new CloseUpEventArgs(EditValue));
         }
         public event EventHandler Popup;

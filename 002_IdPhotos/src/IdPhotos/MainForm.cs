@@ -1074,6 +1074,7 @@ calibrationForm.ShowDialog();
             if (e.Page.MdiChild == null) {
                 ReorderMidiPages();
             }
+            if (this.xtraTabbedMdiManager.Pages.Count == 0) smsRepositoryPanel.BringToFront();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -2210,6 +2211,8 @@ ApplSettings.Default.BackPhotoFromArchiveSync = UC_CropBackPanel.IsAlignmentAndF
                 form.MdiParent = this;
                 if (icon != null) form.Icon = Icon.FromHandle(((Bitmap)icon).GetHicon());
                 form.Show();
+                // The message panels belong to the empty work area: behind the MDI client while a window is open.
+                smsRepositoryPanel.SendToBack();
 
                 if (form is PhotoChildForm) {
                     ReorderMidiPages(true);

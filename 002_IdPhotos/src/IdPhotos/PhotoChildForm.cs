@@ -2035,7 +2035,7 @@ namespace IdPhotos
             this.opOpenFileButton.Click += new System.EventHandler(this.openFileButton_Click);
             this.opIDGridLookUpEdit_lngi.Name = "opIDGridLookUpEdit_lngi";
             this.opIDGridLookUpEdit_lngi.EditValueChanged += new System.EventHandler(this.opIDGridLookUpEdit_EditValueChanged);
-            this.opIDGridLookUpEdit_lngi.Popup += (s, e) => this.opIDGridLookUpEdit_lngi_QueryPopUp(s, new System.ComponentModel.CancelEventArgs());
+            this.opIDGridLookUpEdit_lngi.QueryPopUp += new System.ComponentModel.CancelEventHandler(this.opIDGridLookUpEdit_lngi_QueryPopUp);
             this.opClientNameLabel.Text = "Customer name";
             this.opClientNameLabel.Name = "opClientNameLabel";
             this.opClientNameTextBox_lngi.Name = "opClientNameTextBox_lngi";
