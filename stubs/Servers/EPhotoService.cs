@@ -2,6 +2,11 @@
 // ephoto/CalteLixService.svc): GetSubsState answers from the subscriptions held in ephoto/subscriptions.json
 // ({ "<licence serial>": { "ExpirationDate": "2027-06-30", "Photos": 10 } }) less the photos already used;
 // UtilizePhoto records a used photo in ephoto/<serial>.log (a fault when none is left); TestPingMethod echoes.
+// It also stands in for the ePhoto portal (JSON at ephoto/api/): login checks the accounts of ephoto/accounts.json
+// ({ "<login>": { "Password": "...", "Agreement": "12", "Stations": [ { "Code": "345", "Shop": "...", "City": "..." } ] } })
+// and hands out a token; stations lists the account's stations; stations/<code>/pair pairs one (ephoto/<login>.paired);
+// ephotos takes { code, smime } and stores the photo of the X-Photo header as ephoto/ephotos/<code>.jpg when the code
+// begins with the agreement and the paired station.
 using System;
 using System.IO;
 using System.Linq;
@@ -18,6 +23,7 @@ namespace Servers
         private const string DataNs = "http://schemas.datacontract.org/2004/07/IdPhotos.EvtaZo";
         private readonly string root;
         private readonly object sync = new object();
+        private readonly System.Collections.Generic.Dictionary<string, string> tokens = new System.Collections.Generic.Dictionary<string, string>();
 
         public EPhotoService(string root)
         {
@@ -27,6 +33,8 @@ namespace Servers
         public void Register(HttpHost host)
         {
             host.Map("POST", "/ephoto/CalteLixService.svc", Handle);
+            host.Map("POST", "/ephoto/api/", Portal);
+            host.Map("GET", "/ephoto/api/", Portal);
         }
 
         private static HttpResult Envelope(string body, int status = 200)
@@ -82,6 +90,68 @@ namespace Servers
                         return Envelope("<TestPingMethodResponse xmlns=\"http://tempuri.org/\"><TestPingMethodResult>" + SecurityElement.Escape(arg("text")) + "</TestPingMethodResult></TestPingMethodResponse>");
                 }
                 return Fault("Unknown operation " + call.Name.LocalName + ".");
+            }
+        }
+
+        private static HttpResult Refuse(string message, int status)
+        {
+            return HttpResult.Json(new { message }, status);
+        }
+
+        private HttpResult Portal(HttpRequestData req)
+        {
+            string op = req.Path.Substring("/ephoto/api/".Length).Trim('/');
+            string file = Path.Combine(root, "accounts.json");
+            JObject accounts = File.Exists(file) ? JObject.Parse(File.ReadAllText(file)) : new JObject();
+            lock (sync)
+            {
+                if (op == "login")
+                {
+                    JObject body = JObject.Parse(req.BodyText);
+                    var account = accounts[(string)body["login"] ?? ""] as JObject;
+                    if (account == null || (string)account["Password"] != (string)body["password"])
+                        return Refuse("Invalid ID No or password.", 401);
+                    string token = Guid.NewGuid().ToString("N");
+                    tokens[token] = (string)body["login"];
+                    return HttpResult.Json(new { apiToken = token, agreement = (string)account["Agreement"] });
+                }
+                string login;
+                string auth = req.Headers.Get("Authorization") ?? "";
+                if (!auth.StartsWith("Bearer ") || !tokens.TryGetValue(auth.Substring(7), out login))
+                    return Refuse("Not signed in.", 401);
+                var me = (JObject)accounts[login];
+                string pairedFile = Path.Combine(root, Safe(login) + ".paired");
+                string paired = File.Exists(pairedFile) ? File.ReadAllText(pairedFile) : null;
+                var stations = (JArray)me["Stations"] ?? new JArray();
+                if (op == "stations")
+                {
+                    foreach (JObject st in stations)
+                        st["Pairing"] = (string)st["Code"] == paired;
+                    return HttpResult.Json(new { Station = stations });
+                }
+                if (op.StartsWith("stations/") && op.EndsWith("/pair"))
+                {
+                    string code = op.Split('/')[1];
+                    if (!stations.Any(st => (string)st["Code"] == code))
+                        return Refuse("Unknown station " + code + ".", 404);
+                    File.WriteAllText(pairedFile, code);
+                    return HttpResult.Json(new { code, pairingKey = Guid.NewGuid().ToString("N") });
+                }
+                if (op == "ephotos")
+                {
+                    JObject body = JObject.Parse(req.BodyText);
+                    string code = (string)body["code"] ?? "";
+                    if (paired == null || !code.StartsWith((string)me["Agreement"] + paired))
+                        return HttpResult.Json(new { returnCode = "KO", errorMessage = "STATION_NOT_PAIRED" });
+                    string line = ((string)body["smime"] ?? "").Split('\n').FirstOrDefault(l => l.StartsWith("X-Photo:"));
+                    byte[] photo = line == null ? new byte[0] : Convert.FromBase64String(line.Substring(8).Trim());
+                    if (photo.Length < 2 || photo[0] != 0xFF || photo[1] != 0xD8)
+                        return HttpResult.Json(new { returnCode = "KO", errorMessage = "INVALID_PHOTO" });
+                    Directory.CreateDirectory(Path.Combine(root, "ephotos"));
+                    File.WriteAllBytes(Path.Combine(root, "ephotos", Safe(code) + ".jpg"), photo);
+                    return HttpResult.Json(new { returnCode = "OK", errorMessage = "NONE" });
+                }
+                return Refuse("Unknown operation " + op + ".", 404);
             }
         }
     }

@@ -50,6 +50,12 @@ namespace IdPhotos
         public void GetStationList()
         {
             stationListPanel.Controls.Clear();
+            foreach (Station station in WebServiceManager.GetStations())
+            {
+                var button = new Button { AutoSize = true, Text = station.Shop + ", " + station.City + " (" + station.Code + ")" };
+                button.Click += (s, e) => TryPairStation(station);
+                stationListPanel.Controls.Add(button);
+            }
         }
 
         /// <summary>
@@ -60,8 +66,13 @@ namespace IdPhotos
             loginButtonCanClick = false;
             try
             {
+                WebServiceManager.Login(LoginTextBox_lngi.Text, PasswordTextBox_lngi.Text);
                 StationPanel.Visible = true;
                 GetStationList();
+            }
+            catch (EPhotoException ex)
+            {
+                ePhotoServiceResponseNegativeReaction(ex);
             }
             finally
             {
@@ -79,6 +90,15 @@ namespace IdPhotos
                 return;
 
             stationBindingSource.DataSource = station;
+            try
+            {
+                WebServiceManager.PairStation(station);
+                DialogResult = DialogResult.OK;
+            }
+            catch (EPhotoException ex)
+            {
+                ePhotoServiceResponseNegativeReaction(ex);
+            }
         }
 
         private void ForgetMemorizedStation()

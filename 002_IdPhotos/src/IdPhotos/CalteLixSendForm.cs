@@ -11,17 +11,16 @@ using DevExpress.XtraLayout;
 using DevExpress.XtraWaitForm;
 using IdPhotos;
 using IdPhotos.Api1;
-using IdPhotos.Api2;
 using IdPhotos.CustomControls;
 using IdPhotos.Documents;
 using IdPhotos.HelperClasses;
 using IdPhotos.Package;
 using IdPhotos.Properties;
 using NLog;
-using MelnoLia.Communication;
 using MelnoLia.Controls;
 using MelnoLia.ExDevExpressControls;
 using MelnoLia.Imaging;
+using MelnoLia;
 using MelnoLia.WinForms;
 
 namespace IdPhotos
@@ -52,7 +51,7 @@ namespace IdPhotos
         }
 
         private readonly string layoutContext;
-        private readonly HelperClasses.PrintAndExportHelper paeHelper;
+        private readonly PrintAndExportHelper paeHelper;
         private readonly IdSpecification currentIdSpec;
         private readonly IDPhotoFile photoFile;
         private readonly Bitmap signature;
@@ -138,7 +137,7 @@ namespace IdPhotos
             // Specs with nestable groups use the nesting context; the others use only the default
             // thumbnail group.
             layoutContext = currentIdSpec.HasNestableGroups() ? StringId.Nesting_GroupContext : StringId.ThumbnailGroupContext;
-            paeHelper = new HelperClasses.PrintAndExportHelper();
+            paeHelper = new PrintAndExportHelper();
 
 			setUIColors();
             setLicenseInfo();
@@ -198,9 +197,9 @@ namespace IdPhotos
                 dis,
                 photoFile,
                 defaultGroup
-                    ? IdPhotos.Preferences.AppSettings.Default.CalteLixNewGroup
+                    ? Settings.Default.CalteLixNewGroup
                     : null,
-                defaultGroup ? IdPhotos.Preferences.AppSettings.Default.CalteLixSpace : 0,
+                defaultGroup ? Settings.Default.CalteLixSpace : 0,
                 objectSelected: (ng) => { if (defaultGroup) pagesViewer_OnSelectedGroupChagned(ng); });
 
 		    pagesViewer.OnSelectedGroupChagned += pagesViewer_OnSelectedGroupChagned;
@@ -238,65 +237,65 @@ namespace IdPhotos
         }
 
         private void setUIColors() {
-            BackColor = Program.ColorPalette.RightSideBackColor;
+            BackColor = UIConfigurationRegistry.Default.BaseColor;
 
-            ContextPanel.BackColor = Program.ColorPalette.RightSideBackColor;
-            bottomPanel_lngi.BackColor = Program.ColorPalette.RightSideBackColor;
-            navigationPanel.BackColor = Program.ColorPalette.RightSideBackColor;
+            ContextPanel.BackColor = UIConfigurationRegistry.Default.BaseColor;
+            bottomPanel_lngi.BackColor = UIConfigurationRegistry.Default.BaseColor;
+            navigationPanel.BackColor = UIConfigurationRegistry.Default.BaseColor;
 
-            shadowPanel1.BackColor = Program.ColorPalette.LeftSideBackColor;
-            spTitleLabel.TextColor = Program.ColorPalette.LeftSideLabelTextColor;
-            spTitleSubLabel.ForeColor = Program.ColorPalette.LeftSideLabelTextColor;
+            shadowPanel1.BackColor = UIConfigurationRegistry.Default.LabelBackColor;
+            spTitleLabel.TextColor = UIConfigurationRegistry.Default.FormsForeColor;
+            spTitleSubLabel.ForeColor = UIConfigurationRegistry.Default.FormsForeColor;
 
-            svProgressPanel.BackColor = Program.ColorPalette.RightSideBackColor;
-            svProgressInfoLabel.TextColor = Program.ColorPalette.RightSideLabelTextColor;
-            svWaitLabel.TextColor = Program.ColorPalette.RightSideLabelTextColor;
+            svProgressPanel.BackColor = UIConfigurationRegistry.Default.BaseColor;
+            svProgressInfoLabel.TextColor = UIConfigurationRegistry.Default.FormsForeColor;
+            svWaitLabel.TextColor = UIConfigurationRegistry.Default.FormsForeColor;
 
-            infoPanel.BackColor = Program.ColorPalette.RightSideBackColor;
-            providerLabel.TextColor = Program.ColorPalette.RightSideLabelTextColor;
-            lngi_providerPanel.BorderColor = Program.ColorPalette.RightSideLabelTextColor;
-            lngi_providerPanel.BackColor = Program.ColorPalette.RightSideBackColor;
-            idpTitleLabel.TextColor = Program.ColorPalette.RightSideLabelTextColor;
+            infoPanel.BackColor = UIConfigurationRegistry.Default.BaseColor;
+            providerLabel.TextColor = UIConfigurationRegistry.Default.FormsForeColor;
+            lngi_providerPanel.BorderColor = UIConfigurationRegistry.Default.FormsForeColor;
+            lngi_providerPanel.BackColor = UIConfigurationRegistry.Default.BaseColor;
+            idpTitleLabel.TextColor = UIConfigurationRegistry.Default.FormsForeColor;
 
-            lngi_idpPanel.BorderColor = Program.ColorPalette.RightSideLabelTextColor;
-            lngi_idpPanel.BackColor = Program.ColorPalette.RightSideBackColor;
+            lngi_idpPanel.BorderColor = UIConfigurationRegistry.Default.FormsForeColor;
+            lngi_idpPanel.BackColor = UIConfigurationRegistry.Default.BaseColor;
 
-            idpSubscriptionLabel.TextColor = Program.ColorPalette.RightSideLabelTextColor;
+            idpSubscriptionLabel.TextColor = UIConfigurationRegistry.Default.FormsForeColor;
 
-            lngi_serialPanel.BorderColor = Program.ColorPalette.RightSideLabelTextColor;
-            lngi_serialPanel.BackColor = Program.ColorPalette.RightSideBackColor;
+            lngi_serialPanel.BorderColor = UIConfigurationRegistry.Default.FormsForeColor;
+            lngi_serialPanel.BackColor = UIConfigurationRegistry.Default.BaseColor;
 
-            idpSerialNumberLabel.TextColor = Program.ColorPalette.RightSideLabelTextColor;
+            idpSerialNumberLabel.TextColor = UIConfigurationRegistry.Default.FormsForeColor;
 
-            lngi_stationPanel.BorderColor = Program.ColorPalette.RightSideLabelTextColor;
-            lngi_stationPanel.BackColor = Program.ColorPalette.RightSideBackColor;
+            lngi_stationPanel.BorderColor = UIConfigurationRegistry.Default.FormsForeColor;
+            lngi_stationPanel.BackColor = UIConfigurationRegistry.Default.BaseColor;
 
-            stationIdLabel.TextColor = Program.ColorPalette.RightSideLabelTextColor;
+            stationIdLabel.TextColor = UIConfigurationRegistry.Default.FormsForeColor;
 
-            lngi_agreementPanel.BorderColor = Program.ColorPalette.RightSideLabelTextColor;
-            lngi_agreementPanel.BackColor = Program.ColorPalette.RightSideBackColor;
+            lngi_agreementPanel.BorderColor = UIConfigurationRegistry.Default.FormsForeColor;
+            lngi_agreementPanel.BackColor = UIConfigurationRegistry.Default.BaseColor;
 
-            agreementLabel.TextColor = Program.ColorPalette.RightSideLabelTextColor;
+            agreementLabel.TextColor = UIConfigurationRegistry.Default.FormsForeColor;
 
-            lngi_vaildationFailedPanel.BackColor = Program.ColorPalette.RightSideBackColor;
-            validationFailedTitleLabel.TextColor = Program.ColorPalette.RightSideLabelTextColor;
-            validationFailedInfoLabel.TextColor = Program.ColorPalette.RightSideLabelTextColor;
+            lngi_vaildationFailedPanel.BackColor = UIConfigurationRegistry.Default.BaseColor;
+            validationFailedTitleLabel.TextColor = UIConfigurationRegistry.Default.FormsForeColor;
+            validationFailedInfoLabel.TextColor = UIConfigurationRegistry.Default.FormsForeColor;
 
-            ePhotoInfoPanel.BackColor = Program.ColorPalette.RightSideBackColor;
-            ePhotoV2ValidityDate_Label.TextColor = Program.ColorPalette.RightSideLabelTextColor;
-            ePhotoV2RemainingPhotos_Label.TextColor = Program.ColorPalette.RightSideLabelTextColor;
-            ePhotoRemainingPhotos_Panel.BorderColor = Program.ColorPalette.RightSideLabelTextColor;
-            ePhotoValidityDate_Panel.BorderColor = Program.ColorPalette.RightSideLabelTextColor;
-            ePhoto_InfoLabel.ForeColor = Program.ColorPalette.RightSideLabelTextColor;
+            ePhotoInfoPanel.BackColor = UIConfigurationRegistry.Default.BaseColor;
+            ePhotoV2ValidityDate_Label.TextColor = UIConfigurationRegistry.Default.FormsForeColor;
+            ePhotoV2RemainingPhotos_Label.TextColor = UIConfigurationRegistry.Default.FormsForeColor;
+            ePhotoRemainingPhotos_Panel.BorderColor = UIConfigurationRegistry.Default.FormsForeColor;
+            ePhotoValidityDate_Panel.BorderColor = UIConfigurationRegistry.Default.FormsForeColor;
+            ePhoto_InfoLabel.ForeColor = UIConfigurationRegistry.Default.FormsForeColor;
         }
 
         private void setLicenseInfo() {
             spTitleSubLabel.Text = currentIdSpec.LicenseName;
             
             // int.MaxValue in the printout count stands for unlimited and is shown as ∞.
-            ePhotoRemainingPhotos_TextBox_lngi.Text = IdPhotos.Preferences.AppSettings.Default.FrancePrintoutsLeft == int.MaxValue
+            ePhotoRemainingPhotos_TextBox_lngi.Text = Settings.Default.FrancePrintoutsLeft == int.MaxValue
                 ? "∞"
-                : IdPhotos.Preferences.AppSettings.Default.FrancePrintoutsLeft.ToString();
+                : Settings.Default.FrancePrintoutsLeft.ToString();
 
             ePhotoValidityDate_TextBox_lngi.Text = DateTime.UtcNow.AddYears(1).ToString("yyyy-MM-dd");
         }
@@ -306,7 +305,7 @@ namespace IdPhotos
 		    bool onlyDefault = !currentIdSpec.HasNestableGroups();
 			
 		    if (onlyDefault)
-		        IdPhotos.Preferences.AppSettings.Default.CalteLixNewGroup = ng.Layout.RetrieveLayoutName();
+		        Settings.Default.CalteLixNewGroup = ng.Layout.RetrieveLayoutName();
 		}
 		
         /// <summary>
@@ -369,11 +368,11 @@ namespace IdPhotos
                 FileSystemSafeAccess.CopyFile(sourceFileName, fileName);
                 File.Copy(Package.IDPhotoFile.BaseFolder + @"\Configuration\IdPrintLayouts\" + currentIdSpec.Lang + @"\" + currentIdSpec.SpecName + @"\CalteLix.xml",
                     Package.IDPhotoFile.BaseFolder + @"\Configuration\IdPrintLayouts\" + currentIdSpec.Lang + @"\" + currentIdSpec.SpecName + @"\CalteLix_" + DateTime.UtcNow.ToString("yyyyMMdd_HHmmss") + ".xml");
-                iDPhotoFile.IDPhotoFile_Core.documentRoot.PrintSettings.PaperSize = paeHelper.GetPaperSize(IdPhotos.Preferences.AppSettings.Default.CalteLixLayout);
+                iDPhotoFile.IDPhotoFile_Core.documentRoot.PrintSettings.PaperSize = paeHelper.GetPaperSize(Settings.Default.CalteLixLayout);
                 iDPhotoFile.IDPhotoFile_Core.SaveToFile(iDPhotoFile.AlbumFolderPath + @"\1\IDPhoto.xml");
-                iDPhotoFile.IDPhotoFile_Core.documentRoot.PrintLayouts[0].NestingGroups = IdPhotos.Preferences.AppSettings.Default.CalteLix.Nesting;
+                iDPhotoFile.IDPhotoFile_Core.documentRoot.PrintLayouts[0].NestingGroups = Settings.Default.CalteLix.Nesting;
                 iDPhotoFile.IDPhotoFile_Core.SavePrintSettingsToFile(iDPhotoFile.AlbumFolderPath + @"\1\PrintSettings.xml");
-                IdPhotos.Preferences.AppSettings.Default.CalteLix.SelectedGroupName = "Thumbnail";
+                Settings.Default.CalteLix.SelectedGroupName = "Thumbnail";
                 Settings.Default.DefaultLayouts.Reload();
             }
         }
@@ -424,8 +423,8 @@ namespace IdPhotos
                     // or preview mode; otherwise the info panel is shown as V2.
                     if (isProgramDemoMode == false && isEphotoDemoMode == false && isPreviewMode == false) {
                         var accountState = ApiVersionChanger.StandardGetAccountState(
-                            IdPhotos.Preferences.AppSettings.Default.EPhotoVatNumber,
-                            IdPhotos.Preferences.AppSettings.Default.EPhotoLicenseNumber,
+                            Settings.Default.EPhotoVatNumber,
+                            Settings.Default.EPhotoLicenseNumber,
                             true);
 
                         // A V1 account needs migration: the migration response resets the quota
@@ -438,7 +437,7 @@ namespace IdPhotos
                         }
 
                         if (accountState.ApiVersion == ApiVersion.Unknown) {
-                            showValidationFailedPanel(Program.LanguageManager.GetString(StringId.Lcs_Error_GetAccountStateError), ValidationFailedButton.PairStation);
+                            showValidationFailedPanel(LngProvider.Translate(StringId.Lcs_Error_GetAccountStateError), ValidationFailedButton.PairStation);
                             showInfoPanel(accountState.ApiVersion);
 
                             return;
@@ -447,7 +446,7 @@ namespace IdPhotos
                         var authorizationState = ApiVersionChanger.StandardGetAuthorizationState();
 
                         if (authorizationState.Failed) {
-                            showValidationFailedPanel(Program.LanguageManager.GetString(StringId.Lcs_Error_GetAuthorizationStateError), ValidationFailedButton.PairStation);
+                            showValidationFailedPanel(LngProvider.Translate(StringId.Lcs_Error_GetAuthorizationStateError), ValidationFailedButton.PairStation);
                             showInfoPanel(accountState.ApiVersion);
 
                             return;
@@ -457,7 +456,7 @@ namespace IdPhotos
                             lngi_vaildationFailedPanel.Visible = true;
                             lngi_vaildationFailedPanel.Height = 253;
 
-                            validationFailedInfoLabel.Text = Program.LanguageManager.GetString(StringId.Lcs_Error_StationNotAuthorized);
+                            validationFailedInfoLabel.Text = LngProvider.Translate(StringId.Lcs_Error_StationNotAuthorized);
 
                             showValidationFailedPanel(standardValidationFailedPanelText, ValidationFailedButton.PairStation);
                             showInfoPanel(accountState.ApiVersion);
@@ -496,7 +495,7 @@ namespace IdPhotos
                             var authorizationState = ApiVersionChanger.StandardGetAuthorizationState();
                             
                             if (authorizationState.Failed) {
-                                showValidationFailedPanel(Program.LanguageManager.GetString(StringId.Lcs_Error_GetAuthorizationStateError), ValidationFailedButton.PairStation);
+                                showValidationFailedPanel(LngProvider.Translate(StringId.Lcs_Error_GetAuthorizationStateError), ValidationFailedButton.PairStation);
                                 showInfoPanel(ApiVersionChanger.AccountState.ApiVersion);
                                 return;
                             }
@@ -505,7 +504,7 @@ namespace IdPhotos
                                 lngi_vaildationFailedPanel.Visible = true;
                                 lngi_vaildationFailedPanel.Height = 253;
 
-                                validationFailedInfoLabel.Text = Program.LanguageManager.GetString(StringId.Lcs_Error_StationNotAuthorized);
+                                validationFailedInfoLabel.Text = LngProvider.Translate(StringId.Lcs_Error_StationNotAuthorized);
 
                                 showValidationFailedPanel(standardValidationFailedPanelText, ValidationFailedButton.PairStation);
                                 showInfoPanel(ApiVersionChanger.AccountState.ApiVersion);
@@ -515,7 +514,7 @@ namespace IdPhotos
                             var epz = ApiVersionChanger.StandardEPhotozGet();
 
                             if (epz.Failed) {
-                                showValidationFailedPanel(Program.LanguageManager.GetString(StringId.Lcs_Error_GetEPhotozError), ValidationFailedButton.PairStation);
+                                showValidationFailedPanel(LngProvider.Translate(StringId.Lcs_Error_GetEPhotozError), ValidationFailedButton.PairStation);
                                 showInfoPanel(ApiVersionChanger.AccountState.ApiVersion);
                                 return;
                             }
@@ -532,7 +531,7 @@ namespace IdPhotos
                                 }
 
                                 case CalteLixService.EPhotoService.EPhotoServiceResultCode.LICENSE_OUT_OF_DATE: {
-                                    showValidationFailedPanel(Program.LanguageManager.GetString(StringId.Lcs_Error_LicenseOulOfDateError), ValidationFailedButton.PairStation);
+                                    showValidationFailedPanel(LngProvider.Translate(StringId.Lcs_Error_LicenseOulOfDateError), ValidationFailedButton.PairStation);
                                     // This fetches the ePhotos data again instead of reusing epz.
                                     ePhotoServiceResponseNegativeReaction(ApiVersionChanger.StandardEPhotozGet().EPhotoServiceResponse, false);
                                     break;
@@ -556,7 +555,7 @@ namespace IdPhotos
 
                             showInfoPanel(ApiVersionChanger.AccountState.ApiVersion);
 
-                            var vlhCheckLicenseResult = WebServiceManager.VlhCheckLicense(currentIdSpec.LicenseName, IdPhotos.Preferences.AppSettings.Default.FrancePrintoutsLeft);
+                            var vlhCheckLicenseResult = WebServiceManager.VlhCheckLicense(currentIdSpec.LicenseName, Settings.Default.FrancePrintoutsLeft);
 
                             if (vlhCheckLicenseResult.OperationResult) {
                                 switch (vlhCheckLicenseResult.EPhotoServiceResultCode) {
@@ -565,7 +564,7 @@ namespace IdPhotos
                                         return;
                                     }
                                     case CalteLixService.EPhotoService.EPhotoServiceResultCode.LICENSE_OUT_OF_DATE: {
-                                        showValidationFailedPanel(Program.LanguageManager.GetString(StringId.Lcs_Error_LicenseOulOfDateError), ValidationFailedButton.TryAgain);
+                                        showValidationFailedPanel(LngProvider.Translate(StringId.Lcs_Error_LicenseOulOfDateError), ValidationFailedButton.TryAgain);
                                         ePhotoServiceResponseNegativeReaction(vlhCheckLicenseResult.EPhotoServiceResponse, false);
                                         break;
                                     }
@@ -575,7 +574,7 @@ namespace IdPhotos
                                     }
                                 }
                             } else {
-                                showValidationFailedPanel(Program.LanguageManager.GetString(StringId.GetCheckLicenseError), ValidationFailedButton.TryAgain);
+                                showValidationFailedPanel(LngProvider.Translate(StringId.GetCheckLicenseError), ValidationFailedButton.TryAgain);
                                 ePhotoServiceResponseNegativeReaction(vlhCheckLicenseResult.EPhotoServiceResponse, false);
                             }
                         }
@@ -614,7 +613,7 @@ namespace IdPhotos
                             ePhotoId = _transaction.LogicalId;
                         }
                     } else {
-                        showValidationFailedPanel(isPreviewMode ? Program.LanguageManager.GetString(StringId.Lcs_Error_CheckPreviewMode) :Program.LanguageManager.GetString(StringId.Lcs_Error_CheckDemoMode), ValidationFailedButton.TryAgain);
+                        showValidationFailedPanel(isPreviewMode ? LngProvider.Translate(StringId.Lcs_Error_CheckPreviewMode) :LngProvider.Translate(StringId.Lcs_Error_CheckDemoMode), ValidationFailedButton.TryAgain);
                         showInfoPanel(ApiVersion.V2Authorization);
                     }
 
@@ -631,13 +630,13 @@ namespace IdPhotos
         }
 
         private void setEPhotoDemoMode() {
-            var remainingPrints = IdPhotos.Preferences.AppSettings.Default.FrancePrintoutsLeft;
+            var remainingPrints = Settings.Default.FrancePrintoutsLeft;
             // Zero or negative printouts left count as ePhoto demo mode.
             isEphotoDemoMode = (remainingPrints <= 0);
         }
 
         private void setPreviewMode() {
-            var previewMode = IdPhotos.Preferences.AppSettings.Default.PreviewMode;
+            var previewMode = Settings.Default.PreviewMode;
             isPreviewMode = (previewMode == true);
         }
 
@@ -656,12 +655,12 @@ namespace IdPhotos
             }
 
             var accountState = ApiVersionChanger.StandardGetAccountState(
-                vatNumber: IdPhotos.Preferences.AppSettings.Default.EPhotoVatNumber,
-                accountNumber: IdPhotos.Preferences.AppSettings.Default.EPhotoLicenseNumber,
+                vatNumber: Settings.Default.EPhotoVatNumber,
+                accountNumber: Settings.Default.EPhotoLicenseNumber,
                 alwaysUseApiVersionForVatAndAN: accountUnknown ? true : false);
 
             if (accountState.ApiVersion == ApiVersion.Unknown) {
-                showValidationFailedPanel(Program.LanguageManager.GetString(StringId.Lcs_Error_GetAccountStateError), ValidationFailedButton.PairStation);
+                showValidationFailedPanel(LngProvider.Translate(StringId.Lcs_Error_GetAccountStateError), ValidationFailedButton.PairStation);
                 Size = new Size(876, 600);
             }
             else if (accountState.ApiVersion == ApiVersion.V1) {
@@ -680,19 +679,19 @@ namespace IdPhotos
         /// the send checks run again.
         /// </summary>
         private void ePhotoV2LoginForm() {
-            using (var elf = new EPhotoServiceLogInForm(IdPhotos.Preferences.AppSettings.Default.EPhotoCredential.CookieContainer)) {
+            using (var elf = new EPhotoServiceLogInForm(Settings.Default.EPhotoCredential.CookieContainer)) {
                 if (DialogHelper.ShowModalDialog(elf, this) == DialogResult.OK) {
                     var cnui = ApiVersionChanger.StandardGetLicensesByUser(elf.Username, elf.Password, subSelectionDisabled: false, eventsLoggingDisabled: true);
 
                     if (cnui.Failed) {
-                        showValidationFailedPanel(Program.LanguageManager.GetString(StringId.Lcs_Error_GetPairStationOptionsError), ValidationFailedButton.SignIn);
+                        showValidationFailedPanel(LngProvider.Translate(StringId.Lcs_Error_GetPairStationOptionsError), ValidationFailedButton.SignIn);
                         showInfoPanel(ApiVersionChanger.AccountState.ApiVersion);
                         return;
                     }
 
                     switch (ApiVersionChanger.SelectLicense(cnui, licenseSelectionDisabled: false)) {
                         case ApiVersionChanger.PairStationResult.Failed: {
-                            showValidationFailedPanel(Program.LanguageManager.GetString(StringId.Lcs_Error_PairStationFailed), ValidationFailedButton.SignIn);
+                            showValidationFailedPanel(LngProvider.Translate(StringId.Lcs_Error_PairStationFailed), ValidationFailedButton.SignIn);
                             showInfoPanel(ApiVersionChanger.AccountState.ApiVersion);
                             break;
                         }
@@ -725,9 +724,9 @@ namespace IdPhotos
 
             if (!areDataOk) {
                 MessageBox.Show(
-                    Program.LanguageManager.GetString(StringId.FrancePhotoInformationError) + Environment.NewLine +
-                    Program.LanguageManager.GetString(StringId.ePhotoFormRequirements),
-                    Program.LanguageManager.GetString(StringId.FrancePhotoEPhotoService));
+                    LngProvider.Translate(StringId.FrancePhotoInformationError) + Environment.NewLine +
+                    LngProvider.Translate(StringId.ePhotoFormRequirements),
+                    LngProvider.Translate(StringId.FrancePhotoEPhotoService));
                 CancelButton.Enabled = true;
                 return;
             }
@@ -738,7 +737,7 @@ namespace IdPhotos
                 selectedGroups = pagesViewer.GetSelectedGroups();
 
                 if (!selectedGroups.Any()) {
-                    XtraMessageBox.Show(Program.LanguageManager.GetString(StringId.CalteLixSample_NoLayout));
+                    XtraMessageBox.Show(LngProvider.Translate(StringId.CalteLixSample_NoLayout));
                     CancelButton.Enabled = true;
                     return;
                 }
@@ -751,7 +750,7 @@ namespace IdPhotos
 
             if (rsp.Successful == false)
             {
-                MessageBox.Show(rsp.ErrorDetails, Program.LanguageManager.GetString(StringId.PrintingException));
+                MessageBox.Show(rsp.ErrorDetails, LngProvider.Translate(StringId.PrintingException));
 
                 CancelButton.Enabled = true;
 
@@ -760,14 +759,14 @@ namespace IdPhotos
 
             // The local quota drops by one per selected page item, counted across all groups, e.g.
             // two groups of three items take 6.
-            IdPhotos.Preferences.AppSettings.Default.FrancePrintoutsLeft -= selectedGroups.SelectMany(v => v.Items).Count();
+            Settings.Default.FrancePrintoutsLeft -= selectedGroups.SelectMany(v => v.Items).Count();
 
             pictureBox2.Visible = true;
 
             DialogResult = DialogResult.Yes;
             // The stored email request is cleared after a successful send.
-            IdPhotos.Preferences.AppSettings.Default.FranceAskEmail = false;
-            IdPhotos.Preferences.AppSettings.Default.FranceUserEmail = string.Empty;
+            Settings.Default.FranceAskEmail = false;
+            Settings.Default.FranceUserEmail = string.Empty;
             Close();
         }
 
@@ -807,8 +806,8 @@ namespace IdPhotos
         private void onLogoutClick(object sender, EventArgs e) {
             // Clearing the credential and setting the quota to 0 puts the form into ePhoto demo
             // mode until the account is validated again.
-            IdPhotos.Preferences.AppSettings.Default.EPhotoCredential = null;
-            IdPhotos.Preferences.AppSettings.Default.FrancePrintoutsLeft = 0;
+            Settings.Default.EPhotoCredential = null;
+            Settings.Default.FrancePrintoutsLeft = 0;
 
             ePhotoV2AuthenticateOrLogin();
         }
@@ -826,15 +825,15 @@ namespace IdPhotos
 
             switch (showedButton) {
                 case ValidationFailedButton.SignIn: {
-                    buttonText = Program.LanguageManager.GetString(StringId.Lcs_Btn_SignIn);
+                    buttonText = LngProvider.Translate(StringId.Lcs_Btn_SignIn);
                     break;
                 }
                 case ValidationFailedButton.PairStation: {
-                    buttonText = Program.LanguageManager.GetString(StringId.Lcs_Btn_LogIn);
+                    buttonText = LngProvider.Translate(StringId.Lcs_Btn_LogIn);
                     break;
                 }
                 default: {
-                    buttonText = Program.LanguageManager.GetString(StringId.TryAgain);
+                    buttonText = LngProvider.Translate(StringId.TryAgain);
                     break;
                 }
             }
@@ -859,7 +858,7 @@ namespace IdPhotos
             CancelButton.Enabled = cancelButtonEnabled;
 
             svDXProgressPanelForDark_lngi.Visible = (Program.ColorPalette.Name == StringId.Color_Blue ||
-                                          Program.ColorPalette.RightSideBackColor.IsDarkColor());
+                                          UIConfigurationRegistry.Default.BaseColor.IsDarkColor());
 
             svDXProgressPanelForLight_lngi.Visible = !svDXProgressPanelForDark_lngi.Visible;
             svProgressPanel.Visible = true;
@@ -879,7 +878,7 @@ namespace IdPhotos
 
             ePhotoInfoPanel.Visible =
                 ((apiVersion == ApiVersion.V2Authorization)
-                && (IdPhotos.Preferences.AppSettings.Default.EPhotoV2StationInfo is StationInfo));
+                && (Settings.Default.EPhotoV2StationInfo is StationInfo));
 
             if (ePhotoInfoPanel.Visible) {
                 ePhotoV2RemainingPhotos_Label.Visible = true;
@@ -888,7 +887,7 @@ namespace IdPhotos
                 ePhotoValidityDate_Panel.Visible = true;
 
                 if (!DesignMode) {
-                    var stationInfo = IdPhotos.Preferences.AppSettings.Default.EPhotoV2StationInfo;
+                    var stationInfo = Settings.Default.EPhotoV2StationInfo;
 
                     // The inner assignment stores the same text twice; int.MaxValue again means
                     // unlimited.
@@ -921,7 +920,7 @@ namespace IdPhotos
                         idpSubscriptionExpired = true;
                     }
                     else
-                        lngi_idpPanel.BorderColor = Program.ColorPalette.RightSideLabelTextColor;
+                        lngi_idpPanel.BorderColor = UIConfigurationRegistry.Default.FormsForeColor;
                 }
             }
 
@@ -934,7 +933,7 @@ namespace IdPhotos
             lngi_agreementPanel.Visible = false;
             lngi_agreementPanel.Height = 0;
 
-            var credential = IdPhotos.Preferences.AppSettings.Default.EPhotoCredential;
+            var credential = Settings.Default.EPhotoCredential;
 
             if (credential != null) {
                 lngi_serialPanel.Visible = true;
@@ -946,7 +945,7 @@ namespace IdPhotos
                 if (apiVersion == ApiVersion.V2Authorization) {
 
                     if (!DesignMode) {
-                        var stationInfo = IdPhotos.Preferences.AppSettings.Default.EPhotoV2StationInfo;
+                        var stationInfo = Settings.Default.EPhotoV2StationInfo;
 
                         stationIdTextBox_lngi.Text = stationInfo.StationCode;
                         agreementTextBox_lngi.Text = paeHelper.ParseAgreementClause(stationInfo.ServiceAgreementClauses.FirstOrDefault());
@@ -970,7 +969,7 @@ namespace IdPhotos
                             lngi_agreementPanel.Height = 36;
                             lngi_agreementPanel.BorderColor =
                                 ((agreementTextBox_lngi.Text != StringId.AgreementExpired)
-                                    ? Program.ColorPalette.RightSideLabelTextColor
+                                    ? UIConfigurationRegistry.Default.FormsForeColor
                                     : Color.Red);
                         }
                     }
@@ -997,7 +996,7 @@ namespace IdPhotos
                     ePhotoInfoPanel.Top = 125;
                     ePhotoInfoPanel.Height = 100;
 
-                    logoutButton.Text = Program.LanguageManager.GetString(StringId.Lcs_Btn_LogIn);
+                    logoutButton.Text = LngProvider.Translate(StringId.Lcs_Btn_LogIn);
                     logoutButton.Click += onSignInClick;
 
                     validationFailedInfoLabel.Left = tryAgainButton.Location.X;
@@ -1022,7 +1021,7 @@ namespace IdPhotos
                     ePhotoInfoPanel.Top = 63;
                     ePhotoInfoPanel.Height = 140;
 
-                    logoutButton.Text = Program.LanguageManager.GetString(StringId.Lcs_Btn_LogOut);
+                    logoutButton.Text = LngProvider.Translate(StringId.Lcs_Btn_LogOut);
                     logoutButton.Click += onLogoutClick;
 
                     validationFailedInfoLabel.Left = tryAgainButton.Location.X - tryAgainButton.Width;
@@ -1067,7 +1066,7 @@ namespace IdPhotos
                         : ePhotoResponse.StationInfo.OperationResult.ResultDescription);
             }
 
-            IdPhotos.Preferences.AppSettings.Default.FrancePrintoutsLeft = 0;
+            Settings.Default.FrancePrintoutsLeft = 0;
             ePhotoServiceResponsePositiveReaction(ePhotoResponse);
         }
 
@@ -1083,9 +1082,9 @@ namespace IdPhotos
                     // An ePhotosLimit of -1 means no station limit, so the EReel remaining count
                     // is used.
                     if (stationInfo.ePhotosLimit != -1)
-                        IdPhotos.Preferences.AppSettings.Default.FrancePrintoutsLeft = stationInfo.ePhotosLimit;
+                        Settings.Default.FrancePrintoutsLeft = stationInfo.ePhotosLimit;
                     else
-                        IdPhotos.Preferences.AppSettings.Default.FrancePrintoutsLeft = ePhotoResponse.EReel.RemainingPictures;
+                        Settings.Default.FrancePrintoutsLeft = ePhotoResponse.EReel.RemainingPictures;
                     
                     break;
                 }
@@ -1094,24 +1093,24 @@ namespace IdPhotos
                         Invoke(
                             new MethodInvoker(() => MessageBox.Show(
                                 ePhotoResponse.StationInfo.OperationResult.ResultDescription,
-                                Program.LanguageManager.GetString(StringId.Lcs_Common_WarningText))));
+                                LngProvider.Translate(StringId.Lcs_Common_WarningText))));
                     }
 
-                    IdPhotos.Preferences.AppSettings.Default.FrancePrintoutsLeft = ePhotoResponse.EReel.RemainingPictures;
+                    Settings.Default.FrancePrintoutsLeft = ePhotoResponse.EReel.RemainingPictures;
                     break;
                 }
             }
 
             // Zero or less after the update shows the quota panel; V2 accounts also get the
             // failure panel with a retry.
-            if (IdPhotos.Preferences.AppSettings.Default.FrancePrintoutsLeft <= 0) {
+            if (Settings.Default.FrancePrintoutsLeft <= 0) {
                 switch (ApiVersionChanger.AccountState.ApiVersion) {
                     case ApiVersion.V1: {
                         showInfoPanel(ApiVersionChanger.AccountState.ApiVersion);
                         break;
                     }
                     case ApiVersion.V2Authorization: {
-                        showValidationFailedPanel(Program.LanguageManager.GetString(StringId.ePhotoFormRequirements), ValidationFailedButton.TryAgain);
+                        showValidationFailedPanel(LngProvider.Translate(StringId.ePhotoFormRequirements), ValidationFailedButton.TryAgain);
                         showInfoPanel(ApiVersionChanger.AccountState.ApiVersion);
                         break;
                     }
@@ -1699,19 +1698,19 @@ namespace IdPhotos
 		/// </summary>
 		private void onUploadCompleted(Task<UploadResponse> task) {
 			if (task.Exception != null) {
-				XtraMessageBox.Show(task.Exception.Message, Program.LanguageManager.GetString(StringId.PrintingException), MessageBoxButtons.OK, MessageBoxIcon.Error);
+				XtraMessageBox.Show(task.Exception.Message, LngProvider.Translate(StringId.PrintingException), MessageBoxButtons.OK, MessageBoxIcon.Error);
 				return;
 			}
 			else if (!task.Result.Successful) {
                 XtraMessageBox.Show(task.Result.ErrorDetails,
-                    Program.LanguageManager.GetString(StringId.PrintingException), MessageBoxButtons.OK,
+                    LngProvider.Translate(StringId.PrintingException), MessageBoxButtons.OK,
                     MessageBoxIcon.Error);
 			    return;
 			}
 
 		    DialogResult = DialogResult.Yes;
-		    IdPhotos.Preferences.AppSettings.Default.FranceAskEmail = false;
-		    IdPhotos.Preferences.AppSettings.Default.FranceUserEmail = string.Empty;
+		    Settings.Default.FranceAskEmail = false;
+		    Settings.Default.FranceUserEmail = string.Empty;
 		    Close();
 		}
     }

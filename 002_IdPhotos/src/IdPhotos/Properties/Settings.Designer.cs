@@ -4332,6 +4332,22 @@ namespace IdPhotos.Properties
 
 		[UserScopedSetting]
 		[DebuggerNonUserCode]
+		[DefaultSettingValue("http://127.0.0.1:8090/ephoto/api/")]
+		[SettingsProvider(typeof(PTSettingsProvider))]
+		public string EPhotoServiceUrl
+		{
+			get
+			{
+				return (string)this["EPhotoServiceUrl"];
+			}
+			set
+			{
+				this["EPhotoServiceUrl"] = value;
+			}
+		}
+
+		[UserScopedSetting]
+		[DebuggerNonUserCode]
 		[DefaultSettingValue("http://127.0.0.1:8090/scs/")]
 		[SettingsProvider(typeof(PTSettingsProvider))]
 		public string ScsServiceUrl

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.ServiceModel;
 
-using IdPhotos.CalteLixService.Models;
 using Newtonsoft.Json;
 
 namespace IdPhotos.CalteLixService.Interfaces
