@@ -6,6 +6,9 @@ using System.Runtime.InteropServices;
 using MelnoLia.SDKPrinters;
 using MelnoLia.SDKPrinters.Citizen;
 using MelnoLia.SDKPrinters.Enums;
+using IdPhotos.CustomControls;
+using IdPhotos.Package;
+using StatisticsStorage;
 using Xunit;
 
 namespace IdPhotos.Tests
@@ -44,6 +47,103 @@ namespace IdPhotos.Tests
                 Assert.True(page.GetPixel(600, 900).R > 215);
             }
             Directory.Delete(folder, true);
+        }
+
+        [Fact]
+        public void PrintWindowPrintsThePreparedPhotoOnTheTemplatePageAndRecordsTheOrder()
+        {
+            string root = Path.Combine(Path.GetTempPath(), "idphotos-printwin-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(root);
+            string path = Path.Combine(root, "face.jpg");
+            using (var bmp = ImagingTests.DrawFace())
+                bmp.Save(path, System.Drawing.Imaging.ImageFormat.Jpeg);
+            IdPhotos.Documents.IdCollection.Initialize(false, null, null, "EN");
+            IdPhotos.Documents.IdCollection.InitializeIdSelectorManager(null, "DE");
+            StatisticsDb.ResetInitialized();
+            Assert.True(StatisticsDb.InitializeDatabase(false, Path.Combine(root, "stats"), "Stats"));
+            // The program's own template: four 35x45 photos on a 10x15 page.
+            IdPhotos.Properties.Settings.Default.PageLayoutsFolder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "LayoutTemplates");
+            NestingTemplates.Recreate();
+            try
+            {
+                using (var main = new System.Windows.Forms.Form { IsMdiContainer = true })
+                using (var photoWindow = new PhotoChildForm(path, PhotoBox.Modes.PreloadFile) { MdiParent = main })
+                using (var printWindow = new PrintChildForm { MdiParent = main })
+                {
+                    typeof(PhotoChildForm).GetMethod("refreshIdSpecificationData", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                        .Invoke(photoWindow, new object[] { IdPhotos.Documents.IdCollection.Instance.FindByID("DE_PASSPORT"), false });
+                    printWindow.RefreshContetnt();
+                    PrinterInfo virtualPrinter = IdPhotos.CustomControls.Printer.printersInfo.First(p => p.Device is VirtualPrinter);
+                    ((VirtualPrinter)virtualPrinter.Device).OutputFolder = Path.Combine(root, "printed");
+                    IdPhotos.CustomControls.Printer.printerSelected = virtualPrinter;
+                    // The window's Print button.
+                    typeof(PrintChildForm).GetMethod("whatToDoQuestion", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                        .Invoke(printWindow, new object[] { TabActionsMessageBox.Operation.spPrintButton });
+                }
+                using (var page = new Bitmap(Directory.GetFiles(Path.Combine(root, "printed")).Single()))
+                {
+                    Assert.Equal(new Size(1205, 1795), page.Size);      // 10x15 page at 300 dpi
+                    Assert.True(page.GetPixel(337, 384).B < 200);        // the photo in the first 35x45 box
+                    Assert.True(page.GetPixel(600, 1700).B > 215);       // below the boxes: white
+                }
+                var order = StatisticsDb.GetOrdersInRange(DateTime.Today, DateTime.Today.AddDays(1)).Single();
+                Assert.Equal((int)StatisticsDb.OrderTypes.Prints, order.OrderTypeID);
+                Assert.Equal("102x152", order.PrintFormat);
+            }
+            finally
+            {
+                IdPhotos.Properties.Settings.Default.PageLayoutsFolder = "";
+                StatisticsDb.ResetInitialized();
+            }
+        }
+
+        [Fact]
+        public void ExportedPhotosPassThroughThePrinterProfileStoredForTheExportPrinterAndPaper()
+        {
+            string root = Path.Combine(Path.GetTempPath(), "idphotos-printicc-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(root);
+            string photoPath = Path.Combine(root, "red.jpg");
+            using (var bmp = new Bitmap(350, 450))
+            {
+                using (var g = Graphics.FromImage(bmp))
+                    g.Clear(Color.FromArgb(220, 20, 20));
+                bmp.Save(photoPath, System.Drawing.Imaging.ImageFormat.Jpeg);
+            }
+            var photo = new IDPhotoFile(photoPath, new MelnoLia.Imaging.AutoRotateOptions()) { CropFrame = new RectangleF(0, 0, 350, 450) };
+            var helper = new PrintAndExportHelper
+            {
+                Template = IdPhotos.Nesting.NestingObject.LoadFromFile(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "LayoutTemplates", "page_10x15_4x_35x45.xml"), true),
+                Photos = new IDPhotoClassCollection(new[] { photo })
+            };
+            // The stored profiles are kept and put back afterwards.
+            string stored = IdPhotos.HelperClasses.PrinterProfileManager.GetFilePath();
+            string kept = File.Exists(stored) ? File.ReadAllText(stored) : null;
+            try
+            {
+                Color plain;
+                using (var page = new Bitmap(helper.Export(Path.Combine(root, "plain"), "order", 100m)[0]))
+                    plain = page.GetPixel(112, 128);   // centre of the first box at 100 dpi
+                // A profile for the export "printer" and the 10x15 paper, stored where the calibration window stores it.
+                var manager = new IdPhotos.HelperClasses.PrinterProfileManager();
+                var profile = IdPhotos.HelperClasses.PrinterProfile.Zero(IdPhotos.HelperClasses.PrinterProfileManager.LayoutExportPrinterName, "102x152");
+                profile.IcmProfilePath = (string)typeof(ImagingTests).GetMethod("MakeWideGamutProfile", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).Invoke(null, null);
+                profile.IcmProcessor = IdPhotos.HelperClasses.BaseProfile.IcmProcessors.Software;
+                manager.AddNewProfile(profile);
+                manager.ExportToFile(stored);
+                using (var page = new Bitmap(helper.Export(Path.Combine(root, "profiled"), "order", 100m)[0]))
+                {
+                    Color profiled = page.GetPixel(112, 128);
+                    Assert.True(plain.R > 200);
+                    Assert.InRange(profiled.R, 150, plain.R - 12);   // sRGB red in the wider gamut's numbers
+                }
+            }
+            finally
+            {
+                if (kept != null)
+                    File.WriteAllText(stored, kept);
+                else
+                    File.Delete(stored);
+            }
         }
 
         [Fact]
