@@ -11,6 +11,7 @@ using DevExpress.XtraLayout;
 using DevExpress.XtraWaitForm;
 using IdPhotos;
 using IdPhotos.Api1;
+using IdPhotos.CalteLixService.EPhotoService;
 using IdPhotos.CustomControls;
 using IdPhotos.Documents;
 using IdPhotos.HelperClasses;
@@ -626,7 +627,7 @@ namespace IdPhotos
         }
 
         private void setProgramDemoMode() {
-            isProgramDemoMode = (Program.IsDemoMode);
+            isProgramDemoMode = (LIC3.PassfotoLicenceObject.DemoMode);
         }
 
         private void setEPhotoDemoMode() {
