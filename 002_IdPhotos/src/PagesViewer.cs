@@ -12,7 +12,7 @@ namespace IdPhotos.CustomControls
     /// The pages of the print window: the templates to choose from and, for the chosen one, the
     /// pages with the prepared photos laid out on it (ngSelected.Outputer).
     /// </summary>
-    public class PagesViewer : UserControl
+    public partial class PagesViewer : UserControl
     {
         public delegate void SelectedGroupChangedHandler(NestingGroup ng);
         public delegate void SetAsDefaultForFormatHandler(bool reset);
