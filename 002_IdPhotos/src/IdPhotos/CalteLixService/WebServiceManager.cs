@@ -12,7 +12,7 @@ namespace IdPhotos
     /// <summary>
     /// The ePhoto portal's calls at the address of the EPhotoServiceUrl setting: signing in (the token and agreement
     /// are kept in the ePhoto_v2 settings), the account's stations, pairing one, and sending an ePhoto.
-    /// A refused call throws an EPhotoException with the service's message.
+    /// A refused call throws an EPhotoException with the service's message (an unreachable service: the network's).
     /// </summary>
     public static class WebServiceManager
     {
@@ -29,8 +29,10 @@ namespace IdPhotos
                     string text = method == "GET" ? web.DownloadString(url) : web.UploadString(url, method, JsonConvert.SerializeObject(body));
                     return JsonConvert.DeserializeObject<T>(text);
                 }
-                catch (WebException e) when (e.Response != null)
+                catch (WebException e)
                 {
+                    if (e.Response == null)
+                        throw new EPhotoException(e.Message);
                     using (var reader = new System.IO.StreamReader(e.Response.GetResponseStream()))
                         throw new EPhotoException((string)JObject.Parse(reader.ReadToEnd())["message"] ?? e.Message);
                 }
