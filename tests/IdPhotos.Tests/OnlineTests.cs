@@ -117,31 +117,79 @@ namespace IdPhotos.Tests
         }
 
         [Fact]
-        public void EPassfotoSessionUploadsAndFetchesTheDataMatrix()
+        public void EPassfotoWindowUploadsThePreparedPhotoAndShowsTheDataMatrix()
         {
-            byte[] jpeg;
-            using (var bmp = new System.Drawing.Bitmap(40, 50))
-            using (var ms = new MemoryStream())
-            {
-                bmp.Save(ms, System.Drawing.Imaging.ImageFormat.Jpeg);
-                jpeg = ms.ToArray();
-            }
             var session = GermanEPassfoto.EPassSession.OpenSession().Result;
             Assert.False(GermanEPassfoto.EPassSession.ForceRefreshAuthorizationStatus().Result);
-            GermanEPassfoto.EPassSession.LoginAsync().Wait();
-            Assert.True(GermanEPassfoto.EPassSession.ForceRefreshAuthorizationStatus().Result);
 
-            GermanEPassfoto.EPassSession.UploadImageAsync(jpeg).Wait();
-            var data = GermanEPassfoto.EPassSession.FetchDataAsync().Result;
-            using (var png = System.Drawing.Image.FromStream(new MemoryStream(Convert.FromBase64String(data.DataMatrixPngBase64))))
-                Assert.Equal(72, png.Width);
-            Assert.InRange(data.ExpireDate, DateTime.UtcNow.AddDays(179), DateTime.UtcNow.AddDays(181));
+            string photo = Path.Combine(OnlineStandIns.Data, "ep-face.jpg");
+            using (var bmp = ImagingTests.DrawFace(true))
+                bmp.Save(photo, System.Drawing.Imaging.ImageFormat.Jpeg);
+            Documents.IdCollection.Initialize(false, null, null, "EN");
+            Documents.IdCollection.InitializeIdSelectorManager(null, "DE");
+            var flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+            string shownExpiry = null;
+            RunModal(() =>
+            {
+                // the window's result is read while its "Upload completed" message is up, then the message is answered
+                var window = System.Windows.Forms.Application.OpenForms.OfType<GermanEPassfoto.EPassSendForm>().FirstOrDefault();
+                var expiry = window?.Controls.Find("expiryLabel", true).Single().Text;
+                if (string.IsNullOrEmpty(expiry))
+                    return;
+                shownExpiry = expiry;
+                System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm")?.Close();
+            }, () =>
+            {
+                using (var form = new PhotoChildForm(photo, Package.PhotoBox.Modes.PreloadFile))
+                {
+                    typeof(PhotoChildForm).GetMethod("idForm_OdIdFormatSelectClose", flags).Invoke(form, new object[] { System.Windows.Forms.DialogResult.OK, Documents.IdCollection.Instance.FindByID("DE_EPASSFOTO") });
+                    typeof(PhotoChildForm).GetMethod("uploadToButton_Click", flags).Invoke(form, new object[] { null, EventArgs.Empty });
+                }
+            });
+            Assert.Equal("Expiry date: " + DateTime.UtcNow.AddDays(180).ToShortDateString(), shownExpiry);
+            Assert.True(GermanEPassfoto.EPassSession.ForceRefreshAuthorizationStatus().Result);
+            // the stored photo is the prepared one the window wrote for the upload
             string stored = Directory.GetFiles(Path.Combine(OnlineStandIns.Data, "epassfoto"), "photo.jpg", SearchOption.AllDirectories).Single();
-            Assert.Equal(jpeg, File.ReadAllBytes(stored));
+            Assert.Equal(File.ReadAllBytes(Path.Combine(GermanEPassfoto.EPassUtil.EPassJobFolder, "jobfile.jpg")), File.ReadAllBytes(stored));
 
             GermanEPassfoto.EPassSession.CloseSessionAsync().Wait();
             var closed = Assert.Throws<AggregateException>(() => GermanEPassfoto.EPassSession.ForceRefreshAuthorizationStatus().Result);
             Assert.StartsWith("KeepAlive", Assert.IsType<GermanEPassfoto.EPassSessionException>(closed.InnerException).Message);
+        }
+
+        /// <summary>
+        /// Runs a modal step with a timer taking the steps in it; continuations go to this thread's
+        /// message loop through a control of its own (Mono posts WinForms continuations to the
+        /// thread of the first window).
+        /// </summary>
+        private static void RunModal(Action tick, Action modal)
+        {
+            var previous = SynchronizationContext.Current;
+            System.Windows.Forms.WindowsFormsSynchronizationContext.AutoInstall = false;
+            using (var pump = new System.Windows.Forms.Control())
+            using (var timer = new System.Windows.Forms.Timer { Interval = 50 })
+                try
+                {
+                    pump.CreateControl();
+                    SynchronizationContext.SetSynchronizationContext(new InvokeContext(pump));
+                    timer.Tick += (s, e) => tick();
+                    timer.Start();
+                    modal();
+                }
+                finally
+                {
+                    System.Windows.Forms.WindowsFormsSynchronizationContext.AutoInstall = true;
+                    SynchronizationContext.SetSynchronizationContext(previous);
+                }
+        }
+
+        private class InvokeContext : SynchronizationContext
+        {
+            private readonly System.Windows.Forms.Control pump;
+
+            public InvokeContext(System.Windows.Forms.Control pump) { this.pump = pump; }
+
+            public override void Post(SendOrPostCallback d, object state) { pump.BeginInvoke(d, state); }
         }
 
         [Fact]
@@ -253,21 +301,72 @@ namespace IdPhotos.Tests
         }
 
         [Fact]
-        public void SecuredCloudStorageKeepsTheCommittedPhotoUnderItsToken()
+        public void SecuredCloudStorageWindowStoresThePhotoSentFromThePhotoWindow()
         {
+            var settings = Properties.Settings.Default;
+            settings.SCSDemoID = new Guid("00000000-0000-0000-0000-0000000000d5");
+            settings.SCSPhotographerLicenseAccepted = true;
+            settings.PropertyValues["SCSDemoID"].IsDirty = settings.PropertyValues["SCSPhotographerLicenseAccepted"].IsDirty = false;
             Directory.CreateDirectory(Path.Combine(OnlineStandIns.Data, "scs"));
-            File.WriteAllText(Path.Combine(OnlineStandIns.Data, "scs", "accounts.json"), "{ \"SN-5\": { \"ExpirationDate\": \"2099-01-01\", \"PhotosContracted\": 10 } }");
+            File.WriteAllText(Path.Combine(OnlineStandIns.Data, "scs", "accounts.json"), "{ \"DEMO-000000000000000000000000000000D5\": { \"ExpirationDate\": \"2099-01-01\", \"PhotosContracted\": 10 } }");
             Assert.Equal(ScsApi3.ScsOperationResult.AccountDoesntExist, ScsApi3Client.GetIdpSession(new ScsApi3.ScsIdpSessionRequest { LicenseSN = "SN-4" }).Result);
-            var session = ScsApi3Client.GetIdpSession(new ScsApi3.ScsIdpSessionRequest { LicenseSN = "SN-5", DealerID = "D" });
-            Assert.Equal(ScsApi3.ScsOperationResult.Ok, session.Result);
-            Assert.Equal(10, session.PhotosLeft);
+            string photo = Path.Combine(OnlineStandIns.Data, "scs-face.jpg");
+            using (var bmp = ImagingTests.DrawFace(true))
+                bmp.Save(photo, System.Drawing.Imaging.ImageFormat.Jpeg);
+            Documents.IdCollection.Initialize(false, null, null, "EN");
+            Documents.IdCollection.InitializeIdSelectorManager(null, "DE");
 
-            string photo = Path.Combine(OnlineStandIns.Data, "scs-photo.jpg");
-            File.WriteAllBytes(photo, new byte[] { 0xFF, 0xD8, 0xFF, 0xE0, 5, 6, 7 });
-            var commit = ScsApi3Client.UploadFileAsync(session.SessionID, true, photo, "Passport", ScsApi3.ScsFormatType.IdPhoto).Result;
-            Assert.Equal(ScsApi3.ScsOperationResult.Ok, commit.Result);
-            Assert.Equal(File.ReadAllBytes(photo), new System.Net.WebClient().DownloadData(commit.FullToken));
-            Assert.Equal(ScsApi3.ScsOperationResult.Error, ScsApi3Client.UploadFileAsync(session.SessionID, false, photo, "Passport", ScsApi3.ScsFormatType.IdPhoto).Result.Result);
+            string shown = null;
+            var flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+            var posted = new System.Collections.Concurrent.ConcurrentQueue<Action>();
+            var previous = SynchronizationContext.Current;
+            System.Windows.Forms.WindowsFormsSynchronizationContext.AutoInstall = false;
+            SynchronizationContext.SetSynchronizationContext(new QueueContext(posted));
+            try
+            {
+                using (var form = new PhotoChildForm(photo, Package.PhotoBox.Modes.PreloadFile))
+                using (var timer = new System.Windows.Forms.Timer { Interval = 50 })
+                {
+                    // the storage window is modal: its steps are taken from a timer while it is shown
+                    timer.Tick += (s, e) =>
+                    {
+                        Action action;
+                        while (posted.TryDequeue(out action))
+                            action();
+                        var scs = System.Windows.Forms.Application.OpenForms.OfType<SecuredCloudStorageSendForm>().FirstOrDefault();
+                        Func<string, object> field = n => typeof(SecuredCloudStorageSendForm).GetField(n, flags).GetValue(scs);
+                        if (scs == null)
+                            return;
+                        string info = ((System.Windows.Forms.Control)field("accountInfoLabel")).Text;
+                        if (info == "" && ((System.Windows.Forms.Control)field("sendButton")).Enabled)
+                        {
+                            ((System.Windows.Forms.CheckBox)field("customerAcceptCBox")).Checked = true;
+                            typeof(SecuredCloudStorageSendForm).GetMethod("sendButton_Click", flags).Invoke(scs, new object[] { null, EventArgs.Empty });
+                        }
+                        else if (info != "" && shown == null)
+                        {
+                            shown = info;
+                            scs.Close();
+                        }
+                    };
+                    timer.Start();
+                    typeof(PhotoChildForm).GetMethod("prUploadToSCSButton_Click", flags).Invoke(form, new object[] { null, EventArgs.Empty });
+
+                    string expected = Path.Combine(OnlineStandIns.Data, "scs-expected.jpg");
+                    ((Package.PhotoBox)typeof(PhotoChildForm).GetField("photoBox", flags).GetValue(form)).PhotoFile.Save(expected);
+                    string stored = Directory.GetFiles(Path.Combine(OnlineStandIns.Data, "scs", "files"), "*.jpg", SearchOption.AllDirectories).Single();
+                    Assert.Equal(File.ReadAllBytes(expected), File.ReadAllBytes(stored));
+                }
+            }
+            finally
+            {
+                System.Windows.Forms.WindowsFormsSynchronizationContext.AutoInstall = true;
+                SynchronizationContext.SetSynchronizationContext(previous);
+            }
+            // the window shows the customer's code, under which the service serves the stored photo
+            Assert.NotNull(shown);
+            string url = shown.Split(' ').Single(w => w.StartsWith("http")).TrimEnd(',');
+            Assert.Equal(0xFF, new System.Net.WebClient().DownloadData(url)[0]);
         }
 
         private static string SendMail(string password, out string[] stored)

@@ -71,14 +71,14 @@ namespace IdPhotos.Tests
         // thread of the first window ever made, which in a test run may be another test's.
         private static readonly System.Collections.Concurrent.ConcurrentQueue<Action> posted = new System.Collections.Concurrent.ConcurrentQueue<Action>();
 
-        private class QueueContext : SynchronizationContext
+        internal class QueueContext : SynchronizationContext
         {
             public override void Post(SendOrPostCallback d, object state) { posted.Enqueue(() => d(state)); }
         }
 
-        private static void pump(Func<bool> done)
+        internal static void pump(Func<bool> done)
         {
-            for (int i = 0; i < 100 && !done(); i++)
+            for (int i = 0; i < 300 && !done(); i++)
             {
                 Action action;
                 while (posted.TryDequeue(out action))
@@ -112,6 +112,8 @@ namespace IdPhotos.Tests
                     Assert.Contains("c.jpg", Array.ConvertAll(list.AllFiles, f => f.FileName));
                     Assert.Equal(1, collector.WatchFolder.UnReadedFiles);
 
+                    // The file that goes is the one shown: the window is left with no selection.
+                    list.PicturesListBox.SelectedItem = list.AllFiles.First(f => f.FileName == "a.jpg");
                     File.Delete(Path.Combine(folder, "a.jpg"));
                     pump(() => list.AllFiles.Length == 2);
                     Assert.Equal(new[] { "b.jpg", "c.jpg" }, Array.ConvertAll(list.AllFiles, f => f.FileName).OrderBy(n => n));

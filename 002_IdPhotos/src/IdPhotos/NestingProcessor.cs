@@ -349,7 +349,18 @@ namespace IdPhotos
         [MethodImpl(MethodImplOptions.NoInlining)]
         public IcmTransform GetIcmTransformFromCache(PrinterProfile printerProfile, MonitorProfile monitorProfile)
         {
-            return default(IcmTransform);
+            // The program converts the colours only when the profile gives it the colour management
+            // (not the printer driver, not off) and names a profile file.
+            if (printerProfile == null || printerProfile.IcmProcessor != BaseProfile.IcmProcessors.Software || string.IsNullOrEmpty(printerProfile.IcmProfilePath) || !System.IO.File.Exists(printerProfile.IcmProfilePath))
+                return null;
+            IcmTransform transform;
+            if (!this.icmTransformsCache.TryGetValue(printerProfile, out transform))
+            {
+                // The photo (sRGB) converted into the printer's colours.
+                transform = new IcmPrintTransform(IcmProfile.GetDefault(), new IcmProfile(printerProfile.IcmProfilePath)) { Intent = printerProfile.IcmIntent, BlackPointCompensation = printerProfile.IcmBlackPointCompensation };
+                this.icmTransformsCache[printerProfile] = transform;
+            }
+            return transform;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -385,6 +396,9 @@ namespace IdPhotos
             // The photos fill the photo boxes in order; when there are fewer photos than boxes
             // they repeat, so one prepared photo fills the whole page.
             int photoIndex = 0;
+            // The photos go through the colour profile stored for this printer and paper.
+            PrinterProfile printProfile = new PrinterProfileManager(printerName).GetProfileFor(printerName, formatName);
+            IcmTransform icmTransform = GetIcmTransformFromCache(printProfile, null);
             UnitValue cutMargin = forceUsingCutMargin || nObj.ShowCutMargin ? nObj.CutMargin : UnitValue.Mm(0m);
             foreach (PhotoContent pc in nObj.PhotoContentList)
             {
@@ -399,6 +413,8 @@ namespace IdPhotos
                 {
                     if (pc.Data.Rotate != 0)
                         photo.RotateFlip((RotateFlipType)pc.Data.Rotate);
+                    if (icmTransform != null && !icmTransform.IsTransparent)
+                        icmTransform.TranslateBitmapBits(photo);
                     gr.DrawImage(photo, rect);
                 }
                 if (validateSizesAndDrawWarningSignIfNeeded && (rect.Width < 2 || rect.Height < 2))

@@ -3722,6 +3722,16 @@ namespace IdPhotos.Properties
 		[SettingsProvider(typeof(PTSettingsProvider))]
 		[UserScopedSetting]
 		[DebuggerNonUserCode]
+		[DefaultSettingValue("False")]
+		public bool EPassEuFaceDetectionEnabled
+		{
+			get { return (bool)this["EPassEuFaceDetectionEnabled"]; }
+			set { this["EPassEuFaceDetectionEnabled"] = value; }
+		}
+
+		[SettingsProvider(typeof(PTSettingsProvider))]
+		[UserScopedSetting]
+		[DebuggerNonUserCode]
 		[DefaultSettingValue("50")]
 		public int deEPassfotoLowLevelValue
 		{
@@ -4327,6 +4337,22 @@ namespace IdPhotos.Properties
 			set
 			{
 				this["NetherlandsServiceKey"] = value;
+			}
+		}
+
+		[UserScopedSetting]
+		[DebuggerNonUserCode]
+		[DefaultSettingValue("http://127.0.0.1:8090/ephoto/api/")]
+		[SettingsProvider(typeof(PTSettingsProvider))]
+		public string EPhotoServiceUrl
+		{
+			get
+			{
+				return (string)this["EPhotoServiceUrl"];
+			}
+			set
+			{
+				this["EPhotoServiceUrl"] = value;
 			}
 		}
 
