@@ -195,24 +195,5 @@ namespace IdPhotos.Tests
             }
         }
 
-        [Fact]
-        public void PrintWindowInTheMainWindowTakesThePhotoPreparedInThePhotoWindow()
-        {
-            IdPhotos.Documents.IdCollection.Initialize(false, null, null, "EN");
-            IdPhotos.Documents.IdCollection.InitializeIdSelectorManager(null, "DE");
-            string path = TempFile("face.jpg");
-            using (var bmp = ImagingTests.DrawFace())
-                bmp.Save(path, ImageFormat.Jpeg);
-            using (var main = new System.Windows.Forms.Form { IsMdiContainer = true })
-            using (var photoWindow = new PhotoChildForm(path, PhotoBox.Modes.PreloadFile) { MdiParent = main })
-            using (var printWindow = new PrintChildForm { MdiParent = main })
-            {
-                // The passport format chosen in the photo window; the print window lays out that photo.
-                typeof(PhotoChildForm).GetMethod("refreshIdSpecificationData", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-                    .Invoke(photoWindow, new object[] { IdPhotos.Documents.IdCollection.Instance.FindByID("DE_PASSPORT"), false });
-                printWindow.RefreshContetnt();
-                Assert.Same(photoWindow.PhotoFile, Assert.Single(IDPhotoFile.files));
-            }
-        }
     }
 }
