@@ -1078,6 +1078,7 @@ calibrationForm.ShowDialog();
             if (e.Page.MdiChild == null) {
                 ReorderMidiPages();
             }
+            if (this.xtraTabbedMdiManager.Pages.Count == 0) smsRepositoryPanel.BringToFront();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -2214,6 +2215,8 @@ ApplSettings.Default.BackPhotoFromArchiveSync = UC_CropBackPanel.IsAlignmentAndF
                 form.MdiParent = this;
                 if (icon != null) form.Icon = Icon.FromHandle(((Bitmap)icon).GetHicon());
                 form.Show();
+                // The message panels belong to the empty work area: behind the MDI client while a window is open.
+                smsRepositoryPanel.SendToBack();
 
                 if (form is PhotoChildForm) {
                     ReorderMidiPages(true);
