@@ -50,9 +50,10 @@ namespace IdPhotos.Dialogs.PrinterCalibration
 			intentComboBox.Items.AddRange(Array.ConvertAll((IcmIntent[])Enum.GetValues(typeof(IcmIntent)), i => (object)i));
 			intentComboBox.SelectedIndex = 0;
 			processorComboBox.Items.AddRange(Array.ConvertAll((BaseProfile.IcmProcessors[])Enum.GetValues(typeof(BaseProfile.IcmProcessors)), i => (object)i));
-			foreach (string printer in PrinterSettings.InstalledPrinters)
+			// The printers the print window offers (its virtual file printer, the SDK printers, the system printers).
+			foreach (IdPhotos.CustomControls.PrinterInfo printer in IdPhotos.CustomControls.Printer.printersInfo)
 			{
-				printerComboBox.Items.Add(printer);
+				printerComboBox.Items.Add(printer.Name);
 			}
 			printerComboBox.Items.Add(PrinterProfileManager.LayoutExportPrinterName);
 			printerComboBox.Items.Add(PrinterProfileManager.LayoutMinilabPrinterName);
