@@ -225,7 +225,7 @@ namespace IdPhotos.Tests
                     timer.Tick += (s, e) =>
                     {
                         Action action;
-                        while (posted.TryDequeue(out action))
+                        for (int n = posted.Count; n > 0 && posted.TryDequeue(out action); n--)
                             action();
                         var sending = System.Windows.Forms.Application.OpenForms.OfType<NetherlandsRaldeZoSendingForm>().FirstOrDefault();
                         if (sending == null)
@@ -331,7 +331,7 @@ namespace IdPhotos.Tests
                     timer.Tick += (s, e) =>
                     {
                         Action action;
-                        while (posted.TryDequeue(out action))
+                        for (int n = posted.Count; n > 0 && posted.TryDequeue(out action); n--)
                             action();
                         var scs = System.Windows.Forms.Application.OpenForms.OfType<SecuredCloudStorageSendForm>().FirstOrDefault();
                         Func<string, object> field = n => typeof(SecuredCloudStorageSendForm).GetField(n, flags).GetValue(scs);
@@ -397,7 +397,7 @@ namespace IdPhotos.Tests
                             for (int i = 0; i < 2000 && sending.DialogResult == System.Windows.Forms.DialogResult.None; i++)
                             {
                                 Action action;
-                                while (posted.TryDequeue(out action))
+                                for (int n = posted.Count; n > 0 && posted.TryDequeue(out action); n--)
                                     action();
                                 System.Windows.Forms.Application.DoEvents();
                                 Thread.Sleep(10);

@@ -68,7 +68,8 @@ namespace IdPhotos.Tests
         }
 
         // The watcher's signals are posted here and run by pump: Mono's WinForms context posts to the
-        // thread of the first window ever made, which in a test run may be another test's.
+        // thread of the first window ever made, which in a test run may be another test's. Each round runs
+        // only what was queued when it began: the window's preview worker keeps posting while it is open.
         private static readonly System.Collections.Concurrent.ConcurrentQueue<Action> posted = new System.Collections.Concurrent.ConcurrentQueue<Action>();
 
         internal class QueueContext : SynchronizationContext
@@ -81,7 +82,7 @@ namespace IdPhotos.Tests
             for (int i = 0; i < 300 && !done(); i++)
             {
                 Action action;
-                while (posted.TryDequeue(out action))
+                for (int n = posted.Count; n > 0 && posted.TryDequeue(out action); n--)
                     action();
                 System.Windows.Forms.Application.DoEvents();
                 Thread.Sleep(50);
