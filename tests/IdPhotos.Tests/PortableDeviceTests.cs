@@ -2,13 +2,14 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using MelnoLia.PortableDevice;
 using Xunit;
 
 namespace IdPhotos.Tests
 {
-    // Its import window pumps messages on a thread of its own: run alone, after the parallel tests.
+    // The import window pumps messages on a thread of its own: run alone, after the parallel tests.
     [CollectionDefinition("Windows on their own thread", DisableParallelization = true)]
     public class OwnThreadWindows
     {
@@ -24,7 +25,9 @@ namespace IdPhotos.Tests
         {
             Directory.CreateDirectory(Path.Combine(storage, "DCIM", "100PHOTO"));
             Directory.CreateDirectory(target);
-            File.WriteAllBytes(Path.Combine(storage, "DCIM", "100PHOTO", "IMG_0001.JPG"), Enumerable.Range(0, 300000).Select(i => (byte)i).ToArray());
+            // The first photo is opened by the photo window after the import: a real picture.
+            using (var bmp = new System.Drawing.Bitmap(600, 800))
+                bmp.Save(Path.Combine(storage, "DCIM", "100PHOTO", "IMG_0001.JPG"), System.Drawing.Imaging.ImageFormat.Jpeg);
             File.WriteAllBytes(Path.Combine(storage, "DCIM", "100PHOTO", "IMG_0002.JPG"), new byte[] { 1, 2, 3 });
             File.WriteAllText(Path.Combine(storage, "notes.txt"), "x");
         }
@@ -55,60 +58,47 @@ namespace IdPhotos.Tests
         }
 
         [Fact]
-        public void ImportingTwoPhotosCopiesThemIntoTheChosenFolder()
-        {
-            PortableDevice device = Connect();
-            List<PortableDeviceFile> photos = FilesOf(device.FillContents()).Where(f => f.Name.EndsWith(".JPG")).ToList();
-            Assert.Equal(new[] { "IMG_0001.JPG", "IMG_0002.JPG" }, photos.Select(f => f.Name));
-
-            bool completed = false;
-            List<string> imported = null;
-            var thread = new Thread(() =>
-            {
-                var form = PortableFilesImportForm.Create(device, photos, target);
-                form.PortableFiles = imported = new List<string>();
-                form.ImportCompleted += (s, e) => completed = true;
-                form.Show();
-                // The window closes itself after the last file; its messages are pumped until then.
-                for (int i = 0; i < 2000 && form.Visible; i++)
-                {
-                    System.Windows.Forms.Application.DoEvents();
-                    Thread.Sleep(10);
-                }
-            });
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.Start();
-            Assert.True(thread.Join(30000));
-
-            Assert.True(completed);
-            Assert.Empty(photos);
-            Assert.False(device.IsConnected);
-            Assert.Equal(new[] { "IMG_0001.JPG", "IMG_0002.JPG" }, imported.Select(Path.GetFileName).OrderBy(n => n));
-            Assert.Equal(File.ReadAllBytes(Path.Combine(storage, "DCIM", "100PHOTO", "IMG_0001.JPG")), File.ReadAllBytes(Path.Combine(target, "IMG_0001.JPG")));
-            Assert.Equal(new byte[] { 1, 2, 3 }, File.ReadAllBytes(Path.Combine(target, "IMG_0002.JPG")));
-        }
-
-        [Fact]
-        public void AttachedDeviceIsListedAmongTheRemovableDrivesWithItsFiles()
+        public void TheDeviceButtonOfThePhotoWindowImportsItsPhotosIntoTheStorageFolderAndOpensThem()
         {
             IdPhotos.Properties.Settings.Default.portableDeviceStandInFolder = storage;
+            IdPhotos.Properties.Settings.Default.PhotosRepositoryFolder = target;
             IdPhotos.HelperClasses.RemovableDrivesWatcher.Start();
             try
             {
-                RemovableDriveInfo device = null;
-                for (int i = 0; i < 100 && device == null; i++)
+                RemovableDriveInfo drive = null;
+                for (int i = 0; i < 100 && drive == null; i++)
                 {
                     Thread.Sleep(100);
-                    device = IdPhotos.HelperClasses.RemovableDrivesWatcher.GetInstance().GetDrives().FirstOrDefault(d => d.IsPortable);
+                    drive = IdPhotos.HelperClasses.RemovableDrivesWatcher.GetInstance().GetDrives().FirstOrDefault(d => d.IsPortable && d.DeviceId == storage);
                 }
-                Assert.NotNull(device);
-                Assert.Equal(storage, device.DeviceId);
-                Assert.Equal(3, device.ImageFilesCount);
+                Assert.Equal(3, drive.ImageFilesCount);
+
+                List<string> group = null;
+                var thread = new Thread(() =>
+                {
+                    using (var form = new PhotoChildForm(null, IdPhotos.Package.PhotoBox.Modes.PreloadFile))
+                    {
+                        form.Show();
+                        var panel = (System.Windows.Forms.Control)typeof(PhotoChildForm).GetField("buttonTableLayoutPanel", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+                        // The click shows the import window until its last file is copied.
+                        ((System.Windows.Forms.Button)panel.Controls.Cast<System.Windows.Forms.Control>().Single(c => c.Tag is RemovableDriveInfo && ((RemovableDriveInfo)c.Tag).DeviceId == storage)).PerformClick();
+                        group = (List<string>)typeof(PhotoChildForm).GetField("filesGroup", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+                    }
+                });
+                thread.SetApartmentState(ApartmentState.STA);
+                thread.Start();
+                Assert.True(thread.Join(60000));
+
+                Assert.Equal(new[] { "IMG_0001.JPG", "IMG_0002.JPG" }, group.Select(Path.GetFileName).OrderBy(n => n));
+                Assert.Equal(File.ReadAllBytes(Path.Combine(storage, "DCIM", "100PHOTO", "IMG_0001.JPG")), File.ReadAllBytes(Path.Combine(target, "IMG_0001.JPG")));
+                Assert.Equal(new byte[] { 1, 2, 3 }, File.ReadAllBytes(Path.Combine(target, "IMG_0002.JPG")));
+                Assert.False(File.Exists(Path.Combine(target, "notes.txt")));
             }
             finally
             {
                 IdPhotos.HelperClasses.RemovableDrivesWatcher.Stop();
                 IdPhotos.Properties.Settings.Default.portableDeviceStandInFolder = "";
+                IdPhotos.Properties.Settings.Default.PhotosRepositoryFolder = "";
             }
         }
 

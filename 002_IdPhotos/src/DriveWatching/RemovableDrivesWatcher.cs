@@ -90,6 +90,8 @@ namespace IdPhotos.HelperClasses
 			// STA is kept because the portable device and shell calls made from this thread run
 			// here rather than on the UI thread.
 			this.thread.SetApartmentState ( ApartmentState.STA ) ;
+			// A background thread: the watcher does not keep the program alive after its last window.
+			this.thread.IsBackground	= true;
 			this.thread.Start ( ) ;
 		}
 		

@@ -488,6 +488,14 @@ namespace IdPhotos
                     ?? IdCollection.Instance.FindByID("UK_PASSPORT")
                     ?? IdCollection.Instance.FirstOrDefault());
             }
+            if (Properties.Settings.Default.enableRemovableDriveWatcher)
+                RemovableDrivesWatcher.Start();
+            if (RemovableDrivesWatcher.GetInstance() != null) {
+                // Run once at once, so the drives already plugged in show without waiting for a change.
+                RemovableDrivesWatcher.GetInstance().AddDrivesChangedHandler(this.opRemovableDrivesWatcher_DrivesChanged);
+                this.opRemovableDrivesWatcher_DrivesChanged(null, EventArgs.Empty);
+            } else
+                this.removableDrivesClear();
             this.panelOpened();
             this.exeFileToOpen();
         }
@@ -900,6 +908,8 @@ namespace IdPhotos
         private void CroppingChildForm_FormClosed(object sender, FormClosedEventArgs e)
         {
             this.panelClosed();
+            if (RemovableDrivesWatcher.GetInstance() != null)
+                RemovableDrivesWatcher.GetInstance().RemoveDrivesChangedHandler(this.opRemovableDrivesWatcher_DrivesChanged);
             if (this.idForm != null && !this.idForm.IsDisposed)
                 this.idForm.Close();
         }
@@ -1023,14 +1033,21 @@ namespace IdPhotos
 
         private void removableDrivesClear()
         {
-            return;
+            while (this.buttonTableLayoutPanel.Controls.Count > 0)
+                this.buttonTableLayoutPanel.Controls[0].Dispose();
         }
 
 
 
         private void opRemovableDrivesWatcher_DrivesChanged(object sender, EventArgs e)
         {
-            return;
+            // One button per drive the watcher lists, in its order.
+            this.removableDrivesClear();
+            foreach (RemovableDriveInfo drive in RemovableDrivesWatcher.GetInstance().GetDrives()) {
+                SimpleButton button = new SimpleButton { Text = drive.DisplayName, Image = drive.Icon, Tag = drive, Dock = DockStyle.Fill };
+                button.Click += this.opDriveButton_Click;
+                this.buttonTableLayoutPanel.Controls.Add(button);
+            }
         }
 
         private void updatePhotoBoxSize()
@@ -1217,12 +1234,30 @@ namespace IdPhotos
 
         private void opDriveButton_Click(object sender, EventArgs e)
         {
-            return;
+            this.openRemovableDrive(sender, false);
         }
 
         private void openRemovableDrive(object sender, bool isAutoOpen)
         {
-            return;
+            // A disk opens the file dialog at its root; a portable device's photos are imported into
+            // the storage folder, then opened as a group.
+            RemovableDriveInfo drive = (RemovableDriveInfo)((Control)sender).Tag;
+            if (!drive.IsPortable) {
+                this.doOpenDialog(drive.RootPath);
+                return;
+            }
+            MelnoLia.PortableDevice.PortableDevice device = MelnoLia.PortableDevice.PortableDeviceManager.GetInstance().FindDevice(drive.DeviceId);
+            if (device == null)
+                return;
+            string[] photoTypes = { ".bmp", ".jpg", ".jpe", ".jpeg", ".png", ".tif", ".tiff" };
+            List<MelnoLia.PortableDevice.PortableDeviceFile> files = device.Root.GetFiles(true).OfType<MelnoLia.PortableDevice.PortableDeviceFile>()
+                .Where(f => photoTypes.Contains(System.IO.Path.GetExtension(f.Name).ToLowerInvariant())).ToList();
+            using (PortableFilesImportForm importForm = PortableFilesImportForm.Create(device, files, Properties.Settings.Default.PhotosRepositoryFolder)) {
+                importForm.PortableFiles = new List<string>();
+                importForm.ShowDialog(this);
+                if (importForm.PortableFiles.Count > 0)
+                    this.LoadGroupFiles(importForm.PortableFiles.ToArray(), false);
+            }
         }
         private void ipItemsInOneRow_lngi_SelectedIndexChanged(object sender, EventArgs e)
         {
@@ -2025,6 +2060,7 @@ namespace IdPhotos
             this.acmSetDefCustom3ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.saveFileDialog = new System.Windows.Forms.SaveFileDialog();
             this.openFileDialog = new System.Windows.Forms.OpenFileDialog();
+            this.buttonTableLayoutPanel = new System.Windows.Forms.TableLayoutPanel();
             this.SuspendLayout();
             //
             // photoBox
@@ -2063,6 +2099,9 @@ namespace IdPhotos
             this.opClientNameLabel.Name = "opClientNameLabel";
             this.opClientNameTextBox_lngi.Name = "opClientNameTextBox_lngi";
             this.opClientNameTextBox_lngi.TextChanged += new System.EventHandler(this.opClientNameTextBox_TextChanged);
+            this.buttonTableLayoutPanel.Name = "buttonTableLayoutPanel";
+            this.buttonTableLayoutPanel.ColumnCount = 1;
+            this.buttonTableLayoutPanel.AutoSize = true;
             this.opGroupLoadPanel.Name = "opGroupLoadPanel";
             this.opGroupLoadPanel.Height = 50;
             this.opGroupLoadPanel.Visible = false;
@@ -2181,7 +2220,7 @@ namespace IdPhotos
             this.opErrorIgnoreButton.Click += new System.EventHandler(this.opErrorIgoreButton_Click);
             this.opErrorPanel.Controls.Add(this.opErrorInfo_lngi);
             this.opErrorPanel.Controls.Add(this.opErrorIgnoreButton);
-            foreach (System.Windows.Forms.Control c in System.Linq.Enumerable.Reverse(new System.Windows.Forms.Control[] { this.opOpenFileButton, this.opIDGridLookUpEdit_lngi,
+            foreach (System.Windows.Forms.Control c in System.Linq.Enumerable.Reverse(new System.Windows.Forms.Control[] { this.opOpenFileButton, this.buttonTableLayoutPanel, this.opIDGridLookUpEdit_lngi,
                 this.opClientNameLabel, this.opClientNameTextBox_lngi, this.opGroupLoadPanel, this.crRotatePanel, this.crPositionPanel, this.panel4,
                 this.crErrorPanel, this.opErrorPanel })) {
                 // Docked to the top; the last added docks first, so they are added in reverse.
