@@ -103,6 +103,38 @@ namespace IdPhotos.Tests
         }
 
         [Fact]
+        public void ARemovableDiskButtonOpensTheFileDialogAtTheDiskRoot()
+        {
+            string shownAt = null;
+            var thread = new Thread(() =>
+            {
+                using (var form = new PhotoChildForm(null, IdPhotos.Package.PhotoBox.Modes.PreloadFile))
+                using (var timer = new System.Windows.Forms.Timer { Interval = 500 })
+                {
+                    form.Show();
+                    var dialog = (System.Windows.Forms.OpenFileDialog)typeof(PhotoChildForm).GetField("openFileDialog", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+                    // While the dialog is up, see where it opened and cancel it.
+                    timer.Tick += (s, e) =>
+                    {
+                        var shown = System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().FirstOrDefault(f => f != form && f.Modal);
+                        if (shown == null)
+                            return;
+                        shownAt = dialog.InitialDirectory;
+                        shown.Close();
+                    };
+                    timer.Start();
+                    var disk = new RemovableDriveInfo(storage, "CARD", null, "CARD", false, true, true, true, false, string.Empty, 3);
+                    typeof(PhotoChildForm).GetMethod("opDriveButton_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { new System.Windows.Forms.Button { Tag = disk }, EventArgs.Empty });
+                }
+            });
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            Assert.True(thread.Join(60000));
+            Assert.Equal(storage, shownAt);
+            Assert.Empty(Directory.GetFiles(target));
+        }
+
+        [Fact]
         public void DeviceListsNestedFoldersWithTheirPathsAndMapsFilesBack()
         {
             PortableDevice device = Connect();
