@@ -491,7 +491,7 @@ namespace IdPhotos
             if (Properties.Settings.Default.enableRemovableDriveWatcher)
                 RemovableDrivesWatcher.Start();
             if (RemovableDrivesWatcher.GetInstance() != null) {
-                // Run once at once, so the drives already plugged in show without waiting for a change.
+                // Run once right away, so the drives already plugged in show without waiting for a change.
                 RemovableDrivesWatcher.GetInstance().AddDrivesChangedHandler(this.opRemovableDrivesWatcher_DrivesChanged);
                 this.opRemovableDrivesWatcher_DrivesChanged(null, EventArgs.Empty);
             } else
