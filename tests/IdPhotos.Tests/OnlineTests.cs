@@ -119,6 +119,12 @@ namespace IdPhotos.Tests
         [Fact]
         public void EPassfotoWindowUploadsThePreparedPhotoAndShowsTheDataMatrix()
         {
+            // a refused account gives the service's own message, not the HTTP library's
+            string accounts = Path.Combine(OnlineStandIns.Data, "epassfoto", "accounts.txt");
+            File.WriteAllText(accounts, "ANOTHER_ACCOUNT");
+            var refused = Assert.Throws<AggregateException>(() => GermanEPassfoto.EPassSession.OpenSession().Result);
+            File.Delete(accounts);
+            Assert.Equal("Unknown account.", refused.InnerException.Message);
             var session = GermanEPassfoto.EPassSession.OpenSession().Result;
             Assert.False(GermanEPassfoto.EPassSession.ForceRefreshAuthorizationStatus().Result);
 
@@ -154,7 +160,7 @@ namespace IdPhotos.Tests
 
             GermanEPassfoto.EPassSession.CloseSessionAsync().Wait();
             var closed = Assert.Throws<AggregateException>(() => GermanEPassfoto.EPassSession.ForceRefreshAuthorizationStatus().Result);
-            Assert.StartsWith("KeepAlive", Assert.IsType<GermanEPassfoto.EPassSessionException>(closed.InnerException).Message);
+            Assert.Equal(GermanEPassfoto.EPassSessionError.SessionClosed, Assert.IsType<GermanEPassfoto.EPassSessionException>(closed.InnerException).ErrorType);
         }
 
         /// <summary>

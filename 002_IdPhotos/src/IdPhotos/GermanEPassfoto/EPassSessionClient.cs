@@ -40,9 +40,9 @@ namespace IdPhotos.GermanEPassfoto {
 
 			var response = await client.ExecutePostAsync(restRequest);
 
-			// Transport failures are rethrown as-is before the status check, so callers see the
-			// original exception rather than EPassSessionException.
-			if (response.ErrorException != null) { throw response.ErrorException; }
+			// Transport failures (no status) are rethrown as-is before the status check, so callers
+			// see the original exception rather than EPassSessionException.
+			if (response.StatusCode == 0) { throw response.ErrorException; }
 
 			HandleErrorResponseIfError(response);
 
@@ -60,7 +60,7 @@ namespace IdPhotos.GermanEPassfoto {
 
 			var response = await client.ExecutePatchAsync(restRequest);
 
-			if (response.ErrorException != null) { throw response.ErrorException; }
+			if (response.StatusCode == 0) { throw response.ErrorException; }
 
 			HandleErrorResponseIfError(response);
 		}
@@ -72,11 +72,11 @@ namespace IdPhotos.GermanEPassfoto {
 			var request = new RestRequest($"{EPassfotoUrl}/{sessionId}/keep")
 				.AddHeader("X-AccountId", EPassfotoPublicKey);
 
-			// RestSharp deserializes the body into Data; if that fails, ErrorException is set and
-			// thrown below.
+			// RestSharp deserializes the body into Data; if that fails, the response is unsuccessful
+			// and the status check below throws.
 			var response = await client.ExecuteAsync<EPassSessionKeepResponse>(request);
 
-			if (response.ErrorException != null) { throw response.ErrorException; }
+			if (response.StatusCode == 0) { throw response.ErrorException; }
 
 			HandleErrorResponseIfError(response);
 			return response.Data;
@@ -88,7 +88,7 @@ namespace IdPhotos.GermanEPassfoto {
 
 			var response = await client.ExecutePostAsync(request);
 
-			if (response.ErrorException != null) { throw response.ErrorException; }
+			if (response.StatusCode == 0) { throw response.ErrorException; }
 
 			HandleErrorResponseIfError(response);
 		}
@@ -102,7 +102,7 @@ namespace IdPhotos.GermanEPassfoto {
 
 			var response = await client.ExecutePatchAsync(request);
 
-			if (response.ErrorException != null) { throw response.ErrorException; }
+			if (response.StatusCode == 0) { throw response.ErrorException; }
 
 			HandleErrorResponseIfError(response);
 		}
@@ -115,7 +115,7 @@ namespace IdPhotos.GermanEPassfoto {
 
 			var response = await client.ExecutePatchAsync(request);
 
-			if (response.ErrorException != null) { throw response.ErrorException; }
+			if (response.StatusCode == 0) { throw response.ErrorException; }
 
 			HandleErrorResponseIfError(response);
 		}
@@ -126,7 +126,7 @@ namespace IdPhotos.GermanEPassfoto {
 
 			var response = await client.ExecuteAsync(request);
 
-			if (response.ErrorException != null) { throw response.ErrorException; }
+			if (response.StatusCode == 0) { throw response.ErrorException; }
 
 			HandleErrorResponseIfError(response);
 
@@ -143,7 +143,7 @@ namespace IdPhotos.GermanEPassfoto {
 
 			var response = await client.ExecutePostAsync(request);
 
-			if (response.ErrorException != null) { throw response.ErrorException; }
+			if (response.StatusCode == 0) { throw response.ErrorException; }
 
 			HandleErrorResponseIfError(response);
 		}
