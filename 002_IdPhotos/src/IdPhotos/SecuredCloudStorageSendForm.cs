@@ -391,6 +391,13 @@ namespace IdPhotos
             this.sendButton = new ExSimpleButton();
             this.cancelButton = new ExSimpleButton();
             this.SuspendLayout();
+            // A TextLabel draws its text centred, then the label's own pass draws it again: centred and wrapped alike, the two passes coincide.
+            foreach (TextLabel label in new[] { this.spTitleLabel, this.svProgressInfoLabel, this.validationFailedTitleLabel, this.validationFailedInfoLabel, this.idpVersionLabel,
+                this.idpSubscriptionLabel, this.idpStatusLabel, this.scsSubscriptionLabel, this.scsStatusLabel, this.accountInfoLabel })
+            {
+                label.TextAlign = ContentAlignment.MiddleLeft;
+                label.WordWrap = true;
+            }
             this.spTitleLabel.Text = "Secured cloud storage";
             this.spTitleLabel.Font = new Font("Tahoma", 12F, FontStyle.Bold);
             this.spTitleLabel.Bounds = new Rectangle(12, 9, 536, 24);
