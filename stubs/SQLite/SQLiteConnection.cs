@@ -10,8 +10,6 @@ namespace System.Data.SQLite
     {
         private readonly SqliteConnection inner;
 
-        public SQLiteConnection() : this(string.Empty) { }
-
         public SQLiteConnection(string connectionString)
         {
             inner = new SqliteConnection(connectionString);
@@ -51,27 +49,6 @@ namespace System.Data.SQLite
             if (disposing)
                 inner.Dispose();
             base.Dispose(disposing);
-        }
-    }
-
-    public class SQLiteDataAdapter : DbDataAdapter
-    {
-        public SQLiteDataAdapter() { }
-
-        public SQLiteDataAdapter(DbCommand command)
-        {
-            SelectCommand = command;
-        }
-
-        public SQLiteDataAdapter(string commandText, SQLiteConnection connection)
-        {
-            SelectCommand = connection.CreateCommand();
-            SelectCommand.CommandText = commandText;
-        }
-
-        public SQLiteDataAdapter(string commandText, string connectionString)
-            : this(commandText, new SQLiteConnection(connectionString))
-        {
         }
     }
 }
