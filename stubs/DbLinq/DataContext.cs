@@ -14,7 +14,6 @@ namespace DbLinq.Vendor
 {
     public interface IVendor
     {
-        string VendorName { get; }
     }
 }
 
@@ -22,7 +21,6 @@ namespace DbLinq.Sqlite
 {
     public class SqliteVendor : DbLinq.Vendor.IVendor
     {
-        public string VendorName => "SQLite";
     }
 }
 
@@ -36,14 +34,7 @@ namespace DbLinq.Data.Linq
         public DataContext(IDbConnection connection, DbLinq.Vendor.IVendor vendor)
         {
             this.connection = connection;
-            Vendor = vendor;
         }
-
-        public DataContext(IDbConnection connection) : this(connection, new DbLinq.Sqlite.SqliteVendor()) { }
-
-        public DbLinq.Vendor.IVendor Vendor { get; }
-
-        public IDbConnection Connection => connection;
 
         public Table<T> GetTable<T>() where T : class
         {
@@ -201,8 +192,6 @@ namespace DbLinq.Data.Linq
         private bool KeyEquals(T a, T b) => Keys.Any() && Keys.All(c => Equals(Get(c.Value, a), Get(c.Value, b)));
 
         public void InsertOnSubmit(T entity) => inserts.Add(entity);
-
-        public void DeleteOnSubmit(T entity) => deletes.Add(entity);
 
         public void DeleteAllOnSubmit(IEnumerable<T> entities) => deletes.AddRange(entities.ToList());
 
