@@ -8,8 +8,8 @@
  *    serial number and firmware come from the port name and the library;
  *  - a roll of media holds as many prints as fit on ROLL_MM of paper: remaining prints are that
  *    number less the prints counted (SetCounterP); no prints left means "media end" (status 1);
- *  - the buffer has BUFFER_SLOTS pages, less the pages queued (SetCommand_); a full buffer is
- *    status 4; otherwise the printer is ready (status 0).
+ *  - the buffer has BUFFER_SLOTS pages; no page is queued through this library (the program prints
+ *    through the spooler), so the buffer is free and the printer is ready (status 0) while media remains.
  */
 #include <stdint.h>
 #include <stdio.h>
@@ -32,7 +32,6 @@ struct port {
     char media[16];
     int printed;   /* prints made on this roll */
     int life;      /* prints made by the printer */
-    int queued;    /* pages waiting in the buffer */
 };
 
 static struct port ports[MAX_PORTS];
@@ -110,8 +109,6 @@ int GetStatus(int n)
         return -1;
     if (remaining(p) == 0)
         return 0x0001;
-    if (p->queued >= BUFFER_SLOTS)
-        return 0x0004;
     return 0x0000;
 }
 
@@ -127,30 +124,16 @@ int GetMediaCounter(int n)
     return p ? remaining(p) : -1;
 }
 
-int GetMediaCounter_R(int n) { return GetMediaCounter(n); }
-
 int GetFreeBuffer(int n)
 {
     struct port *p = get(n);
-    return p ? BUFFER_SLOTS - p->queued : -1;
-}
-
-int GetPQTY(int n)
-{
-    struct port *p = get(n);
-    return p ? p->queued : -1;
+    return p ? BUFFER_SLOTS : -1;
 }
 
 int GetCounterL(int n)
 {
     struct port *p = get(n);
     return p ? p->life : -1;
-}
-
-int GetCounterP(int n)
-{
-    struct port *p = get(n);
-    return p ? p->printed : -1;
 }
 
 /* Counts prints made on the loaded roll; going up also counts them on the printer's life. */
@@ -162,26 +145,6 @@ int SetCounterP(int n, int counter)
     if (counter > p->printed)
         p->life += counter - p->printed;
     p->printed = counter;
-    return 0;
-}
-
-/* Queues one page per call; a command length of zero ends the page and frees its slot. */
-int SetCommand_(int n, int cmd, int len)
-{
-    struct port *p = get(n);
-    if (!p)
-        return -1;
-    if (len == 0) {
-        if (p->queued > 0) {
-            p->queued--;
-            p->printed++;
-            p->life++;
-        }
-    } else if (p->queued < BUFFER_SLOTS) {
-        p->queued++;
-    } else {
-        return -1;
-    }
     return 0;
 }
 
@@ -201,14 +164,4 @@ int GetSerialNo(int n, char *out)
 int GetFirmwVersion(int n, char *out)
 {
     return get(n) ? put_text(out, LIBRARY " 1.00") : -1;
-}
-
-int GetSensorInfo(int n, char *out)
-{
-    struct port *p = get(n);
-    char text[64];
-    if (!p)
-        return -1;
-    snprintf(text, sizeof(text), "MEDIA:%s REMAIN:%d", p->media, remaining(p));
-    return put_text(out, text);
 }
