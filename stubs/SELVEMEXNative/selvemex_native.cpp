@@ -1,6 +1,6 @@
 // Stand-in for SELVEMEXNative.dll (the native image/face-detection library the SELVEMEX wrappers import).
 // Built by the build with g++ against Debian's OpenCV (libopencv-dev); the Haar cascades come from opencv-data.
-// Images are handed out as cv::Mat pointers. Calls the photo jobs reach hand on to OpenCV; the rest answer plainly.
+// Images are handed out as cv::Mat pointers. Each call hands on to OpenCV; only the nose, for which opencv-data has no cascade, is placed from the face box.
 #include <opencv2/core.hpp>
 #include <opencv2/imgproc.hpp>
 #include <opencv2/imgcodecs.hpp>
@@ -15,7 +15,6 @@ struct SSize { int w, h; };
 struct SColor { int v0, v1, v2, v3; };
 struct ImageData { int nChannels, alphaChannel, depth, width, height, dataLength; void* data; int widthStep; };
 struct HCDetectResult { int count; SRect rect[10]; int neighbors[10]; };
-struct MinMaxHist { float minValue, maxValue; int minIdx[3], maxIdx[3]; };
 }
 
 static cv::Mat* M(void* p) { return (cv::Mat*)p; }
@@ -36,9 +35,6 @@ static cv::Mat gray(const cv::Mat& m) {
 static cv::CascadeClassifier cFace, cLeftEye, cRightEye, cMouth;
 
 extern "C" {
-bool isSSE2Support() { return true; }
-void dbgGetInfo(char* buf, int len) { if (len > 0) { strncpy(buf, "SELVEMEXNative stand-in over OpenCV " CV_VERSION, len - 1); buf[len - 1] = 0; } }
-
 void* imgLoadFromFile(const char* fileName) {
     cv::Mat m = cv::imread(fileName, cv::IMREAD_COLOR);
     return m.empty() ? nullptr : wrap(m);
@@ -77,17 +73,7 @@ void* imgCvtColor(void* src, int from, int to) {
     if (to != 1) cv::cvtColor(bgr, out, fromBgr[to]); else out = bgr.clone();
     return wrap(out);
 }
-void imgSplitPlans(void* src, void** p0, void** p1, void** p2, void** p3) {
-    std::vector<cv::Mat> pl; cv::split(*M(src), pl);
-    void** outs[4] = { p0, p1, p2, p3 };
-    for (int i = 0; i < 4; i++) *outs[i] = i < (int)pl.size() ? wrap(pl[i]) : nullptr;
-}
-void* imgExtractPlane(void* src, int i) { cv::Mat p; cv::extractChannel(*M(src), p, i); return wrap(p); }
-void imgInjectPlane(void* plane, void* dst, int ch) { cv::insertChannel(*M(plane), *M(dst), ch); }
 void* imgEqualizeHist(void* src) { cv::Mat o; cv::equalizeHist(gray(*M(src)), o); return wrap(o); }
-void* imgEqualizeHistInplace(void* src, SRect r) { cv::Mat s = (*M(src))(roiOf(*M(src), r)); cv::equalizeHist(s, s); return src; }
-void* imgSobel(void* src, int xo, int yo, int ap, double scale, double shift) { cv::Mat o; cv::Sobel(*M(src), o, CV_8U, xo, yo, ap, scale, shift); return wrap(o); }
-void* imgCanny(void* src, double t1, double t2, int ap) { cv::Mat o; cv::Canny(gray(*M(src)), o, t1, t2, ap); return wrap(o); }
 void* imgSmooth(void* src, int type, int s1, int s2, double g1, double g2) {
     cv::Mat o, &m = *M(src);
     if (s2 <= 0) s2 = s1;
@@ -99,19 +85,6 @@ void* imgSmooth(void* src, int type, int s1, int s2, double g1, double g2) {
     }
     return wrap(o);
 }
-void* imgThreshold(void* src, int type, int t, bool optimal) {
-    cv::Mat o; cv::threshold(gray(*M(src)), o, t, 255, type | (optimal ? cv::THRESH_OTSU : 0)); return wrap(o);
-}
-void* imgAdaptiveThreshold(void* src, int at, int tt, int bs, int p1) {
-    cv::Mat o; cv::adaptiveThreshold(gray(*M(src)), o, 255, at, tt, bs, p1); return wrap(o);
-}
-static void* morph(void* img, SRect r, int it, int inplace, bool erode) {
-    cv::Mat& m = *M(img); cv::Mat dst = inplace ? m : m.clone(); cv::Mat part = dst(roiOf(m, r));
-    if (erode) cv::erode(part, part, cv::Mat(), cv::Point(-1, -1), it); else cv::dilate(part, part, cv::Mat(), cv::Point(-1, -1), it);
-    return inplace ? img : wrap(dst);
-}
-void* imgErode(void* img, SRect r, int it, int inplace) { return morph(img, r, it, inplace, true); }
-void* imgDilate(void* img, SRect r, int it, int inplace) { return morph(img, r, it, inplace, false); }
 int imgFloodFill(void* img, void* mask, SPoint seed, SColor c, SColor lo, SColor hi, int mode) {
     int flags = 4 | cv::FLOODFILL_FIXED_RANGE | (mode == 1 ? cv::FLOODFILL_MASK_ONLY | (255 << 8) : 0);
     if (mask) return cv::floodFill(*M(img), *M(mask), cv::Point(seed.x, seed.y), sc(c), nullptr, sc(lo), sc(hi), flags);
@@ -209,93 +182,20 @@ bool hcDetectMouth(void* img, SRect face, SRect* out, int* q) {
     return true;
 }
 
-// Histograms: a cv::Mat of floats of 1..3 dimensions.
-void* hstCalcHist(void* p0, void* p1, void* p2, int b0, int b1, int b2, int min0, int max0, int min1, int max1, int min2, int max2) {
-    std::vector<cv::Mat> planes; std::vector<int> bins, chans; std::vector<float> ranges;
-    void* ps[3] = { p0, p1, p2 }; int bs[3] = { b0, b1, b2 }, mins[3] = { min0, min1, min2 }, maxs[3] = { max0, max1, max2 };
-    for (int i = 0; i < 3 && ps[i]; i++) { planes.push_back(*M(ps[i])); bins.push_back(bs[i]); chans.push_back(i); ranges.push_back((float)mins[i]); ranges.push_back((float)maxs[i] + 1); }
-    const float* rp[3] = { &ranges[0], ranges.size() > 2 ? &ranges[2] : nullptr, ranges.size() > 4 ? &ranges[4] : nullptr };
-    cv::Mat h; cv::calcHist(planes.data(), (int)planes.size(), chans.data(), cv::Mat(), h, (int)planes.size(), bins.data(), rp);
-    return wrap(h);
-}
-void hstReleaseHist(void* h) { delete M(h); }
-void* hstCloneHist(void* h) { return wrap(M(h)->clone()); }
-void hstNormalizeHist(void* h, double factor) { cv::Mat& m = *M(h); double s = cv::sum(m)[0]; if (s > 0) m *= factor / s; }
-void hstGetMinMaxHistValue(void* h, MinMaxHist* d) {
-    double mn, mx; int imn[3] = { 0, 0, 0 }, imx[3] = { 0, 0, 0 };
-    cv::minMaxIdx(*M(h), &mn, &mx, imn, imx);
-    d->minValue = (float)mn; d->maxValue = (float)mx;
-    memcpy(d->minIdx, imn, sizeof imn); memcpy(d->maxIdx, imx, sizeof imx);
-}
-float hstQueryHistValue_1D(void* h, int i) { return M(h)->at<float>(i); }
-float hstQueryHistValue_2D(void* h, int i, int j) { return M(h)->at<float>(i, j); }
-float hstQueryHistValue_3D(void* h, int i, int j, int k) { int idx[3] = { i, j, k }; return M(h)->at<float>(idx); }
-double hstCompareHist(void* a, void* b, int method) { return cv::compareHist(*M(a), *M(b), method); }
-
 // Intrinsics
-int imgVertBinarySum(void* src, SRect r, int pixelThreshold, int inlineThreshold) {
-    cv::Mat m = (*M(src))(roiOf(*M(src), r)); int lines = 0;
-    for (int y = 0; y < m.rows; y++) { int c = 0; for (int x = 0; x < m.cols; x++) if (m.at<uchar>(y, x) >= pixelThreshold) c++; if (c >= inlineThreshold) lines++; }
-    return lines;
-}
-int imgCountNonZero(void* src, SRect r) { return cv::countNonZero(gray((*M(src))(roiOf(*M(src), r)))); }
-int imgSum(void* src, SRect r) { return (int)cv::sum((*M(src))(roiOf(*M(src), r)))[0]; }
 int imgAvg(void* src, SRect r) { return (int)cv::mean((*M(src))(roiOf(*M(src), r)))[0]; }
-SColor imgAvgPerceptual(void* in, void* mask) {
-    cv::Scalar s = mask ? cv::mean(*M(in), *M(mask)) : cv::mean(*M(in));
-    return { (int)s[0], (int)s[1], (int)s[2], (int)s[3] };
-}
-void* imgBitOperation(void* a, void* b, int op) {
-    cv::Mat o;
-    if (op == 0) cv::bitwise_and(*M(a), *M(b), o); else if (op == 1) cv::bitwise_or(*M(a), *M(b), o); else cv::bitwise_xor(*M(a), *M(b), o);
-    return wrap(o);
-}
-void* imgNot(void* src) { cv::Mat o; cv::bitwise_not(*M(src), o); return wrap(o); }
-void* imgAddS(void* img, SRect r, int b, int g, int rr, int inplace) {
-    cv::Mat dst = inplace ? *M(img) : M(img)->clone(); cv::Mat part = dst(roiOf(dst, r));
-    cv::add(part, cv::Scalar(b, g, rr), part); return inplace ? img : wrap(dst);
-}
-void* imgAddWeighted(void* a, double alpha, void* b, double beta, double gamma, SRect r, int inplace) {
-    cv::Mat dst = inplace ? *M(a) : M(a)->clone(); cv::Rect rr = roiOf(dst, r); cv::Mat part = dst(rr);
-    cv::addWeighted(part, alpha, (*M(b))(rr), beta, gamma, part); return inplace ? a : wrap(dst);
-}
-void* imgSub(void* a, void* b, SRect r, int inplace) {
-    cv::Mat dst = inplace ? *M(a) : M(a)->clone(); cv::Rect rr = roiOf(dst, r); cv::Mat part = dst(rr);
-    cv::subtract(part, (*M(b))(rr), part); return inplace ? a : wrap(dst);
-}
 void imgSet(void* img, void* mask, SRect r, int b, int g, int rr) {
     cv::Rect q = roiOf(*M(img), r); cv::Mat part = (*M(img))(q);
     if (mask) part.setTo(cv::Scalar(b, g, rr), (*M(mask))(q)); else part.setTo(cv::Scalar(b, g, rr));
 }
-void* imgScale(void* img, SRect r, double scale, double shift, int inplace) {
-    cv::Mat dst = inplace ? *M(img) : M(img)->clone(); cv::Mat part = dst(roiOf(dst, r));
-    part.convertTo(part, -1, scale, shift); return inplace ? img : wrap(dst);
+void imgDrawEllipseGC(void* img, SRect f, int px, int th) {
+    cv::ellipse(*M(img), cv::RotatedRect(cv::Point2f(f.x + f.w / 2.f, f.y + f.h / 2.f), cv::Size2f((float)f.w, (float)f.h), 0), cv::Scalar(px, px, px), th);
 }
-void imgDrawRect(void* img, SRect f, int b, int g, int r, int th, bool center) {
-    cv::rectangle(*M(img), cv::Rect(f.x, f.y, f.w, f.h), cv::Scalar(b, g, r), th);
-    if (center) cv::circle(*M(img), cv::Point(f.x + f.w / 2, f.y + f.h / 2), 1, cv::Scalar(b, g, r), -1);
-}
-void imgDrawRectGC(void* img, SRect f, int px, int th, bool center) { imgDrawRect(img, f, px, px, px, th, center); }
-void imgDrawEllipse(void* img, SRect f, int b, int g, int r, int th) {
-    cv::ellipse(*M(img), cv::RotatedRect(cv::Point2f(f.x + f.w / 2.f, f.y + f.h / 2.f), cv::Size2f((float)f.w, (float)f.h), 0), cv::Scalar(b, g, r), th);
-}
-void imgDrawEllipseGC(void* img, SRect f, int px, int th) { imgDrawEllipse(img, f, px, px, px, th); }
-void imgDrawLine(void* img, SPoint a, SPoint b, int cb, int cg, int cr, int th) { cv::line(*M(img), cv::Point(a.x, a.y), cv::Point(b.x, b.y), cv::Scalar(cb, cg, cr), th); }
 static void fillPoly(void* img, SPoint* pts, int n, int contours, cv::Scalar c) {
     std::vector<std::vector<cv::Point>> polys(contours > 0 ? contours : 1);
     int per = n / (int)polys.size();
     for (int i = 0; i < n; i++) polys[std::min((int)polys.size() - 1, i / std::max(1, per))].push_back(cv::Point(pts[i].x, pts[i].y));
     cv::fillPoly(*M(img), polys, c);
 }
-void imgFillPoly(void* img, SPoint* pts, int n, int contours, SColor c) { fillPoly(img, pts, n, contours, sc(c)); }
 void imgFillPolyGC(void* img, SPoint* pts, int n, int contours, int px) { fillPoly(img, pts, n, contours, cv::Scalar(px, px, px)); }
-void* imgOverlayImage(void* img, void* overlay, SPoint at) {
-    cv::Mat dst = M(img)->clone(), &o = *M(overlay);
-    cv::Rect r = cv::Rect(at.x, at.y, o.cols, o.rows) & cv::Rect(0, 0, dst.cols, dst.rows);
-    o(cv::Rect(0, 0, r.width, r.height)).copyTo(dst(r));
-    return wrap(dst);
-}
-// No landmark (STASM) model is served by Debian: landmark detection answers that it found nothing.
-bool stasmInitialize(const char* dir, int trace) { return false; }
-bool stasmDetectFace(void* img, SRect roi, int minWidth, void* result) { return false; }
 }
