@@ -34,19 +34,11 @@ namespace DevExpress.LookAndFeel
 
     public class DefaultLookAndFeel : Component
     {
-        public DefaultLookAndFeel() { }
         public DefaultLookAndFeel(IContainer container) { container?.Add(this); }
-        public UserLookAndFeel LookAndFeel { get { return UserLookAndFeel.Default; } }
-    }
-
-    public class ForcedLookAndFeel
-    {
-        public Form MainForm { get; set; }
     }
 
     public static class LookAndFeelHelper
     {
-        public static ForcedLookAndFeel ForcedLookAndFeel { get; } = new ForcedLookAndFeel();
         public static void ForceDefaultLookAndFeelChanged() { }
     }
 }
@@ -68,4 +60,3 @@ namespace DevExpress.Skins
 }
 
 namespace DevExpress.Skins.XtraForm { internal static class NamespaceMarker { } }
-namespace DevExpress.UserSkins { internal static class NamespaceMarker { } }

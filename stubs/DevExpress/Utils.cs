@@ -66,10 +66,6 @@ namespace DevExpress.Utils
         }
     }
 
-    public class SerializableAppearanceObject : AppearanceObject
-    {
-    }
-
     public class ToolTipItem
     {
         public string Text { get; set; }
@@ -111,7 +107,6 @@ namespace DevExpress.Utils
 
     public class DefaultToolTipController : Component
     {
-        public DefaultToolTipController() { }
         public DefaultToolTipController(IContainer container) { container?.Add(this); }
         public ToolTipController DefaultController { get; } = new ToolTipController();
         public bool AllowHtmlText { get { return DefaultController.AllowHtmlText; } set { DefaultController.AllowHtmlText = value; } }
@@ -123,17 +118,11 @@ namespace DevExpress.Utils
     /// <summary>A list of images, like an ImageList without size limits.</summary>
     public class ImageCollection : Component, ISupportInitialize
     {
-        public ImageCollection() { }
         public ImageCollection(IContainer container) { container?.Add(this); }
         public List<Image> Images { get; } = new List<Image>();
         public Size ImageSize { get; set; } = new Size(16, 16);
-        public ImageCollectionStreamer ImageStream { get; set; }
         public void BeginInit() { }
         public void EndInit() { }
-    }
-
-    public class ImageCollectionStreamer
-    {
     }
 }
 
@@ -147,8 +136,6 @@ namespace DevExpress.Utils.Drawing
     public class GraphicsCache : IDisposable
     {
         public void FillRectangle(Brush brush, Rectangle r) { Graphics.FillRectangle(brush, r); }
-        public void FillRectangle(Color color, Rectangle r) { using (var b = new SolidBrush(color)) Graphics.FillRectangle(b, r); }
-        public void DrawString(string s, Font font, Brush brush, Rectangle r, StringFormat format) { Graphics.DrawString(s, font, brush, r, format); }
         public void DrawString(string s, Font font, Brush brush, RectangleF r) { Graphics.DrawString(s, font, brush, r); }
         public void Dispose() { }
         public GraphicsCache(Graphics graphics) { Graphics = graphics; }
@@ -157,7 +144,6 @@ namespace DevExpress.Utils.Drawing
 
     public class ObjectInfoArgs
     {
-        public ObjectInfoArgs() { }
         public ObjectInfoArgs(GraphicsCache cache, Rectangle bounds, ObjectState state) { Cache = cache; Bounds = bounds; State = state; }
         public GraphicsCache Cache { get; set; }
         public Graphics Graphics { get { return Cache?.Graphics; } }
@@ -188,7 +174,6 @@ namespace DevExpress.Utils.Paint { internal static class NamespaceMarker { } }
 namespace DevExpress.Utils.Text { internal static class NamespaceMarker { } }
 namespace DevExpress.Utils.Menu { internal static class NamespaceMarker { } }
 namespace DevExpress.Utils.Commands { internal static class NamespaceMarker { } }
-namespace DevExpress.Utils.Extensions { internal static class NamespaceMarker { } }
 namespace DevExpress.Utils.Serializing { internal static class NamespaceMarker { } }
 namespace DevExpress.Data
 {

@@ -20,16 +20,11 @@ namespace DevExpress.XtraBars
         public void EndInit() { }
         public BarManager(IContainer container) { container?.Add(this); }
         public Control Form { get; set; }
-        public Bar StatusBar { get; set; }
         public BarDockControls DockControls { get; } = new BarDockControls();
         public List<BarItem> Items { get; } = new List<BarItem>();
     }
 
     public class BarDockControls : List<BarDockControl>
-    {
-    }
-
-    public class Bar
     {
     }
 
@@ -61,7 +56,7 @@ namespace DevExpress.XtraBars
         internal virtual ToolStripMenuItem CreateMenuItem()
         {
             var mi = new ToolStripMenuItem();
-            mi.Click += (s, e) => { if (!(this is BarSubItem)) ItemClick?.Invoke(this, new ItemClickEventArgs(this, null)); };
+            mi.Click += (s, e) => { if (!(this is BarSubItem)) ItemClick?.Invoke(this, new ItemClickEventArgs(this)); };
             views.Add(mi);
             Update();
             return mi;
@@ -89,8 +84,6 @@ namespace DevExpress.XtraBars
         readonly List<BarItem> items = new List<BarItem>();
         readonly ToolStripItemCollection menu;
         internal BarItemLinkCollection(ToolStripItemCollection menu) { this.menu = menu; }
-        public int Count { get { return items.Count; } }
-        public BarItem this[int index] { get { return items[index]; } }
         public void Add(BarItem item) { Add(item, false); }
         public void Add(BarItem item, bool beginGroup)
         {
@@ -141,21 +134,16 @@ namespace DevExpress.XtraBars
 
     public class ItemClickEventArgs : EventArgs
     {
-        public ItemClickEventArgs(BarItem item, object link) { Item = item; Link = link; }
+        public ItemClickEventArgs(BarItem item) { Item = item; }
         public BarItem Item { get; }
-        public object Link { get; }
     }
 
     public delegate void ItemClickEventHandler(object sender, ItemClickEventArgs e);
 
     /// <summary>A panel shown as a popup.</summary>
-    public class PopupControlContainer : DevExpress.XtraEditors.PanelControl, ISupportInitialize
+    public class PopupControlContainer : DevExpress.XtraEditors.PanelControl
     {
-        public PopupControlContainer() { }
         public PopupControlContainer(IContainer container) { container?.Add(this); }
-        public void HidePopup() { Visible = false; }
-        public void BeginInit() { }
-        public void EndInit() { }
     }
 }
 
@@ -187,7 +175,6 @@ namespace DevExpress.XtraBars.Ribbon
     public partial class ApplicationMenu : Component, ISupportInitialize
     {
         readonly ContextMenuStrip menu = new ContextMenuStrip();
-        public ApplicationMenu() : this(null) { }
         public ApplicationMenu(IContainer container)
         {
             container?.Add(this);

@@ -44,15 +44,10 @@ namespace DevExpress.XtraEditors
     public static class XtraMessageBox
     {
         public static DialogResult Show(string text) { return MessageBox.Show(text); }
-        public static DialogResult Show(string text, string caption) { return MessageBox.Show(text, caption); }
-        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons) { return MessageBox.Show(text, caption, buttons); }
         public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) { return MessageBox.Show(text, caption, buttons, icon); }
         public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton) { return MessageBox.Show(text, caption, buttons, icon, defaultButton); }
         public static DialogResult Show(IWin32Window owner, string text) { return MessageBox.Show(owner, text); }
-        public static DialogResult Show(IWin32Window owner, string text, string caption) { return MessageBox.Show(owner, text, caption); }
-        public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons) { return MessageBox.Show(owner, text, caption, buttons); }
         public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) { return MessageBox.Show(owner, text, caption, buttons, icon); }
-        public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton) { return MessageBox.Show(owner, text, caption, buttons, icon, defaultButton); }
     }
 
     /// <summary>A button that draws itself through the painter its view info gives, or as a plain button when there is none.</summary>
@@ -519,8 +514,6 @@ namespace DevExpress.XtraEditors
         RepositoryItemProgressBar properties;
         public RepositoryItemProgressBar Properties { get { return properties ?? (properties = new RepositoryItemProgressBar(this)); } }
         public int Position { get { return Value; } set { Value = Math.Max(Minimum, Math.Min(Maximum, value)); if (Properties.ShowTitle) Invalidate(); } }
-        public object EditValue { get { return Position; } set { Position = Convert.ToInt32(value ?? 0); } }
-        public string ToolTip { get; set; }
         public void PerformStep() { Position += Step; }
 
         protected override void WndProc(ref Message m)
@@ -555,7 +548,6 @@ namespace DevExpress.XtraEditors
         public event EventHandler EditValueChanged;
         public RepositoryItemTrackBar Properties { get { return properties ?? (properties = CreateProperties()); } }
         internal virtual RepositoryItemTrackBar CreateProperties() { return new RepositoryItemTrackBar(this); }
-        public object EditValue { get { return Value; } set { Value = Math.Max(Minimum, Math.Min(Maximum, Convert.ToInt32(value ?? 0))); } }
     }
 
     public class ZoomTrackBarControl : TrackBarControl
@@ -584,7 +576,6 @@ namespace DevExpress.XtraEditors
             SetStyle(ControlStyles.ResizeRedraw, true);
         }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
         public new BorderStyles BorderStyle { get { return borderStyle; } set { borderStyle = value; Invalidate(); } }
         protected override void OnPaint(PaintEventArgs e)
         {
@@ -629,9 +620,6 @@ namespace DevExpress.XtraEditors
 
     public class XtraScrollableControl : ScrollableControl
     {
-        public XtraScrollableControl() { AutoScroll = true; }
-        public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
     }
 
     public class SplitContainerControl : SplitContainer
@@ -666,7 +654,6 @@ namespace DevExpress.XtraEditors
         public override Color BackColor { get { return base.BackColor; } set { base.BackColor = Color.FromArgb(255, value); } }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public int ItemCount { get { return Items.Count; } }
-        public new BorderStyles BorderStyle { get { return base.BorderStyle == System.Windows.Forms.BorderStyle.None ? BorderStyles.NoBorder : BorderStyles.Default; } set { base.BorderStyle = value == BorderStyles.NoBorder ? System.Windows.Forms.BorderStyle.None : System.Windows.Forms.BorderStyle.FixedSingle; } }
 
         ListBoxDrawItemEventHandler drawItem;
         public new event ListBoxDrawItemEventHandler DrawItem
@@ -690,7 +677,6 @@ namespace DevExpress.XtraEditors
     {
         readonly DrawItemEventArgs e;
         public ListBoxDrawItemEventArgs(DrawItemEventArgs e, object item) { this.e = e; Item = item; Cache = new GraphicsCache(e.Graphics); }
-        public Graphics Graphics { get { return e.Graphics; } }
         public GraphicsCache Cache { get; }
         public Rectangle Bounds { get { return e.Bounds; } }
         public int Index { get { return e.Index; } }
@@ -763,22 +749,15 @@ namespace DevExpress.XtraEditors.Controls
 
     public class EditorButton
     {
-        public EditorButton() : this(ButtonPredefines.Ellipsis) { }
         public EditorButton(ButtonPredefines kind) { Kind = kind; }
-        public EditorButton(ButtonPredefines kind, string caption, int width, bool enabled, bool visible, bool isLeft, ImageLocation imageLocation, Image image, KeyShortcut shortcut, AppearanceObject appearance, string toolTip, object tag, SuperToolTip superTip, bool enableImageTransparency)
-        {
-            Kind = kind; Caption = caption; Visible = visible; Image = image; Tag = tag;
-        }
         public ButtonPredefines Kind { get; set; }
         public string Caption { get; set; } = "";
         public bool Visible { get; set; } = true;
         public Image Image { get; set; }
-        public object Tag { get; set; }
     }
 
     public class RadioGroupItem
     {
-        public RadioGroupItem() { }
         public RadioGroupItem(object value, string description) { Value = value; Description = description; }
         public object Value { get; set; }
         public string Description { get; set; }
@@ -786,16 +765,14 @@ namespace DevExpress.XtraEditors.Controls
 
     public class ButtonPressedEventArgs : EventArgs
     {
-        public ButtonPressedEventArgs(EditorButton button) { Button = button; }
-        public EditorButton Button { get; }
+        public ButtonPressedEventArgs(EditorButton button) { }
     }
 
     public delegate void ButtonPressedEventHandler(object sender, ButtonPressedEventArgs e);
 
     public class CloseUpEventArgs : EventArgs
     {
-        public CloseUpEventArgs(object value) { Value = value; }
-        public object Value { get; set; }
+        public CloseUpEventArgs(object value) { }
     }
 
     public delegate void CloseUpEventHandler(object sender, CloseUpEventArgs e);
@@ -925,14 +902,12 @@ namespace DevExpress.XtraEditors.Repository
         internal RepositoryItemTextEdit(Control owner) : base(owner) { }
         public int MaxLength { get { return (Editor as TextBoxBase)?.MaxLength ?? 0; } set { if (Editor is TextBoxBase t) t.MaxLength = value == 0 ? 32767 : value; } }
         public string NullText { get; set; }
-        public FormatInfo DisplayFormat { get; } = new FormatInfo();
     }
 
     public class RepositoryItemMemoEdit : RepositoryItemTextEdit
     {
         internal RepositoryItemMemoEdit(Control owner) : base(owner) { }
         public ScrollBars ScrollBars { get { return ((TextBox)Editor).ScrollBars; } set { ((TextBox)Editor).ScrollBars = value; } }
-        public bool WordWrap { get { return ((TextBox)Editor).WordWrap; } set { ((TextBox)Editor).WordWrap = value; } }
     }
 
     public class EditorButtonCollection : CollectionBase
@@ -968,7 +943,6 @@ namespace DevExpress.XtraEditors.Repository
     {
         internal RepositoryItemPopupContainerEdit(Control owner) : base(owner) { }
         public PopupContainerControl PopupControl { get; set; }
-        public KeyShortcut CloseUpKey { get; set; }
     }
 
     /// <summary>The items of a combo box, kept in the Windows Forms combo box it belongs to.</summary>
@@ -977,7 +951,6 @@ namespace DevExpress.XtraEditors.Repository
         readonly IList items;
         internal ComboBoxItemCollection(IList items) { this.items = items; }
         public int Count { get { return items.Count; } }
-        public object this[int index] { get { return items[index]; } set { items[index] = value; } }
         public int Add(object item) { return items.Add(item); }
         public void AddRange(IEnumerable values) { foreach (var v in values) items.Add(v); }
         public void Clear() { items.Clear(); }
@@ -991,7 +964,6 @@ namespace DevExpress.XtraEditors.Repository
         internal RepositoryItemComboBox(Control owner) : base(owner) { Items = new ComboBoxItemCollection(Combo.Items); }
         ComboBox Combo { get { return Editor as ComboBox; } }
         public ComboBoxItemCollection Items { get; }
-        public int DropDownRows { get { return Combo?.MaxDropDownItems ?? 7; } set { if (Combo != null) Combo.MaxDropDownItems = Math.Max(1, value); } }
         public bool Sorted { get { return Combo?.Sorted ?? false; } set { if (Combo != null) Combo.Sorted = value; } }
     }
 
@@ -1019,7 +991,6 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemCheckEdit : RepositoryItem
     {
-        public RepositoryItemCheckEdit() { }
         internal RepositoryItemCheckEdit(Control owner) : base(owner) { }
         public string Caption { get { return Editor?.Text; } set { if (Editor != null) Editor.Text = value; } }
         public bool AutoWidth { get; set; }
@@ -1044,7 +1015,6 @@ namespace DevExpress.XtraEditors.Repository
         public RepositoryItemProgressBar() { }
         internal RepositoryItemProgressBar(ProgressBar owner) : base(owner) { }
         ProgressBar Bar { get { return Owner as ProgressBar; } }
-        public int Minimum { get { return Bar?.Minimum ?? 0; } set { if (Bar != null) Bar.Minimum = value; } }
         public int Maximum { get { return Bar?.Maximum ?? 100; } set { if (Bar != null) Bar.Maximum = value; } }
         public int Step { get { return Bar?.Step ?? 10; } set { if (Bar != null) Bar.Step = value; } }
         public bool ShowTitle { get; set; }
@@ -1057,9 +1027,6 @@ namespace DevExpress.XtraEditors.Repository
     public class RepositoryItemMarqueeProgressBar : RepositoryItem
     {
         internal RepositoryItemMarqueeProgressBar(ProgressBar owner) : base(owner) { }
-        public bool ShowTitle { get; set; }
-        public Color StartColor { get; set; }
-        public Color EndColor { get; set; }
         public ProgressAnimationMode ProgressAnimationMode { get; set; }
     }
 
@@ -1085,12 +1052,9 @@ namespace DevExpress.XtraEditors.ViewInfo
         /// <summary>A button's view info is its view info from construction on, so CreateViewInfo may read it while setting it up.</summary>
         public BaseStyleControlViewInfo(Control owner)
         {
-            OwnerControl = owner;
             if (owner is SimpleButton b && b.viewInfo == null) b.viewInfo = this;
         }
-        internal Control OwnerControl { get; }
-        public Rectangle Bounds { get; private set; }
-        public virtual void CalcViewInfo() { Bounds = OwnerControl.ClientRectangle; }
+        public virtual void CalcViewInfo() { }
     }
 
     public class SimpleButtonViewInfo : BaseStyleControlViewInfo
@@ -1186,7 +1150,6 @@ namespace DevExpress.XtraEditors.DXErrorProvider
     public class DXErrorProvider : Component
     {
         readonly ErrorProvider provider = new ErrorProvider();
-        public DXErrorProvider() { }
         public DXErrorProvider(IContainer container) { container?.Add(this); }
         public ContainerControl ContainerControl { get { return provider.ContainerControl; } set { provider.ContainerControl = value; } }
         public void SetError(Control control, string text) { provider.SetError(control, text); }
@@ -1196,5 +1159,4 @@ namespace DevExpress.XtraEditors.DXErrorProvider
 
 namespace DevExpress.XtraEditors.Filtering { internal static class NamespaceMarker { } }
 namespace DevExpress.XtraEditors.Internal { internal static class NamespaceMarker { } }
-namespace DevExpress.XtraEditors.Localization { internal static class NamespaceMarker { } }
 namespace DevExpress.XtraEditors.Registrator { internal static class NamespaceMarker { } }

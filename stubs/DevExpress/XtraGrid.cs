@@ -49,11 +49,6 @@ namespace DevExpress.XtraGrid
             set { mainView = value; if (value != null) value.GridControl = this; Bind(); }
         }
 
-        public void RefreshDataSource()
-        {
-            Bind();
-        }
-
         // Designers set the columns up after MainView and DataSource: bind again once shown.
         protected override void OnHandleCreated(EventArgs e) { base.OnHandleCreated(e); Bind(); }
 
@@ -198,7 +193,6 @@ namespace DevExpress.XtraGrid.Views.Grid
 
     public class GridOptionsView
     {
-        public bool ShowGroupPanel { get; set; } = true;
         public ShowFilterPanelMode ShowFilterPanelMode { get; set; }
         public bool ShowAutoFilterRow { get; set; }
         public bool EnableAppearanceEvenRow { get; set; }
@@ -218,7 +212,6 @@ namespace DevExpress.XtraGrid.Views.Grid
     public class GridColumnCollection : CollectionBase
     {
         public GridColumn this[int index] { get { return (GridColumn)List[index]; } }
-        public int Add(GridColumn column) { return List.Add(column); }
         public void AddRange(GridColumn[] columns) { foreach (var c in columns) List.Add(c); }
     }
 
@@ -228,7 +221,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         GridControl grid;
 
         public GridView() { }
-        public GridView(GridControl grid) { GridControl = grid; }
 
         public event EventHandler Click;
         public event EventHandler DoubleClick;
@@ -260,11 +252,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public List<StyleFormatCondition> FormatConditions { get; } = new List<StyleFormatCondition>();
         public string ActiveFilterString { get; set; }
         public DrawFocusRectStyle FocusRectStyle { get; set; }
-        public int GroupCount { get { return 0; } }
-        public int LevelIndent { get; set; }
-        public int PreviewIndent { get; set; }
-        public int RowSeparatorHeight { get; set; }
-        public int RowHeight { get { return Grid?.RowTemplate.Height ?? 0; } set { if (Grid != null && value > 0) Grid.RowTemplate.Height = value; } }
         public int DataRowCount { get { return Grid?.Rows.Count ?? 0; } }
 
         public int FocusedRowHandle
@@ -295,9 +282,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             return Grid == null ? new int[0] : Grid.SelectedRows.Cast<DataGridViewRow>().Select(r => r.Index).OrderBy(i => i).ToArray();
         }
-
-        public void MoveNext() { FocusedRowHandle = FocusedRowHandle + 1; }
-        public void MovePrev() { FocusedRowHandle = FocusedRowHandle - 1; }
         public void RefreshData() { Grid?.Refresh(); }
 
         internal void ApplyAppearance()
@@ -332,8 +316,6 @@ namespace DevExpress.XtraGrid.Views.Grid
     }
 }
 
-namespace DevExpress.XtraGrid.Views.Grid.ViewInfo { internal static class NamespaceMarker { } }
-
 namespace DevExpress.XtraGrid.Columns
 {
     public enum AutoFilterCondition { Default, Like, Equals, Contains }
@@ -342,16 +324,11 @@ namespace DevExpress.XtraGrid.Columns
     {
         public bool AllowEdit { get; set; } = true;
         public bool ReadOnly { get; set; }
-        public bool AllowMove { get; set; } = true;
-        public bool AllowIncrementalSearch { get; set; } = true;
     }
 
     public class OptionsColumnFilter
     {
-        public bool ImmediateUpdateAutoFilter { get; set; } = true;
         public AutoFilterCondition AutoFilterCondition { get; set; }
-        public bool AllowFilter { get; set; } = true;
-        public bool AllowAutoFilter { get; set; } = true;
     }
 
     /// <summary>A column of a grid view: the field shown and its caption.</summary>

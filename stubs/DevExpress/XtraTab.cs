@@ -14,7 +14,6 @@ namespace DevExpress.XtraTab
 
     public class TabAppearance
     {
-        public AppearanceObject Tab { get; } = new AppearanceObject();
         public AppearanceObject PageClient { get; } = new AppearanceObject();
     }
 
@@ -24,7 +23,6 @@ namespace DevExpress.XtraTab
         readonly List<TabPage> order = new List<TabPage>();
         public void BeginInit() { }
         public void EndInit() { }
-        TabPage previous;
         DefaultBoolean showTabHeader = DefaultBoolean.Default;
 
         public event TabPageChangedEventHandler SelectedPageChanged;
@@ -69,7 +67,7 @@ namespace DevExpress.XtraTab
 
         protected override void OnSelecting(TabControlCancelEventArgs e)
         {
-            var args = new TabPageChangingEventArgs(previous as XtraTabPage, e.TabPage as XtraTabPage);
+            var args = new TabPageChangingEventArgs(e.TabPage as XtraTabPage);
             SelectedPageChanging?.Invoke(this, args);
             e.Cancel = args.Cancel;
             base.OnSelecting(e);
@@ -78,8 +76,7 @@ namespace DevExpress.XtraTab
         protected override void OnSelectedIndexChanged(EventArgs e)
         {
             base.OnSelectedIndexChanged(e);
-            var prev = previous; previous = SelectedTab;
-            SelectedPageChanged?.Invoke(this, new TabPageChangedEventArgs(prev as XtraTabPage, SelectedTab as XtraTabPage));
+            SelectedPageChanged?.Invoke(this, new TabPageChangedEventArgs(SelectedTab as XtraTabPage));
         }
     }
 
@@ -88,21 +85,17 @@ namespace DevExpress.XtraTab
         bool pageVisible = true;
         internal XtraTabControl Owner { get; set; }
         public bool PageVisible { get { return pageVisible; } set { pageVisible = value; Owner?.SetPageVisible(this, value); } }
-        public bool PageEnabled { get { return Enabled; } set { Enabled = value; } }
-        public Image Image { get; set; }
     }
 
     public class TabPageChangedEventArgs : EventArgs
     {
-        public TabPageChangedEventArgs(XtraTabPage prevPage, XtraTabPage page) { PrevPage = prevPage; Page = page; }
-        public XtraTabPage PrevPage { get; }
+        public TabPageChangedEventArgs(XtraTabPage page) { Page = page; }
         public XtraTabPage Page { get; }
     }
 
     public class TabPageChangingEventArgs : CancelEventArgs
     {
-        public TabPageChangingEventArgs(XtraTabPage prevPage, XtraTabPage page) { PrevPage = prevPage; Page = page; }
-        public XtraTabPage PrevPage { get; }
+        public TabPageChangingEventArgs(XtraTabPage page) { Page = page; }
         public XtraTabPage Page { get; }
     }
 
@@ -161,8 +154,6 @@ namespace DevExpress.XtraTabbedMdi
 
         public event EventHandler SelectedPageChanged;
         public event MdiTabPageEventHandler PageRemoved;
-
-        public XtraTabbedMdiManager() : this(null) { }
         public XtraTabbedMdiManager(IContainer container)
         {
             container?.Add(this);
