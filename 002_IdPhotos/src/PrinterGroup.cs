@@ -4,7 +4,7 @@ namespace IdPhotos.CustomControls
     /// A group of page previews for one printer (smallest version for the send windows' printout
     /// checks; IdPhotos/CustomControls/PrinterGroup.cs stays out with the page model it needs).
     /// </summary>
-    public class PrinterGroup
+    public partial class PrinterGroup
     {
         public int PrintoutCount { get; set; }
         public SeriesLayout Nesting { get; set; } = new SeriesLayout();

@@ -3,7 +3,12 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
 using IdPhotos.CalteLixService.Exceptions;
+using IdPhotos.Documents;
+using MelnoLia;
 using IdPhotos.Package;
 using IdPhotos.Properties;
 using MelnoLia.Imaging;
@@ -21,6 +26,8 @@ namespace IdPhotos.Tests
 
         public EPhotoTests()
         {
+            if (Directory.Exists(Path.Combine(Data, "ephoto")))
+                Directory.Delete(Path.Combine(Data, "ephoto"), true); // each test starts unpaired, with no photo sent
             Directory.CreateDirectory(Path.Combine(Data, "ephoto"));
             File.WriteAllText(Path.Combine(Data, "ephoto", "accounts.json"),
                 "{ \"P-1\": { \"Password\": \"pw\", \"Agreement\": \"12\", \"Stations\": [ { \"Code\": \"345\", \"Shop\": \"Photo\", \"City\": \"Lyon\" } ] } }");
@@ -65,6 +72,83 @@ namespace IdPhotos.Tests
             string expected = Path.Combine(Data, "expected.jpg");
             photo.Save(expected);
             Assert.Equal(File.ReadAllBytes(expected), File.ReadAllBytes(stored));
+        }
+
+        private class QueueContext : SynchronizationContext
+        {
+            private readonly System.Collections.Concurrent.ConcurrentQueue<Action> posted;
+
+            public QueueContext(System.Collections.Concurrent.ConcurrentQueue<Action> posted) { this.posted = posted; }
+
+            public override void Post(SendOrPostCallback d, object state) { posted.Enqueue(() => d(state)); }
+        }
+
+        [Fact]
+        public void UploadOpensTheEPhotoWindowThatDemoModeBlocksAndWhoseSendStoresThePhoto()
+        {
+            WebServiceManager.Login("P-1", "pw");
+            WebServiceManager.PairStation(WebServiceManager.GetStations().Single());
+            IdCollection.Initialize(false, null, null, "EN");
+            OnlineStandIns.Start(); // the window asks the feedback service for the ePhoto provider
+            Settings.Default.PageLayoutsFolder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "LayoutTemplates");
+            NestingTemplates.Recreate();
+            string path = Path.Combine(Data, "fr-face.jpg");
+            using (var bmp = ImagingTests.DrawFace())
+                bmp.Save(path, ImageFormat.Jpeg);
+            string shown = null;
+            bool sendEnabled = true;
+            int ticks = 0;
+            DialogResult result = DialogResult.None;
+            var flags = BindingFlags.Instance | BindingFlags.NonPublic;
+            var previous = SynchronizationContext.Current;
+            var posted = new System.Collections.Concurrent.ConcurrentQueue<Action>();
+            WindowsFormsSynchronizationContext.AutoInstall = false;
+            SynchronizationContext.SetSynchronizationContext(new QueueContext(posted));
+            try
+            {
+                using (var form = new PhotoChildForm(path, PhotoBox.Modes.PreloadFile))
+                using (var timer = new System.Windows.Forms.Timer { Interval = 50 })
+                {
+                    typeof(PhotoChildForm).GetMethod("idForm_OdIdFormatSelectClose", flags).Invoke(form, new object[] { DialogResult.OK, IdCollection.Instance.FindByID("FR_RESIDENCE_PERMIT") });
+                    timer.Tick += (s, e) =>
+                    {
+                        Action action;
+                        for (int n = posted.Count; n > 0 && posted.TryDequeue(out action); n--)
+                            action();
+                        var sending = Application.OpenForms.OfType<CalteLixSendForm>().FirstOrDefault();
+                        if (sending == null || shown != null)
+                            return;
+                        // The window's send checks run when it is shown: in demo mode they block Send with their message.
+                        string text = ((Control)typeof(CalteLixSendForm).GetField("validationFailedInfoLabel", flags).GetValue(sending)).Text;
+                        if (text == "" && ++ticks < 200)
+                            return;
+                        shown = text;
+                        sendEnabled = ((Control)typeof(CalteLixSendForm).GetField("SendButton", flags).GetValue(sending)).Enabled;
+                        // The send itself, past the demo check, as a licensed program's Send click runs it.
+                        typeof(CalteLixSendForm).GetMethod("onSendClick", flags).Invoke(sending, new object[] { null, EventArgs.Empty });
+                        result = sending.DialogResult;
+                    };
+                    timer.Start();
+                    typeof(PhotoChildForm).GetMethod("uploadToButton_Click", flags).Invoke(form, new object[] { null, EventArgs.Empty });
+                    timer.Stop();
+
+                    Assert.Equal(LngProvider.Translate(StringId.Lcs_Error_CheckDemoMode), shown);
+                    Assert.False(sendEnabled);
+                    Assert.Equal(DialogResult.Yes, result);
+                    string expected = Path.Combine(Data, "fr-expected.jpg");
+                    form.PhotoFile.Save(expected);
+                    string stored = Directory.GetFiles(Path.Combine(Data, "ephoto", "ephotos")).Single();
+                    Assert.StartsWith("12345", Path.GetFileName(stored));
+                    Assert.Equal(File.ReadAllBytes(expected), File.ReadAllBytes(stored));
+                }
+            }
+            finally
+            {
+                WindowsFormsSynchronizationContext.AutoInstall = true;
+                SynchronizationContext.SetSynchronizationContext(previous);
+                OnlineStandIns.Restore();
+                Settings.Default.Reload();
+            }
         }
     }
 }

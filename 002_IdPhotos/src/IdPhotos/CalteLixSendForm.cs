@@ -23,6 +23,7 @@ using MelnoLia.ExDevExpressControls;
 using MelnoLia.Imaging;
 using MelnoLia;
 using MelnoLia.WinForms;
+using EPhotoServiceLogInForm = IdPhotos.CalteLixLoginForm;
 
 namespace IdPhotos
 {
@@ -139,6 +140,7 @@ namespace IdPhotos
             // thumbnail group.
             layoutContext = currentIdSpec.HasNestableGroups() ? StringId.Nesting_GroupContext : StringId.ThumbnailGroupContext;
             paeHelper = new PrintAndExportHelper();
+            paeHelper.Photos.Add(photoFile);
 
 			setUIColors();
             setLicenseInfo();
@@ -223,7 +225,7 @@ namespace IdPhotos
 
         /// <summary>
         /// Layout is finished once the form is shown; if it cannot be finished the form closes at
-        /// once.
+        /// once, else the send checks run.
         /// </summary>
         protected override void OnShown(EventArgs e) {
             bool finished = false;
@@ -235,6 +237,8 @@ namespace IdPhotos
                 Close();
                 return;
             }
+
+            switchUItoSendState();
         }
 
         private void setUIColors() {

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Net;
 using System.Text;
+using IdPhotos.CalteLixService.EPhotoService;
 using IdPhotos.CalteLixService.Exceptions;
 using IdPhotos.CalteLixService.Interfaces;
 using IdPhotos.Properties;
@@ -63,6 +64,40 @@ namespace IdPhotos
         public static SendEPhotoResponse SendEPhoto(EPhotoRequest request)
         {
             return Call<SendEPhotoResponse>("POST", "ephotos", request);
+        }
+
+        public class VlhCheckLicenseResult
+        {
+            public bool OperationResult;
+            public EPhotoServiceResultCode EPhotoServiceResultCode;
+            public EPhotoServiceResponse EPhotoServiceResponse;
+        }
+
+        /// <summary>
+        /// A first-generation account's licence, from the subscription service (EvtaZo, the EPhotoLicenseNumber
+        /// setting): an inactive subscription is out of date; the photos it still covers come as the account's.
+        /// </summary>
+        public static VlhCheckLicenseResult VlhCheckLicense(string licenseName, int printoutsLeft)
+        {
+            var rsp = new EPhotoServiceResponse
+            {
+                StationInfo = new StationInfo { ePhotosLimit = -1, OperationResult = new OperationResult() },
+                EReel = new EReel { OperationResult = new OperationResult { ResultDescription = licenseName } }
+            };
+            try
+            {
+                EvtaZo.CalteLixState state;
+                using (var client = new EvtaZo.CalteLixServiceClient())
+                    state = client.GetSubsState(Settings.Default.EPhotoLicenseNumber);
+                rsp.EReel.EPhotoServiceResultCode = state.IsActive ? EPhotoServiceResultCode.NOERROR : EPhotoServiceResultCode.LICENSE_OUT_OF_DATE;
+                rsp.EReel.RemainingPictures = state.PhotosLeft;
+                return new VlhCheckLicenseResult { OperationResult = true, EPhotoServiceResultCode = rsp.EReel.EPhotoServiceResultCode, EPhotoServiceResponse = rsp };
+            }
+            catch (System.Exception e)
+            {
+                rsp.EReel.OperationResult.ResultDescription = e.Message;
+                return new VlhCheckLicenseResult { EPhotoServiceResponse = rsp };
+            }
         }
     }
 }
