@@ -249,7 +249,7 @@ namespace IdPhotos
             // 
             // CalteLixLoginForm
             //         
-            this.ClientSize = new System.Drawing.Size(645, 380);
+            this.ClientSize = new System.Drawing.Size(1057, 771);
             this.Controls.Add(this.providerInfo);
             this.Controls.Add(this.LoginPanel);
             this.Margin = new System.Windows.Forms.Padding(4, 4, 4, 4);

@@ -846,6 +846,7 @@ namespace IdPhotos
             tryAgainButton.Text = buttonText;
 
             svProgressPanel.Visible = false;
+            navigationPanel.Enabled = true; // the progress panel disabled it; the failure panel's button must be clickable
             infoPanel.Visible = false;
 
             lngi_vaildationFailedPanel.Visible = true;
@@ -1053,7 +1054,7 @@ namespace IdPhotos
             svDXProgressPanelForDark_lngi.Visible = false;
             svDXProgressPanelForLight_lngi.Visible = false;
 
-            lngi_vaildationFailedPanel.Visible = false;
+            // A failure panel shown before stays above the account panel.
             infoPanel.Visible = true;
         }
 

@@ -7,7 +7,7 @@ namespace IdPhotos.Properties
 {
 	/// <summary>
 	/// The French ePhoto send window's settings: the photos the account still covers (int.MaxValue: no limit),
-	/// the signed-in account and paired station, the layout chosen last, the modes it checks.
+	/// the signed-in account and paired station (none: empty ones), the layout chosen last, the modes it checks.
 	/// </summary>
 	internal sealed partial class Settings
 	{
@@ -33,10 +33,10 @@ namespace IdPhotos.Properties
 		public string EPhotoLicenseNumber { get { return (string)this["EPhotoLicenseNumber"]; } set { this["EPhotoLicenseNumber"] = value; } }
 
 		[UserScopedSetting, SettingsProvider(typeof(PTSettingsProvider))]
-		public EPhotoCredential EPhotoCredential { get { return (EPhotoCredential)this["EPhotoCredential"]; } set { this["EPhotoCredential"] = value; } }
+		public EPhotoCredential EPhotoCredential { get { return (EPhotoCredential)this["EPhotoCredential"] ?? (EPhotoCredential = new EPhotoCredential()); } set { this["EPhotoCredential"] = value; } }
 
 		[UserScopedSetting, SettingsProvider(typeof(PTSettingsProvider))]
-		public StationInfo EPhotoV2StationInfo { get { return (StationInfo)this["EPhotoV2StationInfo"]; } set { this["EPhotoV2StationInfo"] = value; } }
+		public StationInfo EPhotoV2StationInfo { get { return (StationInfo)this["EPhotoV2StationInfo"] ?? (EPhotoV2StationInfo = new StationInfo()); } set { this["EPhotoV2StationInfo"] = value; } }
 
 		[UserScopedSetting, DefaultSettingValue("False"), SettingsProvider(typeof(PTSettingsProvider))]
 		public bool PreviewMode { get { return (bool)this["PreviewMode"]; } set { this["PreviewMode"] = value; } }

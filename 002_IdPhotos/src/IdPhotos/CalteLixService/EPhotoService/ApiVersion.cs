@@ -15,7 +15,7 @@ namespace IdPhotos.CalteLixService.EPhotoService
 
         public bool SavedAccountIsInvalid
         {
-            get { return Properties.Settings.Default.EPhotoCredential == null; }
+            get { return string.IsNullOrEmpty(Properties.Settings.Default.EPhotoCredential.Username); }
         }
     }
 }

@@ -94,7 +94,7 @@ namespace IdPhotos.CalteLixService.EPhotoService
         public static EPhotozResponse StandardEPhotozGet()
         {
             var station = Settings.Default.EPhotoV2StationInfo;
-            if (station == null || StandardGetAuthorizationState().Failed)
+            if (string.IsNullOrEmpty(station.StationCode) || StandardGetAuthorizationState().Failed)
                 return new EPhotozResponse { Failed = true };
             var reel = new EReel { OperationResult = new OperationResult(), RemainingPictures = Settings.Default.FrancePrintoutsLeft };
             return new EPhotozResponse { EPhotoServiceResponse = new EPhotoServiceResponse { StationInfo = station, EReel = reel } };

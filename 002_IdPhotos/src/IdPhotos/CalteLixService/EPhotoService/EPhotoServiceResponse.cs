@@ -35,7 +35,7 @@ namespace IdPhotos.CalteLixService.EPhotoService
 
         public string StationCode { get; set; }
 
-        public System.Collections.Generic.List<string> ServiceAgreementClauses { get; set; }
+        public System.Collections.Generic.List<string> ServiceAgreementClauses { get; set; } = new System.Collections.Generic.List<string>();
     }
 
     /// <summary>The account's part of a reply: its code and the photos it still covers.</summary>
