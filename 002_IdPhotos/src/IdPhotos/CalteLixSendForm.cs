@@ -140,7 +140,7 @@ namespace IdPhotos
             // thumbnail group.
             layoutContext = currentIdSpec.HasNestableGroups() ? StringId.Nesting_GroupContext : StringId.ThumbnailGroupContext;
             paeHelper = new PrintAndExportHelper();
-            paeHelper.Photos.Add(photoFile);
+            paeHelper.Photos.Add(photoFile); // the photo its ePhoto send posts
 
 			setUIColors();
             setLicenseInfo();
