@@ -23,6 +23,7 @@ using MelnoLia.ExDevExpressControls;
 using MelnoLia.Imaging;
 using MelnoLia;
 using MelnoLia.WinForms;
+using EPhotoServiceLogInForm = IdPhotos.CalteLixLoginForm;
 
 namespace IdPhotos
 {
@@ -139,6 +140,7 @@ namespace IdPhotos
             // thumbnail group.
             layoutContext = currentIdSpec.HasNestableGroups() ? StringId.Nesting_GroupContext : StringId.ThumbnailGroupContext;
             paeHelper = new PrintAndExportHelper();
+            paeHelper.Photos.Add(photoFile); // the photo its ePhoto send posts
 
 			setUIColors();
             setLicenseInfo();
@@ -223,7 +225,7 @@ namespace IdPhotos
 
         /// <summary>
         /// Layout is finished once the form is shown; if it cannot be finished the form closes at
-        /// once.
+        /// once, else the send checks run.
         /// </summary>
         protected override void OnShown(EventArgs e) {
             bool finished = false;
@@ -235,6 +237,8 @@ namespace IdPhotos
                 Close();
                 return;
             }
+
+            switchUItoSendState();
         }
 
         private void setUIColors() {
@@ -842,6 +846,7 @@ namespace IdPhotos
             tryAgainButton.Text = buttonText;
 
             svProgressPanel.Visible = false;
+            navigationPanel.Enabled = true; // the progress panel disabled it; the failure panel's button must be clickable
             infoPanel.Visible = false;
 
             lngi_vaildationFailedPanel.Visible = true;
@@ -1049,7 +1054,7 @@ namespace IdPhotos
             svDXProgressPanelForDark_lngi.Visible = false;
             svDXProgressPanelForLight_lngi.Visible = false;
 
-            lngi_vaildationFailedPanel.Visible = false;
+            // A failure panel shown before stays above the account panel.
             infoPanel.Visible = true;
         }
 
