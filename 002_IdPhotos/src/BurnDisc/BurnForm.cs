@@ -1099,8 +1099,8 @@ namespace BurnDisc
         {
             if (use_ms_driver != null)
             {
-                // Closing is refused while sEtvueVxIj returns true. Otherwise FDfvlhdZUG is called
-                // before wjGviEmbiP.
+                // Closing is refused while IsBurning is true. Otherwise CancelBurning is called
+                // before Dispose.
                 if (use_ms_driver.IsBurning)
                 {
                     e.Cancel = true;

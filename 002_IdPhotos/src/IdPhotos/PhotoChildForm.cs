@@ -1290,8 +1290,7 @@ namespace IdPhotos
         }
 
         /// <summary>
-        /// Returns null rather than an empty string, so a caller that stores the result must allow
-        /// a null preset.
+        /// The corrections as a preset string: their values, ';'-separated.
         /// </summary>
         private string acSerializeToPresetString()
         {
@@ -1302,8 +1301,8 @@ namespace IdPhotos
         }
 
         /// <summary>
-        /// Returns at once for any string, including null, leaving the correction controls
-        /// unchanged.
+        /// Applies a preset string to the corrections and their controls; an empty or short one
+        /// changes nothing.
         /// </summary>
         private void acDeserializeFromPresetString(string strVal)
         {
@@ -1356,7 +1355,7 @@ namespace IdPhotos
         }
 
         /// <summary>
-        /// Returns at once; neither the profile string nor defValue is applied.
+        /// Applies the profile string, or defValue when it is empty.
         /// </summary>
         private void acRestoreFromPreset(string simpleStringProfile, string profileName, string defValue)
         {
@@ -1734,7 +1733,7 @@ namespace IdPhotos
         }
 
         /// <summary>
-        /// Static and always null, so a caller must not use its result without a null check.
+        /// The save dialog's file types: JPEG, PNG and BMP.
         /// </summary>
         private static SaveDialogHelper createSaveHelper(IdSpecification idSpec, PhotosSelectionMessageBox.RenderType renderType)
         {

@@ -13,8 +13,7 @@ namespace IdPhotos
     public class SecuredCloudStorageLegalForm : DevExpress.XtraEditors.XtraForm
     {
         /// <summary>
-        /// Returns the default DialogResult without showing a form, so callers get the same result
-        /// every time.
+        /// Shows the terms of the secured cloud storage and returns the user's answer.
         /// </summary>
         public static DialogResult ShowLegalNotice(Form owner)
         {
@@ -39,8 +38,7 @@ namespace IdPhotos
         }
 
         /// <summary>
-        /// Reports success with a null file path without touching the text box, so callers must
-        /// handle a null file.
+        /// Loads the first file found into the text box; false, with the last name tried, when none exists.
         /// </summary>
         private bool loadFile(DevExpress.XtraEditors.MemoEdit destTextBox, string baseFileName, string cultureTwoLetterISOCode,
             out string file)
@@ -63,9 +61,6 @@ namespace IdPhotos
             okButton.Enabled = acceptCBox.Checked;
         }
 
-        /// <summary>
-        /// Does not call base.Dispose, so components and the form handle are not released here.
-        /// </summary>
         protected override void Dispose( bool disposing )
         {
             if (disposing && components != null)

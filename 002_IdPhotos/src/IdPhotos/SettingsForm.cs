@@ -1037,7 +1037,7 @@ namespace IdPhotos
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private System.Drawing.Bitmap getButtonImage( HelperClasses.GDPRManger.RiskType risk)
 		{
-			// A risk outside Low, Middle and High yields null, which leaves the image empty.
+			// A risk outside Safe, Risk and HighRisk yields null, which leaves the image empty.
 			switch (risk)
 			{
 				case HelperClasses.GDPRManger.RiskType.Safe:

@@ -3,7 +3,7 @@ using System.Windows.Forms;
 namespace IdPhotos
 {
     /// <summary>
-    /// Shares all behaviour with HotFolderChildForm and adds nothing.
+    /// Shares all behaviour with HotFolderChildForm; it lists the watched folder.
     /// </summary>
     public class WatchedFolderChildForm : HotFolderChildForm
     {

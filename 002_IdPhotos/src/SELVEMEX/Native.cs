@@ -633,8 +633,7 @@ namespace SELVEMEX
 		#region internal properties
 
 		/// <summary>
-		/// Every public wrapper below keeps a fixed default body, so this value selects nothing in
-		/// the shown code. The x86 and x64 import classes declare the same entry points. A
+		/// The wrappers below call the x86 or the x64 import class by it; both declare the same entry points. A
 		/// pointer-sized layout change in ImageData, HCDetectResult, MinMaxHist or
 		/// StasmDetectionResult must still suit both.
 		/// </summary>
@@ -686,18 +685,12 @@ return is32bit ? Native32.imgLoadFromFile( fileName ) : Native64.imgLoadFromFile
 return is32bit ? Native32.imgCreateImageFromData( width , height , depth , channels , srcData , widthStep ) : Native64.imgCreateImageFromData( width , height , depth , channels , srcData , widthStep );
 		}
 
-		/// <summary>
-		/// Empty body: nothing is written to disk.
-		/// </summary>
 		[MethodImpl( MethodImplOptions.NoInlining )]
 		public static void imgSaveToFile( string fileName , IntPtr img , EncodeParam param , int paramValue )
 		{
 			if ( is32bit ) Native32.imgSaveToFile( fileName , img , param , paramValue ); else Native64.imgSaveToFile( fileName , img , param , paramValue );
 		}
 
-		/// <summary>
-		/// Empty body: no native image is freed.
-		/// </summary>
 		[MethodImpl( MethodImplOptions.NoInlining )]
 		public static void imgRelease( IntPtr img )
 		{
@@ -709,9 +702,6 @@ return is32bit ? Native32.imgCreateImageFromData( width , height , depth , chann
 return is32bit ? Native32.imgClone( img ) : Native64.imgClone( img );
 		}
 
-		/// <summary>
-		/// Returns default ImageData with all fields zero.
-		/// </summary>
 		[MethodImpl( MethodImplOptions.NoInlining )]
 		public static ImageData imgGetData( IntPtr img ) {
 return is32bit ? Native32.imgGetData( img ) : Native64.imgGetData( img );
@@ -845,8 +835,7 @@ return is32bit ? Native32.imgRotate270( img ) : Native64.imgRotate270( img );
 		}
 
 		/// <summary>
-		/// A null roi means the whole image. The always-true result gives an all-zero
-		/// HCDetectResult.
+		/// A null roi means the whole image.
 		/// </summary>
 		[MethodImpl( MethodImplOptions.NoInlining )]
 		public static bool hcDetectFace( IntPtr img , Rect? roi , double scaleFactor , bool doCannyPruning , out HCDetectResult result )
@@ -855,10 +844,6 @@ return is32bit ? Native32.imgRotate270( img ) : Native64.imgRotate270( img );
 			return is32bit ? Native32.hcDetectFace( img , r , scaleFactor , doCannyPruning , out result ) : Native64.hcDetectFace( img , r , scaleFactor , doCannyPruning , out result );
 		}
 
-		/// <summary>
-		/// Each detector below reports success with an empty rect and quality 0, so the true result
-		/// alone does not mean a feature was found.
-		/// </summary>
 		[MethodImpl( MethodImplOptions.NoInlining )]
 		public static bool hcDetectLeftEye( IntPtr img , Rect faceRect , bool doubleEyesDetecting , out Rect eyeRect , out int detectionQuality)
 		{

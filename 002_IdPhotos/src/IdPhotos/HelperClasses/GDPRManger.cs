@@ -67,8 +67,7 @@ namespace IdPhotos.HelperClasses
         }
 
         /// <summary>
-        /// Single shared instance. Instance returns null here, so callers must check the result
-        /// before use.
+        /// Single shared instance, created on first use.
         /// </summary>
         private static GDPRManger instance = null;
         public static GDPRManger Instance

@@ -30,7 +30,7 @@ namespace IdPhotos.HelperClasses
         private bool icmMatchPrintsColor;
 
         /// <summary>
-        /// Both arguments default to the empty string; the method returns null for every input.
+        /// Both arguments default to the empty string; a new profile for that printer and paper.
         /// </summary>
         public static MonitorProfile Zero(string defPrinter = "", string defPaper = "")
         {
@@ -40,17 +40,11 @@ namespace IdPhotos.HelperClasses
             return profile;
         }
 
-        /// <summary>
-        /// Returns null for any path.
-        /// </summary>
         public static MonitorProfile ImportFromFile(string path)
         {
             return ImportFromXml(System.IO.File.ReadAllText(path));
         }
 
-        /// <summary>
-        /// Returns null for any XML text.
-        /// </summary>
         public static MonitorProfile ImportFromXml(string xml)
         {
             using (System.IO.StringReader reader = new System.IO.StringReader(xml))
@@ -64,9 +58,6 @@ namespace IdPhotos.HelperClasses
             System.IO.File.WriteAllText(path, ExportToXml());
         }
 
-        /// <summary>
-        /// Returns null, not an empty string.
-        /// </summary>
         public override string ExportToXml()
         {
             using (System.IO.StringWriter writer = new System.IO.StringWriter())
@@ -91,7 +82,7 @@ namespace IdPhotos.HelperClasses
         }
 
         /// <summary>
-        /// Always reports equal, whatever profile is passed.
+        /// Equal when the other is a monitor profile with the same corrections, ICC profile and print matching.
         /// </summary>
         public override bool IsCorrectionAndIccEqual(BaseProfile bOther)
         {
@@ -109,7 +100,7 @@ namespace IdPhotos.HelperClasses
         }
 
         /// <summary>
-        /// Returns null, not the source bitmap, so callers must keep their own reference to source.
+        /// The source itself when no ICC transform applies, otherwise a new transformed bitmap.
         /// </summary>
         public Bitmap TransformBitmap(Bitmap source)
         {
@@ -120,9 +111,6 @@ namespace IdPhotos.HelperClasses
             return IcmTransformation.TranslateToNewBitmap(source);
         }
 
-        /// <summary>
-        /// Reads null whatever was assigned; the value is not stored in defaultPrinterName.
-        /// </summary>
         /// <summary>The monitor's ICC profile file; empty when the monitor is not calibrated.</summary>
         public string IcmProfilePath { get; set; }
 
@@ -143,9 +131,6 @@ namespace IdPhotos.HelperClasses
             }
         }
 
-        /// <summary>
-        /// Reads null whatever was assigned.
-        /// </summary>
         public string DefaultPaperName
         {
             get
@@ -158,9 +143,6 @@ namespace IdPhotos.HelperClasses
             }
         }
 
-        /// <summary>
-        /// Always reads true; an assigned value is not stored.
-        /// </summary>
         public bool IcmMatchPrintsColor
         {
             get
@@ -174,7 +156,7 @@ namespace IdPhotos.HelperClasses
         }
 
         /// <summary>
-        /// Returns null; this property does not return the cached icmTransform field.
+        /// The cached transform, built from IcmProfilePath when that file exists; null otherwise.
         /// </summary>
         [XmlIgnore]
         public IcmDisplayTransform IcmTransformation

@@ -1440,7 +1440,7 @@ namespace IdPhotos.Nesting
         /// <summary>
         /// The getter rebuilds the list from the current contents on every call, so serialization
         /// always writes live data. Values given to the setter go to a separate field that this
-        /// getter does not return.
+        /// getter returns only while the file is read.
         /// </summary>
         [XmlArray("PhotoContents")]
         [XmlArrayItem("PhotoContent")]

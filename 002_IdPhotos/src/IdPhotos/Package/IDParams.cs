@@ -50,8 +50,8 @@ namespace IdPhotos.Package
         public DateTime CreationTime;
 
         /// <summary>
-        /// The getter always returns null and the setter throws the value away, so
-        /// IdSpecificationID is not kept in step.
+        /// The setter keeps IdSpecificationID in step; the getter looks the ID up when only the ID
+        /// is known.
         /// </summary>
         public IdPhotos.Documents.IdSpecification IdSpecification
         {
