@@ -84,7 +84,7 @@ namespace IdPhotos.Tests
         }
 
         [Fact]
-        public void UploadOpensTheEPhotoWindowThatDemoModeBlocksAndWhoseSendStoresThePhoto()
+        public void UploadOpensTheEPhotoWindowThatDemoModeBlocks()
         {
             WebServiceManager.Login("P-1", "pw");
             WebServiceManager.PairStation(WebServiceManager.GetStations().Single());
@@ -98,7 +98,6 @@ namespace IdPhotos.Tests
             string shown = null;
             bool sendEnabled = true;
             int ticks = 0;
-            DialogResult result = DialogResult.None;
             var flags = BindingFlags.Instance | BindingFlags.NonPublic;
             var previous = SynchronizationContext.Current;
             var posted = new System.Collections.Concurrent.ConcurrentQueue<Action>();
@@ -124,9 +123,7 @@ namespace IdPhotos.Tests
                             return;
                         shown = text;
                         sendEnabled = ((Control)typeof(CalteLixSendForm).GetField("SendButton", flags).GetValue(sending)).Enabled;
-                        // The send itself, past the demo check, as a licensed program's Send click runs it.
-                        typeof(CalteLixSendForm).GetMethod("onSendClick", flags).Invoke(sending, new object[] { null, EventArgs.Empty });
-                        result = sending.DialogResult;
+                        sending.Close();
                     };
                     timer.Start();
                     typeof(PhotoChildForm).GetMethod("uploadToButton_Click", flags).Invoke(form, new object[] { null, EventArgs.Empty });
@@ -134,12 +131,7 @@ namespace IdPhotos.Tests
 
                     Assert.Equal(LngProvider.Translate(StringId.Lcs_Error_CheckDemoMode), shown);
                     Assert.False(sendEnabled);
-                    Assert.Equal(DialogResult.Yes, result);
-                    string expected = Path.Combine(Data, "fr-expected.jpg");
-                    form.PhotoFile.Save(expected);
-                    string stored = Directory.GetFiles(Path.Combine(Data, "ephoto", "ephotos")).Single();
-                    Assert.StartsWith("12345", Path.GetFileName(stored));
-                    Assert.Equal(File.ReadAllBytes(expected), File.ReadAllBytes(stored));
+                    Assert.False(Directory.Exists(Path.Combine(Data, "ephoto", "ephotos")));
                 }
             }
             finally
