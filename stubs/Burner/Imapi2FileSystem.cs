@@ -14,41 +14,24 @@ namespace IMAPI2.Interop
 {
     public interface IFsiDirectoryItem
     {
-        string Name { get; }
         void AddFile(string path, IStream fileData);
-        void AddTree(string sourceDirectory, bool includeBaseDirectory);
     }
 
     public interface IFileSystemImageResult
     {
         IStream ImageStream { get; }
-        int TotalBlocks { get; }
-        int BlockSize { get; }
     }
 
-    public interface IFileSystemImage
+    public class MsftFileSystemImage : DFileSystemImage_Event
     {
-        IFsiDirectoryItem Root { get; }
-        string VolumeName { get; set; }
-        FsiFileSystems FileSystemsToCreate { get; set; }
-        int FreeMediaBlocks { get; set; }
-        object[] MultisessionInterfaces { get; set; }
-        void ChooseImageDefaults(IDiscRecorder2 discRecorder);
-        void ChooseImageDefaultsForMediaType(IMAPI_MEDIA_PHYSICAL_TYPE value);
-        FsiFileSystems ImportFileSystem();
-        IFileSystemImageResult CreateResultImage();
-    }
-
-    public class MsftFileSystemImage : IFileSystemImage, DFileSystemImage_Event
-    {
-        private readonly FsiDirectoryItem root = new FsiDirectoryItem(string.Empty);
+        private readonly FsiDirectoryItem root = new FsiDirectoryItem();
         private readonly DFileSystemImage_EventProvider events = new DFileSystemImage_EventProvider();
+        /// <summary>0: no limit.</summary>
+        private int freeMediaBlocks;
 
         public IFsiDirectoryItem Root { get { return root; } }
         public string VolumeName { get; set; }
         public FsiFileSystems FileSystemsToCreate { get; set; }
-        /// <summary>0: no limit.</summary>
-        public int FreeMediaBlocks { get; set; }
         public object[] MultisessionInterfaces { get; set; }
 
         public event DFileSystemImage_EventHandler Update
@@ -60,13 +43,8 @@ namespace IMAPI2.Interop
         public void ChooseImageDefaults(IDiscRecorder2 discRecorder)
         {
             var recorder = (MsftDiscRecorder2)discRecorder;
-            ChooseImageDefaultsForMediaType(recorder.MediaType);
-            FreeMediaBlocks = Math.Max(0, recorder.TotalSectors - recorder.UsedSectors);
-        }
-
-        public void ChooseImageDefaultsForMediaType(IMAPI_MEDIA_PHYSICAL_TYPE value)
-        {
             FileSystemsToCreate = FsiFileSystems.FsiFileSystemISO9660 | FsiFileSystems.FsiFileSystemJoliet;
+            freeMediaBlocks = Math.Max(0, recorder.TotalSectors - recorder.UsedSectors);
         }
 
         /// <summary>The earlier sessions stay on the disc folder; the new one is added beside them.</summary>
@@ -83,7 +61,7 @@ namespace IMAPI2.Interop
             foreach (var file in root.Files)
                 total += Length(file.Value);
             int totalSectors = (int)((total + FolderRecorders.SectorSize - 1) / FolderRecorders.SectorSize);
-            if (FreeMediaBlocks > 0 && totalSectors > FreeMediaBlocks)
+            if (freeMediaBlocks > 0 && totalSectors > freeMediaBlocks)
                 throw FolderRecorders.Error("IMAPI2FS: the image is too large for the media.", 0xC0AAB10D);
 
             string temp = Path.GetTempFileName();
@@ -120,7 +98,7 @@ namespace IMAPI2.Interop
             }
             writer.Flush();
             image.Position = 0;
-            return new Result { ImageStream = new ComStream(image), TotalBlocks = (int)((image.Length + FolderRecorders.SectorSize - 1) / FolderRecorders.SectorSize), BlockSize = FolderRecorders.SectorSize };
+            return new Result { ImageStream = new ComStream(image) };
         }
 
         private static long Length(IStream stream)
@@ -133,8 +111,6 @@ namespace IMAPI2.Interop
         private class Result : IFileSystemImageResult
         {
             public IStream ImageStream { get; set; }
-            public int TotalBlocks { get; set; }
-            public int BlockSize { get; set; }
         }
     }
 
@@ -142,26 +118,12 @@ namespace IMAPI2.Interop
     {
         internal readonly SortedDictionary<string, IStream> Files = new SortedDictionary<string, IStream>(StringComparer.OrdinalIgnoreCase);
 
-        internal FsiDirectoryItem(string name)
-        {
-            Name = name;
-        }
-
-        public string Name { get; private set; }
-
         public void AddFile(string path, IStream fileData)
         {
             path = path.Replace('\\', '/').TrimStart('/');
             if (Files.ContainsKey(path))
                 throw FolderRecorders.Error("IMAPI2FS: an item with this name already exists: " + path, 0xC0AAB11E);
             Files.Add(path, fileData);
-        }
-
-        public void AddTree(string sourceDirectory, bool includeBaseDirectory)
-        {
-            string baseName = includeBaseDirectory ? new DirectoryInfo(sourceDirectory).Name + "/" : string.Empty;
-            foreach (string file in Directory.GetFiles(sourceDirectory, "*", SearchOption.AllDirectories))
-                AddFile(baseName + file.Substring(sourceDirectory.Length).TrimStart('/', '\\'), ComStream.OnFile(file));
         }
     }
 
@@ -281,34 +243,11 @@ namespace IMAPI2.Interop
         }
     }
 
-    public sealed class DiscMaster2_EventProvider : DiscMaster2_Event
-    {
-        public event DiscMaster2_NotifyDeviceAddedEventHandler NotifyDeviceAdded;
-        public event DiscMaster2_NotifyDeviceRemovedEventHandler NotifyDeviceRemoved;
-    }
-
-    public sealed class DFileSystemImageImport_EventProvider : DFileSystemImageImport_Event
-    {
-        public event DFileSystemImageImport_EventHandler UpdateImport;
-    }
-
-    public sealed class DWriteEngine2_EventProvider : DWriteEngine2_Event
-    {
-        public event DWriteEngine2_EventHandler Update;
-    }
-
-    public sealed class DiscFormat2Erase_EventProvider : DiscFormat2Erase_Event
-    {
-        public event DiscFormat2Erase_EventHandler Update;
-    }
-
-    public sealed class DiscFormat2RawCD_EventProvider : DiscFormat2RawCD_Event
-    {
-        public event DiscFormat2RawCD_EventHandler Update;
-    }
-
-    public sealed class DiscFormat2TrackAtOnce_EventProvider : DiscFormat2TrackAtOnce_Event
-    {
-        public event DiscFormat2TrackAtOnce_EventHandler Update;
-    }
+    // The providers of the events nothing here raises: only named by the event interfaces.
+    public sealed class DiscMaster2_EventProvider { }
+    public sealed class DFileSystemImageImport_EventProvider { }
+    public sealed class DWriteEngine2_EventProvider { }
+    public sealed class DiscFormat2Erase_EventProvider { }
+    public sealed class DiscFormat2RawCD_EventProvider { }
+    public sealed class DiscFormat2TrackAtOnce_EventProvider { }
 }

@@ -43,25 +43,9 @@ namespace IMAPI2.Interop
         IMAPI_BURN_VERIFICATION_FULL = 2
     }
 
-    public interface IDiscMaster2 : IEnumerable
-    {
-        string this[int index] { get; }
-        int Count { get; }
-        bool IsSupportedEnvironment { get; }
-    }
-
     public interface IDiscRecorder2
     {
-        void EjectMedia();
-        void CloseTray();
-        void AcquireExclusiveAccess(bool force, string clientName);
-        void ReleaseExclusiveAccess();
-        void InitializeDiscRecorder(string recorderUniqueId);
-        string ActiveDiscRecorder { get; }
-        string VendorId { get; }
         string ProductId { get; }
-        string ProductRevision { get; }
-        string VolumeName { get; }
         object[] VolumePathNames { get; }
     }
 
@@ -107,27 +91,12 @@ namespace IMAPI2.Interop
         }
     }
 
-    public class MsftDiscMaster2 : IDiscMaster2, DiscMaster2_Event
+    public class MsftDiscMaster2
     {
         private readonly List<string> ids = FolderRecorders.Folders();
-        private readonly DiscMaster2_EventProvider events = new DiscMaster2_EventProvider();
 
-        public string this[int index] { get { return ids[index]; } }
-        public int Count { get { return ids.Count; } }
         public bool IsSupportedEnvironment { get { return true; } }
         public IEnumerator GetEnumerator() { return ids.GetEnumerator(); }
-
-        public event DiscMaster2_NotifyDeviceAddedEventHandler NotifyDeviceAdded
-        {
-            add { events.NotifyDeviceAdded += value; }
-            remove { events.NotifyDeviceAdded -= value; }
-        }
-
-        public event DiscMaster2_NotifyDeviceRemovedEventHandler NotifyDeviceRemoved
-        {
-            add { events.NotifyDeviceRemoved += value; }
-            remove { events.NotifyDeviceRemoved -= value; }
-        }
     }
 
     public class MsftDiscRecorder2 : IDiscRecorder2
@@ -147,17 +116,12 @@ namespace IMAPI2.Interop
         public string VendorId { get { return "IdPhotos"; } }
         public string ProductId { get { return "Folder Recorder"; } }
         public string ProductRevision { get { return "1.0"; } }
-        public string VolumeName { get { return folder; } }
         public object[] VolumePathNames { get { return new object[] { folder }; } }
 
         /// <summary>Taking the disc out: the media file goes, what was burned stays in disc/.</summary>
         public void EjectMedia()
         {
             File.Delete(MediaFile);
-        }
-
-        public void CloseTray()
-        {
         }
 
         public void AcquireExclusiveAccess(bool force, string clientName)
@@ -252,17 +216,17 @@ namespace IMAPI2.Interop
 
     internal class DiscFormat2DataEventArgs : IDiscFormat2DataEventArgs
     {
-        public int ElapsedTime { get; set; }
-        public int RemainingTime { get; set; }
-        public int TotalTime { get; set; }
+        public int ElapsedTime { get; }
+        public int RemainingTime { get; }
+        public int TotalTime { get; }
         public IMAPI_FORMAT2_DATA_WRITE_ACTION CurrentAction { get; set; }
         public int StartLba { get; set; }
         public int SectorCount { get; set; }
         public int LastReadLba { get; set; }
         public int LastWrittenLba { get; set; }
         public int TotalSystemBuffer { get; set; }
-        public int UsedSystemBuffer { get; set; }
-        public int FreeSystemBuffer { get; set; }
+        public int UsedSystemBuffer { get; }
+        public int FreeSystemBuffer { get; }
     }
 
     /// <summary>Writes a file-system image made by MsftFileSystemImage onto the recorder's disc.</summary>
@@ -272,7 +236,7 @@ namespace IMAPI2.Interop
         private volatile bool cancel;
         private MsftDiscRecorder2 recorder;
 
-        public IDiscRecorder2 Recorder { get { return recorder; } set { recorder = (MsftDiscRecorder2)value; } }
+        public IDiscRecorder2 Recorder { set { recorder = (MsftDiscRecorder2)value; } }
         public string ClientName { get; set; }
         public bool ForceMediaToBeClosed { get; set; }
         public IMAPI_BURN_VERIFICATION_LEVEL BurnVerificationLevel { get; set; }
@@ -283,18 +247,13 @@ namespace IMAPI2.Interop
             remove { events.Update -= value; }
         }
 
-        public bool IsRecorderSupported(IDiscRecorder2 discRecorder) { return discRecorder is MsftDiscRecorder2; }
-
         public bool IsCurrentMediaSupported(IDiscRecorder2 discRecorder)
         {
             return ((MsftDiscRecorder2)discRecorder).MediaType != IMAPI_MEDIA_PHYSICAL_TYPE.IMAPI_MEDIA_TYPE_UNKNOWN;
         }
 
-        public IMAPI_MEDIA_PHYSICAL_TYPE CurrentPhysicalMediaType { get { return recorder.MediaType; } }
-        public bool MediaPhysicallyBlank { get { return recorder.IsBlank; } }
         public bool MediaHeuristicallyBlank { get { return recorder.IsBlank; } }
         public int TotalSectorsOnMedia { get { return recorder.TotalSectors; } }
-        public int NextWritableAddress { get { return recorder.UsedSectors; } }
         public int FreeSectorsOnMedia { get { return Math.Max(0, recorder.TotalSectors - recorder.UsedSectors); } }
 
         /// <summary>The earlier sessions of an appendable disc: its folder of burned files.</summary>
