@@ -1,6 +1,6 @@
 // Stands in for the Windows Portable Devices COM libraries (PortableDeviceApi: PortableDeviceManagerClass,
-// PortableDeviceClass and its content, properties and resources; PortableDeviceTypes: the value and
-// key collections). There is no COM here: the program creates these classes where it would create the
+// PortableDeviceClass and its content, properties and resources; PortableDeviceTypes: the value
+// collection). There is no COM here: the program creates these classes where it would create the
 // COM objects. A device is a folder (setting portableDeviceStandInFolder, several separated by ';',
 // else the variable IDPHOTOS_PORTABLE_DEVICE, else <temp>/IdPhotosPortableDevice); its device id is the
 // folder's path, its object ids are the paths below it ("DEVICE" is the device object itself).
@@ -21,20 +21,15 @@ namespace PortableDeviceApiLib
 
     public interface IPortableDeviceValues
     {
-        uint GetCount();
         void GetStringValue(ref _tagpropertykey key, out string pValue);
-        void SetStringValue(ref _tagpropertykey key, string value);
         void GetGuidValue(ref _tagpropertykey key, out Guid pValue);
-        void SetGuidValue(ref _tagpropertykey key, ref Guid value);
         void GetUnsignedIntegerValue(ref _tagpropertykey key, out uint pValue);
-        void SetUnsignedIntegerValue(ref _tagpropertykey key, uint value);
         void GetUnsignedLargeIntegerValue(ref _tagpropertykey key, out ulong pValue);
-        void SetUnsignedLargeIntegerValue(ref _tagpropertykey key, ulong value);
     }
 
+    /// <summary>Only the parameter type of GetValues: the callers pass null (all properties).</summary>
     public interface IPortableDeviceKeyCollection
     {
-        void Add(ref _tagpropertykey key);
     }
 
     public interface IEnumPortableDeviceObjectIDs
@@ -57,13 +52,6 @@ namespace PortableDeviceApiLib
         void EnumObjects(uint dwFlags, string pszParentObjectID, IPortableDeviceValues pFilter, out IEnumPortableDeviceObjectIDs ppenum);
         void Properties(out IPortableDeviceProperties ppProperties);
         void Transfer(out IPortableDeviceResources ppResources);
-    }
-
-    public interface IPortableDevice
-    {
-        void Open(string pszPnPDeviceID, IPortableDeviceValues pClientInfo);
-        void Content(out IPortableDeviceContent ppContent);
-        void Close();
     }
 
     /// <summary>The devices attached: the configured folders.</summary>
@@ -104,7 +92,7 @@ namespace PortableDeviceApiLib
         }
     }
 
-    public class PortableDeviceClass : IPortableDevice
+    public class PortableDeviceClass
     {
         private DeviceContent content;
 
@@ -271,24 +259,9 @@ namespace PortableDeviceTypesLib
             return (T)value;
         }
 
-        public uint GetCount() { return (uint)values.Count; }
         public void GetStringValue(ref _tagpropertykey key, out string pValue) { pValue = Get<string>(ref key); }
-        public void SetStringValue(ref _tagpropertykey key, string value) { Set(key.fmtid, key.pid, value); }
         public void GetGuidValue(ref _tagpropertykey key, out Guid pValue) { pValue = Get<Guid>(ref key); }
-        public void SetGuidValue(ref _tagpropertykey key, ref Guid value) { Set(key.fmtid, key.pid, value); }
         public void GetUnsignedIntegerValue(ref _tagpropertykey key, out uint pValue) { pValue = Get<uint>(ref key); }
-        public void SetUnsignedIntegerValue(ref _tagpropertykey key, uint value) { Set(key.fmtid, key.pid, value); }
         public void GetUnsignedLargeIntegerValue(ref _tagpropertykey key, out ulong pValue) { pValue = Get<ulong>(ref key); }
-        public void SetUnsignedLargeIntegerValue(ref _tagpropertykey key, ulong value) { Set(key.fmtid, key.pid, value); }
-    }
-
-    public class PortableDeviceKeyCollectionClass : IPortableDeviceKeyCollection
-    {
-        private readonly List<_tagpropertykey> keys = new List<_tagpropertykey>();
-
-        public void Add(ref _tagpropertykey key)
-        {
-            keys.Add(key);
-        }
     }
 }
