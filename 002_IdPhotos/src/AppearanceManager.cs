@@ -20,8 +20,9 @@ namespace IdPhotos
         internal class AppearanceTheme
         {
             /// <summary>
-            /// Styles the window as the kind of window given. The theme that holds the styles
-            /// (IdPhotos/Themes/Theme.cs) is not in the build yet, so the window keeps its own look.
+            /// Styles the window as the kind of window given. No other copy of this class is in the
+            /// tree; the theme (IdPhotos/Themes/Theme.cs) holds no styles for this kind of window, so
+            /// the window keeps its own look.
             /// </summary>
             public void ApplyAppearanceForm(Form form, AppearanceForms kind)
             {
