@@ -16,9 +16,9 @@ namespace LIC3
     internal static class LicenceServer
     {
         /// <summary>
-        /// Base address of the licence service.
+        /// Base address of the licence service (the LicenceServiceUrl setting).
         /// </summary>
-        public static string Address = "http://127.0.0.1:8790/";
+        public static string Address = IdPhotos.Properties.Settings.Default.LicenceServiceUrl;
 
         private static bool ask(string action, NameValueCollection form, out Dictionary<string, string> answer)
         {

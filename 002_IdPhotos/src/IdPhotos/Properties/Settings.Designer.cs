@@ -4278,6 +4278,22 @@ namespace IdPhotos.Properties
 
 		[UserScopedSetting]
 		[DebuggerNonUserCode]
+		[DefaultSettingValue("http://127.0.0.1:8790/")]
+		[SettingsProvider(typeof(PTSettingsProvider))]
+		public string LicenceServiceUrl
+		{
+			get
+			{
+				return (string)this["LicenceServiceUrl"];
+			}
+			set
+			{
+				this["LicenceServiceUrl"] = value;
+			}
+		}
+
+		[UserScopedSetting]
+		[DebuggerNonUserCode]
 		[DefaultSettingValue("http://127.0.0.1:8090/update/version.txt")]
 		[SettingsProvider(typeof(PTSettingsProvider))]
 		public string UpdateMetadataUrl
