@@ -1185,8 +1185,8 @@ namespace BurnDisc
             if (ready && (int)use_ms_driver.FullCapacity > 0)
             {
                 capacityProgressBar_lngi.Properties.Maximum = (int)use_ms_driver.FullCapacity;
-                // The bar's maximum is the aF6v1TZ89o value and its position is that value minus
-                // Geiv0mI517. For example, 700 and 650 give a bar at 50 out of 700.
+                // The bar's maximum is the FullCapacity value and its position is that value minus
+                // SpaceInMb. For example, 700 and 650 give a bar at 50 out of 700.
                 capacityProgressBar_lngi.Position = (int)(use_ms_driver.FullCapacity - use_ms_driver.SpaceInMb);
 
                 maxCapacityLabel.Text = String.Format("{0} MB", use_ms_driver.FullCapacity);

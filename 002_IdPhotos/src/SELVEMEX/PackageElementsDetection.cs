@@ -22,7 +22,7 @@ namespace SELVEMEX
         public bool AlignMouthRect;
 
         /// <summary>
-        /// Leaves every field at its default, so the numbers are zero and the flags are false.
+        /// An 800-pixel work image, no rotated detection and scale factors of 1.1; the other fields keep their defaults.
         /// </summary>
         public FaceDetectionParams()
         {

@@ -570,7 +570,7 @@ namespace MelnoLia.BurnManager
         private void GetMediaFreeSizeInMB(out long _fullCapacity, out long _spaceInMB, out string _formatedSpaceMessage)
         {
             // All three out values must be assigned before returning. Zero and an empty message
-            // are the values a caller sees here.
+            // are what a caller sees when the medium is not supported.
             _spaceInMB = 0;
             _fullCapacity = 0;
             _formatedSpaceMessage = string.Empty;
