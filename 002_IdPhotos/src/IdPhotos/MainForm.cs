@@ -1394,6 +1394,8 @@ calibrationForm.ShowDialog();
                 this.leftBar_SettingsButton.Parent.Parent.Parent = this.contextParentPanel;
 
             SettingsForm.Execute(this);
+            // The watched and Wi-Fi folder buttons follow the folders switched on or off there.
+            RefreshWatcherIcons();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

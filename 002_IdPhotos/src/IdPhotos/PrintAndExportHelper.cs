@@ -127,7 +127,8 @@ namespace IdPhotos
 
         /// <summary>
         /// Writes every page as a JPEG file into the folder (named after the order, numbered from 1)
-        /// and records the order (an export, or a burn when the files go to a disc); returns the files written.
+        /// and records an export; pages going to a disc are recorded by the burn window once burnt.
+        /// Returns the files written.
         /// </summary>
         public string[] Export(string folder, string orderName, decimal dpi, StatisticsDb.OrderTypes orderType = StatisticsDb.OrderTypes.Export)
         {
@@ -141,7 +142,8 @@ namespace IdPhotos
                     page.Save(file, ImageFormat.Jpeg);
                 files.Add(file);
             }
-            RecordOrder(orderName, orderType, null);
+            if (orderType != StatisticsDb.OrderTypes.Burn)
+                RecordOrder(orderName, orderType, null);
             return files.ToArray();
         }
 

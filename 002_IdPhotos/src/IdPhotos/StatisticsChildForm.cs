@@ -505,12 +505,16 @@ namespace IdPhotos
 
         /// <summary>
         /// This only refreshes once the order source has a current item. Before the first load,
-        /// Position is negative, so toggling a check box does nothing.
+        /// Position is negative, so toggling a check box does nothing. The grids take the chosen
+        /// types too, also when the grouping stays the same.
         /// </summary>
         private void typesCheckEdit_CheckedChanged(object sender, EventArgs e)
         {
             if (ordersWithoutThumbnailBindingSource.Position >= 0)
+            {
+                RefreshData();
                 dataBindingSource_CurrentItemChanged(sender, e);
+            }
         }
 
         /// <summary>
