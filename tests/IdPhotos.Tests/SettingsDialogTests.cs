@@ -102,11 +102,14 @@ namespace IdPhotos.Tests
             settings.PageLayoutsFolder = layouts;
             settings.PhotographerName = "Before Backup";
             settings.Save();
+            var profiles = new HelperClasses.PrinterProfileManager();
+            profiles.AddNewProfile(HelperClasses.PrinterProfile.Zero("Backup printer", "10x15"));
+            profiles.ExportToFile(HelperClasses.PrinterProfileManager.GetFilePath());
 
             using (var form = new BackupOptionsForm(true))
             {
                 FieldInfo options = typeof(BackupOptionsForm).GetField("restoreOptions", BindingFlags.Instance | BindingFlags.NonPublic);
-                options.SetValue(form, Enum.ToObject(options.FieldType, 1 | 2 | 8));
+                options.SetValue(form, Enum.ToObject(options.FieldType, 1 | 2 | 4 | 8));
                 Field<SaveFileDialog>(form, "saveFileDialog_lngi").FileName = archive;
                 AnsweringNo(() => Call(form, "backupAsyncProcess"));
             }
@@ -115,6 +118,7 @@ namespace IdPhotos.Tests
                 Assert.Contains(zip.EntryFileNames, n => n == "0_Data/user.config");
                 Assert.Contains(zip.EntryFileNames, n => n == "0_Data/IDP_Stats.sqlite");
                 Assert.Contains(zip.EntryFileNames, n => n.EndsWith("_0_0_/group1.xml"));
+                Assert.Contains(zip.EntryFileNames, n => n == "0_Colors/PrintersProfile.xml");
                 // The program files beside the test binaries are not written back over them.
                 zip.RemoveEntries(zip.Entries.Where(e => e.FileName.StartsWith("0_0_/")).ToList());
                 zip.Save();
@@ -122,6 +126,7 @@ namespace IdPhotos.Tests
 
             settings.PhotographerName = "After Backup";
             settings.Save();
+            File.Delete(HelperClasses.PrinterProfileManager.GetFilePath());
             using (var form = new BackupOptionsForm(false))
             {
                 Field<OpenFileDialog>(form, "openFileDialog_lngi").FileName = archive;
@@ -129,6 +134,7 @@ namespace IdPhotos.Tests
             }
             settings.Reload();
             Assert.Equal("Before Backup", settings.PhotographerName);
+            Assert.NotNull(HelperClasses.PrinterProfileManager.ImportFromFile(HelperClasses.PrinterProfileManager.GetFilePath()).GetProfileFor("Backup printer", "10x15"));
             settings.PageLayoutsFolder = "";
             settings.Save();
         }

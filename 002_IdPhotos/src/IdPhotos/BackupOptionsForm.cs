@@ -421,8 +421,8 @@ namespace IdPhotos
 
                 }
 
-                // Colour profiles land in Layouts\Profiles, the same folder the backup reads them
-                // from.
+                // Colour profiles land in the folder of the printers' profile file, the same folder
+                // the backup reads them from.
                 copyPath = tempPath + "0_Colors";
                 if (cancelProcess == false && Directory.Exists(copyPath))
                 {
@@ -433,14 +433,14 @@ namespace IdPhotos
                     for (int i = 0; i < dirs.Length; ++i)
                     {
                         DirectoryInfo d = new DirectoryInfo(dirs[i]);
-                        d.CopyTo(pathToProgramDataLayouts + Path.DirectorySeparatorChar + "Profiles" + Path.DirectorySeparatorChar + d.Name, true);
+                        d.CopyTo(Path.Combine(Path.GetDirectoryName(HelperClasses.PrinterProfileManager.GetFilePath()), d.Name), true);
                     }
 
                     string[] files = Directory.GetFiles(copyPath);
                     for (int i = 0; i < files.Length; ++i)
                     {
                         FileInfo fi = new FileInfo(files[i]);
-                        fi.CopyTo(pathToProgramDataLayouts + Path.DirectorySeparatorChar + "Profiles" + Path.DirectorySeparatorChar + fi.Name, true);
+                        fi.CopyTo(Path.Combine(Path.GetDirectoryName(HelperClasses.PrinterProfileManager.GetFilePath()), fi.Name), true);
                     }
 
                     try { Directory.Delete(copyPath, true); }
@@ -577,18 +577,22 @@ namespace IdPhotos
 
                     if (restoreOptions.HasFlag(RestoreOptions.PrintersProfile))
                     {
-                        // Picks only colour profile files and the profile XML from
-                        // Layouts\Profiles and stores them under 0_Colors. That folder is what the
-                        // restore detection looks for.
+                        // Picks only colour profile files and the profile XML from the folder of
+                        // the printers' profile file (where the printer calibration window keeps
+                        // it) and stores them under 0_Colors. That folder is what the restore
+                        // detection looks for.
                         zip.AddSelectedFiles("name = *.iccm or name = *.iccm2 or name = *.icm or name = PrintersProfile.xml",
-                                             pathToLayouts + Path.DirectorySeparatorChar + "Profiles", "0_Colors", false);
+                                             Path.GetDirectoryName(HelperClasses.PrinterProfileManager.GetFilePath()), "0_Colors", false);
 
-                        // Group1.lyt is stored as 0_0_\Group1.lyt. The copy under the install
-                        // folder is preferred when it exists; otherwise the one from the layouts
-                        // folder is used. Its presence in the archive is what marks layouts as
-                        // available on restore.
+                        // Group1.lyt is stored as Group1.lyt at the archive's root. The copy under
+                        // the install folder is preferred when it exists; otherwise the one from
+                        // the layouts folder is used, when there is one (no job of this build
+                        // writes a .lyt file).
                         if (!File.Exists(Application.StartupPath + Path.DirectorySeparatorChar + Program.NewAppNameForce + "_0_Data" + Path.DirectorySeparatorChar + "Group1.lyt"))
-                            zip.AddFile(pathToLayouts + Path.DirectorySeparatorChar + Program.NewAppNameForce + "_0_0_" + Path.DirectorySeparatorChar + "Group1.lyt", "0_0_").FileName = "Group1.lyt";
+                        {
+                            if (File.Exists(pathToLayouts + Path.DirectorySeparatorChar + Program.NewAppNameForce + "_0_0_" + Path.DirectorySeparatorChar + "Group1.lyt"))
+                                zip.AddFile(pathToLayouts + Path.DirectorySeparatorChar + Program.NewAppNameForce + "_0_0_" + Path.DirectorySeparatorChar + "Group1.lyt", "0_0_").FileName = "Group1.lyt";
+                        }
                         else
                             zip.AddFile(Application.StartupPath + Path.DirectorySeparatorChar + Program.NewAppNameForce + "_0_Data" + Path.DirectorySeparatorChar + "Group1.lyt", "0_0_").FileName = "Group1.lyt";
                     }
