@@ -65,6 +65,24 @@ namespace IdPhotos.Tests
         }
 
         [Fact]
+        public void AFormatWithoutRoomBelowTheChinTakesThePlacedCropAndFlagsOneMovedUp()
+        {
+            // face 0.9 and top 0.1 of the height: the placed crop ends on the chin line
+            IdCollection.Initialize(false, null, null, "EN");
+            var spec = IdCollection.Instance.FindByID("AU_PASSPORT_35mmx45mm");
+            using (var form = new PhotoChildForm(DrawnPhoto("photo-window-au.jpg", true), PhotoBox.Modes.PreloadFile))
+            {
+                var box = Field<PhotoBox>(form, "photoBox");
+                Assert.True(box.PhotoFile.AutoDetectProfile.IsFaceDetected);
+                Call(form, "idForm_OdIdFormatSelectClose", DialogResult.OK, spec);
+                Assert.Equal(PhotoBox.CropErrors.None, box.CropError);
+
+                Call(form, "crCropUpButton_Click", null, System.EventArgs.Empty);
+                Assert.Equal(PhotoBox.CropErrors.FaceOutOfCrop, box.CropError);
+            }
+        }
+
+        [Fact]
         public void APhotoWithoutAFaceWaitsForTheEyesToBePlacedByHand()
         {
             IdCollection.Initialize(false, null, null, "EN");

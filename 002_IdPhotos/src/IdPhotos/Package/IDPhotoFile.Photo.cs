@@ -88,7 +88,8 @@ namespace IdPhotos.Package
             float top = spec != null && spec.FaceMeasure == FaceMeasureType.ChinToEyes
                 ? CalculateTopSelection_ChinToEyesMeasurment(adp, age, 0, 0, spec.ChinToEyesTunning_PreferedHeadMeasureType)
                 : CalculateTopSelection_ChinToCrownMeasurment(adp, age);
-            PointF middle = adp.RotatePoint_FrontView;
+            // the point between the eyes as measured (the chin and crown are taken from EyesLevel; the rotate point is in whole pixels)
+            PointF middle = new PointF((adp.LeftEyeCenter.X + adp.RightEyeCenter.X) / 2, adp.EyesLevel);
             p.RotateAngle = adp.RotateAngle_FrontView;
             p.RotateRootPoint = middle;
             p.EyesLine = middle.Y;
