@@ -101,8 +101,51 @@ namespace IdPhotos.Tests
             }
         }
 
+        [Fact]
+        public void BackFromTheTrayTheLeftBarOpensThePhotoAndPrintWindowsAgain()
+        {
+            AppDomain domain = AppDomain.CreateDomain("MainWindow", null, AppDomain.CurrentDomain.SetupInformation);
+            try
+            {
+                MainWindowRun run = (MainWindowRun)domain.CreateInstanceAndUnwrap(typeof(MainWindowRun).Assembly.FullName, typeof(MainWindowRun).FullName);
+                Assert.Equal("IdPhotos.PhotoChildForm|IdPhotos.PhotoChildForm,IdPhotos.PrintChildForm", run.PhotoThroughTheTray());
+            }
+            finally
+            {
+                AppDomain.Unload(domain);
+            }
+        }
+
         public class MainWindowRun : MarshalByRefObject
         {
+            public string PhotoThroughTheTray()
+            {
+                MelnoLia.Lng.Initialize(Documents.ProgramMode.BrandName, AppDomain.CurrentDomain.BaseDirectory, new MelnoLia.LngResourceItem[0]);
+                MelnoLia.Lng.SetCurrent("en-US");
+                using (MainForm form = new MainForm(new string[0], CustomLookForm.FormStyles.Default))
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    MethodInfo click = typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance);
+                    click.Invoke(form.Controls.Find("leftBar_PhotoButton", true).Single(), new object[] { EventArgs.Empty });
+                    Application.DoEvents();
+                    string before = string.Join(",", form.MdiChildren.Select(child => child.GetType().FullName));
+                    // Shown from the tray while still minimized, the window raises its minimize to the tray again
+                    // (as under a window manager, CustomLookForm.OnResize).
+                    MethodInfo minimized = typeof(MainForm).GetMethod("MainForm_OnMinimizeToTry", BindingFlags.NonPublic | BindingFlags.Instance);
+                    minimized.Invoke(form, new object[] { form, EventArgs.Empty });
+                    form.VisibleChanged += (s, e) => { if (form.Visible) minimized.Invoke(form, new object[] { form, EventArgs.Empty }); };
+                    NotifyIcon tray = (NotifyIcon)typeof(MainForm).GetField("notifyIcon", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                    tray.ContextMenuStrip.Items[0].PerformClick();
+                    Application.DoEvents();
+                    click.Invoke(form.Controls.Find("leftBar_PhotoButton", true).Single(), new object[] { EventArgs.Empty });
+                    click.Invoke(form.Controls.Find("leftBar_PrintButton", true).Single(), new object[] { EventArgs.Empty });
+                    Application.DoEvents();
+                    tray.Visible = false;
+                    return before + "|" + string.Join(",", form.MdiChildren.Where(child => child.Visible).Select(child => child.GetType().FullName));
+                }
+            }
+
             public string MinimizeToTrayAndOpen()
             {
                 MelnoLia.Lng.Initialize(Documents.ProgramMode.BrandName, AppDomain.CurrentDomain.BaseDirectory, new MelnoLia.LngResourceItem[0]);

@@ -3519,8 +3519,6 @@ File.Delete(MainForm.ApplicationExternalSignalWatcherQuitFile);
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void showFromNotifyMode() {
-            isInNotifyMode = false;
-
             externalSignalWatcher.Enabled = false;
 
             // A quit file left over while the window was in the tray is removed before showing it
@@ -3532,8 +3530,10 @@ File.Delete(MainForm.ApplicationExternalSignalWatcherQuitFile);
             }
 
             Show();
-            // It went to the tray minimized; it comes back in its normal size.
+            // It went to the tray minimized; it comes back in its normal size. Shown still minimized, it
+            // raises the minimize to the tray again, which the guard ignores until it is back.
             WindowState = FormWindowState.Normal;
+            isInNotifyMode = false;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
