@@ -13,6 +13,8 @@ namespace IdPhotos.Tests
         class MenuWindow : Form
         {
             internal ToolStripMenuItem memoryStatusMenuItem_lngi = new ToolStripMenuItem("Memory status");
+            internal Label lngi_infoLabel = new Label { Name = "lngi_infoLabel", Text = "Info" };
+            public MenuWindow() { Controls.Add(lngi_infoLabel); }
         }
 
         [Fact]
@@ -22,7 +24,8 @@ namespace IdPhotos.Tests
             Directory.CreateDirectory(dir);
             File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Resources_en-US.lng"), Path.Combine(dir, "Resources_en-US.lng"));
             File.WriteAllText(Path.Combine(dir, "Resources_de-DE.lng"), "<?xml version=\"1.0\" encoding=\"utf-8\"?><LngResource Language=\"de-DE\" Format=\"1\">"
-                + "<LngResourceItem Section=\"MenuWindow\" ID=\"memoryStatusMenuItem_lngi\" Reference=\"Memory status\" Translated=\"Speicherstatus\" /></LngResource>");
+                + "<LngResourceItem Section=\"MenuWindow\" ID=\"memoryStatusMenuItem_lngi\" Reference=\"Memory status\" Translated=\"Speicherstatus\" />"
+                + "<LngResourceItem Section=\"MenuWindow\" ID=\"lngi_infoLabel\" Reference=\"Info\" Translated=\"Hinweis\" /></LngResource>");
             string saved = IdPhotos.Properties.Settings.Default.LanguageFile;
             Lng.Initialize("IdPhotos", dir, new LngResourceItem[0]);
             Lng.SetCurrent("en-US");
@@ -35,6 +38,13 @@ namespace IdPhotos.Tests
             LngProvider.SaveSettings();
             Assert.Equal("Speicherstatus", window.memoryStatusMenuItem_lngi.Text);
             Assert.Equal("de-DE", IdPhotos.Properties.Settings.Default.LanguageFile);
+            Assert.Equal("Hinweis", window.lngi_infoLabel.Text);
+
+            // Back in English (whose file names neither), the designer texts return.
+            Lng.SetCurrent("en-US");
+            LngProvider.UpdateComponentsUsingCurrentLanguage();
+            Assert.Equal("Memory status", window.memoryStatusMenuItem_lngi.Text);
+            Assert.Equal("Info", window.lngi_infoLabel.Text);
 
             window.Close();
             IdPhotos.Properties.Settings.Default.LanguageFile = saved;

@@ -14,6 +14,9 @@ namespace MelnoLia
 	{
 		private static List<Form> lngForms = new List<Form>();
 
+		/// <summary>The designer texts of the registered forms' "lngi" controls, kept for the reference English.</summary>
+		private static List<LngResourceItem> designerItems = new List<LngResourceItem>();
+
 		/// <summary>Set by the language editor while the current language has unsaved edits.</summary>
 		public static bool IsResourceChanged { get; set; }
 
@@ -85,6 +88,7 @@ namespace MelnoLia
 		{
 			string code = LoadedCultureCode;
 			Lng.Initialize(Lng.ProgramName, Lng.HomeDirectory, Lng.AdditionalItems);
+			Lng.ReferenceEnghlishResource.AddNewItems(designerItems);
 			Lng.SetCurrent(code);
 			IsResourceChanged = false;
 		}
@@ -96,7 +100,10 @@ namespace MelnoLia
 			IdPhotos.Properties.Settings.Default.Save();
 		}
 
-		/// <summary>Registers a form whose "_lngi" controls follow the current language.</summary>
+		/// <summary>
+		/// Registers a form whose "lngi" controls (and those of its MDI children) follow the current
+		/// language.
+		/// </summary>
 		public static void AddLngForm(Form form)
 		{
 			lngForms.Add(form);
@@ -111,30 +118,41 @@ namespace MelnoLia
 		}
 
 		/// <summary>
-		/// A control named "..._lngi" takes the text the current language gives for the form's
-		/// class name (section) and the control's name (id); without one it keeps its text.
+		/// A control or menu item named "lngi_..." or "..._lngi" takes the text the current language
+		/// (else the reference English) gives for its window's class name (section) and its name
+		/// (id). The first time, its text (the designer's) joins the reference English where that
+		/// has none for it, so switching back to English restores it.
 		/// </summary>
 		private static void translateControls(Form form, Control parent)
 		{
-			// The form's menu items are no controls: its "_lngi" item fields take their texts the same way.
+			// The form's menu items are no controls: their "lngi" item fields take their texts the same way.
 			if (parent == form)
 				foreach (FieldInfo field in form.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic))
-					if (field.Name.EndsWith("_lngi") && field.GetValue(form) is ToolStripItem item)
-						try { item.Text = Lng.CurrentResource.GetTextNoReplace(form.GetType().Name, field.Name); } catch (LngException) { }
+					if (isLngi(field.Name) && field.GetValue(form) is ToolStripItem item)
+						item.Text = translate(form.GetType().Name, field.Name, item.Text);
 			foreach (Control control in parent.Controls)
 			{
-				if (control.Name.EndsWith("_lngi"))
-				{
-					try
-					{
-						control.Text = Lng.CurrentResource.GetTextNoReplace(form.GetType().Name, control.Name);
-					}
-					catch (LngException)
-					{
-					}
-				}
-				translateControls(form, control);
+				if (isLngi(control.Name))
+					control.Text = translate(form.GetType().Name, control.Name, control.Text);
+				translateControls(control as Form ?? form, control);
 			}
+		}
+
+		private static bool isLngi(string name)
+		{
+			return name.StartsWith("lngi_") || name.EndsWith("_lngi");
+		}
+
+		private static string translate(string section, string name, string text)
+		{
+			LngResource reference = Lng.ReferenceEnghlishResource;
+			if (!reference.Items.Exists(i => i.Section == section && i.ID == name))
+			{
+				designerItems.Add(new LngResourceItem(section, name, text));
+				reference.AddNewItem(designerItems[designerItems.Count - 1]);
+			}
+			try { return Lng.CurrentResource.GetTextNoReplace(section, name); } catch (LngException) { }
+			return reference.GetTextNoReplace(section, name);
 		}
 	}
 }
