@@ -287,8 +287,9 @@ namespace MelnoLia.PortableDevice
 					{
 						this.fileTransferFinishedDel(files[i], success);
 					}
-					// A file that could not be read still ends its share of the progress.
-					if (!success && this.fileTransferProgressDel != null)
+					// Its share of the progress ends once it is reported finished (a file that could not be
+					// read too): the last one's 100 lets the import window close.
+					if (this.fileTransferProgressDel != null)
 					{
 						this.fileTransferProgressDel(i, files.Length, 100, files[i]);
 					}
@@ -354,10 +355,6 @@ namespace MelnoLia.PortableDevice
 			finally
 			{
 				Marshal.FreeHGlobal(read);
-			}
-			if (this.fileTransferProgressDel != null)
-			{
-				this.fileTransferProgressDel(index, count, 100, file);
 			}
 		}
 		/// <summary>
