@@ -106,6 +106,52 @@ namespace IdPhotos.Tests
             }
         }
 
+        [Fact]
+        public void ExportSavesTheSelectedTabsOrdersFromThePreview()
+        {
+            StatisticsDb.InsertOrder(DateTime.Today.AddHours(-1), "Anderson", 1, 4, "ID card", StatisticsDb.OrderTypes.Export);
+            MelnoLia.Lng.Initialize(Documents.ProgramMode.BrandName, AppDomain.CurrentDomain.BaseDirectory, new MelnoLia.LngResourceItem[0]);
+            MelnoLia.Lng.SetCurrent("en-US");
+            string file = Path.Combine(folder, "exports.csv");
+            // The file dialog may open on the desktop (the last folder of a dialog before); a missing one stops it with a message.
+            Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.Desktop));
+            using (var window = new StatisticsChildForm())
+            using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
+            {
+                window.LanguageChanged();
+                window.Initialize();
+                window.Show();
+                Field<DateFilterControl>(window, "dateFilterControl").SelectFilter(DateFilterTypes.PeriodLast7Days);
+                Field<DevExpress.XtraTab.XtraTabControl>(window, "xtraTabControl").SelectedTabPageIndex = 2;
+                // Answers each window in turn: the format menu (CSV), the preview (Save), the file dialog (the name), then closes the preview.
+                timer.Tick += (s, e) =>
+                {
+                    var modal = System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().LastOrDefault(f => f.Modal);
+                    if (modal == null) return;
+                    var controls = All(modal).ToArray();
+                    System.Windows.Forms.Button Button(string text) => controls.OfType<System.Windows.Forms.Button>().FirstOrDefault(b => b.Text.Replace("&", "") == text);
+                    if (File.Exists(file)) modal.Close();
+                    else if (Button("CSV") != null) Button("CSV").PerformClick();
+                    else if (modal.Text == "Preview") modal.BeginInvoke((Action)Button("Save").PerformClick); // its file dialog opens after this tick
+                    else
+                    {
+                        controls.OfType<System.Windows.Forms.ComboBox>().First(c => c.DropDownStyle == System.Windows.Forms.ComboBoxStyle.DropDown).Text = file;
+                        Button("Save").PerformClick();
+                    }
+                };
+                timer.Start();
+                window.GetType().GetMethod("exportButton_Click", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(window, new object[] { null, EventArgs.Empty });
+            }
+            string[] lines = File.ReadAllLines(file);
+            Assert.Equal(2, lines.Length);
+            Assert.Contains("\"Anderson\"", lines[1]);
+        }
+
+        private static System.Collections.Generic.IEnumerable<System.Windows.Forms.Control> All(System.Windows.Forms.Control parent)
+        {
+            return parent.Controls.Cast<System.Windows.Forms.Control>().SelectMany(c => new[] { c }.Concat(All(c)));
+        }
+
         private static T Field<T>(object form, string name)
         {
             return (T)form.GetType().GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(form);
