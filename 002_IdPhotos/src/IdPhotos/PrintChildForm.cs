@@ -599,6 +599,8 @@ namespace IdPhotos
             // 
             this.drSubtitleLabel.Name = "drSubtitleLabel";
             this.drSubtitleLabel.SetBounds(10, 40, 700, 24);
+            // A TextLabel draws its text left and vertically centred, then the label's own pass draws it again by TextAlign: alike, the two coincide.
+            this.drTitleLabel.TextAlign = this.drSubtitleLabel.TextAlign = ContentAlignment.MiddleLeft;
             // 
             // prTopDivideLine
             // 

@@ -36,6 +36,8 @@ namespace IdPhotos.GermanEPassfoto
             this.svWaitLabel.Dock = DockStyle.Bottom;
             this.svConnectingLabel.Text = "Connecting to ePassfoto";
             this.svConnectingLabel.Dock = DockStyle.Fill;
+            // A TextLabel draws its text left and vertically centred, then the label's own pass draws it again by TextAlign: alike, the two coincide.
+            this.svWaitLabel.TextAlign = this.svConnectingLabel.TextAlign = ContentAlignment.MiddleLeft;
             this.panel1.Dock = DockStyle.Top;
             this.panel1.Height = 30;
             this.panel1.Controls.Add(new DevExpress.XtraEditors.SimpleButton { Dock = DockStyle.Fill });
