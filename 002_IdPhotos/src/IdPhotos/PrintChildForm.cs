@@ -416,7 +416,8 @@ namespace IdPhotos
             {
                 // Printer setup opens as a modal dialog owned by the main form, so the main window
                 // is blocked until it closes.
-                new PrintSetupForm().ShowDialog(F.MainForm);
+                if (new PrintSetupForm().ShowDialog(F.MainForm) == DialogResult.OK)
+                    pagesViewer_OnSetAsDefaultForFormat(false);
             }
             catch (Exception exce)
             {
@@ -448,7 +449,7 @@ namespace IdPhotos
         }
 
         /// <summary>
-        /// The title is rebuilt because the printer or paper name may have changed when defaults
+        /// The title and subtitle are rebuilt because the printer or paper name may have changed when defaults
         /// were set for the format.
         /// </summary>
         private void pagesViewer_OnSetAsDefaultForFormat(bool reset)
@@ -456,6 +457,7 @@ namespace IdPhotos
             setDefaultValuesForFormat();
 
             drTitleLabel.Text = Printer.printerSelected.Name + " " + Printer.paperSelected.UIName;
+            drSubtitleLabel.Text = string.Format(PrintAndExport.strsPrintAndExport[67] + ": {0} " + StaticDanishVariables.dPI + PrintAndExport.strsPrintAndExport[83] + " " + Printer.paperSelected.UIName, Printer.paperSelected.GroupByRow);
         }
 
         private void setDefaultValuesForFormat()
