@@ -2153,9 +2153,9 @@ namespace IdPhotos
             this.leTitleLabel.Visible = false;
             this.reTitleLabel.Text = "Click the right eye";
             this.reTitleLabel.Bounds = new System.Drawing.Rectangle(0, 0, 236, 20);
+            this.reTitleLabel.Visible = false;
             // A TextLabel draws its text left and vertically centred, then the label's own pass draws it again by TextAlign: alike, the two coincide.
             this.leTitleLabel.TextAlign = this.reTitleLabel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this.reTitleLabel.Visible = false;
             this.backButtonItem.Text = "Back";
             this.backButtonItem.Bounds = new System.Drawing.Rectangle(0, 22, 116, 24);
             this.backButtonItem.Click += new System.EventHandler(this.backButtonItem_Click);
