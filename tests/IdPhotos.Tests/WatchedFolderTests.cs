@@ -93,6 +93,8 @@ namespace IdPhotos.Tests
         public void WatchedFolderWindowListsThePhotosAndFollowsTheFolder()
         {
             var previous = SynchronizationContext.Current;
+            // WinForms must not put its own context in place of this one while the window runs.
+            System.Windows.Forms.WindowsFormsSynchronizationContext.AutoInstall = false;
             SynchronizationContext.SetSynchronizationContext(new QueueContext());
             try
             {
@@ -101,8 +103,8 @@ namespace IdPhotos.Tests
                 FilesCollector collector = FilesCollector.Instance;
                 FolderWatcher.InitializeAndStartWatcherFolder(true, folder, 10);
                 using (System.Windows.Forms.Form main = new System.Windows.Forms.Form { IsMdiContainer = true })
-                using (WatchedFolderChildForm form = new WatchedFolderChildForm { MdiParent = main })
                 {
+                    WatchedFolderChildForm form = new WatchedFolderChildForm { MdiParent = main };
                     main.Show();
                     form.Show();
                     var list = (PicWatchedFolderList)form.Controls.Find("picWatchedFolderList", true)[0];
@@ -124,10 +126,14 @@ namespace IdPhotos.Tests
                     pump(() => list.AllFiles.Length == 2);
                     Assert.Equal(new[] { "b.jpg", "c.jpg" }, Array.ConvertAll(list.AllFiles, f => f.FileName).OrderBy(n => n));
                     pump(() => { worker.CancelAsync(); return !worker.IsBusy; });
+                    // Disposed only once the worker has ended: its Dispose would wait for it without end.
+                    Assert.False(worker.IsBusy);
+                    form.Dispose();
                 }
             }
             finally
             {
+                System.Windows.Forms.WindowsFormsSynchronizationContext.AutoInstall = true;
                 SynchronizationContext.SetSynchronizationContext(previous);
             }
         }
