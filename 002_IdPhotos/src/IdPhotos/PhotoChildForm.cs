@@ -1707,10 +1707,11 @@ namespace IdPhotos
             this.saveFileDialog.FilterIndex = 1;
             if (!string.IsNullOrEmpty(initialDirectory))
                 this.saveFileDialog.InitialDirectory = initialDirectory;
-            string name = System.IO.Path.GetFileNameWithoutExtension(this.photoBox.PhotoFile.FileName);
-            if (this.currentIdSpec != null)
-                name += "_" + this.currentIdSpec.ID;
-            this.saveFileDialog.FileName = SaveDialogHelper.NormalizeFileName(name);
+            // The name proposed is built by the file naming pattern of the settings.
+            IdSpecification spec = this.currentIdSpec;
+            this.saveFileDialog.FileName = ParametrizedTexts.GenerateFileName(IdPhotos.Properties.Settings.Default.FileNamingPattern,
+                System.IO.Path.GetFileNameWithoutExtension(this.photoBox.PhotoFile.FileName), this.opClientNameTextBox_lngi.Text,
+                spec?.DisplayName, spec?.DisplaySize, spec?.DisplaySize, spec?.CountryFullName, "1");
             if (this.saveFileDialog.ShowDialog(this) != DialogResult.OK)
                 return;
             string fileName = helper.MakeCorrectionOfFileExt(this.saveFileDialog.FileName, this.saveFileDialog.FilterIndex);

@@ -319,7 +319,10 @@ namespace IdPhotos
                     return;
                 }
                 helper.UserText = spAddDescTextBox.Text;
-                string orderName = "IdPhotos_" + DateTime.Now.ToString("yyyyMMdd_HHmmss");
+                // The pages are named by the file naming pattern of the settings.
+                string orderName = ParametrizedTexts.GenerateFileName(Properties.Settings.Default.FileNamingPattern, helper.Template, helper.Photos, helper.Photos.Count, helper.UserText);
+                if (string.IsNullOrEmpty(orderName))
+                    orderName = "IdPhotos_" + DateTime.Now.ToString("yyyyMMdd_HHmmss");
                 decimal dpi = Printer.paperSelected.GroupByRow;
                 if (operation == TabActionsMessageBox.Operation.spPrintButton)
                 {

@@ -428,22 +428,23 @@ namespace IdPhotos.Package
         public UnitSize OutputSize
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return default(UnitSize); }
+            get { return this.IdSpecification != null ? this.IdSpecification.Size : default(UnitSize); }
         }
 
         public string IDDispalyName
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return null; }
+            get { return this.IdSpecification?.DisplayName; }
         }
 
         public string CustomerName
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return null; }
+            get { return this.idParams.CustomerName; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                this.idParams.CustomerName = value;
             }
         }
 
