@@ -414,8 +414,10 @@ namespace DevExpress.XtraEditors
         public new RepositoryItemSpinEdit Properties { get { return (RepositoryItemSpinEdit)base.Properties; } }
         internal override RepositoryItem CreateRepositoryItem() { return new RepositoryItemSpinEdit(this); }
         internal override void OnTextEditValueChanged() { }
-        // Text typed into the box counts as the value as soon as it is read (the box may never have lost the focus).
-        public decimal Value { get { decimal typed; if (decimal.TryParse(Spin.Text, out typed) && typed != Spin.Value) Value = typed; return Spin.Value; } set { Spin.Value = Math.Max(Spin.Minimum, Math.Min(Spin.Maximum, value)); } }
+        // Text typed into the box counts as the value as soon as it is read (the box may never have lost the focus);
+        // not while a value is being set: its handlers read the new value before the box shows it.
+        bool setting;
+        public decimal Value { get { decimal typed; if (!setting && decimal.TryParse(Spin.Text, out typed) && typed != Spin.Value) Value = typed; return Spin.Value; } set { setting = true; try { Spin.Value = Math.Max(Spin.Minimum, Math.Min(Spin.Maximum, value)); } finally { setting = false; } } }
         public override object EditValue { get { return Value; } set { Value = Convert.ToDecimal(value ?? 0m); } }
     }
 

@@ -28,7 +28,8 @@ namespace IdPhotos
         [MethodImpl(MethodImplOptions.NoInlining)]
         void expertiseBtn_Click(object sender, EventArgs e)
         {
-
+            // Neither on nor off: the items are set one by one on the GDPR page.
+            this.DialogResult = DialogResult.OK;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

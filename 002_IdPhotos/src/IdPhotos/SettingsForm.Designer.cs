@@ -539,8 +539,22 @@ namespace IdPhotos
 			// gdprTabPage
 			this.gdprTabPage.Name = "gdprTabPage";
 			this.gdprTabPage.Text = "gdpr";
+			// One row per item: its title, its value, the state (image and text) and the Fix button.
 			this.gdprTabPage.Controls.Add(layoutPage(
-				this.gdprEnableCheckBox_lngi, this.gdprStartProgramCBox, this.gdprSoftwareVersionTitle, this.gdprRpositoriumTile, this.gdprAccessTitle, this.gdprRepositoryDaysEdit, this.gdprStatsEdit, this.gdprStatsTitle, this.gdprArchiveEdit, this.gdprArchiveTitle, this.gdprExportToFileTitle, this.gdprExportCBox, this.gdprMailTitle, this.gdprMailCBox, this.gdprCDTitle, this.gdprCDCBox, this.gdprSCSTitle, this.gdprSCSCBox, this.gdprSoftwareVersionTextBox, this.gdprExportMainTitle, this.gdprStorageTitle, this.gdprSoftwareMainTitle, this.gdprMainInfoLabel_lngi, this.gdprVersionInfo_lngi, this.gdprTitle_lngi, this.gdprFixInfo1_lngi, this.gdprFixInfo2_lngi, this.gdprAccessInfo_lngi, this.gdprRepositoryInfo_lngi, this.gdprArchiveInfo_lngi, this.gdprExportInfo_lngi, this.gdprFixInfo6_lngi, this.gdprStatsInfo_lngi, this.gdprEmailInfo_lngi, this.gdprFixInfo7_lngi, this.gdprSCSInfo_lngi, this.gdprFixInfo9_lngi, this.gdprBurnInfo_lngi, this.gdprFixInfo8_lngi, this.gdprFixInfo5_lngi, this.gdprFixInfo4_lngi, this.gdprFixInfo3_lngi, this.gdprFixInfo0_lngi, this.gdprIntegrityTextBox, this.gdprIntegrityInfo_lngi, this.gdprIntegrityTitle, this.gdprShowExpertiseBtn));
+				this.gdprTitle_lngi, this.gdprMainInfoLabel_lngi, this.gdprEnableCheckBox_lngi, this.gdprShowExpertiseBtn,
+				this.gdprSoftwareMainTitle,
+				layoutRow(this.gdprIntegrityTitle, this.gdprIntegrityTextBox, this.gdprIntegrityInfoImage, this.gdprIntegrityInfo_lngi, this.gdprFixInfo0_lngi),
+				layoutRow(this.gdprSoftwareVersionTitle, this.gdprSoftwareVersionTextBox, this.gdprVersionInfoImage, this.gdprVersionInfo_lngi, this.gdprFixInfo2_lngi),
+				layoutRow(this.gdprAccessTitle, this.gdprStartProgramCBox, this.pictureBox2, this.gdprAccessInfo_lngi, this.gdprFixInfo1_lngi),
+				this.gdprStorageTitle,
+				layoutRow(this.gdprRpositoriumTile, this.gdprRepositoryDaysEdit, this.gdprRepositoryInfoImage, this.gdprRepositoryInfo_lngi, this.gdprFixInfo6_lngi),
+				layoutRow(this.gdprArchiveTitle, this.gdprArchiveEdit, this.gdprArchiveInfoImage, this.gdprArchiveInfo_lngi, this.gdprFixInfo5_lngi),
+				layoutRow(this.gdprStatsTitle, this.gdprStatsEdit, this.gdprStatsInfoImage, this.gdprStatsInfo_lngi, this.gdprFixInfo3_lngi),
+				this.gdprExportMainTitle,
+				layoutRow(this.gdprExportToFileTitle, this.gdprExportCBox, this.gdprExportInfoImage, this.gdprExportInfo_lngi, this.gdprFixInfo4_lngi),
+				layoutRow(this.gdprMailTitle, this.gdprMailCBox, this.gdprEmailInfoImage, this.gdprEmailInfo_lngi, this.gdprFixInfo7_lngi),
+				layoutRow(this.gdprCDTitle, this.gdprCDCBox, this.gdprBurnInfoImage, this.gdprBurnInfo_lngi, this.gdprFixInfo8_lngi),
+				layoutRow(this.gdprSCSTitle, this.gdprSCSCBox, this.gdprSCSInfoImage, this.gdprSCSInfo_lngi, this.gdprFixInfo9_lngi)));
 			this.tabControl.TabPages.Add(this.gdprTabPage);
 			// tabPageEPhotos
 			this.tabPageEPhotos.Name = "tabPageEPhotos";
@@ -932,42 +946,42 @@ namespace IdPhotos
 			this.repositoryDaysLabel.Name = "repositoryDaysLabel";
 			this.repositoryDaysLabel.Text = "repositoryDaysLabel";
 			this.gdprEnableCheckBox_lngi.Name = "gdprEnableCheckBox_lngi";
-			this.gdprEnableCheckBox_lngi.Text = "gdprEnableCheckBox";
+			this.gdprEnableCheckBox_lngi.Text = "Enable GDPR compliance mode";
 			this.gdprStartProgramCBox.Name = "gdprStartProgramCBox";
 			this.gdprSoftwareVersionTitle.Name = "gdprSoftwareVersionTitle";
-			this.gdprSoftwareVersionTitle.Text = "gdprSoftwareVersionTitle";
+			this.gdprSoftwareVersionTitle.Text = "Software version";
 			this.gdprRpositoriumTile.Name = "gdprRpositoriumTile";
-			this.gdprRpositoriumTile.Text = "gdprRpositoriumTile";
+			this.gdprRpositoriumTile.Text = "Days photos stay in the repository";
 			this.gdprAccessTitle.Name = "gdprAccessTitle";
-			this.gdprAccessTitle.Text = "gdprAccessTitle";
+			this.gdprAccessTitle.Text = "Password at program start";
 			this.gdprRepositoryDaysEdit.Name = "gdprRepositoryDaysEdit";
 			this.gdprStatsEdit.Name = "gdprStatsEdit";
 			this.gdprStatsTitle.Name = "gdprStatsTitle";
-			this.gdprStatsTitle.Text = "gdprStatsTitle";
+			this.gdprStatsTitle.Text = "Days until statistics are anonymous";
 			this.gdprArchiveEdit.Name = "gdprArchiveEdit";
 			this.gdprArchiveTitle.Name = "gdprArchiveTitle";
-			this.gdprArchiveTitle.Text = "gdprArchiveTitle";
+			this.gdprArchiveTitle.Text = "Days photos stay in the archive";
 			this.gdprExportToFileTitle.Name = "gdprExportToFileTitle";
-			this.gdprExportToFileTitle.Text = "gdprExportToFileTitle";
+			this.gdprExportToFileTitle.Text = "Export to file";
 			this.gdprExportCBox.Name = "gdprExportCBox";
 			this.gdprMailTitle.Name = "gdprMailTitle";
-			this.gdprMailTitle.Text = "gdprMailTitle";
+			this.gdprMailTitle.Text = "Send by e-mail";
 			this.gdprMailCBox.Name = "gdprMailCBox";
 			this.gdprCDTitle.Name = "gdprCDTitle";
-			this.gdprCDTitle.Text = "gdprCDTitle";
+			this.gdprCDTitle.Text = "Burn on CD/DVD";
 			this.gdprCDCBox.Name = "gdprCDCBox";
 			this.gdprSCSTitle.Name = "gdprSCSTitle";
-			this.gdprSCSTitle.Text = "gdprSCSTitle";
+			this.gdprSCSTitle.Text = "Secured cloud storage";
 			this.gdprSCSCBox.Name = "gdprSCSCBox";
 			this.gdprSoftwareVersionTextBox.Name = "gdprSoftwareVersionTextBox";
 			this.gdprExportMainTitle.Name = "gdprExportMainTitle";
-			this.gdprExportMainTitle.Text = "gdprExportMainTitle";
+			this.gdprExportMainTitle.Text = "Photos leaving the program";
 			this.gdprStorageTitle.Name = "gdprStorageTitle";
-			this.gdprStorageTitle.Text = "gdprStorageTitle";
+			this.gdprStorageTitle.Text = "Storage";
 			this.gdprSoftwareMainTitle.Name = "gdprSoftwareMainTitle";
-			this.gdprSoftwareMainTitle.Text = "gdprSoftwareMainTitle";
+			this.gdprSoftwareMainTitle.Text = "Software";
 			this.gdprMainInfoLabel_lngi.Name = "gdprMainInfoLabel_lngi";
-			this.gdprMainInfoLabel_lngi.Text = "gdprMainInfoLabel";
+			this.gdprMainInfoLabel_lngi.Text = "Each item shows its state; Fix sets the recommended value.";
 			this.gdprVersionInfo_lngi.Name = "gdprVersionInfo_lngi";
 			this.gdprVersionInfo_lngi.Text = "gdprVersionInfo";
 			this.label22.Name = "label22";
@@ -979,9 +993,9 @@ namespace IdPhotos
 			this.borderedPanel3.Name = "borderedPanel3";
 			this.pictureBox2.Name = "pictureBox2";
 			this.gdprTitle_lngi.Name = "gdprTitle_lngi";
-			this.gdprTitle_lngi.Text = "gdprTitle";
+			this.gdprTitle_lngi.Text = "GDPR";
 			this.gdprFixInfo1_lngi.Name = "gdprFixInfo1_lngi";
-			this.gdprFixInfo1_lngi.Text = "gdprFixInfo1";
+			this.gdprFixInfo1_lngi.Text = "Fix...";
 			this.panel17.Name = "panel17";
 			this.panel16.Name = "panel16";
 			this.panel19.Name = "panel19";
@@ -1018,7 +1032,7 @@ namespace IdPhotos
 			this.gdprAccessInfoImage.Name = "gdprAccessInfoImage";
 			this.gdprVersionInfoImage.Name = "gdprVersionInfoImage";
 			this.gdprFixInfo2_lngi.Name = "gdprFixInfo2_lngi";
-			this.gdprFixInfo2_lngi.Text = "gdprFixInfo2";
+			this.gdprFixInfo2_lngi.Text = "Fix...";
 			this.gdprAccessInfo_lngi.Name = "gdprAccessInfo_lngi";
 			this.gdprAccessInfo_lngi.Text = "gdprAccessInfo";
 			this.gdprRepositoryInfoImage.Name = "gdprRepositoryInfoImage";
@@ -1031,7 +1045,7 @@ namespace IdPhotos
 			this.gdprExportInfo_lngi.Name = "gdprExportInfo_lngi";
 			this.gdprExportInfo_lngi.Text = "gdprExportInfo";
 			this.gdprFixInfo6_lngi.Name = "gdprFixInfo6_lngi";
-			this.gdprFixInfo6_lngi.Text = "gdprFixInfo6";
+			this.gdprFixInfo6_lngi.Text = "Fix...";
 			this.gdprStatsInfoImage.Name = "gdprStatsInfoImage";
 			this.gdprStatsInfo_lngi.Name = "gdprStatsInfo_lngi";
 			this.gdprStatsInfo_lngi.Text = "gdprStatsInfo";
@@ -1041,32 +1055,32 @@ namespace IdPhotos
 			this.gdprEmailInfo_lngi.Name = "gdprEmailInfo_lngi";
 			this.gdprEmailInfo_lngi.Text = "gdprEmailInfo";
 			this.gdprFixInfo7_lngi.Name = "gdprFixInfo7_lngi";
-			this.gdprFixInfo7_lngi.Text = "gdprFixInfo7";
+			this.gdprFixInfo7_lngi.Text = "Fix...";
 			this.gdprSCSInfoImage.Name = "gdprSCSInfoImage";
 			this.gdprSCSInfo_lngi.Name = "gdprSCSInfo_lngi";
 			this.gdprSCSInfo_lngi.Text = "gdprSCSInfo";
 			this.gdprFixInfo9_lngi.Name = "gdprFixInfo9_lngi";
-			this.gdprFixInfo9_lngi.Text = "gdprFixInfo9";
+			this.gdprFixInfo9_lngi.Text = "Fix...";
 			this.gdprBurnInfoImage.Name = "gdprBurnInfoImage";
 			this.gdprBurnInfo_lngi.Name = "gdprBurnInfo_lngi";
 			this.gdprBurnInfo_lngi.Text = "gdprBurnInfo";
 			this.gdprFixInfo8_lngi.Name = "gdprFixInfo8_lngi";
-			this.gdprFixInfo8_lngi.Text = "gdprFixInfo8";
+			this.gdprFixInfo8_lngi.Text = "Fix...";
 			this.gdprFixInfo5_lngi.Name = "gdprFixInfo5_lngi";
-			this.gdprFixInfo5_lngi.Text = "gdprFixInfo5";
+			this.gdprFixInfo5_lngi.Text = "Fix...";
 			this.gdprFixInfo4_lngi.Name = "gdprFixInfo4_lngi";
-			this.gdprFixInfo4_lngi.Text = "gdprFixInfo4";
+			this.gdprFixInfo4_lngi.Text = "Fix...";
 			this.gdprFixInfo3_lngi.Name = "gdprFixInfo3_lngi";
-			this.gdprFixInfo3_lngi.Text = "gdprFixInfo3";
+			this.gdprFixInfo3_lngi.Text = "Fix...";
 			this.gdprIntegrityInfoImage.Name = "gdprIntegrityInfoImage";
 			this.gdprFixInfo0_lngi.Name = "gdprFixInfo0_lngi";
-			this.gdprFixInfo0_lngi.Text = "gdprFixInfo0";
+			this.gdprFixInfo0_lngi.Text = "Fix...";
 			this.panel22.Name = "panel22";
 			this.gdprIntegrityTextBox.Name = "gdprIntegrityTextBox";
 			this.gdprIntegrityInfo_lngi.Name = "gdprIntegrityInfo_lngi";
 			this.gdprIntegrityInfo_lngi.Text = "gdprIntegrityInfo";
 			this.gdprIntegrityTitle.Name = "gdprIntegrityTitle";
-			this.gdprIntegrityTitle.Text = "gdprIntegrityTitle";
+			this.gdprIntegrityTitle.Text = "Program integrity";
 			this.stats_daysLabel.Name = "stats_daysLabel";
 			this.stats_daysLabel.Text = "stats_daysLabel";
 			this.stats_gdprStatsEdit.Name = "stats_gdprStatsEdit";
@@ -1105,7 +1119,7 @@ namespace IdPhotos
 			this.admin_AdminPassSetInfoLabel.Name = "admin_AdminPassSetInfoLabel";
 			this.admin_AdminPassSetInfoLabel.Text = "admin_AdminPassSetInfoLabel";
 			this.gdprShowExpertiseBtn.Name = "gdprShowExpertiseBtn";
-			this.gdprShowExpertiseBtn.Text = "gdprShowExpertiseBtn";
+			this.gdprShowExpertiseBtn.Text = "GDPR assistant...";
 			this.pictureBox3.Name = "pictureBox3";
 			this.pictureBox1.Name = "pictureBox1";
 			this.eosPanel.Name = "eosPanel";
@@ -1263,6 +1277,31 @@ namespace IdPhotos
 				page.Controls.Add(control);
 			}
 			return page;
+		}
+
+		/// <summary>
+		/// One row of controls side by side: a title, a value, a state image, a state text and a
+		/// button (the GDPR page's items).
+		/// </summary>
+		private static System.Windows.Forms.Control layoutRow(params System.Windows.Forms.Control[] controls)
+		{
+			System.Windows.Forms.FlowLayoutPanel row = new System.Windows.Forms.FlowLayoutPanel();
+			row.AutoSize = true;
+			row.WrapContents = false;
+			int[] widths = { 220, 160, 30, 330, 80 };
+			for (int i = 0; i < controls.Length; i++)
+			{
+				controls[i].Width = widths[i];
+				if (controls[i] is System.Windows.Forms.Label && i == 3)
+				{
+					((System.Windows.Forms.Label)controls[i]).AutoSize = true;
+					controls[i].MinimumSize = controls[i].MaximumSize = new System.Drawing.Size(widths[i], 0);
+				}
+				else
+					controls[i].Height = 30;
+				row.Controls.Add(controls[i]);
+			}
+			return row;
 		}
 
 		private static System.Windows.Forms.Control buttonBar(params System.Windows.Forms.Control[] buttons)

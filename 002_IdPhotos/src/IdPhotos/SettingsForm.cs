@@ -1264,9 +1264,27 @@ namespace IdPhotos
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void gdprFix_Click(object sender, EventArgs e)
 		{
-            // This opens a second, nested settings dialog on the General tab. If it returns OK, it
-            // saves GlobalsConfig on its own.
-            SettingsForm.Execute(this, SettingsForm.Tabs.General);
+			// The fix window of the button's item; its Fix puts the recommended value into the
+			// setting at once, in GDPR compliance mode, and the page shows it (OK saves it).
+			Control[] buttons = { gdprFixInfo0_lngi, gdprFixInfo2_lngi, gdprFixInfo1_lngi, gdprFixInfo6_lngi, gdprFixInfo5_lngi, gdprFixInfo3_lngi, gdprFixInfo4_lngi, gdprFixInfo7_lngi, gdprFixInfo8_lngi, gdprFixInfo9_lngi };
+			GDPRManger.PropType type = (GDPRManger.PropType)Array.IndexOf(buttons, sender);
+			using (GdprFixForm form = GdprFixForm.Create(type))
+			{
+				if (form.ShowDialog(this) != DialogResult.Yes)
+					return;
+			}
+			// Access: the user password at start (the admin page asks for one if none is set);
+			// days: 30; photos leaving the program: denied.
+			int value = type <= GDPRManger.PropType.AnonymousStatsDays ? 30 : (int)GDPRManger.ExportSelectType.Deny;
+			if (type == GDPRManger.PropType.AccessToProgram)
+			{
+				adminStartProgramCBox.SelectedIndex = 1;
+				value = adminStartProgramCBox.SelectedIndex;
+			}
+			GDPRManger.Instance.SetTemporaryValue(type, value);
+			GDPRManger.Instance.SetTemporaryValue(GDPRManger.PropType.Enabled, 1);
+			ForwardValuesToGdprTab();
+			actualizeGdprStatuses();
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -1308,7 +1326,13 @@ namespace IdPhotos
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void gdprShowExpertiseBtn_Click(object sender, EventArgs e)
 		{
-			new GDPRSelectorForm().ShowDialog(this);
+			// Enable or Disable switches the GDPR compliance mode; Expertise leaves it to the items.
+			using (GDPRSelectorForm form = new GDPRSelectorForm())
+			{
+				DialogResult result = form.ShowDialog(this);
+				if (result == DialogResult.Yes || result == DialogResult.No)
+					gdprEnableCheckBox_lngi.Checked = result == DialogResult.Yes;
+			}
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

@@ -26,6 +26,7 @@ namespace IdPhotos.HelperClasses
         [MethodImpl(MethodImplOptions.NoInlining)]
         public GDPRManger()
         {
+            this.Reload();
         }
 
         public static bool FirstRun
@@ -41,6 +42,18 @@ namespace IdPhotos.HelperClasses
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void Reload()
         {
+            // The values as the settings hold them; a temporary value set before is dropped.
+            IdPhotos.Properties.Settings settings = IdPhotos.Properties.Settings.Default;
+            assistantMode = settings.GDPRAssistantMode;
+            accessToProgram = settings.UsePasswordForStart;
+            inArchiveDays = settings.GDPRInArchiveDays;
+            anonymousStatsDays = settings.GDPRAnonymousStatisticDays;
+            inRepositoryDays = settings.PhotosRepositoryDays;
+            exportToFile = settings.GDPRExportToFile;
+            sendByEmail = settings.GDPRSendByEmail;
+            burnOnCd = settings.GDPRBurnOnCD;
+            useScs = settings.GDPRUseSCS;
+            IsInTemporaryMode = false;
         }
 
         /// <summary>
@@ -64,6 +77,47 @@ namespace IdPhotos.HelperClasses
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void SetTemporaryValue(PropType type, int value)
         {
+            // The value takes effect at once in the program's settings (Risk reads them) and is
+            // written to disk when the settings are saved. Integrity and software version are
+            // states, not settings: a value above 0 marks them kept.
+            IdPhotos.Properties.Settings settings = IdPhotos.Properties.Settings.Default;
+            switch (type)
+            {
+                case PropType.Integrity:
+                    integrityKept = value > 0;
+                    break;
+                case PropType.SoftwareVersion:
+                    softwareInTheNewestVersion = value > 0;
+                    break;
+                case PropType.AccessToProgram:
+                    settings.UsePasswordForStart = accessToProgram = value;
+                    break;
+                case PropType.InRepositoryDays:
+                    settings.PhotosRepositoryDays = inRepositoryDays = value;
+                    break;
+                case PropType.InArchiveDays:
+                    settings.GDPRInArchiveDays = inArchiveDays = value;
+                    break;
+                case PropType.AnonymousStatsDays:
+                    settings.GDPRAnonymousStatisticDays = anonymousStatsDays = value;
+                    break;
+                case PropType.ExportToFile:
+                    settings.GDPRExportToFile = exportToFile = value;
+                    break;
+                case PropType.SendByEmail:
+                    settings.GDPRSendByEmail = sendByEmail = value;
+                    break;
+                case PropType.BurnOnCd:
+                    settings.GDPRBurnOnCD = burnOnCd = value;
+                    break;
+                case PropType.UseScs:
+                    settings.GDPRUseSCS = useScs = value;
+                    break;
+                case PropType.Enabled:
+                    settings.GDPRAssistantMode = assistantMode = value;
+                    break;
+            }
+            IsInTemporaryMode = true;
         }
 
         /// <summary>
@@ -132,13 +186,14 @@ namespace IdPhotos.HelperClasses
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                // This always returns true. The private setter keeps no value, so the mode cannot
-                // be left from outside.
-                return true;
+                // Set by SetTemporaryValue, left by Reload.
+                return isInTemporaryMode;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             private set
-            { }
+            {
+                isInTemporaryMode = value;
+            }
         }
 
         public bool? SoftwareInTheNewestVersion
@@ -146,11 +201,12 @@ namespace IdPhotos.HelperClasses
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return null;
+                return softwareInTheNewestVersion;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                softwareInTheNewestVersion = value;
             }
         }
 
@@ -159,11 +215,12 @@ namespace IdPhotos.HelperClasses
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return true;
+                return isFullVersion;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                isFullVersion = value;
             }
         }
 
@@ -172,11 +229,12 @@ namespace IdPhotos.HelperClasses
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return null;
+                return subscriptionActive;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                subscriptionActive = value;
             }
         }
 
@@ -191,21 +249,23 @@ namespace IdPhotos.HelperClasses
             }
         }
 
+        /// <summary>The GDPR compliance mode is on.</summary>
         public bool IsWorking
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get 
             {
-                return true;
+                return assistantMode > 0;
             }
         }
 
+        /// <summary>The GDPR mode has not been chosen yet (-1, as ExportSelectType.Undefinied).</summary>
         public bool Undefinied
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get 
             {
-                return true;
+                return assistantMode == (int)ExportSelectType.Undefinied;
             }
         }
 
@@ -214,21 +274,22 @@ namespace IdPhotos.HelperClasses
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                // This always returns 0, whatever is assigned through the setter.
-                return 0;
+                return assistantMode;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                SetTemporaryValue(PropType.Enabled, value);
             }
         }
 
+        /// <summary>Photos go to the secured cloud storage without a question.</summary>
         public bool IsScsDefaultUpload
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return true;
+                return useScs == (int)ExportSelectType.Allowed;
             }
         }
 
@@ -239,7 +300,7 @@ namespace IdPhotos.HelperClasses
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return null;
+                return MelnoLia.LngProvider.Translate("Gdpr_Assistant");
             }
         }
 
@@ -248,7 +309,7 @@ namespace IdPhotos.HelperClasses
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return null;
+                return MelnoLia.LngProvider.Translate("Gdpr_AssistantInfo");
             }
         }
 
@@ -257,7 +318,7 @@ namespace IdPhotos.HelperClasses
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return null;
+                return MelnoLia.LngProvider.Translate("Gdpr_IntegrityRecommendation");
             }
         }
 
@@ -266,7 +327,7 @@ namespace IdPhotos.HelperClasses
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return null;
+                return MelnoLia.LngProvider.Translate("Gdpr_SWVersionRecommendation");
             }
         }
 
@@ -275,7 +336,7 @@ namespace IdPhotos.HelperClasses
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return null;
+                return MelnoLia.LngProvider.Translate("Gdpr_AccessToProgramRecommendation");
             }
         }
 
@@ -284,7 +345,7 @@ namespace IdPhotos.HelperClasses
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return null;
+                return MelnoLia.LngProvider.Translate("Gdpr_InRepositoryDaysRecommendation");
             }
         }
 
@@ -293,7 +354,7 @@ namespace IdPhotos.HelperClasses
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return null;
+                return MelnoLia.LngProvider.Translate("Gdpr_InArchiveDaysRecommendation");
             }
         }
 
@@ -302,7 +363,7 @@ namespace IdPhotos.HelperClasses
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return null;
+                return MelnoLia.LngProvider.Translate("Gdpr_AnonymousStatsRecommendation");
             }
         }
 
@@ -311,7 +372,7 @@ namespace IdPhotos.HelperClasses
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return null;
+                return MelnoLia.LngProvider.Translate("Gdpr_ExportToFileRecommendation");
             }
         }
 
@@ -320,7 +381,7 @@ namespace IdPhotos.HelperClasses
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return null;
+                return MelnoLia.LngProvider.Translate("Gdpr_SendByEmailRecommendation");
             }
         }
 
@@ -329,7 +390,7 @@ namespace IdPhotos.HelperClasses
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return null;
+                return MelnoLia.LngProvider.Translate("Gdpr_BurnOnCdRecommendation");
             }
         }
 
@@ -342,7 +403,7 @@ namespace IdPhotos.HelperClasses
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return null;
+                return MelnoLia.LngProvider.Translate("Gdpr_UseSCSMessage");
             }
         }
 
@@ -351,7 +412,7 @@ namespace IdPhotos.HelperClasses
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return null;
+                return MelnoLia.LngProvider.Translate("Gdpr_ExportToFileMessage");
             }
         }
 
@@ -360,7 +421,7 @@ namespace IdPhotos.HelperClasses
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return null;
+                return MelnoLia.LngProvider.Translate("Gdpr_SendByEmailMessage");
             }
         }
 
@@ -369,7 +430,7 @@ namespace IdPhotos.HelperClasses
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return null;
+                return MelnoLia.LngProvider.Translate("Gdpr_BurnOnCdMessage");
             }
         }
 
