@@ -63,6 +63,7 @@ namespace IdPhotos.Tests
             Assert.True(StatisticsDb.InitializeDatabase(false, Path.Combine(root, "stats"), "Stats"));
             // The program's own template: four 35x45 photos on a 10x15 page.
             IdPhotos.Properties.Settings.Default.PageLayoutsFolder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "LayoutTemplates");
+            IdPhotos.Properties.Settings.Default.FileNamingPattern = "<FileName>_<IDPhotoType>";
             NestingTemplates.Recreate();
             try
             {
@@ -80,7 +81,10 @@ namespace IdPhotos.Tests
                     typeof(PrintChildForm).GetMethod("whatToDoQuestion", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
                         .Invoke(printWindow, new object[] { TabActionsMessageBox.Operation.spPrintButton });
                 }
-                using (var page = new Bitmap(Directory.GetFiles(Path.Combine(root, "printed")).Single()))
+                // The page is named by the settings' file naming pattern.
+                string printed = Directory.GetFiles(Path.Combine(root, "printed")).Single();
+                Assert.Equal("face_" + IdPhotos.Documents.IdCollection.Instance.FindByID("DE_PASSPORT").DisplayName + "_001.jpg", Path.GetFileName(printed));
+                using (var page = new Bitmap(printed))
                 {
                     Assert.Equal(new Size(1205, 1795), page.Size);      // 10x15 page at 300 dpi
                     Assert.True(page.GetPixel(337, 384).B < 200);        // the photo in the first 35x45 box
@@ -93,6 +97,7 @@ namespace IdPhotos.Tests
             finally
             {
                 IdPhotos.Properties.Settings.Default.PageLayoutsFolder = "";
+                IdPhotos.Properties.Settings.Default.FileNamingPattern = "<CustomerName>-<IDPhotoType>-<OutputSize>";
                 StatisticsDb.ResetInitialized();
             }
         }

@@ -60,6 +60,43 @@ namespace IdPhotos.Tests
         }
 
         [Fact]
+        public void FileNamingPatternFillsTheKeywordsAndKeepsTheNameAFileName()
+        {
+            // Upper-case keyword, the settings' country keyword, an empty comment's separator trimmed.
+            Assert.Equal("ANNA_Passport_AU_" + DateTime.Now.ToString("yyyy"), ParametrizedTexts.GenerateFileName(
+                "<CUSTOMERNAME>_<IDPhotoType>_<IDPhotoCountry>_<YYYY>-<UserComment>", "face", "Anna", "Passport", "35 x 45 mm", "35 x 45 mm", "AU", "1"));
+            Assert.Equal("ab_2", ParametrizedTexts.GenerateFileName("<FileName>_<OutputQuantity>", "a/b", null, null, null, null, null, "2"));
+        }
+
+        [Fact]
+        public void GdprFixButtonSetsTheRecommendedValueOfItsItem()
+        {
+            var settings = Settings.Default;
+            settings.PhotosRepositoryDays = -1;
+            using (var form = Open())
+            {
+                bool done = false;
+                var fixing = new System.Threading.Thread(() =>
+                {
+                    while (!done)
+                    {
+                        foreach (Form fix in Application.OpenForms.Cast<Form>().Where(f => f is GdprFixForm).ToList())
+                            fix.BeginInvoke(new Action(() => fix.DialogResult = DialogResult.Yes));
+                        System.Threading.Thread.Sleep(100);
+                    }
+                });
+                fixing.Start();
+                try { typeof(SettingsForm).GetMethod("gdprFix_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { Field<Control>(form, "gdprFixInfo6_lngi"), EventArgs.Empty }); }
+                finally { done = true; fixing.Join(); }
+                Assert.Equal(30, settings.PhotosRepositoryDays);
+                Assert.Equal(30m, Field<DevExpress.XtraEditors.SpinEdit>(form, "gdprRepositoryDaysEdit").Value);
+                Assert.Equal(HelperClasses.GDPRManger.RiskType.Safe, HelperClasses.GDPRManger.Instance.Risk(HelperClasses.GDPRManger.PropType.InRepositoryDays));
+                Assert.True(GlobalsConfig.gdprEnable);
+            }
+            settings.Reload();
+        }
+
+        [Fact]
         public void GdprRiskFollowsTheExportChoice()
         {
             var settings = Settings.Default;

@@ -203,7 +203,7 @@ namespace IdPhotos
         internal static string GetAllFileNames(IdPhotos.Nesting.NestingObject nestingObject, 
                                                IdPhotos.Package.IDPhotoClassCollection idPhotoClassCollection)
         {
-            return joinAll(nestingObject, idPhotoClassCollection, f => f.OryginalFileName);
+            return joinAll(nestingObject, idPhotoClassCollection, f => System.IO.Path.GetFileNameWithoutExtension(f.OryginalFileName));
         }
     }
 }
