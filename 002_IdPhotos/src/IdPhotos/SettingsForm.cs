@@ -1166,6 +1166,12 @@ namespace IdPhotos
 				gdprSCSInfo_lngi.Text = getStatusInfo(risk);
 			}
 			{
+				HelperClasses.GDPRManger.RiskType risk = GDPRManger.Instance.Risk(GDPRManger.PropType.SoftwareVersion);
+				gdprVersionInfoImage.Image = getStatusImage(risk);
+				gdprFixInfo2_lngi.Image = getButtonImage(risk);
+				gdprVersionInfo_lngi.Text = getStatusInfo(risk);
+			}
+			{
 				HelperClasses.GDPRManger.RiskType risk = GDPRManger.Instance.Risk(GDPRManger.PropType.Integrity);
 				gdprIntegrityInfoImage.Image = getStatusImage(risk);
 				gdprFixInfo0_lngi.Image = getButtonImage(risk);
