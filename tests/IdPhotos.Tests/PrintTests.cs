@@ -67,9 +67,9 @@ namespace IdPhotos.Tests
             try
             {
                 using (var main = new System.Windows.Forms.Form { IsMdiContainer = true })
-                using (var photoWindow = new PhotoChildForm(path, PhotoBox.Modes.PreloadFile) { MdiParent = main })
                 using (var printWindow = new PrintChildForm { MdiParent = main })
                 {
+                    var photoWindow = new PhotoChildForm(path, PhotoBox.Modes.PreloadFile) { MdiParent = main };
                     typeof(PhotoChildForm).GetMethod("refreshIdSpecificationData", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
                         .Invoke(photoWindow, new object[] { IdPhotos.Documents.IdCollection.Instance.FindByID("DE_PASSPORT"), false });
                     printWindow.RefreshContetnt();
@@ -79,6 +79,10 @@ namespace IdPhotos.Tests
                     // The window's Print button.
                     typeof(PrintChildForm).GetMethod("whatToDoQuestion", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
                         .Invoke(printWindow, new object[] { TabActionsMessageBox.Operation.spPrintButton });
+                    // Once the photo window is closed, Print has no prepared photo (its message is answered).
+                    photoWindow.Dispose();
+                    SettingsDialogTests.AnsweringNo(() => typeof(PrintChildForm).GetMethod("whatToDoQuestion", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                        .Invoke(printWindow, new object[] { TabActionsMessageBox.Operation.spPrintButton }));
                 }
                 using (var page = new Bitmap(Directory.GetFiles(Path.Combine(root, "printed")).Single()))
                 {

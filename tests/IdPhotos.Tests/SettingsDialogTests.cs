@@ -140,7 +140,7 @@ namespace IdPhotos.Tests
         }
 
         /// <summary>Runs the action while every message box it shows is answered No.</summary>
-        private static void AnsweringNo(Action action)
+        internal static void AnsweringNo(Action action)
         {
             bool done = false;
             var answering = new System.Threading.Thread(() =>

@@ -13,10 +13,17 @@ namespace IdPhotos
         /// Takes the photos prepared (cropped to a format) in the main window's photo windows and
         /// lays them out again.
         /// </summary>
-        public void RefreshContetnt()
+        public void RefreshContetnt() => RefreshContetnt(false);
+
+        /// <summary>As RefreshContetnt(); with onlyChanged, only when the open photo windows hold other photos than those laid out.</summary>
+        public void RefreshContetnt(bool onlyChanged)
         {
             if (MdiParent != null)
-                IDPhotoFile.files = new IDPhotoClassCollection(MdiParent.MdiChildren.OfType<PhotoChildForm>().Select(f => f.PhotoFile).Where(f => f != null && !f.CropFrame.IsEmpty));
+            {
+                var open = MdiParent.MdiChildren.OfType<PhotoChildForm>().Where(f => !f.IsDisposed && !f.Disposing).Select(f => f.PhotoFile).Where(f => f != null && !f.CropFrame.IsEmpty).ToList();
+                if (onlyChanged && open.SequenceEqual(IDPhotoFile.files)) return;
+                IDPhotoFile.files = new IDPhotoClassCollection(open);
+            }
             ShownProcessInitialize();
         }
     

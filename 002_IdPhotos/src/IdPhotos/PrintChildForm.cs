@@ -270,7 +270,7 @@ namespace IdPhotos
 
         private void NestingChildForm_Shown(object sender, EventArgs e)
         {
-            ShownProcessInitialize();
+            RefreshContetnt();
         }
 
         /// <summary>
@@ -312,6 +312,7 @@ namespace IdPhotos
             try
             {
                 // The pages of the selected group go to the printer, to JPEG files or to a disc.
+                RefreshContetnt(true);
                 PrintAndExportHelper helper = pagesViewer.ngSelected.Outputer;
                 if (helper.Template == null || helper.PagesCount == 0)
                 {
