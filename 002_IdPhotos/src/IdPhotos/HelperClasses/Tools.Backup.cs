@@ -31,11 +31,12 @@ namespace IdPhotos
 			return Path.Combine(AppData.GetAppDataPath(), "user.config");
 		}
 
-		/// <summary>The layouts folder of the settings, else "LayoutTemplates" beside the program (as NestingTemplates reads them).</summary>
+		/// <summary>The layouts folder of the settings while it holds templates, else "LayoutTemplates" beside the program (as NestingTemplates.Recreate reads them).</summary>
 		public static string GetLayoutsFolder()
 		{
 			string folder = Properties.Settings.Default.PageLayoutsFolder;
-			return string.IsNullOrEmpty(folder) ? Path.Combine(Application.StartupPath, "LayoutTemplates") : folder;
+			bool holdsTemplates = !string.IsNullOrEmpty(folder) && Directory.Exists(folder) && Directory.GetFiles(folder, "*.xml", SearchOption.AllDirectories).Length > 0;
+			return holdsTemplates ? folder : Path.Combine(Application.StartupPath, "LayoutTemplates");
 		}
 
 		/// <summary>Copies the folder with its subfolders to dest.</summary>
