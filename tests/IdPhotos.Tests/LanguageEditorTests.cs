@@ -55,6 +55,21 @@ namespace IdPhotos.Tests
         }
 
         [Fact]
+        public void ANewLanguageListsTheEnglishEntriesAndIsSavedUnderTheCultureOfItsFile()
+        {
+            string dir = makeLanguageFolder();
+            Lng.Initialize("IdPhotos", dir, new LngResourceItem[0]);
+            LngResource res = Lng.CreateNewResource();
+            Assert.Equal(LngResource.LoadFromFile(englishFile).Count, res.Count);
+            res.SaveToFile(Path.Combine(dir, "Resources_fr-FR.lng"));
+            Assert.Equal("fr-FR", LngResource.LoadFromFile(Path.Combine(dir, "Resources_fr-FR.lng")).CultureCode);
+            Assert.False(res.IsNew());
+            Lng.Initialize("IdPhotos", AppDomain.CurrentDomain.BaseDirectory, new LngResourceItem[0]);
+            Lng.SetCurrent("en-US");
+            Directory.Delete(dir, true);
+        }
+
+        [Fact]
         public void TranslationStateFollowsTheReferenceText()
         {
             LngResourceItem item = new LngResourceItem("IdPhotos", "Save", "Save");

@@ -30,7 +30,8 @@ namespace IdPhotos
         public void ExportDataToAPI()
         {
             var lines = fileLanguage.Items.Select(item => item.Section + "\t" + item.ID + "\t" + item.ResultText).ToList();
-            saveToFile("txt", lines);
+            if (!saveToFile("txt", lines))
+                return;
             MessageBox.Show(Api1.IdPhotosClient.UpladFormats(new Api1.UploadFormatsRequest { Formats = lines }).Result.Message, Text);
         }
 
@@ -40,7 +41,8 @@ namespace IdPhotos
         public void ExportFlags()
         {
             var lines = IdCollection.GetListOfAllFormats().Select(spec => spec.Country?.Code + "\t" + spec.CountryFullName).Distinct().ToList();
-            saveToFile("txt", lines);
+            if (!saveToFile("txt", lines))
+                return;
             MessageBox.Show(Api1.IdPhotosClient.UploadRegionFlag(new Api1.UploadRegionFlagRequest { Flags = lines }).Result.Message, Text);
         }
 
@@ -59,12 +61,15 @@ namespace IdPhotos
                 Clipboard.SetText(string.Join("\n", formats.Select(f => f.CountryFullName + " - " + f.DisplayName)));
         }
 
-        private void saveToFile(string extension, System.Collections.Generic.IEnumerable<string> lines)
+        /// <summary>Writes the lines to the file the user chooses; false when the dialog is cancelled.</summary>
+        private bool saveToFile(string extension, System.Collections.Generic.IEnumerable<string> lines)
         {
             using (SaveFileDialog dialog = new SaveFileDialog { DefaultExt = extension, Filter = "*." + extension + "|*." + extension })
             {
-                if (dialog.ShowDialog() == DialogResult.OK)
-                    File.WriteAllLines(dialog.FileName, lines);
+                if (dialog.ShowDialog() != DialogResult.OK)
+                    return false;
+                File.WriteAllLines(dialog.FileName, lines);
+                return true;
             }
         }
     }

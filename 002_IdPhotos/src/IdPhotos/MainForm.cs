@@ -1345,6 +1345,8 @@ aboutForm.ShowDialog();
                     new LanguageEditForm(resource.CultureCode, resource.UICulture, resource.LSDFileName, resource.GenFolderOfLanguageFiles);
 
 f.ShowDialog(this);
+                // A language saved in the editor is offered by the menu at once.
+                rebuildLanguageMenu();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

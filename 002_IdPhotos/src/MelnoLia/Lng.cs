@@ -173,6 +173,9 @@ namespace MelnoLia
             foreach (LngResourceSection section in referenceEnglishResource.Sections)
             {
                 newResource.AddSection(section.Name);
+                // The new language lists the reference English entries, untranslated.
+                foreach (LngResourceItem item in section.Items)
+                    newResource.Items.Add(new LngResourceItem(item.Section, item.ID, item.RefText));
             }
 
             return newResource;

@@ -275,10 +275,13 @@ namespace MelnoLia
         }
         /// <summary>
         /// Writes the culture name, empty for invariant, and the format version, then the items in
-        /// their current order; an exception before Close leaves the file open.
+        /// their current order; an exception before Close leaves the file open. A language without
+        /// a file takes its file and its culture from the file name.
         /// </summary>
         public void SaveToFile(string fileName)
         {
+            if (string.IsNullOrEmpty(this.filePath))
+                updateCultureInfo(fileName);
             XmlTextWriter w = new XmlTextWriter(fileName, Encoding.UTF8);
             w.WriteStartDocument();
             w.WriteStartElement("LngResource");
