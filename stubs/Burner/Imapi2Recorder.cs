@@ -144,6 +144,22 @@ namespace IMAPI2.Interop
             }
         }
 
+        /// <summary>
+        /// Reports each disc going in or out (the media file written or deleted), with whether a disc
+        /// is in: what Windows reports of a recorder's drive as a WMI change of its MediaLoaded, which
+        /// Mono's System.Management cannot watch. Disposing the watcher ends the reports.
+        /// </summary>
+        public IDisposable WatchMedia(Action<bool> changed)
+        {
+            var watcher = new FileSystemWatcher(folder, "media");
+            FileSystemEventHandler report = (s, e) => changed(File.Exists(MediaFile));
+            watcher.Created += report;
+            watcher.Changed += report;
+            watcher.Deleted += report;
+            watcher.EnableRaisingEvents = true;
+            return watcher;
+        }
+
         internal string MediaFile { get { return Path.Combine(folder, "media"); } }
         internal string DiscFolder { get { return Path.Combine(folder, "disc"); } }
         internal string LabelFile { get { return Path.Combine(folder, "volume.txt"); } }

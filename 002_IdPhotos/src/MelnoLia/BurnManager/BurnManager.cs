@@ -164,6 +164,11 @@ namespace MelnoLia.BurnManager
 
         public void StartDetectingMedia()
         {
+            // From the first detection on, a disc going in or out is reported (OnMediaStatusChanged).
+            if (this.mediaWatcher == null && this.mediaStandInWatchers.Count == 0)
+            {
+                this.registerCDWatcherEvent();
+            }
             if (!this.backgroundDetectWorker.IsBusy)
             {
                 this.backgroundDetectWorker.RunWorkerAsync(this.currentRecorder);
@@ -189,6 +194,8 @@ namespace MelnoLia.BurnManager
                 this.mediaWatcher.Dispose();
                 this.mediaWatcher = null;
             }
+            this.mediaStandInWatchers.ForEach(w => w.Dispose());
+            this.mediaStandInWatchers.Clear();
         }
 
         /// <summary>
@@ -230,6 +237,27 @@ namespace MelnoLia.BurnManager
 
         private void registerCDWatcherEvent()
         {
+            try
+            {
+                this.mediaWatcher = new ManagementEventWatcher(new WqlEventQuery("__InstanceModificationEvent", TimeSpan.FromSeconds(1), "TargetInstance ISA 'Win32_CDROMDrive'"));
+                this.mediaWatcher.EventArrived += new EventArrivedEventHandler(this.watcherEventArrived);
+                this.mediaWatcher.Start();
+            }
+            catch (NotImplementedException)
+            {
+                // Mono's System.Management watches no WMI events: each recorder reports its media itself.
+                this.mediaWatcher = null;
+                foreach (MsftDiscRecorder2 recorder in this.recordingDevices)
+                    this.mediaStandInWatchers.Add(recorder.WatchMedia(this.mediaStatusChanged));
+            }
+        }
+
+        private void mediaStatusChanged(bool inserted)
+        {
+            if (this.mediaStatusChangedHandler != null)
+            {
+                this.mediaStatusChangedHandler(inserted);
+            }
         }
         #endregion
 
@@ -240,6 +268,8 @@ namespace MelnoLia.BurnManager
         /// </summary>
         private void watcherEventArrived(object sender, EventArrivedEventArgs e)
         {
+            ManagementBaseObject drive = (ManagementBaseObject)e.NewEvent["TargetInstance"];
+            this.mediaStatusChanged((bool)drive["MediaLoaded"]);
         }
 
         #endregion watcher events - zdarzenia nasłuchiwaczy
@@ -786,6 +816,7 @@ namespace MelnoLia.BurnManager
         /// stays null until assigned.
         /// </summary>
         private ManagementEventWatcher mediaWatcher;
+        private readonly List<IDisposable> mediaStandInWatchers = new List<IDisposable>();
         private VerificationType verification;
         /// <summary>
         /// Hidden from the debugger's variable view. The events are exposed through explicit add
