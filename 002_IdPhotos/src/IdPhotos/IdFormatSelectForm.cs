@@ -212,7 +212,10 @@ namespace IdPhotos
 		{
 			// Raises the event before setting IdSpec, so handlers see the chosen spec only through
 			// their argument.
-			IdSpecification idSpecificationById = IdCollection.Instance.FindByID(id);
+			// Formats that share an ID share one tile, which shows the last of them
+			// (IdSelectorManager.AddOrUpdateElement): the tile's own format is the last one.
+			string documentID = IdSpecification.UpdateDocumentSpecID(id);
+			IdSpecification idSpecificationById = IdCollection.Instance.FindLast(p => p.ID == documentID);
 			if (this.OdIdFormatSelectClose != null)
 			{
 				this.OdIdFormatSelectClose(System.Windows.Forms.DialogResult.OK, idSpecificationById);

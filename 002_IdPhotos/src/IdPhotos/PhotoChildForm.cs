@@ -1446,8 +1446,6 @@ namespace IdPhotos
             // colour step on.
             if (this.lockOpLoadButtons || this.photoBox.PhotoFile == null)
                 return;
-            if (this.photoBox.Mode != Package.PhotoBox.Modes.ColorCorrections)
-                this.photoBox.Mode = Package.PhotoBox.Modes.ColorCorrections;
             BitmapCorrections c = this.photoBox.PhotoCorrections;
             c.Temp = this.acTempTrackBar.Value;
             c.Tint = this.acTintTrackBar.Value;
@@ -1462,6 +1460,9 @@ namespace IdPhotos
             c.Blue = this.acBlueTrackBar.Value;
             c.Saturation = this.acSaturationTrackBar.Value;
             c.Sharpness = this.acSharpnessTrackBar.Value;
+            // The mode is switched once the values are in, so the corrected preview shows this move.
+            if (this.photoBox.Mode != Package.PhotoBox.Modes.ColorCorrections)
+                this.photoBox.Mode = Package.PhotoBox.Modes.ColorCorrections;
         }
         #endregion
         /// <summary>
@@ -1565,7 +1566,7 @@ namespace IdPhotos
         {
             string editor = IdPhotos.Properties.Settings.Default.ExternalPhotoEditor;
             if (string.IsNullOrEmpty(editor) || !System.IO.File.Exists(editor)) {
-                MelnoLia.LngProvider.ShowMessageDialog("External editor not found: " + editor);
+                MelnoLia.LngProvider.ShowMessageDialog("External editor not found: $name", editor);
                 return;
             }
             string ext = IdPhotos.Properties.Settings.Default.ExternalPhotoEditorFormat;

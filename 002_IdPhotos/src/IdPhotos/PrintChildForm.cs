@@ -331,7 +331,7 @@ namespace IdPhotos
                     if (printer is MelnoLia.SDKPrinters.VirtualPrinter && printer.IsReadyToPrint)
                         helper.Print((MelnoLia.SDKPrinters.VirtualPrinter)printer, orderName);
                     else
-                        MelnoLia.LngProvider.ShowMessageDialog(Printer.printerSelected.Name + ": " + (printer != null ? printer.PrinterStatusText : string.Empty));
+                        MelnoLia.LngProvider.ShowMessageDialog("Printer state: $name", Printer.printerSelected.Name + ": " + (printer != null ? printer.PrinterStatusText : string.Empty));
                 }
                 else if (operation == TabActionsMessageBox.Operation.spExportButton)
                 {

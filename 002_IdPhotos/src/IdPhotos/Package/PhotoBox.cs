@@ -1060,6 +1060,8 @@ namespace IdPhotos.Package {
                 this.photoFile.Dispose();
             }
             this.photoFile = file;
+            // The corrected preview is the new photo's, not the one before.
+            this.updatePreviewPhotoObject();
             this.ResetStepCompleteStatus();
             this.Mode = openInMode;
             this.updateCropFrame(false, false);
