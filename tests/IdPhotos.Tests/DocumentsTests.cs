@@ -1,5 +1,9 @@
+using System;
 using System.Drawing;
+using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using IdPhotos.Documents;
 using MelnoLia.Units;
@@ -27,7 +31,7 @@ namespace IdPhotos.Tests
             using (IdFormatSelectForm form = new IdFormatSelectForm())
             {
                 form.OdIdFormatSelectClose += (result, spec) => chosen = spec;
-                form.Popup(new Rectangle(0, 0, 1000, 760), "germany passport");
+                form.Popup(new Rectangle(0, 0, 1000, 760), "united states passport 2 x 2 in");
                 form.Show();
                 IdFormatViews.IdFormatListView list = form.Controls.Cast<Control>().SelectMany(c => c.Controls.Cast<Control>()).OfType<IdFormatViews.IdFormatListView>().Single();
                 list.Navigate(IdFormatViews.IdFormatListView.NextElementLocation.Down);
@@ -35,14 +39,33 @@ namespace IdPhotos.Tests
                 list.ConfirmSelection();
             }
 
-            Assert.Equal("DE", chosen.Country.Code);
+            Assert.Equal("US_PASSPORT", chosen.ID);
+            Assert.Equal("US", chosen.Country.Code);
             Assert.Equal(DocumentType.Passport, chosen.DocumentType);
-            Assert.Equal(new UnitSize(35, 45, Unit.Mm), chosen.Size);
-            Assert.Equal(0.8, chosen.FaceHeightProc);
-            Assert.Equal(36m, chosen.HeadHeight.ConvertTo(Unit.Mm).Value);
-            Assert.Equal(4.5m, chosen.TopOffset.ConvertTo(Unit.Mm).Value);
+            Assert.Equal(new System.Drawing.Size(600, 600), chosen.FotoSize);
+            // Head (chin to crown) 1 to 1 3/8 in of the 2 in photo.
+            Assert.Equal(1.2m, chosen.HeadHeight.ConvertTo(Unit.Inch).Value);
+            Assert.Equal(0.2m, chosen.TopOffset.ConvertTo(Unit.Inch).Value);
             // Closing the selector keeps its tree (DE pinned) in the setting for the next start.
             Assert.Contains(IdSelectorManager.LoadOrCreateFromXml(IdPhotos.Properties.Settings.Default.IdFormatSelector_v6).FatherOfAll.Childer, e => e.IsPinned && e.ObjectId == "DE");
+        }
+
+        [Fact]
+        public void EveryFormatFactoryGivesASizeAndAFaceHeightShare()
+        {
+            string dir = AppDomain.CurrentDomain.BaseDirectory;
+            while (!Directory.Exists(Path.Combine(dir, "002_IdPhotos")))
+                dir = Path.GetDirectoryName(dir);
+            dir = Path.Combine(dir, "002_IdPhotos", "src", "IdPhotos", "Documents");
+            foreach (string file in new[] { "IdSpecification.cs", "IdSpecification.2.cs", "IdSpecification.3.cs", "IdSpecification.4.cs", "IdSpecification.6.cs", "IdSpecification.7.cs" })
+                foreach (Match m in Regex.Matches(File.ReadAllText(Path.Combine(dir, file)), @"static IdSpecification (\w+)\(\)"))
+                {
+                    MethodInfo factory = typeof(IdSpecification).GetMethod(m.Groups[1].Value, BindingFlags.NonPublic | BindingFlags.Static);
+                    if (factory.GetCustomAttribute<IdSpecMethodAttribute>() == null)
+                        continue;
+                    IdSpecification spec = (IdSpecification)factory.Invoke(null, null);
+                    Assert.True(spec != null && spec.Size.Width.Value > 0 && spec.Size.Height.Value > 0 && spec.FaceHeightProc > 0 && spec.FaceHeightProc < 1, file + ": " + factory.Name);
+                }
         }
 
         [Fact]

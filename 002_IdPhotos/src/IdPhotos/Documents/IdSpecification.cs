@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using MelnoLia.Units;
+using LengthUnit = MelnoLia.Units.Unit;
 using MelnoLia.Imaging;
 using System.Windows.Media;
 using System.ComponentModel;
@@ -306,7 +307,7 @@ namespace IdPhotos.Documents
 
         private static IdSpecification base_ICAO_Standard_Photo(string id, Country country, DocumentType documentType, string documentName, bool enableExport = true, string customBackgroundRequirments = null)
         {
-            return null;
+            return base_ICAO_StdLike(id, country, documentType, documentName, new UnitSize(35, 45, LengthUnit.Millimeter));
         }
 
         /// <summary>
@@ -325,7 +326,9 @@ namespace IdPhotos.Documents
         /// </summary>
         private static IdSpecification base_ICAO_StdLike(string id, Country country, DocumentType documentType, string documentName, UnitSize size, decimal headHeigtProc = 0.75M, decimal cropOffsetYProc = 0.06M, bool enableExport = true, string customRequirments = null, string customBackgroundRequirments = null)
         {
-            return null;
+            IdSpecification ret = base_MD_PassAndID(id, documentType, documentName, size, (double)headHeigtProc, (double)cropOffsetYProc);
+            ret.Country = country;
+            return ret;
         }
 
         /// <summary>
@@ -340,82 +343,84 @@ namespace IdPhotos.Documents
         [IdSpecMethod(ProgramModes.All, null, null, false, false, new string[] { }, new string[] { })]
         internal static IdSpecification IdP_Create_Schengen_Passport()
         {
-            return null;
+            return base_ICAO_Standard_Photo("SCHENGEN_PASSPORT", Countries.Schengen, DocumentType.Passport, PTLang.GetText("SchengenPassport"));
         }
 
         [IdSpecMethod(ProgramModes.All, null, null, false, false, new string[] { }, new string[] { })]
         internal static IdSpecification IdP_Create_UnitedNations_Laissez_Passer()
         {
-            return null;
+            return base_ICAO_Standard_Photo("UNITEDNATIONS_LAISSEZ_PASSER", Countries.UnitedNations, DocumentType.Passport, PTLang.GetText("UnitedNationsLaissezPasser"));
         }
 
         private static IdSpecification base_US_PassportVisa(string formatID, string documentName, UnitSize size, DocumentType documentType)
         {
-            return null;
+            IdSpecification ret = new IdSpecification(formatID, documentType, documentName, size, 300);
+            ret.FaceHeightProc = 0.6; ret.TopOffsetProc = 0.1;
+            return ret;
         }
 
         [IdSpecMethod(ProgramModes.All, null, null, false, false, new string[] { }, new string[] { })]
         internal static IdSpecification IdP_Create_US_DVLottery()
         {
-            return null;
+            return base_US_PassportVisa("US_DV_LOTTERY", PTLang.GetText("AmericanDVLottery"), new UnitSize(600, 600, LengthUnit.Pixel), DocumentType.Other);
         }
 
         [IdSpecMethod(ProgramModes.All, null, null, false, false, new string[] { }, new string[] { })]
         internal static IdSpecification IdP_Create_US_Passport()
         {
-            return null;
+            return base_US_PassportVisa("US_PASSPORT", PTLang.GetText("AmericanPassport"), new UnitSize(2, 2, LengthUnit.Inch), DocumentType.Passport);
         }
 
         [IdSpecMethod(ProgramModes.All, null, null, false, false, new string[] { }, new string[] { })]
         internal static IdSpecification IdP_Create_US_Visa()
         {
-            return null;
+            return base_US_PassportVisa("US_VISA", PTLang.GetText("AmericanVisa"), new UnitSize(2, 2, LengthUnit.Inch), DocumentType.Other);
         }
 
         [IdSpecMethod(ProgramModes.All, null, null, false, false, new string[] { }, new string[] { })]
         internal static IdSpecification IdP_Create_US_VisaOnlineApplication()
         {
-            return null;
+            return base_US_PassportVisa("US_VISA_ONLINE", PTLang.GetText("AmericanVisaOnlineApplication"), new UnitSize(600, 600, LengthUnit.Pixel), DocumentType.Other);
         }
 
         [IdSpecMethod(ProgramModes.All, null, null, false, false, new string[] { }, new string[] { })]
         internal static IdSpecification IdP_Create_US_PassportOnlineApplication()
         {
-            return null;
+            return base_US_PassportVisa("US_PASSPORT_ONLINE", PTLang.GetText("AmericanPassportOnlineApplication"), new UnitSize(600, 600, LengthUnit.Pixel), DocumentType.Passport);
         }
 
         [IdSpecMethod(ProgramModes.All, null, null, false, false, new string[] { }, new string[] { })]
         internal static IdSpecification IdP_Create_US_ESTA_900x900()
         {
-            return null;
+            return base_US_PassportVisa("US_ESTA_900x900", PTLang.GetText("AmericanESTA"), new UnitSize(900, 900, LengthUnit.Pixel), DocumentType.Other);
         }
 
         //Feb-11-2022
         [IdSpecMethod(ProgramModes.All, null, null, false, false, new string[] { }, new string[] { })]
         internal static IdSpecification IdP_Create_US_FirearmID()
         {
-            return null;
+            return base_US_PassportVisa("US_FIREARMID", PTLang.GetText("AmericanFirearmID"), new UnitSize(2, 2, LengthUnit.Inch), DocumentType.IDCard);
         }
 
         //Feb-11-2022
         [IdSpecMethod(ProgramModes.All, null, null, false, false, new string[] { }, new string[] { })]
         internal static IdSpecification IdP_Create_US_FirearmID_IllinoisState_2x2()
         {
-            return null;
+            return base_US_PassportVisa("US_FIREARMID_ILLINOISSTATE_2x2", PTLang.GetText("AmericanFirearmIDIllinoisState"), new UnitSize(2, 2, LengthUnit.Inch), DocumentType.IDCard);
         }
 
         //Feb-11-2022
         [IdSpecMethod(ProgramModes.All, null, null, false, false, new string[] { }, new string[] { })]
         internal static IdSpecification IdP_Create_US_FirearmID_IllinoisState_900x900()
         {
-            return null;
+            return base_US_PassportVisa("US_FIREARMID_ILLINOISSTATE_900x900", PTLang.GetText("AmericanFirearmIDIllinoisState"), new UnitSize(900, 900, LengthUnit.Pixel), DocumentType.IDCard);
         }
 
         //Jan-24-2022
         [IdSpecMethod(ProgramModes.All, null, null, false, false, new string[] { }, new string[] { })]
         internal static IdSpecification IdP_Create_US_PIV_Card_27x37()
         {
-            return null;
+            return base_MD_PassAndID("US_PIV_CARD_27x37", DocumentType.IDCard, PTLang.GetText("AmericanPIVCard"), new UnitSize(27, 37, LengthUnit.Millimeter), 0.75, 0.06);
         }
 
         #endregion
@@ -424,68 +429,68 @@ namespace IdPhotos.Documents
         [IdSpecMethod(ProgramModes.All, null, null, false, false, new string[] { }, new string[] { })]
         internal static IdSpecification IdP_Create_UK_Passport()
         {
-            return null;
+            return base_MD_PassAndID("UK_PASSPORT", DocumentType.Passport, PTLang.GetText("BritishPassport"), new UnitSize(35, 45, LengthUnit.Millimeter), 0.7, 0.1);
         }
 
         [IdSpecMethod(ProgramModes.All, null, null, false, false, new string[] { }, new string[] { })]
         internal static IdSpecification IdP_Create_UK_Passport_child_under_6()
         {
-            return null;
+            return base_MD_PassAndID("UK_PASSPORT_CHILD_UNDER_6", DocumentType.Passport, PTLang.GetText("BritishPassportChildUnder6"), new UnitSize(35, 45, LengthUnit.Millimeter), 0.7, 0.1);
         }
 
         [IdSpecMethod(ProgramModes.All, null, null, false, false, new string[] { }, new string[] { })]
         internal static IdSpecification IdP_Create_UK_Passport_child_under_1()
         {
-            return null;
+            return base_MD_PassAndID("UK_PASSPORT_CHILD_UNDER_1", DocumentType.Passport, PTLang.GetText("BritishPassportChildUnder1"), new UnitSize(35, 45, LengthUnit.Millimeter), 0.7, 0.1);
         }
 
         [IdSpecMethod(ProgramModes.All, null, null, false, false, new string[] { }, new string[] { })]
         internal static IdSpecification IdP_Create_UK_ePassport_600x770px()
         {
-            return null;
+            return base_MD_PassAndID("UK_EPASSPORT_600x770px", DocumentType.Passport, PTLang.GetText("BritishEPassport"), new UnitSize(600, 770, LengthUnit.Pixel), 0.7, 0.1);
         }
 
         [IdSpecMethod(ProgramModes.All, null, null, false, false, new string[] { }, new string[] { })]
         internal static IdSpecification IdP_Create_UK_ePassport_600x770px_Under6()
         {
-            return null;
+            return base_MD_PassAndID("UK_EPASSPORT_600x770px_UNDER6", DocumentType.Passport, PTLang.GetText("BritishEPassportUnder6"), new UnitSize(600, 770, LengthUnit.Pixel), 0.7, 0.1);
         }
 
         [IdSpecMethod(ProgramModes.All, null, null, false, false, new string[] { }, new string[] { })]
         internal static IdSpecification IdP_Create_UK_ePassport_600x770px_Under1()
         {
-            return null;
+            return base_MD_PassAndID("UK_EPASSPORT_600x770px_UNDER1", DocumentType.Passport, PTLang.GetText("BritishEPassportUnder1"), new UnitSize(600, 770, LengthUnit.Pixel), 0.7, 0.1);
         }
 
         [IdSpecMethod(ProgramModes.All, null, null, false, false, new string[] { }, new string[] { })]
         internal static IdSpecification IdP_Create_UK_FirearmLicense_600x770px()
         {
-            return null;
+            return base_MD_PassAndID("UK_FIREARMLICENSE_600x770px", DocumentType.IDCard, PTLang.GetText("BritishFirearmLicense"), new UnitSize(600, 770, LengthUnit.Pixel), 0.7, 0.1);
         }
 
         [IdSpecMethod(ProgramModes.All, null, null, false, false, new string[] { }, new string[] { })]
         internal static IdSpecification IdP_Create_UK_Visa()
         {
-            return null;
+            return base_MD_PassAndID("UK_VISA", DocumentType.Other, PTLang.GetText("BritishVisa"), new UnitSize(35, 45, LengthUnit.Millimeter), 0.7, 0.1);
         }
 
         [IdSpecMethod(ProgramModes.All, null, null, false, false, new string[] { }, new string[] { })]
         internal static IdSpecification IdP_Create_UK_DrivingLicense()
         {
-            return null;
+            return base_MD_PassAndID("UK_DRIVINGLICENSE", DocumentType.IDCard, PTLang.GetText("BritishDrivingLicense"), new UnitSize(35, 45, LengthUnit.Millimeter), 0.7, 0.1);
         }
 
         [IdSpecMethod(ProgramModes.All, null, null, false, false, new string[] { }, new string[] { })]
         internal static IdSpecification IdP_Create_UK_ConstructionSkillsRegister()
         {
-            return null;
+            return base_MD_PassAndID("UK_CONSTRUCTIONSKILLSREGISTER", DocumentType.IDCard, PTLang.GetText("BritishConstructionSkillsRegister"), new UnitSize(35, 45, LengthUnit.Millimeter), 0.7, 0.1);
         }
 
         //25-Agiu-2023
         [IdSpecMethod(ProgramModes.All, null, null, false, false, new string[] { }, new string[] { })]
         internal static IdSpecification IdP_Create_UK_ETA_600x750()
         {
-            return null;
+            return base_MD_PassAndID("UK_ETA_600x750", DocumentType.Other, PTLang.GetText("BritishETA"), new UnitSize(600, 750, LengthUnit.Pixel), 0.7, 0.1);
         }
         #endregion
 
@@ -493,19 +498,19 @@ namespace IdPhotos.Documents
         [IdSpecMethod(ProgramModes.All, null, null, false, false, new string[] { }, new string[] { })]
         internal static IdSpecification IdP_Create_UZ_Passport_35x45()
         {
-            return null;
+            return base_MD_PassAndID("UZ_PASSPORT_35x45", DocumentType.Passport, PTLang.GetText("UzbekPassport"), new UnitSize(35, 45, LengthUnit.Millimeter), 0.75, 0.1);
         }
 
         [IdSpecMethod(ProgramModes.All, null, null, false, false, new string[] { }, new string[] { })]
         internal static IdSpecification IdP_Create_UZ_ePassport_413x531px()
         {
-            return null;
+            return base_MD_PassAndID("UZ_EPASSPORT_413x531px", DocumentType.Passport, PTLang.GetText("UzbekEPassport"), new UnitSize(413, 531, LengthUnit.Pixel), 0.75, 0.1);
         }
 
         [IdSpecMethod(ProgramModes.All, null, null, false, false, new string[] { }, new string[] { })]
         internal static IdSpecification IdP_Create_UZ_eVisa_413x531px()
         {
-            return null;
+            return base_MD_PassAndID("UZ_EVISA_413x531px", DocumentType.Other, PTLang.GetText("UzbekEVisa"), new UnitSize(413, 531, LengthUnit.Pixel), 0.75, 0.1);
         }
         #endregion
 
@@ -513,43 +518,43 @@ namespace IdPhotos.Documents
         [IdSpecMethod(ProgramModes.All, null, null, false, false, new string[] { }, new string[] { })]
         internal static IdSpecification IdP_Create_AF_Passport_35x40()
         {
-            return null;
+            return base_MD_PassAndID("AF_PASSPORT_35x40", DocumentType.Passport, PTLang.GetText("AfghanPassport"), new UnitSize(35, 40, LengthUnit.Millimeter), 0.75, 0.06);
         }
 
         [IdSpecMethod(ProgramModes.All, null, null, false, false, new string[] { }, new string[] { })]
         internal static IdSpecification IdP_Create_AF_Passport_40x45()
         {
-            return null;
+            return base_MD_PassAndID("AF_PASSPORT_40x45", DocumentType.Passport, PTLang.GetText("AfghanPassport"), new UnitSize(40, 45, LengthUnit.Millimeter), 0.75, 0.06);
         }
 
         [IdSpecMethod(ProgramModes.All, null, null, false, false, new string[] { }, new string[] { })]
         internal static IdSpecification IdP_Create_AF_Passport_50x50()
         {
-            return null;
+            return base_MD_PassAndID("AF_PASSPORT_50x50", DocumentType.Passport, PTLang.GetText("AfghanPassport"), new UnitSize(50, 50, LengthUnit.Millimeter), 0.65, 0.1);
         }
 
         [IdSpecMethod(ProgramModes.All, null, null, false, false, new string[] { }, new string[] { })]
         internal static IdSpecification IdP_Create_AF_ePassport_900x900px()
         {
-            return null;
+            return base_MD_PassAndID("AF_EPASSPORT_900x900px", DocumentType.Passport, PTLang.GetText("AfghanEPassport"), new UnitSize(900, 900, LengthUnit.Pixel), 0.68, 0.1);
         }
 
         [IdSpecMethod(ProgramModes.All, null, null, false, false, new string[] { }, new string[] { })]
         internal static IdSpecification IdP_Create_AF_eVisa_900x900px()
         {
-            return null;
+            return base_MD_PassAndID("AF_EVISA_900x900px", DocumentType.Other, PTLang.GetText("AfghanEVisa"), new UnitSize(900, 900, LengthUnit.Pixel), 0.68, 0.1);
         }
 
         [IdSpecMethod(ProgramModes.All, null, null, false, false, new string[] { }, new string[] { })]
         internal static IdSpecification IdP_Create_AF_Visa_35x45()
         {
-            return null;
+            return base_MD_PassAndID("AF_VISA_35x45", DocumentType.Other, PTLang.GetText("AfghanVisa"), new UnitSize(35, 45, LengthUnit.Millimeter), 0.75, 0.1);
         }
 
         [IdSpecMethod(ProgramModes.All, null, null, false, false, new string[] { }, new string[] { })]
         internal static IdSpecification IdP_Create_AF_Visa_34x40()
         {
-            return null;
+            return base_MD_PassAndID("AF_VISA_34x40", DocumentType.Other, PTLang.GetText("AfghanVisa"), new UnitSize(34, 40, LengthUnit.Millimeter), 0.75, 0.06);
         }
         #endregion
 
@@ -558,7 +563,7 @@ namespace IdPhotos.Documents
         [IdSpecMethod(ProgramModes.All, null, null, false, false, new string[] { }, new string[] { })]
         internal static IdSpecification IdP_Create_LC_Passport_38x50()
         {
-            return null;
+            return base_MD_PassAndID("LC_PASSPORT_38x50", DocumentType.Passport, PTLang.GetText("SaintLucianPassport"), new UnitSize(38, 50, LengthUnit.Millimeter), 0.75, 0.06);
         }
         #endregion
 
@@ -566,13 +571,13 @@ namespace IdPhotos.Documents
         [IdSpecMethod(ProgramModes.All, null, null, false, false, new string[] { }, new string[] { })]
         internal static IdSpecification IdP_Create_MN_Passport_35x45()
         {
-            return null;
+            return base_MD_PassAndID("MN_PASSPORT_35x45", DocumentType.Passport, PTLang.GetText("MongolianPassport"), new UnitSize(35, 45, LengthUnit.Millimeter), 0.75, 0.1);
         }
 
         [IdSpecMethod(ProgramModes.All, null, null, false, false, new string[] { }, new string[] { })]
         internal static IdSpecification IdP_Create_MN_Visa_35x45()
         {
-            return null;
+            return base_MD_PassAndID("MN_VISA_35x45", DocumentType.Other, PTLang.GetText("MongolianVisa"), new UnitSize(35, 45, LengthUnit.Millimeter), 0.75, 0.1);
         }
         #endregion
 
@@ -580,13 +585,13 @@ namespace IdPhotos.Documents
         [IdSpecMethod(ProgramModes.All, null, null, false, false, new string[] { }, new string[] { })]
         internal static IdSpecification IdP_Create_LV_Passport()
         {
-            return null;
+            return base_MD_PassAndID("LV_PASSPORT", DocumentType.Passport, PTLang.GetText("LatvianPassport"), new UnitSize(35, 45, LengthUnit.Millimeter), 0.75, 0.1);
         }
 
         [IdSpecMethod(ProgramModes.All, null, null, false, false, new string[] { }, new string[] { })]
         internal static IdSpecification IdP_Create_LV_Visa()
         {
-            return null;
+            return base_MD_PassAndID("LV_VISA", DocumentType.Other, PTLang.GetText("LatvianVisa"), new UnitSize(35, 45, LengthUnit.Millimeter), 0.75, 0.1);
         }
         #endregion
 
@@ -594,7 +599,7 @@ namespace IdPhotos.Documents
         [IdSpecMethod(ProgramModes.All, null, null, false, false, new string[] { }, new string[] { })]
         internal static IdSpecification IdP_Create_UG_Passport()
         {
-            return null;
+            return base_MD_PassAndID("UG_PASSPORT", DocumentType.Passport, PTLang.GetText("UgandanPassport"), new UnitSize(35, 45, LengthUnit.Millimeter), 0.75, 0.1);
         }
         #endregion
 
@@ -602,19 +607,19 @@ namespace IdPhotos.Documents
         [IdSpecMethod(ProgramModes.All, null, null, false, false, new string[] { }, new string[] { })]
         internal static IdSpecification IdP_Create_SK_ZSSK_free_transport_ID_20x30()
         {
-            return null;
+            return base_MD_PassAndID("SK_ZSSK_FREE_TRANSPORT_ID_20x30", DocumentType.IDCard, PTLang.GetText("SlovakZSSKFreeTransportID"), new UnitSize(20, 30, LengthUnit.Millimeter), 0.75, 0.06);
         }
 
         [IdSpecMethod(ProgramModes.All, null, null, false, false, new string[] { }, new string[] { })]
         internal static IdSpecification IdP_Create_SK_Visa_30x35()
         {
-            return null;
+            return base_MD_PassAndID("SK_VISA_30x35", DocumentType.Other, PTLang.GetText("SlovakVisa"), new UnitSize(30, 35, LengthUnit.Millimeter), 0.75, 0.06);
         }
 
         [IdSpecMethod(ProgramModes.All, null, null, false, false, new string[] { }, new string[] { })]
         internal static IdSpecification IdP_Create_SK_ResidentCard_30x35()
         {
-            return null;
+            return base_MD_PassAndID("SK_RESIDENTCARD_30x35", DocumentType.IDCard, PTLang.GetText("SlovakResidentCard"), new UnitSize(30, 35, LengthUnit.Millimeter), 0.75, 0.06);
         }
         #endregion
 
@@ -622,7 +627,7 @@ namespace IdPhotos.Documents
         [IdSpecMethod(ProgramModes.All, null, null, false, false, new string[] { }, new string[] { })]
         internal static IdSpecification IdP_Create_ES_Passport_26x32()
         {
-            return null;
+            return base_MD_PassAndID("ES_PASSPORT_26x32", DocumentType.Passport, PTLang.GetText("SpanishPassport"), new UnitSize(26, 32, LengthUnit.Millimeter), 0.75, 0.06);
         }
 
         private static IdSpecification base_ES_Passport_30x40(string id)
@@ -633,13 +638,13 @@ namespace IdPhotos.Documents
         [IdSpecMethod(ProgramModes.All, null, null, false, false, new string[] { }, new string[] { })]
         internal static IdSpecification IdP_Create_ES_PassportZurich_35x40()
         {
-            return null;
+            return base_MD_PassAndID("ES_PASSPORTZURICH_35x40", DocumentType.Passport, PTLang.GetText("SpanishPassportZurich"), new UnitSize(35, 40, LengthUnit.Millimeter), 0.75, 0.06);
         }
 
         [IdSpecMethod(ProgramModes.All, null, null, false, false, new string[] { }, new string[] { })]
         internal static IdSpecification IdP_Create_ES_PassportBerlin_40x53()
         {
-            return null;
+            return base_MD_PassAndID("ES_PASSPORTBERLIN_40x53", DocumentType.Passport, PTLang.GetText("SpanishPassportBerlin"), new UnitSize(40, 53, LengthUnit.Millimeter), 0.75, 0.06);
         }
 
         /// <summary>
@@ -661,7 +666,7 @@ namespace IdPhotos.Documents
         [IdSpecMethod(ProgramModes.All, null, null, false, false, new string[] { }, new string[] { })]
         internal static IdSpecification IdP_Create_ES_IDCard_26x32()
         {
-            return null;
+            return base_MD_PassAndID("ES_IDCARD_26x32", DocumentType.IDCard, PTLang.GetText("SpanishIDCard"), new UnitSize(26, 32, LengthUnit.Millimeter), 0.75, 0.06);
         }
         #endregion
 
@@ -675,7 +680,7 @@ namespace IdPhotos.Documents
         [IdSpecMethod(ProgramModes.All, null, "FR", false, false, new string[] { }, new string[] { })]
         internal static IdSpecification IdP_Create_CA_Passport_50x70()
         {
-            return null;
+            return base_MD_PassAndID("CA_PASSPORT_50x70", DocumentType.Passport, PTLang.GetText("CanadianPassport"), new UnitSize(50, 70, LengthUnit.Millimeter), 0.48, 0.2);
         }
 
 
@@ -685,31 +690,31 @@ namespace IdPhotos.Documents
         [IdSpecMethod(ProgramModes.All, "FR", null, false, false, new string[] { }, new string[] { })]
         internal static IdSpecification IdP_Create_CA_Passport_50x70_FR()
         {
-            return null;
+            return base_MD_PassAndID("CA_PASSPORT_50x70_FR", DocumentType.Passport, PTLang.GetText("CanadianPassportFR"), new UnitSize(50, 70, LengthUnit.Millimeter), 0.48, 0.2);
         }
 
         [IdSpecMethod(ProgramModes.All, null, null, false, false, new string[] { }, new string[] { })]
         internal static IdSpecification IdP_Create_CA_DigitalPassport_1200x1800()
         {
-            return null;
+            return base_MD_PassAndID("CA_DIGITALPASSPORT_1200x1800", DocumentType.Passport, PTLang.GetText("CanadianDigitalPassport"), new UnitSize(1200, 1800, LengthUnit.Pixel), 0.48, 0.2);
         }
 
         [IdSpecMethod(ProgramModes.All, null, null, false, false, new string[] { }, new string[] { })]
         internal static IdSpecification IdP_Create_CA_Citizenship()
         {
-            return null;
+            return base_MD_PassAndID("CA_CITIZENSHIP", DocumentType.Other, PTLang.GetText("CanadianCitizenship"), new UnitSize(50, 70, LengthUnit.Millimeter), 0.48, 0.2);
         }
 
         [IdSpecMethod(ProgramModes.All, null, null, false, false, new string[] { }, new string[] { })]
         internal static IdSpecification IdP_Create_CA_Citizenship_digital()
         {
-            return null;
+            return base_MD_PassAndID("CA_CITIZENSHIP_DIGITAL", DocumentType.Other, PTLang.GetText("CanadianCitizenshipDigital"), new UnitSize(420, 540, LengthUnit.Pixel), 0.75, 0.1);
         }
 
         [IdSpecMethod(ProgramModes.All, null, null, false, false, new string[] { }, new string[] { })]
         internal static IdSpecification IdP_Create_CA_Visa_35x45()
         {
-            return null;
+            return base_MD_PassAndID("CA_VISA_35x45", DocumentType.Other, PTLang.GetText("CanadianVisa"), new UnitSize(35, 45, LengthUnit.Millimeter), 0.75, 0.1);
         }
 
         /// <summary>
@@ -719,43 +724,43 @@ namespace IdPhotos.Documents
         [IdSpecMethod(ProgramModes.All, "NL", null, false, false, new string[] { }, new string[] { })]
         internal static IdSpecification IdP_Create_CA_Visa_50x70_NL_ONLY()
         {
-            return null;
+            return base_MD_PassAndID("CA_VISA_50x70_NL_ONLY", DocumentType.Other, PTLang.GetText("CanadianVisa"), new UnitSize(50, 70, LengthUnit.Millimeter), 0.48, 0.2);
         }
 
         [IdSpecMethod(ProgramModes.All, null, null, false, false, new string[] { }, new string[] { })]
         internal static IdSpecification IdP_Create_CA_Visa_420x540()
         {
-            return null;
+            return base_MD_PassAndID("CA_VISA_420x540", DocumentType.Other, PTLang.GetText("CanadianVisa"), new UnitSize(420, 540, LengthUnit.Pixel), 0.75, 0.1);
         }
 
         [IdSpecMethod(ProgramModes.All, null, null, false, false, new string[] { }, new string[] { })]
         internal static IdSpecification IdP_Create_CA_International_Experience_Canada_827x1063()
         {
-            return null;
+            return base_MD_PassAndID("CA_INTERNATIONAL_EXPERIENCE_CANADA_827x1063", DocumentType.Other, PTLang.GetText("CanadianInternationalExperienceCanada"), new UnitSize(827, 1063, LengthUnit.Pixel), 0.75, 0.1);
         }
 
         [IdSpecMethod(ProgramModes.All, null, null, false, false, new string[] { }, new string[] { })]
         internal static IdSpecification IdP_Create_CA_FirearmsLicence()
         {
-            return null;
+            return base_MD_PassAndID("CA_FIREARMSLICENCE", DocumentType.IDCard, PTLang.GetText("CanadianFirearmsLicence"), new UnitSize(50, 70, LengthUnit.Millimeter), 0.48, 0.2);
         }
 
         [IdSpecMethod(ProgramModes.All, null, null, false, false, new string[] { }, new string[] { })]
         internal static IdSpecification IdP_Create_CA_PermenentResidentCard_50x70()
         {
-            return null;
+            return base_MD_PassAndID("CA_PERMENENTRESIDENTCARD_50x70", DocumentType.IDCard, PTLang.GetText("CanadianPermenentResidentCard"), new UnitSize(50, 70, LengthUnit.Millimeter), 0.48, 0.2);
         }
 
         [IdSpecMethod(ProgramModes.All, null, null, false, false, new string[] { }, new string[] { })]
         internal static IdSpecification IdP_Create_CA_PermenentResidentCard_2000x2800()
         {
-            return null;
+            return base_MD_PassAndID("CA_PERMENENTRESIDENTCARD_2000x2800", DocumentType.IDCard, PTLang.GetText("CanadianPermenentResidentCard"), new UnitSize(2000, 2800, LengthUnit.Pixel), 0.48, 0.2);
         }
 
         [IdSpecMethod(ProgramModes.All, null, null, false, false, new string[] { }, new string[] { })] // 05-Mar-2020
         internal static IdSpecification IdP_Create_CA_PersonnelScreening()
         {
-            return null;
+            return base_MD_PassAndID("CA_PERSONNELSCREENING", DocumentType.Other, PTLang.GetText("CanadianPersonnelScreening"), new UnitSize(50, 70, LengthUnit.Millimeter), 0.48, 0.2);
         }
 
         /// <summary>
@@ -765,7 +770,7 @@ namespace IdPhotos.Documents
         [IdSpecMethod(ProgramModes.ProPassportPhotoStudio, null, null, false, false, new string[] { }, new string[] { })]
         internal static IdSpecification IdP_Create_CA_InternationalDriversPermit_40x50()
         {
-            return null;
+            return base_MD_PassAndID("CA_INTERNATIONALDRIVERSPERMIT_40x50", DocumentType.IDCard, PTLang.GetText("CanadianInternationalDriversPermit"), new UnitSize(40, 50, LengthUnit.Millimeter), 0.8, 0.12);
         }
 
         #endregion
