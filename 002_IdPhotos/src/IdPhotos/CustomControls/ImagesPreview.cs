@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
 using IdPhotos.HelperClasses;
+using IdPhotos.HelperClasses.FileManagement;
 
 namespace IdPhotos.CustomControls
 {

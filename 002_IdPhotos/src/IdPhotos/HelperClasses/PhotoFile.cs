@@ -1,4 +1,7 @@
 using MelnoLia.WpfImaging;
+using SmartImage = IdPhotos.Package.IDPhotoFile;
+using IdPhotos.Package;
+using MelnoLia.Imaging;
 using System;
 using System.Diagnostics;
 using System.Drawing;
@@ -66,34 +69,61 @@ namespace IdPhotos.HelperClasses
         [MethodImpl(MethodImplOptions.NoInlining)]
         public PhotoFile(string filePath)
         {
+            this.filePath = filePath;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void Dispose()
         {
+            if (this.image != null)
+            {
+                this.image.Dispose();
+                this.image = null;
+            }
+            this.isDisposed = true;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override string ToString()
         {
-            return default(string);
+            return this.DisplayFileName;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public bool UpdatePreview()
         {
-            return true;
+            // the file is read again (it may have changed)
+            if (this.image != null)
+            {
+                this.image.Dispose();
+                this.image = null;
+            }
+            return this.LoadThumbnail();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public bool GenerateMissingThumbnail()
         {
-            return true;
+            return this.image == null && this.LoadThumbnail();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public bool LoadThumbnail()
         {
+            // The photo window's own file class reads the thumbnail (turned by EXIF as the window
+            // turns its photos); a file it cannot read is marked corrupted.
+            if (this.isDisposed || this.image != null)
+            {
+                return false;
+            }
+            this.image = SmartImage.FromFile(this.filePath, SmartImage.LoadMode.ThumbnailOnly, new AutoRotateOptions { RotateAccordingToExif = true });
+            this.isCorrupted = this.image.IsCorrupted;
+            this.corruptionException = this.image.CorruptedException;
+            if (!this.isCorrupted)
+            {
+                this.width = this.image.Thumbnail.Width;
+                this.height = this.image.Thumbnail.Height;
+            }
             return true;
         }
 
@@ -104,6 +134,10 @@ namespace IdPhotos.HelperClasses
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void SetRequestSize(Rectangle dstMaxRect)
         {
+            // the size only grows, one side at a time
+            this.maxRequestedSize = new System.Drawing.Size(Math.Max(this.maxRequestedSize.Width, dstMaxRect.Width),
+                                                            Math.Max(this.maxRequestedSize.Height, dstMaxRect.Height));
+            this.lastRequestTime = Environment.TickCount;
         }
 
         /// <summary>
@@ -113,7 +147,13 @@ namespace IdPhotos.HelperClasses
         [MethodImpl(MethodImplOptions.NoInlining)]
         public Rectangle RequestDraw(Graphics dstGraphic, Rectangle dstMaxRect, ContentAlignment imageAlign, InterpolationMode interpolationMode, Pen framePen)
         {
-            return default(Rectangle);
+            this.SetRequestSize(dstMaxRect);
+            System.Drawing.Image img = this.isCorrupted ? errorImage : this.image == null ? emptyImage : this.image.Thumbnail;
+            if (img == null)
+            {
+                return dstMaxRect;
+            }
+            return BitmapManipulator.ZoomDraw(img, dstGraphic, dstMaxRect, imageAlign, interpolationMode, framePen);
         }
 
         public string FilePath
@@ -121,7 +161,7 @@ namespace IdPhotos.HelperClasses
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return default(string);
+                return this.filePath;
             }
         }
 
@@ -130,7 +170,7 @@ namespace IdPhotos.HelperClasses
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return default(string);
+                return System.IO.Path.GetFileName(this.filePath);
             }
         }
 
@@ -139,7 +179,7 @@ namespace IdPhotos.HelperClasses
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return true;
+                return this.isCorrupted;
             }
         }
 
@@ -148,7 +188,7 @@ namespace IdPhotos.HelperClasses
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return default(Exception);
+                return this.corruptionException;
             }
         }
 
@@ -157,7 +197,7 @@ namespace IdPhotos.HelperClasses
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return true;
+                return this.filePath.EndsWith(".idp");
             }
         }
 
@@ -166,7 +206,7 @@ namespace IdPhotos.HelperClasses
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return default(int);
+                return this.width;
             }
         }
 
@@ -175,7 +215,7 @@ namespace IdPhotos.HelperClasses
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return default(int);
+                return this.height;
             }
         }
 
@@ -184,12 +224,13 @@ namespace IdPhotos.HelperClasses
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return true;
+                return this.isChecked;
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                this.isChecked = value;
             }
         }
 
@@ -198,12 +239,13 @@ namespace IdPhotos.HelperClasses
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return true;
+                return this.isSelected;
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                this.isSelected = value;
             }
         }
 
@@ -212,12 +254,13 @@ namespace IdPhotos.HelperClasses
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return default(int);
+                return this.index;
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                this.index = value;
             }
         }
 
@@ -226,7 +269,7 @@ namespace IdPhotos.HelperClasses
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return default(System.Drawing.Size);
+                return this.maxRequestedSize;
             }
         }
 
@@ -235,7 +278,7 @@ namespace IdPhotos.HelperClasses
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return default(SmartImage);
+                return this.image;
             }
         }
 
@@ -244,7 +287,7 @@ namespace IdPhotos.HelperClasses
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return default(int);
+                return this.lastRequestTime;
             }
         }
 
@@ -253,9 +296,41 @@ namespace IdPhotos.HelperClasses
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return true;
+                return this.isDisposed;
             }
         }
+
+        /// <summary>
+        /// The file's path identifies it (the group strip matches its thumbnails by it).
+        /// </summary>
+        public string Id
+        {
+            get { return this.filePath; }
+        }
+
+        /// <summary>
+        /// The thumbnail as the group strip shows it (made on first use) and the photo's state for
+        /// the chosen format.
+        /// </summary>
+        public PhotoFileFormatInfo FormatInfo
+        {
+            get
+            {
+                if (this.formatInfo == null)
+                {
+                    this.LoadThumbnail();
+                    Bitmap preview = new Bitmap(PhotoFileFormatInfo.PreviewSize.Width, PhotoFileFormatInfo.PreviewSize.Height);
+                    using (Graphics g = Graphics.FromImage(preview))
+                    {
+                        this.RequestDraw(g, new Rectangle(Point.Empty, preview.Size), ContentAlignment.MiddleCenter, InterpolationMode.HighQualityBicubic, null);
+                    }
+                    this.formatInfo = new PhotoFileFormatInfo { Preview = preview };
+                }
+                return this.formatInfo;
+            }
+        }
+
+        private PhotoFileFormatInfo formatInfo;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         static PhotoFile()

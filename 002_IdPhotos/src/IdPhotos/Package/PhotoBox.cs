@@ -149,8 +149,9 @@ namespace IdPhotos.Package {
         private void updatePreviewPhotoObject() {
             // The corrected preview is the file's preview passed through the photo corrections.
             this.disposePreviewBitmaps();
+            this.histogram.Clear();
             if (this.useColorCorrections && this.photoFile != null && this.photoFile.Preview != null) {
-                this.previewBmpWithColorCorrections = this.photoCorrections.ApplyToNewBitmap(this.photoFile.Preview.Image, false);
+                this.previewBmpWithColorCorrections = this.photoCorrections.ApplyToNewBitmap(this.photoFile.Preview.Image, false, null, this.histogram);
             }
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -302,6 +303,12 @@ namespace IdPhotos.Package {
             }
             if (this.isCropVisible && this.loadModeViewOptionsShowCrop && this.idSpecification != null) {
                 this.drawCropFrame(pe.Graphics);
+            }
+            if (this.showHistogram && this.useColorCorrections && this.histogram.MaxValue > 0) {
+                // the corrected preview's histogram (collected by the corrections), lower left
+                pe.Graphics.ResetTransform();
+                this.histogramRect = new Rectangle(10, this.ClientSize.Height - 110, 256, 100);
+                HistogramDrawer.Draw(this.histogram, pe.Graphics, this.histogramRect, Color.FromArgb(40, 40, 40), Color.Gray, 4, this.afterRgb ?? new RGB(255));
             }
         }
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -1981,5 +1981,33 @@ namespace IdPhotos.Properties {
                 return new System.Drawing.Bitmap(64, 64);
             }
         }
+    
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap: the mark of a photo whose
+        ///   crop suits the format (a plain green 10x10 square: there is no .resx).
+        /// </summary>
+        internal static System.Drawing.Bitmap FileOk {
+            get {
+                return plainMark(System.Drawing.Color.LimeGreen);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap: the mark of a photo not
+        ///   (yet) checked or with crop errors (a plain orange 10x10 square: there is no .resx).
+        /// </summary>
+        internal static System.Drawing.Bitmap FileWarning {
+            get {
+                return plainMark(System.Drawing.Color.Orange);
+            }
+        }
+        
+        private static System.Drawing.Bitmap plainMark(System.Drawing.Color color) {
+            System.Drawing.Bitmap bmp = new System.Drawing.Bitmap(10, 10);
+            using (System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(bmp))
+                g.Clear(color);
+            return bmp;
+        }
     }
 }

@@ -1,5 +1,6 @@
 using System.Drawing;
 using System.Runtime.CompilerServices;
+using System.Threading;
 
 namespace MelnoLia.Imaging;
 
@@ -20,7 +21,7 @@ public class HistogramRgbd : HistogramSet
         [MethodImpl(MethodImplOptions.NoInlining)]
         get
         {
-            return null;
+            return Series[0];
         }
     }
 
@@ -29,7 +30,7 @@ public class HistogramRgbd : HistogramSet
         [MethodImpl(MethodImplOptions.NoInlining)]
         get
         {
-            return null;
+            return Series[2];
         }
     }
 
@@ -38,7 +39,7 @@ public class HistogramRgbd : HistogramSet
         [MethodImpl(MethodImplOptions.NoInlining)]
         get
         {
-            return null;
+            return Series[1];
         }
     }
 
@@ -47,7 +48,7 @@ public class HistogramRgbd : HistogramSet
         [MethodImpl(MethodImplOptions.NoInlining)]
         get
         {
-            return null;
+            return Series[3];
         }
     }
 
@@ -57,22 +58,37 @@ public class HistogramRgbd : HistogramSet
     /// </summary>
     [MethodImpl(MethodImplOptions.NoInlining)]
     public void InterlockedPush(RGB rgb)
-    { }
+    {
+        InterlockedPush(rgb.R, rgb.G, rgb.B);
+    }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
     public void InterlockedPush(int r, int g, int b)
-    { }
+    {
+        Interlocked.Increment(ref Red.Data[r]);
+        Interlocked.Increment(ref Green.Data[g]);
+        Interlocked.Increment(ref Blue.Data[b]);
+        Interlocked.Increment(ref Density.Data[(r + g + b) / 3]);
+    }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
     public void Push(RGB rgb)
-    { }
+    {
+        Red.Data[rgb.R]++;
+        Green.Data[rgb.G]++;
+        Blue.Data[rgb.B]++;
+        Density.Data[(rgb.R + rgb.G + rgb.B) / 3]++;
+    }
 
     /// <summary>
     /// Reduces the colour series to a grey form for display.
     /// </summary>
     [MethodImpl(MethodImplOptions.NoInlining)]
     public void ToGrayscale()
-    { }
+    {
+        foreach (HistogramData serie in Series)
+            serie.Color = Density.Color;
+    }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
     static HistogramRgbd()

@@ -28,6 +28,11 @@ namespace IdPhotos.HelperClasses.FileManagement
         /// </summary>
         public event EventHandler<FolderEventArgs> FilesRemoved;
 
+        /// <summary>
+        /// Raised with a photo file whose file changed (the group strip shows it anew).
+        /// </summary>
+        public static event EventHandler<PhotoFileChangeEventArgs> PhotoFileChanged;
+
         public static void WriteLogLine(string line)
         {
             logger.Info(line);
