@@ -3,6 +3,7 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Drawing.Imaging;
 using System.IO;
+using System.Linq;
 using System.Runtime.InteropServices;
 using MelnoLia.Imaging;
 using SELVEMEX;
@@ -187,6 +188,26 @@ namespace IdPhotos.Tests
             var red = Corrected(System.Drawing.Color.FromArgb(200, 60, 40), c => c.BWMode = 1);
             Assert.Equal(red.R, red.G);
             Assert.Equal(red.G, red.B);
+        }
+
+        [Fact]
+        public void SepiaCorrectionCountsThePixelsIntoTheHistogram()
+        {
+            // left half black, right half white: sepia turns white into (255, 255, 191)
+            var histogram = new HistogramRgbd();
+            using (var bmp = new Bitmap(6, 4, PixelFormat.Format32bppArgb))
+            using (var corrections = new BitmapCorrections { BWMode = 2 })
+            {
+                using (var g = Graphics.FromImage(bmp))
+                {
+                    g.Clear(System.Drawing.Color.White);
+                    g.FillRectangle(Brushes.Black, 0, 0, 3, 4);
+                }
+                corrections.Apply(bmp, false, null, histogram);
+            }
+            Assert.Equal(new long[] { 12, 12, 12, 12 }, new[] { histogram.Red.Data[0], histogram.Green.Data[0], histogram.Blue.Data[0], histogram.Density.Data[0] });
+            Assert.Equal(new long[] { 12, 12, 12, 12 }, new[] { histogram.Red.Data[255], histogram.Green.Data[255], histogram.Blue.Data[191], histogram.Density.Data[(255 + 255 + 191) / 3] });
+            Assert.Equal(24, histogram.Blue.Data.Sum());
         }
 
         [Fact]

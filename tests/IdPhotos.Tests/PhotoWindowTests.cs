@@ -1,6 +1,7 @@
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using IdPhotos.CustomMessageBoxes;
@@ -79,6 +80,31 @@ namespace IdPhotos.Tests
 
                 Call(form, "crCropUpButton_Click", null, System.EventArgs.Empty);
                 Assert.Equal(PhotoBox.CropErrors.FaceOutOfCrop, box.CropError);
+            }
+        }
+
+        [Fact]
+        public void AClickOnAThumbnailOfTheGroupStripShowsThatPhoto()
+        {
+            IdCollection.Initialize(false, null, null, "EN");
+            string[] group = { DrawnPhoto("group-1.jpg", true), DrawnPhoto("group-2.jpg", true), DrawnPhoto("group-3.jpg", false) };
+            using (var form = new PhotoChildForm(null, PhotoBox.Modes.PreloadFile))
+            {
+                form.LoadGroupFiles(group, false);
+                var strip = Field<IdPhotos.CustomControls.ImagesPreview>(form, "imagesPreview");
+                var items = strip.Items;
+                Assert.Equal(group, items.Select(i => i.PhotoFile.FilePath));
+                Assert.True(items[0].IsFocused);
+
+                // a plain click (away from the check strip at the thumbnail's left edge)
+                Cursor.Position = new Point(Screen.PrimaryScreen.Bounds.Width - 1, 0);
+                typeof(Control).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(items[2], new object[] { new MouseEventArgs(MouseButtons.Left, 1, 30, 30, 0) });
+                Assert.Equal(group[2], Field<PhotoBox>(form, "photoBox").PhotoFile.FileName);
+                Assert.Same(items[2], strip.FocusedItem);
+                Assert.True(items[2].IsFocused);
+                Assert.False(items[0].IsFocused);
+                Assert.Equal("3 / 3", Field<Label>(form, "opGroupIndexLabel").Text);
             }
         }
 

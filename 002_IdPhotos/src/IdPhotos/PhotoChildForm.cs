@@ -1106,6 +1106,29 @@ namespace IdPhotos
             this.opGroupFileNameLabel.Text = this.filesGroup.Count > 0 ? System.IO.Path.GetFileName(this.filesGroup[this.fileGroupSelectedIndex]) : "";
             this.opGroupPriorButton.Enabled = this.fileGroupSelectedIndex > 0;
             this.opGroupNextButton.Enabled = this.fileGroupSelectedIndex < this.filesGroup.Count - 1;
+            this.updateImagesPreview();
+        }
+
+        /// <summary>
+        /// The group strip: a thumbnail per photo of the group, the shown one framed; the shown
+        /// one's mark follows its crop check.
+        /// </summary>
+        private void updateImagesPreview()
+        {
+            this.imagesPreview.Visible = this.filesGroup.Count > 1;
+            if (!this.filesGroup.SequenceEqual(this.imagesPreview.PhotoFiles.Select(f => f.FilePath))) {
+                foreach (PhotoFile f in this.imagesPreview.PhotoFiles)
+                    f.Dispose();
+                this.imagesPreview.ClearAndDispose();
+                this.imagesPreview.AddRange(this.filesGroup.Select(f => new PhotoFile(f)), true);
+            }
+            if (this.filesGroup.Count == 0)
+                return;
+            IdPhotos.CustomControls.ImagePreviewItem item = this.imagesPreview.Items[this.fileGroupSelectedIndex];
+            this.imagesPreview.FocusedItem = item;
+            item.IsFocused = true;
+            if (this.photoBox.PhotoFile != null && this.currentIdSpec != null && !this.photoBox.CropFrame.IsEmpty)
+                item.PhotoFile.FormatInfo.State = this.photoBox.CropError;
         }
 
         private void updateMessagesFromAutoDetect(IDPhotoFile file, IdSpecification newSpec, IdSpecification oldSpec)
@@ -1641,6 +1664,7 @@ namespace IdPhotos
             }
             this.crErrorLabel_lngi.Text = text ?? "";
             this.crErrorPanel.Visible = text != null;
+            this.updateImagesPreview();
         }
         private void crCropBiggerButton_Click(object sender, EventArgs e)
         {
@@ -1889,7 +1913,13 @@ namespace IdPhotos
         #endregion
         private void imagesPreview_ForceDefaultAction(object sender, EventArgs e)
         {
-            return;
+            // a click on a photo of the group shows it
+            int index = Array.IndexOf(this.imagesPreview.Items, sender);
+            if (index < 0 || index == this.fileGroupSelectedIndex)
+                return;
+            this.fileGroupSelectedIndex = index;
+            this.doOpenFile(this.filesGroup[index], Package.PhotoBox.Modes.Cropping);
+            this.updateFileGroupControls();
         }
 
         private void createPagesViewer()
@@ -2018,6 +2048,7 @@ namespace IdPhotos
             this.opGroupNextButton = new MelnoLia.ExDevExpressControls.ExSimpleButton();
             this.opGroupIndexLabel = new System.Windows.Forms.Label();
             this.opGroupFileNameLabel = new System.Windows.Forms.Label();
+            this.imagesPreview = new IdPhotos.CustomControls.ImagesPreview();
             this.acExposureTrackBar = new IdPhotos.CustomControls.CorrTrackBar();
             this.acContrastTrackBar = new IdPhotos.CustomControls.CorrTrackBar();
             this.acHighlightsTrackBar = new IdPhotos.CustomControls.CorrTrackBar();
@@ -2116,6 +2147,9 @@ namespace IdPhotos
             this.opGroupLoadPanel.Controls.Add(this.opGroupNextButton);
             this.opGroupLoadPanel.Controls.Add(this.opGroupIndexLabel);
             this.opGroupLoadPanel.Controls.Add(this.opGroupFileNameLabel);
+            this.imagesPreview.Name = "imagesPreview";
+            this.imagesPreview.Visible = false;
+            this.imagesPreview.ForceDefaultAction += new System.EventHandler(this.imagesPreview_ForceDefaultAction);
             this.crRotatePanel.Name = "crRotatePanel";
             this.crRotatePanel.Height = 86;
             this.rotate90CCWBtn.Text = "Rotate left";
@@ -2222,7 +2256,7 @@ namespace IdPhotos
             this.opErrorPanel.Controls.Add(this.opErrorInfo_lngi);
             this.opErrorPanel.Controls.Add(this.opErrorIgnoreButton);
             foreach (System.Windows.Forms.Control c in System.Linq.Enumerable.Reverse(new System.Windows.Forms.Control[] { this.opOpenFileButton, this.buttonTableLayoutPanel, this.opIDGridLookUpEdit_lngi,
-                this.opClientNameLabel, this.opClientNameTextBox_lngi, this.opGroupLoadPanel, this.crRotatePanel, this.crPositionPanel, this.panel4,
+                this.opClientNameLabel, this.opClientNameTextBox_lngi, this.opGroupLoadPanel, this.imagesPreview, this.crRotatePanel, this.crPositionPanel, this.panel4,
                 this.crErrorPanel, this.opErrorPanel })) {
                 // Docked to the top; the last added docks first, so they are added in reverse.
                 if (c.Height < 24) c.Height = 24;

@@ -24,13 +24,14 @@ namespace IdPhotos.CustomControls
         Rectangle selectionRect;        
 
         bool isFocused;
-        bool drawFocusFrame;
+        bool drawFocusFrame = true;
 
         public ImagePreviewItem(ImagesPreview parentPreview, PhotoFile photoFile)
             : this()
         {
             this.parentPreview = parentPreview;
             this.photoFile = photoFile;  
+            Size = new Size(photoFile.FormatInfo.Preview.Width + Margin.Horizontal, photoFile.FormatInfo.Preview.Height + Margin.Vertical);
         }
 
         public ImagePreviewItem()
@@ -134,7 +135,7 @@ namespace IdPhotos.CustomControls
         protected override void OnPaint(PaintEventArgs pe)
         {            
             //Графики
-            pe.Graphics.DrawImage(photoFile.FormatInfo.Preview, new Point(Location.X + Margin.Left, Location.Y + Margin.Top));
+            pe.Graphics.DrawImage(photoFile.FormatInfo.Preview, new Point(Margin.Left, Margin.Top));
             //Указатель для выделения
             int globalXCenterOfSmile = parentPreview.PointToScreen(Location).X + 5;
             int globalY = parentPreview.PointToScreen(Location).Y + 2;
@@ -157,7 +158,7 @@ namespace IdPhotos.CustomControls
                     pe.Graphics.DrawRectangle(new Pen(BackColor), 2 + Margin.Left, 2 + Margin.Top, 7, 7);
                 }
             }
-            pe.Graphics.DrawImage(photoFile.FormatInfo.State.IsCorrect() ? Properties.Resources.FileOk : Properties.Resources.FileWarning, new Point(Location.X + 2, Location.Y + 2 + Margin.Top));
+            pe.Graphics.DrawImage(photoFile.FormatInfo.State.IsCorrect() ? Properties.Resources.FileOk : Properties.Resources.FileWarning, new Point(2, 2 + Margin.Top));
             base.OnPaint(pe);
         }
 

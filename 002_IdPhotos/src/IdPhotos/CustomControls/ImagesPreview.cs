@@ -65,6 +65,9 @@ namespace IdPhotos.CustomControls
             {
                 SelectedItems.ToList().ForEach(it => { it.IsSelected = false; });
                 ((ImagePreviewItem)sender).IsSelected = true;
+                // a plain click: the window shows the clicked photo
+                if (ForceDefaultAction != null)
+                    ForceDefaultAction(sender, new EventArgs());
             }
         }
 

@@ -10,7 +10,7 @@ namespace IdPhotos.HelperClasses
     /// </summary>
     public class PhotoFileFormatInfo
     {
-        public static readonly Size PreviewSize = new Size(72, 90);
+        public static readonly Size PreviewSize = new Size(60, 75);
 
         public Image Preview;
 
