@@ -6,6 +6,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using IdPhotos.CustomMessageBoxes;
 using IdPhotos.Documents;
+using IdPhotos.HelperClasses;
 using IdPhotos.Package;
 using MelnoLia.Imaging;
 using Xunit;
@@ -105,6 +106,9 @@ namespace IdPhotos.Tests
                 Assert.True(items[2].IsFocused);
                 Assert.False(items[0].IsFocused);
                 Assert.Equal("3 / 3", Field<Label>(form, "opGroupIndexLabel").Text);
+                // the marks: the first photo's crop passed the checks, the third has no face
+                Assert.True(items[0].PhotoFile.FormatInfo.State.IsCorrect());
+                Assert.False(items[2].PhotoFile.FormatInfo.State.IsCorrect());
             }
         }
 
