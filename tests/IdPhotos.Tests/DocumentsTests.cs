@@ -60,7 +60,7 @@ namespace IdPhotos.Tests
             foreach (string file in new[] { "IdSpecification.cs", "IdSpecification.2.cs", "IdSpecification.3.cs", "IdSpecification.4.cs", "IdSpecification.6.cs", "IdSpecification.7.cs" })
                 foreach (Match m in Regex.Matches(File.ReadAllText(Path.Combine(dir, file)), @"static IdSpecification (\w+)\(\)"))
                 {
-                    MethodInfo factory = typeof(IdSpecification).GetMethod(m.Groups[1].Value, BindingFlags.NonPublic | BindingFlags.Static);
+                    MethodInfo factory = typeof(IdSpecification).GetMethod(m.Groups[1].Value, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static);
                     if (factory.GetCustomAttribute<IdSpecMethodAttribute>() == null)
                         continue;
                     IdSpecification spec = (IdSpecification)factory.Invoke(null, null);
