@@ -414,8 +414,10 @@ namespace DevExpress.XtraEditors
         public new RepositoryItemSpinEdit Properties { get { return (RepositoryItemSpinEdit)base.Properties; } }
         internal override RepositoryItem CreateRepositoryItem() { return new RepositoryItemSpinEdit(this); }
         internal override void OnTextEditValueChanged() { }
-        // Text typed into the box counts as the value as soon as it is read (the box may never have lost the focus).
-        public decimal Value { get { decimal typed; if (decimal.TryParse(Spin.Text, out typed) && typed != Spin.Value) Value = typed; return Spin.Value; } set { Spin.Value = Math.Max(Spin.Minimum, Math.Min(Spin.Maximum, value)); } }
+        // Text typed into the box counts as the value as soon as it is read (the box may never have lost the focus);
+        // not while a value is being set: its ValueChanged handlers run before the box shows the new value.
+        bool settingValue;
+        public decimal Value { get { decimal typed; if (!settingValue && decimal.TryParse(Spin.Text, out typed) && typed != Spin.Value) Value = typed; return Spin.Value; } set { settingValue = true; try { Spin.Value = Math.Max(Spin.Minimum, Math.Min(Spin.Maximum, value)); } finally { settingValue = false; } } }
         public override object EditValue { get { return Value; } set { Value = Convert.ToDecimal(value ?? 0m); } }
     }
 

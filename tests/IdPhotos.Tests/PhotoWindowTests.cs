@@ -23,6 +23,12 @@ namespace IdPhotos.Tests
             return (T)typeof(PhotoChildForm).GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
         }
 
+        private static void Mouse(PhotoBox box, string method, MouseButtons button, int x, int y)
+        {
+            typeof(Control).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(box, new object[] { new MouseEventArgs(button, 1, x, y, 0) });
+        }
+
         private static string DrawnPhoto(string name, bool withFace)
         {
             string path = Path.Combine(Path.GetTempPath(), name);
@@ -83,7 +89,7 @@ namespace IdPhotos.Tests
         }
 
         [Fact]
-        public void APhotoWithoutAFaceWaitsForTheEyesToBePlacedByHand()
+        public void APhotoWithoutAFaceIsCroppedFromTheEyesPlacedByHand()
         {
             IdCollection.Initialize(false, null, null, "EN");
             using (var form = new PhotoChildForm(DrawnPhoto("photo-window-noface.jpg", false), PhotoBox.Modes.PreloadFile))
@@ -93,12 +99,29 @@ namespace IdPhotos.Tests
                 Assert.NotEqual("", Field<MelnoLia.Controls.BulletLabel>(form, "opErrorInfo_lngi").Text);
 
                 // a click in the photo box places the left eye, in preview pixels
+                Call(form, "idForm_OdIdFormatSelectClose", DialogResult.OK, IdCollection.Instance.FindByID("DE_PASSPORT"));
                 box.Dock = DockStyle.None;
                 box.Size = new Size(400, 400);
-                typeof(Control).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic)
-                    .Invoke(box, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 200, 200, 0) });
-                Assert.Equal(box.PhotoFile.Preview.Width / 2f, box.LeftEye.X, 0);
-                Assert.Equal(box.PhotoFile.Preview.Height / 2f, box.LeftEye.Y, 0);
+                Mouse(box, "OnMouseDown", MouseButtons.Left, 165, 200);
+                Assert.Equal(new PointF(230, 400), box.LeftEye);
+
+                // Next, the right eye: the eyes line goes between the eyes, the picture is levelled and the
+                // format's frame is placed round the face lines
+                Call(form, "nextButtonItem_Click", null, System.EventArgs.Empty);
+                Mouse(box, "OnMouseDown", MouseButtons.Left, 235, 207);
+                Assert.Equal(box.PhotoFile.EyesMiddlePointOnPhoto.Y, box.EyesLine, 1);
+                Assert.True(box.RotateAngle > 5);
+                Assert.True(box.FaceTopLine < box.EyesLine && box.EyesLine < box.FaceBottomLine);
+                RectangleF placed = box.CropFrame;
+                Assert.True(placed.Top < box.FaceTopLine && placed.Bottom >= box.FaceBottomLine);
+
+                // in the crop step the frame is dragged with the mouse and the crop check follows it
+                Call(form, "nextButtonItem_Click", null, System.EventArgs.Empty);
+                Assert.Equal(PhotoBox.CropErrors.None, box.CropError);
+                Mouse(box, "OnMouseMove", MouseButtons.None, 200, 150);
+                Mouse(box, "OnMouseMove", MouseButtons.Left, 240, 150);
+                Assert.True(box.CropFrame.X > placed.X);
+                Assert.Equal(PhotoBox.CropErrors.FaceOutOfCrop, box.CropError);
             }
         }
     }

@@ -945,7 +945,7 @@ namespace IdPhotos
         /// </summary>
         private void pulseTimer_Tick(object sender, EventArgs e)
         {
-            return;
+            this.photoBox.Tick();
         }
 
         private void initalizeCameraTetheredDrive()
@@ -2059,6 +2059,7 @@ namespace IdPhotos
             this.acmSetDefCustom3ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.saveFileDialog = new System.Windows.Forms.SaveFileDialog();
             this.openFileDialog = new System.Windows.Forms.OpenFileDialog();
+            this.pulseTimer = new System.Windows.Forms.Timer(this.components);
             this.buttonTableLayoutPanel = new System.Windows.Forms.TableLayoutPanel();
             this.SuspendLayout();
             //
@@ -2074,6 +2075,12 @@ namespace IdPhotos
             this.photoBox.WhiteBalanceEyedropper += new System.EventHandler<WhiteBalanceArgs>(this.photoBox_WhiteBalanceEyedropper);
             this.photoBox.DragEnter += new System.Windows.Forms.DragEventHandler(this.photoBox_DragEnter);
             this.photoBox.DragDrop += new System.Windows.Forms.DragEventHandler(this.photoBox_DragDrop);
+            //
+            // pulseTimer: the photo box's pulse (a crop error blinks, the steps repaint)
+            //
+            this.pulseTimer.Interval = 250;
+            this.pulseTimer.Enabled = true;
+            this.pulseTimer.Tick += new System.EventHandler(this.pulseTimer_Tick);
             //
             // clientPanel
             //

@@ -103,7 +103,7 @@ namespace IdPhotos.Package
         /// format's size at that scale; it is centred on the face and set so the head top lies the format's top
         /// offset below its top edge (or, without one, so the face sits in the middle).
         /// </summary>
-        private void placeCropFrame(IdSpecification spec)
+        internal void placeCropFrame(IdSpecification spec)
         {
             IDParams p = this.idParams;
             float headPx = p.FaceBottomLine - p.FaceTopLine;

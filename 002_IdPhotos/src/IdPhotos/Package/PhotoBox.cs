@@ -161,39 +161,82 @@ namespace IdPhotos.Package {
             }
             if (this.photoFile.IdSpecification != this.idSpecification) {
                 this.photoFile.IdSpecification = this.idSpecification;
+            } else {
+                // the same format: its frame follows the face lines as they now lie
+                this.photoFile.placeCropFrame(this.idSpecification);
             }
             this.UpdateCropErrors();
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void updateCropEyesArea() {
+            // The band the eyes line may take moves with the crop frame: the format's eyes level
+            // measured from the frame's bottom edge (without one the file's band stays).
+            if (this.photoFile == null || this.idSpecification == null || this.CropFrame.IsEmpty) {
+                return;
+            }
+            RectangleF crop = this.CropFrame;
+            float pxPerMm = crop.Height / (float)this.idSpecification.Size.Height.ConvertTo(Unit.Mm).Value;
+            float eyesFrom = (float)this.idSpecification.EyesLevel.From.ConvertTo(Unit.Mm).Value;
+            float eyesTo = (float)this.idSpecification.EyesLevel.To.ConvertTo(Unit.Mm).Value;
+            if (eyesTo > eyesFrom) {
+                this.photoFile.TopEyesLinePos = crop.Bottom - eyesTo * pxPerMm;
+                this.photoFile.BottomEyesLinePos = crop.Bottom - eyesFrom * pxPerMm;
+            }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private Rectangle centerRectTo(Rectangle sourceRect, int x, int y) {
-            return sourceRect;
+            return new Rectangle(x - sourceRect.Width / 2, y - sourceRect.Height / 2, sourceRect.Width, sourceRect.Height);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void drawCross(Graphics gr, Pen pen, PointF pos, Size size) {
+            gr.DrawLine(pen, pos.X - size.Width / 2f, pos.Y, pos.X + size.Width / 2f, pos.Y);
+            gr.DrawLine(pen, pos.X, pos.Y - size.Height / 2f, pos.X, pos.Y + size.Height / 2f);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void drawCross45(Graphics gr, Pen pen, PointF pos, Size size) {
+            gr.DrawLine(pen, pos.X - size.Width / 2f, pos.Y - size.Height / 2f, pos.X + size.Width / 2f, pos.Y + size.Height / 2f);
+            gr.DrawLine(pen, pos.X - size.Width / 2f, pos.Y + size.Height / 2f, pos.X + size.Width / 2f, pos.Y - size.Height / 2f);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void drawStriteVLine(Graphics gr, Pen pen, float posX) {
+            gr.DrawLine(pen, posX, 0, posX, this.photoFile.Preview.Height);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void drawStriteHLine(Graphics gr, Pen pen, float posY) {
+            gr.DrawLine(pen, 0, posY, this.photoFile.Preview.Width, posY);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void drawToPointArea(Graphics gr, Pen pen, float posY1, float posY2, float posToY)
         {
+            // The band (across the crop frame) where the point must lie, and an arrow from the
+            // point to the band while it lies outside.
+            RectangleF crop = this.CropFrame;
+            float top = Math.Min(posY1, posY2), bottom = Math.Max(posY1, posY2);
+            using (Brush brush = new SolidBrush(Color.FromArgb(48, pen.Color))) {
+                gr.FillRectangle(brush, crop.Left, top, crop.Width, bottom - top);
+            }
+            gr.DrawLine(pen, crop.Left, top, crop.Right, top);
+            gr.DrawLine(pen, crop.Left, bottom, crop.Right, bottom);
+            if (posToY < top || posToY > bottom) {
+                float x = crop.Left + crop.Width / 2, edge = posToY < top ? top : bottom;
+                gr.DrawLine(pen, x, posToY, x, edge);
+                this.drawCross45(gr, pen, new PointF(x, edge), new Size((int)(pen.Width * 8) + 1, (int)(pen.Width * 8) + 1));
+            }
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         private SizeF drawVString(Graphics gr, string text,  Font font,
                                     Brush foreBrush, Rectangle rect,
                                     StringFormat strFormat, int angle) {
-            return new SizeF();
+            // The text turned by the angle round the middle of the rectangle.
+            SizeF size = gr.MeasureString(text, font);
+            var state = gr.Save();
+            gr.TranslateTransform(rect.X + rect.Width / 2f, rect.Y + rect.Height / 2f);
+            gr.RotateTransform(angle);
+            gr.DrawString(text, font, foreBrush, new RectangleF(-size.Width / 2, -size.Height / 2, size.Width, size.Height), strFormat);
+            gr.Restore(state);
+            return size;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void drawPreviewPhoto(Graphics gr) {
@@ -218,9 +261,33 @@ namespace IdPhotos.Package {
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void drawLeftEyeSelection(Graphics gr) {
+            // The eye marker (drawn in the picture's own turn, as the eyes are points of the
+            // picture); the eye of the current step stands out.
+            float unit = 1 / this.drawScale;
+            bool current = this.mode == Modes.LeftEyeSelection;
+            using (Pen pen = new Pen(current ? Color.Red : Color.Yellow, (current ? 2 : 1) * unit)) {
+                this.drawCross(gr, pen, this.LeftEye, new Size((int)(30 * unit), (int)(30 * unit)));
+                if (current) {
+                    this.drawCross45(gr, pen, this.LeftEye, new Size((int)(14 * unit), (int)(14 * unit)));
+                }
+            }
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void drawRightEyeSelection(Graphics gr) {
+            float unit = 1 / this.drawScale;
+            bool current = this.mode == Modes.RightEyeSelection;
+            using (Pen pen = new Pen(current ? Color.Red : Color.Yellow, (current ? 2 : 1) * unit)) {
+                this.drawCross(gr, pen, this.RightEye, new Size((int)(30 * unit), (int)(30 * unit)));
+                if (current) {
+                    this.drawCross45(gr, pen, this.RightEye, new Size((int)(14 * unit), (int)(14 * unit)));
+                }
+                // the eyes line joins both placed eyes
+                if (!this.LeftEye.IsEmpty) {
+                    pen.Width = unit;
+                    pen.DashStyle = DashStyle.Dash;
+                    gr.DrawLine(pen, this.LeftEye, this.RightEye);
+                }
+            }
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void drawFaceCenterAndEyesLine(Graphics gr) {
@@ -233,22 +300,56 @@ namespace IdPhotos.Package {
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void drawFaceBottomLineSelection(Graphics gr) {
+            // The chin line, with a grip on the face centre line; it can be dragged with the mouse.
+            float unit = 1 / this.drawScale;
+            bool current = this.mode == Modes.FaceBottomLineSelection;
+            using (Pen pen = new Pen(current ? Color.Red : Color.Orange, (current ? 2 : 1) * unit)) {
+                this.drawStriteHLine(gr, pen, this.FaceBottomLine);
+                this.drawCross(gr, pen, new PointF(this.FaceCenterLine, this.FaceBottomLine), new Size((int)(20 * unit), (int)(20 * unit)));
+            }
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void drawFaceTopLineSelection(Graphics gr) {
+            // The head-top line, with a grip on the face centre line; it can be dragged with the mouse.
+            float unit = 1 / this.drawScale;
+            bool current = this.mode == Modes.FaceTopLineSelection;
+            using (Pen pen = new Pen(current ? Color.Red : Color.Orange, (current ? 2 : 1) * unit)) {
+                this.drawStriteHLine(gr, pen, this.FaceTopLine);
+                this.drawCross(gr, pen, new PointF(this.FaceCenterLine, this.FaceTopLine), new Size((int)(20 * unit), (int)(20 * unit)));
+            }
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void drawFaceTemplate(Graphics gr) {
+            // An oval of a face between the head-top and chin lines, on the face centre line.
+            float height = this.FaceBottomLine - this.FaceTopLine, width = height * 0.75f;
+            using (Pen pen = new Pen(Color.FromArgb(160, Color.White), 1 / this.drawScale)) {
+                pen.DashStyle = DashStyle.Dot;
+                gr.DrawEllipse(pen, this.FaceCenterLine - width / 2, this.FaceTopLine, width, height);
+            }
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void drawVerticalMeasureValue(Graphics gr,
             float pxTop, float pxBottom, float pxXLevel, string text, Brush textBrush, 
             Color linesColor, float linesThickness, float pxTextOffsetY = 0.0f) {
+            // A dimension line with end ticks; the value is written upwards beside it.
+            float tick = 5 * linesThickness;
+            using (Pen pen = new Pen(linesColor, linesThickness)) {
+                gr.DrawLine(pen, pxXLevel, pxTop, pxXLevel, pxBottom);
+                gr.DrawLine(pen, pxXLevel - tick, pxTop, pxXLevel + tick, pxTop);
+                gr.DrawLine(pen, pxXLevel - tick, pxBottom, pxXLevel + tick, pxBottom);
+            }
+            using (Font font = new Font(this.measureValueFont.FontFamily, this.measureValueFont.Size * linesThickness)) {
+                SizeF size = gr.MeasureString(text, font);
+                this.drawVString(gr, text, font, textBrush,
+                    new Rectangle((int)(pxXLevel + tick), (int)((pxTop + pxBottom - size.Width) / 2 + pxTextOffsetY), (int)size.Height, (int)size.Width),
+                    StringFormat.GenericDefault, 270);
+            }
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void drawHorizontalMeasureValue(Graphics gr,
             float pxLeft, float pxRight, float pxYLevel, string text, Brush textBrush,
             Color linesColor, float linesThickness) {
+            this.drawHorizontalMeasureDoubleValue(gr, pxLeft, pxRight, pxLeft, pxRight, pxYLevel, text, textBrush, linesColor, linesThickness);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void drawHorizontalMeasureDoubleValue(Graphics gr,
@@ -256,12 +357,55 @@ namespace IdPhotos.Package {
            float pxInnerLeft, float pxInnerRight,
            float pxYLevel, string text, Brush textBrush,
            Color linesColor, float linesThickness) {
+            // A dimension line with long ticks at the outer and short ones at the inner ends; the
+            // value is written under its middle.
+            float tick = 5 * linesThickness;
+            using (Pen pen = new Pen(linesColor, linesThickness)) {
+                gr.DrawLine(pen, pxOuterLeft, pxYLevel, pxOuterRight, pxYLevel);
+                gr.DrawLine(pen, pxOuterLeft, pxYLevel - tick, pxOuterLeft, pxYLevel + tick);
+                gr.DrawLine(pen, pxOuterRight, pxYLevel - tick, pxOuterRight, pxYLevel + tick);
+                gr.DrawLine(pen, pxInnerLeft, pxYLevel - tick / 2, pxInnerLeft, pxYLevel + tick / 2);
+                gr.DrawLine(pen, pxInnerRight, pxYLevel - tick / 2, pxInnerRight, pxYLevel + tick / 2);
+            }
+            using (Font font = new Font(this.measureValueFont.FontFamily, this.measureValueFont.Size * linesThickness)) {
+                SizeF size = gr.MeasureString(text, font);
+                gr.DrawString(text, font, textBrush, (pxOuterLeft + pxOuterRight - size.Width) / 2, pxYLevel + tick);
+            }
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void drawFrontViewHelperLines(Graphics gr) {
+            // A front view has the face on the frame's middle: the frame's centre lines.
+            RectangleF crop = this.CropFrame;
+            using (Pen pen = new Pen(Color.FromArgb(128, this.borderColor), 1 / this.drawScale)) {
+                pen.DashStyle = DashStyle.Dash;
+                gr.DrawLine(pen, crop.Left + crop.Width / 2, crop.Top, crop.Left + crop.Width / 2, crop.Bottom);
+                gr.DrawLine(pen, crop.Left, crop.Top + crop.Height / 2, crop.Right, crop.Top + crop.Height / 2);
+            }
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void drawCropLines(Graphics gr) {
+            // The crop step: the eyes band of the format, the head height and the frame's width in
+            // the photo's millimetres, the face width the format asks for.
+            RectangleF crop = this.CropFrame;
+            float unit = 1 / this.drawScale;
+            float pxPerMm = crop.Height / (float)this.idSpecification.Size.Height.ConvertTo(Unit.Mm).Value;
+            if (this.BottomEyesLinePos > this.TopEyesLinePos) {
+                using (Pen pen = new Pen(Color.DeepSkyBlue, unit)) {
+                    this.drawToPointArea(gr, pen, this.TopEyesLinePos, this.BottomEyesLinePos, this.EyesLine);
+                }
+            }
+            this.drawVerticalMeasureValue(gr, this.FaceTopLine, this.FaceBottomLine, crop.Right + 6 * unit,
+                ((this.FaceBottomLine - this.FaceTopLine) / pxPerMm).ToString("0.#") + " mm", Brushes.White, Color.White, unit);
+            this.drawHorizontalMeasureValue(gr, crop.Left, crop.Right, crop.Bottom + 6 * unit,
+                (crop.Width / pxPerMm).ToString("0.#") + " mm", Brushes.White, Color.White, unit);
+            FaceMask mask = this.idSpecification.FaceMask;
+            if (this.idSpecification.ShowFaceWidthMeasure && mask != null && mask.OuterWidth.Value > 0) {
+                float outer = (float)mask.OuterWidth.ConvertTo(Unit.Mm).Value * pxPerMm / 2;
+                float inner = (float)mask.InnerWidth.ConvertTo(Unit.Mm).Value * pxPerMm / 2;
+                this.drawHorizontalMeasureDoubleValue(gr, this.FaceCenterLine - outer, this.FaceCenterLine + outer,
+                    this.FaceCenterLine - inner, this.FaceCenterLine + inner, this.EyesLine,
+                    this.idSpecification.FaceWidthMeasureOuterText ?? "", Brushes.White, Color.White, unit);
+            }
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void drawCropFrame(Graphics gr, bool flexFrame = false) {
@@ -273,9 +417,34 @@ namespace IdPhotos.Package {
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void drawCropErrors(Graphics gr, bool flashEdge, bool drawIcon) {
+            // A crop error blinks: a wide red edge round the frame and a warning mark on its corner.
+            if (this.cropError == CropErrors.None || !this.isCropErrorShown) {
+                return;
+            }
+            RectangleF crop = this.CropFrame;
+            float unit = 1 / this.drawScale;
+            if (flashEdge) {
+                using (Pen pen = new Pen(Color.FromArgb(128, Color.Red), 6 * unit)) {
+                    gr.DrawRectangle(pen, crop.X, crop.Y, crop.Width, crop.Height);
+                }
+            }
+            if (drawIcon) {
+                float d = 22 * unit;
+                gr.FillEllipse(Brushes.Red, crop.Right - d / 2, crop.Top - d / 2, d, d);
+                using (Font font = new Font(this.Font.FontFamily, 12 * unit, FontStyle.Bold)) {
+                    SizeF size = gr.MeasureString("!", font);
+                    gr.DrawString("!", font, Brushes.White, crop.Right - size.Width / 2, crop.Top - size.Height / 2);
+                }
+            }
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void drawFinalPreview(Graphics gr) {
+            // After the crop the photo is seen as it will be: what lies outside the frame is veiled.
+            using (System.Drawing.Region outside = new System.Drawing.Region(this.ClientToPhoto((RectangleF)this.ClientRectangle)))
+            using (Brush veil = new SolidBrush(Color.FromArgb(200, this.BackColor))) {
+                outside.Exclude(this.CropFrame);
+                gr.FillRegion(veil, outside);
+            }
         }
 
         protected override Cursor DefaultCursor {
@@ -297,8 +466,44 @@ namespace IdPhotos.Package {
             pe.Graphics.ScaleTransform(scale, scale);
             pe.Graphics.InterpolationMode = InterpolationMode.HighQualityBilinear;
             this.drawPreviewPhoto(pe.Graphics);
-            if (this.loadModeViewOptionsShowLines && this.photoFile.AutoDetectProfile != null) {
+            bool cropPlaced = this.isCropVisible && this.loadModeViewOptionsShowCrop && this.idSpecification != null && !this.CropFrame.IsEmpty;
+            if (cropPlaced && this.mode >= Modes.ColorCorrections && this.mode <= Modes.Finished) {
+                this.drawFinalPreview(pe.Graphics);
+            }
+            // the face lines once they are placed (found, or from the eyes placed by hand)
+            bool linesPlaced = this.FaceBottomLine > this.FaceTopLine;
+            if (this.loadModeViewOptionsShowLines && this.photoFile.AutoDetectProfile != null && linesPlaced) {
                 this.drawFaceCenterAndEyesLine(pe.Graphics);
+            }
+            if (this.loadModeViewOptionsShowMask && linesPlaced && this.mode <= Modes.Cropping) {
+                this.drawFaceTemplate(pe.Graphics);
+            }
+            // the eye markers lie on the picture, so they turn with it
+            bool eyeSteps = this.mode == Modes.LeftEyeSelection || this.mode == Modes.RightEyeSelection;
+            if (eyeSteps || (this.loadModeViewOptionsShowLines && this.mode <= Modes.Cropping)) {
+                PointF root = this.photoFile.Preview.RotateRootPoint;
+                var state = pe.Graphics.Save();
+                pe.Graphics.TranslateTransform(root.X, root.Y);
+                pe.Graphics.RotateTransform(-this.RotateAngle);
+                pe.Graphics.TranslateTransform(-root.X, -root.Y);
+                if (!this.LeftEye.IsEmpty) {
+                    this.drawLeftEyeSelection(pe.Graphics);
+                }
+                if (!this.RightEye.IsEmpty) {
+                    this.drawRightEyeSelection(pe.Graphics);
+                }
+                pe.Graphics.Restore(state);
+            }
+            if (linesPlaced && (this.mode == Modes.FaceTopLineSelection || this.mode == Modes.FaceBottomLineSelection || this.mode == Modes.Cropping)) {
+                this.drawFaceTopLineSelection(pe.Graphics);
+                this.drawFaceBottomLineSelection(pe.Graphics);
+            }
+            if (cropPlaced && this.mode == Modes.Cropping) {
+                this.drawCropLines(pe.Graphics);
+                if (this.idSpecification.FaceView == FaceViewType.Frontal) {
+                    this.drawFrontViewHelperLines(pe.Graphics);
+                }
+                this.drawCropErrors(pe.Graphics, true, true);
             }
             if (this.isCropVisible && this.loadModeViewOptionsShowCrop && this.idSpecification != null) {
                 this.drawCropFrame(pe.Graphics);
@@ -306,6 +511,34 @@ namespace IdPhotos.Package {
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void OnMouseMove(MouseEventArgs e) {
+            base.OnMouseMove(e);
+            if (this.photoFile == null || this.photoFile.Preview == null) {
+                return;
+            }
+            // What lies under the mouse where it was: a face line (grip of 5 screen pixels) or the
+            // crop frame; with the left button down it follows the mouse.
+            Point last = this.ClientToPhoto((PointF)this.lastMouseLocation), now = this.ClientToPhoto((PointF)e.Location);
+            int grip = this.ClientToPhoto(5.0f);
+            bool linesPlaced = this.FaceBottomLine > this.FaceTopLine;
+            bool onTopLine = linesPlaced && Math.Abs(last.Y - this.FaceTopLine) <= grip;
+            bool onBottomLine = linesPlaced && !onTopLine && Math.Abs(last.Y - this.FaceBottomLine) <= grip;
+            bool inFrame = this.idSpecification != null && this.CropFrame.Contains(last);
+            if (e.Button == MouseButtons.Left) {
+                if (this.mode == Modes.FaceTopLineSelection || (this.mode == Modes.Cropping && onTopLine)) {
+                    this.FaceTopLine = now.Y;
+                    this.updateCropFrame(false, false);
+                } else if (this.mode == Modes.FaceBottomLineSelection || (this.mode == Modes.Cropping && onBottomLine)) {
+                    this.FaceBottomLine = now.Y;
+                    this.updateCropFrame(false, false);
+                } else if (this.mode == Modes.Cropping && inFrame) {
+                    this.MoveCropFrame(now.X - last.X, now.Y - last.Y, true);
+                }
+            } else if (this.mode == Modes.LeftEyeSelection || this.mode == Modes.RightEyeSelection) {
+                this.Cursor = Cursors.Cross;
+            } else if (this.mode == Modes.Cropping) {
+                this.Cursor = onTopLine || onBottomLine ? Cursors.SizeNS : inFrame ? Cursors.SizeAll : Cursors.Default;
+            }
+            this.lastMouseLocation = e.Location;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void OnMouseDown(MouseEventArgs e) {
@@ -318,14 +551,51 @@ namespace IdPhotos.Package {
             float scale = this.drawScale;
             PointF p = new PointF((e.X - (this.ClientSize.Width - this.photoFile.Preview.Width * scale) / 2) / scale,
                                   (e.Y - (this.ClientSize.Height - this.photoFile.Preview.Height * scale) / 2) / scale);
+            if (this.mode != Modes.LeftEyeSelection && this.mode != Modes.RightEyeSelection) {
+                return;
+            }
+            // The picture is shown levelled: the click is turned back to a point of the picture.
+            using (Matrix turn = new Matrix()) {
+                turn.RotateAt(this.RotateAngle, this.photoFile.Preview.RotateRootPoint);
+                PointF[] points = { p };
+                turn.TransformPoints(points);
+                p = points[0];
+            }
             if (this.mode == Modes.LeftEyeSelection) {
                 this.LeftEye = p;
-            } else if (this.mode == Modes.RightEyeSelection) {
+            } else {
                 this.RightEye = p;
+            }
+            // Both eyes placed: the picture is levelled round the point between them, the eyes line
+            // and the face centre go through it, the head-top and chin lines (while not yet placed)
+            // about 1.8 eye distances above and below, and the format's frame follows.
+            PointF left = this.LeftEye, right = this.RightEye;
+            if (!left.IsEmpty && !right.IsEmpty) {
+                PointF middle = this.photoFile.EyesMiddlePointOnPhoto;
+                this.photoFile.Preview.RotateRootPoint = middle;
+                this.RotateAngle = (float)SELVEMEX.FaceDetection.CalcRotateAngle((int)left.X, (int)left.Y, (int)right.X, (int)right.Y);
+                this.EyesLine = middle.Y;
+                this.FaceCenterLine = middle.X;
+                if (this.FaceBottomLine <= this.FaceTopLine) {
+                    float headHalf = this.photoFile.EyesDist * 1.8f;
+                    this.FaceTopLine = middle.Y - headHalf;
+                    this.FaceBottomLine = middle.Y + headHalf;
+                }
+                this.updateCropFrame(false, false);
             }
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void OnMouseDoubleClick(MouseEventArgs e) {
+            base.OnMouseDoubleClick(e);
+            // In the crop step a double click centres the crop frame on the point.
+            if (this.photoFile == null || this.photoFile.Preview == null || this.idSpecification == null
+                || this.mode != Modes.Cropping || e.Button != MouseButtons.Left) {
+                return;
+            }
+            Point p = this.ClientToPhoto((PointF)e.Location);
+            Rectangle crop = Rectangle.Round(this.CropFrame);
+            Rectangle centred = this.centerRectTo(crop, p.X, p.Y);
+            this.MoveCropFrame(centred.X - crop.X, centred.Y - crop.Y, false);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void Dispose(bool disposing) {
@@ -1044,14 +1314,39 @@ namespace IdPhotos.Package {
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static RectangleF moveFrame(RectangleF orgFrame, float moveDeltaX, float moveDeltaY, RectangleF maxArea) {
-            return new RectangleF();
+            // The frame moved by the deltas; a frame that fits in the area is kept inside it.
+            RectangleF frame = orgFrame;
+            frame.Offset(moveDeltaX, moveDeltaY);
+            if (!maxArea.IsEmpty) {
+                if (frame.Width <= maxArea.Width) {
+                    frame.X = Math.Max(maxArea.Left, Math.Min(frame.X, maxArea.Right - frame.Width));
+                }
+                if (frame.Height <= maxArea.Height) {
+                    frame.Y = Math.Max(maxArea.Top, Math.Min(frame.Y, maxArea.Bottom - frame.Height));
+                }
+            }
+            return frame;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void MoveCropFrame(int xOffset, int yOffset, bool moveToPhotoSize) {
+            // Offsets in preview pixels; the internal frame moves with the crop frame.
+            RectangleF area = moveToPhotoSize ? new RectangleF(0, 0, this.photoFile.Preview.Width, this.photoFile.Preview.Height) : RectangleF.Empty;
+            RectangleF crop = this.CropFrame;
+            RectangleF moved = moveFrame(crop, xOffset, yOffset, area);
+            RectangleF internalFrame = this.photoFile.Preview.InternalFrame;
+            internalFrame.Offset(moved.X - crop.X, moved.Y - crop.Y);
+            this.SetCropFrame(moved, internalFrame);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void SetCropFrame(RectangleF cropFrame, RectangleF internalFrame) {
+            this.photoFile.CropFrame = cropFrame;
+            this.photoFile.Preview.InternalFrame = internalFrame;
+            this.UpdateCropErrors();
+            if (this.cropFrameChanged != null) {
+                this.cropFrameChanged(this, System.EventArgs.Empty);
+            }
+            this.Refresh();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -1108,15 +1403,18 @@ namespace IdPhotos.Package {
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         public Point ClientToPhoto(PointF point) {
-            return new Point();
+            // the fit-and-centre of OnPaint taken back
+            float scale = this.drawScale;
+            return Point.Round(new PointF((point.X - (this.ClientSize.Width - this.photoFile.Preview.Width * scale) / 2) / scale,
+                                          (point.Y - (this.ClientSize.Height - this.photoFile.Preview.Height * scale) / 2) / scale));
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         public Size ClientToPhoto(SizeF size) {
-            return new Size();
+            return new Size(this.ClientToPhoto(size.Width), this.ClientToPhoto(size.Height));
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         public Rectangle ClientToPhoto(RectangleF rect) {
-            return new Rectangle();
+            return new Rectangle(this.ClientToPhoto(rect.Location), this.ClientToPhoto(rect.Size));
         }
 
 
