@@ -66,7 +66,7 @@ namespace App.Photos
                 {
                     Stopwatch sw = Stopwatch.StartNew();
                     int perDaysCount = IdPhotos.Properties.Settings.Default.PhotosRepositoryDays;
-                    ExceptionReporter.ErrorLogger.LogMessage(string.Format("Cut repository if older than {0} ({1} days) : BEGIN", DateTime.Now.AddDays(-perDaysCount), perDaysCount));
+                    IdPhotos.ExceptionHelper.LogMessage(string.Format("Cut repository if older than {0} ({1} days) : BEGIN", DateTime.Now.AddDays(-perDaysCount), perDaysCount));
                     fileNames = Directory.GetFiles(GetRepositoryFolder(), "*.idp");
                     for (int i = 0; i < fileNames.Length; i++)
                     {
@@ -78,7 +78,7 @@ namespace App.Photos
                             }
                             catch { }
                     }
-                    ExceptionReporter.ErrorLogger.LogMessage(string.Format("Cut repository finished in: {0}", sw.Elapsed));
+                    IdPhotos.ExceptionHelper.LogMessage(string.Format("Cut repository finished in: {0}", sw.Elapsed));
                 }
             }
             catch { }
