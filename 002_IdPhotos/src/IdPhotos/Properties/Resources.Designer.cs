@@ -619,6 +619,20 @@ namespace IdPhotos.Properties {
             }
         }
         
+        internal static string TmpDataFolder {
+            get {
+                // no .resx: the folder name of the key
+                return "TmpData";
+            }
+        }
+        
+        internal static string PhotoEditTmpFolder {
+            get {
+                // no .resx: the folder name of the key
+                return "PhotoEditTmp";
+            }
+        }
+        
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
