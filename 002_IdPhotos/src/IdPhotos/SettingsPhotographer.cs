@@ -1,6 +1,5 @@
 namespace IdPhotos
 {
-    using IdPhotos.Configuration;
     using IdPhotos.Properties;
     using MelnoLia.Utilities;
     using System.Resources;

@@ -1,4 +1,3 @@
-using IdPhotos.Models;
 using NLog;
 using NLog.Targets;
 using System.Diagnostics.CodeAnalysis;

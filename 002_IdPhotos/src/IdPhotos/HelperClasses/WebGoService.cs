@@ -1,6 +1,5 @@
 using IdPhotos.HelperClasses;
 using System.Windows.Forms;
-using MelnoLia.Testers;
 using IdPhotos.Documents;
 using System.Runtime.CompilerServices;
 

@@ -1,5 +1,4 @@
 using System;
-using MelnoLia.Printer.Native;
 using System.Drawing.Printing;
 
 namespace MelnoLia.Printer

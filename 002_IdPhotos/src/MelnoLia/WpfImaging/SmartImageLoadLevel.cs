@@ -1,5 +1,4 @@
 using System.Windows;
-using MelnoLia.WpfImaging.Gestures;
 using static System.Net.Mime.MediaTypeNames;
 
 
