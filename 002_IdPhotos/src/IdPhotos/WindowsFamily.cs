@@ -1,0 +1,13 @@
+namespace IdPhotos
+{
+	/// <summary>
+	/// Windows family of the running system (OsVersion.Family).
+	/// </summary>
+	public enum WindowsFamily
+	{
+		Unknown,
+		PreWindows10,
+		Windows10,
+		Windows11
+	}
+}
