@@ -1,4 +1,5 @@
 using System;
+using MelnoLia.Printer.Native;
 using System.Drawing.Printing;
 
 namespace MelnoLia.Printer
