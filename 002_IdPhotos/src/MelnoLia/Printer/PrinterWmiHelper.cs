@@ -6,6 +6,7 @@ using System.Drawing.Printing;
 using Microsoft.Win32;
 using System.Management;
 using MelnoLia.Controls;
+using MelnoLia.SDKPrinters;
 
 namespace MelnoLia.Printer
 {

@@ -92,5 +92,17 @@ namespace MelnoLia.SDKPrinters
 
         [System.ComponentModel.Description("DRYLAB")]
         DRYLAB = 24,
+
+        /// <summary>
+        /// Windows-driver printers that PrinterWmiHelper tells apart by their driver name.
+        /// </summary>
+        [System.ComponentModel.Description("EPSON L800")]
+        EPSON_L800 = 25,
+
+        [System.ComponentModel.Description("FUJI DE100")]
+        FUJI_DE100 = 26,
+
+        [System.ComponentModel.Description("CANON CP1300")]
+        CANON_CP1300 = 27,
     }
 }
