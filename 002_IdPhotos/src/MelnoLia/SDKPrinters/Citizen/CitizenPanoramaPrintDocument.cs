@@ -58,6 +58,10 @@ namespace MelnoLia.SDKPrinters.Citizen
 
         private readonly string documentName;
 
+        public override bool LandscapeMode { get; set; }
+
+        public override short Copies { get; set; }
+
         /// <summary>
         /// Takes the count of white pixels to pad above and below a section of a portrait strip.
         /// </summary>
