@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using System.ComponentModel;
+using CommentAttribute = MelnoLia.SDKPrinters.Enums.LocalizedDescriptionAttribute;
 
 namespace MelnoLia.SDKPrinters.Enums
 {
