@@ -1,7 +1,6 @@
 using System;
 using MelnoLia.SDKPrinters.Enums;
 using MelnoLia.SDKPrinters.HelperClasses;
-using MelnoLia.SDKPrinters.Utils;
 using System.Runtime.CompilerServices;
 
 namespace MelnoLia.SDKPrinters.Generic;
@@ -11,6 +10,17 @@ namespace MelnoLia.SDKPrinters.Generic;
 /// </summary>
 public class GenericMedia : PrinterMedia
 {
+    public GenericMedia(string name, MelnoLia.Units.UnitSize size, string customName = null)
+        : base(name, size)
+    {
+        CustomName = customName;
+    }
+
+    /// <summary>
+    /// The printer's default media.
+    /// </summary>
+    public bool IsDefault { get; set; }
+
     public string CustomName
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
