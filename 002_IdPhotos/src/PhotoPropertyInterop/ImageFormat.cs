@@ -1,0 +1,14 @@
+namespace PhotoPropertyInterop {
+    
+    /// <summary>
+    /// File format of an image (IImageProperties.Format).
+    /// </summary>
+    public enum ImageFormat
+    {
+        Bmp,
+        Jpeg,
+        Png,
+        Tiff,
+        Gif
+    }
+}
