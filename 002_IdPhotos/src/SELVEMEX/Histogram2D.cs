@@ -5,6 +5,10 @@ namespace SELVEMEX
 {
 	public class Histogram2D : Histogram
 	{
+		private Histogram2D(System.IntPtr hist) : base(hist)
+		{
+		}
+
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public override object Clone()
 		{

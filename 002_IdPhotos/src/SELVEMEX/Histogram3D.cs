@@ -5,6 +5,10 @@ namespace SELVEMEX
 {
 	public class Histogram3D : Histogram
 	{
+		private Histogram3D(System.IntPtr hist) : base(hist)
+		{
+		}
+
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public override object Clone()
 		{
