@@ -20,7 +20,7 @@ namespace SELVEMEX
             const int channels = 3;
             byte[] data = new byte[srcSize.Width * srcSize.Height * channels];
             var srcBits = srcBmp.LockBits(
-                (new Rectangle(Point.Empty, srcSize)),
+                (new Rectangle(0, 0, srcSize.Width, srcSize.Height)),
                 ImageLockMode.ReadOnly,
                 PixelFormat.Format24bppRgb);
             // Bitmap rows are padded to a 4-byte stride, so each row is copied separately into the
@@ -46,7 +46,7 @@ namespace SELVEMEX
             for (int i = 0; i < srcPhoto.Height; i++)
             {
                 IntPtr scan0 = bmpData.Scan0 + bmpData.Stride * i; // 行首地址
-                System.Runtime.InteropServices.Marshal.Copy(srcPhoto.Data, srcPhoto.Width * srcPhoto.Channels.Value * i, scan0, srcPhoto.Width * srcPhoto.Channels.Value);
+                unsafe { Buffer.MemoryCopy((byte*)srcPhoto.Data + srcPhoto.Width * srcPhoto.Channels.Value * i, (byte*)scan0, srcPhoto.Width * srcPhoto.Channels.Value, srcPhoto.Width * srcPhoto.Channels.Value); }
             }
             result.UnlockBits(bmpData);
 
@@ -67,7 +67,7 @@ namespace SELVEMEX
                 ImageLockMode.ReadWrite, PixelFormat.Format32bppArgb);
             unsafe
             {
-                fixed (byte* PixelBase = srcPhoto.Data)
+                byte* PixelBase = (byte*)srcPhoto.Data;
                 {
                     for (int y = 0; y < srcPhoto.Height; y++)
                     {
@@ -84,7 +84,7 @@ namespace SELVEMEX
                             p[3] = 255;
                         }
                         IntPtr scan0 = bmpData.Scan0 + bmpData.Stride * y; // 行首地址
-                        System.Runtime.InteropServices.Marshal.Copy(srcPhoto.Data, y_offset, scan0, srcPhoto.Width * 4);
+                        Buffer.MemoryCopy(PixelBase + y_offset, (byte*)scan0, srcPhoto.Width * 4, srcPhoto.Width * 4);
                     }
 
                 }
