@@ -514,6 +514,7 @@ namespace DevExpress.XtraEditors
         RepositoryItemProgressBar properties;
         public RepositoryItemProgressBar Properties { get { return properties ?? (properties = new RepositoryItemProgressBar(this)); } }
         public int Position { get { return Value; } set { Value = Math.Max(Minimum, Math.Min(Maximum, value)); if (Properties.ShowTitle) Invalidate(); } }
+        public object EditValue { get { return Position; } set { Position = Convert.ToInt32(value); } }
         public void PerformStep() { Position += Step; }
 
         protected override void WndProc(ref Message m)
@@ -1016,6 +1017,7 @@ namespace DevExpress.XtraEditors.Repository
         internal RepositoryItemProgressBar(ProgressBar owner) : base(owner) { }
         ProgressBar Bar { get { return Owner as ProgressBar; } }
         public int Maximum { get { return Bar?.Maximum ?? 100; } set { if (Bar != null) Bar.Maximum = value; } }
+        public int Minimum { get { return Bar?.Minimum ?? 0; } set { if (Bar != null) Bar.Minimum = value; } }
         public int Step { get { return Bar?.Step ?? 10; } set { if (Bar != null) Bar.Step = value; } }
         public bool ShowTitle { get; set; }
         public bool PercentView { get; set; } = true;

@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.LookAndFeel;
+using MelnoLia;
 
 namespace IdPhotos
 {

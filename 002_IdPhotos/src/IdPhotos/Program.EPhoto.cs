@@ -25,6 +25,12 @@ namespace IdPhotos
 		{
 			get { return Properties.Settings.Default.uiColorTheme == 0 ? "ModernLight" : "ModernDark"; }
 		}
+
+		/// <summary>The back colour of the panels at the right of the left bar.</summary>
+		public System.Drawing.Color RightSideBackColor
+		{
+			get { return Themes.Theme.Current.MainPanelsBackColor; }
+		}
 	}
 
 	internal class AppConfiguration
