@@ -992,6 +992,7 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemCheckEdit : RepositoryItem
     {
+        public RepositoryItemCheckEdit() { }
         internal RepositoryItemCheckEdit(Control owner) : base(owner) { }
         public string Caption { get { return Editor?.Text; } set { if (Editor != null) Editor.Text = value; } }
         public bool AutoWidth { get; set; }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 
 namespace IdPhotos
 {
@@ -40,6 +41,23 @@ namespace IdPhotos
 		{
 			ID = id;
 			Parent = parent;
+		}
+
+		/// <summary>
+		/// A group of files named by folder.
+		/// </summary>
+		public FolderSelectionItem(string folder)
+		{
+			Folder = folder;
+		}
+
+		public string Folder { get; private set; }
+
+		public List<string> ContainedFiles { get; } = new List<string>();
+
+		public void AddFile(string file)
+		{
+			ContainedFiles.Add(file);
 		}
 
 		/// <summary>
