@@ -144,6 +144,7 @@ namespace DevExpress.XtraBars
     public class PopupControlContainer : DevExpress.XtraEditors.PanelControl
     {
         public PopupControlContainer(IContainer container) { container?.Add(this); }
+        public void HidePopup() { Hide(); }
     }
 }
 
@@ -164,6 +165,17 @@ namespace DevExpress.XtraBars.Ribbon
         public RibbonQuickAccessToolbarLocation ToolbarLocation { get; set; }
         public void BeginInit() { }
         public void EndInit() { }
+    }
+
+    /// <summary>A recent-file label of the application menu: its number (Caption), the file (Text), pinned when Checked.</summary>
+    public class AppMenuFileLabel : Label
+    {
+        public event EventHandler LabelClick;
+        public string Caption { get; set; }
+        public bool Checked { get; set; }
+        public bool AutoHeight { get { return AutoSize; } set { AutoSize = value; } }
+        public Image SelectedImage { get; set; }
+        protected override void OnClick(EventArgs e) { base.OnClick(e); LabelClick?.Invoke(this, e); }
     }
 
     public class MenuAppearance
