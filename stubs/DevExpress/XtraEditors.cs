@@ -516,6 +516,7 @@ namespace DevExpress.XtraEditors
         RepositoryItemProgressBar properties;
         public RepositoryItemProgressBar Properties { get { return properties ?? (properties = new RepositoryItemProgressBar(this)); } }
         public int Position { get { return Value; } set { Value = Math.Max(Minimum, Math.Min(Maximum, value)); if (Properties.ShowTitle) Invalidate(); } }
+        public object EditValue { get { return Position; } set { Position = Convert.ToInt32(value); } }
         public void PerformStep() { Position += Step; }
 
         protected override void WndProc(ref Message m)
@@ -993,6 +994,7 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemCheckEdit : RepositoryItem
     {
+        public RepositoryItemCheckEdit() { }
         internal RepositoryItemCheckEdit(Control owner) : base(owner) { }
         public string Caption { get { return Editor?.Text; } set { if (Editor != null) Editor.Text = value; } }
         public bool AutoWidth { get; set; }
@@ -1018,6 +1020,7 @@ namespace DevExpress.XtraEditors.Repository
         internal RepositoryItemProgressBar(ProgressBar owner) : base(owner) { }
         ProgressBar Bar { get { return Owner as ProgressBar; } }
         public int Maximum { get { return Bar?.Maximum ?? 100; } set { if (Bar != null) Bar.Maximum = value; } }
+        public int Minimum { get { return Bar?.Minimum ?? 0; } set { if (Bar != null) Bar.Minimum = value; } }
         public int Step { get { return Bar?.Step ?? 10; } set { if (Bar != null) Bar.Step = value; } }
         public bool ShowTitle { get; set; }
         public bool PercentView { get; set; } = true;
