@@ -101,5 +101,54 @@ namespace IdPhotos.Tests
                 Assert.Equal(box.PhotoFile.Preview.Height / 2f, box.LeftEye.Y, 0);
             }
         }
+
+        [Fact]
+        public void AFormatWithoutAHeadHeightGetsAFrameOfItsOwnProportionsAroundTheFace()
+        {
+            IdCollection.Initialize(false, null, null, "EN");
+            foreach (string id in new[] { "NL_P", "NL_PF_ORG_1082x2316" })
+            {
+                var spec = IdCollection.Instance.FindByID(id);
+                var file = new IDPhotoFile(DrawnPhoto("photo-window-nl.jpg", true), null);
+                file.AssignAutoDetectProfile(AutoDetectProfile.AutoDetectionAndAutoRotation(file.Photo.Image, IcaoComplianceLevels.FaceAndEyes, SELVEMEX.RotateDetection.Disabled), spec);
+                RectangleF frame = file.Photo.CropFrame;
+                Assert.Equal((float)spec.FotoSize.Width / spec.FotoSize.Height, frame.Width / frame.Height, 2);
+                Assert.True(frame.Top <= file.Photo.FaceTopLine && file.Photo.FaceBottomLine <= frame.Bottom);
+
+                string output = Path.Combine(Path.GetTempPath(), "photo-window-nl-out.jpg");
+                file.Save(output);
+                using (var saved = Image.FromFile(output))
+                    Assert.Equal(spec.FotoSize, saved.Size);
+            }
+        }
+
+        [Fact]
+        public void InDemoModeTheSavedPhotoCarriesTheDemoMarkAndIsOtherwiseTheCrop()
+        {
+            Assert.True(LIC3.PassfotoLicenceObject.DemoMode);
+            IdCollection.Initialize(false, null, null, "EN");
+            var file = new IDPhotoFile(DrawnPhoto("photo-window-demo.jpg", true), null);
+            var spec = IdCollection.Instance.FindByID("DE_PASSPORT");
+            file.AssignAutoDetectProfile(AutoDetectProfile.AutoDetectionAndAutoRotation(file.Photo.Image, IcaoComplianceLevels.FaceAndEyes, SELVEMEX.RotateDetection.Disabled), spec);
+            int dpi = spec.DPI > 0 ? spec.DPI : 300;
+            string output = Path.Combine(Path.GetTempPath(), "photo-window-demo.png");
+            file.Save(output);
+            using (var saved = new Bitmap(output))
+            using (var clean = file.Photo.ProcessImage(MelnoLia.Units.UnitValue.Mm(0), dpi, true, false))
+            {
+                // the mark: a band 8 mm high across the middle of the photo
+                int band = (int)System.Math.Round(8 * dpi / 25.4), top = (saved.Height - band) / 2, bottom = top + band, marked = 0;
+                for (int y = 0; y < saved.Height; y += 3)
+                    for (int x = 0; x < saved.Width; x += 3)
+                    {
+                        bool same = saved.GetPixel(x, y) == clean.GetPixel(x, y);
+                        if (y < top || y >= bottom)
+                            Assert.True(same, $"({x},{y}) outside the mark differs");
+                        else if (!same)
+                            marked++;
+                    }
+                Assert.True(marked > 0);
+            }
+        }
     }
 }

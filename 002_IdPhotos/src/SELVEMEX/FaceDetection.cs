@@ -26,6 +26,8 @@ namespace SELVEMEX
 			DebugCollector debugCollector)
 		{
 			FaceDetectResult result = new FaceDetectResult();
+			// a turn with a face box but without both eyes is kept only when no turn gives the face with its eyes
+			FaceDetectResult? faceWithoutEyes = null;
 			// the cascades run on a copy reduced to the work size; the result is scaled back to the photo
 			double scale = Math.Min(1.0, (double)detectParams.WorkImageSize / Math.Max(photo.Width, photo.Height));
 			RotateType[] rotations = detectParams.RotateDetection == RotateDetection.Disabled ? new[] { RotateType.Rotate0 }
@@ -80,11 +82,17 @@ namespace SELVEMEX
 						result.Mouth.IsDetected = Native.hcDetectMouth(work.IplImageHandle, faceRect, out r, out q);
 						result.Mouth.Rect = r;
 						result.Mouth.Power = q;
+						if (!result.LeftEye.IsDetected || !result.RightEye.IsDetected)
+						{
+							if (faceWithoutEyes == null)
+								faceWithoutEyes = result.Scale(1.0 / scale);
+							continue;
+						}
 						return result.Scale(1.0 / scale);
 					}
 				}
 			}
-			return result;
+			return faceWithoutEyes ?? result;
 		}
 
 		/// <summary>

@@ -85,9 +85,32 @@ namespace IdPhotos.Package
                 return;
             }
             Age age = spec != null ? spec.Age : Age.Adult;
-            float top = spec != null && spec.FaceMeasure == FaceMeasureType.ChinToEyes
-                ? CalculateTopSelection_ChinToEyesMeasurment(adp, age, 0, 0, spec.ChinToEyesTunning_PreferedHeadMeasureType)
-                : CalculateTopSelection_ChinToCrownMeasurment(adp, age);
+            float top;
+            switch (spec != null ? spec.FaceMeasure : FaceMeasureType.ChinToCrown)
+            {
+                case FaceMeasureType.ChinToEyes:
+                    top = CalculateTopSelection_ChinToEyesMeasurment(adp, age, 0, 0, spec.ChinToEyesTunning_PreferedHeadMeasureType);
+                    break;
+                case FaceMeasureType.ChinToHeadTop:
+                    top = CalculateTopSelection_ChinToHeadTopMeasurment(adp);
+                    break;
+                case FaceMeasureType.HeadWidthAndHeight:
+                    FaceMask mask = spec.FaceMask;
+                    top = CalculateTopSelection_HeadWidthAndHeightMeasurment(adp, age, mm(spec.HeadHeight),
+                        mask == null ? 0 : mm(mask.InnerHeight), mask == null ? 0 : mm(mask.OuterHeight),
+                        mask == null ? 0 : mm(mask.InnerWidth), mask == null ? 0 : mm(mask.OuterWidth),
+                        spec.HeadWidthAndHeight_PreferedHeadMeasureType);
+                    break;
+                case FaceMeasureType.EyesDistance:
+                    top = CalculateTopSelection_EyesDistanceMeasurment(adp, spec);
+                    break;
+                case FaceMeasureType.ChinToHairline:
+                    top = CalculateTopSelection_ChinToHairlineMeasurment(adp, age);
+                    break;
+                default:
+                    top = CalculateTopSelection_ChinToCrownMeasurment(adp, age);
+                    break;
+            }
             // the point between the eyes as measured (the chin and crown are taken from EyesLevel; the rotate point is in whole pixels)
             PointF middle = new PointF((adp.LeftEyeCenter.X + adp.RightEyeCenter.X) / 2, adp.EyesLevel);
             p.RotateAngle = adp.RotateAngle_FrontView;
@@ -96,28 +119,48 @@ namespace IdPhotos.Package
             p.FaceCenterLine = middle.X;
             p.FaceBottomLine = middle.Y + (adp.ChinLevel - adp.EyesLevel);
             p.FaceTopLine = middle.Y - (adp.EyesLevel - top);
+
+            double mm(UnitValue v) => (double)v.ConvertTo(Unit.Mm).Value;
         }
 
         /// <summary>
         /// The format's crop rule: the face (head top to chin) takes the format's head height, so the frame gets the
         /// format's size at that scale; it is centred on the face and set so the head top lies the format's top
-        /// offset below its top edge (or, without one, so the face sits in the middle).
+        /// offset below its top edge (or, without one, so the face sits in the middle). A format without a head
+        /// height gets the largest frame of its proportions that the photo holds, centred on the face (on the
+        /// photo while there is none).
         /// </summary>
         private void placeCropFrame(IdSpecification spec)
         {
             IDParams p = this.idParams;
+            p.OutputSize = spec.Size;
             float headPx = p.FaceBottomLine - p.FaceTopLine;
             double headMm = (double)spec.HeadHeight.ConvertTo(Unit.Mm).Value;
-            if (headPx <= 0 || headMm <= 0)
+            double pxPerMm;
+            float width, height;
+            if (headMm <= 0)
             {
-                return;
+                Size photo = this.source.Image.Size;
+                float aspect = (float)(spec.Size.Width.Value / spec.Size.Height.ConvertTo(spec.Size.Width.Unit).Value);
+                height = Math.Min(photo.Height, photo.Width / aspect);
+                width = height * aspect;
+                pxPerMm = height / (double)spec.Size.Height.ConvertTo(Unit.Mm).Value;
+                PointF centre = headPx > 0 ? new PointF(p.FaceCenterLine, (p.FaceTopLine + p.FaceBottomLine) / 2) : new PointF(photo.Width / 2f, photo.Height / 2f);
+                p.CropFrame = new RectangleF(Math.Max(0, Math.Min(photo.Width - width, centre.X - width / 2)), Math.Max(0, Math.Min(photo.Height - height, centre.Y - height / 2)), width, height);
             }
-            double pxPerMm = headPx / headMm;
-            float width = (float)((double)spec.Size.Width.ConvertTo(Unit.Mm).Value * pxPerMm);
-            float height = (float)((double)spec.Size.Height.ConvertTo(Unit.Mm).Value * pxPerMm);
-            double topOffsetMm = (double)spec.TopOffset.ConvertTo(Unit.Mm).Value;
-            float top = topOffsetMm > 0 ? p.FaceTopLine - (float)(topOffsetMm * pxPerMm) : p.FaceTopLine - (height - headPx) / 2;
-            p.CropFrame = new RectangleF(p.FaceCenterLine - width / 2, top, width, height);
+            else
+            {
+                if (headPx <= 0)
+                {
+                    return;
+                }
+                pxPerMm = headPx / headMm;
+                width = (float)((double)spec.Size.Width.ConvertTo(Unit.Mm).Value * pxPerMm);
+                height = (float)((double)spec.Size.Height.ConvertTo(Unit.Mm).Value * pxPerMm);
+                double topOffsetMm = (double)spec.TopOffset.ConvertTo(Unit.Mm).Value;
+                float top = topOffsetMm > 0 ? p.FaceTopLine - (float)(topOffsetMm * pxPerMm) : p.FaceTopLine - (height - headPx) / 2;
+                p.CropFrame = new RectangleF(p.FaceCenterLine - width / 2, top, width, height);
+            }
 
             // the band the eyes line may take: the format's eyes level (from the bottom edge), else a tenth of the frame
             double eyesFrom = (double)spec.EyesLevel.From.ConvertTo(Unit.Mm).Value, eyesTo = (double)spec.EyesLevel.To.ConvertTo(Unit.Mm).Value;
@@ -152,6 +195,11 @@ namespace IdPhotos.Package
         public void Rotate(RotateFlipType rotate)
         {
             this.source.Image.RotateFlip(rotate);
+            // the eyes, lines and frame were placed on the photo before the turn
+            IDParams p = this.idParams;
+            p.LeftEye = p.RightEye = p.RotateRootPoint = PointF.Empty;
+            p.RotateAngle = p.EyesLine = p.FaceCenterLine = p.FaceTopLine = p.FaceBottomLine = p.TopEyesLinePos = p.BottomEyesLinePos = 0;
+            p.CropFrame = RectangleF.Empty;
             this.RecreatePreview(PreviewMaxSize, PreviewMaxSize, IDPhotoType.PreviewPhoto);
             this.RecreateThumbnail();
             if (this.idParams.AutoDetect != null)

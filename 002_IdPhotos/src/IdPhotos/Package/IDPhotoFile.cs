@@ -166,7 +166,8 @@ namespace IdPhotos.Package
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static float CalculateTopSelection_ChinToHeadTopMeasurment(AutoDetectProfile autoDetected)
         {
-            return 0;
+            // the head top with the hair
+            return autoDetected.HairTopLevel;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -186,19 +187,45 @@ namespace IdPhotos.Package
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static float CalculateTopSelection_HeadWidthAndHeightMeasurment(AutoDetectProfile autoDetected, Age age, double specHeadHeight, double specFaceMaskInnerHeight, double specFaceMaskOuterHeight, double specFaceMaskInnerWidht, double specFaceMaskOuterWidth, FaceMeasureType? PreferedHeadHeightMeasureType = null)
         {
-            return 0;
+            // the head as high as the face's width gives at the proportions of the format's mask;
+            // a mask without widths leaves the head top to the prefered measure
+            double maskWidth = specFaceMaskInnerWidht + specFaceMaskOuterWidth;
+            if (maskWidth <= 0 || autoDetected.FaceWidth <= 0)
+            {
+                return PreferedHeadHeightMeasureType == FaceMeasureType.ChinToEyes
+                    ? CalculateTopSelection_ChinToEyesMeasurment(autoDetected, age, specHeadHeight, specHeadHeight, FaceMeasureType.ChinToEyes)
+                    : CalculateTopSelection_ChinToCrownMeasurment(autoDetected, age, specFaceMaskInnerHeight, specFaceMaskOuterHeight);
+            }
+            return autoDetected.ChinLevel - (float)(autoDetected.FaceWidth * (specFaceMaskInnerHeight + specFaceMaskOuterHeight) / maskWidth);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static float CalculateTopSelection_EyesDistanceMeasurment(AutoDetectProfile autoDetected, IdSpecification spec)
         {
-            return 0;
+            // the scale from the eyes' distance against the format's (the middle of its range),
+            // the head top the format's head height above the chin at that scale
+            double eyesMm = (double)(spec.EyesDistance.From.ConvertTo(Unit.Mm).Value + spec.EyesDistance.To.ConvertTo(Unit.Mm).Value) / 2;
+            PointF l = autoDetected.LeftEyeCenter, r = autoDetected.RightEyeCenter;
+            double eyesPx = Math.Sqrt((r.X - l.X) * (r.X - l.X) + (r.Y - l.Y) * (r.Y - l.Y));
+            if (eyesMm <= 0)
+            {
+                return CalculateTopSelection_ChinToCrownMeasurment(autoDetected, spec.Age);
+            }
+            return autoDetected.ChinLevel - (float)((double)spec.HeadHeight.ConvertTo(Unit.Mm).Value * eyesPx / eyesMm);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static float CalculateTopSelection_ChinToHairlineMeasurment(AutoDetectProfile autoDetected, Age age)
         {
-            return 0;
+            switch (age)
+            {
+                case Age.Baby:
+                    return autoDetected.Hairline_ChildUnder5;
+                case Age.Child:
+                    return autoDetected.Hairline_ChildUnder12;
+                default:
+                    return autoDetected.Hairline_Adult;
+            }
         }
 
         /// <summary>
@@ -401,9 +428,9 @@ namespace IdPhotos.Package
         public string ColorSettings
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return null; }
+            get { return this.idParams.ColorSettings; }
             [MethodImpl(MethodImplOptions.NoInlining)]
-            set { }
+            set { this.idParams.ColorSettings = value; }
         }
 
         public IDCorner Corner
@@ -411,24 +438,25 @@ namespace IdPhotos.Package
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return default(IDCorner);
+                return this.idParams.Corner;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                this.idParams.Corner = value;
             }
         }
 
         public CropType CropType
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return default(CropType); }
+            get { return this.idParams.CropType; }
         }
 
         public UnitSize OutputSize
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return default(UnitSize); }
+            get { return this.idParams.OutputSize; }
         }
 
         public string IDDispalyName
@@ -440,10 +468,11 @@ namespace IdPhotos.Package
         public string CustomerName
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return null; }
+            get { return this.idParams.CustomerName; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                this.idParams.CustomerName = value;
             }
         }
 
@@ -465,7 +494,7 @@ namespace IdPhotos.Package
         public DateTime CreationTime
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return default(DateTime); }
+            get { return this.idParams.CreationTime; }
         }
 
         public Guid UniqueID

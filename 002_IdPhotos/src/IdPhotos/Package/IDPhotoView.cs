@@ -118,6 +118,23 @@ namespace IdPhotos.Package
             {
                 result.SetResolution((float)saveDpiResolution, (float)saveDpiResolution);
             }
+            if (drawFaceMask)
+            {
+                // the face outline (head top to chin, the face's width) in light grey
+                float kx = outSize.Width / crop.Width, ky = outSize.Height / crop.Height;
+                float faceHeight = this.FaceBottomLine - this.FaceTopLine;
+                AutoDetectProfile adp = this.AutoDetectProfile;
+                float faceWidth = adp != null && adp.FaceWidth > 0 ? adp.FaceWidth : faceHeight * 3 / 4;
+                using (Graphics g = Graphics.FromImage(result))
+                using (Pen pen = new Pen(Color.LightGray, Math.Max(1, outSize.Height / 200)))
+                {
+                    g.DrawEllipse(pen, (this.FaceCenterLine - faceWidth / 2 - crop.X) * kx, (this.FaceTopLine - crop.Y) * ky, faceWidth * kx, faceHeight * ky);
+                }
+            }
+            if (LIC3.PassfotoLicenceObject.DemoMode && !discardDemo)
+            {
+                DemoDrawer.Draw(result);
+            }
             return result;
         }
 
