@@ -362,10 +362,12 @@ namespace IdPhotos.Tests
                 file.AssignAutoDetectProfile(detected, spec);
                 string output = Path.Combine(Path.GetTempPath(), "imaging-job-out.jpg");
                 file.Save(output);
+                int dpi = spec.DPI > 0 ? spec.DPI : 300;
                 using (var saved = (Bitmap)Image.FromFile(output))
-                {
-                    int dpi = spec.DPI > 0 ? spec.DPI : 300;
                     Assert.Equal((System.Drawing.Size)spec.Size.ConvertTo(MelnoLia.Units.Unit.Pixels(dpi)), saved.Size);
+                // in demo mode the saved photo carries the demo mark over the eyes: the face is looked for in the same crop without it
+                using (var saved = file.Photo.ProcessImage(MelnoLia.Units.UnitValue.Mm(0), dpi, true, false))
+                {
                     var again = IdPhotos.Package.AutoDetectProfile.AutoDetectionAndAutoRotation(saved, IdPhotos.Package.IcaoComplianceLevels.FaceAndEyes, RotateDetection.Disabled);
                     Assert.True(again.IsFaceDetected);
                     // the face is centred in the saved photo

@@ -103,7 +103,7 @@ namespace IdPhotos.Tests
                     using (var processor = new NestingProcessor(false))
                     using (Bitmap sheet = processor.RenderToBitmap(reloaded, new IDPhotoClassCollection(new[] { photo }), 100m, Color.White, "", null, false, false, false, true, "", ""))
                     {
-                        Assert.True(sheet.GetPixel((int)(27.5 / 25.4 * 100), (int)(42.5 / 25.4 * 100)).B > 180);
+                        Assert.True(sheet.GetPixel((int)(27.5 / 25.4 * 100), (int)(32.5 / 25.4 * 100)).B > 180);   // the photo, above the demo mark
                         Assert.Equal(Color.White.ToArgb(), sheet.GetPixel((int)(80 / 25.4 * 100), (int)(42.5 / 25.4 * 100)).ToArgb());
                     }
                 }

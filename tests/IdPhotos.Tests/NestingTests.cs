@@ -72,8 +72,8 @@ namespace IdPhotos.Tests
                 // 102 x 152 mm at 300 dpi.
                 Assert.Equal(1205, sheet.Width);
                 Assert.Equal(1795, sheet.Height);
-                // The one photo fills all four boxes (the centre of each box is red)...
-                foreach (var centre in new[] { new PointF(28.5f, 32.5f), new PointF(73.5f, 32.5f), new PointF(28.5f, 87.5f), new PointF(73.5f, 87.5f) })
+                // The one photo fills all four boxes (each box is red above the demo mark across its middle)...
+                foreach (var centre in new[] { new PointF(28.5f, 22.5f), new PointF(73.5f, 22.5f), new PointF(28.5f, 77.5f), new PointF(73.5f, 77.5f) })
                 {
                     Color c = sheet.GetPixel((int)(centre.X / 25.4f * 300f), (int)(centre.Y / 25.4f * 300f));
                     Assert.True(c.R > 180 && c.G < 80, "box at " + centre + " is " + c);
@@ -105,7 +105,7 @@ namespace IdPhotos.Tests
                 using (var page = new Bitmap(printed[0]))
                 {
                     Assert.Equal(new Size(1205, 1795), page.Size);
-                    Assert.True(page.GetPixel(337, 384).R > 180 && page.GetPixel(337, 384).G < 80);   // centre of the first box
+                    Assert.True(page.GetPixel(337, 266).R > 180 && page.GetPixel(337, 266).G < 80);   // first box, above the demo mark
                     Assert.True(page.GetPixel(600, 1700).G > 215);                                     // below the boxes: white
                 }
 
@@ -186,12 +186,12 @@ namespace IdPhotos.Tests
             using (var processor = new NestingProcessor(false))
             using (Bitmap sheet = processor.RenderToBitmap(page, photos, 100m, Color.White, "", null, false, false, false, true, "", ""))
             {
-                // Boxes take photos 1..4: red, green, red, red (the fifth photo is not on this page).
+                // Boxes take photos 1..4: red, green, red, red (the fifth photo is not on this page); looked at above the demo mark.
                 Func<float, float, Color> at = (x, y) => sheet.GetPixel((int)(x / 25.4f * 100f), (int)(y / 25.4f * 100f));
-                Assert.True(at(28.5f, 32.5f).R > 180);
-                Assert.True(at(73.5f, 32.5f).G > 150);
-                Assert.True(at(28.5f, 87.5f).R > 180);
-                Assert.True(at(73.5f, 87.5f).R > 180);
+                Assert.True(at(28.5f, 22.5f).R > 180);
+                Assert.True(at(73.5f, 22.5f).G > 150);
+                Assert.True(at(28.5f, 77.5f).R > 180);
+                Assert.True(at(73.5f, 77.5f).R > 180);
             }
         }
 
