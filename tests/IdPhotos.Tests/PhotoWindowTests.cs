@@ -152,6 +152,11 @@ namespace IdPhotos.Tests
                 Mouse(box, "OnMouseMove", MouseButtons.Left, 240, 150);
                 Assert.True(box.CropFrame.X > placed.X);
                 Assert.Equal(PhotoBox.CropErrors.FaceOutOfCrop, box.CropError);
+
+                // another format chosen keeps the eyes placed by hand
+                PointF leftEye = box.LeftEye;
+                Call(form, "idForm_OdIdFormatSelectClose", DialogResult.OK, IdCollection.Instance.FindByID("FR_PASSPORT"));
+                Assert.Equal(leftEye, box.LeftEye);
             }
         }
 

@@ -78,12 +78,13 @@ namespace IdPhotos.Package
         private void placeLinesFromDetection(AutoDetectProfile adp, IdSpecification spec)
         {
             IDParams p = this.idParams;
-            p.LeftEye = adp.LeftEyeCenter;
-            p.RightEye = adp.RightEyeCenter;
+            // Without a detected face the eyes placed by hand stay where they are.
             if (!adp.IsFaceDetected || !adp.IsLeftEyeDetected || !adp.IsRightEyeDetected)
             {
                 return;
             }
+            p.LeftEye = adp.LeftEyeCenter;
+            p.RightEye = adp.RightEyeCenter;
             Age age = spec != null ? spec.Age : Age.Adult;
             float top;
             switch (spec != null ? spec.FaceMeasure : FaceMeasureType.ChinToCrown)
