@@ -4,12 +4,12 @@ using PasswordProtection;
 namespace AccessControl
 {
     /// <summary>
-    /// Asks for the user password (PasswordGate) before a protected window opens; true only
-    /// when the typed password matches the stored hash.
+    /// Asks for the user password, or the settings (administrator) password, (PasswordGate) before
+    /// a protected window opens; true only when the typed password matches the stored hash.
     /// </summary>
     public static class PasswordPrompt
     {
-        public static bool Request(IWin32Window owner)
+        public static bool Request(IWin32Window owner, bool admin = false)
         {
             using (Form form = new Form { Text = "Password", FormBorderStyle = FormBorderStyle.FixedDialog, StartPosition = FormStartPosition.CenterParent, ClientSize = new System.Drawing.Size(300, 70), MinimizeBox = false, MaximizeBox = false })
             {
@@ -19,7 +19,7 @@ namespace AccessControl
                 form.Controls.AddRange(new Control[] { passwordBox, okButton, cancelButton });
                 form.AcceptButton = okButton;
                 form.CancelButton = cancelButton;
-                return form.ShowDialog(owner) == DialogResult.OK && PasswordGate.VerifyPassword(passwordBox.Text);
+                return form.ShowDialog(owner) == DialogResult.OK && PasswordGate.VerifyPassword(passwordBox.Text, admin);
             }
         }
     }

@@ -139,6 +139,59 @@ namespace IdPhotos.Tests
             settings.Save();
         }
 
+        [Fact]
+        public void OkWithoutChangesLeavesEverySettingAsItWas()
+        {
+            Func<string> values = () => string.Join("\n", Settings.Default.Properties.Cast<System.Configuration.SettingsProperty>().OrderBy(p => p.Name)
+                .Select(p => p.Name + "=" + Convert.ToString(Settings.Default[p.Name], System.Globalization.CultureInfo.InvariantCulture)));
+            // Unset (-1) values are shown as a choice on the pages; saving that choice would change them.
+            foreach (string name in new[] { "UsePasswordForStart", "UsePasswordForSettings", "GDPRExportToFile", "GDPRAnonymousStatisticDays" })
+                Settings.Default[name] = -1;
+            Settings.Default.burnDiscNameP6 = "";
+            Settings.Default.Save();
+            string before = values();
+            using (var form = Open())
+                form.GetType().GetMethod("okButton_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
+            Settings.Default.Reload();
+            Assert.Empty(values().Split('\n').Except(before.Split('\n')));
+        }
+
+        [Fact]
+        public void ClearStatisticsRemovesTheOrdersBeforeTheDateAndShowsWhatIsLeft()
+        {
+            StatisticsStorage.StatisticsDb.ResetInitialized();
+            StatisticsStorage.StatisticsDb.InitializeDatabase(false, Path.Combine(Path.GetTempPath(), "stats-" + Guid.NewGuid().ToString("N")), "Stats");
+            StatisticsStorage.StatisticsDb.InsertOrder(DateTime.Today.AddDays(-10), "Anderson", 1, 1, "Passport", StatisticsStorage.StatisticsDb.OrderTypes.Prints);
+            StatisticsStorage.StatisticsDb.InsertOrder(DateTime.Today.AddHours(-1), "Baker", 1, 1, "Passport", StatisticsStorage.StatisticsDb.OrderTypes.Export);
+            using (var form = Open())
+            {
+                Field<DevExpress.XtraEditors.DateEdit>(form, "stats_ClearDateEdit").EditValue = DateTime.Today.AddDays(-1);
+                form.GetType().GetMethod("stats_Clear_SimpleButton_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
+                Assert.Equal("1", Field<Label>(form, "stats_RecordsTextValue").Text);
+            }
+            using (var connection = new System.Data.SQLite.SQLiteConnection("Data Source=" + StatisticsStorage.StatisticsDb.GetDatabasePath()))
+            {
+                connection.Open();
+                var command = connection.CreateCommand();
+                command.CommandText = "select group_concat(CustomerName) from Orders";
+                Assert.Equal("Baker", command.ExecuteScalar());
+            }
+            StatisticsStorage.StatisticsDb.ResetInitialized();
+        }
+
+        [Fact]
+        public void WatchedFolderAndWiFiActionsAreChosenApart()
+        {
+            using (var form = Open())
+            {
+                Field<RadioButton>(form, "watchedFolderActionOpen").Checked = true;
+                Field<RadioButton>(form, "eyefiActionNotifyRadio").Checked = true;
+                Call(form, "saveSettings");
+            }
+            Assert.Equal(0, Settings.Default.WatchedFolderAction);
+            Assert.Equal(1, Settings.Default.EyeFiAction);
+        }
+
         /// <summary>Runs the action while every message box it shows is answered No.</summary>
         private static void AnsweringNo(Action action)
         {

@@ -468,13 +468,13 @@ namespace IdPhotos
 			this.TabPageFileNaming.Name = "TabPageFileNaming";
 			this.TabPageFileNaming.Text = "FileNaming";
 			this.TabPageFileNaming.Controls.Add(layoutPage(
-				this.fnLiveSimpleExampleLabel_lngi, this.fnSimpleExampleLabel, this.fnPatternLabel, this.fnPatternEdit, this.fnKeywordsLabel, this.fnKeywordsPanelHint, this.fnKeywordLabel_FileName, this.fnKeyword1_lngi, this.fnKeyword3_lngi, this.fnKeywordLabel_CustomerName, this.fnKeyword4_lngi, this.fnKeywordLabel_IDPhotoType, this.fnKeyword6_lngi, this.fnKeywordLabel_DD, this.fnKeyword5_lngi, this.fnKeywordLabel_IDPhotoSize, this.fnKeyword9_lngi, this.fnKeyword8_lngi, this.fnKeyword7_lngi, this.fnKeywordLabel_YY, this.fnKeywordLabel_MM, this.fnKeywordLabel_YYYY, this.fnKeyword10_lngi, this.fnKeywordLabel_OutputSize, this.fnMultiFileExampleLabel, this.fnLiveMultiFileExampleLabel_lngi, this.keywordsLabel, this.fnKeyword11_lngi, this.fnKeywordLabel_IDPhotoCountry, this.fnKeyword12_lngi, this.fnKeywordLabel_OutputQuantity));
+				this.fnSimpleExampleLabel, this.fnLiveSimpleExampleLabel_lngi, this.fnMultiFileExampleLabel, this.fnLiveMultiFileExampleLabel_lngi, this.fnPatternLabel, this.fnPatternEdit, this.fnKeywordsLabel, this.fnKeywordsPanelHint, this.fnKeywordLabel_FileName, this.fnKeyword1_lngi, this.fnKeywordLabel_CustomerName, this.fnKeyword3_lngi, this.fnKeywordLabel_IDPhotoType, this.fnKeyword4_lngi, this.fnKeywordLabel_IDPhotoSize, this.fnKeyword5_lngi, this.fnKeywordLabel_DD, this.fnKeyword6_lngi, this.fnKeywordLabel_MM, this.fnKeyword7_lngi, this.fnKeywordLabel_YY, this.fnKeyword8_lngi, this.fnKeywordLabel_YYYY, this.fnKeyword9_lngi, this.fnKeywordLabel_OutputSize, this.fnKeyword10_lngi, this.fnKeywordLabel_IDPhotoCountry, this.fnKeyword11_lngi, this.fnKeywordLabel_OutputQuantity, this.fnKeyword12_lngi));
 			this.tabControl.TabPages.Add(this.TabPageFileNaming);
 			// TabPageWatchedFolders
 			this.TabPageWatchedFolders.Name = "TabPageWatchedFolders";
 			this.TabPageWatchedFolders.Text = "WatchedFolders";
 			this.TabPageWatchedFolders.Controls.Add(layoutPage(
-				this.watchedFolderActionLabel, this.watchedFolderActionOpen, this.watchedFolderActionNotifyMe, this.watchedFolderLimitHintLabel, this.watchedFolderLimitLabel, this.watchedFolderLimitEdit_lngi, this.watchedFolderLabel, this.watchedFolderEdit_lngi, this.watchedFolderEnabledCheckBox, this.automaticalLoadingCBox, this.manualLoadingPicCBox, this.automaticalySwitchToFullScreenViewCBox, this.loadingTitleLabel, this.removableDiskGroupLabel, this.driveWatcherEnableCBox, this.eyefiActionLabel, this.eyefiActionNotifyRadio, this.eyefiActionOpenRadio, this.eyefiActionOpenSepRadio, this.eyefiActionOpenFolderRadio, this.eyefiEnabledCBox, this.eyefiLimitInfoLabel, this.eyefiLimitLabel, this.eyefiLimitEdit_lngi, this.eyefiFolderLabel, this.eyefiFolderEdit_lngi));
+				this.watchedFolderActionLabel, this.watchedFolderPanel2, this.watchedFolderLimitHintLabel, this.watchedFolderLimitLabel, this.watchedFolderLimitEdit_lngi, this.watchedFolderLabel, this.watchedFolderEdit_lngi, this.watchedFolderEnabledCheckBox, this.automaticalLoadingCBox, this.manualLoadingPicCBox, this.automaticalySwitchToFullScreenViewCBox, this.loadingTitleLabel, this.removableDiskGroupLabel, this.driveWatcherEnableCBox, this.eyefiActionLabel, this.eyefiPanel2, this.eyefiEnabledCBox, this.eyefiLimitInfoLabel, this.eyefiLimitLabel, this.eyefiLimitEdit_lngi, this.eyefiFolderLabel, this.eyefiFolderEdit_lngi));
 			this.tabControl.TabPages.Add(this.TabPageWatchedFolders);
 			// TabPageStorageFolders
 			this.TabPageStorageFolders.Name = "TabPageStorageFolders";
@@ -516,7 +516,7 @@ namespace IdPhotos
 			this.tabPageEmail.Name = "tabPageEmail";
 			this.tabPageEmail.Text = "Email";
 			this.tabPageEmail.Controls.Add(layoutPage(
-				this.emailTestButton, this.senderNameTextEdit, this.senderEmailTextEdit, this.userNameLabel, this.senderEmailAddressLabel, this.revEmailTextEdit, this.smtpPortLabel, this.smtpPortNumeric, this.revEmailLabel, this.smtpServerLabel, this.senderNameLabel, this.emailPasswordTextEdit, this.emailUserNameTextBox, this.smtpServerTextEdit, this.emailTemplateMemoEdit, this.notifyIfCustomerNameIsEmptyCBox, this.enableAutoFillCutomerNameCBox, this.subjectLineTextEdit, this.emailSubjectLabel, this.enableEmailCBox, this.emailTemplateLabel, this.smtpPortDefLabel, this.emailCCTextEdit, this.emailCCLabel, this.emailToTextEdit, this.emailToLabel, this.emailBCCTextEdit, this.emailBCCLabel));
+				this.emailTestButton, this.senderNameTextEdit, this.senderEmailTextEdit, this.userNameLabel, this.senderEmailAddressLabel, this.revEmailTextEdit, this.smtpPortLabel, this.smtpPortNumeric, this.revEmailLabel, this.smtpServerLabel, this.senderNameLabel, this.emailPasswordTextEdit, this.emailUserNameTextBox, this.smtpServerTextEdit, this.emailTemplateMemoEdit, this.keywordsLabel, this.notifyIfCustomerNameIsEmptyCBox, this.enableAutoFillCutomerNameCBox, this.subjectLineTextEdit, this.emailSubjectLabel, this.enableEmailCBox, this.emailTemplateLabel, this.smtpPortDefLabel, this.emailCCTextEdit, this.emailCCLabel, this.emailToTextEdit, this.emailToLabel, this.emailBCCTextEdit, this.emailBCCLabel));
 			this.tabControl.TabPages.Add(this.tabPageEmail);
 			// uiCustomiseTabPage
 			this.uiCustomiseTabPage.Name = "uiCustomiseTabPage";
@@ -573,29 +573,29 @@ namespace IdPhotos
 			this.fnKeywordLabel_FileName.Name = "fnKeywordLabel_FileName";
 			this.fnKeywordLabel_FileName.Text = "fnKeywordLabel_FileName";
 			this.fnKeyword1_lngi.Name = "fnKeyword1_lngi";
-			this.fnKeyword1_lngi.Text = "fnKeyword1";
+			this.fnKeyword1_lngi.Text = "<FileName>";
 			this.fnKeyword3_lngi.Name = "fnKeyword3_lngi";
-			this.fnKeyword3_lngi.Text = "fnKeyword3";
+			this.fnKeyword3_lngi.Text = "<CustomerName>";
 			this.fnKeywordLabel_CustomerName.Name = "fnKeywordLabel_CustomerName";
 			this.fnKeywordLabel_CustomerName.Text = "fnKeywordLabel_CustomerName";
 			this.fnKeyword4_lngi.Name = "fnKeyword4_lngi";
-			this.fnKeyword4_lngi.Text = "fnKeyword4";
+			this.fnKeyword4_lngi.Text = "<IDPhotoType>";
 			this.fnKeywordLabel_IDPhotoType.Name = "fnKeywordLabel_IDPhotoType";
 			this.fnKeywordLabel_IDPhotoType.Text = "fnKeywordLabel_IDPhotoType";
 			this.fnKeyword6_lngi.Name = "fnKeyword6_lngi";
-			this.fnKeyword6_lngi.Text = "fnKeyword6";
+			this.fnKeyword6_lngi.Text = "<DD>";
 			this.fnKeywordLabel_DD.Name = "fnKeywordLabel_DD";
 			this.fnKeywordLabel_DD.Text = "fnKeywordLabel_DD";
 			this.fnKeyword5_lngi.Name = "fnKeyword5_lngi";
-			this.fnKeyword5_lngi.Text = "fnKeyword5";
+			this.fnKeyword5_lngi.Text = "<IDPhotoSize>";
 			this.fnKeywordLabel_IDPhotoSize.Name = "fnKeywordLabel_IDPhotoSize";
 			this.fnKeywordLabel_IDPhotoSize.Text = "fnKeywordLabel_IDPhotoSize";
 			this.fnKeyword9_lngi.Name = "fnKeyword9_lngi";
-			this.fnKeyword9_lngi.Text = "fnKeyword9";
+			this.fnKeyword9_lngi.Text = "<YYYY>";
 			this.fnKeyword8_lngi.Name = "fnKeyword8_lngi";
-			this.fnKeyword8_lngi.Text = "fnKeyword8";
+			this.fnKeyword8_lngi.Text = "<YY>";
 			this.fnKeyword7_lngi.Name = "fnKeyword7_lngi";
-			this.fnKeyword7_lngi.Text = "fnKeyword7";
+			this.fnKeyword7_lngi.Text = "<MM>";
 			this.fnKeywordsPanel_lngi.Name = "fnKeywordsPanel_lngi";
 			this.fnKeywordLabel_YY.Name = "fnKeywordLabel_YY";
 			this.fnKeywordLabel_YY.Text = "fnKeywordLabel_YY";
@@ -604,7 +604,7 @@ namespace IdPhotos
 			this.fnKeywordLabel_YYYY.Name = "fnKeywordLabel_YYYY";
 			this.fnKeywordLabel_YYYY.Text = "fnKeywordLabel_YYYY";
 			this.fnKeyword10_lngi.Name = "fnKeyword10_lngi";
-			this.fnKeyword10_lngi.Text = "fnKeyword10";
+			this.fnKeyword10_lngi.Text = "<OutputSize>";
 			this.fnKeywordLabel_OutputSize.Name = "fnKeywordLabel_OutputSize";
 			this.fnKeywordLabel_OutputSize.Text = "fnKeywordLabel_OutputSize";
 			this.defIDTypeGridLookUpEdit_lngi.Name = "defIDTypeGridLookUpEdit_lngi";
@@ -645,6 +645,8 @@ namespace IdPhotos
 			this.watchedFolderEnabledCheckBox.Name = "watchedFolderEnabledCheckBox";
 			this.watchedFolderEnabledCheckBox.Text = "watchedFolderEnabledCheckBox";
 			this.watchedFolderPanel2.Name = "watchedFolderPanel2";
+			this.watchedFolderPanel2.Size = new System.Drawing.Size(300, 64);
+			this.watchedFolderPanel2.Controls.Add(layoutPage(this.watchedFolderActionOpen, this.watchedFolderActionNotifyMe));
 			this.phNameLabel.Name = "phNameLabel";
 			this.phNameLabel.Text = "phNameLabel";
 			this.phCaptionLabel.Name = "phCaptionLabel";
@@ -842,7 +844,7 @@ namespace IdPhotos
 			this.minimzeToTrayCBox.Name = "minimzeToTrayCBox";
 			this.minimzeToTrayCBox.Text = "minimzeToTrayCBox";
 			this.fnKeyword11_lngi.Name = "fnKeyword11_lngi";
-			this.fnKeyword11_lngi.Text = "fnKeyword11";
+			this.fnKeyword11_lngi.Text = "<IDPhotoCountry>";
 			this.fnKeywordLabel_IDPhotoCountry.Name = "fnKeywordLabel_IDPhotoCountry";
 			this.fnKeywordLabel_IDPhotoCountry.Text = "fnKeywordLabel_IDPhotoCountry";
 			this.stats_ClientPanel.Name = "stats_ClientPanel";
@@ -906,7 +908,7 @@ namespace IdPhotos
 			this.ephotoTitleLab.Name = "ephotoTitleLab";
 			this.ephotoTitleLab.Text = "ephotoTitleLab";
 			this.fnKeyword12_lngi.Name = "fnKeyword12_lngi";
-			this.fnKeyword12_lngi.Text = "fnKeyword12";
+			this.fnKeyword12_lngi.Text = "<OutputQuantity>";
 			this.fnKeywordLabel_OutputQuantity.Name = "fnKeywordLabel_OutputQuantity";
 			this.fnKeywordLabel_OutputQuantity.Text = "fnKeywordLabel_OutputQuantity";
 			this.tetheredStorageTextEdit.Name = "tetheredStorageTextEdit";
@@ -993,6 +995,8 @@ namespace IdPhotos
 			this.eyefiActionLabel.Name = "eyefiActionLabel";
 			this.eyefiActionLabel.Text = "eyefiActionLabel";
 			this.eyefiPanel2.Name = "eyefiPanel2";
+			this.eyefiPanel2.Size = new System.Drawing.Size(300, 124);
+			this.eyefiPanel2.Controls.Add(layoutPage(this.eyefiActionOpenRadio, this.eyefiActionNotifyRadio, this.eyefiActionOpenSepRadio, this.eyefiActionOpenFolderRadio));
 			this.eyefiActionNotifyRadio.Name = "eyefiActionNotifyRadio";
 			this.eyefiActionNotifyRadio.Text = "eyefiActionNotifyRadio";
 			this.eyefiActionOpenRadio.Name = "eyefiActionOpenRadio";
@@ -1205,6 +1209,11 @@ namespace IdPhotos
 			this.watchedFolderEnabledCheckBox.CheckedChanged += this.watchedFolderEnabledCheckBox_CheckedChanged;
 			this.tabControl.SelectedPageChanging += this.TabControl_SelectedPageChanging;
 			this.fnPatternEdit.EditValueChanged += this.fileNamingPatternEdit_EditValueChanged;
+			foreach (System.Windows.Forms.Label keyword in new[] { this.fnKeyword1_lngi, this.fnKeyword3_lngi, this.fnKeyword4_lngi, this.fnKeyword5_lngi, this.fnKeyword6_lngi, this.fnKeyword7_lngi, this.fnKeyword8_lngi, this.fnKeyword9_lngi, this.fnKeyword10_lngi, this.fnKeyword11_lngi, this.fnKeyword12_lngi })
+			{
+				keyword.Cursor = System.Windows.Forms.Cursors.Hand;
+				keyword.Click += this.lngi_FileNamingKeyword_Click;
+			}
 			this.gdprEnableCheckBox_lngi.CheckedChanged += this.gdprEnableCheckBox_CheckedChanged;
 			this.gdprEnableCheckBox_lngi.CheckStateChanged += this.gdprEnableCheckBox_CheckStateChanged;
 			this.poRotateVertPicCheckBox.CheckedChanged += this.poRotateCheckBox_CheckedChanged;
@@ -1214,6 +1223,14 @@ namespace IdPhotos
 			this.arch_gdprRepositoryDaysEdit.EditValueChanged += this.repositoryDaysEdit_EditValueChanged;
 			this.uiMainResetButton.Click += this.resetButton_Click;
 			this.stats_CollectThumbnailCBox.Click += this.stats_CheckBoxesClick;
+			this.keywordsCustNameMenuItem.Tag = "CustomerName";
+			this.currentDayMenuItem.Tag = "DD";
+			this.currentMonthMenuItem.Tag = "MM";
+			this.twoDigitYearMenuItem.Tag = "YY";
+			this.yearMenuItem.Tag = "YYYY";
+			this.fullDateMenuItem.Tag = "CurrentDate";
+			this.documentNameToolStripMenuItem.Tag = "IDPhotoType";
+			this.fileNameToolStripMenuItem.Tag = "FileName";
 			foreach (System.Windows.Forms.ToolStripMenuItem item in new[] { this.keywordsCustNameMenuItem, this.currentDayMenuItem, this.currentMonthMenuItem, this.twoDigitYearMenuItem, this.yearMenuItem, this.fullDateMenuItem, this.documentNameToolStripMenuItem, this.fileNameToolStripMenuItem })
 			{
 				item.Text = item.Name;

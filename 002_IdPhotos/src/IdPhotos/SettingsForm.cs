@@ -192,7 +192,8 @@ namespace IdPhotos
 		{
 			// The form is disposed when the using block ends. GlobalsConfig is written to disk
 			// only when the dialog returns OK.
-			if (PasswordGate.IsPasswordRequiredForSettings() && !PasswordGate.IsAccessGranted())
+			bool admin = Settings.Default.UsePasswordForSettings == 2;
+			if ((PasswordGate.IsPasswordRequiredForSettings() || admin) && !PasswordGate.IsAccessGranted(admin))
 				return DialogResult.Cancel;
 
 			using (var form = new SettingsForm())
@@ -316,7 +317,12 @@ namespace IdPhotos
 			tetheredStorageTextEdit.Text = settings.cameraTemporaryFolder;
 			tetheredSettingsReadOnlyCBox.Checked = settings.cameraSettingsReadOnly;
 			tetheredHoldTimeSpinEdit_lngi.Value = settings.holdPreviewAfterShot;
+			enableEosCheckBox.Checked = settings.enableEosUtility;
+			EosUtilityButtonEdit.Text = settings.eosUtilityPath;
+			ephotoWacomTabletCBox.Checked = settings.useWacomStuTabletForSignature;
+			ephotoGenericTabletCBox.Checked = !settings.useWacomStuTabletForSignature;
 
+			refreshAutoStateControls();
 			ForwardValuesToGdprTab();
 			actualizeGdprStatuses();
 			refreshAccessCtrls(false);
@@ -391,7 +397,9 @@ namespace IdPhotos
 			settings.burnVeryfiDataOnDiscAfterBurning = burnVeryficationCheckEdit.Checked;
 			settings.burnAllowFilesToBeAdded = burnAllowMultiSesionCheckEdit.Checked;
 			settings.burnEjectTheMediaAfter = burnEjectCheckEdit.Checked;
-			settings.burnDiscNameP6 = burnVolumeTextEdit.Text;
+			// The page shows the program's name for an unset disc name; that alone is not stored.
+			if (burnVolumeTextEdit.Text != (string.IsNullOrEmpty(settings.burnDiscNameP6) ? Application.ProductName : settings.burnDiscNameP6))
+				settings.burnDiscNameP6 = burnVolumeTextEdit.Text;
 
 			settings.emailIsEnabled = enableEmailCBox.Checked;
 			settings.emailSmtpServerName = smtpServerTextEdit.Text;
@@ -420,20 +428,36 @@ namespace IdPhotos
 			settings.cameraTemporaryFolder = tetheredStorageTextEdit.Text;
 			settings.cameraSettingsReadOnly = tetheredSettingsReadOnlyCBox.Checked;
 			settings.holdPreviewAfterShot = (int)tetheredHoldTimeSpinEdit_lngi.Value;
+			settings.enableEosUtility = enableEosCheckBox.Checked;
+			settings.eosUtilityPath = EosUtilityButtonEdit.Text;
+			settings.useWacomStuTabletForSignature = ephotoWacomTabletCBox.Checked;
 
-			settings.UsePasswordForStart = adminStartProgramCBox.SelectedIndex;
-			settings.UsePasswordForSettings = adminSettingsCBox.SelectedIndex;
-			settings.UsePasswordForClose = adminExitCBox.SelectedIndex;
-			settings.UsePasswordForStatistics = adminStatisticsCBox.SelectedIndex;
-			settings.UsePasswordForLicense = adminLicenseCBox.SelectedIndex;
-
+			// A password choice is stored only when it was changed here: an unset value (-1) shows as
+			// "No password", and the GDPR page's start-program choice is kept in the same setting as
+			// the start password, so it is stored first and the start choice only when changed.
+			bool startChanged = adminStartProgramCBox.SelectedIndex != Math.Max(0, settings.UsePasswordForStart);
 			ForwardValuesFromGdprTab();
+			if (startChanged)
+				settings.UsePasswordForStart = adminStartProgramCBox.SelectedIndex;
+			if (adminSettingsCBox.SelectedIndex != Math.Max(0, settings.UsePasswordForSettings))
+				settings.UsePasswordForSettings = adminSettingsCBox.SelectedIndex;
+			if (adminExitCBox.SelectedIndex != Math.Max(0, settings.UsePasswordForClose))
+				settings.UsePasswordForClose = adminExitCBox.SelectedIndex;
+			if (adminStatisticsCBox.SelectedIndex != Math.Max(0, settings.UsePasswordForStatistics))
+				settings.UsePasswordForStatistics = adminStatisticsCBox.SelectedIndex;
+			if (adminLicenseCBox.SelectedIndex != Math.Max(0, settings.UsePasswordForLicense))
+				settings.UsePasswordForLicense = adminLicenseCBox.SelectedIndex;
+
 			settings.Save();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void poRotateCheckBox_CheckedChanged(object sender, EventArgs e)
 		{
+			poRotateClockwiseCheckEdit.Enabled = poRotateAnticlockwiseCheckEdit.Enabled = poRotateHorzPicCheckBox.Checked;
+			if (poRotateHorzPicCheckBox.Checked && !poRotateClockwiseCheckEdit.Checked && !poRotateAnticlockwiseCheckEdit.Checked)
+				poRotateAnticlockwiseCheckEdit.Checked = true;
+			poRotateVertPic180Label_lngi.Enabled = poRotateVertPicCheckBox.Checked;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -482,11 +506,20 @@ namespace IdPhotos
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void lngi_FileNamingKeyword_Click(object sender, EventArgs e)
 		{
+			fnPatternEdit.Text += (sender as Label).Text;
+			fnPatternEdit.Focus();
+			fnPatternEdit.SelectionStart = fnPatternEdit.Text.Length;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void fileNamingPatternEdit_EditValueChanged(object sender, EventArgs e)
 		{
+			// Examples: one photo on a page, and two photos of two customers on one page.
+			string outputSize = new MelnoLia.Units.UnitSize(102, 152, MelnoLia.Units.Unit.Mm).ConvertTo(MelnoLia.Units.Unit.SystemDefault).ToString();
+			fnLiveSimpleExampleLabel_lngi.Text = ParametrizedTexts.GenerateFileName(fnPatternEdit.Text, "MyFile0001", "Mona Lisa", "GB Passport",
+				new MelnoLia.Units.UnitSize(35, 45, MelnoLia.Units.Unit.Mm).ToString(), outputSize, "GB", "4") + ".jpg";
+			fnLiveMultiFileExampleLabel_lngi.Text = ParametrizedTexts.GenerateFileName(fnPatternEdit.Text, "MyFile0001,MyFile0002", "Mona Lisa,John Doe", "GB Passport,US Visa",
+				new MelnoLia.Units.UnitSize(35, 45, MelnoLia.Units.Unit.Mm).ToString() + "," + new MelnoLia.Units.UnitSize(2, 2, MelnoLia.Units.Unit.Inch).ToString(), outputSize, "GB,US", "5") + ".jpg";
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -590,17 +623,20 @@ namespace IdPhotos
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void archiveEdit_EditValueChanged(object sender, EventArgs e)
 		{
+			gdprArchiveEdit.Value = arch_gdprArchiveEdit.Value;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void repositoryDaysEdit_EditValueChanged(object sender, EventArgs e)
 		{
+			gdprRepositoryDaysEdit.Value = arch_gdprRepositoryDaysEdit.Value;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void refreshAccessCtrls(bool onlyPassInfo)
 		{
 			admin_UserPassSetInfoLabel.Text = actrlSettingUserPassChangeButton.Text = PasswordGate.HasUserPassword() ? "Clear user password" : "Set user password";
+			admin_AdminPassSetInfoLabel.Text = actrlSettingPassChangeButton.Text = PasswordGate.HasAdminPassword() ? "Change settings password" : "Set settings password";
 			if (onlyPassInfo)
 				return;
 
@@ -617,6 +653,10 @@ namespace IdPhotos
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void actrlSettingPassChangeButton_Click(object sender, EventArgs e)
 		{
+			// A settings password already set is asked for before it is changed.
+			if (!PasswordGate.HasAdminPassword() || AccessControl.PasswordPrompt.Request(this, true))
+				UserChangePasswordForm.ExecuteToSet(this, true);
+			refreshAccessCtrls(true);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -665,21 +705,33 @@ namespace IdPhotos
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void refreshAutoStateControls()
 		{
+			lockAutoUpdateAndSubsEvent = true;
+			autoUpdateCBox.Checked = AppUpdate.IsAutoUpdateEnabled;
+			autoStateCBox.Checked = AppUpdate.IsAutoSubsCheckEnabled;
+			lockAutoUpdateAndSubsEvent = false;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void changeAutoSettings(bool showDisablingWarning)
 		{
+			// Stored at once where the -Ac switch stores them.
+			if (lockAutoUpdateAndSubsEvent)
+				return;
+			if (showDisablingWarning)
+				XtraMessageBox.Show("Without this check the program no longer learns of updates and subscription changes by itself.", "Attention", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+			AppUpdate.SetAutoUpdateAndSubsSetting(false, autoUpdateCBox.Checked, autoStateCBox.Checked);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void autoUpdateCBox_CheckedChanged(object sender, EventArgs e)
 		{
+			changeAutoSettings(!autoUpdateCBox.Checked);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void autoStateCBox_CheckedChanged(object sender, EventArgs e)
 		{
+			changeAutoSettings(!autoStateCBox.Checked);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -727,17 +779,26 @@ namespace IdPhotos
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void keywordsLabel_MouseDown(object sender, MouseEventArgs e)
 		{
+			if (e.Button == MouseButtons.Left)
+				keywordsMenu.Show(Cursor.Position);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private bool ValidateEmailFields()
 		{
-			return true;
+			bool server = smtpServerTextEdit.Text.Trim() != "";
+			bool port = smtpPortNumeric.Value > 0;
+			bool sender = MimeKit.MailboxAddress.TryParse(senderEmailTextEdit.Text, out MimeKit.MailboxAddress address) && address.Address.Contains("@");
+			emailDxErrorProvider.SetError(smtpServerTextEdit, server ? "" : "Enter the SMTP server.");
+			emailDxErrorProvider.SetError(smtpPortNumeric, port ? "" : "Enter the SMTP port.");
+			emailDxErrorProvider.SetError(senderEmailTextEdit, sender ? "" : "Enter the sender's e-mail address.");
+			return server && port && sender;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void smtpServerTextEdit_EditValueChanged(object sender, EventArgs e)
 		{
+			emailDxErrorProvider.SetError(smtpServerTextEdit, "");
 		}
 
 
@@ -745,6 +806,7 @@ namespace IdPhotos
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void refreshLayoutCustomise()
 		{
+			this.Refresh();
 		}
 
         #region UIManager Actions
@@ -887,10 +949,14 @@ namespace IdPhotos
         [MethodImpl(MethodImplOptions.NoInlining)]
 		private void resetButton_Click(object sender, EventArgs e)
 		{ 
+			ApplyForAllUIManagers(UIManagerAction.reset);
+			refreshLayoutCustomise();
         }
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void stats_Clear_SimpleButton_Click(object sender, EventArgs e)
 		{
+			StatisticsStorage.StatisticsDb.DeleteOrdersBefore((DateTime)stats_ClearDateEdit.EditValue);
+			statsEdit_EditValueChanged(sender, e);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -931,6 +997,13 @@ namespace IdPhotos
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void statsEdit_EditValueChanged(object sender, EventArgs e)
 		{
+			if (!StatisticsStorage.StatisticsDb.IsInitialized)
+				return;
+			DateTime first, last;
+			stats_PeriodTextValue.Text = StatisticsStorage.StatisticsDb.TryGetDateRange(out first, out last) ? first.ToShortDateString() + " - " + last.ToShortDateString() : "-";
+			stats_RecordsTextValue.Text = StatisticsStorage.StatisticsDb.CountOrders().ToString();
+			FileInfo file = new FileInfo(StatisticsStorage.StatisticsDb.GetDatabasePath());
+			stats_FileSizeTextValue.Text = file.Exists ? (file.Length / 1024 + 1) + " KB" : "-";
 		}
 
 		
@@ -947,11 +1020,18 @@ namespace IdPhotos
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void resetSimpleButton_Click(object sender, EventArgs e)
 		{
+			// The pages show the default values; OK saves them, Cancel keeps the settings as they were.
+			Settings settings = Settings.Default;
+			foreach (System.Configuration.SettingsProperty property in settings.Properties)
+				settings[property.Name] = new System.Configuration.SettingsPropertyValue(property).PropertyValue;
+			loadSettings();
+			settings.Reload();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void layoutsFolderEdit_lngi_EditValueChanged(object sender, EventArgs e)
 		{
+			restartRequired = restartRequired || Settings.Default.PageLayoutsFolder != layoutsFolderEdit_lngi.Text.TrimEnd('\\');
 		}
 		
 
@@ -960,6 +1040,7 @@ namespace IdPhotos
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void ephotoWacomTabletCBox_CheckedChanged(object sender, EventArgs e)
 		{
+			ephotoGenericTabletCBox.Checked = !ephotoWacomTabletCBox.Checked;
 		}
 
 		
@@ -1370,6 +1451,10 @@ namespace IdPhotos
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void EosUtilityButtonEdit_Properties_ButtonClick(object sender, ButtonPressedEventArgs e)
 		{
+			if (openFileDialog.ShowDialog() == DialogResult.OK && File.Exists(openFileDialog.FileName))
+			{
+				this.EosUtilityButtonEdit.EditValue = openFileDialog.FileName;
+			}
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

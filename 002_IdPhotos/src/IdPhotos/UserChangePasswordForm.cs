@@ -5,7 +5,7 @@ using System.Windows.Forms;
 namespace IdPhotos
 {
     /// <summary>
-    /// Dialog for setting or clearing the user password; the password is typed twice to catch
+    /// Dialog for setting or clearing the user password (or setting the settings password); the password is typed twice to catch
     /// typing errors.
     /// </summary>
     public class UserChangePasswordForm : DevExpress.XtraEditors.XtraForm
@@ -75,13 +75,13 @@ namespace IdPhotos
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static bool ExecuteToSet(Form parentWindow)
+        public static bool ExecuteToSet(Form parentWindow, bool admin = false)
         {
             using (UserChangePasswordForm form = new UserChangePasswordForm())
             {
                 if (form.ShowDialog(parentWindow) != DialogResult.OK)
                     return false;
-                PasswordProtection.PasswordGate.StorePassword(form.newTextBox1.Text);
+                PasswordProtection.PasswordGate.StorePassword(form.newTextBox1.Text, admin);
                 return true;
             }
         }

@@ -33,6 +33,14 @@ namespace PasswordProtection
             return !string.IsNullOrEmpty(Settings.Default.UserPasswordHash.Trim());
         }
 
+        /// <summary>
+        /// True if the settings (administrator) password is set
+        /// </summary>
+        public static bool HasAdminPassword()
+        {
+            return !string.IsNullOrEmpty(Settings.Default.adminPasswordHash.Trim());
+        }
+
         public static bool IsPasswordRequiredForSettings()
         {
             return Settings.Default.UsePasswordForSettings == 1;
@@ -106,20 +114,23 @@ namespace PasswordProtection
         /// <summary>
         /// Passwort eingeben
         /// </summary>
-        public static bool VerifyPassword(string password)
+        public static bool VerifyPassword(string password, bool admin = false)
         {
             if (string.IsNullOrEmpty(password)) { return false; }
 
             var passwordHash = HashPassword(password);
-            return passwordHash == Settings.Default.UserPasswordHash;
+            return passwordHash == (admin ? Settings.Default.adminPasswordHash : Settings.Default.UserPasswordHash);
         }
 
         /// <summary>
         /// Passwort speichern
         /// </summary>
-        public static void StorePassword(string password)
+        public static void StorePassword(string password, bool admin = false)
         {
-            Settings.Default.UserPasswordHash = HashPassword(password);
+            if (admin)
+                Settings.Default.adminPasswordHash = HashPassword(password);
+            else
+                Settings.Default.UserPasswordHash = HashPassword(password);
             Settings.Default.Save();
         }
 
@@ -132,11 +143,11 @@ namespace PasswordProtection
             }
         }
 
-        public static bool IsAccessGranted()
+        public static bool IsAccessGranted(bool admin = false)
         {
-            if (HasUserPassword())
+            if (admin ? HasAdminPassword() : HasUserPassword())
             {
-                return AccessControl.PasswordPrompt.Request(null);
+                return AccessControl.PasswordPrompt.Request(null, admin);
             }
             return true;
         }

@@ -32,13 +32,13 @@ namespace IdPhotos
 		public static bool gdprEnable
 		{
 			get { return Settings.Default.GDPRAssistantMode > 0; }
-			set { Settings.Default.GDPRAssistantMode = value ? 1 : 0; }
+			set { if (value != gdprEnable) Settings.Default.GDPRAssistantMode = value ? 1 : 0; }
 		}
 
 		public static string gdprStartProg
 		{
 			get { return optionOf(Settings.Default.UsePasswordForStart); }
-			set { Settings.Default.UsePasswordForStart = indexOf(value); }
+			set { if (value != gdprStartProg) Settings.Default.UsePasswordForStart = indexOf(value); }
 		}
 
 		public static string gdprSoftwareVersion
@@ -86,31 +86,32 @@ namespace IdPhotos
 		public static string gdprExport
 		{
 			get { return optionOf(Settings.Default.GDPRExportToFile); }
-			set { Settings.Default.GDPRExportToFile = indexOf(value); }
+			set { if (value != gdprExport) Settings.Default.GDPRExportToFile = indexOf(value); }
 		}
 
 		public static string gdprMail
 		{
 			get { return optionOf(Settings.Default.GDPRSendByEmail); }
-			set { Settings.Default.GDPRSendByEmail = indexOf(value); }
+			set { if (value != gdprMail) Settings.Default.GDPRSendByEmail = indexOf(value); }
 		}
 
 		public static string gdprCD
 		{
 			get { return optionOf(Settings.Default.GDPRBurnOnCD); }
-			set { Settings.Default.GDPRBurnOnCD = indexOf(value); }
+			set { if (value != gdprCD) Settings.Default.GDPRBurnOnCD = indexOf(value); }
 		}
 
 		public static string gdprSCS
 		{
 			get { return optionOf(Settings.Default.GDPRUseSCS); }
-			set { Settings.Default.GDPRUseSCS = indexOf(value); }
+			set { if (value != gdprSCS) Settings.Default.GDPRUseSCS = indexOf(value); }
 		}
 
 		public static string locGeneralRepositoryFolder => Settings.Default.PhotosRepositoryFolder;
 
 		/// <summary>
-		/// The choices of the GDPR combo boxes: the code compares their first three characters
+		/// The choices of the GDPR combo boxes (an unset value shows as the last one, and is stored
+		/// only when another is chosen): the code compares their first three characters
 		/// ("010" allows, "030" denies).
 		/// </summary>
 		public static readonly string[] Options = { "010 - Allowed", "020 - Allowed with prompt", "030 - Deny" };
