@@ -1223,13 +1223,21 @@ namespace IdPhotos
 			this.arch_gdprRepositoryDaysEdit.EditValueChanged += this.repositoryDaysEdit_EditValueChanged;
 			this.uiMainResetButton.Click += this.resetButton_Click;
 			this.stats_CollectThumbnailCBox.Click += this.stats_CheckBoxesClick;
+			this.keywordsCustNameMenuItem.Name = "keywordsCustNameMenuItem";
 			this.keywordsCustNameMenuItem.Tag = "CustomerName";
+			this.currentDayMenuItem.Name = "currentDayMenuItem";
 			this.currentDayMenuItem.Tag = "DD";
+			this.currentMonthMenuItem.Name = "currentMonthMenuItem";
 			this.currentMonthMenuItem.Tag = "MM";
+			this.twoDigitYearMenuItem.Name = "twoDigitYearMenuItem";
 			this.twoDigitYearMenuItem.Tag = "YY";
+			this.yearMenuItem.Name = "yearMenuItem";
 			this.yearMenuItem.Tag = "YYYY";
+			this.fullDateMenuItem.Name = "fullDateMenuItem";
 			this.fullDateMenuItem.Tag = "CurrentDate";
+			this.documentNameToolStripMenuItem.Name = "documentNameToolStripMenuItem";
 			this.documentNameToolStripMenuItem.Tag = "IDPhotoType";
+			this.fileNameToolStripMenuItem.Name = "fileNameToolStripMenuItem";
 			this.fileNameToolStripMenuItem.Tag = "FileName";
 			foreach (System.Windows.Forms.ToolStripMenuItem item in new[] { this.keywordsCustNameMenuItem, this.currentDayMenuItem, this.currentMonthMenuItem, this.twoDigitYearMenuItem, this.yearMenuItem, this.fullDateMenuItem, this.documentNameToolStripMenuItem, this.fileNameToolStripMenuItem })
 			{

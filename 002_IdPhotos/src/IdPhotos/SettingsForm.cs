@@ -1026,6 +1026,7 @@ namespace IdPhotos
 				settings[property.Name] = new System.Configuration.SettingsPropertyValue(property).PropertyValue;
 			loadSettings();
 			settings.Reload();
+			refreshAccessCtrls(true);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
