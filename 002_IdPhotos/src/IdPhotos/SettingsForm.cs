@@ -1021,12 +1021,14 @@ namespace IdPhotos
 		private void resetSimpleButton_Click(object sender, EventArgs e)
 		{
 			// The pages show the default values; OK saves them, Cancel keeps the settings as they were.
+			// The password choices and the GDPR page keep the stored ones.
 			Settings settings = Settings.Default;
 			foreach (System.Configuration.SettingsProperty property in settings.Properties)
 				settings[property.Name] = new System.Configuration.SettingsPropertyValue(property).PropertyValue;
 			loadSettings();
 			settings.Reload();
-			refreshAccessCtrls(true);
+			ForwardValuesToGdprTab();
+			refreshAccessCtrls(false);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
