@@ -5,8 +5,8 @@ using System.Windows.Forms;
 namespace IdPhotos
 {
     /// <summary>
-    /// Dialog for setting or clearing the user password (or setting the settings password); the password is typed twice to catch
-    /// typing errors.
+    /// Dialog for setting or clearing the user password, or setting the settings password; the
+    /// password is typed twice to catch typing errors.
     /// </summary>
     public class UserChangePasswordForm : DevExpress.XtraEditors.XtraForm
     {
