@@ -415,9 +415,9 @@ namespace DevExpress.XtraEditors
         internal override RepositoryItem CreateRepositoryItem() { return new RepositoryItemSpinEdit(this); }
         internal override void OnTextEditValueChanged() { }
         // Text typed into the box counts as the value as soon as it is read (the box may never have lost the focus);
-        // not while a value is being set: its handlers read the new value before the box shows it.
-        bool setting;
-        public decimal Value { get { decimal typed; if (!setting && decimal.TryParse(Spin.Text, out typed) && typed != Spin.Value) Value = typed; return Spin.Value; } set { setting = true; try { Spin.Value = Math.Max(Spin.Minimum, Math.Min(Spin.Maximum, value)); } finally { setting = false; } } }
+        // not while a value is being set: its ValueChanged handlers run before the box shows the new value.
+        bool settingValue;
+        public decimal Value { get { decimal typed; if (!settingValue && decimal.TryParse(Spin.Text, out typed) && typed != Spin.Value) Value = typed; return Spin.Value; } set { settingValue = true; try { Spin.Value = Math.Max(Spin.Minimum, Math.Min(Spin.Maximum, value)); } finally { settingValue = false; } } }
         public override object EditValue { get { return Value; } set { Value = Convert.ToDecimal(value ?? 0m); } }
     }
 
@@ -516,6 +516,7 @@ namespace DevExpress.XtraEditors
         RepositoryItemProgressBar properties;
         public RepositoryItemProgressBar Properties { get { return properties ?? (properties = new RepositoryItemProgressBar(this)); } }
         public int Position { get { return Value; } set { Value = Math.Max(Minimum, Math.Min(Maximum, value)); if (Properties.ShowTitle) Invalidate(); } }
+        public object EditValue { get { return Position; } set { Position = Convert.ToInt32(value); } }
         public void PerformStep() { Position += Step; }
 
         protected override void WndProc(ref Message m)
@@ -993,6 +994,7 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemCheckEdit : RepositoryItem
     {
+        public RepositoryItemCheckEdit() { }
         internal RepositoryItemCheckEdit(Control owner) : base(owner) { }
         public string Caption { get { return Editor?.Text; } set { if (Editor != null) Editor.Text = value; } }
         public bool AutoWidth { get; set; }
@@ -1018,6 +1020,7 @@ namespace DevExpress.XtraEditors.Repository
         internal RepositoryItemProgressBar(ProgressBar owner) : base(owner) { }
         ProgressBar Bar { get { return Owner as ProgressBar; } }
         public int Maximum { get { return Bar?.Maximum ?? 100; } set { if (Bar != null) Bar.Maximum = value; } }
+        public int Minimum { get { return Bar?.Minimum ?? 0; } set { if (Bar != null) Bar.Minimum = value; } }
         public int Step { get { return Bar?.Step ?? 10; } set { if (Bar != null) Bar.Step = value; } }
         public bool ShowTitle { get; set; }
         public bool PercentView { get; set; } = true;

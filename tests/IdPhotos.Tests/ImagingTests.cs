@@ -3,6 +3,7 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Drawing.Imaging;
 using System.IO;
+using System.Linq;
 using System.Runtime.InteropServices;
 using MelnoLia.Imaging;
 using SELVEMEX;
@@ -190,6 +191,26 @@ namespace IdPhotos.Tests
         }
 
         [Fact]
+        public void SepiaCorrectionCountsThePixelsIntoTheHistogram()
+        {
+            // left half black, right half white: sepia turns white into (255, 255, 191)
+            var histogram = new HistogramRgbd();
+            using (var bmp = new Bitmap(6, 4, PixelFormat.Format32bppArgb))
+            using (var corrections = new BitmapCorrections { BWMode = 2 })
+            {
+                using (var g = Graphics.FromImage(bmp))
+                {
+                    g.Clear(System.Drawing.Color.White);
+                    g.FillRectangle(Brushes.Black, 0, 0, 3, 4);
+                }
+                corrections.Apply(bmp, false, null, histogram);
+            }
+            Assert.Equal(new long[] { 12, 12, 12, 12 }, new[] { histogram.Red.Data[0], histogram.Green.Data[0], histogram.Blue.Data[0], histogram.Density.Data[0] });
+            Assert.Equal(new long[] { 12, 12, 12, 12 }, new[] { histogram.Red.Data[255], histogram.Green.Data[255], histogram.Blue.Data[191], histogram.Density.Data[(255 + 255 + 191) / 3] });
+            Assert.Equal(24, histogram.Blue.Data.Sum());
+        }
+
+        [Fact]
         public void WhiteBalanceFromEyedropperMakesThePickedColourGrey()
         {
             var bluish = System.Drawing.Color.FromArgb(120, 135, 170);
@@ -362,10 +383,12 @@ namespace IdPhotos.Tests
                 file.AssignAutoDetectProfile(detected, spec);
                 string output = Path.Combine(Path.GetTempPath(), "imaging-job-out.jpg");
                 file.Save(output);
+                int dpi = spec.DPI > 0 ? spec.DPI : 300;
                 using (var saved = (Bitmap)Image.FromFile(output))
-                {
-                    int dpi = spec.DPI > 0 ? spec.DPI : 300;
                     Assert.Equal((System.Drawing.Size)spec.Size.ConvertTo(MelnoLia.Units.Unit.Pixels(dpi)), saved.Size);
+                // in demo mode the saved photo carries the demo mark over the eyes: the face is looked for in the same crop without it
+                using (var saved = file.Photo.ProcessImage(MelnoLia.Units.UnitValue.Mm(0), dpi, true, false))
+                {
                     var again = IdPhotos.Package.AutoDetectProfile.AutoDetectionAndAutoRotation(saved, IdPhotos.Package.IcaoComplianceLevels.FaceAndEyes, RotateDetection.Disabled);
                     Assert.True(again.IsFaceDetected);
                     // the face is centred in the saved photo

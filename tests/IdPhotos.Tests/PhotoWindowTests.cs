@@ -1,10 +1,12 @@
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using IdPhotos.CustomMessageBoxes;
 using IdPhotos.Documents;
+using IdPhotos.HelperClasses;
 using IdPhotos.Package;
 using MelnoLia.Imaging;
 using Xunit;
@@ -21,6 +23,12 @@ namespace IdPhotos.Tests
         private static T Field<T>(PhotoChildForm form, string field)
         {
             return (T)typeof(PhotoChildForm).GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+        }
+
+        private static void Mouse(PhotoBox box, string method, MouseButtons button, int x, int y)
+        {
+            typeof(Control).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(box, new object[] { new MouseEventArgs(button, 1, x, y, 0) });
         }
 
         private static string DrawnPhoto(string name, bool withFace)
@@ -83,7 +91,35 @@ namespace IdPhotos.Tests
         }
 
         [Fact]
-        public void APhotoWithoutAFaceWaitsForTheEyesToBePlacedByHand()
+        public void AClickOnAThumbnailOfTheGroupStripShowsThatPhoto()
+        {
+            IdCollection.Initialize(false, null, null, "EN");
+            string[] group = { DrawnPhoto("group-1.jpg", true), DrawnPhoto("group-2.jpg", true), DrawnPhoto("group-3.jpg", false) };
+            using (var form = new PhotoChildForm(null, PhotoBox.Modes.PreloadFile))
+            {
+                form.LoadGroupFiles(group, false);
+                var strip = Field<IdPhotos.CustomControls.ImagesPreview>(form, "imagesPreview");
+                var items = strip.Items;
+                Assert.Equal(group, items.Select(i => i.PhotoFile.FilePath));
+                Assert.True(items[0].IsFocused);
+
+                // a plain click (away from the check strip at the thumbnail's left edge)
+                Cursor.Position = new Point(Screen.PrimaryScreen.Bounds.Width - 1, 0);
+                typeof(Control).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(items[2], new object[] { new MouseEventArgs(MouseButtons.Left, 1, 30, 30, 0) });
+                Assert.Equal(group[2], Field<PhotoBox>(form, "photoBox").PhotoFile.FileName);
+                Assert.Same(items[2], strip.FocusedItem);
+                Assert.True(items[2].IsFocused);
+                Assert.False(items[0].IsFocused);
+                Assert.Equal("3 / 3", Field<Label>(form, "opGroupIndexLabel").Text);
+                // the marks: the first photo's crop passed the checks, the third has no face
+                Assert.True(items[0].PhotoFile.FormatInfo.State.IsCorrect());
+                Assert.False(items[2].PhotoFile.FormatInfo.State.IsCorrect());
+            }
+        }
+
+        [Fact]
+        public void APhotoWithoutAFaceIsCroppedFromTheEyesPlacedByHand()
         {
             IdCollection.Initialize(false, null, null, "EN");
             using (var form = new PhotoChildForm(DrawnPhoto("photo-window-noface.jpg", false), PhotoBox.Modes.PreloadFile))
@@ -93,12 +129,83 @@ namespace IdPhotos.Tests
                 Assert.NotEqual("", Field<MelnoLia.Controls.BulletLabel>(form, "opErrorInfo_lngi").Text);
 
                 // a click in the photo box places the left eye, in preview pixels
+                Call(form, "idForm_OdIdFormatSelectClose", DialogResult.OK, IdCollection.Instance.FindByID("DE_PASSPORT"));
                 box.Dock = DockStyle.None;
                 box.Size = new Size(400, 400);
-                typeof(Control).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic)
-                    .Invoke(box, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 200, 200, 0) });
-                Assert.Equal(box.PhotoFile.Preview.Width / 2f, box.LeftEye.X, 0);
-                Assert.Equal(box.PhotoFile.Preview.Height / 2f, box.LeftEye.Y, 0);
+                Mouse(box, "OnMouseDown", MouseButtons.Left, 165, 200);
+                Assert.Equal(new PointF(230, 400), box.LeftEye);
+
+                // Next, the right eye: the eyes line goes between the eyes, the picture is levelled and the
+                // format's frame is placed round the face lines
+                Call(form, "nextButtonItem_Click", null, System.EventArgs.Empty);
+                Mouse(box, "OnMouseDown", MouseButtons.Left, 235, 207);
+                Assert.Equal(box.PhotoFile.EyesMiddlePointOnPhoto.Y, box.EyesLine, 1);
+                Assert.True(box.RotateAngle > 5);
+                Assert.True(box.FaceTopLine < box.EyesLine && box.EyesLine < box.FaceBottomLine);
+                RectangleF placed = box.CropFrame;
+                Assert.True(placed.Top < box.FaceTopLine && placed.Bottom >= box.FaceBottomLine);
+
+                // in the crop step the frame is dragged with the mouse and the crop check follows it
+                Call(form, "nextButtonItem_Click", null, System.EventArgs.Empty);
+                Assert.Equal(PhotoBox.CropErrors.None, box.CropError);
+                Mouse(box, "OnMouseMove", MouseButtons.None, 200, 150);
+                Mouse(box, "OnMouseMove", MouseButtons.Left, 240, 150);
+                Assert.True(box.CropFrame.X > placed.X);
+                Assert.Equal(PhotoBox.CropErrors.FaceOutOfCrop, box.CropError);
+
+                // another format chosen keeps the eyes placed by hand
+                PointF leftEye = box.LeftEye;
+                Call(form, "idForm_OdIdFormatSelectClose", DialogResult.OK, IdCollection.Instance.FindByID("FR_PASSPORT"));
+                Assert.Equal(leftEye, box.LeftEye);
+            }
+        }
+
+        [Fact]
+        public void AFormatWithoutAHeadHeightGetsAFrameOfItsOwnProportionsAroundTheFace()
+        {
+            IdCollection.Initialize(false, null, null, "EN");
+            foreach (string id in new[] { "NL_P", "NL_PF_ORG_1082x2316" })
+            {
+                var spec = IdCollection.Instance.FindByID(id);
+                var file = new IDPhotoFile(DrawnPhoto("photo-window-nl.jpg", true), null);
+                file.AssignAutoDetectProfile(AutoDetectProfile.AutoDetectionAndAutoRotation(file.Photo.Image, IcaoComplianceLevels.FaceAndEyes, SELVEMEX.RotateDetection.Disabled), spec);
+                RectangleF frame = file.Photo.CropFrame;
+                Assert.Equal((float)spec.FotoSize.Width / spec.FotoSize.Height, frame.Width / frame.Height, 2);
+                Assert.True(frame.Top <= file.Photo.FaceTopLine && file.Photo.FaceBottomLine <= frame.Bottom);
+
+                string output = Path.Combine(Path.GetTempPath(), "photo-window-nl-out.jpg");
+                file.Save(output);
+                using (var saved = Image.FromFile(output))
+                    Assert.Equal(spec.FotoSize, saved.Size);
+            }
+        }
+
+        [Fact]
+        public void InDemoModeTheSavedPhotoCarriesTheDemoMarkAndIsOtherwiseTheCrop()
+        {
+            Assert.True(LIC3.PassfotoLicenceObject.DemoMode);
+            IdCollection.Initialize(false, null, null, "EN");
+            var file = new IDPhotoFile(DrawnPhoto("photo-window-demo.jpg", true), null);
+            var spec = IdCollection.Instance.FindByID("DE_PASSPORT");
+            file.AssignAutoDetectProfile(AutoDetectProfile.AutoDetectionAndAutoRotation(file.Photo.Image, IcaoComplianceLevels.FaceAndEyes, SELVEMEX.RotateDetection.Disabled), spec);
+            int dpi = spec.DPI > 0 ? spec.DPI : 300;
+            string output = Path.Combine(Path.GetTempPath(), "photo-window-demo.png");
+            file.Save(output);
+            using (var saved = new Bitmap(output))
+            using (var clean = file.Photo.ProcessImage(MelnoLia.Units.UnitValue.Mm(0), dpi, true, false))
+            {
+                // the mark: a band 8 mm high across the middle of the photo
+                int band = (int)System.Math.Round(8 * dpi / 25.4), top = (saved.Height - band) / 2, bottom = top + band, marked = 0;
+                for (int y = 0; y < saved.Height; y += 3)
+                    for (int x = 0; x < saved.Width; x += 3)
+                    {
+                        bool same = saved.GetPixel(x, y) == clean.GetPixel(x, y);
+                        if (y < top || y >= bottom)
+                            Assert.True(same, $"({x},{y}) outside the mark differs");
+                        else if (!same)
+                            marked++;
+                    }
+                Assert.True(marked > 0);
             }
         }
     }

@@ -945,7 +945,7 @@ namespace IdPhotos
         /// </summary>
         private void pulseTimer_Tick(object sender, EventArgs e)
         {
-            return;
+            this.photoBox.Tick();
         }
 
         private void initalizeCameraTetheredDrive()
@@ -1106,6 +1106,29 @@ namespace IdPhotos
             this.opGroupFileNameLabel.Text = this.filesGroup.Count > 0 ? System.IO.Path.GetFileName(this.filesGroup[this.fileGroupSelectedIndex]) : "";
             this.opGroupPriorButton.Enabled = this.fileGroupSelectedIndex > 0;
             this.opGroupNextButton.Enabled = this.fileGroupSelectedIndex < this.filesGroup.Count - 1;
+            this.updateImagesPreview();
+        }
+
+        /// <summary>
+        /// The group strip: a thumbnail per photo of the group, the shown one framed; the shown
+        /// one's mark follows its crop check.
+        /// </summary>
+        private void updateImagesPreview()
+        {
+            this.imagesPreview.Visible = this.filesGroup.Count > 1;
+            if (!this.filesGroup.SequenceEqual(this.imagesPreview.PhotoFiles.Select(f => f.FilePath))) {
+                foreach (PhotoFile f in this.imagesPreview.PhotoFiles)
+                    f.Dispose();
+                this.imagesPreview.ClearAndDispose();
+                this.imagesPreview.AddRange(this.filesGroup.Select(f => new PhotoFile(f)), true);
+            }
+            if (this.filesGroup.Count == 0)
+                return;
+            IdPhotos.CustomControls.ImagePreviewItem item = this.imagesPreview.Items[this.fileGroupSelectedIndex];
+            this.imagesPreview.FocusedItem = item;
+            item.IsFocused = true;
+            if (this.photoBox.PhotoFile != null && this.currentIdSpec != null && !this.photoBox.CropFrame.IsEmpty)
+                item.PhotoFile.FormatInfo.State = this.photoBox.CropError;
         }
 
         private void updateMessagesFromAutoDetect(IDPhotoFile file, IdSpecification newSpec, IdSpecification oldSpec)
@@ -1446,8 +1469,6 @@ namespace IdPhotos
             // colour step on.
             if (this.lockOpLoadButtons || this.photoBox.PhotoFile == null)
                 return;
-            if (this.photoBox.Mode != Package.PhotoBox.Modes.ColorCorrections)
-                this.photoBox.Mode = Package.PhotoBox.Modes.ColorCorrections;
             BitmapCorrections c = this.photoBox.PhotoCorrections;
             c.Temp = this.acTempTrackBar.Value;
             c.Tint = this.acTintTrackBar.Value;
@@ -1462,6 +1483,9 @@ namespace IdPhotos
             c.Blue = this.acBlueTrackBar.Value;
             c.Saturation = this.acSaturationTrackBar.Value;
             c.Sharpness = this.acSharpnessTrackBar.Value;
+            // The mode is switched once the values are in, so the corrected preview shows this move.
+            if (this.photoBox.Mode != Package.PhotoBox.Modes.ColorCorrections)
+                this.photoBox.Mode = Package.PhotoBox.Modes.ColorCorrections;
         }
         #endregion
         /// <summary>
@@ -1565,7 +1589,7 @@ namespace IdPhotos
         {
             string editor = IdPhotos.Properties.Settings.Default.ExternalPhotoEditor;
             if (string.IsNullOrEmpty(editor) || !System.IO.File.Exists(editor)) {
-                MelnoLia.LngProvider.ShowMessageDialog("External editor not found: " + editor);
+                MelnoLia.LngProvider.ShowMessageDialog("External editor not found: $name", editor);
                 return;
             }
             string ext = IdPhotos.Properties.Settings.Default.ExternalPhotoEditorFormat;
@@ -1641,6 +1665,7 @@ namespace IdPhotos
             }
             this.crErrorLabel_lngi.Text = text ?? "";
             this.crErrorPanel.Visible = text != null;
+            this.updateImagesPreview();
         }
         private void crCropBiggerButton_Click(object sender, EventArgs e)
         {
@@ -1890,7 +1915,13 @@ namespace IdPhotos
         #endregion
         private void imagesPreview_ForceDefaultAction(object sender, EventArgs e)
         {
-            return;
+            // a click on a photo of the group shows it
+            int index = Array.IndexOf(this.imagesPreview.Items, sender);
+            if (index < 0 || index == this.fileGroupSelectedIndex)
+                return;
+            this.fileGroupSelectedIndex = index;
+            this.doOpenFile(this.filesGroup[index], Package.PhotoBox.Modes.Cropping);
+            this.updateFileGroupControls();
         }
 
         private void createPagesViewer()
@@ -2019,6 +2050,7 @@ namespace IdPhotos
             this.opGroupNextButton = new MelnoLia.ExDevExpressControls.ExSimpleButton();
             this.opGroupIndexLabel = new System.Windows.Forms.Label();
             this.opGroupFileNameLabel = new System.Windows.Forms.Label();
+            this.imagesPreview = new IdPhotos.CustomControls.ImagesPreview();
             this.acExposureTrackBar = new IdPhotos.CustomControls.CorrTrackBar();
             this.acContrastTrackBar = new IdPhotos.CustomControls.CorrTrackBar();
             this.acHighlightsTrackBar = new IdPhotos.CustomControls.CorrTrackBar();
@@ -2060,6 +2092,7 @@ namespace IdPhotos
             this.acmSetDefCustom3ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.saveFileDialog = new System.Windows.Forms.SaveFileDialog();
             this.openFileDialog = new System.Windows.Forms.OpenFileDialog();
+            this.pulseTimer = new System.Windows.Forms.Timer(this.components);
             this.buttonTableLayoutPanel = new System.Windows.Forms.TableLayoutPanel();
             this.SuspendLayout();
             //
@@ -2075,6 +2108,12 @@ namespace IdPhotos
             this.photoBox.WhiteBalanceEyedropper += new System.EventHandler<WhiteBalanceArgs>(this.photoBox_WhiteBalanceEyedropper);
             this.photoBox.DragEnter += new System.Windows.Forms.DragEventHandler(this.photoBox_DragEnter);
             this.photoBox.DragDrop += new System.Windows.Forms.DragEventHandler(this.photoBox_DragDrop);
+            //
+            // pulseTimer: the photo box's pulse (a crop error blinks, the steps repaint)
+            //
+            this.pulseTimer.Interval = 250;
+            this.pulseTimer.Enabled = true;
+            this.pulseTimer.Tick += new System.EventHandler(this.pulseTimer_Tick);
             //
             // clientPanel
             //
@@ -2117,6 +2156,9 @@ namespace IdPhotos
             this.opGroupLoadPanel.Controls.Add(this.opGroupNextButton);
             this.opGroupLoadPanel.Controls.Add(this.opGroupIndexLabel);
             this.opGroupLoadPanel.Controls.Add(this.opGroupFileNameLabel);
+            this.imagesPreview.Name = "imagesPreview";
+            this.imagesPreview.Visible = false;
+            this.imagesPreview.ForceDefaultAction += new System.EventHandler(this.imagesPreview_ForceDefaultAction);
             this.crRotatePanel.Name = "crRotatePanel";
             this.crRotatePanel.Height = 86;
             this.rotate90CCWBtn.Text = "Rotate left";
@@ -2223,7 +2265,7 @@ namespace IdPhotos
             this.opErrorPanel.Controls.Add(this.opErrorInfo_lngi);
             this.opErrorPanel.Controls.Add(this.opErrorIgnoreButton);
             foreach (System.Windows.Forms.Control c in System.Linq.Enumerable.Reverse(new System.Windows.Forms.Control[] { this.opOpenFileButton, this.buttonTableLayoutPanel, this.opIDGridLookUpEdit_lngi,
-                this.opClientNameLabel, this.opClientNameTextBox_lngi, this.opGroupLoadPanel, this.crRotatePanel, this.crPositionPanel, this.panel4,
+                this.opClientNameLabel, this.opClientNameTextBox_lngi, this.opGroupLoadPanel, this.imagesPreview, this.crRotatePanel, this.crPositionPanel, this.panel4,
                 this.crErrorPanel, this.opErrorPanel })) {
                 // Docked to the top; the last added docks first, so they are added in reverse.
                 if (c.Height < 24) c.Height = 24;

@@ -270,7 +270,7 @@ namespace IdPhotos
 
         private void NestingChildForm_Shown(object sender, EventArgs e)
         {
-            ShownProcessInitialize();
+            RefreshContetnt();
         }
 
         /// <summary>
@@ -312,6 +312,7 @@ namespace IdPhotos
             try
             {
                 // The pages of the selected group go to the printer, to JPEG files or to a disc.
+                RefreshContetnt(true);
                 PrintAndExportHelper helper = pagesViewer.ngSelected.Outputer;
                 if (helper.Template == null || helper.PagesCount == 0)
                 {
@@ -333,7 +334,7 @@ namespace IdPhotos
                     if (printer is MelnoLia.SDKPrinters.VirtualPrinter && printer.IsReadyToPrint)
                         helper.Print((MelnoLia.SDKPrinters.VirtualPrinter)printer, orderName);
                     else
-                        MelnoLia.LngProvider.ShowMessageDialog(Printer.printerSelected.Name + ": " + (printer != null ? printer.PrinterStatusText : string.Empty));
+                        MelnoLia.LngProvider.ShowMessageDialog("Printer state: $name", Printer.printerSelected.Name + ": " + (printer != null ? printer.PrinterStatusText : string.Empty));
                 }
                 else if (operation == TabActionsMessageBox.Operation.spExportButton)
                 {

@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
 using IdPhotos.HelperClasses;
+using IdPhotos.HelperClasses.FileManagement;
 
 namespace IdPhotos.CustomControls
 {
@@ -64,6 +65,9 @@ namespace IdPhotos.CustomControls
             {
                 SelectedItems.ToList().ForEach(it => { it.IsSelected = false; });
                 ((ImagePreviewItem)sender).IsSelected = true;
+                // a plain click: the window shows the clicked photo
+                if (ForceDefaultAction != null)
+                    ForceDefaultAction(sender, new EventArgs());
             }
         }
 

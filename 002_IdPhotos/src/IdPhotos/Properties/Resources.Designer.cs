@@ -619,6 +619,32 @@ namespace IdPhotos.Properties {
             }
         }
         
+        // The after-action dialog's images (TabActions), called as methods; no .resx: blank placeholders
+        // of their place's size (its title icon, then the four buttons' icons).
+        internal static System.Drawing.Bitmap umeeJkPRbL() { return new System.Drawing.Bitmap(48, 48); }
+        
+        internal static System.Drawing.Bitmap cdxeZU0IG6() { return new System.Drawing.Bitmap(24, 24); }
+        
+        internal static System.Drawing.Bitmap U9WeceK0ZY() { return new System.Drawing.Bitmap(24, 24); }
+        
+        internal static System.Drawing.Bitmap In5e8aFp7f() { return new System.Drawing.Bitmap(24, 24); }
+        
+        internal static System.Drawing.Bitmap p07erxk8Og() { return new System.Drawing.Bitmap(24, 24); }
+        
+        internal static string TmpDataFolder {
+            get {
+                // no .resx: the folder name of the key
+                return "TmpData";
+            }
+        }
+        
+        internal static string PhotoEditTmpFolder {
+            get {
+                // no .resx: the folder name of the key
+                return "PhotoEditTmp";
+            }
+        }
+        
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
@@ -1980,6 +2006,34 @@ namespace IdPhotos.Properties {
                 // blank placeholder: there is no .resx; the sending window shows it at its left
                 return new System.Drawing.Bitmap(64, 64);
             }
+        }
+    
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap: the mark of a photo whose
+        ///   crop suits the format (a plain green 10x10 square: there is no .resx).
+        /// </summary>
+        internal static System.Drawing.Bitmap FileOk {
+            get {
+                return plainMark(System.Drawing.Color.LimeGreen);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap: the mark of a photo not
+        ///   (yet) checked or with crop errors (a plain orange 10x10 square: there is no .resx).
+        /// </summary>
+        internal static System.Drawing.Bitmap FileWarning {
+            get {
+                return plainMark(System.Drawing.Color.Orange);
+            }
+        }
+        
+        private static System.Drawing.Bitmap plainMark(System.Drawing.Color color) {
+            System.Drawing.Bitmap bmp = new System.Drawing.Bitmap(10, 10);
+            using (System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(bmp))
+                g.Clear(color);
+            return bmp;
         }
     }
 }
