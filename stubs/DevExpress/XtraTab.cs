@@ -211,7 +211,10 @@ namespace DevExpress.XtraTabbedMdi
                 child.FormBorderStyle = FormBorderStyle.None;
                 child.Dock = DockStyle.Fill;
                 child.TextChanged += (s, a) => page.Text = child.Text;
-                child.FormClosed += (s, a) => RemovePage(page);
+                // The page goes once the closed window is disposed, when it is no longer among the MDI
+                // children (not while the main window disposes them all).
+                Form parent = mdiParent;
+                child.Disposed += (s, a) => { if (!parent.Disposing && !parent.IsDisposed) RemovePage(page); };
                 updating = true; strip.TabPages.Add(page); updating = false;
             }
             if (strip.SelectedTab != page) strip.SelectedTab = page;

@@ -1079,6 +1079,9 @@ calibrationForm.ShowDialog();
                 ReorderMidiPages();
             }
             if (this.xtraTabbedMdiManager.Pages.Count == 0) smsRepositoryPanel.BringToFront();
+            // A closed photo window's photo leaves the print window's pages.
+            PrintChildForm printWindow = this.xtraTabbedMdiManager.SelectedPage != null ? this.xtraTabbedMdiManager.SelectedPage.MdiChild as PrintChildForm : null;
+            if (printWindow != null && e.Page.MdiChild is PhotoChildForm) printWindow.RefreshContetnt(true);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
