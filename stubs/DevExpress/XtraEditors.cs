@@ -391,7 +391,8 @@ namespace DevExpress.XtraEditors
         public new RepositoryItemLookUpEdit Properties { get { return (RepositoryItemLookUpEdit)base.Properties; } }
         internal override RepositoryItem CreateRepositoryItem() { return new RepositoryItemLookUpEdit(this); }
         internal override void OnTextEditValueChanged() { }
-        public override object EditValue { get { return ((ComboBox)Editor).SelectedItem; } set { ((ComboBox)Editor).SelectedItem = value; } }
+        // the row is the value itself, not the first row equal to it (rows may be equal and differ)
+        public override object EditValue { get { return ((ComboBox)Editor).SelectedItem; } set { var c = (ComboBox)Editor; int i = c.Items.Cast<object>().ToList().FindIndex(o => ReferenceEquals(o, value)); if (i >= 0) c.SelectedIndex = i; else c.SelectedItem = value; } }
     }
 
     public class LookUpEdit : LookUpEditBase

@@ -87,6 +87,12 @@ namespace IdPhotos.Tests
 
                 Call(form, "crCropUpButton_Click", null, System.EventArgs.Empty);
                 Assert.Equal(PhotoBox.CropErrors.FaceOutOfCrop, box.CropError);
+
+                // formats that share an ID: the tile's own (the last of them) is the one the photo takes
+                var citizenship = IdCollection.Instance.FindLast(p => p.ID == "AU_CITIZENSHIP");
+                Call(form, "idForm_OdIdFormatSelectClose", DialogResult.OK, citizenship);
+                Assert.Same(citizenship, box.IdSpecification);
+                Assert.Same(citizenship, Field<IdSpecification>(form, "currentIdSpec"));
             }
         }
 
