@@ -1368,6 +1368,10 @@ namespace IdPhotos.Package {
             this.Mode = openInMode;
             this.updateCropFrame(false, false);
             this.Refresh();
+            // the new photo's angle (the eyes levelled) shows in the window
+            if (this.rotateChanged != null) {
+                this.rotateChanged(this, System.EventArgs.Empty);
+            }
         }
 
         //with autorotation
