@@ -181,9 +181,11 @@ namespace IdPhotos.Tests
         {
             Func<string> values = () => string.Join("\n", Settings.Default.Properties.Cast<System.Configuration.SettingsProperty>().OrderBy(p => p.Name)
                 .Select(p => p.Name + "=" + Convert.ToString(Settings.Default[p.Name], System.Globalization.CultureInfo.InvariantCulture)));
-            // Unset (-1) values are shown as a choice on the pages; saving that choice would change them.
+            // Unset (-1) values are shown as a choice on the pages (the day limits as 0, in GDPR mode too);
+            // saving that choice would change them.
             foreach (string name in new[] { "UsePasswordForStart", "UsePasswordForSettings", "GDPRExportToFile", "GDPRAnonymousStatisticDays" })
                 Settings.Default[name] = -1;
+            Settings.Default.GDPRAssistantMode = 1;
             Settings.Default.burnDiscNameP6 = "";
             Settings.Default.Save();
             string before = values();

@@ -56,7 +56,7 @@ namespace IdPhotos
 		public static decimal gdprStatsVal
 		{
 			get { return System.Math.Max(0, Settings.Default.GDPRAnonymousStatisticDays); }
-			set { if (gdprEnable) Settings.Default.GDPRAnonymousStatisticDays = (int)value; }
+			set { if (gdprEnable && value != gdprStatsVal) Settings.Default.GDPRAnonymousStatisticDays = (int)value; }
 		}
 
 		public static bool gdprArchive
@@ -68,7 +68,7 @@ namespace IdPhotos
 		public static decimal gdprArchiveVal
 		{
 			get { return System.Math.Max(0, Settings.Default.GDPRInArchiveDays); }
-			set { if (gdprEnable) Settings.Default.GDPRInArchiveDays = (int)value; }
+			set { if (gdprEnable && value != gdprArchiveVal) Settings.Default.GDPRInArchiveDays = (int)value; }
 		}
 
 		public static bool gdprReposit
@@ -80,7 +80,7 @@ namespace IdPhotos
 		public static decimal gdprRepositoryVal
 		{
 			get { return System.Math.Max(0, Settings.Default.PhotosRepositoryDays); }
-			set { if (gdprEnable) Settings.Default.PhotosRepositoryDays = (int)value; }
+			set { if (gdprEnable && value != gdprRepositoryVal) Settings.Default.PhotosRepositoryDays = (int)value; }
 		}
 
 		public static string gdprExport
