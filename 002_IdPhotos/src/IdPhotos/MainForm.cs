@@ -1888,6 +1888,7 @@ this.purchaseButton.Visible = false;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void showActivationForm(ActivationForm.Mode mode) {
+            if (!PasswordProtection.PasswordGate.IsAccessGrantedFor(Settings.Default.UsePasswordForLicense)) return;
             ActivationForm activationForm = new ActivationForm(licenceObj, mode);
             // A finished activation is verified again; its result switches the view.
             if (activationForm.ShowDialog(this) == DialogResult.OK)
@@ -2260,6 +2261,7 @@ ApplSettings.Default.BackPhotoFromArchiveSync = UC_CropBackPanel.IsAlignmentAndF
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ShowStatisticsWindow() {
+            if (!PasswordProtection.PasswordGate.IsAccessGrantedFor(Settings.Default.UsePasswordForStatistics)) return;
             // The window is initialised and given its texts (the grouping list) before it shows.
             showMdiChild<StatisticsChildForm>(() => {
                 StatisticsChildForm statistics = new StatisticsChildForm();
@@ -2799,6 +2801,10 @@ var ds = pd.ShowDialog();
             if (closeFromExitButton == true) MarkAllAsCloseCancelled();
 
             if (MainForm.DiscardClosingQuestions == false) {
+                if (!PasswordProtection.PasswordGate.IsAccessGrantedFor(Settings.Default.UsePasswordForClose)) {
+                    e.Cancel = true;
+                    return;
+                }
                 if (LngProvider.IsResourceChanged == true) {
                     if (LngProvider.ShowMessageDialog(I18n.ExitAppInEditMode) == DialogResult.No) {
                         e.Cancel = true;

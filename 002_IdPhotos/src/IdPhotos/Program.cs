@@ -218,6 +218,9 @@ namespace IdPhotos
 				#endregion
 
 				#region Application Run
+				// The start password chosen on the settings' admin page is asked before the main window opens.
+				if (!PasswordProtection.PasswordGate.IsAccessGrantedFor(Properties.Settings.Default.UsePasswordForStart))
+					return 0;
 				MainForm form;
 				if (Properties.Settings.Default.KioskMode)
 					form = new MainForm(args, CustomLookForm.FormStyles.FullScreenKioskMode);

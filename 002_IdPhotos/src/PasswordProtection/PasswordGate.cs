@@ -143,6 +143,15 @@ namespace PasswordProtection
             }
         }
 
+        /// <summary>
+        /// Asks for the password a choice of the settings' admin page names (0: none, 1: the user
+        /// password, 2: the settings password); true when none is asked or the right one is given.
+        /// </summary>
+        public static bool IsAccessGrantedFor(int usePassword)
+        {
+            return usePassword <= 0 || IsAccessGranted(usePassword == 2);
+        }
+
         public static bool IsAccessGranted(bool admin = false)
         {
             if (admin ? HasAdminPassword() : HasUserPassword())
