@@ -48,6 +48,23 @@ namespace IdPhotos.Tests
             }
         }
 
+        [Fact]
+        public void ResetShowsTheDefaultsAndKeepsTheSettingsWithoutLoadingThemAgain()
+        {
+            Settings.Default.PhotographerName = "Studio Reset";
+            int loads = 0;
+            System.Configuration.SettingsLoadedEventHandler loaded = delegate { loads++; };
+            Settings.Default.SettingsLoaded += loaded;
+            using (var form = Open())
+            {
+                form.GetType().GetMethod("resetSimpleButton_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
+                Assert.Equal("", Field<DevExpress.XtraEditors.TextEdit>(form, "phNameEdit").Text);
+            }
+            Settings.Default.SettingsLoaded -= loaded;
+            Assert.Equal("Studio Reset", Settings.Default.PhotographerName);
+            Assert.Equal(0, loads);
+        }
+
         [Theory]
         [InlineData("<CustomerName>-<IDPhotoType>-<OutputSize>", true)]
         [InlineData("photo_<YYYY><MM><DD>", true)]

@@ -1022,11 +1022,18 @@ namespace IdPhotos
 		{
 			// The pages show the default values; OK saves them, Cancel keeps the settings as they were.
 			// The password choices and the GDPR page keep the stored ones.
+			// The values are put back by hand: a Reload would run the main window's SettingsLoaded
+			// set-up again (it brought its message panels over an open photo window).
 			Settings settings = Settings.Default;
+			var stored = new System.Collections.Generic.Dictionary<string, object>();
 			foreach (System.Configuration.SettingsProperty property in settings.Properties)
+			{
+				stored[property.Name] = settings[property.Name];
 				settings[property.Name] = new System.Configuration.SettingsPropertyValue(property).PropertyValue;
+			}
 			loadSettings();
-			settings.Reload();
+			foreach (var value in stored)
+				settings[value.Key] = value.Value;
 			ForwardValuesToGdprTab();
 			refreshAccessCtrls(false);
 		}
