@@ -2261,7 +2261,9 @@ ApplSettings.Default.BackPhotoFromArchiveSync = UC_CropBackPanel.IsAlignmentAndF
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ShowStatisticsWindow() {
-            if (!PasswordProtection.PasswordGate.IsAccessGrantedFor(Settings.Default.UsePasswordForStatistics)) return;
+            // Asked when the window opens; selecting its tab again (SelectedPageChanged) comes here too.
+            if (!this.MdiChildren.OfType<StatisticsChildForm>().Any()
+                && !PasswordProtection.PasswordGate.IsAccessGrantedFor(Settings.Default.UsePasswordForStatistics)) return;
             // The window is initialised and given its texts (the grouping list) before it shows.
             showMdiChild<StatisticsChildForm>(() => {
                 StatisticsChildForm statistics = new StatisticsChildForm();
