@@ -1168,6 +1168,8 @@ namespace IdPhotos
             if (file != null && file.AutoDetectProfile != null)
                 file.AssignAutoDetectProfile(file.AutoDetectProfile, newSpec);
             this.photoBox.IdSpecification = newSpec;
+            // The eyes are levelled again for the format; the angle box shows it.
+            this.photoBox_RotateChanged(this.photoBox, EventArgs.Empty);
             if (file != null)
                 this.updateMessagesFromAutoDetect(file, newSpec, oldSpec);
             this.updateWindowTitle();
