@@ -125,6 +125,33 @@ namespace IdPhotos.Tests
         }
 
         [Fact]
+        public void FindFaceKeepsTheEyesOfATiltedFaceLevelled()
+        {
+            IdCollection.Initialize(false, null, null, "EN");
+            string path = Path.Combine(Path.GetTempPath(), "photo-window-tilted.jpg");
+            using (var face = ImagingTests.DrawFace(true))
+            using (var tilted = new Bitmap(face.Width, face.Height))
+            {
+                using (var g = Graphics.FromImage(tilted))
+                {
+                    g.TranslateTransform(300, 400);
+                    g.RotateTransform(6);
+                    g.DrawImage(face, -300, -400);
+                }
+                tilted.Save(path, ImageFormat.Jpeg);
+            }
+            using (var form = new PhotoChildForm(path, PhotoBox.Modes.PreloadFile))
+            {
+                var box = Field<PhotoBox>(form, "photoBox");
+                float levelled = box.RotateAngle;
+                Assert.NotEqual(0f, levelled);
+                Call(form, "rotateAutoBtn_Click", null, System.EventArgs.Empty);
+                Assert.Equal(levelled, box.RotateAngle, 2);
+                Assert.Equal(levelled, (double)Field<DevExpress.XtraEditors.SpinEdit>(form, "chRotateUpDown_lngi").Value, 1);
+            }
+        }
+
+        [Fact]
         public void APhotoWithoutAFaceIsCroppedFromTheEyesPlacedByHand()
         {
             IdCollection.Initialize(false, null, null, "EN");

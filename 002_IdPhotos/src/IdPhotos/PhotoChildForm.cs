@@ -1638,6 +1638,8 @@ namespace IdPhotos
             if (this.photoBox.PhotoFile == null)
                 return;
             this.photoBox.AutoRotate();
+            // The box's AutoRotate clears the angle the detection levelled the eyes by; the format places the face again.
+            this.refreshIdSpecificationData(this.currentIdSpec, true);
             this.updateMessagesFromAutoDetect(this.photoBox.PhotoFile, this.currentIdSpec, this.currentIdSpec);
         }
 
