@@ -1168,6 +1168,8 @@ namespace IdPhotos
             if (file != null && file.AutoDetectProfile != null)
                 file.AssignAutoDetectProfile(file.AutoDetectProfile, newSpec);
             this.photoBox.IdSpecification = newSpec;
+            // The eyes are levelled again for the format; the angle box shows it.
+            this.photoBox_RotateChanged(this.photoBox, EventArgs.Empty);
             if (file != null)
                 this.updateMessagesFromAutoDetect(file, newSpec, oldSpec);
             this.updateWindowTitle();
@@ -1636,6 +1638,8 @@ namespace IdPhotos
             if (this.photoBox.PhotoFile == null)
                 return;
             this.photoBox.AutoRotate();
+            // The box's AutoRotate clears the angle the detection levelled the eyes by; the format places the face again.
+            this.refreshIdSpecificationData(this.currentIdSpec, true);
             this.updateMessagesFromAutoDetect(this.photoBox.PhotoFile, this.currentIdSpec, this.currentIdSpec);
         }
 
