@@ -60,7 +60,10 @@ namespace IdPhotos
 		/// </summary>
 		public static void SendPhoto(IWin32Window owner, string docName, string photoFile, string customerName)
 		{
-			using (var form = new EmailMessageForm(docName, Path.GetFileName(photoFile), customerName, Properties.Settings.Default.emailReversEmail))
+			// The settings' default recipients fill the window (the Bcc box, without a default, the reverse address).
+			Properties.Settings settings = Properties.Settings.Default;
+			string bcc = string.IsNullOrEmpty(settings.emailDefaultBCC) ? settings.emailReversEmail : settings.emailDefaultBCC;
+			using (var form = new EmailMessageForm(docName, Path.GetFileName(photoFile), customerName, bcc) { SendToEmailAddress = settings.emailDefaultTo, SendToCc = settings.emailDefaultCC })
 			{
 				// The message window marks a bad address ("E-mail error") but closes all the same: it is shown
 				// again, with its mark, until the address is one or the window is cancelled.

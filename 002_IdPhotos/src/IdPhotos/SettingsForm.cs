@@ -300,6 +300,9 @@ namespace IdPhotos
 			authMethodCBox.SelectedIndex = settings.emailAuthenticationMethod;
 			revEmailTextEdit.Text = settings.emailReversEmail;
 			senderEmailTextEdit.Text = settings.emailSenderEmail;
+			emailToTextEdit.Text = settings.emailDefaultTo;
+			emailCCTextEdit.Text = settings.emailDefaultCC;
+			emailBCCTextEdit.Text = settings.emailDefaultBCC;
 			senderNameTextEdit.Text = settings.emailSenderName;
 			emailTemplateMemoEdit.Text = settings.emailTemplate.Replace("<br />", "\r\n").Replace("<br/>", "\r\n");
 			subjectLineTextEdit.Text = settings.emailDefSubjectLine;
@@ -410,6 +413,9 @@ namespace IdPhotos
 			settings.emailAuthenticationMethod = authMethodCBox.SelectedIndex;
 			settings.emailReversEmail = revEmailTextEdit.Text;
 			settings.emailSenderEmail = senderEmailTextEdit.Text;
+			settings.emailDefaultTo = emailToTextEdit.Text;
+			settings.emailDefaultCC = emailCCTextEdit.Text;
+			settings.emailDefaultBCC = emailBCCTextEdit.Text;
 			settings.emailSenderName = senderNameTextEdit.Text;
 			settings.emailTemplate = emailTemplateMemoEdit.Text.Replace("\r\n", "<br />");
 			settings.emailDefSubjectLine = subjectLineTextEdit.Text;
