@@ -213,7 +213,8 @@ namespace IdPhotos.Package
         public void AutoRotate()
         {
             AutoDetectProfile adp = AutoDetectProfile.AutoDetectionAndAutoRotation(this.source.Image, IcaoComplianceLevels.FaceAndEyes, SELVEMEX.RotateDetection.Extensive);
-            if (adp.DetectedMainRotation != 0)
+            int turn = adp.DetectedMainRotation;
+            if (turn != 0)
             {
                 // the detector found the face after turning the photo clockwise by this angle
                 this.source.Image.RotateFlip(adp.DetectedMainRotation == 90 ? RotateFlipType.Rotate90FlipNone
@@ -221,6 +222,14 @@ namespace IdPhotos.Package
                 this.RecreatePreview(PreviewMaxSize, PreviewMaxSize, IDPhotoType.PreviewPhoto);
                 this.RecreateThumbnail();
                 adp = AutoDetectProfile.AutoDetectionAndAutoRotation(this.source.Image, IcaoComplianceLevels.FaceAndEyes, SELVEMEX.RotateDetection.Disabled);
+                if (!adp.IsFaceDetected)
+                {
+                    // no face on the turned photo after all: it is turned back
+                    this.source.Image.RotateFlip(turn == 90 ? RotateFlipType.Rotate270FlipNone
+                        : turn == 180 ? RotateFlipType.Rotate180FlipNone : RotateFlipType.Rotate90FlipNone);
+                    this.RecreatePreview(PreviewMaxSize, PreviewMaxSize, IDPhotoType.PreviewPhoto);
+                    this.RecreateThumbnail();
+                }
             }
             this.AssignAutoDetectProfile(adp, this.IdSpecification);
         }
