@@ -1191,16 +1191,19 @@ namespace IdPhotos
         private void rotate90CCWBtn_Click(object sender, EventArgs e)
         {
             this.photoBox.Rotate(RotateFlipType.Rotate270FlipNone);
+            this.updateMessagesFromAutoDetect(this.photoBox.PhotoFile, this.currentIdSpec, this.currentIdSpec);
         }
 
         private void rotate180Btn_Click(object sender, EventArgs e)
         {
             this.photoBox.Rotate(RotateFlipType.Rotate180FlipNone);
+            this.updateMessagesFromAutoDetect(this.photoBox.PhotoFile, this.currentIdSpec, this.currentIdSpec);
         }
 
         private void rotate90CWBtn_Click(object sender, EventArgs e)
         {
             this.photoBox.Rotate(RotateFlipType.Rotate90FlipNone);
+            this.updateMessagesFromAutoDetect(this.photoBox.PhotoFile, this.currentIdSpec, this.currentIdSpec);
         }
 
         private void opClientNameTextBox_TextChanged(object sender, EventArgs e)
