@@ -112,7 +112,7 @@ namespace IdPhotos.Package
                     top = CalculateTopSelection_ChinToCrownMeasurment(adp, age);
                     break;
             }
-            // the point between the eyes as measured (the chin and crown are taken from EyesLevel; the rotate point is in whole pixels)
+            // the point between the eyes as measured (the chin and crown are taken from EyesLevel)
             PointF middle = new PointF((adp.LeftEyeCenter.X + adp.RightEyeCenter.X) / 2, adp.EyesLevel);
             p.RotateAngle = adp.RotateAngle_FrontView;
             p.RotateRootPoint = middle;
@@ -137,7 +137,6 @@ namespace IdPhotos.Package
             p.OutputSize = spec.Size;
             float headPx = p.FaceBottomLine - p.FaceTopLine;
             double headMm = (double)spec.HeadHeight.ConvertTo(Unit.Mm).Value;
-            double pxPerMm;
             float width, height;
             if (headMm <= 0)
             {
@@ -145,7 +144,6 @@ namespace IdPhotos.Package
                 float aspect = (float)(spec.Size.Width.Value / spec.Size.Height.ConvertTo(spec.Size.Width.Unit).Value);
                 height = Math.Min(photo.Height, photo.Width / aspect);
                 width = height * aspect;
-                pxPerMm = height / (double)spec.Size.Height.ConvertTo(Unit.Mm).Value;
                 PointF centre = headPx > 0 ? new PointF(p.FaceCenterLine, (p.FaceTopLine + p.FaceBottomLine) / 2) : new PointF(photo.Width / 2f, photo.Height / 2f);
                 p.CropFrame = new RectangleF(Math.Max(0, Math.Min(photo.Width - width, centre.X - width / 2)), Math.Max(0, Math.Min(photo.Height - height, centre.Y - height / 2)), width, height);
             }
@@ -155,7 +153,7 @@ namespace IdPhotos.Package
                 {
                     return;
                 }
-                pxPerMm = headPx / headMm;
+                double pxPerMm = headPx / headMm;
                 width = (float)((double)spec.Size.Width.ConvertTo(Unit.Mm).Value * pxPerMm);
                 height = (float)((double)spec.Size.Height.ConvertTo(Unit.Mm).Value * pxPerMm);
                 double topOffsetMm = (double)spec.TopOffset.ConvertTo(Unit.Mm).Value;
@@ -164,17 +162,29 @@ namespace IdPhotos.Package
             }
 
             // the band the eyes line may take: the format's eyes level (from the bottom edge), else a tenth of the frame
-            double eyesFrom = (double)spec.EyesLevel.From.ConvertTo(Unit.Mm).Value, eyesTo = (double)spec.EyesLevel.To.ConvertTo(Unit.Mm).Value;
-            if (eyesTo > eyesFrom)
-            {
-                p.TopEyesLinePos = p.CropFrame.Bottom - (float)(eyesTo * pxPerMm);
-                p.BottomEyesLinePos = p.CropFrame.Bottom - (float)(eyesFrom * pxPerMm);
-            }
-            else
+            if (!this.placeEyesBand(spec))
             {
                 p.TopEyesLinePos = p.EyesLine - height / 20;
                 p.BottomEyesLinePos = p.EyesLine + height / 20;
             }
+        }
+
+        /// <summary>
+        /// The band the eyes line may take, moved with the crop frame: the format's eyes level measured from the
+        /// frame's bottom edge; false (the band left) for a format without one.
+        /// </summary>
+        internal bool placeEyesBand(IdSpecification spec)
+        {
+            IDParams p = this.idParams;
+            double pxPerMm = p.CropFrame.Height / (double)spec.Size.Height.ConvertTo(Unit.Mm).Value;
+            double eyesFrom = (double)spec.EyesLevel.From.ConvertTo(Unit.Mm).Value, eyesTo = (double)spec.EyesLevel.To.ConvertTo(Unit.Mm).Value;
+            if (eyesTo <= eyesFrom)
+            {
+                return false;
+            }
+            p.TopEyesLinePos = p.CropFrame.Bottom - (float)(eyesTo * pxPerMm);
+            p.BottomEyesLinePos = p.CropFrame.Bottom - (float)(eyesFrom * pxPerMm);
+            return true;
         }
 
         /// <summary>Pixel size of the saved photo: the format's pixel size, else its size at its resolution.</summary>

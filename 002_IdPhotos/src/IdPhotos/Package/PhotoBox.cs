@@ -175,14 +175,7 @@ namespace IdPhotos.Package {
             if (this.photoFile == null || this.idSpecification == null || this.CropFrame.IsEmpty) {
                 return;
             }
-            RectangleF crop = this.CropFrame;
-            float pxPerMm = crop.Height / (float)this.idSpecification.Size.Height.ConvertTo(Unit.Mm).Value;
-            float eyesFrom = (float)this.idSpecification.EyesLevel.From.ConvertTo(Unit.Mm).Value;
-            float eyesTo = (float)this.idSpecification.EyesLevel.To.ConvertTo(Unit.Mm).Value;
-            if (eyesTo > eyesFrom) {
-                this.photoFile.TopEyesLinePos = crop.Bottom - eyesTo * pxPerMm;
-                this.photoFile.BottomEyesLinePos = crop.Bottom - eyesFrom * pxPerMm;
-            }
+            this.photoFile.placeEyesBand(this.idSpecification);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -1362,7 +1355,7 @@ namespace IdPhotos.Package {
                 this.photoFile.Dispose();
             }
             this.photoFile = file;
-            // The corrected preview is the new photo's, not the one before.
+            // the corrected preview of the new photo
             this.updatePreviewPhotoObject();
             this.ResetStepCompleteStatus();
             this.Mode = openInMode;
