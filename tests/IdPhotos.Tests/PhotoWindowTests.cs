@@ -25,7 +25,7 @@ namespace IdPhotos.Tests
             return (T)typeof(PhotoChildForm).GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
         }
 
-        private static void Mouse(PhotoBox box, string method, MouseButtons button, int x, int y)
+        private static void Mouse(Control box, string method, MouseButtons button, int x, int y)
         {
             typeof(Control).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic)
                 .Invoke(box, new object[] { new MouseEventArgs(button, 1, x, y, 0) });
@@ -111,8 +111,7 @@ namespace IdPhotos.Tests
 
                 // a plain click (away from the check strip at the thumbnail's left edge)
                 Cursor.Position = new Point(Screen.PrimaryScreen.Bounds.Width - 1, 0);
-                typeof(Control).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic)
-                    .Invoke(items[2], new object[] { new MouseEventArgs(MouseButtons.Left, 1, 30, 30, 0) });
+                Mouse(items[2], "OnMouseDown", MouseButtons.Left, 30, 30);
                 Assert.Equal(group[2], Field<PhotoBox>(form, "photoBox").PhotoFile.FileName);
                 Assert.Same(items[2], strip.FocusedItem);
                 Assert.True(items[2].IsFocused);
