@@ -5,9 +5,6 @@ namespace IdPhotos
 	/// </summary>
 	public enum WindowsFamily
 	{
-		Unknown,
-		PreWindows10,
-		Windows10,
-		Windows11
+		Unknown
 	}
 }

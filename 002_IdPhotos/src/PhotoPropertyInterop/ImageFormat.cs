@@ -5,10 +5,5 @@ namespace PhotoPropertyInterop {
     /// </summary>
     public enum ImageFormat
     {
-        Bmp,
-        Jpeg,
-        Png,
-        Tiff,
-        Gif
     }
 }

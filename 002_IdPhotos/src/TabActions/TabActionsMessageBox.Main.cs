@@ -17,8 +17,7 @@ namespace TabActions
 
         public enum FollowUpOption
         {
-            NewIDPhoto,
-            NextIDPhoto
+            NewIDPhoto
         }
 
         public enum TabActionResult

@@ -5,9 +5,5 @@ namespace MelnoLia.Printer
     /// </summary>
     public class HardwareMargin
     {
-        public int Left { get; set; }
-        public int Top { get; set; }
-        public int Right { get; set; }
-        public int Bottom { get; set; }
     }
 }

@@ -5,7 +5,5 @@ namespace MelnoLia.SDKPrinters.Windows
     /// </summary>
     public enum DevmodeFormat
     {
-        Ansi,
-        Unicode
     }
 }
