@@ -52,68 +52,47 @@ namespace IdPhotos.Tests
             }
         }
 
-        [Fact]
-        public void MainWindowOpensTheStatisticsWindowFromItsLeftBar()
+        /// <summary>
+        /// The main window hangs on the settings' static events for the life of the process,
+        /// so it is built in a domain of its own.
+        /// </summary>
+        private static string inOwnDomain(Func<MainWindowRun, string> call)
         {
-            // The main window hangs on the settings' static events for the life of the process,
-            // so it is built in a domain of its own.
             AppDomain domain = AppDomain.CreateDomain("MainWindow", null, AppDomain.CurrentDomain.SetupInformation);
             try
             {
-                MainWindowRun run = (MainWindowRun)domain.CreateInstanceAndUnwrap(typeof(MainWindowRun).Assembly.FullName, typeof(MainWindowRun).FullName);
-                Assert.Equal(typeof(StatisticsChildForm).FullName, run.ClickLeftBarButton("leftBar_StatsButton"));
+                return call((MainWindowRun)domain.CreateInstanceAndUnwrap(typeof(MainWindowRun).Assembly.FullName, typeof(MainWindowRun).FullName));
             }
             finally
             {
                 AppDomain.Unload(domain);
             }
+        }
+
+        [Fact]
+        public void MainWindowOpensTheStatisticsWindowFromItsLeftBar()
+        {
+            Assert.Equal(typeof(StatisticsChildForm).FullName, inOwnDomain(run => run.ClickLeftBarButton("leftBar_StatsButton")));
         }
 
         [Fact]
         public void MainWindowRunsItsSettingsLoadedHandlerAtStartAndShowsItsName()
         {
-            AppDomain domain = AppDomain.CreateDomain("MainWindow", null, AppDomain.CurrentDomain.SetupInformation);
-            try
-            {
-                MainWindowRun run = (MainWindowRun)domain.CreateInstanceAndUnwrap(typeof(MainWindowRun).Assembly.FullName, typeof(MainWindowRun).FullName);
-                // The handler's last step sets the minimum size; the caption follows the window's title.
-                Assert.Equal("1024x768|IdPhotos|IdPhotos", run.SizeAndCaption());
-            }
-            finally
-            {
-                AppDomain.Unload(domain);
-            }
+            // The handler's last step sets the minimum size; the caption follows the window's title.
+            Assert.Equal("1024x768|IdPhotos|IdPhotos", inOwnDomain(run => run.SizeAndCaption()));
         }
 
         [Fact]
         public void MinimizedToTheTrayTheWindowComesBackFromTheTrayMenu()
         {
-            AppDomain domain = AppDomain.CreateDomain("MainWindow", null, AppDomain.CurrentDomain.SetupInformation);
-            try
-            {
-                MainWindowRun run = (MainWindowRun)domain.CreateInstanceAndUnwrap(typeof(MainWindowRun).Assembly.FullName, typeof(MainWindowRun).FullName);
-                // Hidden with the tray icon (which has an icon to show), then shown again by Open.
-                Assert.Equal("False True True|True", run.MinimizeToTrayAndOpen());
-            }
-            finally
-            {
-                AppDomain.Unload(domain);
-            }
+            // Hidden with the tray icon (which has an icon to show), then shown again by Open.
+            Assert.Equal("False True True|True", inOwnDomain(run => run.MinimizeToTrayAndOpen()));
         }
 
         [Fact]
         public void BackFromTheTrayTheLeftBarOpensThePhotoAndPrintWindowsAgain()
         {
-            AppDomain domain = AppDomain.CreateDomain("MainWindow", null, AppDomain.CurrentDomain.SetupInformation);
-            try
-            {
-                MainWindowRun run = (MainWindowRun)domain.CreateInstanceAndUnwrap(typeof(MainWindowRun).Assembly.FullName, typeof(MainWindowRun).FullName);
-                Assert.Equal("IdPhotos.PhotoChildForm|IdPhotos.PhotoChildForm,IdPhotos.PrintChildForm", run.PhotoThroughTheTray());
-            }
-            finally
-            {
-                AppDomain.Unload(domain);
-            }
+            Assert.Equal("IdPhotos.PhotoChildForm|IdPhotos.PhotoChildForm,IdPhotos.PrintChildForm", inOwnDomain(run => run.PhotoThroughTheTray()));
         }
 
         public class MainWindowRun : MarshalByRefObject

@@ -92,19 +92,8 @@ namespace IdPhotos.Tests
             settings.PhotosRepositoryDays = -1;
             using (var form = Open())
             {
-                bool done = false;
-                var fixing = new System.Threading.Thread(() =>
-                {
-                    while (!done)
-                    {
-                        foreach (Form fix in Application.OpenForms.Cast<Form>().Where(f => f is GdprFixForm).ToList())
-                            fix.BeginInvoke(new Action(() => fix.DialogResult = DialogResult.Yes));
-                        System.Threading.Thread.Sleep(100);
-                    }
-                });
-                fixing.Start();
-                try { typeof(SettingsForm).GetMethod("gdprFix_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { Field<Control>(form, "gdprFixInfo6_lngi"), EventArgs.Empty }); }
-                finally { done = true; fixing.Join(); }
+                AnsweringNo(() => typeof(SettingsForm).GetMethod("gdprFix_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { Field<Control>(form, "gdprFixInfo6_lngi"), EventArgs.Empty }),
+                    "GdprFixForm", DialogResult.Yes);
                 Assert.Equal(30, settings.PhotosRepositoryDays);
                 Assert.Equal(30m, Field<DevExpress.XtraEditors.SpinEdit>(form, "gdprRepositoryDaysEdit").Value);
                 Assert.Equal(HelperClasses.GDPRManger.RiskType.Safe, HelperClasses.GDPRManger.Instance.Risk(HelperClasses.GDPRManger.PropType.InRepositoryDays));
@@ -225,13 +214,7 @@ namespace IdPhotos.Tests
                 form.GetType().GetMethod("stats_Clear_SimpleButton_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
                 Assert.Equal("1", Field<Label>(form, "stats_RecordsTextValue").Text);
             }
-            using (var connection = new System.Data.SQLite.SQLiteConnection("Data Source=" + StatisticsStorage.StatisticsDb.GetDatabasePath()))
-            {
-                connection.Open();
-                var command = connection.CreateCommand();
-                command.CommandText = "select group_concat(CustomerName) from Orders";
-                Assert.Equal("Baker", command.ExecuteScalar());
-            }
+            Assert.Equal("Baker", StatisticsStorage.StatisticsDb.GetOrdersInRange(DateTime.Today.AddDays(-30), DateTime.Now.AddMinutes(1)).Single().CustomerName);
             StatisticsStorage.StatisticsDb.ResetInitialized();
         }
 
@@ -248,16 +231,16 @@ namespace IdPhotos.Tests
             Assert.Equal(1, Settings.Default.EyeFiAction);
         }
 
-        /// <summary>Runs the action while every message box it shows is answered No.</summary>
-        internal static void AnsweringNo(Action action)
+        /// <summary>Runs the action while every message box (or window of the type named) it shows is answered No (or the answer given).</summary>
+        internal static void AnsweringNo(Action action, string window = "MessageBoxForm", DialogResult answer = DialogResult.No)
         {
             bool done = false;
             var answering = new System.Threading.Thread(() =>
             {
                 while (!done)
                 {
-                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
-                        box.BeginInvoke(new Action(() => box.DialogResult = DialogResult.No));
+                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == window).ToList())
+                        box.BeginInvoke(new Action(() => box.DialogResult = answer));
                     System.Threading.Thread.Sleep(200);
                 }
             });

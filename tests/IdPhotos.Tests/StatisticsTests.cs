@@ -88,6 +88,7 @@ namespace IdPhotos.Tests
             StatisticsDb.InsertOrder(day.AddHours(9), "Anderson", 2, 1, "Passport", StatisticsDb.OrderTypes.Prints, null, "Printer A", "10x15");
             StatisticsDb.InsertOrder(day.AddHours(15), "Baker", 1, 3, "Visa", StatisticsDb.OrderTypes.Prints, null, "Printer A", "10x15");
             StatisticsDb.InsertOrder(day.AddDays(1), "Clark", 1, 4, "ID card", StatisticsDb.OrderTypes.Export);
+            StatisticsDb.InsertOrder(day.AddHours(10), "Dixon", 1, 1, "Disc", StatisticsDb.OrderTypes.Burn);
 
             MelnoLia.Lng.Initialize(Documents.ProgramMode.BrandName, AppDomain.CurrentDomain.BaseDirectory, new MelnoLia.LngResourceItem[0]);
             MelnoLia.Lng.SetCurrent("en-US");
@@ -103,6 +104,15 @@ namespace IdPhotos.Tests
                 Assert.Equal(Enumerable.Range(-6, 7).Select(d => DateTime.Today.AddDays(d)), days.Select(d => d.ArgumentDate));
                 Assert.Equal(5, days.Single(d => d.ArgumentDate == day).Amount);
                 Assert.Equal(0, days.Where(d => d.ArgumentDate != day).Sum(d => d.Amount));
+
+                // Exports only: the burn leaves the burns grid, though the daily grouping stays.
+                var burns = Field<System.Windows.Forms.BindingSource>(window, "burnsBindingSource");
+                Assert.Equal(1, burns.Count);
+                Field<DevExpress.XtraEditors.CheckEdit>(window, "exportCheckEdit").Checked = true;
+                Assert.Equal(0, burns.Count);
+                Assert.Equal(1, Field<System.Windows.Forms.BindingSource>(window, "exportsBindingSource").Count);
+                Field<DevExpress.XtraEditors.CheckEdit>(window, "exportCheckEdit").Checked = false;
+                Assert.Equal(1, burns.Count);
             }
         }
 
@@ -188,31 +198,6 @@ namespace IdPhotos.Tests
             finally
             {
                 System.Threading.Thread.CurrentThread.CurrentCulture = culture;
-            }
-        }
-
-        [Fact]
-        public void OrderTypeBoxesFilterTheGridsAlsoWhenTheGroupingStays()
-        {
-            StatisticsDb.InsertOrder(DateTime.Today.AddDays(-1).AddHours(9), "Anderson", 1, 1, "Passport", StatisticsDb.OrderTypes.Export);
-            StatisticsDb.InsertOrder(DateTime.Today.AddDays(-1).AddHours(10), "Baker", 1, 1, "Disc", StatisticsDb.OrderTypes.Burn);
-            MelnoLia.Lng.Initialize(Documents.ProgramMode.BrandName, AppDomain.CurrentDomain.BaseDirectory, new MelnoLia.LngResourceItem[0]);
-            MelnoLia.Lng.SetCurrent("en-US");
-            using (var window = new StatisticsChildForm())
-            {
-                window.LanguageChanged();
-                window.Initialize();
-                Field<DateFilterControl>(window, "dateFilterControl").SelectFilter(DateFilterTypes.PeriodLast7Days);
-                Field<DevExpress.XtraEditors.ComboBoxEdit>(window, "agregationComboBoxEdit").SelectedIndex = 1;
-                var burns = Field<System.Windows.Forms.BindingSource>(window, "burnsBindingSource");
-                Assert.Equal(1, burns.Count);
-
-                // Exports only: the burn leaves the burns grid, though the daily grouping stays.
-                Field<DevExpress.XtraEditors.CheckEdit>(window, "exportCheckEdit").Checked = true;
-                Assert.Equal(0, burns.Count);
-                Assert.Equal(1, Field<System.Windows.Forms.BindingSource>(window, "exportsBindingSource").Count);
-                Field<DevExpress.XtraEditors.CheckEdit>(window, "exportCheckEdit").Checked = false;
-                Assert.Equal(1, burns.Count);
             }
         }
 

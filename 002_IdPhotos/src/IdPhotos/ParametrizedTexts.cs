@@ -58,29 +58,28 @@ namespace IdPhotos
             DateTime now = DateTime.Now;
             foreach (int style in new[] { 0, 1, 2 })
             {
-                Func<string, string> tag = t => style == 0 ? t : (style == 1 ? t.ToUpper() : t.ToLower());
                 Func<string, string> text = t => t == null || style == 0 ? t : (style == 1 ? t.ToUpper() : t.ToLower());
-                Replace(sb, tag("<FileName>"), text(srcFileName));
-                Replace(sb, tag("<CustomerName>"), text(customerName));
-                Replace(sb, tag("<IDPhotoType>"), text(idPhotoType));
-                Replace(sb, tag("<IDPhotoSize>"), idPhotoSize);
-                Replace(sb, tag("<OutputSize>"), outputSize);
-                Replace(sb, tag("<PageSize>"), outputSize);
+                Replace(sb, text("<FileName>"), text(srcFileName));
+                Replace(sb, text("<CustomerName>"), text(customerName));
+                Replace(sb, text("<IDPhotoType>"), text(idPhotoType));
+                Replace(sb, text("<IDPhotoSize>"), idPhotoSize);
+                Replace(sb, text("<OutputSize>"), outputSize);
+                Replace(sb, text("<PageSize>"), outputSize);
                 // The settings' keyword labels name the country and quantity IDPhotoCountry and OutputQuantity.
-                Replace(sb, tag("<IDPhotoCountry>"), idPhotoCountry);
-                Replace(sb, tag("<Country>"), idPhotoCountry);
-                Replace(sb, tag("<OutputQuantity>"), quantity);
-                Replace(sb, tag("<Quantity>"), quantity);
-                Replace(sb, tag("<UserComment>"), text(userComment));
-                Replace(sb, tag("<PhotoCode>"), userComment);
-                Replace(sb, tag("<CurrentDate>"), now.ToShortDateString());
-                Replace(sb, tag("<CurrentDate+1m>"), now.AddMonths(1).ToShortDateString());
-                Replace(sb, tag("<CurrentDate+6m>"), now.AddMonths(6).ToShortDateString());
-                Replace(sb, tag("<AutoFileName>"), now.ToString("yyMMddHHmmss"));
-                Replace(sb, tag("<DD>"), now.ToString("dd"));
-                Replace(sb, tag("<MM>"), now.ToString("MM"));
-                Replace(sb, tag("<YY>"), now.ToString("yy"));
-                Replace(sb, tag("<YYYY>"), now.ToString("yyyy"));
+                Replace(sb, text("<IDPhotoCountry>"), idPhotoCountry);
+                Replace(sb, text("<Country>"), idPhotoCountry);
+                Replace(sb, text("<OutputQuantity>"), quantity);
+                Replace(sb, text("<Quantity>"), quantity);
+                Replace(sb, text("<UserComment>"), text(userComment));
+                Replace(sb, text("<PhotoCode>"), userComment);
+                Replace(sb, text("<CurrentDate>"), now.ToShortDateString());
+                Replace(sb, text("<CurrentDate+1m>"), now.AddMonths(1).ToShortDateString());
+                Replace(sb, text("<CurrentDate+6m>"), now.AddMonths(6).ToShortDateString());
+                Replace(sb, text("<AutoFileName>"), now.ToString("yyMMddHHmmss"));
+                Replace(sb, text("<DD>"), now.ToString("dd"));
+                Replace(sb, text("<MM>"), now.ToString("MM"));
+                Replace(sb, text("<YY>"), now.ToString("yy"));
+                Replace(sb, text("<YYYY>"), now.ToString("yyyy"));
             }
             return sb.ToString().TrimEnd(' ', '-', '_');
         }

@@ -192,8 +192,7 @@ namespace IdPhotos
 		{
 			// The form is disposed when the using block ends. GlobalsConfig is written to disk
 			// only when the dialog returns OK.
-			bool admin = Settings.Default.UsePasswordForSettings == 2;
-			if ((PasswordGate.IsPasswordRequiredForSettings() || admin) && !PasswordGate.IsAccessGranted(admin))
+			if (!PasswordGate.IsAccessGrantedFor(Settings.Default.UsePasswordForSettings))
 				return DialogResult.Cancel;
 
 			using (var form = new SettingsForm())
@@ -1029,7 +1028,7 @@ namespace IdPhotos
 			// The pages show the default values; OK saves them, Cancel keeps the settings as they were.
 			// The password choices and the GDPR page keep the stored ones.
 			// The values are put back by hand: a Reload would run the main window's SettingsLoaded
-			// set-up again (it brought its message panels over an open photo window).
+			// set-up again.
 			Settings settings = Settings.Default;
 			var stored = new System.Collections.Generic.Dictionary<string, object>();
 			foreach (System.Configuration.SettingsProperty property in settings.Properties)
