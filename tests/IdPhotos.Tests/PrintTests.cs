@@ -80,6 +80,12 @@ namespace IdPhotos.Tests
                     // The window's Print button.
                     typeof(PrintChildForm).GetMethod("whatToDoQuestion", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
                         .Invoke(printWindow, new object[] { TabActionsMessageBox.Operation.spPrintButton });
+                    // The photo list's Delete takes the photo selected in it off the page.
+                    var flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+                    var list = (PicRepositoryList)typeof(PrintChildForm).GetField("picRepositoryList", flags).GetValue(printWindow);
+                    list.PicturesListBox.SelectedIndex = 0;
+                    typeof(PicRepositoryList).GetMethod("deleteButton_Click", flags).Invoke(list, new object[] { null, EventArgs.Empty });
+                    Assert.Empty(((PagesViewer)typeof(PrintChildForm).GetField("pagesViewer", flags).GetValue(printWindow)).ngSelected.Outputer.Photos);
                     // Once the photo window is closed, Print has no prepared photo (its message is answered).
                     photoWindow.Dispose();
                     SettingsDialogTests.AnsweringNo(() => typeof(PrintChildForm).GetMethod("whatToDoQuestion", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)

@@ -153,7 +153,8 @@ namespace IdPhotos
         public IDPhotoFile GetSelectedItem()
         {
             // Callers must handle a null result when nothing is selected.
-            return null;
+            int index = PicturesListBox.SelectedIndex;
+            return index >= 0 && index < files.Count ? files[index] : null;
         }
 
         /// <summary>
@@ -224,6 +225,9 @@ namespace IdPhotos
 
         private void deleteButton_Click(object sender, EventArgs e)
         {
+            IDPhotoFile file = GetSelectedItem();
+            if (file != null)
+                DeleteItem?.Invoke(file);
         }
 
         private void PicturesListBox_Enter(object sender, EventArgs e)
@@ -381,6 +385,12 @@ namespace IdPhotos
             this.PicturesListBox.Dock = DockStyle.Fill;
             this.PicturesListBox.MouseDoubleClick += this.PicturesListBox_MouseDoubleClick;
             this.Controls.Add(this.PicturesListBox);
+            this.deleteButton = new MelnoLia.ExDevExpressControls.ExSimpleButton();
+            this.deleteButton.Dock = DockStyle.Bottom;
+            this.deleteButton.Size = new Size(75, 30);
+            this.deleteButton.Text = "Delete";
+            this.deleteButton.Click += this.deleteButton_Click;
+            this.Controls.Add(this.deleteButton);
         }
 
         private MelnoLia.ExDevExpressControls.ExSimpleButton cropButton, colorButton, openButton, deleteButton;
