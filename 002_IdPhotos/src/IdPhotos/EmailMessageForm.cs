@@ -57,6 +57,7 @@ namespace IdPhotos
       setUIColors();
 
       SendToBcc = defBcc;
+      CustomerName = customerName;
       emailTemplateMemoEdit.Text = FormatMessage(); //formatowanie wiadomosci na podstawie szablonu
     }
 
