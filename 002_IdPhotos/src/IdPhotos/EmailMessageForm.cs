@@ -296,6 +296,7 @@ namespace IdPhotos
       subjectLabel.Text = "Subject:";
       subjectTextBox.Location = new Point(110, 116);
       subjectTextBox.Size = new Size(420, 20);
+      subjectTextBox.Text = Properties.Settings.Default.emailDefSubjectLine;
 
       dividePanel.Location = new Point(12, 145);
       dividePanel.Size = new Size(518, 1);
@@ -304,6 +305,7 @@ namespace IdPhotos
       messageLabel.Text = "Message:";
       emailTemplateMemoEdit.Location = new Point(12, 175);
       emailTemplateMemoEdit.Size = new Size(518, 250);
+      emailTemplateMemoEdit.Text = (Properties.Settings.Default.emailTemplate ?? "").Replace("<br />", "\r\n").Replace("<br/>", "\r\n");
 
       virtualKeyboardButton.Location = new Point(12, 437);
       virtualKeyboardButton.Size = new Size(40, 30);

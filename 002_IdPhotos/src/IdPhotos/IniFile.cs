@@ -5,8 +5,8 @@ using System.IO;
 namespace IdPhotos
 {
 	/// <summary>
-	/// [section] key=value file; keys it lacks take the program's defaults (the e-mail template macros and the
-	/// output file name parts).
+	/// [section] key=value file; keys it lacks take the program's defaults (the e-mail template macros, named as
+	/// the settings page's keywords, and the output file name parts).
 	/// </summary>
 	public class IniFile
 	{
@@ -17,8 +17,8 @@ namespace IdPhotos
 			{ "EMAIL_MESSAGE_MACROS/FILE_OUT_NAME_MACRO", "%FILES%" }, { "EMAIL_MESSAGE_MACROS/FILE_OUT_NAME_MACRO_INDENTED", "%FILES_INDENTED%" },
 			{ "EMAIL_MESSAGE_MACROS/FILE_OUT_NAME_MACRO_0", "%FILE0%" }, { "EMAIL_MESSAGE_MACROS/FILE_OUT_NAME_MACRO_1", "%FILE1%" },
 			{ "EMAIL_MESSAGE_MACROS/FILE_OUT_NAME_MACRO_2", "%FILE2%" }, { "EMAIL_MESSAGE_MACROS/FILE_OUT_NAME_MACRO_3", "%FILE3%" },
-			{ "EMAIL_MESSAGE_MACROS/FILE_OUT_NAME_MACRO_4", "%FILE4%" }, { "EMAIL_MESSAGE_MACROS/FILE_NAME_MACRO", "%DOCUMENT%" },
-			{ "EMAIL_MESSAGE_MACROS/CUSTOMER_NAME_MACRO", "%CUSTOMER%" }, { "EMAIL_MESSAGE_MACROS/CUSTOMER_NAME", "%NAME%" },
+			{ "EMAIL_MESSAGE_MACROS/FILE_OUT_NAME_MACRO_4", "%FILE4%" }, { "EMAIL_MESSAGE_MACROS/FILE_NAME_MACRO", "%IDPhotoType%" },
+			{ "EMAIL_MESSAGE_MACROS/CUSTOMER_NAME_MACRO", "%CUSTOMER%" }, { "EMAIL_MESSAGE_MACROS/CUSTOMER_NAME", "%CustomerName%" },
 			{ "LIVEUPDATE/url_desc", "" }
 		};
 
