@@ -4,6 +4,9 @@ namespace IdPhotos.Documents;
 
 using System;
 using System.Runtime.CompilerServices;
+using MelnoLia.Imaging;
+using MelnoLia.Units;
+using LengthUnit = MelnoLia.Units.Unit;
 
 /// <summary>
 /// This class provides all dimensional and other parameters for different types of documents.
@@ -19,7 +22,10 @@ public partial class IdSpecification : IComparable<IdSpecification>
     /// </returns>
     [MethodImpl(MethodImplOptions.NoInlining)]
     [IdSpecMethodAttribute(ProgramModes.DokumentyFamily)]
-    internal static IdSpecification Dok_Create_PL_NadanieObywatelstwa() { return null!; }
+    internal static IdSpecification Dok_Create_PL_NadanieObywatelstwa()
+    {
+        return base_PL_BiometricGovStandard("PL_NADANIE_OBYWATELSTWA", PTLang.GetText("PolishNadanieObywatelstwa"), DocumentType.Other);
+    }
 
     /// <summary>
     /// Creates instance of Driving Licence 2016 specification.
@@ -29,7 +35,10 @@ public partial class IdSpecification : IComparable<IdSpecification>
     /// </returns>
     [MethodImpl(MethodImplOptions.NoInlining)]
     [IdSpecMethodAttribute(ProgramModes.DokumentyFamily)]
-    internal static IdSpecification Dok_Create_PL_DrivingLicence2016() { return null!; }
+    internal static IdSpecification Dok_Create_PL_DrivingLicence2016()
+    {
+        return base_PL_BiometricGovStandard("PL_DRIVINGLICENCE", PTLang.GetText("PolishDrivingLicence2016"), DocumentType.IDCard);
+    }
 
     /// <summary>
     /// Creates instance of Temporary Residence and Work Permit for Foreigner by an Authority of the Republic of Poland.
@@ -39,7 +48,10 @@ public partial class IdSpecification : IComparable<IdSpecification>
     /// </returns>
     [MethodImpl(MethodImplOptions.NoInlining)]
     [IdSpecMethodAttribute(ProgramModes.All)]
-    internal static IdSpecification Dok_Create_PL_TemporaryResidenceAndWorkPermit() { return null!; }
+    internal static IdSpecification Dok_Create_PL_TemporaryResidenceAndWorkPermit()
+    {
+        return base_PL_BiometricGovStandard("PL_TEMPORARY_RESIDENCE_AND_WORK_PERMIT", PTLang.GetText("PolishTemporaryResidenceAndWorkPermit"), DocumentType.IDCard);
+    }
 
     /// <summary>
     /// Creates instance of Permanent Residence Permit for Foreigner by an Authority of the Republic of Poland.
@@ -49,7 +61,10 @@ public partial class IdSpecification : IComparable<IdSpecification>
     /// </returns>
     [MethodImpl(MethodImplOptions.NoInlining)]
     [IdSpecMethodAttribute(ProgramModes.All)]
-    internal static IdSpecification Dok_Create_PL_PermanentResidencePermit() { return null!; }
+    internal static IdSpecification Dok_Create_PL_PermanentResidencePermit()
+    {
+        return base_PL_BiometricGovStandard("PL_PERMANENT_RESIDENCE_PERMIT", PTLang.GetText("PolishPermanentResidencePermit"), DocumentType.IDCard);
+    }
 
     /// <summary>
     /// Creates Driver's Qualification Card specification instance
@@ -60,7 +75,10 @@ public partial class IdSpecification : IComparable<IdSpecification>
     /// </returns>
     [MethodImpl(MethodImplOptions.NoInlining)]
     [IdSpecMethodAttribute(ProgramModes.DokumentyFamily)]
-    internal static IdSpecification Dok_Create_PL_KartaKwalifikacjiKierowcy_35x45() { return null!; }
+    internal static IdSpecification Dok_Create_PL_KartaKwalifikacjiKierowcy_35x45()
+    {
+        return base_PL_BiometricGovStandard("PL_KARTA_KWALIFIKACJI_KIEROWCY_35x45", PTLang.GetText("PolishKartaKwalifikacjiKierowcy"), DocumentType.IDCard);
+    }
 
     /// <summary>
     /// Creates instance of Digital Driving Licence 2016 specification.
@@ -70,7 +88,10 @@ public partial class IdSpecification : IComparable<IdSpecification>
     /// </returns>
     [MethodImpl(MethodImplOptions.NoInlining)]
     [IdSpecMethodAttribute(ProgramModes.DokumentyFamily)]
-    internal static IdSpecification Dok_Create_PL_DigitalDrivingLicence2016() { return null!; }
+    internal static IdSpecification Dok_Create_PL_DigitalDrivingLicence2016()
+    {
+        return base_PL_BiometricGovStandardDigital("PL_DIGITAL_DRIVINGLICENCE", PTLang.GetText("PolishDigitalDrivingLicence2016"), DocumentType.IDCard);
+    }
 
     /// <summary>
     /// Creates instance of International Driving Licence specification
@@ -81,7 +102,10 @@ public partial class IdSpecification : IComparable<IdSpecification>
     /// </returns>
     [MethodImpl(MethodImplOptions.NoInlining)]
     [IdSpecMethodAttribute(ProgramModes.DokumentyFamily)]
-    internal static IdSpecification Dok_Create_PL_InternationalDrivingLicence() { return null!; }
+    internal static IdSpecification Dok_Create_PL_InternationalDrivingLicence()
+    {
+        return base_PL_BiometricGovStandard("PL_INTERNATIONAL_DRIVINGLICENCE", PTLang.GetText("PolishInternationalDrivingLicence"), DocumentType.IDCard);
+    }
 
     /// <summary>
     /// Creates instance of Taxi Drivers ID specification
@@ -92,7 +116,10 @@ public partial class IdSpecification : IComparable<IdSpecification>
     /// </returns>
     [MethodImpl(MethodImplOptions.NoInlining)]
     [IdSpecMethodAttribute(ProgramModes.DokumentyFamily)]
-    internal static IdSpecification Dok_Create_PL_ID_Kierowcy_Taxi_35x45() { return null!; }
+    internal static IdSpecification Dok_Create_PL_ID_Kierowcy_Taxi_35x45()
+    {
+        return base_PL_BiometricGovStandard("PL_ID_KIEROWCY_TAXI_35x45", PTLang.GetText("PolishIDKierowcyTaxi"), DocumentType.IDCard);
+    }
 
     /// <summary>
     /// Creates instance of ADR instructor's, driver's and inspector's Certificate specification.
@@ -102,7 +129,10 @@ public partial class IdSpecification : IComparable<IdSpecification>
     /// </returns>
     [MethodImpl(MethodImplOptions.NoInlining)]
     [IdSpecMethodAttribute(ProgramModes.DokumentyFamily)]
-    internal static IdSpecification Dok_Create_PL_ADRCertificate() { return null!; }
+    internal static IdSpecification Dok_Create_PL_ADRCertificate()
+    {
+        return base_PL_BiometricGovStandard("PL_ADR_CERTIFICATE", PTLang.GetText("PolishADRCertificate"), DocumentType.IDCard);
+    }
 
     /// <summary>
     /// Creates instance of Work Permit specification.
@@ -112,7 +142,10 @@ public partial class IdSpecification : IComparable<IdSpecification>
     /// </returns>
     [MethodImpl(MethodImplOptions.NoInlining)]
     [IdSpecMethodAttribute(ProgramModes.DokumentyFamily)]
-    internal static IdSpecification Dok_Create_PL_WorkLicence() { return null!; }
+    internal static IdSpecification Dok_Create_PL_WorkLicence()
+    {
+        return base_PL_BiometricGovStandard("PL_WORK_LICENCE", PTLang.GetText("PolishWorkLicence"), DocumentType.Other);
+    }
 
     /// <summary>
     /// Creates Military ID specification instance as described on
@@ -123,7 +156,10 @@ public partial class IdSpecification : IComparable<IdSpecification>
     /// </returns>
     [MethodImpl(MethodImplOptions.NoInlining)]
     [IdSpecMethodAttribute(ProgramModes.DokumentyFamily)]
-    internal static IdSpecification Dok_Create_PL_KsiazeczkaWojskowa() { return null!; }
+    internal static IdSpecification Dok_Create_PL_KsiazeczkaWojskowa()
+    {
+        return base_PL_BiometricGovStandard("PL_KSIAZECZKA_WOJSKOWA", PTLang.GetText("PolishKsiazeczkaWojskowa"), DocumentType.IDCard);
+    }
 
     /// <summary>
     /// Creates specification instance of 35 x 45 mm Military ID.
@@ -133,7 +169,10 @@ public partial class IdSpecification : IComparable<IdSpecification>
     /// </returns>
     [MethodImpl(MethodImplOptions.NoInlining)]
     [IdSpecMethodAttribute(ProgramModes.DokumentyFamily)]
-    internal static IdSpecification Dok_Create_PL_KsiazeczkaWojskowa_35x45() { return null!; }
+    internal static IdSpecification Dok_Create_PL_KsiazeczkaWojskowa_35x45()
+    {
+        return base_PL_BiometricGovStandard("PL_KSIAZECZKA_WOJSKOWA_35x45", PTLang.GetText("PolishKsiazeczkaWojskowa"), DocumentType.IDCard);
+    }
 
     /// <summary>
     /// Creates instance of 492 x 633 specification.
@@ -143,7 +182,10 @@ public partial class IdSpecification : IComparable<IdSpecification>
     /// </returns>
     [MethodImpl(MethodImplOptions.NoInlining)]
     [IdSpecMethodAttribute(ProgramModes.DokumentyFamily)]
-    internal static IdSpecification Dok_Create_PL_KsiazeczkaWojskowa_492x633() { return null!; }
+    internal static IdSpecification Dok_Create_PL_KsiazeczkaWojskowa_492x633()
+    {
+        return base_PL_BiometricGovStandardDigital("PL_KSIAZECZKA_WOJSKOWA_492x633", PTLang.GetText("PolishKsiazeczkaWojskowa"), DocumentType.IDCard);
+    }
 
     /// <summary>
     /// Creates instance of Poznan Army Non-commissioned Officer's Legitimation specification.
@@ -153,7 +195,10 @@ public partial class IdSpecification : IComparable<IdSpecification>
     /// </returns>
     [MethodImpl(MethodImplOptions.NoInlining)]
     [IdSpecMethodAttribute(ProgramModes.DokumentyFamily)]
-    internal static IdSpecification Dok_Create_PL_LegitPodoficerskaWojskLadPoznan_40x50() { return null!; }
+    internal static IdSpecification Dok_Create_PL_LegitPodoficerskaWojskLadPoznan_40x50()
+    {
+        return base_PL_PassDowLike("PL_LEGIT_PODOFICERSKA_WOJSK_LAD_POZNAN_40x50", new UnitSize(40, 50, LengthUnit.Millimeter), PTLang.GetText("PolishLegitPodoficerskaWojskLadPoznan"), DocumentType.IDCard);
+    }
 
     /// <summary>
     /// Creates instance of Professional Soldier's Legitimation specification.
@@ -163,7 +208,10 @@ public partial class IdSpecification : IComparable<IdSpecification>
     /// </returns>
     [MethodImpl(MethodImplOptions.NoInlining)]
     [IdSpecMethodAttribute(ProgramModes.DokumentyFamily)]
-    internal static IdSpecification Dok_Create_PL_LegZolniezaZawodowego_35x45() { return null!; }
+    internal static IdSpecification Dok_Create_PL_LegZolniezaZawodowego_35x45()
+    {
+        return base_PL_BiometricGovStandard("PL_LEG_ZOLNIEZA_ZAWODOWEGO_35x45", PTLang.GetText("PolishLegZolniezaZawodowego"), DocumentType.IDCard);
+    }
 
     /// <summary>
     /// Creates instance of Security Guard Authority Legitimation specification.
@@ -173,7 +221,10 @@ public partial class IdSpecification : IComparable<IdSpecification>
     /// </returns>
     [MethodImpl(MethodImplOptions.NoInlining)]
     [IdSpecMethodAttribute(ProgramModes.DokumentyFamily)]
-    internal static IdSpecification Dok_Create_PL_LegitPułkuOchrony() { return null!; }
+    internal static IdSpecification Dok_Create_PL_LegitPułkuOchrony()
+    {
+        return base_PL_BiometricGovStandard("PL_LEGIT_PULKU_OCHRONY", PTLang.GetText("PolishLegitPulkuOchrony"), DocumentType.IDCard);
+    }
 
     /// <summary>
     /// Creates instance of 492 x 633 specification.
@@ -183,7 +234,10 @@ public partial class IdSpecification : IComparable<IdSpecification>
     /// </returns>
     [MethodImpl(MethodImplOptions.NoInlining)]
     [IdSpecMethodAttribute(ProgramModes.DokumentyFamily)]
-    internal static IdSpecification Dok_Create_PL_LegZolniezaZawodowegoDigital_492x633() { return null!; }
+    internal static IdSpecification Dok_Create_PL_LegZolniezaZawodowegoDigital_492x633()
+    {
+        return base_PL_BiometricGovStandardDigital("PL_LEG_ZOLNIEZA_ZAWODOWEGO_DIGITAL_492x633", PTLang.GetText("PolishLegZolniezaZawodowegoDigital"), DocumentType.IDCard);
+    }
 
     /// <summary>
     /// Creates instance of the ZW_AnkietaKwalifikacyjna 35 x 40 specification, listed under the
@@ -191,7 +245,10 @@ public partial class IdSpecification : IComparable<IdSpecification>
     /// </summary>
     [MethodImpl(MethodImplOptions.NoInlining)]
     [IdSpecMethodAttribute(ProgramModes.DokumentyFamily)]
-    internal static IdSpecification Dok_Create_PL_ZW_AnkietaKwalifikacyjna_35x40() { return null!; }
+    internal static IdSpecification Dok_Create_PL_ZW_AnkietaKwalifikacyjna_35x40()
+    {
+        return base_PL_PassDowLike("PL_ZW_ANKIETA_KWALIFIKACYJNA_35x40", new UnitSize(35, 40, LengthUnit.Millimeter), PTLang.GetText("PolishZWAnkietaKwalifikacyjna"), DocumentType.Other);
+    }
 
     /// <summary>
     /// Creates Retired Military ID specification instance as described on
@@ -202,7 +259,10 @@ public partial class IdSpecification : IComparable<IdSpecification>
     /// </returns>
     [MethodImpl(MethodImplOptions.NoInlining)]
     [IdSpecMethodAttribute(ProgramModes.DokumentyFamily)]
-    internal static IdSpecification Dok_Create_PL_RetiredMilitaryID() { return null!; }
+    internal static IdSpecification Dok_Create_PL_RetiredMilitaryID()
+    {
+        return base_PL_BiometricGovStandard("PL_RETIRED_MILITARYID", PTLang.GetText("PolishRetiredMilitaryID"), DocumentType.IDCard);
+    }
 
     /// <summary>
     /// Creates specification instance of 35 x 45 mm Forest Service's Legitimation.
@@ -212,7 +272,10 @@ public partial class IdSpecification : IComparable<IdSpecification>
     /// </returns>
     [MethodImpl(MethodImplOptions.NoInlining)]
     [IdSpecMethodAttribute(ProgramModes.DokumentyFamily)]
-    internal static IdSpecification Dok_Create_PL_SluzbaLesna_35x45() { return null!; }
+    internal static IdSpecification Dok_Create_PL_SluzbaLesna_35x45()
+    {
+        return base_PL_BiometricGovStandard("PL_SLUZBA_LESNA_35x45", PTLang.GetText("PolishSluzbaLesna"), DocumentType.IDCard);
+    }
 
     /// <summary>
     /// Creates instance of 26 x 32 specification.
@@ -222,7 +285,10 @@ public partial class IdSpecification : IComparable<IdSpecification>
     /// </returns>
     [MethodImpl(MethodImplOptions.NoInlining)]
     [IdSpecMethodAttribute(ProgramModes.DokumentyFamily)]
-    internal static IdSpecification Dok_Create_PL_StrazLesna_26x32() { return null!; }
+    internal static IdSpecification Dok_Create_PL_StrazLesna_26x32()
+    {
+        return base_PL_PassDowLike("PL_STRAZ_LESNA_26x32", new UnitSize(26, 32, LengthUnit.Millimeter), PTLang.GetText("PolishStrazLesna"), DocumentType.IDCard);
+    }
 
     /// <summary>
     /// Creates instance of 307 x 378 specification.
@@ -232,7 +298,10 @@ public partial class IdSpecification : IComparable<IdSpecification>
     /// </returns>
     [MethodImpl(MethodImplOptions.NoInlining)]
     [IdSpecMethodAttribute(ProgramModes.DokumentyFamily)]
-    internal static IdSpecification Dok_Create_PL_StrazLesna_307x378() { return null!; }
+    internal static IdSpecification Dok_Create_PL_StrazLesna_307x378()
+    {
+        return base_PL_PassDowLikeDigital("PL_STRAZ_LESNA_307x378", new UnitSize(307, 378, LengthUnit.Pixel), PTLang.GetText("PolishStrazLesna"), DocumentType.IDCard, JpegSize.NoLimit);
+    }
 
     /// <summary>
     /// Creates Worker ID specification instance as described on 
@@ -243,7 +312,10 @@ public partial class IdSpecification : IComparable<IdSpecification>
     /// </returns>
     [MethodImpl(MethodImplOptions.NoInlining)]
     [IdSpecMethodAttribute(ProgramModes.DokumentyFamily)]
-    internal static IdSpecification Dok_Create_PL_WorkerID() { return null!; }
+    internal static IdSpecification Dok_Create_PL_WorkerID()
+    {
+        return base_PL_BiometricGovStandard("PL_WORKERID", PTLang.GetText("PolishWorkerID"), DocumentType.IDCard);
+    }
 
     /// <summary>
     /// Creates specification instance of 35 x 45 mm MSWiA Legitimation.
@@ -253,7 +325,10 @@ public partial class IdSpecification : IComparable<IdSpecification>
     /// </returns>
     [MethodImpl(MethodImplOptions.NoInlining)]
     [IdSpecMethodAttribute(ProgramModes.DokumentyFamily)]
-    internal static IdSpecification IdP_Create_PL_LegitSpecMSWiA_35x45() { return null!; }
+    internal static IdSpecification IdP_Create_PL_LegitSpecMSWiA_35x45()
+    {
+        return base_PL_BiometricGovStandard("PL_LEGIT_SPEC_MSWIA_35x45", PTLang.GetText("PolishLegitSpecMSWiA"), DocumentType.IDCard);
+    }
 
     /// <summary>
     /// Creates instance of victim's ID specification.
@@ -263,7 +338,10 @@ public partial class IdSpecification : IComparable<IdSpecification>
     /// </returns>
     [MethodImpl(MethodImplOptions.NoInlining)]
     [IdSpecMethodAttribute(ProgramModes.DokumentyFamily)]
-    internal static IdSpecification Dok_Create_PL_LegitOfVictim_30x35() { return null!; }
+    internal static IdSpecification Dok_Create_PL_LegitOfVictim_30x35()
+    {
+        return base_PL_PassDowLike("PL_LEGIT_OF_VICTIM_30x35", new UnitSize(30, 35, LengthUnit.Millimeter), PTLang.GetText("PolishLegitOfVictim"), DocumentType.IDCard);
+    }
 
     /// <summary>
     /// Creates instance of Nurse ID 24 x 28 specification.
@@ -273,7 +351,10 @@ public partial class IdSpecification : IComparable<IdSpecification>
     /// </returns>
     [MethodImpl(MethodImplOptions.NoInlining)]
     [IdSpecMethodAttribute(ProgramModes.DokumentyFamily)]
-    internal static IdSpecification Dok_Create_PL_NurseID_24x28() { return null!; }
+    internal static IdSpecification Dok_Create_PL_NurseID_24x28()
+    {
+        return base_PL_NurseID(24, 28);
+    }
     /// <summary>
     /// Creates instance of Nurse ID 25 x 30 specification.
     /// </summary>
@@ -282,7 +363,10 @@ public partial class IdSpecification : IComparable<IdSpecification>
     /// </returns>
     [MethodImpl(MethodImplOptions.NoInlining)]
     [IdSpecMethodAttribute(ProgramModes.DokumentyFamily)]
-    internal static IdSpecification Dok_Create_PL_NurseID_25x30() { return null!; }
+    internal static IdSpecification Dok_Create_PL_NurseID_25x30()
+    {
+        return base_PL_NurseID(25, 30);
+    }
 
     /// <summary>
     /// Creates instance of Nurse ID 25 x 35 specification.
@@ -292,7 +376,10 @@ public partial class IdSpecification : IComparable<IdSpecification>
     /// </returns>
     [MethodImpl(MethodImplOptions.NoInlining)]
     [IdSpecMethodAttribute(ProgramModes.DokumentyFamily)]
-    internal static IdSpecification Dok_Create_PL_NurseID_25x35() { return null!; }
+    internal static IdSpecification Dok_Create_PL_NurseID_25x35()
+    {
+        return base_PL_NurseID(25, 35);
+    }
 
     /// <summary>
     /// Creates instance of Nurse ID 35 x 45 specification.
@@ -302,7 +389,10 @@ public partial class IdSpecification : IComparable<IdSpecification>
     /// </returns>
     [MethodImpl(MethodImplOptions.NoInlining)]
     [IdSpecMethodAttribute(ProgramModes.DokumentyFamily)]
-    internal static IdSpecification Dok_Create_PL_NurseID_35x45() { return null!; }
+    internal static IdSpecification Dok_Create_PL_NurseID_35x45()
+    {
+        return base_PL_NurseID(35, 45);
+    }
 
     /// <summary>
     /// Creates instance of Nurse ID 492 x 633 specification.
@@ -312,7 +402,10 @@ public partial class IdSpecification : IComparable<IdSpecification>
     /// </returns>
     [MethodImpl(MethodImplOptions.NoInlining)]
     [IdSpecMethodAttribute(ProgramModes.DokumentyFamily)]
-    internal static IdSpecification Dok_Create_PL_NurseID_492x633() { return null!; }
+    internal static IdSpecification Dok_Create_PL_NurseID_492x633()
+    {
+        return base_PL_BiometricGovStandardDigital("PL_NURSE_ID_492x633", PTLang.GetText("PolishNurseID"), DocumentType.IDCard);
+    }
 
     /// <summary>
     /// Creates instance of Nurse ID 38 x 48 specification.
@@ -322,7 +415,10 @@ public partial class IdSpecification : IComparable<IdSpecification>
     /// </returns>
     [MethodImpl(MethodImplOptions.NoInlining)]
     [IdSpecMethodAttribute(ProgramModes.DokumentyFamily)]
-    internal static IdSpecification Dok_Create_PL_NurseID_38x48() { return null!; }
+    internal static IdSpecification Dok_Create_PL_NurseID_38x48()
+    {
+        return base_PL_NurseID(38, 48);
+    }
 
     /// <summary>
     /// Creates instance of Nurse ID specification.
@@ -332,7 +428,10 @@ public partial class IdSpecification : IComparable<IdSpecification>
     /// </returns>
     [MethodImpl(MethodImplOptions.NoInlining)]
     [IdSpecMethodAttribute(ProgramModes.DokumentyFamily)]
-    internal static IdSpecification Dok_Create_PL_NurseID_40x50() { return null!; }
+    internal static IdSpecification Dok_Create_PL_NurseID_40x50()
+    {
+        return base_PL_NurseID(40, 50);
+    }
 
     /// <summary>
     /// Creates instance of Nurse ID specification.
@@ -342,7 +441,10 @@ public partial class IdSpecification : IComparable<IdSpecification>
     /// </returns>
     [MethodImpl(MethodImplOptions.NoInlining)]
     [IdSpecMethodAttribute(ProgramModes.DokumentyFamily)]
-    internal static IdSpecification Dok_Create_PL_NurseID_45x65() { return null!; }
+    internal static IdSpecification Dok_Create_PL_NurseID_45x65()
+    {
+        return base_PL_NurseID(45, 65);
+    }
 
     /// <summary>
     /// Creates instance of Doctor's Diploma specification.
@@ -352,7 +454,10 @@ public partial class IdSpecification : IComparable<IdSpecification>
     /// </returns>
     [MethodImpl(MethodImplOptions.NoInlining)]
     [IdSpecMethodAttribute(ProgramModes.DokumentyFamily)]
-    internal static IdSpecification Dok_Create_PL_LekarzPrawoWykZawodu_35x45() { return null!; }
+    internal static IdSpecification Dok_Create_PL_LekarzPrawoWykZawodu_35x45()
+    {
+        return base_PL_BiometricGovStandard("PL_LEKARZ_PRAWO_WYK_ZAWODU_35x45", PTLang.GetText("PolishLekarzPrawoWykZawodu"), DocumentType.IDCard);
+    }
 
     /// <summary>
     /// Creates Doctor's Diploma specification instance as described on 
@@ -363,7 +468,10 @@ public partial class IdSpecification : IComparable<IdSpecification>
     /// </returns>
     [MethodImpl(MethodImplOptions.NoInlining)]
     [IdSpecMethodAttribute(ProgramModes.DokumentyFamily)]
-    internal static IdSpecification Dok_Create_PL_LekarzPrawoWykZawodu_420x525() { return null!; }
+    internal static IdSpecification Dok_Create_PL_LekarzPrawoWykZawodu_420x525()
+    {
+        return base_PL_PassDowLikeDigital("PL_LEKARZ_PRAWO_WYK_ZAWODU_420x525", new UnitSize(420, 525, LengthUnit.Pixel), PTLang.GetText("PolishLekarzPrawoWykZawodu"), DocumentType.IDCard, JpegSize.NoLimit);
+    }
 
     // https://www.gov.pl/web/zdrowie/obowiazek-zlozenia-zdjecia-w-wersji-papierowej---wyjasnienia
     /// <summary>
@@ -376,7 +484,10 @@ public partial class IdSpecification : IComparable<IdSpecification>
     /// </returns>
     [MethodImpl(MethodImplOptions.NoInlining)]
     [IdSpecMethodAttribute(ProgramModes.DokumentyFamily)]
-    internal static IdSpecification Dok_Create_PL_LekarzPrawoWykZawodu_480x640() { return null!; }
+    internal static IdSpecification Dok_Create_PL_LekarzPrawoWykZawodu_480x640()
+    {
+        return base_PL_PassDowLikeDigital("PL_LEKARZ_PRAWO_WYK_ZAWODU_480x640", new UnitSize(480, 640, LengthUnit.Pixel), PTLang.GetText("PolishLekarzPrawoWykZawodu"), DocumentType.IDCard, JpegSize.NoLimit);
+    }
 
     /// <summary>
     /// Creates instance of 492 x 633 format specification of
@@ -388,7 +499,10 @@ public partial class IdSpecification : IComparable<IdSpecification>
     /// </returns>
     [MethodImpl(MethodImplOptions.NoInlining)]
     [IdSpecMethodAttribute(ProgramModes.DokumentyFamily)]
-    internal static IdSpecification Dok_Create_PL_LekarzPrawoWykZawodu_492x633() { return null!; }
+    internal static IdSpecification Dok_Create_PL_LekarzPrawoWykZawodu_492x633()
+    {
+        return base_PL_BiometricGovStandardDigital("PL_LEKARZ_PRAWO_WYK_ZAWODU_492x633", PTLang.GetText("PolishLekarzPrawoWykZawodu"), DocumentType.IDCard);
+    }
 
     /// <summary>
     /// Creates instance of 827 x 1063 format specification of
@@ -400,7 +514,10 @@ public partial class IdSpecification : IComparable<IdSpecification>
     /// </returns>
     [MethodImpl(MethodImplOptions.NoInlining)]
     [IdSpecMethodAttribute(ProgramModes.DokumentyFamily)]
-    internal static IdSpecification Dok_Create_PL_LekarzPrawoWykZawodu_827x1063() { return null!; }
+    internal static IdSpecification Dok_Create_PL_LekarzPrawoWykZawodu_827x1063()
+    {
+        return base_PL_BiometricGovStandardDigital("PL_LEKARZ_PRAWO_WYK_ZAWODU_827x1063", PTLang.GetText("PolishLekarzPrawoWykZawodu"), DocumentType.IDCard, hq: true);
+    }
 
     /// <summary>
     /// Creates specification instance of 236 x 295 px 300 dpi ID Cards for National Health Fund's (NFZ) controllers.
@@ -410,7 +527,10 @@ public partial class IdSpecification : IComparable<IdSpecification>
     /// </returns>
     [MethodImpl(MethodImplOptions.NoInlining)]
     [IdSpecMethodAttribute(ProgramModes.DokumentyFamily)]
-    internal static IdSpecification Dok_Create_PL_LegitKontroleraNFZ_236x295_300dpi() { return null!; }
+    internal static IdSpecification Dok_Create_PL_LegitKontroleraNFZ_236x295_300dpi()
+    {
+        return base_PL_PassDowLikeDigital("PL_LEGIT_KONTROLERA_NFZ_236x295_300dpi", new UnitSize(236, 295, LengthUnit.Pixel), PTLang.GetText("PolishLegitKontroleraNFZ"), DocumentType.IDCard, JpegSize.NoLimit);
+    }
 
     /// <summary>
     /// Creates specification instance of 272 x 348 px ID Cards for General Veterinary Inspection.
@@ -420,7 +540,10 @@ public partial class IdSpecification : IComparable<IdSpecification>
     /// </returns>
     [MethodImpl(MethodImplOptions.NoInlining)]
     [IdSpecMethodAttribute(ProgramModes.DokumentyFamily)]
-    internal static IdSpecification Dok_Create_PL_LegitInspekcjaWeterynaryjna_272x348() { return null!; }
+    internal static IdSpecification Dok_Create_PL_LegitInspekcjaWeterynaryjna_272x348()
+    {
+        return base_PL_PassDowLikeDigital("PL_LEGIT_INSPEKCJA_WETERYNARYJNA_272x348", new UnitSize(272, 348, LengthUnit.Pixel), PTLang.GetText("PolishLegitInspekcjaWeterynaryjna"), DocumentType.IDCard, JpegSize.NoLimit);
+    }
 
     /// <summary>
     /// Creates instance of 492 x 633 format specification of
@@ -432,7 +555,10 @@ public partial class IdSpecification : IComparable<IdSpecification>
     /// </returns>
     [MethodImpl(MethodImplOptions.NoInlining)]
     [IdSpecMethodAttribute(ProgramModes.DokumentyFamily)]
-    internal static IdSpecification Dok_Create_PL_FizjoterapeutaPrawoWykZawodu_492x633() { return null!; }
+    internal static IdSpecification Dok_Create_PL_FizjoterapeutaPrawoWykZawodu_492x633()
+    {
+        return base_PL_BiometricGovStandardDigital("PL_FIZJOTERAPEUTA_PRAWO_WYK_ZAWODU_492x633", PTLang.GetText("PolishFizjoterapeutaPrawoWykZawodu"), DocumentType.IDCard);
+    }
 
     /// <summary>
     /// Creates instance of Elegitymacja Beta 35 x 45 format specification.
@@ -442,7 +568,10 @@ public partial class IdSpecification : IComparable<IdSpecification>
     /// </returns>
     [MethodImpl(MethodImplOptions.NoInlining)]
     [IdSpecMethodAttribute(ProgramModes.DokumentyFamily)]
-    internal static IdSpecification Dok_Create_PL_Elegitymacja_BETA_35x45() { return null!; }
+    internal static IdSpecification Dok_Create_PL_Elegitymacja_BETA_35x45()
+    {
+        return base_PL_ELegitymacja_Printable("PL_ELEGITYMACJA_BETA_35x45", new UnitSize(35, 45, LengthUnit.Millimeter), "BETA");
+    }
 
     /// <summary>
     /// Creates instance of Elegitymacja Beta 492 x 633 format specification.
@@ -452,7 +581,10 @@ public partial class IdSpecification : IComparable<IdSpecification>
     /// </returns>
     [MethodImpl(MethodImplOptions.NoInlining)]
     [IdSpecMethodAttribute(ProgramModes.DokumentyFamily)]
-    internal static IdSpecification Dok_Create_PL_Elegitymacja_BETA_492x633() { return null!; }
+    internal static IdSpecification Dok_Create_PL_Elegitymacja_BETA_492x633()
+    {
+        return base_PL_ELegitymacja_Digital("PL_ELEGITYMACJA_BETA_492x633", new UnitSize(492, 633, LengthUnit.Pixel), "BETA");
+    }
 
     /// <summary>
     /// Creates instance of 19 x 26 mm cyfrowe 224 x 307 specification.
@@ -462,7 +594,10 @@ public partial class IdSpecification : IComparable<IdSpecification>
     /// </returns>
     [MethodImpl(MethodImplOptions.NoInlining)]
     [IdSpecMethodAttribute(ProgramModes.DokumentyFamily)]
-    internal static IdSpecification Dok_Create_PL_Elegitymacja_szkolna_19x26_cyfrowe_224x307() { return null!; }
+    internal static IdSpecification Dok_Create_PL_Elegitymacja_szkolna_19x26_cyfrowe_224x307()
+    {
+        return base_PL_ELegitymacja_Digital("PL_ELEGITYMACJA_SZKOLNA_19x26_CYFROWE_224x307", new UnitSize(224, 307, LengthUnit.Pixel));
+    }
 
     /// <summary>
     /// Creates instance of 225 x 307 px specification.
@@ -472,7 +607,10 @@ public partial class IdSpecification : IComparable<IdSpecification>
     /// </returns>
     [MethodImpl(MethodImplOptions.NoInlining)]
     [IdSpecMethodAttribute(ProgramModes.DokumentyFamily)]
-    internal static IdSpecification Dok_Create_PL_Elegitymacja_szkolna_225x307() { return null!; }
+    internal static IdSpecification Dok_Create_PL_Elegitymacja_szkolna_225x307()
+    {
+        return base_PL_ELegitymacja_Digital("PL_ELEGITYMACJA_SZKOLNA_225x307", new UnitSize(225, 307, LengthUnit.Pixel));
+    }
 
     /// <summary>
     /// Creates Elegitymacja Digital 20 x 27 mm format specification instance.
@@ -482,7 +620,10 @@ public partial class IdSpecification : IComparable<IdSpecification>
     /// </returns>
     [MethodImpl(MethodImplOptions.NoInlining)]
     [IdSpecMethodAttribute(ProgramModes.DokumentyFamily)]
-    internal static IdSpecification Dok_Create_PL_Elegitymacja_20x27_cyfrowe_236x319() { return null!; }
+    internal static IdSpecification Dok_Create_PL_Elegitymacja_20x27_cyfrowe_236x319()
+    {
+        return base_PL_ELegitymacja_Digital("PL_ELEGITYMACJA_20x27_CYFROWE_236x319", new UnitSize(236, 319, LengthUnit.Pixel));
+    }
 
     /// <summary>
     /// Creates instance of 236 x 303 px specification.
@@ -492,7 +633,10 @@ public partial class IdSpecification : IComparable<IdSpecification>
     /// </returns>
     [MethodImpl(MethodImplOptions.NoInlining)]
     [IdSpecMethodAttribute(ProgramModes.DokumentyFamily)]
-    internal static IdSpecification Dok_Create_PL_Elegitymacja_236x303() { return null!; }
+    internal static IdSpecification Dok_Create_PL_Elegitymacja_236x303()
+    {
+        return base_PL_ELegitymacja_Digital("PL_ELEGITYMACJA_236x303", new UnitSize(236, 303, LengthUnit.Pixel));
+    }
 
     /// <summary>
     /// Creates Elegitymacja Printed 20 x 27 mm format specification instance.
@@ -502,7 +646,10 @@ public partial class IdSpecification : IComparable<IdSpecification>
     /// </returns>
     [MethodImpl(MethodImplOptions.NoInlining)]
     [IdSpecMethodAttribute(ProgramModes.DokumentyFamily)]
-    internal static IdSpecification Dok_Create_PL_Elegitymacja_20x27_ale_drukowane() { return null!; }
+    internal static IdSpecification Dok_Create_PL_Elegitymacja_20x27_ale_drukowane()
+    {
+        return base_PL_ELegitymacja_Printable("PL_ELEGITYMACJA_20x27_ALE_DRUKOWANE", new UnitSize(20, 27, LengthUnit.Millimeter));
+    }
 
     /// <summary>
     /// Creates Elegitymacja for membership in public (Vocational) School’s Students Self-Government.
@@ -512,7 +659,10 @@ public partial class IdSpecification : IComparable<IdSpecification>
     /// </returns>
     [MethodImpl(MethodImplOptions.NoInlining)]
     [IdSpecMethodAttribute(ProgramModes.DokumentyFamily)]
-    internal static IdSpecification Dok_Create_PL_Elegitymacja_szkolna_SzkolaPolska_19x26_cyfrowe_236x322() { return null!; }
+    internal static IdSpecification Dok_Create_PL_Elegitymacja_szkolna_SzkolaPolska_19x26_cyfrowe_236x322()
+    {
+        return base_PL_ELegitymacja_Digital("PL_ELEGITYMACJA_SZKOLNA_SZKOLA_POLSKA_19x26_CYFROWE_236x322", new UnitSize(236, 322, LengthUnit.Pixel));
+    }
 
     /// <summary>
     /// Creates instance of Elegitymacja Digital 19 x 26 mm format specification.
@@ -522,7 +672,10 @@ public partial class IdSpecification : IComparable<IdSpecification>
     /// </returns>
     [MethodImpl(MethodImplOptions.NoInlining)]
     [IdSpecMethodAttribute(ProgramModes.DokumentyFamily)]
-    internal static IdSpecification Dok_Create_PL_Elegitymacja_19x26_cyfrowe_224x343() { return null!; }
+    internal static IdSpecification Dok_Create_PL_Elegitymacja_19x26_cyfrowe_224x343()
+    {
+        return base_PL_ELegitymacja_Digital("PL_ELEGITYMACJA_19x26_CYFROWE_224x343", new UnitSize(224, 343, LengthUnit.Pixel));
+    }
 
     /// <summary>
     /// Creates Elegitymacja Printed specification instance
@@ -533,7 +686,10 @@ public partial class IdSpecification : IComparable<IdSpecification>
     /// </returns>
     [MethodImpl(MethodImplOptions.NoInlining)]
     [IdSpecMethodAttribute(ProgramModes.DokumentyFamily)]
-    internal static IdSpecification Dok_Create_PL_Elegitymacja_19x26_ale_drukowane() { return null!; }
+    internal static IdSpecification Dok_Create_PL_Elegitymacja_19x26_ale_drukowane()
+    {
+        return base_PL_ELegitymacja_Printable("PL_ELEGITYMACJA_19x26_ALE_DRUKOWANE", new UnitSize(19, 26, LengthUnit.Millimeter));
+    }
 
     /// <summary>
     /// Creates instance of 246 x 304 px specification.
@@ -543,7 +699,10 @@ public partial class IdSpecification : IComparable<IdSpecification>
     /// </returns>
     [MethodImpl(MethodImplOptions.NoInlining)]
     [IdSpecMethodAttribute(ProgramModes.DokumentyFamily)]
-    internal static IdSpecification Dok_Create_PL_Elegitymacja_cyfrowe_246x304() { return null!; }
+    internal static IdSpecification Dok_Create_PL_Elegitymacja_cyfrowe_246x304()
+    {
+        return base_PL_ELegitymacja_Digital("PL_ELEGITYMACJA_CYFROWE_246x304", new UnitSize(246, 304, LengthUnit.Pixel));
+    }
 
     /// <summary>
     /// Creates instance of 250 x 350 px specification.
@@ -553,7 +712,10 @@ public partial class IdSpecification : IComparable<IdSpecification>
     /// </returns>
     [MethodImpl(MethodImplOptions.NoInlining)]
     [IdSpecMethodAttribute(ProgramModes.DokumentyFamily)]
-    internal static IdSpecification Dok_Create_PL_Elegitymacja_cyfrowe_250x350() { return null!; }
+    internal static IdSpecification Dok_Create_PL_Elegitymacja_cyfrowe_250x350()
+    {
+        return base_PL_ELegitymacja_Digital("PL_ELEGITYMACJA_CYFROWE_250x350", new UnitSize(250, 350, LengthUnit.Pixel));
+    }
 
     /// <summary>
     /// Creates instance of 260 x 350 px specification.
@@ -563,7 +725,10 @@ public partial class IdSpecification : IComparable<IdSpecification>
     /// </returns>
     [MethodImpl(MethodImplOptions.NoInlining)]
     [IdSpecMethodAttribute(ProgramModes.DokumentyFamily)]
-    internal static IdSpecification Dok_Create_PL_Elegitymacja_cyfrowe_260x350() { return null!; }
+    internal static IdSpecification Dok_Create_PL_Elegitymacja_cyfrowe_260x350()
+    {
+        return base_PL_ELegitymacja_Digital("PL_ELEGITYMACJA_CYFROWE_260x350", new UnitSize(260, 350, LengthUnit.Pixel));
+    }
 
     /// <summary>
     /// Creates instance of Digital 354 x 496 Elegitymacja specification.
@@ -573,7 +738,10 @@ public partial class IdSpecification : IComparable<IdSpecification>
     /// </returns>
     [MethodImpl(MethodImplOptions.NoInlining)]
     [IdSpecMethodAttribute(ProgramModes.DokumentyFamily)]
-    internal static IdSpecification Dok_Create_PL_Elegitymacja_cyfrowe_354x496() { return null!; }
+    internal static IdSpecification Dok_Create_PL_Elegitymacja_cyfrowe_354x496()
+    {
+        return base_PL_ELegitymacja_Digital("PL_ELEGITYMACJA_CYFROWE_354x496", new UnitSize(354, 496, LengthUnit.Pixel));
+    }
 
     /// <summary>
     /// Creates instance of 30 x 40, 354 x 472 format digital specification.
@@ -583,7 +751,10 @@ public partial class IdSpecification : IComparable<IdSpecification>
     /// </returns>
     [MethodImpl(MethodImplOptions.NoInlining)]
     [IdSpecMethodAttribute(ProgramModes.DokumentyFamily)]
-    internal static IdSpecification Dok_Create_PL_Elegitymacja_cyfrowe_30x40_354x472() { return null!; }
+    internal static IdSpecification Dok_Create_PL_Elegitymacja_cyfrowe_30x40_354x472()
+    {
+        return base_PL_ELegitymacja_Digital("PL_ELEGITYMACJA_CYFROWE_30x40_354x472", new UnitSize(354, 472, LengthUnit.Pixel));
+    }
 
     /// <summary>
     /// Creates Elegitymacja Digital 20 x 25 mm format specification instance.
@@ -593,7 +764,10 @@ public partial class IdSpecification : IComparable<IdSpecification>
     /// </returns>
     [MethodImpl(MethodImplOptions.NoInlining)]
     [IdSpecMethodAttribute(ProgramModes.DokumentyFamily)]
-    internal static IdSpecification Dok_Create_PL_Elegitymacja_20x25_cyfrowe_400x500() { return null!; }
+    internal static IdSpecification Dok_Create_PL_Elegitymacja_20x25_cyfrowe_400x500()
+    {
+        return base_PL_ELegitymacja_Digital("PL_ELEGITYMACJA_20x25_CYFROWE_400x500", new UnitSize(400, 500, LengthUnit.Pixel));
+    }
 
     /// <summary>
     /// Creates instance of PL_Elegitymacja_20x25_cyfrowe_236x295 specification.
@@ -603,7 +777,10 @@ public partial class IdSpecification : IComparable<IdSpecification>
     /// </returns>
     [MethodImpl(MethodImplOptions.NoInlining)]
     [IdSpecMethodAttribute(ProgramModes.DokumentyFamily)]
-    internal static IdSpecification Dok_Create_PL_Elegitymacja_20x25_cyfrowe_236x295() { return null!; }
+    internal static IdSpecification Dok_Create_PL_Elegitymacja_20x25_cyfrowe_236x295()
+    {
+        return base_PL_ELegitymacja_Digital("PL_ELEGITYMACJA_20x25_CYFROWE_236x295", new UnitSize(236, 295, LengthUnit.Pixel));
+    }
 
     /// <summary>
     /// Creates Elegitymacja Digital 35 x 45 mm format specification instance.
@@ -613,7 +790,10 @@ public partial class IdSpecification : IComparable<IdSpecification>
     /// </returns>
     [MethodImpl(MethodImplOptions.NoInlining)]
     [IdSpecMethodAttribute(ProgramModes.DokumentyFamily)]
-    internal static IdSpecification Dok_Create_PL_Elegitymacja_35x45_dpi_cyfrowe_413x531() { return null!; }
+    internal static IdSpecification Dok_Create_PL_Elegitymacja_35x45_dpi_cyfrowe_413x531()
+    {
+        return base_PL_ELegitymacja_Digital("PL_ELEGITYMACJA_35x45_DPI_CYFROWE_413x531", new UnitSize(413, 531, LengthUnit.Pixel));
+    }
 
     /// <summary>
     /// Creates Elegitymacja 415 x 531 px Digital specification instance
@@ -624,7 +804,10 @@ public partial class IdSpecification : IComparable<IdSpecification>
     /// </returns>
     [MethodImpl(MethodImplOptions.NoInlining)]
     [IdSpecMethodAttribute(ProgramModes.DokumentyFamily)]
-    internal static IdSpecification Dok_Create_PL_Elegitymacja_415x531px() { return null!; }
+    internal static IdSpecification Dok_Create_PL_Elegitymacja_415x531px()
+    {
+        return base_PL_ELegitymacja_Digital("PL_ELEGITYMACJA_415x531px", new UnitSize(415, 531, LengthUnit.Pixel));
+    }
 
     /// <summary>
     /// Creates Elegitymacja Digital 35 x 45 mm 300 dpi format specification instance
@@ -635,7 +818,10 @@ public partial class IdSpecification : IComparable<IdSpecification>
     /// </returns>
     [MethodImpl(MethodImplOptions.NoInlining)]
     [IdSpecMethodAttribute(ProgramModes.DokumentyFamily)]
-    internal static IdSpecification Dok_Create_PL_Elegitymacja_35x45_dpi_cyfrowe_413x543() { return null!; }
+    internal static IdSpecification Dok_Create_PL_Elegitymacja_35x45_dpi_cyfrowe_413x543()
+    {
+        return base_PL_ELegitymacja_Digital("PL_ELEGITYMACJA_35x45_DPI_CYFROWE_413x543", new UnitSize(413, 543, LengthUnit.Pixel));
+    }
 
     /// <summary>
     /// Creates instance of PL_Elegitymacja_cyfrowe_350x450 specification.
@@ -645,7 +831,10 @@ public partial class IdSpecification : IComparable<IdSpecification>
     /// </returns>
     [MethodImpl(MethodImplOptions.NoInlining)]
     [IdSpecMethodAttribute(ProgramModes.DokumentyFamily)]
-    internal static IdSpecification Dok_Create_PL_Elegitymacja_cyfrowe_350x450() { return null!; }
+    internal static IdSpecification Dok_Create_PL_Elegitymacja_cyfrowe_350x450()
+    {
+        return base_PL_ELegitymacja_Digital("PL_ELEGITYMACJA_CYFROWE_350x450", new UnitSize(350, 450, LengthUnit.Pixel));
+    }
 
     /// <summary>
     /// Creates instance of PL_Elegitymacja_cyfrowe_480x600 specification.
@@ -655,7 +844,10 @@ public partial class IdSpecification : IComparable<IdSpecification>
     /// </returns>
     [MethodImpl(MethodImplOptions.NoInlining)]
     [IdSpecMethodAttribute(ProgramModes.DokumentyFamily)]
-    internal static IdSpecification Dok_Create_PL_Elegitymacja_cyfrowe_480x600() { return null!; }
+    internal static IdSpecification Dok_Create_PL_Elegitymacja_cyfrowe_480x600()
+    {
+        return base_PL_ELegitymacja_Digital("PL_ELEGITYMACJA_CYFROWE_480x600", new UnitSize(480, 600, LengthUnit.Pixel));
+    }
 
     /// <summary>
     /// Creates instance of PL_Elegitymacja_cyfrowe_480x615 specification.
@@ -665,7 +857,10 @@ public partial class IdSpecification : IComparable<IdSpecification>
     /// </returns>
     [MethodImpl(MethodImplOptions.NoInlining)]
     [IdSpecMethodAttribute(ProgramModes.DokumentyFamily)]
-    internal static IdSpecification Dok_Create_PL_Elegitymacja_cyfrowe_480x615() { return null!; }
+    internal static IdSpecification Dok_Create_PL_Elegitymacja_cyfrowe_480x615()
+    {
+        return base_PL_ELegitymacja_Digital("PL_ELEGITYMACJA_CYFROWE_480x615", new UnitSize(480, 615, LengthUnit.Pixel));
+    }
 
     /// <summary>
     /// Creates instance of PL_Elegitymacja_35x45_492x633 specification.
@@ -675,7 +870,10 @@ public partial class IdSpecification : IComparable<IdSpecification>
     /// </returns>
     [MethodImpl(MethodImplOptions.NoInlining)]
     [IdSpecMethodAttribute(ProgramModes.DokumentyFamily)]
-    internal static IdSpecification Dok_Create_PL_Elegitymacja_35x45_492x633() { return null!; }
+    internal static IdSpecification Dok_Create_PL_Elegitymacja_35x45_492x633()
+    {
+        return base_PL_ELegitymacja_Digital("PL_ELEGITYMACJA_35x45_492x633", new UnitSize(492, 633, LengthUnit.Pixel));
+    }
 
     /// <summary>
     /// Creates instance of PL_Elegitymacja_21x27_492x633 specification.
@@ -685,7 +883,10 @@ public partial class IdSpecification : IComparable<IdSpecification>
     /// </returns>
     [MethodImpl(MethodImplOptions.NoInlining)]
     [IdSpecMethodAttribute(ProgramModes.DokumentyFamily)]
-    internal static IdSpecification Dok_Create_PL_Elegitymacja_21x27_492x633() { return null!; }
+    internal static IdSpecification Dok_Create_PL_Elegitymacja_21x27_492x633()
+    {
+        return base_PL_ELegitymacja_Digital("PL_ELEGITYMACJA_21x27_492x633", new UnitSize(492, 633, LengthUnit.Pixel));
+    }
 
     /// <summary>
     /// Creates instance of PL_Elegitymacja_492x633_300dpi specification.
@@ -695,7 +896,10 @@ public partial class IdSpecification : IComparable<IdSpecification>
     /// </returns>
     [MethodImpl(MethodImplOptions.NoInlining)]
     [IdSpecMethodAttribute(ProgramModes.DokumentyFamily)]
-    internal static IdSpecification Dok_Create_PL_Elegitymacja_492x633_300dpi() { return null!; }
+    internal static IdSpecification Dok_Create_PL_Elegitymacja_492x633_300dpi()
+    {
+        return base_PL_ELegitymacja_Digital("PL_ELEGITYMACJA_492x633_300dpi", new UnitSize(492, 633, LengthUnit.Pixel));
+    }
 
     /// <summary>
     /// Creates instance of PL_Elegitymacja_500x600 specification.
@@ -705,7 +909,10 @@ public partial class IdSpecification : IComparable<IdSpecification>
     /// </returns>
     [MethodImpl(MethodImplOptions.NoInlining)]
     [IdSpecMethodAttribute(ProgramModes.DokumentyFamily)]
-    internal static IdSpecification Dok_Create_PL_Elegitymacja_500x600() { return null!; }
+    internal static IdSpecification Dok_Create_PL_Elegitymacja_500x600()
+    {
+        return base_PL_ELegitymacja_Digital("PL_ELEGITYMACJA_500x600", new UnitSize(500, 600, LengthUnit.Pixel));
+    }
 
     /// <summary>
     /// Creates instance of PL_Elegitymacja_500x630 specification.
@@ -715,7 +922,10 @@ public partial class IdSpecification : IComparable<IdSpecification>
     /// </returns>
     [MethodImpl(MethodImplOptions.NoInlining)]
     [IdSpecMethodAttribute(ProgramModes.DokumentyFamily)]
-    internal static IdSpecification Dok_Create_PL_Elegitymacja_500x630() { return null!; }
+    internal static IdSpecification Dok_Create_PL_Elegitymacja_500x630()
+    {
+        return base_PL_ELegitymacja_Digital("PL_ELEGITYMACJA_500x630", new UnitSize(500, 630, LengthUnit.Pixel));
+    }
 
     /// <summary>
     /// Creates instance of PL_Elegitymacja_500x700 specification.
@@ -725,7 +935,10 @@ public partial class IdSpecification : IComparable<IdSpecification>
     /// </returns>
     [MethodImpl(MethodImplOptions.NoInlining)]
     [IdSpecMethodAttribute(ProgramModes.DokumentyFamily)]
-    internal static IdSpecification Dok_Create_PL_Elegitymacja_500x700() { return null!; }
+    internal static IdSpecification Dok_Create_PL_Elegitymacja_500x700()
+    {
+        return base_PL_ELegitymacja_Digital("PL_ELEGITYMACJA_500x700", new UnitSize(500, 700, LengthUnit.Pixel));
+    }
 
     /// <summary>
     /// Creates instance of PL_Elegitymacja_19x26_570x780 specification.
@@ -735,7 +948,10 @@ public partial class IdSpecification : IComparable<IdSpecification>
     /// </returns>
     [MethodImpl(MethodImplOptions.NoInlining)]
     [IdSpecMethodAttribute(ProgramModes.DokumentyFamily)]
-    internal static IdSpecification Dok_Create_PL_Elegitymacja_19x26_570x780() { return null!; }
+    internal static IdSpecification Dok_Create_PL_Elegitymacja_19x26_570x780()
+    {
+        return base_PL_ELegitymacja_Digital("PL_ELEGITYMACJA_19x26_570x780", new UnitSize(570, 780, LengthUnit.Pixel));
+    }
 
     /// <summary>
     /// Creates instance of PL_Elegitymacja_cyfrowe_700x900 specification.
@@ -745,7 +961,10 @@ public partial class IdSpecification : IComparable<IdSpecification>
     /// </returns>
     [MethodImpl(MethodImplOptions.NoInlining)]
     [IdSpecMethodAttribute(ProgramModes.DokumentyFamily)]
-    internal static IdSpecification Dok_Create_PL_Elegitymacja_cyfrowe_700x900() { return null!; }
+    internal static IdSpecification Dok_Create_PL_Elegitymacja_cyfrowe_700x900()
+    {
+        return base_PL_ELegitymacja_Digital("PL_ELEGITYMACJA_CYFROWE_700x900", new UnitSize(700, 900, LengthUnit.Pixel));
+    }
 
     /// <summary>
     /// Creates instance of PL_Elegitymacja_20x25_708x885 specification.
@@ -755,7 +974,10 @@ public partial class IdSpecification : IComparable<IdSpecification>
     /// </returns>
     [MethodImpl(MethodImplOptions.NoInlining)]
     [IdSpecMethodAttribute(ProgramModes.DokumentyFamily)]
-    internal static IdSpecification Dok_Create_PL_Elegitymacja_20x25_708x885() { return null!; }
+    internal static IdSpecification Dok_Create_PL_Elegitymacja_20x25_708x885()
+    {
+        return base_PL_ELegitymacja_Digital("PL_ELEGITYMACJA_20x25_708x885", new UnitSize(708, 885, LengthUnit.Pixel));
+    }
 
     /// <summary>
     /// Creates instance of PL_Elegitymacja_800x1000_600dpi specification.
@@ -765,7 +987,12 @@ public partial class IdSpecification : IComparable<IdSpecification>
     /// </returns>
     [MethodImpl(MethodImplOptions.NoInlining)]
     [IdSpecMethodAttribute(ProgramModes.DokumentyFamily)]
-    internal static IdSpecification Dok_Create_PL_Elegitymacja_800x1000_600dpi() { return null!; }
+    internal static IdSpecification Dok_Create_PL_Elegitymacja_800x1000_600dpi()
+    {
+        IdSpecification ret = new IdSpecification("PL_ELEGITYMACJA_800x1000_600dpi", DocumentType.IDCard, PTLang.GetText("PolishELegitymacja"), new UnitSize(800, 1000, LengthUnit.Pixel), 600);
+        ret.FaceHeightProc = 0.75; ret.TopOffsetProc = 0.06;
+        return ret;
+    }
 
     /// <summary>
     /// Creates instance of PL_Elegitymacja_40x50_800x1000 specification.
@@ -775,7 +1002,10 @@ public partial class IdSpecification : IComparable<IdSpecification>
     /// </returns>
     [MethodImpl(MethodImplOptions.NoInlining)]
     [IdSpecMethodAttribute(ProgramModes.DokumentyFamily)]
-    internal static IdSpecification Dok_Create_PL_Elegitymacja_40x50_800x1000() { return null!; }
+    internal static IdSpecification Dok_Create_PL_Elegitymacja_40x50_800x1000()
+    {
+        return base_PL_ELegitymacja_Digital("PL_ELEGITYMACJA_40x50_800x1000", new UnitSize(800, 1000, LengthUnit.Pixel));
+    }
 
     /// <summary>
     /// Creates instance of PL_Elegitymacja_827x1063_600dpi specification.
@@ -785,7 +1015,12 @@ public partial class IdSpecification : IComparable<IdSpecification>
     /// </returns>
     [MethodImpl(MethodImplOptions.NoInlining)]
     [IdSpecMethodAttribute(ProgramModes.DokumentyFamily)]
-    internal static IdSpecification Dok_Create_PL_Elegitymacja_827x1063_600dpi() { return null!; }
+    internal static IdSpecification Dok_Create_PL_Elegitymacja_827x1063_600dpi()
+    {
+        IdSpecification ret = new IdSpecification("PL_ELEGITYMACJA_827x1063_600dpi", DocumentType.IDCard, PTLang.GetText("PolishELegitymacja"), new UnitSize(827, 1063, LengthUnit.Pixel), 600);
+        ret.FaceHeightProc = 0.75; ret.TopOffsetProc = 0.06;
+        return ret;
+    }
 
     /// <summary>
     /// Creates instance of PL_Elegitymacja_1440x1800_300dpi.
@@ -795,7 +1030,10 @@ public partial class IdSpecification : IComparable<IdSpecification>
     /// </returns>
     [MethodImpl(MethodImplOptions.NoInlining)]
     [IdSpecMethodAttribute(ProgramModes.DokumentyFamily)]
-    internal static IdSpecification Dok_Create_PL_Elegitymacja_1440x1800_300dpi() { return null!; }
+    internal static IdSpecification Dok_Create_PL_Elegitymacja_1440x1800_300dpi()
+    {
+        return base_PL_ELegitymacja_Digital("PL_ELEGITYMACJA_1440x1800_300dpi", new UnitSize(1440, 1800, LengthUnit.Pixel));
+    }
 
     /// <summary>
     /// Creates PL_Elegitymacja_1890x2360 specification instance
@@ -806,7 +1044,10 @@ public partial class IdSpecification : IComparable<IdSpecification>
     /// </returns>
     [MethodImpl(MethodImplOptions.NoInlining)]
     [IdSpecMethodAttribute(ProgramModes.DokumentyFamily)]
-    internal static IdSpecification Dok_Create_PL_Elegitymacja_1890x2360() { return null!; }
+    internal static IdSpecification Dok_Create_PL_Elegitymacja_1890x2360()
+    {
+        return base_PL_ELegitymacja_Digital("PL_ELEGITYMACJA_1890x2360", new UnitSize(1890, 2360, LengthUnit.Pixel));
+    }
 
     /// <summary>
     /// Creates instance of PL_Elegitymacja_377x515_503dpi specification.
@@ -816,7 +1057,12 @@ public partial class IdSpecification : IComparable<IdSpecification>
     /// </returns>
     [MethodImpl(MethodImplOptions.NoInlining)]
     [IdSpecMethodAttribute(ProgramModes.DokumentyFamily)]
-    internal static IdSpecification Dok_Create_PL_Elegitymacja_377x515_503dpi() { return null!; }
+    internal static IdSpecification Dok_Create_PL_Elegitymacja_377x515_503dpi()
+    {
+        IdSpecification ret = new IdSpecification("PL_ELEGITYMACJA_377x515_503dpi", DocumentType.IDCard, PTLang.GetText("PolishELegitymacja"), new UnitSize(377, 515, LengthUnit.Pixel), 503);
+        ret.FaceHeightProc = 0.75; ret.TopOffsetProc = 0.06;
+        return ret;
+    }
 
     /// <summary>
     /// Creates PL_Elegitymacja_ILO_Radzyn_Podlaski_250x310px photo specification instance
@@ -827,7 +1073,10 @@ public partial class IdSpecification : IComparable<IdSpecification>
     /// </returns>
     [MethodImpl(MethodImplOptions.NoInlining)]
     [IdSpecMethodAttribute(ProgramModes.DokumentyFamily)]
-    internal static IdSpecification Dok_Create_PL_Elegitymacja_ILO_Radzyn_Podlaski_250x310px() { return null!; }
+    internal static IdSpecification Dok_Create_PL_Elegitymacja_ILO_Radzyn_Podlaski_250x310px()
+    {
+        return base_PL_ELegitymacja_Digital("PL_ELEGITYMACJA_ILO_RADZYN_PODLASKI_250x310px", new UnitSize(250, 310, LengthUnit.Pixel), "ILO Radzyń Podlaski");
+    }
 
     /// <summary>
     /// Creates School ID specification instance as described on 
@@ -839,7 +1088,10 @@ public partial class IdSpecification : IComparable<IdSpecification>
     /// </returns>
     [MethodImpl(MethodImplOptions.NoInlining)]
     [IdSpecMethodAttribute(ProgramModes.DokumentyFamily)]
-    internal static IdSpecification Dok_Create_PL_ShoolID_25x35() { return null!; }
+    internal static IdSpecification Dok_Create_PL_ShoolID_25x35()
+    {
+        return base_MD_PassAndID("PL_SHOOLID_25x35", DocumentType.IDCard, PTLang.GetText("PolishShoolID"), new UnitSize(25, 35, LengthUnit.Millimeter), 0.75, 0.1);
+    }
 
     /// <summary>
     /// Creates School ID specification instance as described on 
@@ -850,7 +1102,10 @@ public partial class IdSpecification : IComparable<IdSpecification>
     /// </returns>
     [MethodImpl(MethodImplOptions.NoInlining)]
     [IdSpecMethodAttribute(ProgramModes.DokumentyFamily)]
-    internal static IdSpecification Dok_Create_PL_ShoolID_30x42() { return null!; }
+    internal static IdSpecification Dok_Create_PL_ShoolID_30x42()
+    {
+        return base_MD_PassAndID("PL_SHOOLID_30x42", DocumentType.IDCard, PTLang.GetText("PolishShoolID"), new UnitSize(30, 42, LengthUnit.Millimeter), 0.75, 0.1);
+    }
 
     /// <summary>
     /// Creates School ID specification instance as described on
@@ -861,7 +1116,10 @@ public partial class IdSpecification : IComparable<IdSpecification>
     /// </returns>
     [MethodImpl(MethodImplOptions.NoInlining)]
     [IdSpecMethodAttribute(ProgramModes.DokumentyFamily)]
-    internal static IdSpecification Dok_Create_PL_ShoolID_33x42() { return null!; }
+    internal static IdSpecification Dok_Create_PL_ShoolID_33x42()
+    {
+        return base_MD_PassAndID("PL_SHOOLID_33x42", DocumentType.IDCard, PTLang.GetText("PolishShoolID"), new UnitSize(33, 42, LengthUnit.Millimeter), 0.75, 0.1);
+    }
 
     /// <summary>
     /// Creates School ID specification instance as described on
@@ -872,7 +1130,10 @@ public partial class IdSpecification : IComparable<IdSpecification>
     /// </returns>
     [MethodImpl(MethodImplOptions.NoInlining)]
     [IdSpecMethodAttribute(ProgramModes.DokumentyFamily)]
-    internal static IdSpecification Dok_Create_PL_ShoolID_32x42() { return null!; }
+    internal static IdSpecification Dok_Create_PL_ShoolID_32x42()
+    {
+        return base_MD_PassAndID("PL_SHOOLID_32x42", DocumentType.IDCard, PTLang.GetText("PolishShoolID"), new UnitSize(32, 42, LengthUnit.Millimeter), 0.75, 0.1);
+    }
 
     /// <summary>
     ///  Creates School ID specification instance.
@@ -882,5 +1143,8 @@ public partial class IdSpecification : IComparable<IdSpecification>
     /// </returns>
     [MethodImpl(MethodImplOptions.NoInlining)]
     [IdSpecMethodAttribute(ProgramModes.DokumentyFamily)]
-    internal static IdSpecification Dok_Create_PL_WWSSE_Legitymacja_Szkolna_33x42() { return null!; }
+    internal static IdSpecification Dok_Create_PL_WWSSE_Legitymacja_Szkolna_33x42()
+    {
+        return base_MD_PassAndID("PL_WWSSE_LEGITYMACJA_SZKOLNA_33x42", DocumentType.IDCard, PTLang.GetText("PolishWWSSELegitymacjaSzkolna"), new UnitSize(33, 42, LengthUnit.Millimeter), 0.75, 0.1);
+    }
 }
