@@ -395,7 +395,7 @@ namespace IdPhotos.Documents
             IdSelectorElement group = parent.Childer.FirstOrDefault(e => e.IsGroupElement && e.ObjectId == objectId);
             if (group == null)
             {
-                group = new IdSelectorElement { ObjectId = objectId, IsGroupElement = true, CanBePinned = true, CanBeAddToFavourite = true, Parent = parent };
+                group = new IdSelectorElement { ObjectId = objectId, DisplayName = name, IsGroupElement = true, CanBePinned = true, CanBeAddToFavourite = true, Parent = parent };
                 InsertSorted(parent, group);
             }
             group.DisplayName = name;
