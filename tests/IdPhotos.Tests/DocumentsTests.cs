@@ -26,6 +26,7 @@ namespace IdPhotos.Tests
             IdSelectorManager manager = LoadCatalogue(null, "EN");
             Assert.Contains(manager.AllCountries.Childer, c => c.ObjectId == "DE" && c.DisplayName == "Germany");
             Assert.Contains(manager.AllCountries.Childer, c => c.ObjectId == "CH");
+            Assert.Equal(manager.AllCountries.Childer.Select(c => c.DisplayName).OrderBy(n => n, StringComparer.CurrentCulture), manager.AllCountries.Childer.Select(c => c.DisplayName));
 
             IdSpecification chosen = null;
             using (IdFormatSelectForm form = new IdFormatSelectForm())
@@ -57,11 +58,12 @@ namespace IdPhotos.Tests
             while (!Directory.Exists(Path.Combine(dir, "002_IdPhotos")))
                 dir = Path.GetDirectoryName(dir);
             dir = Path.Combine(dir, "002_IdPhotos", "src", "IdPhotos", "Documents");
-            foreach (string file in new[] { "IdSpecification.cs", "IdSpecification.2.cs", "IdSpecification.3.cs", "IdSpecification.4.cs", "IdSpecification.6.cs", "IdSpecification.7.cs" })
-                foreach (Match m in Regex.Matches(File.ReadAllText(Path.Combine(dir, file)), @"static IdSpecification (\w+)\(\)"))
+            foreach (string file in new[] { "IdSpecification.cs", "IdSpecification.2.cs", "IdSpecification.3.cs", "IdSpecification.4.cs", "IdSpecification.6.cs", "IdSpecification.7.cs", "IdSpecifications.cs" })
+                foreach (Match m in Regex.Matches(File.ReadAllText(Path.Combine(dir, file)), @"static (?:internal )?IdSpecification (\w+)\(\)"))
                 {
                     MethodInfo factory = typeof(IdSpecification).GetMethod(m.Groups[1].Value, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static);
-                    if (factory.GetCustomAttribute<IdSpecMethodAttribute>() == null)
+                    // the free layouts (a whole sheet or body, no face rule) keep their frame
+                    if (factory.GetCustomAttribute<IdSpecMethodAttribute>() == null || Regex.IsMatch(factory.Name, "AdditionalPhoto|PassfotoOrganisation"))
                         continue;
                     IdSpecification spec = (IdSpecification)factory.Invoke(null, null);
                     Assert.True(spec != null && spec.Size.Width.Value > 0 && spec.Size.Height.Value > 0 && spec.FaceHeightProc > 0 && spec.FaceHeightProc < 1, file + ": " + factory.Name);

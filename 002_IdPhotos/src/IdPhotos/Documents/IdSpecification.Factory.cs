@@ -184,16 +184,19 @@ namespace IdPhotos.Documents
 
         /// <summary>
         /// The Dutch passport: 35 x 45 mm at 300 dpi (413 x 531 px), face centred and scaled
-        /// with the photo, like the other 35 x 45 formats of IdSpecifications.cs.
+        /// with the photo, like the other 35 x 45 formats of IdSpecifications.cs; the head (chin
+        /// to crown) 26 to 30 mm of the 45.
         /// </summary>
         private static IdSpecification base_NL_Passport()
         {
-            return new IdSpecification("NL_P",
+            IdSpecification id = new IdSpecification("NL_P",
                 0.0, 0.0, new PDynamic(0.5), new PDynamic(0.5),
                 new PDynamic(1.00, 0.0), new PDynamic(1.00, 0.0),
                 new UnitSizeMM(35, 45, 300.0),
                 new UnitSizeMM(35, 45, 300.0),
                 413, 531);
+            id.FaceHeightProc = 0.62; id.TopOffsetProc = 0.12;
+            return id;
         }
 
         /// <summary>

@@ -100,6 +100,7 @@ namespace IdPhotos.Documents
                 new MelnoLia.Units.UnitSizeMM(31.25, 37.00, 300),
                 new MelnoLia.Units.UnitSizeMM(36.5, 42.0, 300),
                 fotoWidthPix, fotoHeightPix);
+            id.FaceHeightProc = 0.62; id.TopOffsetProc = 0.12;
 
             return id;
         }
@@ -149,6 +150,7 @@ namespace IdPhotos.Documents
                 new MelnoLia.Units.UnitSizeMM(35, 45, 100),
                 new MelnoLia.Units.UnitSizeMM(35, 49, 100),
                 407, 591);
+            id.FaceHeightProc = 0.75; id.TopOffsetProc = 0.1;
 
             return id;
         }
@@ -167,6 +169,7 @@ namespace IdPhotos.Documents
                 new MelnoLia.Units.UnitSizeMM(35, 45, 100),
                 new MelnoLia.Units.UnitSizeMM(35, 49, 100),
                 515, 413);
+            id.FaceHeightProc = 0.75; id.TopOffsetProc = 0.1;
 
             return id;
         }
@@ -189,6 +192,7 @@ namespace IdPhotos.Documents
                 new MelnoLia.Units.UnitSizeMM(30, 40, 100),
                 new MelnoLia.Units.UnitSizeMM(32.0, 42.0, 100),
                 339, 453);
+            id.FaceHeightProc = 0.65; id.TopOffsetProc = 0.05;
 
             return id;
         }
@@ -207,6 +211,7 @@ namespace IdPhotos.Documents
                new MelnoLia.Units.UnitSizeMM(30, 35, 100.0),
                new MelnoLia.Units.UnitSizeMM(37.34, 43.34, 100),
                363, 413);
+            id.FaceHeightProc = 0.7; id.TopOffsetProc = 0.12;
 
             return id;
         }
@@ -223,6 +228,7 @@ namespace IdPhotos.Documents
                new MelnoLia.Units.UnitSizeMM(35, 45, 150),
                new MelnoLia.Units.UnitSizeMM(37, 47, 150),
                413, 531);
+            id.FaceHeightProc = 0.75; id.TopOffsetProc = 0.1;
 
             return id;
         }
@@ -261,6 +267,7 @@ namespace IdPhotos.Documents
                 new MelnoLia.Units.UnitSizeMM(regraded(fotoWidthPix, 300), regraded(fotoHeightPix, 300), 150),
                 new MelnoLia.Units.UnitSizeMM(regraded(fotoWidthPix, 320), regraded(fotoHeightPix, 330), 150),
                 fotoWidthPix, fotoHeightPix);
+            id.FaceHeightProc = 0.75; id.TopOffsetProc = 0.1;
 
             return id;
         }
@@ -278,6 +285,7 @@ namespace IdPhotos.Documents
                 new MelnoLia.Units.UnitSizeMM(40, 50, 100),
                 new MelnoLia.Units.UnitSizeMM(42, 52, 100),
                 472, 591);
+            id.FaceHeightProc = 0.8; id.TopOffsetProc = 0.12;
 
             return id;
         }
@@ -293,6 +301,7 @@ namespace IdPhotos.Documents
                 new MelnoLia.Units.UnitSizeMM(35, 45, 100),
                 new MelnoLia.Units.UnitSizeMM(37, 47, 100),
                 413, 531);
+            id.FaceHeightProc = 0.75; id.TopOffsetProc = 0.1;
 
             return id;
         }
@@ -310,6 +319,7 @@ namespace IdPhotos.Documents
                 new PDynamic(1.00, 0.0), new PDynamic(1.00, 0.0),
                 new MelnoLia.Units.UnitSizeMM(35, 45, 100),
                 new MelnoLia.Units.UnitSizeMM(35, 49, 100));
+            id.FaceHeightProc = 0.75; id.TopOffsetProc = 0.1;
 
             return id;
         }
@@ -327,6 +337,7 @@ namespace IdPhotos.Documents
                 new MelnoLia.Units.UnitSizeMM(35, 45, 300.0),
                 new MelnoLia.Units.UnitSizeMM(35, 49, 300.0),
                 413, 531);
+            id.FaceHeightProc = 0.75; id.TopOffsetProc = 0.1;
 
             return id;
         }
@@ -342,6 +353,7 @@ namespace IdPhotos.Documents
                 new MelnoLia.Units.UnitSizeMM(35, 45, 150),
                 new MelnoLia.Units.UnitSizeMM(35, 49, 150),
                 413, 531);
+            id.FaceHeightProc = 0.75; id.TopOffsetProc = 0.1;
 
             return id;
         }
@@ -359,6 +371,7 @@ namespace IdPhotos.Documents
                  new MelnoLia.Geometry.PDynamic(1.00, 3.81), new MelnoLia.Geometry.PDynamic(1.00),
                  new MelnoLia.Units.UnitSizeMM(39.00, 45.00, 100),
                  new MelnoLia.Units.UnitSizeMM(39.00, 45.00, 100));
+            id.FaceHeightProc = 0.7; id.TopOffsetProc = 0.12;
 
             return id;
         }
@@ -374,6 +387,7 @@ namespace IdPhotos.Documents
                  new MelnoLia.Geometry.PDynamic(1.00, 3.81), new MelnoLia.Geometry.PDynamic(1.00, 0.0),
                  new MelnoLia.Units.UnitSizeMM(35.00, 45.00, 200),
                  new MelnoLia.Units.UnitSizeMM(35.00, 45.00, 200));
+            id.FaceHeightProc = 0.75; id.TopOffsetProc = 0.1;
 
             return id;
         }
@@ -389,6 +403,7 @@ namespace IdPhotos.Documents
                 new MelnoLia.Units.UnitSizeMM(35, 45, 100),
                 new MelnoLia.Units.UnitSizeMM(37, 47, 100),
                 413, 531);
+            id.FaceHeightProc = 0.75; id.TopOffsetProc = 0.1;
 
             return id;
         }
@@ -405,6 +420,7 @@ namespace IdPhotos.Documents
                  new PDynamic(1.00, 0.0), new PDynamic(1.00, 0.0),
                  new MelnoLia.Units.UnitSizeMM(27.00, 30.00, 100),
                  new MelnoLia.Units.UnitSizeMM(27.00, 30.00, 100));
+            id.FaceHeightProc = 0.7; id.TopOffsetProc = 0.12;
 
             return id;
         }
@@ -423,6 +439,7 @@ namespace IdPhotos.Documents
                 new MelnoLia.Units.UnitSizeMM(35, 45, 300.0),
                 new MelnoLia.Units.UnitSizeMM(35, 45),
                 413, 532);
+            id.FaceHeightProc = 0.7; id.TopOffsetProc = 0.1;
 
             // This description is free text stored on the spec. It does not feed the geometry.
             id.Desc = "35 x 45 mm , small version, size of the person min. 24mm x 29mm";
@@ -442,6 +459,7 @@ namespace IdPhotos.Documents
                 new MelnoLia.Units.UnitSizeMM(35, 45, 300.0),
                 new MelnoLia.Units.UnitSizeMM(35, 45),
                 413, 532);
+            id.FaceHeightProc = 0.78; id.TopOffsetProc = 0.08;
 
             id.Desc = "35 x 45 mm , large version, size of the person down to 35mm";
 
@@ -460,6 +478,7 @@ namespace IdPhotos.Documents
                 new MelnoLia.Units.UnitSizeMM(35, 45, 300.0),
                 new MelnoLia.Units.UnitSizeMM(35, 45),
                 413, 532);
+            id.FaceHeightProc = 0.7; id.TopOffsetProc = 0.1;
 
             id.Desc = "35 x 45 mm digital, resolution 300dpi, size of the person min. 24mm x 29mm, always square";
 
@@ -479,6 +498,7 @@ namespace IdPhotos.Documents
                 new MelnoLia.Units.UnitSizeMM(30, 35, 300.0),
                 new MelnoLia.Units.UnitSizeMM(35, 35),
                 354, 413);
+            id.FaceHeightProc = 0.7; id.TopOffsetProc = 0.12;
 
 
             return id;
@@ -498,6 +518,7 @@ namespace IdPhotos.Documents
                 new MelnoLia.Units.UnitSizeMM(30, 40, 100.0),
                 new MelnoLia.Units.UnitSizeMM(30, 40, 100.0),
                 354, 472);
+            id.FaceHeightProc = 0.65; id.TopOffsetProc = 0.05;
 
             return id;
         }
@@ -514,6 +535,7 @@ namespace IdPhotos.Documents
                 new MelnoLia.Units.UnitSizeMM(35, 40, 300.0),
                 new MelnoLia.Units.UnitSizeMM(35, 40, 300.0),
                 413, 472);
+            id.FaceHeightProc = 0.7; id.TopOffsetProc = 0.12;
 
             return id;
         }
@@ -530,6 +552,7 @@ namespace IdPhotos.Documents
                 new MelnoLia.Units.UnitSizeMM(35, 45, 100.0),
                 new MelnoLia.Units.UnitSizeMM(35, 45, 100.0),
                 413, 531);
+            id.FaceHeightProc = 0.75; id.TopOffsetProc = 0.1;
 
             return id;
         }
@@ -549,6 +572,7 @@ namespace IdPhotos.Documents
                 new MelnoLia.Units.UnitSizeMM(33, 48, 600.0),
                 new MelnoLia.Units.UnitSizeMM(33, 48, 600.0),
                 390, 567);
+            id.FaceHeightProc = 0.64; id.TopOffsetProc = 0.08;
 
             return id;
         }
@@ -565,6 +589,7 @@ namespace IdPhotos.Documents
                 new MelnoLia.Units.UnitSizeMM(33, 48, 600.0),
                 new MelnoLia.Units.UnitSizeMM(33, 48, 600.0),
                 390, 567);
+            id.FaceHeightProc = 0.64; id.TopOffsetProc = 0.08;
 
             return id;
         }
@@ -581,6 +606,7 @@ namespace IdPhotos.Documents
                 new MelnoLia.Units.UnitSizeMM(33, 48, 600.0),
                 new MelnoLia.Units.UnitSizeMM(33, 48, 600.0),
                 390, 567);
+            id.FaceHeightProc = 0.64; id.TopOffsetProc = 0.08;
 
             return id;
         }
@@ -597,6 +623,7 @@ namespace IdPhotos.Documents
                 new MelnoLia.Units.UnitSizeMM(33, 48, 600.0),
                 new MelnoLia.Units.UnitSizeMM(33, 48, 600.0),
                 390, 567);
+            id.FaceHeightProc = 0.64; id.TopOffsetProc = 0.08;
 
             return id;
         }
@@ -615,6 +642,7 @@ namespace IdPhotos.Documents
                 new MelnoLia.Units.UnitSizeMM(35.4, 47.2, 300.0),
                 new MelnoLia.Units.UnitSizeMM(35.4, 47.2, 300.0),
                 390, 567);
+            id.FaceHeightProc = 0.64; id.TopOffsetProc = 0.08;
 
             return id;
         }
@@ -631,6 +659,7 @@ namespace IdPhotos.Documents
                 new MelnoLia.Units.UnitSizeMM(22, 32, 600.0),
                 new MelnoLia.Units.UnitSizeMM(22, 32, 600.0),
                 390, 567);
+            id.FaceHeightProc = 0.64; id.TopOffsetProc = 0.08;
 
             return id;
         }
@@ -646,6 +675,7 @@ namespace IdPhotos.Documents
                 new MelnoLia.Units.UnitSizeMM(26.0, 37.8, 600.0),
                 new MelnoLia.Units.UnitSizeMM(26.0, 37.8, 600.0),
                 390, 567);
+            id.FaceHeightProc = 0.64; id.TopOffsetProc = 0.08;
 
             return id;
         }
@@ -661,6 +691,7 @@ namespace IdPhotos.Documents
                 new MelnoLia.Units.UnitSizeMM(35.8, 44.1, 600.0),
                 new MelnoLia.Units.UnitSizeMM(35.8, 44.1, 600.0),
                 390, 567);
+            id.FaceHeightProc = 0.64; id.TopOffsetProc = 0.08;
 
             return id;
         }
@@ -677,6 +708,7 @@ namespace IdPhotos.Documents
                 new MelnoLia.Units.UnitSizeMM(26, 32, 600.0),
                 new MelnoLia.Units.UnitSizeMM(26, 32, 600.0),
                 390, 567);
+            id.FaceHeightProc = 0.64; id.TopOffsetProc = 0.08;
 
             return id;
         }
@@ -693,6 +725,7 @@ namespace IdPhotos.Documents
                 new MelnoLia.Units.UnitSizeMM(26, 32, 600.0),
                 new MelnoLia.Units.UnitSizeMM(26, 32, 600.0),
                 390, 567);
+            id.FaceHeightProc = 0.64; id.TopOffsetProc = 0.08;
 
             return id;
         }
@@ -708,6 +741,7 @@ namespace IdPhotos.Documents
                 new MelnoLia.Units.UnitSizeMM(35.8, 44.1, 600.0),
                 new MelnoLia.Units.UnitSizeMM(35.8, 44.1, 600.0),
                 390, 567);
+            id.FaceHeightProc = 0.64; id.TopOffsetProc = 0.08;
 
             return id;
         }
@@ -737,6 +771,7 @@ namespace IdPhotos.Documents
                 new MelnoLia.Units.UnitSizeMM(35, 45, 100.0),
                 new MelnoLia.Units.UnitSizeMM(35, 47, 100.0),
                 413, 591);
+            id.FaceHeightProc = 0.8; id.TopOffsetProc = 0.1;
             return id;
         }
 
@@ -753,6 +788,7 @@ namespace IdPhotos.Documents
                 new PDynamic(1.00, 3.81), new PDynamic(1.00, 0.0),
                 new MelnoLia.Units.UnitSizeMM(35, 45, 100.0),
                 new MelnoLia.Units.UnitSizeMM(35, 47, 100.0));
+            id.FaceHeightProc = 0.8; id.TopOffsetProc = 0.1;
 
             id.Desc = "Для загранпаспорта. 2015. Высота головы 80%, высота наклея 45 мм";
 
@@ -769,6 +805,7 @@ namespace IdPhotos.Documents
                new PDynamic(1.00, 0.0), new PDynamic(1.00, 0.0),
                new MelnoLia.Units.UnitSizeMM(30.00, 40.00, 100),
                new MelnoLia.Units.UnitSizeMM(30.00, 40.00, 100));
+            id.FaceHeightProc = 0.65; id.TopOffsetProc = 0.05;
             return id;
         }
 
@@ -783,6 +820,7 @@ namespace IdPhotos.Documents
                new PDynamic(1.00, 0.0), new PDynamic(1.00, 0.0),
                new MelnoLia.Units.UnitSizeMM(36.4, 46.8, 100),
                new MelnoLia.Units.UnitSizeMM(36.4, 46.8, 100));
+            id.FaceHeightProc = 0.75; id.TopOffsetProc = 0.1;
             return id;
         }
 
@@ -799,6 +837,7 @@ namespace IdPhotos.Documents
                new PDynamic(1.00, 0.0), new PDynamic(1.00, 0.0),
                new MelnoLia.Units.UnitSizeMM(30.0, 40.0, 100),
                new MelnoLia.Units.UnitSizeMM(30.0, 40.0, 100));
+            id.FaceHeightProc = 0.65; id.TopOffsetProc = 0.05;
             return id;
         }
 
@@ -813,6 +852,7 @@ namespace IdPhotos.Documents
               new PDynamic(1.00, 0.0), new PDynamic(1.00, 0.0),
               new MelnoLia.Units.UnitSizeMM(27.0, 35.0, 100),
               new MelnoLia.Units.UnitSizeMM(27.0, 35.0, 100));
+            id.FaceHeightProc = 0.7; id.TopOffsetProc = 0.12;
 
             return id;
         }
@@ -828,6 +868,7 @@ namespace IdPhotos.Documents
                new PDynamic(1.00, 0.0), new PDynamic(1.00, 0.0),
                new MelnoLia.Units.UnitSizeMM(30.0, 40.0, 100),
                new MelnoLia.Units.UnitSizeMM(30.0, 40.0, 100));
+            id.FaceHeightProc = 0.65; id.TopOffsetProc = 0.05;
 
             return id;
         }
@@ -843,6 +884,7 @@ namespace IdPhotos.Documents
                new PDynamic(1.00, 0.0), new PDynamic(1.00, 0.0),
                new MelnoLia.Units.UnitSizeMM(30.00, 40.00, 100),
                new MelnoLia.Units.UnitSizeMM(30, 40.00, 100));
+            id.FaceHeightProc = 0.65; id.TopOffsetProc = 0.05;
 
             return id;
         }
@@ -859,6 +901,7 @@ namespace IdPhotos.Documents
                new PDynamic(1.00, 0.0), new PDynamic(1.00, 0.0),
                new MelnoLia.Units.UnitSizeMM(30.00, 40.00, 100),
                new MelnoLia.Units.UnitSizeMM(30.00, 40.00, 100));
+            id.FaceHeightProc = 0.65; id.TopOffsetProc = 0.05;
 
             return id;
         }
@@ -874,6 +917,7 @@ namespace IdPhotos.Documents
                new PDynamic(1.00, 3.81), new PDynamic(1.00, 0.0),
                new MelnoLia.Units.UnitSizeMM(35, 45, 100.0),
                new MelnoLia.Units.UnitSizeMM(35, 45, 100.0));
+            id.FaceHeightProc = 0.75; id.TopOffsetProc = 0.1;
 
             return id;
         }
@@ -890,6 +934,7 @@ namespace IdPhotos.Documents
                new MelnoLia.Units.UnitSizeMM(30.00, 40.00, 100.0),
                new MelnoLia.Units.UnitSizeMM(30.00, 40.00, 100.0),
                354, 472);
+            id.FaceHeightProc = 0.65; id.TopOffsetProc = 0.05;
 
             return id;
         }
@@ -905,6 +950,7 @@ namespace IdPhotos.Documents
                 new MelnoLia.Units.UnitSizeMM(35.00, 45.00, 200),
                 new MelnoLia.Units.UnitSizeMM(35.00, 45.00, 200),
                 413, 531);
+            id.FaceHeightProc = 0.67; id.TopOffsetProc = 0.1;
 
             return id;
         }
@@ -934,6 +980,7 @@ namespace IdPhotos.Documents
                new MelnoLia.Units.UnitSizeMM(35.00, 45.00, 200),
                new MelnoLia.Units.UnitSizeMM(35.00, 45.00, 200),
                413, 531);
+            id.FaceHeightProc = 0.75; id.TopOffsetProc = 0.1;
 
             return id;
         }
@@ -952,6 +999,7 @@ namespace IdPhotos.Documents
                 new MelnoLia.Units.UnitSizeMM(30.00, 40.00, 200),
                 new MelnoLia.Units.UnitSizeMM(30.00, 40.00, 200),
                 354, 472);
+            id.FaceHeightProc = 0.65; id.TopOffsetProc = 0.05;
 
             return id;
         }
@@ -966,6 +1014,7 @@ namespace IdPhotos.Documents
                 new PDynamic(1.00, 3.81), new PDynamic(1.00, 0.0),
                 new MelnoLia.Units.UnitSizeMM(40, 50, 100.0),
                 new MelnoLia.Units.UnitSizeMM(40, 50, 100.0));
+            id.FaceHeightProc = 0.8; id.TopOffsetProc = 0.12;
 
             return id;
         }
@@ -981,6 +1030,7 @@ namespace IdPhotos.Documents
                 new MelnoLia.Units.UnitSizeMM(35, 45, 300.0),
                 new MelnoLia.Units.UnitSizeMM(35, 49, 300.0),
                 413, 531);
+            id.FaceHeightProc = 0.75; id.TopOffsetProc = 0.1;
 
             return id;
         }
@@ -1024,6 +1074,7 @@ namespace IdPhotos.Documents
                 new MelnoLia.Units.UnitSizeMM(35, 45, 200.0),
                 new MelnoLia.Units.UnitSizeMM(35, 45, 200.0),
                 413, 531);
+            id.FaceHeightProc = 0.75; id.TopOffsetProc = 0.1;
 
             return id;
         }
@@ -1123,6 +1174,7 @@ namespace IdPhotos.Documents
                 new MelnoLia.Units.UnitSizeMM(35.4, 47.2, 100.0),
                 new MelnoLia.Units.UnitSizeMM(5.0, 5.0),
                 354, 472);
+            id.FaceHeightProc = 0.75; id.TopOffsetProc = 0.1;
 
             return id;
         }
@@ -1137,6 +1189,7 @@ namespace IdPhotos.Documents
                 new PDynamic(1.00, 0.0), new PDynamic(1.00, 0.0),
                 new MelnoLia.Units.UnitSizeMM(35, 45, 100.0),
                 new MelnoLia.Units.UnitSizeMM(35, 45, 100.0));
+            id.FaceHeightProc = 0.75; id.TopOffsetProc = 0.1;
 
             return id;
         }
@@ -1154,6 +1207,7 @@ namespace IdPhotos.Documents
                 new MelnoLia.Units.UnitSizeMM(35, 43, 150.0),
                 new MelnoLia.Units.UnitSizeMM(35, 45, 150.0),
                 413, 510);
+            id.FaceHeightProc = 0.75; id.TopOffsetProc = 0.1;
 
             return id;
         }
@@ -1163,11 +1217,13 @@ namespace IdPhotos.Documents
         [IdSpecMethod(ProgramModes.All)]
         static internal IdSpecification IdP_Create_GE_eVisa_472x610px()
         {
-            return IdP_Create_GenericPriceListMock(
+            IdSpecification id = IdP_Create_GenericPriceListMock(
                 idImageId: "GE_EV",
                 fotoWidthPix: 472, fotoHeightPix: 610,
                 fotoWidthPixDin6: 28.0019630487655, fotoHeightPixDin6: 36.180784790731464,
                 pricePairs: new List<(double?, double?)>() { (17.40, 21.50), (null, null), (130.00, 130.00), (null, null), (32.00, 32.00), });
+            id.FaceHeightProc = 0.75; id.TopOffsetProc = 0.1;
+            return id;
         }
 
 
@@ -1183,6 +1239,7 @@ namespace IdPhotos.Documents
                new MelnoLia.Units.UnitSizeMM(40.00, 50.00, 300.0),
                new MelnoLia.Units.UnitSizeMM(40.00, 50.00, 300.0),
                472, 591);
+            id.FaceHeightProc = 0.8; id.TopOffsetProc = 0.12;
 
             return id;
         }
@@ -1197,6 +1254,7 @@ namespace IdPhotos.Documents
                 new PDynamic(1.00, 3.8101), new PDynamic(1.00, 0.0),
                 new MelnoLia.Units.UnitSizeMM(35.00, 45.00, 200.0),
                 new MelnoLia.Units.UnitSizeMM(35.00, 47.00, 200.0));
+            id.FaceHeightProc = 0.75; id.TopOffsetProc = 0.1;
 
             return id;
         }
@@ -1211,6 +1269,7 @@ namespace IdPhotos.Documents
                new PDynamic(1.00, 0.0), new PDynamic(1.00, 0.0),
                new MelnoLia.Units.UnitSizeMM(30, 40, 100.0),
                new MelnoLia.Units.UnitSizeMM(30, 40, 100.0));
+            id.FaceHeightProc = 0.65; id.TopOffsetProc = 0.05;
 
             return id;
         }
@@ -1226,6 +1285,7 @@ namespace IdPhotos.Documents
                new PDynamic(1.00, 0.0), new PDynamic(1.00, 0.0),
                new MelnoLia.Units.UnitSizeMM(30, 40, 150.0),
                new MelnoLia.Units.UnitSizeMM(30, 40));
+            id.FaceHeightProc = 0.65; id.TopOffsetProc = 0.05;
 
             return id;
         }
@@ -1244,6 +1304,7 @@ namespace IdPhotos.Documents
                new MelnoLia.Units.UnitSizeMM(35, 45, 210.0),
                new MelnoLia.Units.UnitSizeMM(35, 45),
                413, 472);
+            id.FaceHeightProc = 0.75; id.TopOffsetProc = 0.1;
 
             return id;
         }
@@ -1258,6 +1319,7 @@ namespace IdPhotos.Documents
                 new PDynamic(1.00, 0.0), new PDynamic(1.00, 0.0),
                 new MelnoLia.Units.UnitSizeMM(35, 45),
                 new MelnoLia.Units.UnitSizeMM(35, 45));
+            id.FaceHeightProc = 0.75; id.TopOffsetProc = 0.1;
 
             return id;
         }
@@ -1274,6 +1336,7 @@ namespace IdPhotos.Documents
                0.0, 0.0, new MelnoLia.Geometry.PDynamic(0.5, 0.0), new MelnoLia.Geometry.PDynamic(0.5, 0.0),
                new MelnoLia.Geometry.PDynamic(1.00, 0.0), new MelnoLia.Geometry.PDynamic(1.00, 0.0),
                size, size);
+            idc.FaceHeightProc = 0.7; idc.TopOffsetProc = 0.1;
 
             return idc;
         }
@@ -1349,6 +1412,7 @@ namespace IdPhotos.Documents
                new MelnoLia.Units.UnitSizeMM(35, 45),
                new MelnoLia.Units.UnitSizeMM(35, 45),
                413, 531);
+            id.FaceHeightProc = 0.75; id.TopOffsetProc = 0.1;
 
             return id;
         }
@@ -1364,6 +1428,7 @@ namespace IdPhotos.Documents
                new MelnoLia.Units.UnitSizeMM(35, 45, 400.0),
                new MelnoLia.Units.UnitSizeMM(35, 45, 400.0),
                551, 709);
+            id.FaceHeightProc = 0.75; id.TopOffsetProc = 0.1;
 
             return id;
         }
@@ -1381,6 +1446,7 @@ namespace IdPhotos.Documents
                  new MelnoLia.Units.UnitSizeInch(2, 2),
                  new MelnoLia.Units.UnitSizeInch(4.25, 4.25),
                  600, 600);
+            id.FaceHeightProc = 0.6; id.TopOffsetProc = 0.1;
 
             return id;
         }
@@ -1411,6 +1477,7 @@ namespace IdPhotos.Documents
                  new MelnoLia.Units.UnitSizeInch(2, 2),
                  new MelnoLia.Units.UnitSizeMM(51, 51),
                  600, 600);
+            id.FaceHeightProc = 0.6; id.TopOffsetProc = 0.1;
 
             return id;
         }
@@ -1429,6 +1496,7 @@ namespace IdPhotos.Documents
                        new MelnoLia.Units.UnitSizeMM(35, 45, 600.0),
                        new MelnoLia.Units.UnitSizeMM(35, 45),
                        822, 1063);
+            id.FaceHeightProc = 0.75; id.TopOffsetProc = 0.1;
 
             return id;
         }
@@ -1446,6 +1514,7 @@ namespace IdPhotos.Documents
             new MelnoLia.Units.UnitSizeMM(35, 45, 600.0),
             new MelnoLia.Units.UnitSizeMM(35, 45),
             630, 810);
+            id.FaceHeightProc = 0.75; id.TopOffsetProc = 0.1;
 
             return id;
         }
@@ -1462,6 +1531,7 @@ namespace IdPhotos.Documents
                new MelnoLia.Units.UnitSizeMM(35, 45, 600.0),
                new MelnoLia.Units.UnitSizeMM(35, 45),
                822, 1063);
+            id.FaceHeightProc = 0.75; id.TopOffsetProc = 0.1;
 
             return id;
         }
@@ -1478,6 +1548,7 @@ namespace IdPhotos.Documents
                 new MelnoLia.Units.UnitSizeMM(35, 35),
                 new MelnoLia.Units.UnitSizeMM(35, 35),
                 350, 350);
+            id.FaceHeightProc = 0.6; id.TopOffsetProc = 0.1;
 
             return id;
         }
@@ -1496,6 +1567,7 @@ namespace IdPhotos.Documents
                 new MelnoLia.Units.UnitSizeMM(35, 35),
                 new MelnoLia.Units.UnitSizeMM(35, 35),
                 354, 354);
+            id.FaceHeightProc = 0.6; id.TopOffsetProc = 0.1;
 
             return id;
 
