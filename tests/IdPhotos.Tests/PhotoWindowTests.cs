@@ -196,7 +196,7 @@ namespace IdPhotos.Tests
         public void AFormatWithoutAHeadHeightGetsAFrameOfItsOwnProportionsAroundTheFace()
         {
             IdCollection.Initialize(false, null, null, "EN");
-            foreach (string id in new[] { "NL_P", "NL_PF_ORG_1082x2316" })
+            foreach (string id in new[] { "UA_PAP100x150_Dok", "NL_PF_ORG_1082x2316" })
             {
                 var spec = IdCollection.Instance.FindByID(id);
                 var file = new IDPhotoFile(DrawnPhoto("photo-window-nl.jpg", true), null);
