@@ -177,6 +177,23 @@ namespace IdPhotos.Tests
         }
 
         [Fact]
+        public void SquarePhotoKeepsItsProportionsCentredInAPassportBox()
+        {
+            IDPhotoFile square = RedPhoto();
+            square.CropFrame = new RectangleF(0, 0, 350, 350);
+            using (var processor = new NestingProcessor(false))
+            using (Bitmap sheet = processor.RenderToBitmap(FourPassportPhotosPage(), new IDPhotoClassCollection(new[] { square }), 100m, Color.White, "", null, false, false, false, true, "", ""))
+            {
+                // The first box is 35x45 mm from (11, 10): the photo fills its width, 35 mm high, 5 mm of white above and below.
+                Func<float, float, Color> at = (x, y) => sheet.GetPixel((int)(x / 25.4f * 100f), (int)(y / 25.4f * 100f));
+                Assert.Equal(Color.White.ToArgb(), at(28.5f, 12.5f).ToArgb());
+                Assert.True(at(12f, 18f).R > 180 && at(12f, 18f).G < 80);
+                Assert.True(at(45f, 47f).R > 180 && at(45f, 47f).G < 80);
+                Assert.Equal(Color.White.ToArgb(), at(28.5f, 52.5f).ToArgb());
+            }
+        }
+
+        [Fact]
         public void MorePhotosThanBoxesFillThePageInOrderAndTheRestWait()
         {
             NestingObject page = FourPassportPhotosPage();

@@ -107,6 +107,41 @@ namespace IdPhotos.Tests
         }
 
         [Fact]
+        public void KeywordFromThePrintWindowsMenuIsPrintedFilledIn()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "idphotos-keyword-" + Guid.NewGuid().ToString("N"), "face.jpg");
+            Directory.CreateDirectory(Path.GetDirectoryName(path));
+            using (var bmp = ImagingTests.DrawFace())
+                bmp.Save(path, System.Drawing.Imaging.ImageFormat.Jpeg);
+            var helper = new PrintAndExportHelper
+            {
+                Template = IdPhotos.Nesting.NestingObject.LoadFromFile(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "LayoutTemplates", "page_10x15_4x_35x45.xml"), true),
+                Photos = new IDPhotoClassCollection(new[] { new IDPhotoFile(path, new MelnoLia.Imaging.AutoRotateOptions()) { CropFrame = new RectangleF(0, 0, 600, 800) } })
+            };
+            using (var printWindow = new PrintChildForm())
+            {
+                // The file-name item of the keywords menu puts its keyword at the caret of the description.
+                var description = (DevExpress.XtraEditors.MemoEdit)typeof(PrintChildForm).GetField("spAddDescTextBox", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(printWindow);
+                description.Text = "Photo ";
+                description.SelectionStart = 6;
+                ((System.Windows.Forms.ToolStripItem)typeof(PrintChildForm).GetField("keywordsFileNameMenuItem", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(printWindow)).PerformClick();
+                Assert.Equal("Photo <FileName>", description.Text);
+                helper.UserText = description.Text;
+            }
+            // The page's text box shows the photo's file name in the keyword's place.
+            using (Bitmap page = helper.RenderPage(0, 100m))
+            {
+                helper.UserText = "Photo face";
+                using (Bitmap filled = helper.RenderPage(0, 100m))
+                {
+                    var textBox = Enumerable.Range(43, 316).SelectMany(x => Enumerable.Range(453, 48), (x, y) => new Point(x, y)).ToList();
+                    Assert.Contains(textBox, p => page.GetPixel(p.X, p.Y).R < 100);
+                    Assert.All(textBox, p => Assert.Equal(filled.GetPixel(p.X, p.Y), page.GetPixel(p.X, p.Y)));
+                }
+            }
+        }
+
+        [Fact]
         public void ExportedPhotosPassThroughThePrinterProfileStoredForTheExportPrinterAndPaper()
         {
             string root = Path.Combine(Path.GetTempPath(), "idphotos-printicc-" + Guid.NewGuid().ToString("N"));

@@ -434,12 +434,12 @@ namespace IdPhotos
                 }
             }
 
-            // Text boxes print their own text, or the user's text when they have none.
+            // Text boxes print their own text, or the user's text when they have none, with the keywords filled in.
             foreach (TextContent tc in nObj.TextContentList)
             {
                 Rectangle rect = tc.GetRealUnitRectangle(drawDpi).ToRectangle();
                 contentsLocation[Guid.Parse(tc.Data.GUID)] = rect;
-                string text = string.IsNullOrEmpty(tc.Data.Text) ? userText : tc.Data.Text;
+                string text = ParametrizedTexts.Process(string.IsNullOrEmpty(tc.Data.Text) ? userText : tc.Data.Text, nObj, idFiles, userText, additionalParams, nObj.IsCertificate);
                 if (!string.IsNullOrEmpty(text))
                     drawText(gr, rect, null, text, Color.Empty, nObj.IsCertificate);
             }

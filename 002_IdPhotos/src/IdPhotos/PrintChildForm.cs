@@ -146,7 +146,7 @@ namespace IdPhotos
         }
 
         /// <summary>
-        /// The "(*...*)" tokens are added as literal text and are not translated, so the keyword a
+        /// The "(<...>)" keywords are added as literal text and are not translated, so the keyword a
         /// user inserts stays the same in every language.
         /// </summary>
         public void LanguageChanged()
@@ -159,19 +159,19 @@ namespace IdPhotos
                 spAddDescLabel.Text = PrintAndExport.prStrsPrintAndExport[61];
                 this.keywordsLabel.Text = StaticClass.Commonstrs[69];
 
-                this.keywordsCustNameMenuItem.Text = StaticClass.Commonstrs[320] + " (*microsoftProviderType*)";
-                this.keywordsFileNameMenuItem.Text = StaticClass.Commonstrs[320] + " (*filename*)";
-                this.keywordsIDPhotoTypeMenuItem.Text = StaticClass.Commonstrs[320] + " (*idphototype*)";
-                this.keywordsIDPhotoSizeMenuItem.Text = StaticClass.Commonstrs[320] + " (*idphotosize*)";
-                this.keywordsPageSizeMenuItem.Text = StaticClass.Commonstrs[320] + " (*papersize*)";
+                this.keywordsCustNameMenuItem.Text = StaticClass.Commonstrs[320] + " (<CustomerName>)";
+                this.keywordsFileNameMenuItem.Text = StaticClass.Commonstrs[320] + " (<FileName>)";
+                this.keywordsIDPhotoTypeMenuItem.Text = StaticClass.Commonstrs[320] + " (<IDPhotoType>)";
+                this.keywordsIDPhotoSizeMenuItem.Text = StaticClass.Commonstrs[320] + " (<IDPhotoSize>)";
+                this.keywordsPageSizeMenuItem.Text = StaticClass.Commonstrs[320] + " (<PageSize>)";
                 this.dateToolStripMenuItem.Text = StaticClass.Commonstrs[327];
-                this.keywordsDateDayMenuItem.Text = "  " + StaticClass.prStrsManageCustomer[14] + " (*day*)";
-                this.keywordsDateMonthMenuItem.Text = "  " + StaticClass.prStrsManageCustomer[15] + " (*month*)";
-                this.keywordsDateYearMenuItem.Text = "  " + StaticClass.prStrsManageCustomer[16] + " (*year*)";
-                this.keywordsDateCurrentMenuItem.Text = "  " + StaticClass.Commonstrs[328] + " (*currday*)";
-                this.keywordsDateCurrentPlus6MenuItem.Text = "  " + StaticClass.Commonstrs[329] + " (*due6day*)";
-                this.keywordsCountryMenuItem.Text = StaticClass.Commonstrs[330] + " (*country*)";
-                this.userCommentToolStripMenuItem.Text = StaticClass.Commonstrs[331] + " (*comment*)";
+                this.keywordsDateDayMenuItem.Text = "  " + StaticClass.prStrsManageCustomer[14] + " (<DD>)";
+                this.keywordsDateMonthMenuItem.Text = "  " + StaticClass.prStrsManageCustomer[15] + " (<MM>)";
+                this.keywordsDateYearMenuItem.Text = "  " + StaticClass.prStrsManageCustomer[16] + " (<YYYY>)";
+                this.keywordsDateCurrentMenuItem.Text = "  " + StaticClass.Commonstrs[328] + " (<CurrentDate>)";
+                this.keywordsDateCurrentPlus6MenuItem.Text = "  " + StaticClass.Commonstrs[329] + " (<CurrentDate+6m>)";
+                this.keywordsCountryMenuItem.Text = StaticClass.Commonstrs[330] + " (<Country>)";
+                this.userCommentToolStripMenuItem.Text = StaticClass.Commonstrs[331] + " (<UserComment>)";
                 // The studio heading and every studio keyword item are prefixed with the name from
                 // AppAccount.DateRead(), which is read again for each item.
                 this.photoStudioToolStripMenuItem.Text = AppAccount.DateRead().UIName;
@@ -486,7 +486,10 @@ namespace IdPhotos
 
         private void keywordsMenuItem_Click(object sender, EventArgs e)
         {
-
+            // The keyword is inserted at the caret of the description; the page prints it filled in
+            // (ParametrizedTexts). The studio items name no keyword it knows.
+            if (((ToolStripItem)sender).Tag != null)
+                spAddDescTextBox.Text = spAddDescTextBox.Text.Insert(spAddDescTextBox.SelectionStart, "<" + ((ToolStripItem)sender).Tag + ">");
         }
 
         private void enableExportLinkLabel_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
@@ -773,30 +776,42 @@ namespace IdPhotos
             this.photoStudioPhoneToolStripMenuItem});
             this.keywordsMenu.Name = "keywordsMenu";
             this.keywordsCustNameMenuItem.Name = "keywordsCustNameMenuItem";
+            this.keywordsCustNameMenuItem.Tag = "CustomerName";
             this.keywordsCustNameMenuItem.Click += new System.EventHandler(this.keywordsMenuItem_Click);
             this.keywordsFileNameMenuItem.Name = "keywordsFileNameMenuItem";
+            this.keywordsFileNameMenuItem.Tag = "FileName";
             this.keywordsFileNameMenuItem.Click += new System.EventHandler(this.keywordsMenuItem_Click);
             this.keywordsIDPhotoTypeMenuItem.Name = "keywordsIDPhotoTypeMenuItem";
+            this.keywordsIDPhotoTypeMenuItem.Tag = "IDPhotoType";
             this.keywordsIDPhotoTypeMenuItem.Click += new System.EventHandler(this.keywordsMenuItem_Click);
             this.keywordsIDPhotoSizeMenuItem.Name = "keywordsIDPhotoSizeMenuItem";
+            this.keywordsIDPhotoSizeMenuItem.Tag = "IDPhotoSize";
             this.keywordsIDPhotoSizeMenuItem.Click += new System.EventHandler(this.keywordsMenuItem_Click);
             this.keywordsPageSizeMenuItem.Name = "keywordsPageSizeMenuItem";
+            this.keywordsPageSizeMenuItem.Tag = "PageSize";
             this.keywordsPageSizeMenuItem.Click += new System.EventHandler(this.keywordsMenuItem_Click);
             this.dateToolStripMenuItem.Enabled = false;
             this.dateToolStripMenuItem.Name = "dateToolStripMenuItem";
             this.keywordsDateDayMenuItem.Name = "keywordsDateDayMenuItem";
+            this.keywordsDateDayMenuItem.Tag = "DD";
             this.keywordsDateDayMenuItem.Click += new System.EventHandler(this.keywordsMenuItem_Click);
             this.keywordsDateMonthMenuItem.Name = "keywordsDateMonthMenuItem";
+            this.keywordsDateMonthMenuItem.Tag = "MM";
             this.keywordsDateMonthMenuItem.Click += new System.EventHandler(this.keywordsMenuItem_Click);
             this.keywordsDateYearMenuItem.Name = "keywordsDateYearMenuItem";
+            this.keywordsDateYearMenuItem.Tag = "YYYY";
             this.keywordsDateYearMenuItem.Click += new System.EventHandler(this.keywordsMenuItem_Click);
             this.keywordsDateCurrentMenuItem.Name = "keywordsDateCurrentMenuItem";
+            this.keywordsDateCurrentMenuItem.Tag = "CurrentDate";
             this.keywordsDateCurrentMenuItem.Click += new System.EventHandler(this.keywordsMenuItem_Click);
             this.keywordsDateCurrentPlus6MenuItem.Name = "keywordsDateCurrentPlus6MenuItem";
+            this.keywordsDateCurrentPlus6MenuItem.Tag = "CurrentDate+6m";
             this.keywordsDateCurrentPlus6MenuItem.Click += new System.EventHandler(this.keywordsMenuItem_Click);
             this.keywordsCountryMenuItem.Name = "keywordsCountryMenuItem";
+            this.keywordsCountryMenuItem.Tag = "Country";
             this.keywordsCountryMenuItem.Click += new System.EventHandler(this.keywordsMenuItem_Click);
             this.userCommentToolStripMenuItem.Name = "userCommentToolStripMenuItem";
+            this.userCommentToolStripMenuItem.Tag = "UserComment";
             this.userCommentToolStripMenuItem.Click += new System.EventHandler(this.keywordsMenuItem_Click);
             this.photoStudioToolStripMenuItem.Enabled = false;
             this.photoStudioToolStripMenuItem.Name = "photoStudioToolStripMenuItem";

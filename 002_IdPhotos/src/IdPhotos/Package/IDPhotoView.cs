@@ -96,13 +96,18 @@ namespace IdPhotos.Package
             // round the rotate root point, cut at the frame and scaled to the output size.
             RectangleF crop = this.CropFrame;
             Size outSize = pxFitToSize ?? this.file.OutputPixelSize(crop.Size);
+            // One factor for both sides: in a box of another shape the photo keeps its proportions, centred on white.
+            float kx = Math.Min(outSize.Width / crop.Width, outSize.Height / crop.Height), ky = kx;
+            RectangleF fit = new RectangleF((outSize.Width - crop.Width * kx) / 2, (outSize.Height - crop.Height * ky) / 2, crop.Width * kx, crop.Height * ky);
             Bitmap result = new Bitmap(outSize.Width, outSize.Height, PixelFormat.Format24bppRgb);
             using (Graphics g = Graphics.FromImage(result))
             {
                 g.Clear(Color.White);
                 g.InterpolationMode = InterpolationMode.HighQualityBicubic;
                 g.PixelOffsetMode = PixelOffsetMode.HighQuality;
-                g.ScaleTransform(outSize.Width / crop.Width, outSize.Height / crop.Height);
+                g.SetClip(fit);
+                g.TranslateTransform(fit.X, fit.Y);
+                g.ScaleTransform(kx, ky);
                 g.TranslateTransform(-crop.X, -crop.Y);
                 PointF root = this.RotateRootPoint;
                 g.TranslateTransform(root.X, root.Y);
@@ -121,14 +126,13 @@ namespace IdPhotos.Package
             if (drawFaceMask)
             {
                 // the face outline (head top to chin, the face's width) in light grey
-                float kx = outSize.Width / crop.Width, ky = outSize.Height / crop.Height;
                 float faceHeight = this.FaceBottomLine - this.FaceTopLine;
                 AutoDetectProfile adp = this.AutoDetectProfile;
                 float faceWidth = adp != null && adp.FaceWidth > 0 ? adp.FaceWidth : faceHeight * 3 / 4;
                 using (Graphics g = Graphics.FromImage(result))
                 using (Pen pen = new Pen(Color.LightGray, Math.Max(1, outSize.Height / 200)))
                 {
-                    g.DrawEllipse(pen, (this.FaceCenterLine - faceWidth / 2 - crop.X) * kx, (this.FaceTopLine - crop.Y) * ky, faceWidth * kx, faceHeight * ky);
+                    g.DrawEllipse(pen, fit.X + (this.FaceCenterLine - faceWidth / 2 - crop.X) * kx, fit.Y + (this.FaceTopLine - crop.Y) * ky, faceWidth * kx, faceHeight * ky);
                 }
             }
             if (LIC3.PassfotoLicenceObject.DemoMode && !discardDemo)
