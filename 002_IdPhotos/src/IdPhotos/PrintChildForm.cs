@@ -104,6 +104,8 @@ namespace IdPhotos
             defaultToolTipController1.DefaultController.ToolTipLocation = DevExpress.Utils.ToolTipLocation.Fixed;
 
             setUIColors();
+            // The texts of the description, its keywords link and the keywords menu.
+            LanguageChanged();
         }
 
         private void setUIColors()
