@@ -176,6 +176,9 @@ namespace IdPhotos
             // it opens.
             LanguageTranslation.TranslationForm edtgridTermf = new LanguageTranslation.TranslationForm(gridView2,currentLanguage);
             edtgridTermf.ShowDialog(this);
+            // The window changes the items directly: the texts bound to the row are read again,
+            // or the stale one would be written back into the item.
+            languageItemBindingSource.ResetBindings(false);
         }
 
         /// <summary>
