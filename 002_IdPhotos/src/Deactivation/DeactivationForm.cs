@@ -118,11 +118,12 @@ namespace IdPhotos
                     {
                         FileName = Application.ExecutablePath,
                         WorkingDirectory = Application.StartupPath,
-                        Arguments = "$ign_multi"
+                        Arguments = "-Ac_Ex"
                     }
                 };
                 process.Start();
                 Application.Exit();
+                Environment.Exit(0);
             }
         }
 

@@ -250,7 +250,12 @@ namespace IdPhotos
 
                     if (DialogResult.Yes == result) // ponowne uruchomienie aplikacji
                     {
-                        Application.Restart();
+                        // The new instance is started with "-Ac_Ex", so it skips the single-instance
+                        // hand-off to this one, which closes its windows and ends (under Mono the
+                        // message loops of the open dialogs would keep it running without a window).
+                        System.Diagnostics.Process.Start(Application.ExecutablePath, "-Ac_Ex");
+                        Application.Exit();
+                        Environment.Exit(0);
                     }
                     else if (DialogResult.No == result) // kontynuować pracę z programu bez restartu
                     {

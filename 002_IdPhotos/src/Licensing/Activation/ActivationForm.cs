@@ -391,11 +391,13 @@ namespace Licensing.Activation
             System.Diagnostics.Process process = new System.Diagnostics.Process();
             process.StartInfo = new System.Diagnostics.ProcessStartInfo(Application.ExecutablePath);
             process.StartInfo.WorkingDirectory = Application.StartupPath;
-            // The new instance is started with "$ign_multi" before this one exits. The shutdown
-            // runs through Application.Exit, not by closing the form.
-            process.StartInfo.Arguments = "$ign_multi";
+            // The new instance is started with "-Ac_Ex" before this one exits. The shutdown
+            // runs through Application.Exit, not by closing the form; Environment.Exit then ends
+            // the process, which the dialog's message loop would keep running under Mono.
+            process.StartInfo.Arguments = "-Ac_Ex";
             process.Start();
             Application.Exit();
+            Environment.Exit(0);
         }
 
 
@@ -441,9 +443,10 @@ namespace Licensing.Activation
             // saved to the store first.
             process.StartInfo = new System.Diagnostics.ProcessStartInfo(Application.ExecutablePath);
             process.StartInfo.WorkingDirectory = Application.StartupPath;
-            process.StartInfo.Arguments = "$ign_multi";
+            process.StartInfo.Arguments = "-Ac_Ex";
             process.Start();
             Application.Exit();
+            Environment.Exit(0);
         }
 
 
