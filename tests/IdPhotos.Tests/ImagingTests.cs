@@ -373,6 +373,20 @@ namespace IdPhotos.Tests
         }
 
         [Fact]
+        public void ADigitalFormatWithAFileSizeLimitIsSavedWithinIt()
+        {
+            var spec = Format("IN_DRIVING_LICENSE_420x525px");
+            Assert.Equal(20 * 1024, spec.JpegFileSize.MaxSizeInBytes);
+            using (var file = OpenDrawnFace("imaging-limit.jpg"))
+            {
+                file.AssignAutoDetectProfile(IdPhotos.Package.AutoDetectProfile.AutoDetectionAndAutoRotation(file.Photo.Image, IdPhotos.Package.IcaoComplianceLevels.FaceAndEyes, RotateDetection.Disabled), spec);
+                string output = Path.Combine(Path.GetTempPath(), "imaging-limit-out.jpg");
+                file.Save(output);
+                Assert.InRange(new FileInfo(output).Length, 1, spec.JpegFileSize.MaxSizeInBytes);
+            }
+        }
+
+        [Fact]
         public void PhotoJobOpensDetectsCropsAndSavesAtTheFormatSize()
         {
             var spec = Format("DE_PASSPORT");

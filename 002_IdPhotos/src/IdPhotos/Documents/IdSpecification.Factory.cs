@@ -60,7 +60,8 @@ namespace IdPhotos.Documents
         public bool IsBackground;
         public bool IsScottishHair;
         public bool UseTIFFfile;
-        public JpegSize JpegSize;
+        /// <summary>The factories' name for JpegFileSize, the largest file a digital format may have.</summary>
+        public JpegSize JpegSize { get { return JpegFileSize; } set { JpegFileSize = value; } }
         /// <summary>Millimetre size shown beside the dpi of a digital format; null when not shown.</summary>
         public UnitSize? DpiAndMmSize;
         public int MinimumDistanceBetweenPhotos;

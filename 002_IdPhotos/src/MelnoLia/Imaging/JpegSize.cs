@@ -35,68 +35,71 @@ namespace MelnoLia.Imaging
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return true;
+				return MaxSizeInBytes == 0 && MinSizeInBytes == 0;
 			}
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private JpegSize(long maxSizeInBytes, string maxSizeAsString, long minSizeInBytes = 0, string minSizeAsString = null)
 		{
-			this = default(JpegSize);
+			MaxSizeInBytes = maxSizeInBytes;
+			MaxSizeAsString = maxSizeAsString;
+			MinSizeInBytes = minSizeInBytes;
+			MinSizeAsString = minSizeAsString;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static JpegSize InBytes(long maxSize, long minSize = 0)
 		{
-			return default(JpegSize);
+			return new JpegSize(maxSize, maxSize + " B", minSize, minSize > 0 ? minSize + " B" : null);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static JpegSize InKilobytes(decimal maxSize, decimal minSize = 0m)
 		{
-			return default(JpegSize);
+			return new JpegSize((long)(maxSize * 1024), maxSize + " KB", (long)(minSize * 1024), minSize > 0 ? minSize + " KB" : null);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static JpegSize InMegabytes(decimal maxSize, decimal minSize = 0m)
 		{
-			return default(JpegSize);
+			return new JpegSize((long)(maxSize * 1024 * 1024), maxSize + " MB", (long)(minSize * 1024 * 1024), minSize > 0 ? minSize + " MB" : null);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public override string ToString()
 		{
-			return null;
+			return MinSizeAsString == null ? MaxSizeAsString : MinSizeAsString + " - " + MaxSizeAsString;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public bool Equals(JpegSize other)
 		{
-			return true;
+			return MaxSizeInBytes == other.MaxSizeInBytes && MinSizeInBytes == other.MinSizeInBytes;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public override bool Equals(object obj)
 		{
-			return true;
+			return obj is JpegSize && Equals((JpegSize)obj);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public override int GetHashCode()
 		{
-			return 0;
+			return MaxSizeInBytes.GetHashCode() ^ MinSizeInBytes.GetHashCode();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static bool operator ==(JpegSize size1, JpegSize size2)
 		{
-			return true;
+			return size1.Equals(size2);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static bool operator !=(JpegSize size1, JpegSize size2)
 		{
-			return true;
+			return !size1.Equals(size2);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
