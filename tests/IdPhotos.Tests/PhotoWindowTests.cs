@@ -148,6 +148,20 @@ namespace IdPhotos.Tests
                 Assert.Equal(levelled, box.RotateAngle, 2);
                 Assert.Equal(levelled, (double)Field<DevExpress.XtraEditors.SpinEdit>(form, "chRotateUpDown_lngi").Value, 1);
             }
+            // a photo on its side: no face is found on opening, Find face finds it and the window leaves the eye steps
+            using (var face = ImagingTests.DrawFace(true))
+            {
+                face.RotateFlip(RotateFlipType.Rotate90FlipNone);
+                face.Save(path, ImageFormat.Jpeg);
+            }
+            using (var form = new PhotoChildForm(path, PhotoBox.Modes.PreloadFile))
+            {
+                var box = Field<PhotoBox>(form, "photoBox");
+                Assert.Equal(PhotoBox.Modes.LeftEyeSelection, box.Mode);
+                Call(form, "rotateAutoBtn_Click", null, System.EventArgs.Empty);
+                Assert.True(box.PhotoFile.AutoDetectProfile.IsFaceDetected);
+                Assert.Equal(PhotoBox.Modes.Cropping, box.Mode);
+            }
         }
 
         [Fact]

@@ -63,7 +63,7 @@ namespace IdPhotos.Tests
             Assert.True(StatisticsDb.InitializeDatabase(false, Path.Combine(root, "stats"), "Stats"));
             // The program's own template: four 35x45 photos on a 10x15 page.
             IdPhotos.Properties.Settings.Default.PageLayoutsFolder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "LayoutTemplates");
-            IdPhotos.Properties.Settings.Default.FileNamingPattern = "<FileName>_<IDPhotoType>";
+            IdPhotos.Properties.Settings.Default.FileNamingPattern = "<CustomerName>_<FileName>_<IDPhotoType>";
             NestingTemplates.Recreate();
             try
             {
@@ -73,6 +73,11 @@ namespace IdPhotos.Tests
                     var photoWindow = new PhotoChildForm(path, PhotoBox.Modes.PreloadFile) { MdiParent = main };
                     typeof(PhotoChildForm).GetMethod("refreshIdSpecificationData", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
                         .Invoke(photoWindow, new object[] { IdPhotos.Documents.IdCollection.Instance.FindByID("DE_PASSPORT"), false });
+                    // The customer name typed in the photo window goes with the photo opened after it.
+                    ((System.Windows.Forms.TextBox)typeof(PhotoChildForm).GetField("opClientNameTextBox_lngi", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(photoWindow)).Text = "Nowak";
+                    File.Copy(path, Path.Combine(root, "face2.jpg"));
+                    typeof(PhotoChildForm).GetMethod("doOpenFile", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                        .Invoke(photoWindow, new object[] { Path.Combine(root, "face2.jpg"), PhotoBox.Modes.Cropping });
                     printWindow.RefreshContetnt();
                     PrinterInfo virtualPrinter = IdPhotos.CustomControls.Printer.printersInfo.First(p => p.Device is VirtualPrinter);
                     ((VirtualPrinter)virtualPrinter.Device).OutputFolder = Path.Combine(root, "printed");
@@ -93,7 +98,7 @@ namespace IdPhotos.Tests
                 }
                 // The page is named by the settings' file naming pattern.
                 string printed = Directory.GetFiles(Path.Combine(root, "printed")).Single();
-                Assert.Equal("face_" + IdPhotos.Documents.IdCollection.Instance.FindByID("DE_PASSPORT").DisplayName + "_001.jpg", Path.GetFileName(printed));
+                Assert.Equal("Nowak_face2_" + IdPhotos.Documents.IdCollection.Instance.FindByID("DE_PASSPORT").DisplayName + "_001.jpg", Path.GetFileName(printed));
                 using (var page = new Bitmap(printed))
                 {
                     Assert.Equal(new Size(1205, 1795), page.Size);      // 10x15 page at 300 dpi
@@ -103,6 +108,7 @@ namespace IdPhotos.Tests
                 var order = StatisticsDb.GetOrdersInRange(DateTime.Today, DateTime.Today.AddDays(1)).Single();
                 Assert.Equal((int)StatisticsDb.OrderTypes.Prints, order.OrderTypeID);
                 Assert.Equal("102x152", order.PrintFormat);
+                Assert.Equal("Nowak", order.CustomerName);
             }
             finally
             {

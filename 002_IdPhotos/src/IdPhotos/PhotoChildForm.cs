@@ -1000,6 +1000,7 @@ namespace IdPhotos
                 file.Dispose();
                 return false;
             }
+            file.CustomerName = this.opClientNameTextBox_lngi.Text; // the photo takes the name the box shows
             Cursor former = this.Cursor;
             this.Cursor = Cursors.WaitCursor;
             try {
@@ -1141,7 +1142,8 @@ namespace IdPhotos
             if (file != null && !found) {
                 this.opErrorInfo_lngi.Text = "The face and eyes were not found. Click the left eye, then Next, then the right eye.";
                 this.photoBox.Mode = Package.PhotoBox.Modes.LeftEyeSelection;
-            }
+            } else if (found && (this.photoBox.Mode == Package.PhotoBox.Modes.LeftEyeSelection || this.photoBox.Mode == Package.PhotoBox.Modes.RightEyeSelection))
+                this.photoBox.Mode = Package.PhotoBox.Modes.Cropping; // a face found later ends the eye steps
             this.photoBox_OnCropErrorChanged(this.photoBox, EventArgs.Empty);
         }
 
