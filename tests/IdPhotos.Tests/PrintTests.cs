@@ -79,6 +79,11 @@ namespace IdPhotos.Tests
                     typeof(PhotoChildForm).GetMethod("doOpenFile", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
                         .Invoke(photoWindow, new object[] { Path.Combine(root, "face2.jpg"), PhotoBox.Modes.Cropping });
                     printWindow.RefreshContetnt();
+                    // The page shown takes the description as it is typed (in the template's text box, below the photos).
+                    var flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+                    ((DevExpress.XtraEditors.MemoEdit)typeof(PrintChildForm).GetField("spAddDescTextBox", flags).GetValue(printWindow)).Text = "Nowak";
+                    var preview = (Bitmap)((System.Windows.Forms.PictureBox)((PagesViewer)typeof(PrintChildForm).GetField("pagesViewer", flags).GetValue(printWindow)).pagesPanel.Controls[0]).Image;
+                    Assert.Contains(Enumerable.Range(17, 127).SelectMany(x => Enumerable.Range(181, 20), (x, y) => preview.GetPixel(x, y)), c => c.R < 100);
                     PrinterInfo virtualPrinter = IdPhotos.CustomControls.Printer.printersInfo.First(p => p.Device is VirtualPrinter);
                     ((VirtualPrinter)virtualPrinter.Device).OutputFolder = Path.Combine(root, "printed");
                     IdPhotos.CustomControls.Printer.printerSelected = virtualPrinter;
@@ -86,7 +91,6 @@ namespace IdPhotos.Tests
                     typeof(PrintChildForm).GetMethod("whatToDoQuestion", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
                         .Invoke(printWindow, new object[] { TabActionsMessageBox.Operation.spPrintButton });
                     // The photo list's Delete takes the photo selected in it off the page.
-                    var flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
                     var list = (PicRepositoryList)typeof(PrintChildForm).GetField("picRepositoryList", flags).GetValue(printWindow);
                     list.PicturesListBox.SelectedIndex = 0;
                     typeof(PicRepositoryList).GetMethod("deleteButton_Click", flags).Invoke(list, new object[] { null, EventArgs.Empty });

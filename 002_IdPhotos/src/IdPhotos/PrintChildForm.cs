@@ -263,11 +263,13 @@ namespace IdPhotos
 
         /// <summary>
         /// Each edit is written straight to the selected paper, so the description is kept per
-        /// paper format with no separate save step.
+        /// paper format with no separate save step; the pages show it as it is printed.
         /// </summary>
         private void spAddDescTextBox_EditValueChanged(object sender, EventArgs e)
         {
             setDefaultValuesForFormat();
+            pagesViewer.ngSelected.Outputer.UserText = spAddDescTextBox.Text;
+            pagesViewer.ReloadSelectedGroup();
         }
 
         private void NestingChildForm_Shown(object sender, EventArgs e)
