@@ -63,6 +63,19 @@ namespace IdPhotos.Tests
                 int before = box.PreviewPhoto.Image.GetPixel(20, 20).R;
                 Field<IdPhotos.CustomControls.CorrTrackBar>(form, "acExposureTrackBar").Value = 60;
                 Assert.True(box.PreviewPhoto.Image.GetPixel(20, 20).R > before);
+                // the presets' Zero takes the correction off the preview and the photo again
+                Call(form, "corrZeroButton_Click", null, System.EventArgs.Empty);
+                Assert.Equal(before, box.PreviewPhoto.Image.GetPixel(20, 20).R);
+                Assert.Equal(0, box.PhotoFile.ColorCorrections.Exposure);
+                // the white balance eyedropper: a click on the bluish background balances it, once
+                var dropper = Field<MelnoLia.ExDevExpressControls.ExCheckButton>(form, "acWhiteBalanceEyedropperButton");
+                dropper.Checked = true;
+                box.Dock = DockStyle.None;
+                box.Size = new Size(400, 400);
+                Mouse(box, "OnMouseDown", MouseButtons.Left, 200, 10);
+                Assert.True(box.PhotoCorrections.Temp > 0);
+                Assert.Equal(box.PhotoCorrections.Temp, Field<IdPhotos.CustomControls.CorrTrackBar>(form, "acTempTrackBar").Value);
+                Assert.False(dropper.Checked);
 
                 string output = Path.Combine(Path.GetTempPath(), "photo-window-out.jpg");
                 File.Delete(output);

@@ -761,6 +761,7 @@ namespace IdPhotos
         {
             // The picked colour becomes the white balance; the eyedropper is released after one pick.
             this.photoBox.PhotoCorrections.SetWhiteBalance(e.WhiteBalance);
+            this.acRestoreFromBitmapCorrectionsObject(this.photoBox.PhotoCorrections); // the sliders show it (a slider's move writes them all back)
             this.acWhiteBalanceEyedropperButton.Checked = false;
         }
 
@@ -1394,8 +1395,8 @@ namespace IdPhotos
 
         private void corrZeroButton_Click(object sender, EventArgs e)
         {
-            this.photoBox.PhotoCorrections.Zero();
-            this.acRestoreFromBitmapCorrectionsObject(this.photoBox.PhotoCorrections);
+            // through the setters (Zero raises no Changed): the preview and the photo's corrections follow
+            this.acDeserializeFromPresetString(string.Join(";", new int[14]));
         }
 
         private void acGrayscaleButton_Click(object sender, EventArgs e)
@@ -2115,6 +2116,7 @@ namespace IdPhotos
             this.photoBox.CropErrorChanged += new System.EventHandler(this.photoBox_OnCropErrorChanged);
             this.photoBox.OnException += new System.EventHandler<IdPhotos.Package.ErrorEventArgs>(this.photoBox_OnException);
             this.photoBox.WhiteBalanceEyedropper += new System.EventHandler<WhiteBalanceArgs>(this.photoBox_WhiteBalanceEyedropper);
+            this.photoBox.WhiteBalanceEyedropperEnabled = false; // as its button, unchecked
             this.photoBox.DragEnter += new System.Windows.Forms.DragEventHandler(this.photoBox_DragEnter);
             this.photoBox.DragDrop += new System.Windows.Forms.DragEventHandler(this.photoBox_DragDrop);
             //

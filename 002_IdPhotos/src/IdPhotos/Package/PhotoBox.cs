@@ -551,7 +551,8 @@ namespace IdPhotos.Package {
             float scale = this.drawScale;
             PointF p = new PointF((e.X - (this.ClientSize.Width - this.photoFile.Preview.Width * scale) / 2) / scale,
                                   (e.Y - (this.ClientSize.Height - this.photoFile.Preview.Height * scale) / 2) / scale);
-            if (this.mode != Modes.LeftEyeSelection && this.mode != Modes.RightEyeSelection) {
+            bool eyeStep = this.mode == Modes.LeftEyeSelection || this.mode == Modes.RightEyeSelection;
+            if (!eyeStep && !this.whiteBalanceEyedropperEnabled) {
                 return;
             }
             // The picture is shown levelled: the click is turned back to a point of the picture.
@@ -560,6 +561,14 @@ namespace IdPhotos.Package {
                 PointF[] points = { p };
                 turn.TransformPoints(points);
                 p = points[0];
+            }
+            if (!eyeStep) {
+                // the eyedropper: the photo's colour at the click gives the white balance
+                Bitmap picture = this.photoFile.Preview.Image;
+                if (this.whiteBalanceEyedropper != null && p.X >= 0 && p.Y >= 0 && p.X < picture.Width && p.Y < picture.Height) {
+                    this.whiteBalanceEyedropper(this, new WhiteBalanceArgs(new WhiteBalance(new RGB(picture.GetPixel((int)p.X, (int)p.Y)))));
+                }
+                return;
             }
             if (this.mode == Modes.LeftEyeSelection) {
                 this.LeftEye = p;
