@@ -171,6 +171,14 @@ namespace IdPhotos.Tests
             {
                 var box = Field<PhotoBox>(form, "photoBox");
                 Assert.Equal(PhotoBox.Modes.LeftEyeSelection, box.Mode);
+                // its eyes placed by hand level it: the angle box keeps the quarter turn
+                box.Dock = DockStyle.None;
+                box.Size = new Size(400, 400);
+                Mouse(box, "OnMouseDown", MouseButtons.Left, 224, 162);
+                Call(form, "nextButtonItem_Click", null, System.EventArgs.Empty);
+                Mouse(box, "OnMouseDown", MouseButtons.Left, 224, 237);
+                Assert.True(System.Math.Abs(box.RotateAngle) > 80);
+                Assert.Equal(box.RotateAngle, (double)Field<DevExpress.XtraEditors.SpinEdit>(form, "chRotateUpDown_lngi").Value, 1);
                 Call(form, "rotateAutoBtn_Click", null, System.EventArgs.Empty);
                 Assert.True(box.PhotoFile.AutoDetectProfile.IsFaceDetected);
                 Assert.Equal(PhotoBox.Modes.Cropping, box.Mode);

@@ -2185,8 +2185,8 @@ namespace IdPhotos
             this.chRotateDownButton.Bounds = new System.Drawing.Rectangle(0, 30, 24, 24);
             this.chRotateDownButton.Click += new System.EventHandler(this.chRotateDownButton_Click);
             this.chRotateUpDown_lngi.Bounds = new System.Drawing.Rectangle(28, 30, 70, 24);
-            this.chRotateUpDown_lngi.Properties.Minimum = -45;
-            this.chRotateUpDown_lngi.Properties.Maximum = 45;
+            this.chRotateUpDown_lngi.Properties.Minimum = -360;
+            this.chRotateUpDown_lngi.Properties.Maximum = 360; // the eyes placed by hand may level the photo by a quarter turn or more
             this.chRotateUpDown_lngi.Properties.IsFloatValue = true;
             this.chRotateUpDown_lngi.ValueChanged += new System.EventHandler(this.rotateUpDown_ValueChanged);
             this.chRotateUpButton.Text = "+";
