@@ -81,6 +81,31 @@ namespace IdPhotos.Tests
                 .Single(d => File.ReadAllText(Path.Combine(d, "message.txt")).Contains("Subject: Crop fails"));
             Assert.Contains("<b>details</b>", File.ReadAllText(Path.Combine(stored, "message.txt")));
             Assert.Equal("technical log line", File.ReadAllText(Path.Combine(stored, "attachment-" + Path.GetFileName(log))));
+
+            // the support window sends the program's log only when its box is ticked
+            bool logThere = File.Exists(Constants.LOG_FILE);
+            if (!logThere)
+                File.WriteAllText(Constants.LOG_FILE, "program log");
+            try
+            {
+                using (var form = new SupportForm())
+                using (var timer = new System.Windows.Forms.Timer { Interval = 50 })
+                {
+                    var flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+                    ((DevExpress.XtraEditors.TextEdit)typeof(SupportForm).GetField("subjectTextEdit_lngi", flags).GetValue(form)).Text = "Without log";
+                    timer.Tick += (s, e) => System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm")?.Close();
+                    timer.Start();
+                    typeof(SupportForm).GetMethod("submitButton_Click", flags).Invoke(form, new object[] { null, EventArgs.Empty });
+                }
+            }
+            finally
+            {
+                if (!logThere)
+                    File.Delete(Constants.LOG_FILE);
+            }
+            stored = Directory.GetDirectories(Path.Combine(OnlineStandIns.Data, "feedback"))
+                .Single(d => File.ReadAllText(Path.Combine(d, "message.txt")).Contains("Subject: Without log"));
+            Assert.False(File.Exists(Path.Combine(stored, "attachment-" + Path.GetFileName(Constants.LOG_FILE))));
         }
 
         private static object[] CheckUpdate()

@@ -256,9 +256,9 @@ namespace IdPhotos
         {
             string address = emailTextEdit_lngi.Text;
             verAddress(ref address);
-            // Each submit adds another CheckedChanged handler to the check box; every one of them
-            // sets the same slot 0, so the result stays the same.
-            SetHandlersForAttachLog(attachLogFile, true);
+            // The log goes with the message only when its box is ticked; each such submit adds
+            // another CheckedChanged handler, every one of them setting the same slot 0.
+            SetHandlersForAttachLog(attachLogFile, attachLogFile.Checked);
             string subject = subjectTextEdit_lngi.Text;
             string body = FormatMessage(address);
             SendEMail("support@feedback.example", subject, body);
