@@ -229,6 +229,8 @@ namespace IdPhotos.Tests
             }
             Assert.Equal(0, Settings.Default.WatchedFolderAction);
             Assert.Equal(1, Settings.Default.EyeFiAction);
+            // the main window opens new watched-folder photos by the action chosen here
+            Assert.Equal(WatchedFoldersMode.OpenNewFiles, ApplSettings.Default.WatchedFoldersMode);
         }
 
         /// <summary>Runs the action while every message box (or window of the type named) it shows is answered No (or the answer given).</summary>

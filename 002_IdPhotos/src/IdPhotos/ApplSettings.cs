@@ -210,8 +210,9 @@ namespace IdPhotos
 		[SettingsProvider(typeof(PTSettingsProvider))]
 		public WatchedFoldersMode WatchedFoldersMode
 		{
-			get { return (WatchedFoldersMode)this["WatchedFoldersMode"]; }
-			set { this["WatchedFoldersMode"] = value; }
+			// The watched-folder action chosen in the settings dialog: 0 opens new photos, 1 lists them.
+			get { return IdPhotos.Properties.Settings.Default.WatchedFolderAction == 0 ? WatchedFoldersMode.OpenNewFiles : WatchedFoldersMode.ListNewFiles; }
+			set { IdPhotos.Properties.Settings.Default.WatchedFolderAction = value == WatchedFoldersMode.OpenNewFiles ? 0 : 1; }
 		}
 	}
 }
