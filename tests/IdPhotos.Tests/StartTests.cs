@@ -26,6 +26,9 @@ namespace IdPhotos.Tests
                 Assert.Equal(0, RunProgram("\"" + photo + "\""));
                 Assert.True(SingleInstanceGuard.IsSignaled());
                 Assert.Equal(new[] { photo }, RunSingnalArgs.LoadArguments());
+                // a file named from the second start's folder reaches the first instance with its full path
+                Assert.Equal(0, RunProgram("\"hand off.jpg\"", Path.GetTempPath()));
+                Assert.Equal(new[] { photo }, RunSingnalArgs.LoadArguments());
             }
             finally
             {
@@ -43,9 +46,9 @@ namespace IdPhotos.Tests
             Assert.Equal("False", OfflineApp.Settings.GetSetting(null, OfflineApp.KnownSettings.AppSettings, OfflineApp.OfflineSettings.SETTING_AUTOSUBSCHECK));
         }
 
-        static int RunProgram(string arguments)
+        static int RunProgram(string arguments, string folder = "")
         {
-            var start = new ProcessStartInfo("mono", "\"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "IdPhotos.exe") + "\" " + arguments) { UseShellExecute = false };
+            var start = new ProcessStartInfo("mono", "\"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "IdPhotos.exe") + "\" " + arguments) { UseShellExecute = false, WorkingDirectory = folder };
             start.EnvironmentVariables["MONO_IOMAP"] = "all";
             using (var program = Process.Start(start))
             {

@@ -1,4 +1,5 @@
 using System.IO;
+using System.Linq;
 using MelnoLia.Settings;
 
 namespace IdPhotos
@@ -17,7 +18,8 @@ namespace IdPhotos
 
 		public static void SaveArguments(string[] args)
 		{
-			File.AppendAllLines(argsFilePath, args ?? new string[0]);
+			// Kept with their full path: the running instance reads them from its own folder.
+			File.AppendAllLines(argsFilePath, (args ?? new string[0]).Select(Path.GetFullPath));
 		}
 
 		/// <summary>Returns the saved arguments and forgets them; empty when none were saved.</summary>
