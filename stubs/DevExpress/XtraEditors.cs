@@ -455,8 +455,9 @@ namespace DevExpress.XtraEditors
             Box.CheckedChanged += (s, e) => { CheckedChanged?.Invoke(this, e); OnEditValueChanged(); };
             // A press that focuses the editor runs its Enter handlers first; when they check it (the
             // statistics period's options check the one entered), the box is set back before the
-            // click turns it over, so the press leaves it checked.
-            Enter += (s, e) => uncheckedOnEnter = !Checked;
+            // click turns it over, so the press leaves it checked. Mono raises Enter again when the
+            // editor hands the focus to its box; that second one keeps what the first one saw.
+            Enter += (s, e) => { if (!ContainsFocus) uncheckedOnEnter = !Checked; };
             Box.MouseDown += (s, e) => { if (uncheckedOnEnter && Checked) Checked = false; uncheckedOnEnter = false; };
         }
         bool uncheckedOnEnter;

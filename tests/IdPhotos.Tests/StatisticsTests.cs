@@ -113,6 +113,23 @@ namespace IdPhotos.Tests
                 Assert.Equal(1, Field<System.Windows.Forms.BindingSource>(window, "exportsBindingSource").Count);
                 Field<DevExpress.XtraEditors.CheckEdit>(window, "exportCheckEdit").Checked = false;
                 Assert.Equal(1, burns.Count);
+
+                // The period drop-down opened, one click on All time, Apply: all time.
+                window.Show();
+                var filter = Field<DateFilterControl>(window, "dateFilterControl");
+                Call(Field<DevExpress.XtraEditors.PopupContainerEdit>(window, "ribbonDatePopupContainerEdit"), "ShowPopup");
+                var box = Field<DevExpress.XtraEditors.CheckEdit>(filter, "wholeTimeCheckEdit").Controls[0];
+                Call(box, "OnMouseDown", new System.Windows.Forms.MouseEventArgs(System.Windows.Forms.MouseButtons.Left, 1, 5, 5, 0));
+                Call(box, "OnClick", EventArgs.Empty);
+                Call(filter, "applyButton_Click", null, EventArgs.Empty);
+                Assert.Equal(DateFilterType.AllTime, filter.DateFilter.FilterType);
+                Assert.Equal(2, Field<System.Windows.Forms.BindingSource>(window, "printsBindingSource").Count);
+                // Another period grouped by day too: the chart of print formats is drawn again.
+                System.Windows.Forms.Application.DoEvents();
+                bool redrawn = false;
+                Field<DevExpress.XtraCharts.ChartControl>(window, "printSummaryChart").Invalidated += (s, e) => redrawn = true;
+                filter.SelectFilter(DateFilterTypes.PeriodLast30Days);
+                Assert.True(redrawn);
             }
         }
 
@@ -160,6 +177,11 @@ namespace IdPhotos.Tests
         private static System.Collections.Generic.IEnumerable<System.Windows.Forms.Control> All(System.Windows.Forms.Control parent)
         {
             return parent.Controls.Cast<System.Windows.Forms.Control>().SelectMany(c => new[] { c }.Concat(All(c)));
+        }
+
+        private static void Call(object target, string name, params object[] args)
+        {
+            target.GetType().GetMethod(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(target, args);
         }
 
         private static T Field<T>(object form, string name)
