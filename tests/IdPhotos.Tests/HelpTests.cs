@@ -14,7 +14,8 @@ namespace IdPhotos.Tests
         {
             internal ToolStripMenuItem memoryStatusMenuItem_lngi = new ToolStripMenuItem("Memory status");
             internal Label lngi_infoLabel = new Label { Name = "lngi_infoLabel", Text = "Info" };
-            public MenuWindow() { Controls.Add(lngi_infoLabel); }
+            internal TextBox nameBox_lngi = new TextBox { Name = "nameBox_lngi" };
+            public MenuWindow() { Controls.Add(lngi_infoLabel); Controls.Add(nameBox_lngi); }
         }
 
         [Fact]
@@ -32,6 +33,7 @@ namespace IdPhotos.Tests
             MenuWindow window = new MenuWindow();
             LngProvider.AddLngForm(window);
             Assert.Equal("Memory status", window.memoryStatusMenuItem_lngi.Text);
+            window.nameBox_lngi.Text = "Anna Nowak";
 
             Lng.SetCurrent(LngProvider.ResourceByCultureCode("de-DE"));
             LngProvider.UpdateComponentsUsingCurrentLanguage();
@@ -39,6 +41,7 @@ namespace IdPhotos.Tests
             Assert.Equal("Speicherstatus", window.memoryStatusMenuItem_lngi.Text);
             Assert.Equal("de-DE", IdPhotos.Properties.Settings.Default.LanguageFile);
             Assert.Equal("Hinweis", window.lngi_infoLabel.Text);
+            Assert.Equal("Anna Nowak", window.nameBox_lngi.Text); // a typed name stays
 
             // Back in English (whose file names neither), the designer texts return.
             Lng.SetCurrent("en-US");

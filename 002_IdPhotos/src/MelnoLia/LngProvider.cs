@@ -132,7 +132,7 @@ namespace MelnoLia
 						item.Text = translate(form.GetType().Name, field.Name, item.Text);
 			foreach (Control control in parent.Controls)
 			{
-				if (isLngi(control.Name))
+				if (isLngi(control.Name) && !(control is TextBoxBase || control is DevExpress.XtraEditors.TextEdit)) // what is typed or chosen in a box stays
 					control.Text = translate(form.GetType().Name, control.Name, control.Text);
 				translateControls(control as Form ?? form, control);
 			}
