@@ -15,7 +15,13 @@ namespace IdPhotos.Tests
             internal ToolStripMenuItem memoryStatusMenuItem_lngi = new ToolStripMenuItem("Memory status");
             internal Label lngi_infoLabel = new Label { Name = "lngi_infoLabel", Text = "Info" };
             internal TextBox nameBox_lngi = new TextBox { Name = "nameBox_lngi" };
-            public MenuWindow() { Controls.Add(lngi_infoLabel); Controls.Add(nameBox_lngi); }
+            internal UserControl[] sliders = { new UserControl(), new UserControl() };
+            public MenuWindow()
+            {
+                Controls.Add(lngi_infoLabel); Controls.Add(nameBox_lngi); Controls.AddRange(sliders);
+                sliders[0].Controls.Add(new Label { Name = "lngi_LeftLabel", Text = "Brightness" });
+                sliders[1].Controls.Add(new Label { Name = "lngi_LeftLabel", Text = "Sharpness" });
+            }
         }
 
         [Fact]
@@ -42,6 +48,7 @@ namespace IdPhotos.Tests
             Assert.Equal("de-DE", IdPhotos.Properties.Settings.Default.LanguageFile);
             Assert.Equal("Hinweis", window.lngi_infoLabel.Text);
             Assert.Equal("Anna Nowak", window.nameBox_lngi.Text); // a typed name stays
+            Assert.Equal("Sharpness", window.sliders[1].Controls[0].Text); // each slider keeps its own label
 
             // Back in English (whose file names neither), the designer texts return.
             Lng.SetCurrent("en-US");

@@ -134,7 +134,8 @@ namespace MelnoLia
 			{
 				if (isLngi(control.Name) && !(control is TextBoxBase || control is DevExpress.XtraEditors.TextEdit)) // what is typed or chosen in a box stays
 					control.Text = translate(form.GetType().Name, control.Name, control.Text);
-				translateControls(control as Form ?? form, control);
+				if (!(control is UserControl)) // a user control's inner names repeat in each one (the photo window's sliders)
+					translateControls(control as Form ?? form, control);
 			}
 		}
 
