@@ -65,6 +65,8 @@ namespace IdPhotos.Tests
             IdPhotos.Properties.Settings.Default.PageLayoutsFolder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "LayoutTemplates");
             IdPhotos.Properties.Settings.Default.FileNamingPattern = "<CustomerName>_<FileName>_<IDPhotoType>";
             NestingTemplates.Recreate();
+            string storedProfiles = IdPhotos.HelperClasses.PrinterProfileManager.GetFilePath();
+            string keptProfiles = File.Exists(storedProfiles) ? File.ReadAllText(storedProfiles) : null;
             try
             {
                 using (var main = new System.Windows.Forms.Form { IsMdiContainer = true })
@@ -84,6 +86,18 @@ namespace IdPhotos.Tests
                     ((DevExpress.XtraEditors.MemoEdit)typeof(PrintChildForm).GetField("spAddDescTextBox", flags).GetValue(printWindow)).Text = "Nowak";
                     var preview = (Bitmap)((System.Windows.Forms.PictureBox)((PagesViewer)typeof(PrintChildForm).GetField("pagesViewer", flags).GetValue(printWindow)).pagesPanel.Controls[0]).Image;
                     Assert.Contains(Enumerable.Range(17, 127).SelectMany(x => Enumerable.Range(181, 20), (x, y) => preview.GetPixel(x, y)), c => c.R < 100);
+                    // The printer chosen with the Printer button draws the pages in the colours of its stored profile.
+                    var profile = IdPhotos.HelperClasses.PrinterProfile.Zero("PT-TP", "102x152");
+                    profile.IcmProfilePath = (string)typeof(ImagingTests).GetMethod("MakeWideGamutProfile", flags | System.Reflection.BindingFlags.Static).Invoke(null, null);
+                    profile.IcmProcessor = IdPhotos.HelperClasses.BaseProfile.IcmProcessors.Software;
+                    var profiles = new IdPhotos.HelperClasses.PrinterProfileManager();
+                    profiles.AddNewProfile(profile);
+                    profiles.ExportToFile(storedProfiles);
+                    var plain = Enumerable.Range(10, 70).Select(y => preview.GetPixel(45, y)).ToList();
+                    IdPhotos.CustomControls.Printer.printerSelected = IdPhotos.CustomControls.Printer.printersInfo.First(p => p.Name == "PT-TP");
+                    SettingsDialogTests.AnsweringNo(() => typeof(PrintChildForm).GetMethod("spPrintPropertiesButton_Click", flags).Invoke(printWindow, new object[] { null, EventArgs.Empty }), "PrintSetupForm", System.Windows.Forms.DialogResult.OK);
+                    var profiled = (Bitmap)((System.Windows.Forms.PictureBox)((PagesViewer)typeof(PrintChildForm).GetField("pagesViewer", flags).GetValue(printWindow)).pagesPanel.Controls[0]).Image;
+                    Assert.Contains(Enumerable.Range(10, 70), y => Math.Abs(profiled.GetPixel(45, y).R - plain[y - 10].R) > 10);
                     PrinterInfo virtualPrinter = IdPhotos.CustomControls.Printer.printersInfo.First(p => p.Device is VirtualPrinter);
                     ((VirtualPrinter)virtualPrinter.Device).OutputFolder = Path.Combine(root, "printed");
                     IdPhotos.CustomControls.Printer.printerSelected = virtualPrinter;
@@ -119,6 +133,10 @@ namespace IdPhotos.Tests
                 IdPhotos.Properties.Settings.Default.PageLayoutsFolder = "";
                 IdPhotos.Properties.Settings.Default.FileNamingPattern = "<CustomerName>-<IDPhotoType>-<OutputSize>";
                 StatisticsDb.ResetInitialized();
+                if (keptProfiles != null)
+                    File.WriteAllText(storedProfiles, keptProfiles);
+                else
+                    File.Delete(storedProfiles);
             }
         }
 

@@ -425,7 +425,12 @@ namespace IdPhotos
                 // Printer setup opens as a modal dialog owned by the main form, so the main window
                 // is blocked until it closes.
                 if (new PrintSetupForm().ShowDialog(F.MainForm) == DialogResult.OK)
+                {
+                    // The pages are drawn again for the printer chosen (its colour profile).
+                    pagesViewer.ngSelected.Outputer.PrinterName = Printer.printerSelected.Name;
+                    pagesViewer.ReloadSelectedGroup();
                     pagesViewer_OnSetAsDefaultForFormat(false);
+                }
             }
             catch (Exception exce)
             {
