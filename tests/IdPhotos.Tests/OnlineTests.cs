@@ -467,6 +467,15 @@ namespace IdPhotos.Tests
             Assert.Equal("Your photos", mail.Subject);
             Assert.Equal("Here they are.", mail.TextBody.Trim());
             Assert.Equal("photo.jpg", mail.Attachments.OfType<MimeKit.MimePart>().Single().FileName);
+            // a customer name typed in the e-mail window goes into the message of the settings' template
+            string template = IdPhotos.Properties.Settings.Default.emailTemplate;
+            IdPhotos.Properties.Settings.Default.emailTemplate = "Hello %CustomerName%";
+            using (var form = new EmailMessageForm("Passport", "photo.jpg", "", ""))
+            {
+                form.CustomerName = "Jan";
+                Assert.Equal("Hello Jan", form.Email);
+            }
+            IdPhotos.Properties.Settings.Default.emailTemplate = template;
         }
 
         [Fact]

@@ -43,7 +43,7 @@ namespace IdPhotos
     private ExSimpleButton virtualKeyboardButton;
 
     /// <summary>
-    /// The template comes from the memo's designer text, so InitializeComponent must run before
+    /// The template comes from the settings (the memo's designer text); InitializeComponent must run before
     /// FormatMessage; defBcc only pre-fills the Bcc box.
     /// </summary>
     public EmailMessageForm(string docName, string fileName, string customerName, string defBcc)
@@ -133,9 +133,8 @@ namespace IdPhotos
     //Formatowanie wiadomosci na podstawie szablonu. Bierze mozliwe nazwy plikow format v1.1
     private string formatTemplate(bool ignoreCusName)
     {
-      // Works on the memo's current text, so macros already replaced by an earlier pass are not
-      // found again.
-      StringBuilder sb = new StringBuilder(emailTemplateMemoEdit.Text);
+      // Works on the settings' template, so each pass finds its macros again.
+      StringBuilder sb = new StringBuilder((Properties.Settings.Default.emailTemplate ?? "").Replace("<br />", "\r\n").Replace("<br/>", "\r\n"));
       string cusName = ignoreCusName ? String.Empty : customerNameTextEdit.Text.Trim();
       // Every output file name starts with docName, the ini separator and the customer name; with
       // ignoreCusName set, the name part is empty and the separator is still added.
@@ -227,8 +226,7 @@ namespace IdPhotos
     }
 
     /// <summary>
-    /// Every change to the name rebuilds the message from the memo text, which by then has no
-    /// macros left, so the name is written in only once.
+    /// Every change to the name rebuilds the message from the template with the name.
     /// </summary>
     private void customerNameTextEdit_EditValueChanged(object sender, EventArgs e)
     {
