@@ -170,14 +170,20 @@ namespace IdPhotos.Tests
             settings.PhotographerName = "After Backup";
             settings.Save();
             File.Delete(HelperClasses.PrinterProfileManager.GetFilePath());
-            using (var form = new BackupOptionsForm(false))
+            // Only the parts chosen are restored: the colour profiles alone leave the settings as they are.
+            foreach (int chosen in new[] { 4, 1 | 2 | 4 | 8 })
             {
-                Field<OpenFileDialog>(form, "openFileDialog_lngi").FileName = archive;
-                AnsweringNo(() => typeof(BackupOptionsForm).GetMethod("restoreAsyncProcess", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { archive }));
+                using (var form = new BackupOptionsForm(false))
+                {
+                    FieldInfo options = typeof(BackupOptionsForm).GetField("restoreOptions", BindingFlags.Instance | BindingFlags.NonPublic);
+                    options.SetValue(form, Enum.ToObject(options.FieldType, chosen));
+                    Field<OpenFileDialog>(form, "openFileDialog_lngi").FileName = archive;
+                    AnsweringNo(() => typeof(BackupOptionsForm).GetMethod("restoreAsyncProcess", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { archive }));
+                }
+                settings.Reload();
+                Assert.Equal(chosen == 4 ? "After Backup" : "Before Backup", settings.PhotographerName);
+                Assert.NotNull(HelperClasses.PrinterProfileManager.ImportFromFile(HelperClasses.PrinterProfileManager.GetFilePath()).GetProfileFor("Backup printer", "10x15"));
             }
-            settings.Reload();
-            Assert.Equal("Before Backup", settings.PhotographerName);
-            Assert.NotNull(HelperClasses.PrinterProfileManager.ImportFromFile(HelperClasses.PrinterProfileManager.GetFilePath()).GetProfileFor("Backup printer", "10x15"));
             settings.PageLayoutsFolder = "";
             settings.Save();
         }

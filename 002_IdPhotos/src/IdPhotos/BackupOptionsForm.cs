@@ -320,9 +320,11 @@ namespace IdPhotos
 
                         ZipEntry entry = zip.Entries.ElementAt(i);
                         // An entry is extracted only if its resolved path stays under the temp
-                        // folder. Entries whose name climbs out of it are skipped, but still count
-                        // toward progress.
-                        if (IsEntryInsideFolder(System.IO.Path.GetTempPath(), entry.FileName))
+                        // folder and it belongs to a part chosen. Entries whose name climbs out of
+                        // it are skipped, but still count toward progress.
+                        RestoreOptions part = entry.FileName.StartsWith("0_Colors/") ? RestoreOptions.PrintersProfile : entry.FileName.StartsWith("0_Data/") && entry.FileName.EndsWith(".sqlite") ? RestoreOptions.Statistics
+                            : entry.FileName.StartsWith("0_0_/") || entry.FileName.StartsWith("0_Data/") ? RestoreOptions.ProgramSettings : RestoreOptions.AllLayouts;
+                        if (IsEntryInsideFolder(System.IO.Path.GetTempPath(), entry.FileName) && restoreOptions.HasFlag(part))
                             entry.Extract(System.IO.Path.GetTempPath(), ExtractExistingFileAction.OverwriteSilently);
                         IncrementProgress();
                     }
@@ -737,6 +739,8 @@ namespace IdPhotos
                             restoreOptions |= RestoreOptions.PrintersProfile;
                             continue;
                         }
+                        if (entry.FileName.StartsWith("0_Data/") && entry.FileName.EndsWith(".sqlite"))
+                            restoreOptions |= RestoreOptions.Statistics;
                     }
                 }
             }
@@ -783,6 +787,7 @@ namespace IdPhotos
                 allProgramCBox.Enabled = allProgramCBox.Checked = availableOptions.HasFlag(RestoreOptions.ProgramSettings);
                 allLayoutsCBox.Enabled = allLayoutsCBox.Checked = availableOptions.HasFlag(RestoreOptions.AllLayouts);
                 colorProfCBox.Enabled = colorProfCBox.Checked = availableOptions.HasFlag(RestoreOptions.PrintersProfile);
+                statsDBCBox.Enabled = statsDBCBox.Checked = availableOptions.HasFlag(RestoreOptions.Statistics);
             }
         }
 
