@@ -70,6 +70,8 @@ namespace IdPhotos.Tests
                     NestingTemplatesList list = Field<NestingTemplatesList>(page, "templatesList");
                     Assert.Equal(new[] { "layout1" }, list.Items.Select(t => t.NestingName));
                     Assert.Equal("layout1(1)", Field<DevExpress.XtraEditors.ComboBoxEdit>(page, "groupComboBox").SelectedItem);
+                    Assert.Equal(file, list.GetSelectedTemplate?.SourceFileName);   // the new template is selected and previewed
+                    Assert.NotNull(Field<PictureBox>(page, "pictureBox1").Image);
                     Assert.Contains(NestingTemplates.Templates, t => t.SourceFileName == file && t.MySize.Width.Value == 102m);
 
                     // A photo box and a text box placed on it and saved...

@@ -132,6 +132,11 @@ namespace IdPhotos.Tests
             string file = TempFile("template.xml");
             NestingObject saved = FourPassportPhotosPage();
             saved.PosWeight = 7;
+            var logo = new ImageContent(new Bitmap(1, 1));
+            saved.AddNewContent(logo);
+            logo.Data.Path = "logo.png";
+            logo.Data.RealX = 5m; logo.Data.RealY = 120m; logo.Data.RealWidth = 40m; logo.Data.RealHeight = 20m;
+            saved.ImageContentList.Add(logo);
             saved.SaveToFile(file);
 
             NestingObject loaded = NestingObject.LoadFromFile(file, false);
@@ -144,6 +149,9 @@ namespace IdPhotos.Tests
             IdPhotoData last = loaded.PhotoContentList[3].Data;
             Assert.Equal(saved.PhotoContentList[3].Data.GUID, last.GUID);
             Assert.Equal(new[] { 56m, 65m, 35m, 45m }, new[] { last.RealX, last.RealY, last.RealWidth, last.RealHeight });
+            // An image box (a logo) comes back too, its picture beside the template.
+            Assert.Equal(new[] { 5m, 120m, 40m, 20m }, new[] { loaded.ImageContentList[0].Data.RealX, loaded.ImageContentList[0].Data.RealY, loaded.ImageContentList[0].Data.RealWidth, loaded.ImageContentList[0].Data.RealHeight });
+            Assert.Equal(Path.Combine(Path.GetDirectoryName(file), "logo.png"), loaded.ImageContentList[0].Data.Path);
         }
 
         [Fact]
@@ -190,6 +198,18 @@ namespace IdPhotos.Tests
                 Assert.True(at(12f, 18f).R > 180 && at(12f, 18f).G < 80);
                 Assert.True(at(45f, 47f).R > 180 && at(45f, 47f).G < 80);
                 Assert.Equal(Color.White.ToArgb(), at(28.5f, 52.5f).ToArgb());
+            }
+
+            // A turned box (45 mm wide, 35 high, Rotate 90) takes a 35x45 photo turned: it fills the box to its sides.
+            NestingObject page = FourPassportPhotosPage();
+            IdPhotoData turned = page.PhotoContentList[1].Data;
+            turned.Rotate = 1; turned.RealWidth = 45m; turned.RealHeight = 35m;
+            using (var processor = new NestingProcessor(false))
+            using (Bitmap sheet = processor.RenderToBitmap(page, new IDPhotoClassCollection(new[] { RedPhoto() }), 100m, Color.White, "", null, false, false, false, true, "", ""))
+            {
+                Func<float, float, Color> at = (x, y) => sheet.GetPixel((int)(x / 25.4f * 100f), (int)(y / 25.4f * 100f));
+                Assert.True(at(58f, 12f).R > 180 && at(58f, 12f).G < 80);
+                Assert.True(at(99f, 42f).R > 180 && at(99f, 42f).G < 80);
             }
         }
 

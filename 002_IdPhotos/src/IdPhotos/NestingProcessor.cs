@@ -409,7 +409,9 @@ namespace IdPhotos
                 IDPhotoFile idFile = idFiles[photoIndex % idFiles.Count];
                 photoIndex++;
                 Size boxSize = pc.Data.Rotate % 2 == 1 ? new Size(rect.Height, rect.Width) : rect.Size;
-                using (Bitmap photo = idFile.Photo.ProcessImage(cutMargin, drawDpi, false, !disableFaceMask && this.isPreviewRender, boxSize))
+                // The box turns a copy: libgdiplus aborts turning a bitmap that has been drawn on (double free).
+                using (Bitmap processed = idFile.Photo.ProcessImage(cutMargin, drawDpi, false, !disableFaceMask && this.isPreviewRender, boxSize))
+                using (Bitmap photo = processed.Clone(new Rectangle(Point.Empty, processed.Size), processed.PixelFormat))
                 {
                     if (pc.Data.Rotate != 0)
                         photo.RotateFlip((RotateFlipType)pc.Data.Rotate);

@@ -417,7 +417,7 @@ namespace IdPhotos.CustomControls
             groupComboBox.SelectedItem = templateName+"("+templateCode+")";
             foreach (NestingObject n in templatesList.Items)
             {
-                if (templatesList.Filename == n.fileName)
+                if (filename == n.fileName)
                 {
                     templatesList.SetSelectedIndex(((List<NestingObject>)templatesList.Items).IndexOf(n));
                     break;

@@ -106,7 +106,7 @@ namespace IdPhotos.Nesting
 
         private List<ImageContent> RestoreImageContents()
         {
-            return RestoreContents(imageContentDataList, () => new ImageContent(null), IdPhotoContentTypes.image);
+            return RestoreContents(imageContentDataList, () => new ImageContent(new Bitmap(1, 1)), IdPhotoContentTypes.image);
         }
 
         private List<SignatureContent> RestoreSignatureContents()
