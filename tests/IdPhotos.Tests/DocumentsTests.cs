@@ -28,6 +28,21 @@ namespace IdPhotos.Tests
             Assert.Contains(manager.AllCountries.Childer, c => c.ObjectId == "CH");
             Assert.Equal(manager.AllCountries.Childer.Select(c => c.DisplayName).OrderBy(n => n, StringComparer.CurrentCulture), manager.AllCountries.Childer.Select(c => c.DisplayName));
 
+            using (IdFormatSelectForm form = new IdFormatSelectForm())
+            {
+                // A country tile opens its formats; Back returns to the country list.
+                form.Popup(new Rectangle(0, 0, 1000, 760));
+                form.Show();
+                IdFormatViews.IdFormatListView list = (IdFormatViews.IdFormatListView)form.Controls.Find("idListView", true).Single();
+                list.Navigate(IdFormatViews.IdFormatListView.NextElementLocation.Down);
+                list.Navigate(IdFormatViews.IdFormatListView.NextElementLocation.Down);
+                list.Navigate(IdFormatViews.IdFormatListView.NextElementLocation.Down);
+                list.ConfirmSelection();
+                Assert.Equal("DE", list.GetCurrentGroup().ObjectId);
+                typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form.Controls.Find("backSCLButton", true).Single(), new object[] { EventArgs.Empty });
+                Assert.Same(manager.FatherOfAll, list.GetCurrentGroup());
+            }
+
             IdSpecification chosen = null;
             using (IdFormatSelectForm form = new IdFormatSelectForm())
             {

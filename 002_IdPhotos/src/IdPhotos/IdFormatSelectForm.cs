@@ -375,6 +375,7 @@ namespace IdPhotos
 		{
 			this.customSCLButton.Checked = false;
 			this.searchCBox.Text = string.Empty;
+			this.idListView.NavigateBack();
 		}
 
 		private void customSCLButton_CheckedChanged(object sender, EventArgs e)
