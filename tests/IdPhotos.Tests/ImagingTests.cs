@@ -312,6 +312,14 @@ namespace IdPhotos.Tests
                 OnMouseUp(new System.Windows.Forms.MouseEventArgs(button, 1, last.X, last.Y, 0));
             }
 
+            public void Type(char c)
+            {
+                // as the message loop hands a typed character on: first the pre-processing (mnemonics), then the control
+                var m = System.Windows.Forms.Message.Create(Handle, 0x0102, (IntPtr)c, IntPtr.Zero);
+                if (!PreProcessMessage(ref m))
+                    WndProc(ref m);
+            }
+
             public void PaintOnce()
             {
                 using (var b = new Bitmap(Width, Height))
@@ -338,6 +346,16 @@ namespace IdPhotos.Tests
                 canvas.Zoom = 100;
 
                 canvas.ActiveTool = canvas.Tools.CloneStampTool;
+                canvas.ActiveTool.BrushSize = 20;
+                // '[' makes the brush smaller, also in a window whose buttons take mnemonics (the main window's left bar)
+                using (var form = new System.Windows.Forms.Form())
+                {
+                    form.Controls.Add(new MelnoLia.CustomLookControls.CustomLookButton());
+                    form.Controls.Add(canvas);
+                    canvas.Type('[');
+                    Assert.Equal(15, canvas.ActiveTool.BrushSize);
+                    form.Controls.Remove(canvas);
+                }
                 canvas.ActiveTool.BrushSize = 20;
                 canvas.Click(System.Windows.Forms.MouseButtons.Right, new Point(50, 100));
                 canvas.Click(System.Windows.Forms.MouseButtons.Left, new Point(150, 100), new Point(150, 110));

@@ -980,6 +980,9 @@ namespace MelnoLia.PhotoEditor
         }
 
 
+        // typed characters ('[', ']', '{', '}') come here, not to the window's mnemonics
+        protected override bool IsInputChar(char charCode) { return true; }
+
         protected override void OnKeyPress(KeyPressEventArgs keyPressEventArgs)
         {
             // also check KeyPress for '[' and ']' (KeyDown isn't handling these)
