@@ -21,6 +21,7 @@ namespace IdPhotos
   {
     private string docName;
     private string fileName;
+    private string template;
 
     private System.ComponentModel.IContainer components;
     private SimpleButton cancelButton;
@@ -52,6 +53,7 @@ namespace IdPhotos
       this.fileName = fileName;
 
       InitializeComponent();
+      template = emailTemplateMemoEdit.Text; // the settings' template, as the designer loads it
       StaticConstructorTask.Execute(); //ustawienia domyslne jezyka
 
       setUIColors();
@@ -133,8 +135,8 @@ namespace IdPhotos
     //Formatowanie wiadomosci na podstawie szablonu. Bierze mozliwe nazwy plikow format v1.1
     private string formatTemplate(bool ignoreCusName)
     {
-      // Works on the settings' template, so each pass finds its macros again.
-      StringBuilder sb = new StringBuilder((Properties.Settings.Default.emailTemplate ?? "").Replace("<br />", "\r\n").Replace("<br/>", "\r\n"));
+      // Works on the template, so each pass finds its macros again.
+      StringBuilder sb = new StringBuilder(template);
       string cusName = ignoreCusName ? String.Empty : customerNameTextEdit.Text.Trim();
       // Every output file name starts with docName, the ini separator and the customer name; with
       // ignoreCusName set, the name part is empty and the separator is still added.
