@@ -46,6 +46,15 @@ namespace IdPhotos.Tests
                 Assert.True(page.GetPixel(50, 50).R < 40);
                 Assert.True(page.GetPixel(600, 900).R > 215);
             }
+            // A second job under the same name leaves the first one's page as it was.
+            using (var doc = printer.CreatePrintDocument("order", new SizeF(102, 152)))
+            {
+                doc.StartPage(300);
+                doc.EndPage();
+            }
+            Assert.Equal(new[] { "order_001.jpg", "order_002.jpg" }, Directory.GetFiles(folder).Select(Path.GetFileName).OrderBy(n => n));
+            using (var page = new Bitmap(file))
+                Assert.True(page.GetPixel(50, 50).R < 40);
             Directory.Delete(folder, true);
         }
 

@@ -170,9 +170,9 @@ namespace MelnoLia.SDKPrinters
                 graphics.Dispose();
                 for (int copy = 0; copy < Math.Max((short)1, Copies); copy++)
                 {
-                    pageNumber++;
-                    string name = fInfo?.FileName ?? string.Format("{0}_{1:000}.jpg", documentName, pageNumber);
-                    string path = Path.Combine(printer.OutputFolder, Path.GetFileName(name));
+                    string path;
+                    do path = Path.Combine(printer.OutputFolder, Path.GetFileName(fInfo?.FileName ?? string.Format("{0}_{1:000}.jpg", documentName, ++pageNumber)));
+                    while (fInfo?.FileName == null && File.Exists(path));
                     page.Save(path, ImageFormat.Jpeg);
                     printer.LastPrintedFiles.Add(path);
                 }
