@@ -92,6 +92,8 @@ namespace IdPhotos.Tests
             System.Diagnostics.Process.Start("chmod", "+x " + opener).WaitForExit();
             string path = Environment.GetEnvironmentVariable("PATH");
             Environment.SetEnvironmentVariable("PATH", dir + Path.PathSeparator + path);
+            // The main window hangs on the settings' static events, so it is built in a domain of its own.
+            AppDomain domain = AppDomain.CreateDomain("MainWindow", null, AppDomain.CurrentDomain.SetupInformation);
             try
             {
                 MelnoLia.WinSystem.Launcher.LaunchURL("https://www.example.org/FAQ.aspx?a=1#b");
@@ -99,12 +101,30 @@ namespace IdPhotos.Tests
                     Thread.Sleep(50);
                 Thread.Sleep(100);
                 Assert.Equal("https://www.example.org/FAQ.aspx?a=1#b", File.ReadAllText(log).Trim());
+
+                // The format selector's video tutorial button, with the main window set up, opens its tutorial page.
+                File.Delete(log);
+                domain.DoCallBack(PressTheFormatSelectorsVideoTutorialButton);
+                for (int i = 0; i < 100 && !File.Exists(log); i++)
+                    Thread.Sleep(50);
+                Thread.Sleep(100);
+                Assert.Equal("https://www.idphotos-portal.example/en-US/Tutorials/VideoTutorials.aspx", File.ReadAllText(log).Trim());
             }
             finally
             {
+                AppDomain.Unload(domain);
                 Environment.SetEnvironmentVariable("PATH", path);
                 Directory.Delete(dir, true);
             }
+        }
+
+        private static void PressTheFormatSelectorsVideoTutorialButton()
+        {
+            Lng.Initialize(Documents.ProgramMode.BrandName, AppDomain.CurrentDomain.BaseDirectory, new LngResourceItem[0]);
+            Lng.SetCurrent("en-US");
+            using (new MainForm(new string[0], MelnoLia.CustomLookControls.CustomLookForm.FormStyles.Default))
+            using (IdFormatSelectForm selector = new IdFormatSelectForm())
+                typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(selector.Controls.Find("videoTutorialBtn", true)[0], new object[] { EventArgs.Empty });
         }
     }
 }

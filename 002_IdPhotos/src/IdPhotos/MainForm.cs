@@ -347,6 +347,7 @@ namespace IdPhotos {
             // UI language (upper-cased), then the selector's tree from the newer setting, else the older.
             IdPhotos.Documents.IdCollection.Initialize(false, null, null, RegionInfo.CurrentRegion.TwoLetterISORegionName.ToUpper(), CultureInfo.CurrentUICulture.TwoLetterISOLanguageName.ToUpper());
             IdPhotos.Documents.IdCollection.InitializeIdSelectorManager(string.IsNullOrWhiteSpace(Settings.Default.IdFormatSelector_v6) ? Settings.Default.IdFormatSelector : Settings.Default.IdFormatSelector_v6, RegionInfo.CurrentRegion.TwoLetterISORegionName);
+            Kit.launchHtmlVideo = page => MelnoLia.WinSystem.Launcher.LaunchURL(Common.Globals.IdPhotosUrlPortal + MelnoLia.Language.CurrentLanguageCode + "/" + page);
 
             this.initializeLicense();
 
