@@ -33,6 +33,14 @@ namespace IdPhotos.Tests
                 // A country tile opens its formats; Back returns to the country list.
                 form.Popup(new Rectangle(0, 0, 1000, 760));
                 form.Show();
+                // The top row's buttons lie side by side in the panel: none covers another, each is pressed at its middle.
+                Control[] row = new[] { "videoTutorialBtn", "customSCLButton", "backSCLButton", "resetSCLButton" }.Select(n => form.Controls.Find(n, true).Single()).ToArray();
+                foreach (Control button in row)
+                {
+                    Assert.Single(row, other => other.Bounds.IntersectsWith(button.Bounds));
+                    Assert.True(button.Parent.ClientRectangle.Contains(button.Bounds), button.Name);
+                    Assert.Same(button, button.Parent.GetChildAtPoint(new Point(button.Left + button.Width / 2, button.Top + button.Height / 2)));
+                }
                 IdFormatViews.IdFormatListView list = (IdFormatViews.IdFormatListView)form.Controls.Find("idListView", true).Single();
                 list.Navigate(IdFormatViews.IdFormatListView.NextElementLocation.Down);
                 list.Navigate(IdFormatViews.IdFormatListView.NextElementLocation.Down);

@@ -271,6 +271,7 @@ namespace IdPhotos
 			this.backSCLButton.Appearance.Options.UseBackColor = true;
 			this.backSCLButton.Appearance.Options.UseFont = true;
 			this.backSCLButton.Image = new System.Drawing.Bitmap(32, 32);
+			this.backSCLButton.Location = new System.Drawing.Point(204, 6);
 			this.backSCLButton.LookAndFeel.UseDefaultLookAndFeel = false;
 			this.backSCLButton.MaximumSize = new System.Drawing.Size(93, 68);
 			this.backSCLButton.MinimumSize = new System.Drawing.Size(93, 68);
@@ -292,6 +293,7 @@ namespace IdPhotos
 			this.resetSCLButton.Appearance.Options.UseBackColor = true;
 			this.resetSCLButton.Appearance.Options.UseFont = true;
 			this.resetSCLButton.Image = new System.Drawing.Bitmap(32, 32);
+			this.resetSCLButton.Location = new System.Drawing.Point(300, 6);
 			this.resetSCLButton.LookAndFeel.UseDefaultLookAndFeel = false;
 			this.resetSCLButton.MaximumSize = new System.Drawing.Size(88, 68);
 			this.resetSCLButton.MinimumSize = new System.Drawing.Size(88, 68);
