@@ -184,6 +184,28 @@ namespace IdPhotos.Tests
                 Assert.Equal(chosen == 4 ? "After Backup" : "Before Backup", settings.PhotographerName);
                 Assert.NotNull(HelperClasses.PrinterProfileManager.ImportFromFile(HelperClasses.PrinterProfileManager.GetFilePath()).GetProfileFor("Backup printer", "10x15"));
             }
+            // Going on without a restart takes the restored values up without loading the settings again.
+            settings.PhotographerName = "After Backup";
+            int loads = 0;
+            System.Configuration.SettingsLoadedEventHandler loaded = delegate { loads++; };
+            settings.SettingsLoaded += loaded;
+            using (var form = Open())
+            {
+                // The archive asked for first is the one restored above (Mono's file dialog keeps an OK set
+                // from outside when its closing is not taken as a cancel); OK goes on without a restart.
+                Action chooseArchive = () =>
+                {
+                    var dialog = Field<OpenFileDialog>(Application.OpenForms.OfType<BackupOptionsForm>().First(), "openFileDialog_lngi");
+                    dialog.FileName = archive;
+                    typeof(FileDialog).GetField("disable_form_closed_event", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(dialog, true);
+                };
+                AnsweringNo(() => AnsweringNo(() => form.GetType().GetMethod("restoreButton_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty }),
+                    "BackupOptionsForm", DialogResult.OK), "DialogForm", DialogResult.OK, chooseArchive);
+                Assert.Equal("Before Backup", Field<DevExpress.XtraEditors.TextEdit>(form, "phNameEdit").Text);
+            }
+            settings.SettingsLoaded -= loaded;
+            Assert.Equal("Before Backup", settings.PhotographerName);
+            Assert.Equal(0, loads);
             settings.PageLayoutsFolder = "";
             settings.Save();
         }
@@ -240,7 +262,7 @@ namespace IdPhotos.Tests
         }
 
         /// <summary>Runs the action while every message box (or window of the type named) it shows is answered No (or the answer given).</summary>
-        internal static void AnsweringNo(Action action, string window = "MessageBoxForm", DialogResult answer = DialogResult.No)
+        internal static void AnsweringNo(Action action, string window = "MessageBoxForm", DialogResult answer = DialogResult.No, Action first = null)
         {
             bool done = false;
             var answering = new System.Threading.Thread(() =>
@@ -248,7 +270,7 @@ namespace IdPhotos.Tests
                 while (!done)
                 {
                     foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == window).ToList())
-                        box.BeginInvoke(new Action(() => box.DialogResult = answer));
+                        box.BeginInvoke(new Action(() => { first?.Invoke(); box.DialogResult = answer; }));
                     System.Threading.Thread.Sleep(200);
                 }
             });

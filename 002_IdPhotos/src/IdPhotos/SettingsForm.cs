@@ -701,7 +701,10 @@ namespace IdPhotos
 			{
 				if (form.ShowDialog(this) == DialogResult.OK)
 				{
-					Settings.Default.Reload();
+					// The restored values are set by hand: a Reload would run the main window's
+					// SettingsLoaded set-up again.
+					foreach (System.Configuration.SettingsPropertyValue value in Settings.Default.Providers["PTSettingsProvider"].GetPropertyValues(Settings.Default.Context, Settings.Default.Properties))
+						Settings.Default[value.Name] = value.PropertyValue;
 					loadSettings();
 				}
 			}
