@@ -55,6 +55,7 @@ namespace IdPhotos.CustomControls
                 NestingTemplates.Recreate();
             NestingGroup group = NestingTemplates.Groups[0];
             group.Outputer.Photos = new IDPhotoClassCollection(IDPhotoFile.files);
+            group.Outputer.UserText = ngSelected.Outputer.UserText;
             ngSelected = group;
             templatesComboBox.Items.Clear();
             foreach (NestingObject template in group.Templates)

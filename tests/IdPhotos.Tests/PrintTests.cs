@@ -95,6 +95,11 @@ namespace IdPhotos.Tests
                     ((DevExpress.XtraEditors.MemoEdit)typeof(PrintChildForm).GetField("spAddDescTextBox", flags).GetValue(printWindow)).Text = "Nowak";
                     var preview = (Bitmap)((System.Windows.Forms.PictureBox)((PagesViewer)typeof(PrintChildForm).GetField("pagesViewer", flags).GetValue(printWindow)).pagesPanel.Controls[0]).Image;
                     Assert.Contains(Enumerable.Range(17, 127).SelectMany(x => Enumerable.Range(181, 20), (x, y) => preview.GetPixel(x, y)), c => c.R < 100);
+                    // Laid out again on groups built anew (as a backup of the layouts does), the page keeps it.
+                    NestingTemplates.Recreate();
+                    printWindow.RefreshContetnt();
+                    preview = (Bitmap)((System.Windows.Forms.PictureBox)((PagesViewer)typeof(PrintChildForm).GetField("pagesViewer", flags).GetValue(printWindow)).pagesPanel.Controls[0]).Image;
+                    Assert.Contains(Enumerable.Range(17, 127).SelectMany(x => Enumerable.Range(181, 20), (x, y) => preview.GetPixel(x, y)), c => c.R < 100);
                     // The printer chosen with the Printer button draws the pages in the colours of its stored profile.
                     var profile = IdPhotos.HelperClasses.PrinterProfile.Zero("PT-TP", "102x152");
                     profile.IcmProfilePath = (string)typeof(ImagingTests).GetMethod("MakeWideGamutProfile", flags | System.Reflection.BindingFlags.Static).Invoke(null, null);
