@@ -164,8 +164,13 @@ namespace IdPhotos.Tests
                 Assert.Contains(zip.EntryFileNames, n => n == "0_Colors/PrintersProfile.xml");
                 // The program files beside the test binaries are not written back over them.
                 zip.RemoveEntries(zip.Entries.Where(e => e.FileName.StartsWith("0_0_/")).ToList());
+                zip.AddEntry("0_0_/restore-probe.txt", "new");
                 zip.Save();
             }
+            // A program file is written as a new file: the running program keeps the one it has mapped.
+            string probe = Path.Combine(Application.StartupPath, "restore-probe.txt");
+            File.WriteAllText(probe, "old");
+            var held = System.IO.MemoryMappedFiles.MemoryMappedFile.CreateFromFile(probe);
 
             settings.PhotographerName = "After Backup";
             settings.Save();
@@ -184,6 +189,10 @@ namespace IdPhotos.Tests
                 Assert.Equal(chosen == 4 ? "After Backup" : "Before Backup", settings.PhotographerName);
                 Assert.NotNull(HelperClasses.PrinterProfileManager.ImportFromFile(HelperClasses.PrinterProfileManager.GetFilePath()).GetProfileFor("Backup printer", "10x15"));
             }
+            using (held)
+                Assert.Equal("old", new StreamReader(held.CreateViewStream()).ReadToEnd().TrimEnd('\0'));
+            Assert.Equal("new", File.ReadAllText(probe));
+            File.Delete(probe);
             // Going on without a restart takes the restored values up without loading the settings again.
             settings.PhotographerName = "After Backup";
             int loads = 0;

@@ -337,7 +337,8 @@ namespace IdPhotos
                 string copyPath, tempPath = Path.GetTempPath();
                 copyPath = tempPath + "0_0_";
                 // Program files go next to the executable. Subfolders and files are copied with
-                // overwrite, and then the temp copy is removed.
+                // overwrite (each file deleted first, so the running program keeps the ones it has
+                // loaded), and then the temp copy is removed.
                 if (cancelProcess == false && Directory.Exists(copyPath)) // JUST COPY LIKE SIMPLE COPY DIRECTORY BUT - FROM TEMP DIRECTORY IF EXIST
                 {
                     IncrementProgress();
@@ -354,6 +355,7 @@ namespace IdPhotos
                     for (int i = 0; i < files.Length; ++i)
                     {
                         FileInfo fi = new FileInfo(files[i]);
+                        File.Delete(pathToProgram + Path.DirectorySeparatorChar + fi.Name);
                         fi.CopyTo(pathToProgram + Path.DirectorySeparatorChar + fi.Name, true);
                     }
 
