@@ -78,8 +78,9 @@ namespace IdPhotos.Tests
         [Fact]
         public void MainWindowRunsItsSettingsLoadedHandlerAtStartAndShowsItsName()
         {
-            // The handler's last step sets the minimum size; the caption follows the window's title.
-            Assert.Equal("1024x768|IdPhotos|IdPhotos", inOwnDomain(run => run.SizeAndCaption()));
+            // The handler's last step sets the minimum size; the caption follows the window's title;
+            // a photo folder left unset by the settings dialog (a restore) gets its default again.
+            Assert.Equal("1024x768|IdPhotos|IdPhotos|Pictures", inOwnDomain(run => run.SizeAndCaption()));
         }
 
         [Fact]
@@ -151,7 +152,11 @@ namespace IdPhotos.Tests
                 MelnoLia.Lng.Initialize(Documents.ProgramMode.BrandName, AppDomain.CurrentDomain.BaseDirectory, new MelnoLia.LngResourceItem[0]);
                 MelnoLia.Lng.SetCurrent("en-US");
                 using (MainForm form = new MainForm(new string[0], CustomLookForm.FormStyles.Default))
-                    return form.MinimumSize.Width + "x" + form.MinimumSize.Height + "|" + form.Text + "|" + form.CaptionControl.Text;
+                {
+                    IdPhotos.Properties.Settings.Default.PhotosRepositoryFolder = "";
+                    SettingsDialogTests.AnsweringNo(() => typeof(MainForm).GetMethod("optionsBarButton_ItemClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, null }), "SettingsForm", DialogResult.Cancel);
+                    return form.MinimumSize.Width + "x" + form.MinimumSize.Height + "|" + form.Text + "|" + form.CaptionControl.Text + "|" + System.IO.Path.GetFileName(IdPhotos.Properties.Settings.Default.PhotosRepositoryFolder);
+                }
             }
 
 
