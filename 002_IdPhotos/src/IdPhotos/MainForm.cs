@@ -1400,7 +1400,8 @@ calibrationForm.ShowDialog();
                 this.leftBar_SettingsButton.Parent.Parent.Parent = this.contextParentPanel;
 
             SettingsForm.Execute(this);
-            // Storage folders left unset there (a restore, a reset) get their defaults as at start; the watched and Wi-Fi folder buttons follow the folders switched on or off there.
+            // Storage folders left unset there (by a restore) get their defaults as at start; the
+            // watched and Wi-Fi folder buttons follow the folders switched on or off there.
             loadSettings();
             RefreshWatcherIcons();
         }
