@@ -109,7 +109,10 @@ namespace AErBNvbdS96ms9B8Vg2
                 this.sinks.Clear();
                 // Releases the runtime wrapper for the connection point; after this the object
                 // cannot advise or unadvise again.
-                Marshal.ReleaseComObject(this.connectionPoint);
+                if (this.connectionPoint != null)
+                {
+                    Marshal.ReleaseComObject(this.connectionPoint);
+                }
             }
             catch (SynchronizationLockException)
             {
