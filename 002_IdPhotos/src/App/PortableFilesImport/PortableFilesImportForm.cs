@@ -303,9 +303,20 @@ namespace App.PortableFilesImport
 
         private void ExportCompleted(Task a)
         {
-            // An exception in ExportFiles does not reach here; it only faults the task, and the
-            // dialog still closes as OK unless cancelled.
-            DialogResult = IsCancelled() ? DialogResult.Cancel : DialogResult.OK;
+            // An exception in ExportFiles faults the task; it is shown here and the dialog
+            // closes as Cancel, as it does after a cancel.
+            if (a.IsFaulted)
+            {
+                MessageDisplay.ru72uDXt6H
+                (
+                    this,
+                    DiagnosticLog.c7ymRPUVMi(a.Exception.GetBaseException()),
+                    Application.ProductName,
+                    MessageBoxButtons.OK,
+                    MessageBoxIcon.Hand
+                );
+            }
+            DialogResult = (IsCancelled() || a.IsFaulted) ? DialogResult.Cancel : DialogResult.OK;
             Close();
         }
     }
