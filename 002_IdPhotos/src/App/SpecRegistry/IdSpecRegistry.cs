@@ -188,7 +188,10 @@ namespace App.SpecRegistry {
                 }
                 // On any other failure it rebuilds from an empty file name. That also makes the
                 // default country favourites apply, since they only run when there is no XML file.
-                // A second failure in the same way would recurse again.
+                // A failure that already came from an empty file name is passed on.
+                if (string.IsNullOrEmpty(xmlFile)) {
+                    throw;
+                }
                 InitializeSelector(string.Empty, defCountryCode);
             }
         }
