@@ -121,10 +121,13 @@ internal static class Cz01Stat
         /// <summary>
         /// The managed name ends with an underscore, so EntryPoint is what ties it to the export.
         /// Renaming the method is harmless as long as EntryPoint stays as it is. The buffer is
-        /// passed as an int plus a byte length.
+        /// passed as an address plus a byte length; a 64-bit process passes the address as an IntPtr.
         /// </summary>
         [DllImport("x64\\CZ01Stat64.dll", EntryPoint = "SetFirmwDataWrite", CharSet = CharSet.Ansi, ExactSpelling = true, SetLastError = true)]
         public static extern int SetFirmwDataWrite_(int lPortNum, int lpData, int dwDataLen);
+
+        [DllImport("x64\\CZ01Stat64.dll", EntryPoint = "SetFirmwDataWrite", CharSet = CharSet.Ansi, ExactSpelling = true, SetLastError = true)]
+        public static extern int SetFirmwDataWrite_(int lPortNum, IntPtr lpData, int dwDataLen);
 
         /// <summary>
         /// This clears the colour data. It is expected to come before new colour data is written
@@ -135,17 +138,23 @@ internal static class Cz01Stat
 
         /// <summary>
         /// This maps to the SetColorDataWrite export through EntryPoint. The data is passed as an
-        /// int value with its length in bytes.
+        /// address (an IntPtr in a 64-bit process) with its length in bytes.
         /// </summary>
         [DllImport("x64\\CZ01Stat64.dll", EntryPoint = "SetColorDataWrite", CharSet = CharSet.Ansi, ExactSpelling = true, SetLastError = true)]
         public static extern int SetColorDataWrite_(int lPortNum, int lpData, int dwDataLen);
 
+        [DllImport("x64\\CZ01Stat64.dll", EntryPoint = "SetColorDataWrite", CharSet = CharSet.Ansi, ExactSpelling = true, SetLastError = true)]
+        public static extern int SetColorDataWrite_(int lPortNum, IntPtr lpData, int dwDataLen);
+
         /// <summary>
-        /// This maps to the SetColorDataVersion export. It takes the same int plus length pair as
+        /// This maps to the SetColorDataVersion export. It takes the same address plus length pair as
         /// the data writes.
         /// </summary>
         [DllImport("x64\\CZ01Stat64.dll", EntryPoint = "SetColorDataVersion", CharSet = CharSet.Ansi, ExactSpelling = true, SetLastError = true)]
         public static extern int SetColorDataVersion_(int lPortNum, int lpData, int dwDataLen);
+
+        [DllImport("x64\\CZ01Stat64.dll", EntryPoint = "SetColorDataVersion", CharSet = CharSet.Ansi, ExactSpelling = true, SetLastError = true)]
+        public static extern int SetColorDataVersion_(int lPortNum, IntPtr lpData, int dwDataLen);
 
         [DllImport("x64\\CZ01Stat64.dll", CharSet = CharSet.Ansi, ExactSpelling = true, SetLastError = true)]
         public static extern int GetColorDataVersion(int lPortNum, StringBuilder p);
@@ -211,11 +220,14 @@ internal static class Cz01Stat
         public static extern int SetSysTime(int lPortNum, [MarshalAs(UnmanagedType.LPStr)] string systemTime);
 
         /// <summary>
-        /// This maps to the SetCommand export. The command is passed as an int with its length in
-        /// bytes.
+        /// This maps to the SetCommand export. The command is passed as an address (an IntPtr in a
+        /// 64-bit process) with its length in bytes.
         /// </summary>
         [DllImport("x64\\CZ01Stat64.dll", EntryPoint = "SetCommand", CharSet = CharSet.Ansi, ExactSpelling = true, SetLastError = true)]
         public static extern int SetCommand_(int lPortNum, int lpCmd, int dwCmdLen);
+
+        [DllImport("x64\\CZ01Stat64.dll", EntryPoint = "SetCommand", CharSet = CharSet.Ansi, ExactSpelling = true, SetLastError = true)]
+        public static extern int SetCommand_(int lPortNum, IntPtr lpCmd, int dwCmdLen);
 
         /// <summary>
         /// This overload receives the reply as an ANSI string. dwRetBuffSize should not be larger
@@ -223,6 +235,9 @@ internal static class Cz01Stat
         /// </summary>
         [DllImport("x64\\CZ01Stat64.dll", EntryPoint = "GetCommandEX", CharSet = CharSet.Ansi, ExactSpelling = true, SetLastError = true)]
         public static extern int GetCommandEX_(int lPortNum, int lpCmd, int dwCmdLen, StringBuilder lpRetBuff, int dwRetBuffSize);
+
+        [DllImport("x64\\CZ01Stat64.dll", EntryPoint = "GetCommandEX", CharSet = CharSet.Ansi, ExactSpelling = true, SetLastError = true)]
+        public static extern int GetCommandEX_(int lPortNum, IntPtr lpCmd, int dwCmdLen, StringBuilder lpRetBuff, int dwRetBuffSize);
 
         /// <summary>
         /// This overload binds the same export and receives the reply as raw bytes. The array is
@@ -232,6 +247,9 @@ internal static class Cz01Stat
         /// </summary>
         [DllImport("x64\\CZ01Stat64.dll", EntryPoint = "GetCommandEX", CharSet = CharSet.Ansi, ExactSpelling = true, SetLastError = true)]
         public static extern int GetCommandEX_(int lPortNum, int lpCmd, int dwCmdLen, byte[] lpRetBuff, int dwRetBuffSize);
+
+        [DllImport("x64\\CZ01Stat64.dll", EntryPoint = "GetCommandEX", CharSet = CharSet.Ansi, ExactSpelling = true, SetLastError = true)]
+        public static extern int GetCommandEX_(int lPortNum, IntPtr lpCmd, int dwCmdLen, byte[] lpRetBuff, int dwRetBuffSize);
     }
     /// <summary>
     /// Bindings for the 32-bit library. They mirror x64 one for one; only the DLL name and folder
@@ -337,14 +355,23 @@ internal static class Cz01Stat
         [DllImport("x86\\CZ01Stat.dll", EntryPoint = "SetFirmwDataWrite", CharSet = CharSet.Ansi, ExactSpelling = true, SetLastError = true)]
         public static extern int SetFirmwDataWrite_(int lPortNum, int lpData, int dwDataLen);
 
+        [DllImport("x86\\CZ01Stat.dll", EntryPoint = "SetFirmwDataWrite", CharSet = CharSet.Ansi, ExactSpelling = true, SetLastError = true)]
+        public static extern int SetFirmwDataWrite_(int lPortNum, IntPtr lpData, int dwDataLen);
+
         [DllImport("x86\\CZ01Stat.dll", CharSet = CharSet.Ansi, ExactSpelling = true, SetLastError = true)]
         public static extern int SetColorDataClear(int lPortNum);
 
         [DllImport("x86\\CZ01Stat.dll", EntryPoint = "SetColorDataWrite", CharSet = CharSet.Ansi, ExactSpelling = true, SetLastError = true)]
         public static extern int SetColorDataWrite_(int lPortNum, int lpData, int dwDataLen);
 
+        [DllImport("x86\\CZ01Stat.dll", EntryPoint = "SetColorDataWrite", CharSet = CharSet.Ansi, ExactSpelling = true, SetLastError = true)]
+        public static extern int SetColorDataWrite_(int lPortNum, IntPtr lpData, int dwDataLen);
+
         [DllImport("x86\\CZ01Stat.dll", EntryPoint = "SetColorDataVersion", CharSet = CharSet.Ansi, ExactSpelling = true, SetLastError = true)]
         public static extern int SetColorDataVersion_(int lPortNum, int lpData, int dwDataLen);
+
+        [DllImport("x86\\CZ01Stat.dll", EntryPoint = "SetColorDataVersion", CharSet = CharSet.Ansi, ExactSpelling = true, SetLastError = true)]
+        public static extern int SetColorDataVersion_(int lPortNum, IntPtr lpData, int dwDataLen);
 
         [DllImport("x86\\CZ01Stat.dll", CharSet = CharSet.Ansi, ExactSpelling = true, SetLastError = true)]
         public static extern int GetColorDataVersion(int lPortNum, StringBuilder p);
@@ -391,11 +418,17 @@ internal static class Cz01Stat
         [DllImport("x86\\CZ01Stat.dll", EntryPoint = "SetCommand", CharSet = CharSet.Ansi, ExactSpelling = true, SetLastError = true)]
         public static extern int SetCommand_(int lPortNum, int lpCmd, int dwCmdLen);
 
+        [DllImport("x86\\CZ01Stat.dll", EntryPoint = "SetCommand", CharSet = CharSet.Ansi, ExactSpelling = true, SetLastError = true)]
+        public static extern int SetCommand_(int lPortNum, IntPtr lpCmd, int dwCmdLen);
+
         /// <summary>
         /// This is the string reply overload. It follows the same capacity rule as its x64 twin.
         /// </summary>
         [DllImport("x86\\CZ01Stat.dll", EntryPoint = "GetCommandEX", CharSet = CharSet.Ansi, ExactSpelling = true, SetLastError = true)]
         public static extern int GetCommandEX_(int lPortNum, int lpCmd, int dwCmdLen, StringBuilder lpRetBuff, int dwRetBuffSize);
+
+        [DllImport("x86\\CZ01Stat.dll", EntryPoint = "GetCommandEX", CharSet = CharSet.Ansi, ExactSpelling = true, SetLastError = true)]
+        public static extern int GetCommandEX_(int lPortNum, IntPtr lpCmd, int dwCmdLen, StringBuilder lpRetBuff, int dwRetBuffSize);
 
         /// <summary>
         /// This is the byte array overload of the same export. The same in-only default marshalling
@@ -403,5 +436,8 @@ internal static class Cz01Stat
         /// </summary>
         [DllImport("x86\\CZ01Stat.dll", EntryPoint = "GetCommandEX", CharSet = CharSet.Ansi, ExactSpelling = true, SetLastError = true)]
         public static extern int GetCommandEX_(int lPortNum, int lpCmd, int dwCmdLen, byte[] lpRetBuff, int dwRetBuffSize);
+
+        [DllImport("x86\\CZ01Stat.dll", EntryPoint = "GetCommandEX", CharSet = CharSet.Ansi, ExactSpelling = true, SetLastError = true)]
+        public static extern int GetCommandEX_(int lPortNum, IntPtr lpCmd, int dwCmdLen, byte[] lpRetBuff, int dwRetBuffSize);
     }
 }
