@@ -294,10 +294,10 @@ namespace CheckImageButtons
 			{
 				PerformClick();
 				// PerformClick does not raise OnMouseClick, so the checked state is updated by
-				// hand here with null event arguments; base.OnMouseClick therefore receives null.
+				// hand here with event arguments that carry no mouse button and no position.
 				if (ButtonMode != CheckStyle.Regular)
 				{
-					OnMouseClick(null);
+					OnMouseClick(new MouseEventArgs(MouseButtons.None, 1, 0, 0, 0));
 				}
 				return true;
 			}
