@@ -188,9 +188,9 @@ public partial class CheckableImageButton : Button
         }
         else
         {
-            // When hovering this passes hoverImage, which may be null; only the pressed branch
-            // checks for null first.
-            e.Graphics.DrawImage((hovering) ? hoverImage : normalImage, new Rectangle(0, 0, ClientSize.Width, ClientSize.Height));
+            // When hovering this passes hoverImage, falling back to normalImage when no hover
+            // image is set.
+            e.Graphics.DrawImage((hovering && hoverImage != null) ? hoverImage : normalImage, new Rectangle(0, 0, ClientSize.Width, ClientSize.Height));
         }
         if (CenterImage != null)
         {
@@ -435,7 +435,7 @@ public partial class CheckableImageButton : Button
         {
             PerformClick();
             if (ButtonMode != CheckMode.button)
-                OnMouseClick(null);
+                OnMouseClick(new MouseEventArgs(MouseButtons.None, 0, 0, 0, 0));
             return true;
         }
         return false;
