@@ -13,7 +13,7 @@ public static class DateTimeEx
 
     public static int GetDecadeOfYear(this DateTime dateTime)
     {
-        return (int)Math.Ceiling(dateTime.Month / 10M);
+        return (int)Math.Ceiling(dateTime.DayOfYear / 10M);
     }
 
     /// <summary>
@@ -41,7 +41,7 @@ public static class DateTimeEx
         var startDayOfWeek = jan1.GetEuropeanDayOfWeek();
         var endDayOfWeek = dec31.GetEuropeanDayOfWeek();
 
-        var daysInYear = dec31.DayOfYear - jan1.DayOfYear;
+        var daysInYear = dec31.DayOfYear - jan1.DayOfYear + 1;
         var daysInYearAdj = daysInYear + startDayOfWeek;
 
         if (daysDelta - endDayOfWeek < daysDelta && dec31.DayOfYear > daysInYearAdj)
