@@ -84,8 +84,10 @@ namespace Dialogs.Options
             FolderWatchers.GetEyeFiFolder().SetEnabled(Settings.Default.EyeFiEnabled);
 
 
-            System.IO.Directory.CreateDirectory(outputPathButton.Text.TrimEnd('\\'));
-            System.IO.Directory.CreateDirectory(layoutsFolderEdit.Text.TrimEnd('\\'));
+            if (!string.IsNullOrWhiteSpace(outputPathButton.Text.TrimEnd('\\')))
+                System.IO.Directory.CreateDirectory(outputPathButton.Text.TrimEnd('\\'));
+            if (!string.IsNullOrWhiteSpace(layoutsFolderEdit.Text.TrimEnd('\\')))
+                System.IO.Directory.CreateDirectory(layoutsFolderEdit.Text.TrimEnd('\\'));
 
             Settings.Default.PhotosRepositorySize = (int)photosRepositorySizeSpin.Value;
             Settings.Default.PhotosRepositoryFolder = outputPathButton.Text.TrimEnd('\\');
@@ -129,7 +131,9 @@ namespace Dialogs.Options
             Settings.Default.burnDiscNameP6 = burnDiscNameEdit.Text;
 
             Settings.Default.emailSmtpServerName = emailSmtpServerEdit.Text;
-            Settings.Default.emailSmtpServerPort = int.Parse(emailSmtpPortCombo.Text);
+            int smtpPort;
+            if (int.TryParse(emailSmtpPortCombo.Text, out smtpPort))
+                Settings.Default.emailSmtpServerPort = smtpPort;
             Settings.Default.emailUserName = emailUserNameEdit.Text;
             Settings.Default.emailPassword = (string.IsNullOrEmpty(emailPasswordEdit.Text) ? emailPasswordEdit.Text : Encryptor.EncryptStringAES(emailPasswordEdit.Text, @"EMAIL_PASSWORD_KEY_PLACEHOLDER"));
             Settings.Default.emailReversEmail = emailReplyEmailEdit.Text;
