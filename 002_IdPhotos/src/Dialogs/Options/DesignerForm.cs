@@ -107,6 +107,10 @@ namespace Dialogs.Options
         {
             // The drive scan runs on its own thread so the constructor does not wait for drive
             // enumeration; LoadDrivers marshals the result back to the UI thread.
+            if (!this.IsHandleCreated)
+            {
+                this.CreateHandle();
+            }
             System.Threading.Thread activeThread = new Thread(updateDriversProcess);
             activeThread.Start();
         }
