@@ -266,8 +266,11 @@ namespace DocumentSpecs
                     System.Windows.Forms.MessageBox.Show(AppSettings.GetMessageFromInnerException(e, "Fill format list"), "Developer Exception", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
                 }
                 // Any other failure retries once with an empty path, which builds the selector
-                // without the file. If that retry also fails it recurses again with the same
-                // arguments.
+                // without the file. If that retry also fails the exception is rethrown.
+                if (string.IsNullOrEmpty(path))
+                {
+                    throw;
+                }
                 UpdateSelectorFile(string.Empty, defCountryCode);
             }
         }
