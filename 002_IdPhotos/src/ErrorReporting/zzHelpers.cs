@@ -478,7 +478,7 @@ namespace SkinPainting
                     }
                     // One pixel is taken off so the one-pixel pen's right and bottom edges land
                     // inside the button.
-                    e.Graphics.DrawRectangle(pressedPen, new Rectangle(e.Bounds.Left, e.Bounds.Top, e.Bounds.Right - 1, e.Bounds.Bottom - 1));
+                    e.Graphics.DrawRectangle(pressedPen, new Rectangle(e.Bounds.Left, e.Bounds.Top, e.Bounds.Width - 1, e.Bounds.Height - 1));
                 }
                 else if ((e.State & ObjectState.Pressed) != ObjectState.Pressed && (e.State & ObjectState.Hot) != ObjectState.Hot)
                 {
@@ -498,7 +498,7 @@ namespace SkinPainting
                         {
                             borderPen = new Pen(GetBorderColor());
                         }
-                        e.Graphics.DrawRectangle(borderPen, new Rectangle(e.Bounds.Left, e.Bounds.Top, e.Bounds.Right - 1, e.Bounds.Bottom - 1));
+                        e.Graphics.DrawRectangle(borderPen, new Rectangle(e.Bounds.Left, e.Bounds.Top, e.Bounds.Width - 1, e.Bounds.Height - 1));
                     }
                 }
                 else
