@@ -28,10 +28,10 @@ namespace GuideRendering
         public BoxMarginGuide(decimal width, decimal height,
             decimal minWidth, decimal minHeight, Unit unit)
         {
-            leftMargin = new UnitValue(height, unit);
-            topMargin = new UnitValue(minHeight, unit);
-            bottomMargin = new UnitValue(minWidth, unit);
-            rightMargin = new UnitValue(width, unit);
+            leftMargin = new UnitValue(width, unit);
+            topMargin = new UnitValue(height, unit);
+            bottomMargin = new UnitValue(minHeight, unit);
+            rightMargin = new UnitValue(minWidth, unit);
         }
 
         public BoxMarginGuide(decimal width, decimal height, decimal minShift, Unit unit)
