@@ -485,7 +485,7 @@ namespace IdFormatViews
                     else if (selectedElement.PositionY - 5 < scrollOffset)
                     {
                         var offset = Math.Max(0, selectedElement.PositionY - 5);
-                        verticalScrollBar.Value = offset / 10 - (offset % 10 == 0 ? 0 : 1);
+                        verticalScrollBar.Value = offset / 10;
                         scrollOffset = offset;
                     }
 
@@ -555,7 +555,7 @@ namespace IdFormatViews
 
         /// <summary>
         /// The menu opens only when there is a hovered or selected element. Hover wins, matching
-        /// the click handlers, which all act on hoveredElement.
+        /// the click handlers, which act on the same element.
         /// </summary>
         void ContextMenuOpening(object a, System.ComponentModel.CancelEventArgs b)
         {
@@ -657,7 +657,7 @@ namespace IdFormatViews
 
         void AddToFavoritesClick(object a, EventArgs b)
         {
-            catalog.AddToFavorites(hoveredElement);
+            catalog.AddToFavorites(hoveredElement ?? selectedElement);
 
             RecalculateLayout();
             Invalidate();
@@ -665,7 +665,7 @@ namespace IdFormatViews
 
         void RemoveFromFavoritesClick(object a, EventArgs b)
         {
-            catalog.RemoveFromFavorites(hoveredElement);
+            catalog.RemoveFromFavorites(hoveredElement ?? selectedElement);
 
             RecalculateLayout();
             UpdateHoveredElement(PointToClient(Cursor.Position));
@@ -674,7 +674,7 @@ namespace IdFormatViews
 
         void PinClick(object a, EventArgs b)
         {
-            catalog.PinGroup(hoveredElement);
+            catalog.PinGroup(hoveredElement ?? selectedElement);
 
             RecalculateLayout();
             Invalidate();
@@ -682,7 +682,7 @@ namespace IdFormatViews
 
         void UnpinClick(object a, EventArgs b)
         {
-            catalog.UnpinGroup(hoveredElement);
+            catalog.UnpinGroup(hoveredElement ?? selectedElement);
 
             RecalculateLayout();
             UpdateHoveredElement(PointToClient(Cursor.Position));
