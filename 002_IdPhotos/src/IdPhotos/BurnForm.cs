@@ -234,9 +234,9 @@ namespace IdPhotos
 
             burnTabPage.PageVisible = isReadyToBurn;
             noDetectIMAPITabPage.PageEnabled = !isReadyToBurn;
-            if (isReadyToBurn)
+            if (!isReadyToBurn)
             {
-                noDetectIMAPITabPage.PageVisible = isReadyToBurn;
+                noDetectIMAPITabPage.PageVisible = !isReadyToBurn;
             }
         }
 
@@ -790,11 +790,11 @@ namespace IdPhotos
                 // Example: a 2 GiB file on the 4.7 branch gives round(2 / 4.7 × 100, 2) = 42.55.
                 if (( burnManager.GetMinMediaCapacity(0))* 1.05 > new System.IO.FileInfo(files[0]).Length)
                 {
-                    capacityProgressBar_lngi.EditValue = Math.Round(((double)(new System.IO.FileInfo(files[0]).Length / Math.Pow(1024, 3)) / 8.53) * 100, 2);
+                    capacityProgressBar_lngi.EditValue = Math.Round(((double)(new System.IO.FileInfo(files[0]).Length / Math.Pow(1024, 3)) / 4.7) * 100, 2);
                 }
                 else
                 {
-                    capacityProgressBar_lngi.EditValue  = Math.Round(((double)(new System.IO.FileInfo(files[0]).Length / Math.Pow(1024, 3)) / 4.7) *100, 2);
+                    capacityProgressBar_lngi.EditValue  = Math.Round(((double)(new System.IO.FileInfo(files[0]).Length / Math.Pow(1024, 3)) / 8.53) *100, 2);
                 }
 
                 recorderComboBoxEdit.Properties.Items.Clear();
