@@ -107,6 +107,7 @@ namespace IdPhotos
                 {
                     if (OnAbortOperation())
                     {
+                        forceClosing = true;
                         DialogResult = DialogResult.Cancel;
                         Close();
                     }
@@ -115,6 +116,7 @@ namespace IdPhotos
                 }
                 else
                 {
+                    forceClosing = true;
                     DialogResult = DialogResult.Cancel;
                     Close();
                 }
@@ -124,8 +126,8 @@ namespace IdPhotos
         }
 
         /// <summary>
-        /// Blocks every close, including the title bar, until completion or CloseProgressForm sets
-        /// one of the flags.
+        /// Blocks every close, including the title bar, until completion, CloseProgressForm or a
+        /// confirmed cancel sets one of the flags.
         /// </summary>
         private void BurnProgressForm_FormClosing(object sender, FormClosingEventArgs e)
         {
