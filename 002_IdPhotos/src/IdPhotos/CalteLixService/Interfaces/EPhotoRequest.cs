@@ -130,9 +130,9 @@ namespace IdPhotos.CalteLixService.Interfaces
                 int d = Convert.ToInt32(num.ToCharArray()[num.Length - 1 - i].ToString());
                 if (i % 2 == 0) d *= 2;
                 int lengthMod = (d / 10) + (d % 10);
-                results[i] = (lengthMod * 10 - d) % 10;
+                results[i] = lengthMod;
             }
-            return new string(results.Select(n => Convert.ToChar(n)).ToArray()).Sum(n => Convert.ToInt32(n));
+            return (10 - results.Sum() % 10) % 10;
         }
     }
 }
