@@ -24,6 +24,7 @@ namespace IdPhotos.CustomControls
 
         public CorrHeader()
         {
+            InitializeComponent();
         }
 
         /// <summary>
@@ -47,10 +48,17 @@ namespace IdPhotos.CustomControls
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing && components != null)
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
         }
 
         private void InitializeComponent()
         {
+            this.lngi_Label = new Label();
+            this.Controls.Add(this.lngi_Label);
         }
     }
 }
