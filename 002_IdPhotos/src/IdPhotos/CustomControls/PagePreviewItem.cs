@@ -365,7 +365,8 @@ namespace IdPhotos.CustomControls
         ( item.PhotoHeight - PrintedColor.MinimumUsingHeight ) * rectf.Height / specification.CalculatedHeight - ( value.Height - value.Y )
           );
        result = value.Contains( rectF );
-       break;
+       if( !result )
+         break;
       }
    
       return  result;
