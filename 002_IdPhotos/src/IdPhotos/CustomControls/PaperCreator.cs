@@ -149,6 +149,7 @@ namespace IdPhotos.CustomControls
         private void exportRadioGroup_SelectedIndexChanged(object sender, EventArgs e)
         {
             exportFolderEdit.Enabled = AutoExportEnabled;
+            okSimpleButton.Enabled = ValidatePaperValues();
         }
 
         private void exportFolderEdit_Properties_Click(object sender, EventArgs e)
