@@ -46,17 +46,17 @@ namespace IdPhotos.DealerLogo
             // Leading characters are dropped until "..." plus the rest fits beside the close icon
             // with a 4-pixel gap. This rewrites the Text field, so the shortening persists across
             // repaints.
-            if (TextRenderer.MeasureText(Text, Font).Width > (this.Width - closeIconNormal.Width - 4))
+            if (TextRenderer.MeasureText(Text, Font).Width > (this.Width - 40 - closeIconNormal.Width - 4))
             {
-                while (TextRenderer.MeasureText("..." + Text, Font).Width > (this.Width - closeIconNormal.Width - 4))
+                while (!String.IsNullOrEmpty(Text) && TextRenderer.MeasureText("..." + Text, Font).Width > (this.Width - 40 - closeIconNormal.Width - 4))
                 {
                     Text = Text.Substring(1);
                 }
 
                 Text = "..." + Text;
             }
-            if (textSize.Width > (this.Width - closeIconNormal.Width - 4))
-                textSize.Width = this.Width - closeIconNormal.Width - 4;
+            if (textSize.Width > (this.Width - 40 - closeIconNormal.Width - 4))
+                textSize.Width = this.Width - 40 - closeIconNormal.Width - 4;
 
             // Link starts 40 pixels from the left and is centred vertically.
             PointF linkPosition = new PointF(40, this.Height / 2 - textSize.Height / 2);
