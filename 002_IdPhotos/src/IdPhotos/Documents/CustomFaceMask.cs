@@ -107,6 +107,11 @@ namespace IdPhotos.Documents
                 {
                     throw new FaceMaskDrawException(ex.Message, ex);
                 }
+                finally
+                {
+                    if (scaledMask != this.Mask)
+                        scaledMask.Dispose();
+                }
                 
             }
         }
