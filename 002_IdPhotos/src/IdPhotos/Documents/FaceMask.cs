@@ -351,7 +351,7 @@ namespace IdPhotos.Documents
 		}
 	}
 	/// <summary>
-	/// Rectangle mask whose inner rectangle is offset by half the width difference.
+	/// Rectangle mask whose inner rectangle is offset by half the height difference.
 	/// </summary>
 	public class CentralRectangleFaceMask : RectangleFaceMask
 	{
@@ -363,9 +363,9 @@ namespace IdPhotos.Documents
 
 		private void updateOffsets()
 		{
-			// Outer width 30 and inner 20 give an inner offset of -5.
-			decimal num = (OuterWidth.Value - InnerWidth.Value) / 2m;
-			base.InnerOffset = new UnitValue(-num, OuterWidth.Unit);
+			// Outer height 30 and inner 20 give an inner offset of -5.
+			decimal num = (OuterHeight.Value - InnerHeight.Value) / 2m;
+			base.InnerOffset = new UnitValue(-num, OuterHeight.Unit);
 		}
 	}
 	[Serializable]
