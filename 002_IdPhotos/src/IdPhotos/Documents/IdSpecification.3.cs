@@ -952,7 +952,7 @@ namespace IdPhotos.Documents
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        [IdSpecMethod(showCountries: "NL")]
+        [IdSpecMethod(hideCountries: "NL")]
         internal static IdSpecification IdP_Create_CM_Passport_40x40()
         {
             IdSpecification ret = new IdSpecification("CM_PASSPORT_40x40", DocumentType.Passport, PTLang.GetText("CameroonianPassport"), new UnitSize(40, 40, LengthUnit.Millimeter), 300);
