@@ -168,7 +168,7 @@ namespace IdPhotos.Documents
                 new PDynamic(1.00, fotoWidthAdjust), new PDynamic(1.00, fotoHeightAdjust),
                 new MelnoLia.Units.UnitSizeMM(35, 45, 100),
                 new MelnoLia.Units.UnitSizeMM(35, 49, 100),
-                515, 413);
+                413, 515);
             id.FaceHeightProc = 0.75; id.TopOffsetProc = 0.1;
 
             return id;
