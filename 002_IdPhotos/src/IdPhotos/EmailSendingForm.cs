@@ -94,12 +94,12 @@ namespace IdPhotos
 		//Metoda obsluguje blad przekazywany przez komponent odpowiedzialny za wysyanie mejli.
 		private void smtpClient_SendCompleted(Task task)
 		{
-			// A failure arrives as an AggregateException, so its Message is the wrapper's text and
-			// not the SMTP error's.
+			// A failure arrives as an AggregateException, so the SMTP error's text is taken from its
+			// inner exception.
 			Exception e = task.Exception;
 
 			if (e != null)
-				errorMessage = e.Message;
+				errorMessage = e.InnerException != null ? e.InnerException.Message : e.Message;
 
 			// The protocol log file is read whole into LogList after every attempt.
 			if (File.Exists(Program.botDir + "\\smtp.log"))
