@@ -38,8 +38,8 @@ namespace IdPhotos
         }
 
         /// <summary>
-        /// Builds and shows a modal error dialog, then returns which button closed it: Yes means
-        /// send, OK means copy, Cancel means close. Building the text also writes the report to the
+        /// Builds and shows a modal error dialog, then returns which button closed it: OK means
+        /// copy, Cancel means close; send keeps the dialog open. Building the text also writes the report to the
         /// log file through exceptionToMessage.
         /// </summary>
         internal static DialogResult ShowExceptionDialog(Exception exception, string errorType)
@@ -83,7 +83,7 @@ namespace IdPhotos
             sendButton.Text = Lng.ILGetString("Exception:Send");
             sendButton.Location = p_sendButton; sendButton.Size = size_sendButton;
             sendButton.BackColor = Color.White;
-            sendButton.DialogResult = DialogResult.Yes;
+            sendButton.DialogResult = DialogResult.None;
             sendButton.Click += sendButton_Click;
             exceptionDialog.Controls.Add(sendButton);
 
