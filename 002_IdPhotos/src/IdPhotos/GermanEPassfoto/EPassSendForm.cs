@@ -146,7 +146,15 @@ namespace IdPhotos.GermanEPassfoto
         protected override async void OnShown(EventArgs e)
         {
             base.OnShown(e);
-            this.Initialize();
+            try
+            {
+                await this.Initialize();
+            }
+            catch (Exception ex)
+            {
+                Message.Error(ex.Message);
+                this.Close();
+            }
         }
 
 
