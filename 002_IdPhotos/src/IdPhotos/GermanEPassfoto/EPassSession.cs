@@ -413,8 +413,8 @@ namespace IdPhotos.GermanEPassfoto
             // variables below to take effect.
             startInfo.CreateNoWindow = true;
             startInfo.UseShellExecute = false;
-            // Output and error are redirected but never read here, so a helper that writes a lot
-            // may block once the pipe buffer fills.
+            // Output and error are redirected and drained asynchronously after start, so a helper
+            // that writes a lot does not block on a full pipe buffer.
             startInfo.RedirectStandardOutput = true;
             startInfo.RedirectStandardError = true;
             startInfo.WindowStyle = hidden ? ProcessWindowStyle.Hidden : ProcessWindowStyle.Normal;
@@ -425,6 +425,8 @@ namespace IdPhotos.GermanEPassfoto
             var process = new Process();
             process.StartInfo = startInfo;
             process.Start();
+            process.BeginOutputReadLine();
+            process.BeginErrorReadLine();
 
             return process;
         }
