@@ -79,8 +79,7 @@ namespace IdPhotos.HelperClasses
             switch (type)
             {
                 case UICusManagerTypes.MainFormMainFunctions:
-                    typeof(MainConfig).GetProperty("UICustomiseMainFunctions" + id).SetValue(Database.main.sett.lyMainConfig, 
-                                                                                             Database.main.sett.lyMainCongifModel.UICustomiseMainFunctions1.Container.Name, null);
+                    containerName = typeof(MainConfig).GetProperty("UICustomiseMainFunctions" + id).GetValue(Database.main.sett.lyMainConfig, null) as string;
                     break;
                 case UICusManagerTypes.MainFormMainMenu:
                     break;
@@ -103,7 +102,7 @@ namespace IdPhotos.HelperClasses
             manager.ManagerType = type;
             // StillExists is not stored in the XML, so every element read from it starts with the
             // bool default of false.
-            manager.RemoveObsolateAndReindex();
+            manager.ReIndex();
             return manager;
         }
 
