@@ -175,7 +175,7 @@ namespace IdPhotos
 
                 for (int i = 0; i < 50; ++i)
                 {
-                    if (!previewBkWorker.IsBusy || previewBkWorker.CancellationPending)
+                    if (!previewBkWorker.IsBusy)
                         break;
 
                     Thread.Sleep(10);
@@ -192,15 +192,16 @@ namespace IdPhotos
         #region Preview Background Worker
         private void previewBkWorker_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
-            while (true)
+            string filePath = (string)e.Argument;
+            while (filePath != null)
             {
-                selectedFilePath = (string)e.Argument;
                 if (previewBkWorker.CancellationPending)
                     break;
                 else
                 {
-                    previewBkWorker_MakePreview(selectedFilePath);
-                    selectedFilePath = null;
+                    previewBkWorker_MakePreview(filePath);
+                    // Continue with a selection made while the preview was loading.
+                    filePath = Interlocked.Exchange(ref selectedFilePath, null);
                 }
 
                 if (e.Cancel)
@@ -215,7 +216,7 @@ namespace IdPhotos
                 using (SimpleLogCode.PerfTimer t = new SimpleLogCode.PerfTimer("HotFolderChild.PreviewWork"))
                 {
                     bool uiDrawed = false;
-                    if (!selectedFilePath.Equals(actualPreviewFilePath))
+                    if (!newFilePath.Equals(actualPreviewFilePath))
                     {
                         actualPreviewFilePath = null;
                         forceFreeMemory();
@@ -227,7 +228,7 @@ namespace IdPhotos
                             if (this.previewBkWorker.CancellationPending)
                                 return;
 
-                            newImage = CaptureHelper.BitmapFromFile(selectedFilePath);
+                            newImage = CaptureHelper.BitmapFromFile(newFilePath);
 
                             XnImage version2File = null;
                             if ((newImage != null) && this.previewBkWorker.CancellationPending == false)
@@ -309,12 +310,6 @@ namespace IdPhotos
             }
             finally
             {
-
-                // Need to wait for raise DoWork() event after finish.
-                if (selectedFilePath != null)
-                {
-                    this.previewBkWorker.RunWorkerAsync(selectedFilePath);
-                }
 
                 GC.Collect();
             }
@@ -413,7 +408,10 @@ namespace IdPhotos
             if (showPreviewImage != null)
             {
                 showPreviewImage = null;
-                previewPanel.Refresh();
+                if (previewPanel.InvokeRequired)
+                    previewPanel.BeginInvoke(new MethodInvoker(previewPanel.Refresh));
+                else
+                    previewPanel.Refresh();
             }
 
             actualPreviewFilePath = null;
