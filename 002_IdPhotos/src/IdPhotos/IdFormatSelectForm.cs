@@ -163,9 +163,9 @@ namespace IdPhotos
 			IdPhotos.Properties.Settings.Default.IdFormatSelector_v6 = IdCollection.IdSelectorManager.GetAsXml();
 			IdPhotos.Properties.Settings.Default.Save();
 			this.isOpen = false;
-			// Outside the designer the close is cancelled, so Close() only hides the form and it
+			// Outside the designer a user close is cancelled, so Close() only hides the form and it
 			// can be shown again.
-			if (!base.DesignMode)
+			if (!base.DesignMode && e.CloseReason == CloseReason.UserClosing)
 			{
 				e.Cancel = true;
 			}
