@@ -65,7 +65,8 @@ namespace IdPhotos
             localTextGridColumn.Caption = GetText("iLocalized");/* Localizado */
 
             this.resource = resource;
-            gridControl.DataSource = resource.Sets;
+            lngResourceItemBindingSource.DataSource = resource.Sets;
+            gridControl.DataSource = lngResourceItemBindingSource;
             // Rows are set shorter when only warning items are shown.
             if (showOnlyWarningItems)
                 gridView2.RowHeight = 25;
