@@ -271,7 +271,7 @@ namespace IdPhotos
 
         /// <summary>
         /// On the fifth tick the form is fitted inside the main window, inset by fixed pixel
-        /// offsets plus the frame thickness and the user padding settings. Every other tick stops
+        /// offsets plus the frame thickness and the user padding settings. Each later tick stops
         /// the timer and shows the form. Example: a main window 1000 px high with an 8 px frame and
         /// padding Y of 0 gives 1000 - 20 - 8 = 972.
         /// </summary>
@@ -295,7 +295,7 @@ namespace IdPhotos
                 Top = IdPhotosApp.Instance.Form1.Top + 10
                       + (Size.Height - ClientSize.Height);
             }
-            else
+            else if (timerCnt > 5)
             {
                 showFormTimer.Stop();
                 Visible = true;
@@ -446,9 +446,9 @@ namespace IdPhotos
                 if (saveFileDialog.ShowDialog() == DialogResult.OK)
                 {
                     NestingObject.Current.saveToFile(saveFileDialog.FileName);
-                    // The directory comparison uses LocalApplicationDataFolder, while
-                    // toFullPathName resolves bare names against CommonApplicationDataFolder.
-                    var tgt = Path.Combine(UserSettings.Current.LocalApplicationDataFolder, Resources.IdPhotoCreationFolder,
+                    // The directory comparison uses CommonApplicationDataFolder, the same
+                    // folder toFullPathName resolves bare names against.
+                    var tgt = Path.Combine(UserSettings.Current.CommonApplicationDataFolder, Resources.IdPhotoCreationFolder,
                         Resources.NestingPresetFolder);
                     // Only files saved directly in that folder are remembered by bare name; any
                     // other location is remembered by its full path.
@@ -566,7 +566,9 @@ namespace IdPhotos
                     sampleGroupName = IdPhotosApp.Instance.CurrentIdDocInfo.IdDocGroupName;
                 if (string.IsNullOrEmpty(sampleGroupName))
                     sampleGroupName = Resources.CbLayout_gpOTHER;
-                // The indexer throws if the chosen group name is not a key in AllNestSpecs.
+                if (!IdPhotosApp.Instance.AllNestSpecs.ContainsKey(sampleGroupName))
+                    sampleGroupName = Resources.CbLayout_gpOTHER;
+                // A group name that is not a key in AllNestSpecs falls back to Other.
                 newNestObj = new NestingObject(IdPhotosApp.Instance.AllNestSpecs[sampleGroupName]);
                 newObjBeforeId = new beforeIdParams(
                     null,
