@@ -554,6 +554,7 @@ namespace IdPhotos.Nesting
                 }
             }
 
+            gr.Dispose();
             return cont;
         }
 
@@ -591,6 +592,7 @@ namespace IdPhotos.Nesting
                 }
             }
 
+            gr.Dispose();
             return cont;
         }
 
@@ -621,6 +623,7 @@ namespace IdPhotos.Nesting
                 wrapMode.SetWrapMode(System.Drawing.Drawing2D.WrapMode.TileFlipXY);
                 gr.DrawImage(this.mainImagePreview, targetRect, 0, 0, this.mainImagePreview.Width, this.mainImagePreview.Height, GraphicsUnit.Pixel, wrapMode);
             }
+            gr.Dispose();
             return cont;
         }
 
@@ -653,6 +656,7 @@ namespace IdPhotos.Nesting
             }
 
             this.DrawResizeButton(gr);
+            gr.Dispose();
             return cont;
         }
 
@@ -688,6 +692,7 @@ namespace IdPhotos.Nesting
                     gr.DrawImage(this.mainImagePreview, targetRect, 0, 0, this.mainImagePreview.Width, this.mainImagePreview.Height, GraphicsUnit.Pixel, wrapMode);
                 }
             }
+            gr.Dispose();
             return cont;
         }
 
@@ -723,6 +728,7 @@ namespace IdPhotos.Nesting
                     gr.DrawImage(this.mainImagePreview, targetRect, 0, 0, this.mainImagePreview.Width, this.mainImagePreview.Height, GraphicsUnit.Pixel, wrapMode);
                 }
             }
+            gr.Dispose();
             return cont;
         }
 
@@ -743,6 +749,7 @@ namespace IdPhotos.Nesting
 				{
 					case (StateType.notActive):
 						cont = this.PrepareNotActiveView();
+						gr.DrawImage(cont, this.displayImageArea);
 
 						// Selected highlight takes priority. The mouse-over mask is only used in
 						// Locked mode.
@@ -770,23 +777,27 @@ namespace IdPhotos.Nesting
 						{
 							cont = this.PrepareFocusedView();
 						}
+						gr.DrawImage(cont, this.displayImageArea);
 
 						this.DrawFocusRectangle(gr);
 						break;
 
 					case (StateType.duringMove):
 						cont = this.PrepareMoveView();
+						gr.DrawImage(cont, this.displayImageArea);
 
 						this.DrawFocusRectangle(gr);
 						break;
 
 					case (StateType.duringResize):
 						cont = this.PrepareResizeView();
+						gr.DrawImage(cont, this.displayImageArea);
 						this.DrawFocusRectangle(gr);
 						break;
 
 					case (StateType.selected):
 						cont = this.mainImagePreview;
+						gr.DrawImage(cont, this.displayImageArea);
 						if (this.ShowSelectedHightlightInDisplay)
 						{
 							using (SolidBrush fuj = new SolidBrush(Color.FromArgb(this.MaskSelectedTransparency, this.maskSelectedColor)))
@@ -823,15 +834,16 @@ namespace IdPhotos.Nesting
             // refreshowanie pozycji
             Rectangle newWindowRectangle = this.displayImageArea;
 
-            // Half the resizer step is subtracted on each axis so the frame moves relative to the
-            // grab point, not the cursor tip.
-            int correction = (int)(Resizer.Resize_Val / 2);
+            // The frame moves by the cursor's shift since the last event, so it keeps its offset
+            // to the grab point. The caller adds the location back to the start point.
+            int dx = location.X - this.lastMouseLocation.X;
+            int dy = location.Y - this.lastMouseLocation.Y;
 
-            newWindowRectangle.X = (newWindowRectangle.X - location.X) - correction;
-            this.currentStartPoint.X = (this.currentStartPoint.X - location.X) - correction;
+            newWindowRectangle.X = newWindowRectangle.X + dx;
+            this.currentStartPoint.X = (this.currentStartPoint.X + dx) - location.X;
 
-            newWindowRectangle.Y = (newWindowRectangle.Y - location.Y) - correction;
-            this.currentStartPoint.Y = (this.currentStartPoint.Y - location.Y) - correction;
+            newWindowRectangle.Y = newWindowRectangle.Y + dy;
+            this.currentStartPoint.Y = (this.currentStartPoint.Y + dy) - location.Y;
 
             this.displayImageArea = newWindowRectangle;
             this.lastMouseLocation = location;
@@ -1098,7 +1110,7 @@ namespace IdPhotos.Nesting
             }
             else
             {
-                // Rotate cycles 0, 1, 2, 0, and each click swaps logical width and height.
+                // Rotate cycles 0, 1, 2, 0. Logical width and height are swapped when entering 1 or 2.
                 IDPData.Rotate += 1;
                 if ((int)IDPData.Rotate >= 3)
                     IDPData.Rotate = 0;
@@ -1106,9 +1118,12 @@ namespace IdPhotos.Nesting
                 // The flag is raised only around the width/height swap.
                 lockResizeEvent = true;
 
-                int i = this.IDPData.Height;
-                this.IDPData.Height = this.IDPData.Width;
-                this.IDPData.Width = i;
+                if (IDPData.Rotate != 0)
+                {
+                    int i = this.IDPData.Height;
+                    this.IDPData.Height = this.IDPData.Width;
+                    this.IDPData.Width = i;
+                }
 
                 lockResizeEvent = false;
             }
@@ -1204,6 +1219,7 @@ namespace IdPhotos.Nesting
                             if (this.currentState == StateType.Active)
                             {
                                 this.IDPData.OnMouseDown();
+                                this.lastMouseLocation = e.Location;
                                 this.currentState = MainContent.StateType.duringMove;
                             }
                             break;
