@@ -248,9 +248,10 @@ namespace IdPhotos.Nesting
         }
 
         /// <summary>
-        /// Starts at 1pt Calibri Bold and grows in 1pt steps while the text does not fit, so the
-        /// loop stops at the first size that fits. Empty or null text is measured as "A". Returns
-        /// null if font creation or measuring throws.
+        /// Starts at 1pt Calibri Bold and grows in 1pt steps while the text fits, up to the area's
+        /// height in points (no taller size fits), then keeps the last size that fit (at least
+        /// 1pt). Empty or null text is measured as "A". Returns null if font creation or
+        /// measuring throws.
         /// </summary>
         private Font GetFont(Graphics gr, string text, Rectangle area)
         {
@@ -266,13 +267,13 @@ namespace IdPhotos.Nesting
                 result = new Font("Calibri", fontSize, FontStyle.Bold);
 
 
-                while (!IsTextInside(gr, text, result, area))
+                while (fontSize < area.Height && IsTextInside(gr, text, result, area))
                 {
                     fontSize += 1f;
                     result = new Font("Calibri", fontSize, FontStyle.Bold);
                 }
 
-                result = new Font("Calibri", fontSize, FontStyle.Bold);
+                result = new Font("Calibri", Math.Max(1f, fontSize - 1f), FontStyle.Bold);
             }
             catch (Exception ex)
             {
@@ -696,7 +697,7 @@ namespace IdPhotos.Nesting
         public void SaveToFile(string fileName)
         {
             // Preview is refreshed before saving. The container setup below runs outside the try,
-            // so its failures reach the caller, while Save errors are only logged.
+            // so its failures reach the caller; Save errors are logged and then rethrown.
             GenerateNestingPreview(true);
 
             Container elements = new Container(new ContainerSettings());
@@ -711,6 +712,7 @@ namespace IdPhotos.Nesting
             catch (Exception ex)
             {
                 Logger.Warn(ex.ToString() + "\n" + ex.StackTrace);
+                throw;
             }
         }
 
@@ -923,10 +925,11 @@ namespace IdPhotos.Nesting
 
                 // RootGUID is cleared and then restored only from a data entry with the same GUID,
                 // so unmatched items end up unlinked.
+                var photoLinks = result.PhotoContentDataList.Select(d => new { d.GUID, d.RootGUID }).ToList();
                 foreach (PhotoContent c in result.PhotoContentList)
                 {
                     c.Data.RootGUID = "";
-                    foreach (var item in result.PhotoContentDataList)
+                    foreach (var item in photoLinks)
                     {
                         if (c.Data.GUID== item.GUID) 
                         {
@@ -935,10 +938,11 @@ namespace IdPhotos.Nesting
                     }
                 }
 
+                var textLinks = result.TextContentDataList.Select(d => new { d.GUID, d.RootGUID }).ToList();
                 foreach (TextContent c in result.TextContentList)
                 {
                     c.Data.RootGUID = "";
-                    foreach (var item in result.TextContentDataList)
+                    foreach (var item in textLinks)
                     {
                         if (c.Data.GUID == item.GUID)
                         {
@@ -947,10 +951,11 @@ namespace IdPhotos.Nesting
                     }
                 }
 
+                var imageLinks = result.ImageContentDataList.Select(d => new { d.GUID, d.RootGUID }).ToList();
                 foreach (ImageContent c in result.ImageContentList)
                 {
                     c.Data.RootGUID = "";
-                    foreach (var item in result.ImageContentDataList)
+                    foreach (var item in imageLinks)
                     {
                         if (c.Data.GUID == item.GUID)
                         {
@@ -959,10 +964,11 @@ namespace IdPhotos.Nesting
                     }
                 }
 
+                var signatureLinks = result.SignatureContentDataList.Select(d => new { d.GUID, d.RootGUID }).ToList();
                 foreach (SignatureContent c in result.SignatureContentList)
                 {
                     c.Data.RootGUID = "";
-                    foreach (var item in result.SignatureContentDataList)
+                    foreach (var item in signatureLinks)
                     {
                         if (c.Data.GUID == item.GUID)
                         {
@@ -971,10 +977,11 @@ namespace IdPhotos.Nesting
                     }
                 }
 
+                var qrcodeLinks = result.QRCodeContentDataList.Select(d => new { d.GUID, d.RootGUID }).ToList();
                 foreach (QRcodeContent c in result.QRcodeContentList)
                 {
                     c.Data.RootGUID = "";
-                    foreach (var item in result.QRCodeContentDataList)
+                    foreach (var item in qrcodeLinks)
                     {
                         if (c.Data.GUID == item.GUID)
                         {
@@ -1056,12 +1063,14 @@ namespace IdPhotos.Nesting
                     decimal realHeight = destHeight.Value;
 
                     int angle = (int)photoContent.Angle;
-                    // Example: -30 becomes 330 here, which the steps below turn into 270.
+                    // Example: -30 becomes 330 here, which the steps below turn into 0.
                     angle = ((angle % 360) + 360) % 360;        // Keep from 0 to 359
 
 
                     // Normalize values!
-                    if (angle > 180 + 45)
+                    if (angle < 45 || angle > 270 + 45)
+                        angle = 0;
+                    else if (angle > 180 + 45)
                         angle = 180 + 90;
                     else if (angle > 90 + 45)
                         angle = 180;
