@@ -283,12 +283,11 @@ namespace IdPhotos.Nesting
             List<PhotoContent> resList = new List<PhotoContent>();
             foreach (PhotoContent pContent in GetAllPhotoContents())
             {
-                if (pContent.IsContentReady)
+                if (pContent.IsContentReady && int.TryParse(pContent.ImageID, out int parsedId))
                 {
                     resList.Add(pContent);
-                    // ImageID must parse as an int here, or Convert.ToInt32 throws a
-                    // FormatException.
-                    maxId = Convert.ToInt32(pContent.ImageID);
+                    // Only contents whose ImageID parses as an int are taken into account.
+                    maxId = parsedId;
                 }
             }
 
@@ -928,10 +927,14 @@ namespace IdPhotos.Nesting
                 newPContent.LockMaskTransparency = maskSelectedTransparency;
                 newPContent.TransparentBorderTransparency = maskMouseOverTransparency;
 
-                // The handler is removed from every content first, and only the new one subscribes
-                // after this. The loop also takes out the existing controls' subscriptions.
+                // The handler is removed from every content and added back to the existing ones,
+                // so each keeps one subscription; the new one subscribes after this.
                 for (int i = 0; i < GetAllPhotoContents().Count; i++)
+                {
                     GetAllPhotoContents()[i].ContentSelection -= contentSelectionHandler;
+                    if (GetAllPhotoContents()[i] != newPContent)
+                        GetAllPhotoContents()[i].ContentSelection += contentSelectionHandler;
+                }
 
                 newPContent.IdPhotoData = idpData;
                 newPContent.ContentSelection += contentSelectionHandler;
@@ -1117,9 +1120,9 @@ namespace IdPhotos.Nesting
                 PhotoContent content = GetAllPhotoContents()[i];
                 if (content.ImageID == selectedPhotoId)
                 {
-                    // Disposes the BackgroundImage, which AddNewContent shares from the page, so
-                    // the page and the other cells are left holding a disposed image.
-                    content.BackgroundImage.Dispose();
+                    // Detaches the BackgroundImage, which AddNewContent shares from the page, so
+                    // the page and the other cells keep a usable image.
+                    content.BackgroundImage = null;
                     Controls.Remove(content);
                     content.Dispose();
                     EnableLockComponent(false);
