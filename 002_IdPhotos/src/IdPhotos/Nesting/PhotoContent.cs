@@ -70,7 +70,7 @@ namespace IdPhotos.Nesting
                 {
                     // lastFontSize is remembered so that the two-argument GetFont can reuse it
                     // without measuring again.
-                    lastFontSize = (size - 1);
+                    lastFontSize = Math.Max(1, size - 1);
                     return new Font(Global.DefaultFontFamily, (float)lastFontSize);
                 }
             }
@@ -101,7 +101,7 @@ namespace IdPhotos.Nesting
                 string oldBackFileName = basePath + "\\" + Path.GetFileNameWithoutExtension(oldBasePath) + "_" + ImageID + ".bmp";
                 string oldFrontFileName = basePath + "\\" + ImageID + Path.GetExtension(oldBasePath);
                 string newBackFileName = basePath + "\\" + Path.GetFileNameWithoutExtension(newTemplateNameWithoutExt) + "_" + ImageID + ".bmp";
-                string newFrontFileName = basePath + "\\" + Path.GetFileNameWithoutExtension(newTemplateNameWithoutExt) + Path.GetExtension(oldBasePath);
+                string newFrontFileName = basePath + "\\" + Path.GetFileNameWithoutExtension(newTemplateNameWithoutExt) + "_" + ImageID + Path.GetExtension(oldBasePath);
 
                 File.Copy(oldBackFileName, newBackFileName);
                 if (File.Exists(oldFrontFileName))
@@ -119,11 +119,11 @@ namespace IdPhotos.Nesting
         public void SaveImageChangesToNewTemplate(string basePath, string newTemplateNameWithoutExt)
         {
             string newFileNameFromConfig = newTemplateNameWithoutExt + Path.GetExtension(ImageContent.FileName);
-            ImageContent.FileName = Path.GetFileName(ImageContent.ReplaceWithTemplateName(basePath + newFileNameFromConfig));
+            ImageContent.FileName = Path.GetFileName(ImageContent.ReplaceWithTemplateName(basePath + "\\" + newFileNameFromConfig));
             ImageContent.PhotoFile.SaveToFile(basePath + "\\" + ImageContent.FileName);
             ImageContent.PhotoFile.Save(basePath + "\\" + ImageContent.FileName);
-            // This map entry is keyed by file name, while the other methods key it by ImageID.
-            Global.GetImageDictionaryMap()[ImageContent.FileName] = new ViewImageData(ImageContent.MySize, ImageContent.MainImage, ImageContent.FileName);
+            // This map entry is keyed by ImageID, like in the other methods.
+            Global.GetImageDictionaryMap()[ImageID] = new ViewImageData(ImageContent.MySize, ImageContent.MainImage, ImageContent.FileName);
         }
 
         /// <summary>
