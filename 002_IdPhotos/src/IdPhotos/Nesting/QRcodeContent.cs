@@ -58,6 +58,7 @@ namespace IdPhotos.Nesting
 
 		protected override void OnResize(EventArgs e)
 		{
+			base.OnResize(e);
 		}
 
         protected void PreparePreviewBitmapsToCurrentSize()
