@@ -89,12 +89,12 @@ namespace IdPhotos
     /// </summary>
     public int CompareTo(object obj)
     {
-      return obj is NestingGroup ? ((NestingGroup)obj).GroupName.CompareTo(this.groupName) : -1;
+      return obj is NestingGroup ? (((NestingGroup)obj).GroupName ?? string.Empty).CompareTo(this.groupName ?? string.Empty) : -1;
     }
 
     public int CompareTo(NestingGroup other)
     {
-      return other.GroupName.CompareTo(this.groupName);
+      return (other.GroupName ?? string.Empty).CompareTo(this.groupName ?? string.Empty);
     }
 
     public override string ToString()
