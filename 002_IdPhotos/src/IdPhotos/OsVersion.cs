@@ -34,11 +34,11 @@ namespace IdPhotos
 			get;
 		}
 
-		public static bool IsWindows11 => true;
+		public static bool IsWindows11 => Version.Major == 10 && Version.Build >= 22000;
 
-		public static bool IsWindows10 => true;
+		public static bool IsWindows10 => Version.Major == 10 && Version.Build < 22000;
 
-		public static bool IsPreWindows10 => true;
+		public static bool IsPreWindows10 => Version.Major < 10;
 
 		private static WindowsFamily DetectWindowsFamilyCore()
 		{
@@ -47,7 +47,13 @@ namespace IdPhotos
 
 		private static Version GetRealVersionCore()
 		{
-			return null;
+			var info = new RTL_OSVERSIONINFOEX();
+			info.dwOSVersionInfoSize = (uint)Marshal.SizeOf(typeof(RTL_OSVERSIONINFOEX));
+			if (Native.RtlGetVersion(ref info) != 0)
+			{
+				return Environment.OSVersion.Version;
+			}
+			return new Version((int)info.dwMajorVersion, (int)info.dwMinorVersion, (int)info.dwBuildNumber);
 		}
 
 		private static class Native
