@@ -135,12 +135,12 @@ namespace IdPhotos
 
         public void Dispose()
         {
-
+            base.Dispose();
         }
 
         /// <summary>
-        /// The token source is disposed only on an explicit dispose. The null check covers
-        /// constructors that never created it.
+        /// The token source is disposed only on an explicit dispose. The null check guards
+        /// against a missing token source.
         /// </summary>
         protected override void Dispose(bool disposing)
         {
