@@ -633,6 +633,13 @@ namespace IdPhotos.Package {
                 // Assigning the current mode is a no-op: no events fire and formerMode is left
                 // unchanged.
                 if (value != this.mode) {
+                    if (this.modeChanging != null) {
+                        ModeChangingEventArgs changingArgs = new ModeChangingEventArgs(this.mode, value);
+                        this.modeChanging(this, changingArgs);
+                        if (changingArgs.Cancel) {
+                            return;
+                        }
+                    }
                     // Entering colour corrections switches the preview to the corrected bitmap
                     // before any listener sees the new mode.
                     if (value == Modes.ColorCorrections) {
