@@ -89,7 +89,7 @@ namespace IdPhotos
                 return false;
             };
 
-            del();
+            this.Invoke(del);
 
             // Handlers are attached before DownloadFiles so that no early event is missed; an
             // exception inside them is logged and not rethrown.
