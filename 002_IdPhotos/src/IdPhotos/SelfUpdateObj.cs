@@ -147,7 +147,7 @@ namespace IdPhotos
 						Settings.SetSetting(null, OfflineSettings.SETTING_UPDATE_ACTIVE, "true");
 
 						Version productVersion = MiscLib.GetAppVersion(true);
-                        Process.Start(UACHelper.HasAdministratorRight ? Path.Combine(updatedFilesFolder, AssemblyInfo.ProductName + ".exe") : updatedFilesFolder + "\\AppUpdater.exe", productVersion + " " + updateMethod + " " + updatedFilesFolder);
+                        Process.Start(UACHelper.HasAdministratorRight ? Path.Combine(updatedFilesFolder, AssemblyInfo.ProductName + ".exe") : updatedFilesFolder + "\\AppUpdater.exe", productVersion + " " + updateMethod + " \"" + updatedFilesFolder + "\"");
                     }
                     else
                     {
