@@ -139,12 +139,15 @@ namespace IdPhotos
                 // until they are re-enabled.
                 okButton.Enabled = nlPassfotoOrgCheckButton.Enabled = deEPassfotoLowLevelCBox.Enabled = deEPassfotoLowLevelValueSpinEdit_lngi.Enabled = false;
                 string oldApiCodeHint = nlPassfotoOrgApiCodeHint.Text;
+                string apiCode = nlPassfotoOrgApiCodeEdit.Text;
+                TalbeTec.CheckApiCodeResponse result = null;
 
                 LongOperation longOp = new LongOperation((s) =>
                 {
                     // The progress callback may run off the UI thread, so the hint label is
                     // updated through Invoke.
                     Invoke(new MethodInvoker(delegate { nlPassfotoOrgApiCodeHint.Text = s; }));
+                    result = TalbeTec.CheckApiCode(apiCode);
                 });
                 longOp.CheckFinished += (s, ea) => Apply(longOp);
                 longOp.Start("Verifying code...");
@@ -169,6 +172,14 @@ namespace IdPhotos
                         okButton.Enabled = nlPassfotoOrgCheckButton.Enabled = deEPassfotoLowLevelCBox.Enabled = deEPassfotoLowLevelValueSpinEdit_lngi.Enabled = true;
                         nlPassfotoOrgApiCodeHint.Text = oldApiCodeHint;
                         XtraMessageBox.Show("An error occurred while verifying the passfoto.org API code.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        return;
+                    }
+
+                    if (result == null || false == result.Ok)
+                    {
+                        okButton.Enabled = nlPassfotoOrgCheckButton.Enabled = deEPassfotoLowLevelCBox.Enabled = deEPassfotoLowLevelValueSpinEdit_lngi.Enabled = true;
+                        nlPassfotoOrgApiCodeHint.Text = oldApiCodeHint;
+                        XtraMessageBox.Show("The entered passfoto.org API code is invalid.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         return;
                     }
 
@@ -933,7 +944,7 @@ namespace IdPhotos
                         return false;
 
                     return cpos.CurrentPos >= currentPositionId;
-                }).OrderByDescending( c =>
+                }).OrderBy( c =>
                 {
                     ComponentPositionContainer cpos = c as ComponentPositionContainer;
                     if (cpos == null)
@@ -947,7 +958,7 @@ namespace IdPhotos
                         continue;
 
                     // Elements at or after the shown position get numbers from currentPositionId +
-                    // 1 upward, taken in descending order of their current position.
+                    // 1 upward, taken in ascending order of their current position.
                     cpos.CurrentPos = ++newPosId;
                 }
             }           
