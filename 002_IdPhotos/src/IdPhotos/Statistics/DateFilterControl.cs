@@ -111,15 +111,15 @@ namespace IdPhotos.Statistics
 
         /// <summary>
         /// Builds a filter from the controls. The first checked edit, in this order, wins. Returns
-        /// null when nothing is checked.
+        /// null when nothing is checked, or when the checked Period, Month or Year option is incomplete.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         private DateFilter getDateFilterFromControlStates()
         {
             // Preset types carry default dates. Month, Year and Day leave EndDate at its default.
             // Week and Ten day set EndDate equal to StartDate. Month gives day 1 of the chosen
-            // month, for example item "03" gives month 3. The EditValue casts throw if the
-            // selected option's editor is empty.
+            // month, for example item "03" gives month 3. The Week, Ten day and Day casts throw if
+            // the selected option's editor is empty.
             DateFilter result;
 
             if (wholeTimeCheckEdit.Checked)
@@ -143,7 +143,7 @@ namespace IdPhotos.Statistics
             if (last12monthCheckEdit.Checked)
                 result = new DateFilter() { FilterType = DateFilterType.PeriodLast12Months };
             else
-            if (selPeriodCheckEdit.Checked)
+            if (selPeriodCheckEdit.Checked && selPeriodStartDateEdit_lngi.EditValue is DateTime && selPeriodEndDateEdit_lngi.EditValue is DateTime)
                 result = new DateFilter()
                             {
                                 FilterType = DateFilterType.PeriodInterval,
@@ -159,14 +159,14 @@ namespace IdPhotos.Statistics
                     EndDate = ((DateTime)selWeekPopupContainerEdit.EditValue)
                 };
             else
-            if (selMonthCheckEdit.Checked)
+            if (selMonthCheckEdit.Checked && selMonthCBox.SelectedItem != null && isYearInRange(selMonthYearSpinEdit_lngi.EditValue))
                 result = new DateFilter()
                 {
                     FilterType = DateFilterType.Month,
                     StartDate = new DateTime(Convert.ToInt32(selMonthYearSpinEdit_lngi.EditValue), int.Parse((string)selMonthCBox.SelectedItem), 1)
                 };
             else
-            if (selYearCheckEdit.Checked)
+            if (selYearCheckEdit.Checked && isYearInRange(selYearSpinEdit_lngi.EditValue))
                 result = new DateFilter()
                             {
                                 FilterType = DateFilterType.Year,
@@ -191,6 +191,12 @@ namespace IdPhotos.Statistics
                 result = null;
 
             return result;
+        }
+
+        private static bool isYearInRange(object value)
+        {
+            int year = Convert.ToInt32(value);
+            return year >= DateTime.MinValue.Year && year <= DateTime.MaxValue.Year;
         }
 
         /// <summary>
@@ -294,6 +300,7 @@ namespace IdPhotos.Statistics
         private void applyButton_Click(object sender, EventArgs e)
         {
             DateFilter newDateFilter = this.getDateFilterFromControlStates();
+            if (newDateFilter == null) return;
             if (!this.dateFilter.Equals(newDateFilter))
             {
                 this.dateFilter = newDateFilter;
