@@ -210,7 +210,10 @@ namespace IdPhotos.Statistics
             // When deleteIfExists is set, the file is removed here. The cached Exists value is
             // then stale, so it is refreshed before the next check.
             if (dbFileInfo.Exists && deleteIfExists)
+            {
                 dbFileInfo.Delete();
+                dbFileInfo.Refresh();
+            }
 
             // The database is only created when no file exists. An existing file is reused as-is,
             // with no schema check.
