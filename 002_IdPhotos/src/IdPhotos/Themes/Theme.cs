@@ -100,14 +100,17 @@ namespace IdPhotos.Themes
 
         /// <summary>
         /// Applies skin values to controls by their Name, so renaming a control in a designer
-        /// silently drops its styling. Only runs when no theme is passed, and then requires
-        /// Theme.Current to be a Theme_DEFAULT, otherwise the cast throws.
+        /// silently drops its styling. Uses Theme.Current when no theme is passed, and requires
+        /// the theme to be a Theme_DEFAULT, otherwise the cast throws.
         /// </summary>
         public static void CommonFormSkinAction(Control control, ThemeBase theme = null)
         {
             if(theme == null)
             {
-                Theme_DEFAULT active_theme = (Theme_DEFAULT)Theme.Current;
+                theme = Theme.Current;
+            }
+            {
+                Theme_DEFAULT active_theme = (Theme_DEFAULT)theme;
 
                 ForEachControl<PictureBox>(control, delegate(PictureBox c){ if (c.Name == "mdLogoBox") c.Image = active_theme.MainMdLogo; });
                 ForEachControl<PictureBox>(control, delegate(PictureBox c){ if (c.Name == "Divide1") c.Image = active_theme.MainDividingLine; });
@@ -135,13 +138,12 @@ namespace IdPhotos.Themes
 
                 ForEachControl<ExSimpleButton>(control, delegate(ExSimpleButton c) { if (c.Name == "SelectConfigButton") { c.Appearance.ForeColor = active_theme.MainFlatButtonsForeColor; c.Appearance.BorderColor = active_theme.MainFlatButtonBorderColor; } } );
                 ForEachControl<ExCheckButton>(control, delegate(ExCheckButton c) { if (c.Name == "SelectIdToggleButton") { c.Appearance.ForeColor = active_theme.MainFlatButtonsForeColor; c.Appearance.BorderColor = active_theme.MainFlatButtonBorderColor; } });
-                // The border uses Theme.Current instead of active_theme. Both refer to the same
-                // object here, so the colour matches the text.
-                ForEachControl<ExSimpleButton>(control, delegate(ExSimpleButton c) { if (c.Name == "ReShootButton") { c.Appearance.ForeColor = active_theme.MainButtonsForeColor; c.Appearance.BorderColor = Theme.Current.MainButtonsForeColor; } });
-                ForEachControl<ExCheckButton>(control, delegate(ExCheckButton c) { if (c.Name == "CameraButton") { c.Appearance.ForeColor = active_theme.MainButtonsForeColor; c.Appearance.BorderColor = Theme.Current.MainButtonsForeColor; } });
-                ForEachControl<ExSimpleButton>(control, delegate(ExSimpleButton c) { if (c.Name == "SetButton") { c.Appearance.ForeColor = active_theme.MainButtonsForeColor; c.Appearance.BorderColor = Theme.Current.MainButtonsForeColor; } });
-                ForEachControl<ExSimpleButton>(control, delegate(ExSimpleButton c) { if (c.Name == "PrintButton") { c.Appearance.ForeColor = active_theme.MainButtonsForeColor; c.Appearance.BorderColor = Theme.Current.MainButtonsForeColor; } });
-                ForEachControl<ExDropDownButton>(control, delegate(ExDropDownButton c) { if (c.Name == "PrintMenuButton") { c.Appearance.ForeColor = active_theme.MainButtonsForeColor; c.Appearance.BorderColor = Theme.Current.MainButtonsForeColor; } } );
+                // The border uses active_theme as well, so the colour matches the text.
+                ForEachControl<ExSimpleButton>(control, delegate(ExSimpleButton c) { if (c.Name == "ReShootButton") { c.Appearance.ForeColor = active_theme.MainButtonsForeColor; c.Appearance.BorderColor = active_theme.MainButtonsForeColor; } });
+                ForEachControl<ExCheckButton>(control, delegate(ExCheckButton c) { if (c.Name == "CameraButton") { c.Appearance.ForeColor = active_theme.MainButtonsForeColor; c.Appearance.BorderColor = active_theme.MainButtonsForeColor; } });
+                ForEachControl<ExSimpleButton>(control, delegate(ExSimpleButton c) { if (c.Name == "SetButton") { c.Appearance.ForeColor = active_theme.MainButtonsForeColor; c.Appearance.BorderColor = active_theme.MainButtonsForeColor; } });
+                ForEachControl<ExSimpleButton>(control, delegate(ExSimpleButton c) { if (c.Name == "PrintButton") { c.Appearance.ForeColor = active_theme.MainButtonsForeColor; c.Appearance.BorderColor = active_theme.MainButtonsForeColor; } });
+                ForEachControl<ExDropDownButton>(control, delegate(ExDropDownButton c) { if (c.Name == "PrintMenuButton") { c.Appearance.ForeColor = active_theme.MainButtonsForeColor; c.Appearance.BorderColor = active_theme.MainButtonsForeColor; } } );
 
                 ForEachControl<CorrTrackBar>(control, delegate(CorrTrackBar c) { if (c.Name == "BrightZone") { c.BorderColor = active_theme.MainPanelsBorderColor; } });
                 ForEachControl<CorrTrackBar>(control, delegate(CorrTrackBar c) { if (c.Name == "DarkZone") { c.BorderColor = active_theme.MainPanelsBorderColor; } });
