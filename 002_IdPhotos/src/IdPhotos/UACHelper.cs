@@ -31,6 +31,8 @@ namespace IdPhotos
                 Process p = Process.Start(processInfo);
                 if (waitForExit && p != null)
                     p.WaitForExit();
+                else if (p != null)
+                    return 0;
 
                 return p.ExitCode;
             }
