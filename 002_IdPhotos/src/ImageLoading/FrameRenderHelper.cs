@@ -411,6 +411,7 @@ namespace ImageTools
                 }
                 // 没有可用的缩略图，从原图解码
                 SwapIfRotated(ref scaleWidth, ref scaleHeight, rotation);
+                SwapIfRotated(ref originWidth, ref originHeight, rotation);
                 // The decoder has already read from the stream, so it is rewound before the full
                 // decode.
                 fstream.Position = 0;
