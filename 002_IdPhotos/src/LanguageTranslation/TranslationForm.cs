@@ -90,7 +90,7 @@ namespace LanguageTranslation
             if (e.KeyCode == Keys.Prior)
             {
                 this.DoAction(NavigatorButtonType.Prev);
-                if (e.Control)
+                if (e.Control && !string.IsNullOrEmpty(m_dr.LocalText))
                 {
                     // Copies the text of the row reached after the move, because DoAction has
                     // already replaced m_dr.
@@ -100,7 +100,7 @@ namespace LanguageTranslation
             if (e.KeyCode == Keys.Next)
             {
                 this.DoAction(NavigatorButtonType.Next);
-                if (e.Control)
+                if (e.Control && !string.IsNullOrEmpty(m_dr.LocalText))
                 {
                     Clipboard.SetText(m_dr.LocalText);
                 }
