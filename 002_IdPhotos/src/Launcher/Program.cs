@@ -423,9 +423,14 @@ namespace Launcher
                                 {
                                     string text2 = xmlReader.ReadString();
                                     list.Add(new ResourceModels.TranslationItem(text, attribute, text2));
-                                    // The two end-element reads leave value and then data, so the
-                                    // next sibling search starts at data level.
+                                    // The two end-element reads leave value and then data, skipping
+                                    // any elements after value, so the next sibling search starts at
+                                    // data level.
                                     xmlReader.ReadEndElement();
+                                    while (xmlReader.MoveToContent() == XmlNodeType.Element)
+                                    {
+                                        xmlReader.Skip();
+                                    }
                                     xmlReader.ReadEndElement();
                                     flag2 = !xmlReader.ReadToNextSibling("data");
                                 }
