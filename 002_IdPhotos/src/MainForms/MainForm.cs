@@ -213,7 +213,7 @@ namespace MainForms
         {
             if (ImageSourceManager.GetWatchedFolderController() != null)
             {
-                if (ActiveMdiChild is WatchedFolderViewForm)
+                if (ActiveMdiChild is WatchedFolderForm)
                     this.watchedFolderOpenPending = false; // disable auto open
 
                 LayoutMode actualWatchedFolderStatus;
