@@ -190,9 +190,8 @@ namespace MelnoLia.Controls
             }
             set
             {
-                // Changing the style resets the colour to DefaultForeColor, so set BorderStyle
-                // before BorderColor.
-                if (value != this.borderStyle)
+                // Changing the style gives the colour DefaultForeColor when no colour has been set.
+                if (value != this.borderStyle && this.borderColor.IsEmpty)
                 {
                     this.borderColor = Control.DefaultForeColor;
                 }
