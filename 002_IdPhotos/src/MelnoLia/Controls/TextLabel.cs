@@ -32,7 +32,7 @@ namespace MelnoLia.Controls
         private double scaleFactor = 1.5;
         private bool scaleTextRender;
         private bool wordWrap;
-        private Color textRenderColorIntent;
+        private Color textRenderColorIntent = Color.Transparent;
         #endregion
 
         #region Constructors
