@@ -424,6 +424,7 @@ namespace MelnoLia.CustomLookControls
                 // already checked radio, so the released look is drawn.
                 Refresh();
             }
+            base.OnMouseUp(mevent);
         }
         #endregion
         #region MouseClick
@@ -447,7 +448,7 @@ namespace MelnoLia.CustomLookControls
         /// <returns>Was it processed</returns>
         protected override bool ProcessMnemonic(char charCode)
         {
-            return true;
+            return base.ProcessMnemonic(charCode);
         }
         #endregion
         #endregion
