@@ -545,11 +545,11 @@ public class SimpleCustomLookButton : Button
 	}
 
 	/// <summary>
-	/// Returning true claims every mnemonic key for this button.
+	/// Mnemonic handling follows the standard button behaviour.
 	/// </summary>
 	protected override bool ProcessMnemonic(char charCode)
 	{
-		return true;
+		return base.ProcessMnemonic(charCode);
 	}
 
 	#region CreateParams
