@@ -46,7 +46,12 @@ namespace DevExpress.Utils
         public Color BorderColor { get { return borderColor; } set { borderColor = value; Options.UseBorderColor = true; OnChanged(); } }
         public Image Image { get { return image; } set { image = value; OnChanged(); } }
         public Color BackColor2 { get; set; }
-        void OnChanged() { Changed?.Invoke(this, EventArgs.Empty); }
+        int updateLock;
+        /// <summary>Holds back Changed until the matching CancelUpdate.</summary>
+        public void BeginUpdate() { updateLock++; }
+        /// <summary>Ends an update without raising Changed for what was set meanwhile.</summary>
+        public void CancelUpdate() { if (updateLock > 0) updateLock--; }
+        void OnChanged() { if (updateLock == 0) Changed?.Invoke(this, EventArgs.Empty); }
 
         /// <summary>Puts the set values onto a Windows Forms control.</summary>
         internal void ApplyTo(Control c)

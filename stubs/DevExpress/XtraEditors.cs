@@ -1068,6 +1068,8 @@ namespace DevExpress.XtraEditors.ViewInfo
             if (owner is SimpleButton b && b.viewInfo == null) b.viewInfo = this;
         }
         public virtual void CalcViewInfo() { }
+        /// <summary>The painters here read the owner's colours as they draw, so there is no copy to bring up to date.</summary>
+        public virtual void UpdatePaintAppearance() { }
     }
 
     public class SimpleButtonViewInfo : BaseStyleControlViewInfo

@@ -40,12 +40,16 @@ namespace MelnoLia.ExDevExpressControls
             // stored colour is always the unchecked one. With CustomPressedColor set, the checked
             // state paints in the normal BackColor.
             Color oriBackgroundColor = this.BackColor;
+            Appearance.BeginUpdate();
             if (Checked)
             {
                 this.BackColor = (customPressedColor) ? this.BackColor : FGCViewInfo.Colors.PressedColor;
             }
+            ViewInfo.UpdatePaintAppearance();
             base.OnPaint(e);
             this.BackColor = oriBackgroundColor;
+            Appearance.CancelUpdate();
+            ViewInfo.UpdatePaintAppearance();
         }
 
         [Category("ThemeColors")]
