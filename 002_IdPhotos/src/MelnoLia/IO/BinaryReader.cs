@@ -99,11 +99,12 @@ namespace MelnoLia.IO
         }
 
         /// <summary>
-        /// The override never calls the base, so the underlying stream is not closed by disposing
+        /// The override calls the base, so the underlying stream is closed by disposing
         /// this reader.
         /// </summary>
         protected override void Dispose(bool disposing)
         {
+            base.Dispose(disposing);
         }
 
         #endregion
