@@ -30,9 +30,9 @@ namespace MelnoLia.Imaging
                 rowsChecked++;
             }
             
-            // The divisor uses eyedropperSize, not the true column count, so an even size
-            // overcounts relative to it.
-            valRGB.Divide(eyedropperSize * rowsChecked);            
+            // The divisor uses the true column count, which equals the row count
+            // because both axes share the same bounds.
+            valRGB.Divide(rowsChecked * rowsChecked);            
             return valRGB;
         }
     }
