@@ -1273,7 +1273,7 @@ namespace MelnoLia.Imaging
             /// BGRA_FLT minus 2, giving 8 bytes per pixel.
             /// </summary>
             BGRA_HALF_FLT = 4474010,
-            ABGR_HALF_FLT = 4457498
+            ABGR_HALF_FLT = 4457626
         }
 
         /// <summary>
