@@ -166,20 +166,20 @@ namespace MelnoLia.Imaging
         /// <param name="power"></param>
         public void Multiply(RGB secondRGB, double power)
         {
-            // The product of two channels is not rescaled by 255, so with power 1, 200 * 100 gives
-            // 20000 and needs later clamping.
-            R = (int)((R * secondRGB.R) * power + secondRGB.R * (1 - power));
-            G = (int)((G * secondRGB.G) * power + secondRGB.G * (1 - power));
-            B = (int)((B * secondRGB.B) * power + secondRGB.B * (1 - power));
+            // The product of two channels is rescaled by 255, so with power 1, 200 * 100 gives
+            // 78.
+            R = (int)((R * secondRGB.R) / 255D * power + secondRGB.R * (1 - power));
+            G = (int)((G * secondRGB.G) / 255D * power + secondRGB.G * (1 - power));
+            B = (int)((B * secondRGB.B) / 255D * power + secondRGB.B * (1 - power));
         }
 
         public void Screen(RGB secondRGB, double power)
         {
-            // The result is negated, so the stored channel comes out zero or negative; e.g. 255
-            // and 255 with power 1 give 0.
-            R = -(int)(((R - 255) * (secondRGB.R - 255)) / 255D * power + secondRGB.R * (1 - power));
-            G = -(int)(((G - 255) * (secondRGB.G - 255)) / 255D * power + secondRGB.G * (1 - power));
-            B = -(int)(((B - 255) * (secondRGB.B - 255)) / 255D * power + secondRGB.B * (1 - power));
+            // The result is subtracted from 255, so the stored channel lightens; e.g. 255
+            // and 255 with power 1 give 255.
+            R = 255 - (int)(((R - 255) * (secondRGB.R - 255)) / 255D * power + secondRGB.R * (1 - power));
+            G = 255 - (int)(((G - 255) * (secondRGB.G - 255)) / 255D * power + secondRGB.G * (1 - power));
+            B = 255 - (int)(((B - 255) * (secondRGB.B - 255)) / 255D * power + secondRGB.B * (1 - power));
         }
 
         public void Overlay(RGB secondRGB, double power)
