@@ -108,7 +108,7 @@ namespace MelnoLia.Imaging
 				{
 					// Turns a pattern like "*.jpg" into the regex ".*\.jpg$"; a name ending in any
 					// of the format's extensions is returned unchanged.
-					pattern = new Regex(@"(" + ext.Replace(".", "\\.").Replace("*", ".*") + ")$");
+					pattern = new Regex(@"(" + ext.Replace(".", "\\.").Replace("*", ".*") + ")$", RegexOptions.IgnoreCase);
 					if (pattern.Match(fileName).Success)
 					{
 						return fileName;
