@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
+using System.Linq;
 using System.Windows.Forms;
 using MelnoLia.PhotoEditor.Tools;
 
@@ -20,6 +21,11 @@ namespace MelnoLia.PhotoEditor
         public PhotoEditorToolsCollection(IList<PhotoEditorTool> tools)
             : base(tools)
         {
+            HandTool = tools.OfType<PhotoEditorHandTool>().FirstOrDefault();
+            ZoomTool = tools.OfType<PhotoEditorZoomTool>().FirstOrDefault();
+            AdjustingTool = tools.OfType<PhotoEditorAdjustingTool>().FirstOrDefault();
+            MakeupTool = tools.OfType<PhotoEditorMakeupTool>().FirstOrDefault();
+            CloneStampTool = tools.OfType<PhotoEditorCloneStampTool>().FirstOrDefault();
         }
 
         #endregion
