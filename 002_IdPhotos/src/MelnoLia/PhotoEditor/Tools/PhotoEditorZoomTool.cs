@@ -64,8 +64,8 @@ namespace MelnoLia.PhotoEditor.Tools
             if (button == System.Windows.Forms.MouseButtons.Right)
                 if ((this.parentControl.ZoomFactor /= 2) < PhotoEditorControl.MIN_ZOOM_FACTOR)
                     this.parentControl.ZoomFactor = PhotoEditorControl.MIN_ZOOM_FACTOR;
-            // The location is doubled for both zoom in and zoom out.
-            this.parentControl.SetLocation(new Point(location.X * 2, location.Y * 2));
+            // The location is in picture pixels; the view is centred on it at the new zoom.
+            this.parentControl.SetLocation(new Point((int)(location.X * this.parentControl.ZoomFactor), (int)(location.Y * this.parentControl.ZoomFactor)));
         }
 
         protected override void DoMouseMove(System.Windows.Forms.MouseButtons button, Point location, Point locationDelta, Bitmap currentStatePhoto)
