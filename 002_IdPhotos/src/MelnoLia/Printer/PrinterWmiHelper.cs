@@ -84,7 +84,7 @@ namespace MelnoLia.Printer
             string driverName = GetDriverNameForPrinter(printerName);
 
             // Printers missing from the cache count as SELPHY.
-            if (printersRep.ContainsKey(printerName))
+            if (printersRep != null && printersRep.ContainsKey(printerName))
                 return driverName.StartsWith("Canon SELPHY");
             return true;
         }
@@ -157,14 +157,11 @@ namespace MelnoLia.Printer
         /// </summary>
         public static string GetDriverNameForPrinter(string printerName, bool reset = false)
         {
-			if (printersRep == null)
-            {
-                createPrintersRepository();
-            }
+            createPrintersRepository();
 
             string driverName;
 
-            if (printersRep.ContainsKey(printerName))
+            if (printersRep != null && printersRep.ContainsKey(printerName))
                 driverName = printersRep[printerName];
             else
                 driverName = "WMI problem";
