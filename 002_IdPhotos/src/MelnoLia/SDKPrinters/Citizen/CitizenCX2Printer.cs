@@ -47,6 +47,7 @@ namespace MelnoLia.SDKPrinters.Citizen
                 {
                     System.Diagnostics.Debug.WriteLine("Setup Overlap OK");
                     result = PanoramaState.Ready;
+                    panoramaState = PanoramaState.Ready;
                 }
                 else
                 {
@@ -75,9 +76,8 @@ namespace MelnoLia.SDKPrinters.Citizen
             this.overlapHundredOfInches = panoOverlapHundredOfInches;
 
 
-            // A request is only raised when the state is not already None; since the state starts
-            // as None and nothing else here moves it off None, this branch is never taken.
-            if (panoramaState != PanoramaState.None)
+            // A request is raised unless one is already pending.
+            if (panoramaState != PanoramaState.Request)
             {
                 panoramaState = PanoramaState.Request;
                 result = true;
