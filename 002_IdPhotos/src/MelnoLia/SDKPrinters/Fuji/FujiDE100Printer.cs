@@ -384,11 +384,10 @@ namespace MelnoLia.SDKPrinters.Fuji
         {
             try
             {
-                // Only the first character of each value is parsed, so each reading is a single
-                // digit from 0 to 9, or null.
-                headTemperature = int.TryParse(statuses[statuses.Keys.Single(k => k.StartsWith("D/M1/007"))].GetValueAtFromLastValue(0), out var _ht) ? _ht : (int?)null;
-                headHumidity = int.TryParse(statuses[statuses.Keys.Single(k => k.StartsWith("D/M1/009"))].GetValueAtFromLastValue(0), out var _hh) ? _hh : (int?)null;
-                environmentTemperature = int.TryParse(statuses[statuses.Keys.Single(k => k.StartsWith("D/M1/008"))].GetValueAtFromLastValue(0), out var _et) ? _et : (int?)null;
+                // The whole first value is parsed, so each reading is an integer, or null.
+                headTemperature = int.TryParse(statuses[statuses.Keys.Single(k => k.StartsWith("D/M1/007"))].Values?.FirstOrDefault(), out var _ht) ? _ht : (int?)null;
+                headHumidity = int.TryParse(statuses[statuses.Keys.Single(k => k.StartsWith("D/M1/009"))].Values?.FirstOrDefault(), out var _hh) ? _hh : (int?)null;
+                environmentTemperature = int.TryParse(statuses[statuses.Keys.Single(k => k.StartsWith("D/M1/008"))].Values?.FirstOrDefault(), out var _et) ? _et : (int?)null;
             }
             catch
             {
@@ -736,7 +735,7 @@ namespace MelnoLia.SDKPrinters.Fuji
                 LogDump.SendMessage("*** REFRESH initial state acquired ***");
 
                 if (SettingsManager.Instance.CamSettings.PrinterSettings.UseLocalData)
-                    LogRefreshLoop(logBaseRefreshTokenSource.Token);
+                    StartAutoRefresh();
                 else
                     stopTask(logBaseRefreshTokenSource, ref logBaseRefreshThread);
 
@@ -748,7 +747,7 @@ namespace MelnoLia.SDKPrinters.Fuji
                 {
                     JsonWrapper.RequestResult result = new JsonWrapper.RequestResult();
                     // Every change other than code "04" is reported with the status-code-05 text.
-                    result.printerError = StatusCode.Equals("04") ? Strings.FujiDE100Printer_StatusCode_04 : Strings.FujiDE100Printer_StatusCode_05;
+                    result.printerError = "04".Equals(StatusCode) ? Strings.FujiDE100Printer_StatusCode_04 : Strings.FujiDE100Printer_StatusCode_05;
                     result.id = JsonWrapper.ComputerId;
                     result.printer = FriendlyName;
                     // The "hh" format gives a 12-hour clock with no AM/PM marker.
