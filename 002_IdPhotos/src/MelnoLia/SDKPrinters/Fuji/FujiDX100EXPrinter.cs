@@ -701,6 +701,7 @@ namespace MelnoLia.SDKPrinters.Fuji
                                             {
                                                 var err = ((PrinterState)int.Parse(statuses.First(s => s.Key.ToString().Contains("PaperInfo")).Value.ListOfValues.Last().Values[0]));
                                                 this.State = err;
+                                                val = err;
                                                 this.Status = PrinterStatus.Error;
                                                 PrinterStatusOnChange?.Invoke(this, new PrinterStatusArgs(PrinterStatus.Error, $"{this.Port}",
                                                 this.CurrentMedia, new Dictionary<string, string>()));
@@ -730,8 +731,8 @@ namespace MelnoLia.SDKPrinters.Fuji
                                             this.Status = PrinterStatus.Error;
                                             break;
                                     }
-                                    // The state is overwritten with val after the switch, so the
-                                    // error state set in the UnKnow branch does not last.
+                                    // The state is set to val after the switch; the UnKnow branch
+                                    // stores its error state in val.
                                     this.State = val;
                                     SetLog("### HOLA ###", PrinterLogLevel.String);
                                 }
@@ -761,7 +762,8 @@ namespace MelnoLia.SDKPrinters.Fuji
                                     {
                                         this.setPrinterStatus(state1, tmpInt);
                                         this.Status = PrinterStatus.Error;
-                                        this.State = this.setError(tmpInt);
+                                        if (this.State == PrinterState.UnKnow)
+                                            this.State = this.setError(tmpInt);
                                         PrinterStatusOnChange?.Invoke(this, new PrinterStatusArgs(PrinterStatus.Error,
                                             $"{this.Port}", this.CurrentMedia, new Dictionary<string, string>()));
                                     }
@@ -830,18 +832,21 @@ namespace MelnoLia.SDKPrinters.Fuji
 
             LogSwPath = @"C:\Program Files (x86)\FUJIFILM\PEKP";
 
-            var config = new NLog.Config.LoggingConfiguration();
+            var config = NLog.LogManager.Configuration ?? new NLog.Config.LoggingConfiguration();
             var logfile = new NLog.Targets.FileTarget("MelnoLia.SDKPrinters.Fuji.FujiDX100EXPrinter.StatusDecoder")
             {
                 FileName = $@"C:\ProgramLog\Laboratorio 2.0\Storia log gm\PrinterStateLog\PLog.log",
                 ArchiveEvery = NLog.Targets.FileArchivePeriod.Day,
                 MaxArchiveDays = 10,
             };
-            config.AddTarget(logfile);
-            var logrule = new NLog.Config.LoggingRule("MelnoLia.SDKPrinters.Fuji.FujiDX100EXPrinter.StatusDecoder", LogLevel.Info, logfile);
-            config.LoggingRules.Add(logrule);
-            // This replaces the process-wide NLog configuration, so every printer instance created
-            // resets the logging of the whole application.
+            if (config.FindTargetByName(logfile.Name) == null)
+            {
+                config.AddTarget(logfile);
+                var logrule = new NLog.Config.LoggingRule("MelnoLia.SDKPrinters.Fuji.FujiDX100EXPrinter.StatusDecoder", LogLevel.Info, logfile);
+                config.LoggingRules.Add(logrule);
+            }
+            // The decoder target and rule are added to the existing process-wide NLog
+            // configuration, which is then applied again.
             NLog.LogManager.Configuration = config;
             NLog.LogManager.ReconfigExistingLoggers();
             statusDecoderLogger = LogManager.GetLogger("MelnoLia.SDKPrinters.Fuji.FujiDX100EXPrinter.StatusDecoder");
@@ -939,6 +944,7 @@ namespace MelnoLia.SDKPrinters.Fuji
                     SetLog(mex);
                     // WMI failures reset the WMI connection, and the loop carries on.
                     this.WMIReset();
+                    token.WaitHandle.WaitOne(2 * ConfigurationSettings.DefaultPrinterRefreshTime);
                 }
                 catch (System.Threading.ThreadAbortException)
                 {
@@ -953,6 +959,7 @@ namespace MelnoLia.SDKPrinters.Fuji
                 {
                     MelnoLiaLogger.Info("[LOOP] " + ex);
                     SetLog("[LOOP] " + ex);
+                    token.WaitHandle.WaitOne(2 * ConfigurationSettings.DefaultPrinterRefreshTime);
                 }
             }
         }
@@ -969,10 +976,9 @@ namespace MelnoLia.SDKPrinters.Fuji
             {
                 try
                 {
-                    // The desiredPath argument is ignored, so both lookups return the first
-                    // process running from the vendor folder. Processes whose module can't be read
-                    // throw, and the catch turns that into null.
-                    return Process.GetProcesses().FirstOrDefault(p => p.MainModule != null && p.MainModule.FileName != null && p.MainModule.FileName.Contains(@"C:\Program Files (x86)\FUJIFILM\PEKP\"))?.Modules[0].FileName;
+                    // Returns the file of the running process whose main module is desiredPath.
+                    // Processes whose module can't be read are skipped.
+                    return Process.GetProcesses().FirstOrDefault(p => { try { return p.MainModule != null && string.Equals(p.MainModule.FileName, desiredPath, StringComparison.OrdinalIgnoreCase); } catch (Exception) { return false; } })?.Modules[0].FileName;
                 }
                 catch (Exception)
                 {
@@ -1000,8 +1006,7 @@ namespace MelnoLia.SDKPrinters.Fuji
             var ppm = getprocessname(@"C:\Program Files (x86)\FUJIFILM\PEKP\PrintPilot.exe");
             var igp = getprocessname(@"C:\Program Files (x86)\FUJIFILM\PEKP\ImgProAccess.exe");
 
-            // ppm and igp come from the same lookup, so igp is used only when ppm's file is
-            // missing.
+            // igp is used only when ppm is not found or its file is missing.
             var EKPproc = ppm != null && File.Exists(ppm) ? ppm : (igp != null && File.Exists(igp) ? igp : "");
 
             if (!string.IsNullOrEmpty(EKPproc) && EKPproc.Length > 0 && File.Exists(EKPproc))
