@@ -75,7 +75,33 @@ internal class WinspoolPrinterInfo
     [MethodImpl(MethodImplOptions.NoInlining)]
     private static bool GetStatus(IntPtr hPrinter, out uint statuses)
     {
-        return GetPrinterPortDriverAndAttributes(hPrinter, out string _, out string _, out statuses);
+        statuses = 0u;
+        IntPtr intPtr = Marshal.AllocHGlobal(1024);
+        try
+        {
+            int pcbNeeded;
+            if (!NativeWin32Methods.GetPrinter(hPrinter, 2u, intPtr, 1024, out pcbNeeded))
+            {
+                if (Win32.GetLastError() != Win32.ERROR_INSUFFICIENT_BUFFER || pcbNeeded <= 0)
+                {
+                    return false;
+                }
+                Marshal.FreeHGlobal(intPtr);
+                intPtr = IntPtr.Zero;
+                intPtr = Marshal.AllocHGlobal(pcbNeeded);
+                if (!NativeWin32Methods.GetPrinter(hPrinter, 2u, intPtr, pcbNeeded, out pcbNeeded))
+                {
+                    return false;
+                }
+            }
+            PRINTER_INFO_2 pRINTER_INFO_ = (PRINTER_INFO_2)Marshal.PtrToStructure(intPtr, typeof(PRINTER_INFO_2));
+            statuses = (uint)pRINTER_INFO_.Status;
+            return true;
+        }
+        finally
+        {
+            Marshal.FreeHGlobal(intPtr);
+        }
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
