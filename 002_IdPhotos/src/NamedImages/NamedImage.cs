@@ -32,8 +32,9 @@ namespace NamedImages
 		public override int GetHashCode()
 		{
 			// Hashes only the first two key characters, so keys sharing those collide; keys
-			// shorter than two characters throw here.
-			int num = GetKey()[0].GetHashCode() ^ GetKey()[1].GetHashCode();
+			// shorter than two characters hash only the characters they have.
+			string k = GetKey();
+			int num = (k.Length > 0 ? k[0].GetHashCode() : 0) ^ (k.Length > 1 ? k[1].GetHashCode() : 0);
 			return num;
 		}
 
