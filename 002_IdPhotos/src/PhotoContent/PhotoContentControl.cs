@@ -58,6 +58,7 @@ namespace PhotoContent
                 fontSize -= 0.5f;
                 if (fontSize <= 7f)
                 {
+                    fontSize = 7f;
                     return new Font(Localization.StringDecoder.Resolve("Tahoma"), fontSize, FontStyle.Bold);
                 }
             }
@@ -483,7 +484,7 @@ namespace PhotoContent
             {
                 // The render-as-graphic checkbox sits directly under the preview box. It appears
                 // only for face-mask items and only when ShowControls allows it.
-                if (ContentItem.DrawFaceMask)
+                if (ContentItem != null && ContentItem.DrawFaceMask)
                 {
                     int left = PreviewBox.Left;
                     int top = PreviewBox.Top + PreviewBox.Height;
