@@ -177,7 +177,18 @@ namespace PhotoFolderViewer
 				{
 					// This deletes only the file. The list row stays until RemovePicture is
 					// called.
-					File.Delete(picture.YlwG393hb5());
+					try
+					{
+						File.Delete(picture.YlwG393hb5());
+					}
+					catch (IOException ex)
+					{
+						MessageDialogs.e7CaxabvWP(this, ex.Message, caption, MessageBoxButtons.OK, MessageBoxIcon.Error);
+					}
+					catch (UnauthorizedAccessException ex)
+					{
+						MessageDialogs.e7CaxabvWP(this, ex.Message, caption, MessageBoxButtons.OK, MessageBoxIcon.Error);
+					}
 				}
 			}
 		}
