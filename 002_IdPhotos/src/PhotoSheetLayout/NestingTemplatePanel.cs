@@ -218,7 +218,7 @@ namespace PhotoSheetLayout
                 {
                     isLocked = value;
                     foreach (var item in items)
-                        item.SetShowFrame(!isLocked & value);
+                        item.SetShowFrame(showFrame && !isLocked);
                     RefreshLayout();
                 }
             }
