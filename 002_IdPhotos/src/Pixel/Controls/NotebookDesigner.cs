@@ -64,7 +64,7 @@ namespace Pixel.Controls
                 navDesigner.ActivePage = page;
 
             notebook.Refresh();
-            notebook.Visible = false;
+            notebook.Visible = true;
 
             t.Commit();
         }
