@@ -134,20 +134,23 @@ namespace RemovableDrives
                         DriveCheckState jsValue = DriveCheckState.NoChanges;
                         //检查一个新的USB驾驶
                         //为了_DICTUSBLIST并不是目前存在的情况下
-                        if (_dictUsbList.ContainsKey(drInfo.Name))
+                        lock (_dictUsbList)
                             {
-                            // The per-drive state moves through a cycle. NoChanges starts a
-                            // readiness task and sets IsReady. The task then stores
-                            // IsUsbActivecated or IsUsbNotYetActivecated. The next poll acts on
-                            // that result, and the finally block resets the state to NoChanges.
-                            jsValue = _dictUsbList[drInfo.Name];
-                            //检查尚在进行中
-                            if (jsValue == DriveCheckState.IsReady)
-                                continue;
-                            }
-                        else
-                            {
-                            _dictUsbList.Add(drInfo.Name, DriveCheckState.NoChanges);
+                            if (_dictUsbList.ContainsKey(drInfo.Name))
+                                {
+                                // The per-drive state moves through a cycle. NoChanges starts a
+                                // readiness task and sets IsReady. The task then stores
+                                // IsUsbActivecated or IsUsbNotYetActivecated. The next poll acts on
+                                // that result, and the finally block resets the state to NoChanges.
+                                jsValue = _dictUsbList[drInfo.Name];
+                                //检查尚在进行中
+                                if (jsValue == DriveCheckState.IsReady)
+                                    continue;
+                                }
+                            else
+                                {
+                                _dictUsbList.Add(drInfo.Name, DriveCheckState.NoChanges);
+                                }
                             }
 
                         //因为Initial增加了键就意味着Job尚未开始
@@ -156,7 +159,8 @@ namespace RemovableDrives
                             // IsReady is stored before the task starts, so the polls that run
                             // while the task is pending take the continue branch and never start a
                             // second task for the same drive.
-                            _dictUsbList[drInfo.Name] = DriveCheckState.IsReady;
+                            lock (_dictUsbList)
+                                _dictUsbList[drInfo.Name] = DriveCheckState.IsReady;
                             Task.Factory.StartNew(IsReadyTask, drInfo);
                             }
                         else
@@ -213,7 +217,8 @@ namespace RemovableDrives
                                 // fresh readiness check. A drive that is already listed is skipped
                                 // afterwards because its item is found. A drive that is no longer
                                 // ready is removed.
-                                _dictUsbList[drInfo.Name] = DriveCheckState.NoChanges;
+                                lock (_dictUsbList)
+                                    _dictUsbList[drInfo.Name] = DriveCheckState.NoChanges;
                                 }
                             }
                         }
@@ -413,7 +418,8 @@ namespace RemovableDrives
             bool result = di.IsReady;
             // The result is only read on a later poll of Refresh, so a drive shows up at least one
             // poll interval after its task finishes.
-            _dictUsbList[di.Name] = result ? DriveCheckState.IsUsbActivecated : DriveCheckState.IsUsbNotYetActivecated;
+            lock (_dictUsbList)
+                _dictUsbList[di.Name] = result ? DriveCheckState.IsUsbActivecated : DriveCheckState.IsUsbNotYetActivecated;
             }
         #endregion
         #endregion
