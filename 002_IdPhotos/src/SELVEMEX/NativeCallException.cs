@@ -15,6 +15,7 @@ namespace SELVEMEX
         /// <param name="dbgInfo">dbgInfo string.</param>
         /// <param name="innerException">inner exception.</param>
         public NativeCallException(string dbgInfo, Exception innerException)
+            : base(dbgInfo, innerException)
         {
             this.NativeDebugInfo = dbgInfo;
         }
