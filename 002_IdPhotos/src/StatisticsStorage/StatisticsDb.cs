@@ -362,11 +362,11 @@ INSERT INTO OrderTypes (ID, Type) VALUES (40, 'E-mail')";
             StatsDataContext myStatsDataContext = dataContext ?? new StatsDataContext(CreateConnection());
 
             // Find out greatest ID
-            long last = GetLastOrderId();
+            long last = Math.Max(GetLastOrderId(), currentOrder != null ? currentOrder.ID : 0);
 
-            // The new ID is one more than the current largest ID in Orders, so an empty table
-            // gives ID 1. The lookup opens its own connection and does not go through the data
-            // context.
+            // The new ID is one more than the largest ID in Orders or in the last order of the
+            // open context, so an empty table gives ID 1. The lookup opens its own connection
+            // and does not go through the data context.
             var newOrder = new Orders
             {
                 ID = (int)last + 1,
