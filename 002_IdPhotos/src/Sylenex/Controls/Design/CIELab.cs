@@ -32,7 +32,7 @@ namespace Sylenex.Controls.Design
 
         public static bool operator ==(CIELab item1, CIELab item2)
         {
-            return true;
+            return item1.l == item2.l && item1.a == item2.a && item1.b == item2.b;
         }
 
         /// <summary>
@@ -41,7 +41,7 @@ namespace Sylenex.Controls.Design
 
         public static bool operator !=(CIELab item1, CIELab item2)
         {
-            return true;
+            return !(item1 == item2);
         }
 
         #endregion
@@ -106,7 +106,9 @@ namespace Sylenex.Controls.Design
         //     equivalent to this CIELab whitout ignorecase.
         public override bool Equals(object obj)
         {
-            return true;
+            if (obj == null || GetType() != obj.GetType()) return false;
+
+            return this == (CIELab)obj;
         }
 
 
