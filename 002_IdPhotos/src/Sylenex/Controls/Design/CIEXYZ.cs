@@ -34,7 +34,7 @@ namespace Sylenex.Controls.Design
 
         public static bool operator ==(CIEXYZ item1, CIEXYZ item2)
         {
-            return true;
+            return item1.x == item2.x && item1.y == item2.y && item1.z == item2.z;
         }
 
         /// <summary>
@@ -43,7 +43,7 @@ namespace Sylenex.Controls.Design
 
         public static bool operator !=(CIEXYZ item1, CIEXYZ item2)
         {
-            return true;
+            return !(item1 == item2);
         }
 
         #endregion
@@ -107,7 +107,7 @@ namespace Sylenex.Controls.Design
         //     equivalent to this CIEXYZ whitout ignorecase.
         public override bool Equals(object obj)
         {
-            return true;
+            return obj is CIEXYZ && this == (CIEXYZ)obj;
         }
 
 
