@@ -44,7 +44,7 @@ namespace Sylenex.Controls.Design
 
         public static bool operator !=(CMYK item1, CMYK item2)
         {
-            return true;
+            return !(item1 == item2);
         }
 
         #endregion
