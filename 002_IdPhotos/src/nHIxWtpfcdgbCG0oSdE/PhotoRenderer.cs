@@ -104,7 +104,7 @@ namespace nHIxWtpfcdgbCG0oSdE
         /// Scales the view rectangle to fit the output without changing its aspect ratio, then
         /// widens it about its centre until its aspect matches the output's. The result is the
         /// source area to draw, and b is output pixels per template pixel. For example, a 400x300
-        /// view into 200x200 output gives b = 150/400 = 0.375 and a 532x532 source.
+        /// view into 200x200 output gives b = 200/400 = 0.5 and a 400x400 source.
         /// </summary>
         private Rectangle FitToOutput(Rectangle a, out double b)
         {
@@ -116,11 +116,11 @@ namespace nHIxWtpfcdgbCG0oSdE
             if (num > 1.0)
             {
                 val = width;
-                val2 = (int)((double)val * num);
+                val2 = (int)((double)val / num);
                 if (val2 > height)
                 {
                     val2 = height;
-                    val = (int)((double)val2 / num);
+                    val = (int)((double)val2 * num);
                 }
             }
             else
