@@ -37,6 +37,7 @@ namespace IdPhotos.Nesting
 
         protected override void OnResize(EventArgs e)
         {
+            base.OnResize(e);
         }
 
         private void drawText(Graphics gr, Rectangle rect, TextContentProperties tcProp, string text, Color backColor)
