@@ -152,6 +152,9 @@ namespace IdPhotos.Tests
             // An image box (a logo) comes back too, its picture beside the template.
             Assert.Equal(new[] { 5m, 120m, 40m, 20m }, new[] { loaded.ImageContentList[0].Data.RealX, loaded.ImageContentList[0].Data.RealY, loaded.ImageContentList[0].Data.RealWidth, loaded.ImageContentList[0].Data.RealHeight });
             Assert.Equal(Path.Combine(Path.GetDirectoryName(file), "logo.png"), loaded.ImageContentList[0].Data.Path);
+
+            // A save that cannot be written (here into a folder that is not there) reaches the caller.
+            Assert.ThrowsAny<Exception>(() => saved.SaveToFile(Path.Combine(Path.GetDirectoryName(file), "missing", "template.xml")));
         }
 
         [Fact]
