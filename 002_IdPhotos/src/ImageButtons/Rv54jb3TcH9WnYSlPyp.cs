@@ -289,9 +289,8 @@ namespace ImageButtons
 				if (ButtonMode != ButtonStyle.Normal)
 				{
 					// A mnemonic key never reaches the mouse path, so the click is replayed here
-					// to change the checked state. The null argument relies on OnMouseClick never
-					// reading it.
-					OnMouseClick(null);
+					// to change the checked state, with arguments that carry no mouse button.
+					OnMouseClick(new MouseEventArgs(MouseButtons.None, 1, 0, 0, 0));
 				}
 				return true;
 			}
