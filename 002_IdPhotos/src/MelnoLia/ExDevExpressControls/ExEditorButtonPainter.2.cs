@@ -103,7 +103,7 @@ namespace MelnoLia.ExDevExpressControls
                     {
                         borderPenForPressedFlats = new Pen(Color.FromArgb(140, 140, 150));
                     }
-                    e.Graphics.DrawRectangle(borderPenForPressedFlats, new Rectangle(e.Bounds.Left, e.Bounds.Top, e.Bounds.Right - 1, e.Bounds.Bottom - 1));
+                    e.Graphics.DrawRectangle(borderPenForPressedFlats, new Rectangle(e.Bounds.Left, e.Bounds.Top, e.Bounds.Width - 1, e.Bounds.Height - 1));
                 }
                 else if ((e.State & ObjectState.Pressed) != ObjectState.Pressed && (e.State & ObjectState.Hot) != ObjectState.Hot)
                 {
@@ -125,7 +125,7 @@ namespace MelnoLia.ExDevExpressControls
                         {
                             borderPen = new Pen(BorderColor);
                         }
-                        e.Graphics.DrawRectangle(borderPen, new Rectangle(e.Bounds.Left, e.Bounds.Top, e.Bounds.Right - 1, e.Bounds.Bottom - 1));
+                        e.Graphics.DrawRectangle(borderPen, new Rectangle(e.Bounds.Left, e.Bounds.Top, e.Bounds.Width - 1, e.Bounds.Height - 1));
                     }
                 }
                 else
