@@ -35,7 +35,7 @@ namespace Sylenex.Controls.Design
 
         public static bool operator ==(CMYK item1, CMYK item2)
         {
-            return true;
+            return item1.c == item2.c && item1.m == item2.m && item1.y == item2.y && item1.k == item2.k;
         }
 
         /// <summary>
@@ -121,7 +121,9 @@ namespace Sylenex.Controls.Design
         //     equivalent to this CMYK whitout ignorecase.
         public override bool Equals(object obj)
         {
-            return true;
+            if (obj == null || GetType() != obj.GetType()) return false;
+
+            return this == (CMYK)obj;
         }
 
 
