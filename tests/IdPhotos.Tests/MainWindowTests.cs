@@ -52,6 +52,27 @@ namespace IdPhotos.Tests
             }
         }
 
+        [Fact]
+        public void DealerStripPaintsItsLinkBesideTheCloseIconAtAnyWidth()
+        {
+            // As the main window sets it up: a link text and a close icon; painted wide, then too narrow for "...".
+            using (var strip = new IdPhotos.DealerLogo.DealerLogoPresenter { CloseIconNormal = new System.Drawing.Bitmap(20, 20), CloseIconHighlight = new System.Drawing.Bitmap(20, 20) })
+            using (var bmp = new System.Drawing.Bitmap(400, 40))
+            using (var g = System.Drawing.Graphics.FromImage(bmp))
+            {
+                MethodInfo paint = typeof(Control).GetMethod("OnPaint", BindingFlags.NonPublic | BindingFlags.Instance);
+                FieldInfo link = typeof(IdPhotos.DealerLogo.DealerLogoPresenter).GetField("linkRect", BindingFlags.NonPublic | BindingFlags.Instance);
+                FieldInfo close = typeof(IdPhotos.DealerLogo.DealerLogoPresenter).GetField("closeBtnRect", BindingFlags.NonPublic | BindingFlags.Instance);
+                foreach (int width in new[] { 300, 30 })
+                {
+                    strip.Text = "www.dealer.example/photos/passport/shop/opening-hours/contact/directions";
+                    strip.Size = new System.Drawing.Size(width, 40);
+                    paint.Invoke(strip, new object[] { new PaintEventArgs(g, strip.ClientRectangle) });
+                    Assert.True(((System.Drawing.Rectangle)link.GetValue(strip)).Right <= ((System.Drawing.Rectangle)close.GetValue(strip)).Left);
+                }
+            }
+        }
+
         /// <summary>
         /// The main window hangs on the settings' static events for the life of the process,
         /// so it is built in a domain of its own.
