@@ -1,10 +1,11 @@
 using System.Text;
 using System.Runtime.InteropServices;
 /// <summary>
-/// Entry points into the printer status library, declared twice with identical signatures. The
-/// caller has to choose the nested class that matches the process bitness, because a process can
-/// only load a library of its own bitness. Calling the other one throws BadImageFormatException on
-/// first use, not at startup, since the runtime loads each library lazily on the first call.
+/// Entry points into the printer status library, declared twice with identical signatures, except
+/// that x64 takes buffer and command addresses as long. The caller has to choose the nested class
+/// that matches the process bitness, because a process can only load a library of its own
+/// bitness. Calling the other one throws BadImageFormatException on first use, not at startup,
+/// since the runtime loads each library lazily on the first call.
 /// </summary>
 static class CxStat
 {
@@ -89,18 +90,18 @@ static class CxStat
 
         /// <summary>
         /// The trailing underscore marks C# names that differ from their export names; EntryPoint
-        /// keeps the binding to the real export. lpBuff and bLen travel as plain 32-bit integers by
-        /// value.
+        /// keeps the binding to the real export. lpBuff travels as a 64-bit address and bLen as a
+        /// 32-bit integer, both by value.
         /// </summary>
         [DllImport("x64\\CxStat64.dll", EntryPoint = "SetColorDataVersion", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
         public static extern int SetColorDataVersion_(int lPortNum,
-            int lpBuff,
+            long lpBuff,
             int bLen
             );
 
         [DllImport("x64\\CxStat64.dll", EntryPoint = "SetColorDataWrite", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
         public static extern int SetColorDataWrite_(int lPortNum,
-            int lpBuff,
+            long lpBuff,
             int bLen
             );
 
@@ -158,7 +159,7 @@ static class CxStat
 
         [DllImport("x64\\CxStat64.dll", EntryPoint = "SetFirmwDataWrite", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
         public static extern int SetFirmwDataWrite_(int lPortNum,
-            int lpBuff,
+            long lpBuff,
             int bLen
             );
 
@@ -176,7 +177,7 @@ static class CxStat
         /// </summary>
         [DllImport("x64\\CxStat64.dll", EntryPoint = "SetCommand", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
         public static extern int SetCommand_(int lPortNum,
-            int lpCmd,
+            long lpCmd,
             int dwCmdLen
             );
 
@@ -188,7 +189,7 @@ static class CxStat
         /// </summary>
         [DllImport("x64\\CxStat64.dll", EntryPoint = "GetCommand", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
         public static extern int GetCommand_(int lPortNum,
-            int lpCmd,
+            long lpCmd,
             int dwCmdLen,
             StringBuilder lpRetBuff,
             int dwRetBuffSize,
@@ -201,7 +202,7 @@ static class CxStat
         /// </summary>
         [DllImport("x64\\CxStat64.dll", EntryPoint = "GetCommandEX", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
         public static extern int GetCommandEX_(int lPortNum,
-            int lpCmd,
+            long lpCmd,
             int dwCmdLen,
             StringBuilder lpRetBuff,
             int dwRetBuffSize
