@@ -142,6 +142,45 @@ namespace IdPhotos.Tests
         }
 
         [Fact]
+        public void DownloadedUpdateStartsTheUpdaterWithItsFolderAsOneArgument()
+        {
+            string dir = Path.Combine(OnlineStandIns.Data, "update");
+            Directory.CreateDirectory(dir);
+            string file = Path.Combine(dir, "version.txt");
+            File.WriteAllText(Path.Combine(dir, "setup_pkg.zip"), "package");
+            File.WriteAllLines(file, new[] { "version$3.4.5.6", "url$http://127.0.0.1:" + OnlineStandIns.Port + "/update/setup_pkg.zip", "updatemethod$COPY" });
+            string target = Path.Combine(OnlineStandIns.Data, "Update Files");
+            string folder = Path.Combine(target, "pkg");
+            Directory.CreateDirectory(folder);
+            string seen = Path.Combine(OnlineStandIns.Data, "updater-args.txt");
+            foreach (string exe in new[] { "AppUpdater.exe", AssemblyInfo.ProductName + ".exe" })
+            {
+                File.WriteAllText(Path.Combine(folder, exe), "#!/bin/sh\nprintf '%s\\n' \"$@\" > '" + seen + "'\n");
+                System.Diagnostics.Process.Start("chmod", "+x \"" + Path.Combine(folder, exe) + "\"").WaitForExit();
+            }
+            try
+            {
+                var update = (SelfUpdateObj)CheckUpdate()[4];
+                Assert.Equal(UpdateMethod.Copy, update.UpdateMethod);
+                var done = new ManualResetEventSlim();
+                update.OnDownloadFinish += (message, error, status) => done.Set();
+                update.DownloadDestinationPath = Path.Combine(target, "setup_pkg.zip");
+                update.DownloadActualizationAsync();
+                Assert.True(done.Wait(15000));
+
+                Assert.True(update.ExecuteActualization());
+                for (int i = 0; i < 100 && !File.Exists(seen); i++)
+                    Thread.Sleep(100);
+                Thread.Sleep(200);
+                Assert.Equal(folder, File.ReadAllLines(seen).Last());
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
+        [Fact]
         public void EPassfotoWindowUploadsThePreparedPhotoAndShowsTheDataMatrix()
         {
             // a refused account gives the service's own message, not the HTTP library's
