@@ -103,7 +103,7 @@ namespace AfmcExdFUT14trgkhqb
         public int CompareTo(NestingGroup other)
         {
             // Orders by group name with culture-sensitive string comparison.
-            return GroupName.CompareTo(other.GroupName);
+            return string.Compare(GroupName, other.GroupName);
         }
 
         public override string ToString()
