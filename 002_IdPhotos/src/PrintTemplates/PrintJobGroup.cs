@@ -79,7 +79,7 @@ namespace PrintTemplates
 
         public int CompareTo(PrintJobGroup other)
         {
-            return GroupName.CompareTo(other.GroupName);
+            return string.Compare(GroupName, other.GroupName);
         }
 
         public override string ToString()
