@@ -235,5 +235,13 @@ namespace IdPhotos.Tests
             }
         }
 
+        [Fact]
+        public void GroupsSortByNameAlsoWithAGroupWithoutName()
+        {
+            var groups = new System.Collections.Generic.List<NestingGroup> { new NestingGroup("A", "-", "-"), new NestingGroup(null, "-", "-"), new NestingGroup("B", "-", "-") };
+            groups.Sort();
+            Assert.Equal(new[] { "B", "A", null }, groups.ConvertAll(g => g.GroupName));
+        }
+
     }
 }
