@@ -373,6 +373,14 @@ namespace IdPhotos.Tests
                 canvas.ScrollOffset = new Point(400, 0);
                 canvas.PaintOnce();
                 Assert.Equal(System.Drawing.Color.Red.ToArgb(), canvas.CurrentImage.GetPixel(5, 5).ToArgb());
+
+                // the zoom tool centres the view on the clicked point, also when it zooms out
+                canvas.ActiveTool = canvas.Tools.ZoomTool;
+                canvas.Zoom = 500;
+                canvas.ScrollOffset = new Point(400, 400);
+                canvas.Click(System.Windows.Forms.MouseButtons.Right, new Point(40, 40));
+                Assert.Equal(250, canvas.Zoom);
+                Assert.Equal(new Point(-(220 - canvas.ViewportSize.Width / 2), -(220 - canvas.ViewportSize.Height / 2)), canvas.ScrollOffset);
             }
         }
 
