@@ -82,6 +82,8 @@ namespace IdPhotos.Tests
                 Call(form, "doSaveFile", output, ImageFileFormat.JpegFile, PhotosSelectionMessageBox.RenderType.FullProcessed);
                 using (var saved = (Bitmap)Image.FromFile(output))
                     Assert.Equal((Size)spec.Size.ConvertTo(MelnoLia.Units.Unit.Pixels(spec.DPI > 0 ? spec.DPI : 300)), saved.Size);
+                // a name with the JPEG extension in capitals, as cameras write it, keeps its one extension
+                Assert.Equal("IMG_0001.JPG", Path.GetFileName((string)Call(form, "burnForm_OnSaveExecutedFile", "IMG_0001.JPG", 1, PhotosSelectionMessageBox.RenderType.FullProcessed)));
             }
         }
 
