@@ -113,6 +113,8 @@ namespace IdPhotos.Tests
             Assert.Equal(new System.Drawing.Size(600, 600), visa.FotoSize);
             Assert.Equal(2m, visa.Size.Width.ConvertTo(Unit.Inch).Value);
             Assert.Null(IdCollection.Instance.FindByID("NO_SUCH_FORMAT"));
+            // the plain Palestinian 35 x 45 mm passport is a portrait photo at 300 dpi
+            Assert.Equal(new System.Drawing.Size(413, 515), IdCollection.Instance.FindByID("PS_P_ZM35x45m").FotoSize);
         }
 
         [Fact]
@@ -125,6 +127,14 @@ namespace IdPhotos.Tests
             LoadCatalogue(null, "RU");
             Assert.Null(IdCollection.Instance.FindByID("RU_VS35x45"));
             Assert.NotNull(IdCollection.Instance.FindByID("RU_VM40x50"));
+
+            // one Cameroonian passport in each region: 40 x 50 for NL, 40 x 40 elsewhere
+            LoadCatalogue(null, "NL");
+            Assert.NotNull(IdCollection.Instance.FindByID("CM_PASSPORT_40x50"));
+            Assert.Null(IdCollection.Instance.FindByID("CM_PASSPORT_40x40"));
+            LoadCatalogue(null, "EN");
+            Assert.Null(IdCollection.Instance.FindByID("CM_PASSPORT_40x50"));
+            Assert.NotNull(IdCollection.Instance.FindByID("CM_PASSPORT_40x40"));
         }
 
         [Fact]
