@@ -410,9 +410,11 @@ namespace IdPhotos
 							else
 							{
 								list.Add(new LngResourceItem(section, name, xmlReader.ReadString()));
-								// The two end-element reads leave value and then data, so the next
-								// sibling search starts at data level.
+								// The two end-element reads leave value and then data, skipping any
+								// elements after value, so the next sibling search starts at data level.
 								xmlReader.ReadEndElement();
+								while (xmlReader.MoveToContent() == XmlNodeType.Element)
+									xmlReader.Skip();
 								xmlReader.ReadEndElement();
 								done = !xmlReader.ReadToNextSibling("data");
 							}
