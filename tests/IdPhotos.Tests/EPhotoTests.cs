@@ -69,6 +69,10 @@ namespace IdPhotos.Tests
 
             string stored = Directory.GetFiles(Path.Combine(Data, "ephoto", "ephotos")).Single();
             Assert.StartsWith("12345", Path.GetFileName(stored));
+            // agreement, station, four digits and one Luhn check digit: the doubled digits count by their digit sum
+            string code = Path.GetFileNameWithoutExtension(stored);
+            Assert.Equal(10, code.Length);
+            Assert.Equal(0, code.Reverse().Select((c, i) => i % 2 == 0 ? c - '0' : (c - '0') * 2 % 10 + (c - '0') / 5).Sum() % 10);
             string expected = Path.Combine(Data, "expected.jpg");
             photo.Save(expected);
             Assert.Equal(File.ReadAllBytes(expected), File.ReadAllBytes(stored));
