@@ -334,6 +334,51 @@ namespace IdPhotos.Tests
         }
 
         [Fact]
+        public void SettingsOkChecksTheNetherlandsApiCode()
+        {
+            Directory.CreateDirectory(Path.Combine(OnlineStandIns.Data, "netherlands"));
+            File.WriteAllText(Path.Combine(OnlineStandIns.Data, "netherlands", "accounts.json"), "{ \"NL-42\": [ { \"ClientCode\": \"C7\", \"ClientName\": \"Studio\" } ] }");
+            string apiCode = GlobalsConfig.nlPassfotoOrgApiCode;
+            var flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+            var previous = SynchronizationContext.Current;
+            var posted = new System.Collections.Concurrent.ConcurrentQueue<Action>();
+            System.Windows.Forms.WindowsFormsSynchronizationContext.AutoInstall = false;
+            SynchronizationContext.SetSynchronizationContext(new QueueContext(posted));
+            try
+            {
+                foreach (string code in new[] { "NL-41", "NL-42" })
+                    using (var form = (SettingsForm)Activator.CreateInstance(typeof(SettingsForm), true))
+                    using (var timer = new System.Windows.Forms.Timer { Interval = 50 })
+                    {
+                        // the refusal's message is answered as it shows
+                        timer.Tick += (s, e) => System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm")?.Close();
+                        timer.Start();
+                        typeof(SettingsForm).GetMethod("loadSettings", flags).Invoke(form, null);
+                        Assert.NotEqual(IntPtr.Zero, form.Handle); // the check shows its progress through Invoke
+                        ((DevExpress.XtraEditors.TextEdit)typeof(SettingsForm).GetField("nlPassfotoOrgApiCodeEdit", flags).GetValue(form)).Text = code;
+                        var ok = (System.Windows.Forms.Control)typeof(SettingsForm).GetField("okButton", flags).GetValue(form);
+                        typeof(SettingsForm).GetMethod("okButton_Click", flags).Invoke(form, new object[] { null, EventArgs.Empty });
+                        for (int i = 0; i < 400 && !ok.Enabled; i++)
+                        {
+                            Action action;
+                            for (int n = posted.Count; n > 0 && posted.TryDequeue(out action); n--)
+                                action();
+                            System.Windows.Forms.Application.DoEvents();
+                            Thread.Sleep(10);
+                        }
+                        Assert.Equal(code == "NL-42", form.DialogResult == System.Windows.Forms.DialogResult.OK);
+                    }
+            }
+            finally
+            {
+                System.Windows.Forms.WindowsFormsSynchronizationContext.AutoInstall = true;
+                SynchronizationContext.SetSynchronizationContext(previous);
+                GlobalsConfig.nlPassfotoOrgApiCode = apiCode;
+                Properties.Settings.Default.Save();
+            }
+        }
+
+        [Fact]
         public void PppsReportArrivesAndShowsInTheTechnicalLog()
         {
             var report = new PppsReport { Subject = "Printouts March", Body = "12 printouts", IsBodyHtml = false };
