@@ -204,14 +204,21 @@ namespace IdPhotos
         private void PortableFilesImportForm_Shown(object sender, EventArgs e)
         {
             // Runs the import off the UI thread so the dialog stays responsive; the continuation
-            // only logs a failure.
+            // logs a failure, shows it and closes the form as a cancel does.
             Task.Run(() =>
             {
                 startImport();
             }).ContinueWith(t =>
             {
                 if (t.Exception != null)
+                {
                     NLog.LogManager.GetCurrentClassLogger().Error(t.Exception);
+                    this.BeginInvoke(new MethodInvoker(() =>
+                    {
+                        XtraMessageBox.Show(this, t.Exception.GetBaseException().Message, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                        cancelButton.PerformClick();
+                    }));
+                }
             });
         }
     }
