@@ -103,6 +103,38 @@ namespace IdPhotos.Tests
         }
 
         [Fact]
+        public void AnImportThatFailsShowsTheFailureAndCloses()
+        {
+            PortableDevice device = Connect();
+            List<PortableDeviceFile> files = FilesOf(device.FillContents()).ToList();
+            string shown = null;
+            var thread = new Thread(() =>
+            {
+                using (var form = PortableFilesImportForm.Create(device, files, Path.Combine(target, "gone")))
+                using (var timer = new System.Windows.Forms.Timer { Interval = 200 })
+                {
+                    form.PortableFiles = new List<string>();
+                    // The storage folder is missing: the message that says so (on this thread) is closed.
+                    timer.Tick += (s, e) =>
+                    {
+                        var box = System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().FirstOrDefault(f => f != form && !f.InvokeRequired);
+                        if (box == null)
+                            return;
+                        shown = box.Text;
+                        box.Close();
+                    };
+                    timer.Start();
+                    form.ShowDialog();
+                }
+            });
+            thread.IsBackground = true;
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            Assert.True(thread.Join(30000));
+            Assert.NotNull(shown);
+        }
+
+        [Fact]
         public void ARemovableDiskButtonOpensTheFileDialogAtTheDiskRoot()
         {
             string shownAt = null;
