@@ -31,7 +31,7 @@ namespace IdPhotos.HelperClasses
 		/// <summary>
 		/// Per-drive readiness state machine: Unchecked -&gt; Checking (task queued) -&gt;
 		/// Ready/NotReady (set by the task) -&gt; Unchecked again after the next pass acts on it.
-		/// Written from both the poll thread and pool tasks without a lock.
+		/// Written from both the poll thread and pool tasks, always under lock(driveStates).
 		/// </summary>
 		private readonly Dictionary<string,CheckState>	driveStates	= new Dictionary<string,CheckState>();
 		
@@ -171,23 +171,29 @@ namespace IdPhotos.HelperClasses
 				if ( drive.DriveType == pxDriveInfo.DriveTypes.RemovableDisk || drive.DriveType == pxDriveInfo.DriveTypes.CompactDisc || drive.DriveType == pxDriveInfo.DriveTypes.Portable ) 
 				{
 					CheckState state = CheckState.WaitForRefresh;
-					if ( this.driveStates.ContainsKey ( drive.Name ) ) 
+					lock(driveStates)
 					{
-						state = this.driveStates [ drive.Name ];
-						// A readiness task is still running for this drive; leave it alone this
-						// pass.
-						if ( state == CheckState.DuringRefreshing ) 
+						if ( this.driveStates.ContainsKey ( drive.Name ) ) 
 						{
-							continue;
+							state = this.driveStates [ drive.Name ];
+							// A readiness task is still running for this drive; leave it alone this
+							// pass.
+							if ( state == CheckState.DuringRefreshing ) 
+							{
+								continue;
+							}
 						}
-					}
-					else
-					{
-						this.driveStates.Add ( drive.Name , state ) ;
+						else
+						{
+							this.driveStates.Add ( drive.Name , state ) ;
+						}
 					}
 					if ( state == CheckState.WaitForRefresh ) 
 					{
-						this.driveStates [ drive.Name ]	= CheckState.DuringRefreshing;
+						lock(driveStates)
+						{
+							this.driveStates [ drive.Name ]	= CheckState.DuringRefreshing;
+						}
 						// IsReady can block on slow media, so it runs off the poll thread and the
 						// result is picked up next pass.
 						Task.Factory.StartNew(CheckDriveReady, drive);
@@ -241,7 +247,10 @@ namespace IdPhotos.HelperClasses
 						finally
 						{
 							// Whatever the outcome, the drive is rechecked on the following pass.
-							this.driveStates [ drive.Name ]	= CheckState.WaitForRefresh;
+							lock(driveStates)
+							{
+								this.driveStates [ drive.Name ]	= CheckState.WaitForRefresh;
+							}
 						}
 					}
 				}
@@ -395,7 +404,10 @@ namespace IdPhotos.HelperClasses
 			}
 			bool	flag	= driveInfo.IsReady;
 			// Publishes the result for the poll thread to act on next pass.
-			this.driveStates [ driveInfo.Name ]	= (flag ? CheckState.DriveReady : CheckState.DriveNotReady);
+			lock(driveStates)
+			{
+				this.driveStates [ driveInfo.Name ]	= (flag ? CheckState.DriveReady : CheckState.DriveNotReady);
+			}
 		}
 		
 		/// <summary>
