@@ -455,9 +455,20 @@ namespace IdPhotos
                 {
                     if (SelectedFile != null)
                     {
-                        // The file is removed from disk before its row. If this throws, the row
-                        // stays in the list.
-                        DeleteFile((FileInfo)SelectedFile.BaseFileInfo);
+                        // The file is removed from disk before its row. If this fails, the reason
+                        // is shown and the row stays in the list.
+                        try
+                        {
+                            DeleteFile((FileInfo)SelectedFile.BaseFileInfo);
+                        }
+                        catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException)
+                        {
+                            using (FrmMessageBox errorMessageBox = new FrmMessageBox(ex.Message))
+                            {
+                                errorMessageBox.ShowDialog();
+                            }
+                            return;
+                        }
                         // Captured before removal, because removing the row changes SelectedIndex.
                         lastSelIndex = PicturesListBox.SelectedIndex;
                         // Repainting is held off until the new selection is set, so the list is
