@@ -130,6 +130,10 @@ namespace IdPhotos.Tests
                 Field<DevExpress.XtraCharts.ChartControl>(window, "printSummaryChart").Invalidated += (s, e) => redrawn = true;
                 filter.SelectFilter(DateFilterTypes.PeriodLast30Days);
                 Assert.True(redrawn);
+                // The year option chosen before a year is entered: Apply keeps the filter as it was.
+                Field<DevExpress.XtraEditors.CheckEdit>(filter, "selYearCheckEdit").Checked = true;
+                Call(filter, "applyButton_Click", null, EventArgs.Empty);
+                Assert.Equal(DateFilterType.PeriodLast30Days, filter.DateFilter.FilterType);
             }
         }
 
