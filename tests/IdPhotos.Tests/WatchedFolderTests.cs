@@ -116,8 +116,8 @@ namespace IdPhotos.Tests
                     Assert.Equal(1, collector.WatchFolder.UnReadedFiles);
 
                     // The file that goes is the one shown: the window is left with no selection.
-                    // Choosing a row starts the window's preview worker, which runs until cancelled and posts its
-                    // progress here without end; the window's Dispose waits for its end: it is cancelled at once.
+                    // Choosing a row starts the window's preview worker; the window's Dispose waits for its end:
+                    // it is cancelled at once.
                     var worker = (System.ComponentModel.BackgroundWorker)typeof(HotFolderChildForm).GetField("previewBkWorker",
                         System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form);
                     list.PicturesListBox.SelectedItem = list.AllFiles.First(f => f.FileName == "a.jpg");
@@ -126,7 +126,7 @@ namespace IdPhotos.Tests
                     pump(() => list.AllFiles.Length == 2);
                     Assert.Equal(new[] { "b.jpg", "c.jpg" }, Array.ConvertAll(list.AllFiles, f => f.FileName).OrderBy(n => n));
                     pump(() => { worker.CancelAsync(); return !worker.IsBusy; });
-                    // Disposed only once the worker has ended: its Dispose would wait for it without end.
+                    // Disposed only once the worker has ended.
                     Assert.False(worker.IsBusy);
                     form.Dispose();
                 }
