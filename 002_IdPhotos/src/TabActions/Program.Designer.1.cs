@@ -218,7 +218,7 @@ namespace TabActions
             // 
             // panel2
             // 
-            this.panel2.BackgroundImage = global::IdPhotos.Properties.Resources.umeeJkPRbL();
+            this.panel2.BackgroundImage = global::IdPhotos.Properties.Resources.TabActionsTitleImage();
             this.panel2.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             this.panel2.Location = new System.Drawing.Point(4, 7);
             this.panel2.Name = "panel2";
@@ -281,7 +281,7 @@ namespace TabActions
             this.closeTabButton.PressedColor = System.Drawing.Color.Empty;
             this.closeTabButton.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.closeTabButton.Style = SkinPainting.ButtonPainter.ButtonStyle.Default;
-            this.closeTabButton.Image = global::IdPhotos.Properties.Resources.cdxeZU0IG6();
+            this.closeTabButton.Image = global::IdPhotos.Properties.Resources.TabActionsCloseTabImage();
             this.closeTabButton.BorderColor = System.Drawing.Color.Empty;
             this.closeTabButton.ShowFocusRectangle = false;
             this.closeTabButton.Location = new System.Drawing.Point(56, 28);
@@ -321,7 +321,7 @@ namespace TabActions
             this.newIDPhotoButton.PressedColor = System.Drawing.Color.Empty;
             this.newIDPhotoButton.DialogResult = System.Windows.Forms.DialogResult.Yes;
             this.newIDPhotoButton.Style = SkinPainting.ButtonPainter.ButtonStyle.Default;
-            this.newIDPhotoButton.Image = global::IdPhotos.Properties.Resources.U9WeceK0ZY();
+            this.newIDPhotoButton.Image = global::IdPhotos.Properties.Resources.TabActionsNewIDPhotoImage();
             this.newIDPhotoButton.BorderColor = System.Drawing.Color.Empty;
             this.newIDPhotoButton.ShowFocusRectangle = false;
             this.newIDPhotoButton.Location = new System.Drawing.Point(56, 4);
@@ -350,7 +350,7 @@ namespace TabActions
             this.nothingButton.PressedColor = System.Drawing.Color.Empty;
             this.nothingButton.DialogResult = System.Windows.Forms.DialogResult.Cancel;
             this.nothingButton.Style = SkinPainting.ButtonPainter.ButtonStyle.Default;
-            this.nothingButton.Image = global::IdPhotos.Properties.Resources.In5e8aFp7f();
+            this.nothingButton.Image = global::IdPhotos.Properties.Resources.TabActionsNothingImage();
             this.nothingButton.BorderColor = System.Drawing.Color.Empty;
             this.nothingButton.ShowFocusRectangle = false;
             this.nothingButton.Location = new System.Drawing.Point(58, 5);
@@ -390,7 +390,7 @@ namespace TabActions
             this.nextIDPhotoButton.PressedColor = System.Drawing.Color.Empty;
             this.nextIDPhotoButton.DialogResult = System.Windows.Forms.DialogResult.No;
             this.nextIDPhotoButton.Style = SkinPainting.ButtonPainter.ButtonStyle.Default;
-            this.nextIDPhotoButton.Image = global::IdPhotos.Properties.Resources.p07erxk8Og();
+            this.nextIDPhotoButton.Image = global::IdPhotos.Properties.Resources.TabActionsNextIDPhotoImage();
             this.nextIDPhotoButton.BorderColor = System.Drawing.Color.Empty;
             this.nextIDPhotoButton.ShowFocusRectangle = false;
             this.nextIDPhotoButton.Location = new System.Drawing.Point(56, 4);

@@ -621,15 +621,15 @@ namespace IdPhotos.Properties {
         
         // The after-action dialog's images (TabActions), called as methods; no .resx: blank placeholders
         // of their place's size (its title icon, then the four buttons' icons).
-        internal static System.Drawing.Bitmap umeeJkPRbL() { return new System.Drawing.Bitmap(48, 48); }
+        internal static System.Drawing.Bitmap TabActionsTitleImage() { return new System.Drawing.Bitmap(48, 48); }
         
-        internal static System.Drawing.Bitmap cdxeZU0IG6() { return new System.Drawing.Bitmap(24, 24); }
+        internal static System.Drawing.Bitmap TabActionsCloseTabImage() { return new System.Drawing.Bitmap(24, 24); }
         
-        internal static System.Drawing.Bitmap U9WeceK0ZY() { return new System.Drawing.Bitmap(24, 24); }
+        internal static System.Drawing.Bitmap TabActionsNewIDPhotoImage() { return new System.Drawing.Bitmap(24, 24); }
         
-        internal static System.Drawing.Bitmap In5e8aFp7f() { return new System.Drawing.Bitmap(24, 24); }
+        internal static System.Drawing.Bitmap TabActionsNothingImage() { return new System.Drawing.Bitmap(24, 24); }
         
-        internal static System.Drawing.Bitmap p07erxk8Og() { return new System.Drawing.Bitmap(24, 24); }
+        internal static System.Drawing.Bitmap TabActionsNextIDPhotoImage() { return new System.Drawing.Bitmap(24, 24); }
         
         internal static string TmpDataFolder {
             get {
