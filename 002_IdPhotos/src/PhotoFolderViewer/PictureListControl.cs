@@ -13,7 +13,7 @@ using cSSJuyipZt33vikyum;
 using BgYmsdyawkrHV49o0TI;
 using DevExpress.LookAndFeel;
 using ErrorReporting;
-using OaPbprfcXROCtu3kkj;
+using TabActions;
 using cH1a0Vgi3sC5vyn51uv;
 using IOWwcbg32fmbP0WRyi0;
 using SkinPainting;

@@ -25,10 +25,10 @@ namespace TabActions
         private System.Windows.Forms.Panel nextIDPhotoPanel;
         private System.Windows.Forms.Label nextIDPhotoLabel;
         private System.Windows.Forms.Label titleSendLabel;
-        private OaPbprfcXROCtu3kkj.ImageButton closeTabButton;
-        private OaPbprfcXROCtu3kkj.ImageButton nothingButton;
-        private OaPbprfcXROCtu3kkj.ImageButton newIDPhotoButton;
-        private OaPbprfcXROCtu3kkj.ImageButton nextIDPhotoButton;
+        private TabActions.ImageButton closeTabButton;
+        private TabActions.ImageButton nothingButton;
+        private TabActions.ImageButton newIDPhotoButton;
+        private TabActions.ImageButton nextIDPhotoButton;
         
         /// <summary>
         /// The constructor is private, so the dialog can only be created through
@@ -125,15 +125,15 @@ namespace TabActions
             this.titleSendLabel = new System.Windows.Forms.Label();
             this.titleBurnLabel = new System.Windows.Forms.Label();
             this.closeTabPanel = new System.Windows.Forms.Panel();
-            this.closeTabButton = new OaPbprfcXROCtu3kkj.ImageButton();
+            this.closeTabButton = new TabActions.ImageButton();
             this.newIDPhotoPanel = new System.Windows.Forms.Panel();
             this.newIDPhotoLabel = new System.Windows.Forms.Label();
-            this.newIDPhotoButton = new OaPbprfcXROCtu3kkj.ImageButton();
+            this.newIDPhotoButton = new TabActions.ImageButton();
             this.nothingPanel = new System.Windows.Forms.Panel();
-            this.nothingButton = new OaPbprfcXROCtu3kkj.ImageButton();
+            this.nothingButton = new TabActions.ImageButton();
             this.nextIDPhotoPanel = new System.Windows.Forms.Panel();
             this.nextIDPhotoLabel = new System.Windows.Forms.Label();
-            this.nextIDPhotoButton = new OaPbprfcXROCtu3kkj.ImageButton();
+            this.nextIDPhotoButton = new TabActions.ImageButton();
             this.panel1.SuspendLayout();
             this.closeTabPanel.SuspendLayout();
             this.newIDPhotoPanel.SuspendLayout();

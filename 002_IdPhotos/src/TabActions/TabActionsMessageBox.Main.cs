@@ -31,7 +31,7 @@ namespace TabActions
     }
 }
 
-namespace OaPbprfcXROCtu3kkj
+namespace TabActions
 {
     /// <summary>
     /// The dialog's image button: the program's ExSimpleButton, with the painter style and the focus
