@@ -86,7 +86,7 @@ namespace ErrorReporting
 				// opaque; otherwise it is shown as a plain modal dialog.
 				if (AppState.AppServices.sUyHJeuAXg != null && AppState.AppServices.sUyHJeuAXg.Opacity == 1)
                 {
-					return XGBdRDygJmB7xKyYT7.DialogHelper.ssiRSjb5C(dialog);
+					return MelnoLia.WinForms.DialogHelper.ssiRSjb5C(dialog);
 				}
 				else
 				{

@@ -88,7 +88,7 @@ namespace TabActions
             // With one row collapsed to 1 px this gives 63+93+70+1+70 = 297, so the client height
             // is 300 instead of the designer's 535.
             dialog.ClientSize = new System.Drawing.Size(dialog.ClientSize.Width, (dialog.nothingPanel.Bottom + 3));
-            DialogResult result = XGBdRDygJmB7xKyYT7.DialogHelper.ShowDialog(dialog, owner);
+            DialogResult result = MelnoLia.WinForms.DialogHelper.ShowModalDialog(dialog, owner);
             switch (result) {
                 case DialogResult.OK:
                     return TabActionResult.CloseTab;

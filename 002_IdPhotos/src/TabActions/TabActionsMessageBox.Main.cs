@@ -46,17 +46,3 @@ namespace TabActions
         protected override bool ShowFocusCues => ShowFocusRectangle && base.ShowFocusCues;
     }
 }
-
-namespace XGBdRDygJmB7xKyYT7
-{
-    /// <summary>
-    /// The dialog's name for the program's MelnoLia.WinForms.DialogHelper.
-    /// </summary>
-    public static class DialogHelper
-    {
-        public static System.Windows.Forms.DialogResult ShowDialog(System.Windows.Forms.Form dialog, System.Windows.Forms.IWin32Window owner)
-        {
-            return MelnoLia.WinForms.DialogHelper.ShowModalDialog(dialog, owner);
-        }
-    }
-}
