@@ -378,7 +378,7 @@ INSERT INTO OrderTypes (ID, Type) VALUES (40, 'E-mail')";
                 OrderTypeID = (int)orderType,
                 Printer = printer,
                 PrintFormat = printFormat,
-                Thumbnail = ImageEffects.uyqSkFcr26(thumbnailBmp)
+                Thumbnail = ImageEffects.ImageToBytes(thumbnailBmp)
             };
 
             myStatsDataContext.Orders.InsertOnSubmit(newOrder);
