@@ -81,8 +81,8 @@ namespace IdPhotos.Tests
             while (!Directory.Exists(Path.Combine(dir, "002_IdPhotos")))
                 dir = Path.GetDirectoryName(dir);
             dir = Path.Combine(dir, "002_IdPhotos", "src", "IdPhotos", "Documents");
-            foreach (string file in new[] { "IdSpecification.cs", "IdSpecification.2.cs", "IdSpecification.3.cs", "IdSpecification.4.cs", "IdSpecification.5.cs",
-                "IdSpecification.6.cs", "IdSpecification.7.cs", "Dok.Create.cs", "IdSpecifications.cs" })
+            foreach (string file in new[] { "IdSpecification.cs", "IdSpecification.Countries.cs", "IdSpecification.CountriesByRegion.cs", "IdSpecification.OtherSizesAndPolish.cs", "IdSpecification.PolishDocuments.cs",
+                "IdSpecification.PolishStudentIds.cs", "IdSpecification.PolishOldDocuments.cs", "Dok.Create.cs", "IdSpecifications.cs" })
                 foreach (Match m in Regex.Matches(File.ReadAllText(Path.Combine(dir, file)), @"static (?:internal )?IdSpecification (\w+)\(\)"))
                 {
                     MethodInfo factory = typeof(IdSpecification).GetMethod(m.Groups[1].Value, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static);
