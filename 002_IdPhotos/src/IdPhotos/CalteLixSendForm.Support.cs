@@ -16,13 +16,13 @@ namespace IdPhotos
     }
 
     /// <summary>Times a step and writes its duration to the log when disposed.</summary>
-    internal sealed class Htrk : IDisposable
+    internal sealed class StepTimer : IDisposable
     {
         private static readonly Logger log = LogManager.GetCurrentClassLogger();
         private readonly string name;
         private readonly Stopwatch watch = Stopwatch.StartNew();
 
-        public Htrk(string name)
+        public StepTimer(string name)
         {
             this.name = name;
         }

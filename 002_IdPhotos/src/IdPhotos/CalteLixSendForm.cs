@@ -230,7 +230,7 @@ namespace IdPhotos
         protected override void OnShown(EventArgs e) {
             bool finished = false;
 
-            using (new Htrk("pagesViewer.FinishLayout()"))
+            using (new StepTimer("pagesViewer.FinishLayout()"))
                 finished = pagesViewer.FinishLayout();
 
             if (!finished) {
@@ -738,7 +738,7 @@ namespace IdPhotos
 
             List<PrinterGroup> selectedGroups;
 
-            using (new Htrk("/select_gr")) {
+            using (new StepTimer("/select_gr")) {
                 selectedGroups = pagesViewer.GetSelectedGroups();
 
                 if (!selectedGroups.Any()) {
@@ -750,7 +750,7 @@ namespace IdPhotos
 
             UploadResponse rsp = null;
 
-            using (new Htrk("/print"))
+            using (new StepTimer("/print"))
                 rsp = uploadPhotos();
 
             if (rsp.Successful == false)
