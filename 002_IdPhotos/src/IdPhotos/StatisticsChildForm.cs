@@ -600,9 +600,7 @@ namespace IdPhotos
             //котрый использовался при последнем показе статистики
             if (dateFilterControl.SelectCustomDatePeriod(Settings.StatisticFromDateFilterDate, Settings.StatisticToDateFilterDate))
             {
-                // 11 is passed to SelectFilter as a DateFilterTypes value when the saved custom
-                // period was accepted.
-                DefDateFilterType = 11;
+                DefDateFilterType = (int)DateFilterTypes.PeriodInterval;
             }
             else
             {
