@@ -169,7 +169,7 @@ namespace IdPhotos.Package
             // Taken from this profile, not the clone, so the ratio comes from the unscaled size.
             double photoRatio = this.PhotoWidth / (double)this.PhotoHeight;
 
-            ad.PhotoHeight = (int)((double)dstPhotoHeight);
+            ad.PhotoHeight = dstPhotoHeight;
             ad.PhotoWidth = (int)((double)ad.PhotoHeight * photoRatio);
 
             return ad;
