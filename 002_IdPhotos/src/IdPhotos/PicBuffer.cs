@@ -28,7 +28,7 @@ namespace IdPhotos
         public static string GenerateFileName(FileInfo file)
         {
             string identifier = file.Directory.FullName.GetHashCode().ToString("x") + file.Name;
-            string fname = string.Format("{0:D5}_{1:D10}.tmp", ((int)identifier.GetHashCode()), (int)UnixTime.Now).ToLower();
+            string fname = string.Format("{0:D5}_{1:D10}.tmp", identifier.GetHashCode(), (int)UnixTime.Now).ToLower();
             return fname;
         }
 

@@ -74,17 +74,17 @@ namespace MelnoLia.Imaging
             xTop = xBottom + (int)((float)width * 0.85f);
             Point[] points = new Point[]
             {
-                new Point(xBottom, yPosition + (int)rect.Height),
-                new Point(xBottom, yPosition + (int)rect.Height - barHeight),
-                new Point(xTop, yPosition + (int)rect.Height - barHeight),
-                new Point(xTop, yPosition + (int)rect.Height)
+                new Point(xBottom, yPosition + rect.Height),
+                new Point(xBottom, yPosition + rect.Height - barHeight),
+                new Point(xTop, yPosition + rect.Height - barHeight),
+                new Point(xTop, yPosition + rect.Height)
             };
 
             gr.FillPolygon(whiteBryshLarger, points);
-            gr.FillRectangle(currBrush, xBottom, yPosition + (int)rect.Height - barHeight, width, barHeight);
+            gr.FillRectangle(currBrush, xBottom, yPosition + rect.Height - barHeight, width, barHeight);
 
             gr.DrawString(rDiff.ToString(), font, Brushes.Red,
-                xPosition - 15, (barHeight < rect.Height) ? (yPosition + (int)rect.Height - barHeight) : yPosition + 5);
+                xPosition - 15, (barHeight < rect.Height) ? (yPosition + rect.Height - barHeight) : yPosition + 5);
 
             // GREEN
             xPosition = (int)((float)rect.Width * 0.78f);
@@ -96,10 +96,10 @@ namespace MelnoLia.Imaging
             xTop = xBottom + (int)((float)width * 0.85f);
             points = new Point[]
             {
-                new Point(xBottom, yPosition + (int)rect.Height),
-                new Point(xBottom, yPosition + (int)rect.Height - barHeight),
-                new Point(xTop, yPosition + (int)rect.Height - barHeight),
-                new Point(xTop, yPosition + (int)rect.Height)
+                new Point(xBottom, yPosition + rect.Height),
+                new Point(xBottom, yPosition + rect.Height - barHeight),
+                new Point(xTop, yPosition + rect.Height - barHeight),
+                new Point(xTop, yPosition + rect.Height)
             };
 
             if (gDiff <= 25)
@@ -126,9 +126,9 @@ namespace MelnoLia.Imaging
 
             // Green uses whiteBryshSmaller, which stays solid white unless gDiff exceeds 75.
             gr.FillPolygon(whiteBryshSmaller, points);
-            gr.FillRectangle(currBrush, xBottom, yPosition + (int)rect.Height - barHeight, width, barHeight);
+            gr.FillRectangle(currBrush, xBottom, yPosition + rect.Height - barHeight, width, barHeight);
             gr.DrawString(gDiff.ToString(), font, Brushes.Red,
-                xPosition - 15, (barHeight < rect.Height) ? (yPosition + (int)rect.Height - barHeight) : yPosition + 5);
+                xPosition - 15, (barHeight < rect.Height) ? (yPosition + rect.Height - barHeight) : yPosition + 5);
 
             // BLUE
             xPosition = (int)((float)rect.Width * 0.91f);
@@ -140,10 +140,10 @@ namespace MelnoLia.Imaging
             xTop = xBottom + (int)((float)width * 0.85f);
             points = new Point[]
             {
-                new Point(xBottom, yPosition + (int)rect.Height),
-                new Point(xBottom, yPosition + (int)rect.Height - barHeight),
-                new Point(xTop, yPosition + (int)rect.Height - barHeight),
-                new Point(xTop, yPosition + (int)rect.Height)
+                new Point(xBottom, yPosition + rect.Height),
+                new Point(xBottom, yPosition + rect.Height - barHeight),
+                new Point(xTop, yPosition + rect.Height - barHeight),
+                new Point(xTop, yPosition + rect.Height)
             };
 
             if (bDiff <= 25)
@@ -171,9 +171,9 @@ namespace MelnoLia.Imaging
             // Blue reuses whiteBryshLarger, which may already carry a gradient from the red
             // branch.
             gr.FillPolygon(whiteBryshLarger, points);
-            gr.FillRectangle(currBrush, xBottom, rect.Y + (int)rect.Height - barHeight, width, barHeight);
+            gr.FillRectangle(currBrush, xBottom, rect.Y + rect.Height - barHeight, width, barHeight);
 
-            gr.DrawString(bDiff.ToString(), font, Brushes.Red, xPosition - 15, (barHeight < rect.Height) ? (rect.Y + (int)rect.Height - barHeight) : rect.Y + 5);
+            gr.DrawString(bDiff.ToString(), font, Brushes.Red, xPosition - 15, (barHeight < rect.Height) ? (rect.Y + rect.Height - barHeight) : rect.Y + 5);
         }
         
         #endregion
