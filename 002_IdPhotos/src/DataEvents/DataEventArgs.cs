@@ -1,13 +1,12 @@
-using jjlCEudR7eLqZ8Q08QI;
 using System;
 
-namespace ggJZwadm5RruGVklTmP
+namespace DataEvents
 {
     /// <summary>
     /// Event arguments carrying a single data payload to handlers.
     /// </summary>
     public class DataEventArgs : EventArgs
     {
-        public jjlCEudR7eLqZ8Q08QI.Lqh9dTdtPWxXFCa7HTD Data;
+        public EventData Data;
     }
 }

@@ -1,0 +1,9 @@
+namespace DataEvents
+{
+    /// <summary>
+    /// The data a DataEvents.DataEventArgs carries; nothing in the tree says more of it.
+    /// </summary>
+    public class EventData
+    {
+    }
+}
