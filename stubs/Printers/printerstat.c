@@ -1,7 +1,7 @@
 /*
  * Stand-in for the printers' status libraries (CxStat, Cw2Stat, CyStat, CZ01Stat: x86 and x64
  * builds). Built once per library with -DLIBRARY="..." -DDEFAULT_MEDIA="..." and mapped to the DLL
- * names through <dllmap> in 002_IdPhotos/app.config.
+ * names through <dllmap> in IdPhotos/app.config.
  *
  * It reports one printer per opened port. What it answers is computed from what is asked:
  *  - the port name ("USB001", or "USB001:6x8" to load another paper size) picks the printer;

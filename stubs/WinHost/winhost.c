@@ -3,7 +3,7 @@
  * Forms draws its windows itself, so these calls have no Windows to act on; each answers plainly:
  * window longs are kept per window and read back (0 when never set), window placement succeeds,
  * no key is down, messages are not handled (0).
- * Built by stubs/WinHost/WinHost.csproj with gcc; mapped in 002_IdPhotos/app.config (<dllmap>).
+ * Built by stubs/WinHost/WinHost.csproj with gcc; mapped in IdPhotos/app.config (<dllmap>).
  */
 #include <stdint.h>
 

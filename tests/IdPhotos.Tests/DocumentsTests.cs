@@ -78,9 +78,9 @@ namespace IdPhotos.Tests
         public void EveryFormatFactoryGivesASizeAndAFaceHeightShare()
         {
             string dir = AppDomain.CurrentDomain.BaseDirectory;
-            while (!Directory.Exists(Path.Combine(dir, "002_IdPhotos")))
+            while (!Directory.Exists(Path.Combine(dir, "IdPhotos")))
                 dir = Path.GetDirectoryName(dir);
-            dir = Path.Combine(dir, "002_IdPhotos", "src", "IdPhotos", "Documents");
+            dir = Path.Combine(dir, "IdPhotos", "src", "IdPhotos", "Documents");
             foreach (string file in new[] { "IdSpecification.cs", "IdSpecification.Countries.cs", "IdSpecification.CountriesByRegion.cs", "IdSpecification.OtherSizesAndPolish.cs", "IdSpecification.PolishDocuments.cs",
                 "IdSpecification.PolishStudentIds.cs", "IdSpecification.PolishOldDocuments.cs", "Dok.Create.cs", "IdSpecifications.cs" })
                 foreach (Match m in Regex.Matches(File.ReadAllText(Path.Combine(dir, file)), @"static (?:internal )?IdSpecification (\w+)\(\)"))
