@@ -658,15 +658,15 @@ namespace ImageTools2
         /// <summary>
         /// Auto rotates an image if it does not match the provided orientation constants.
         /// </summary>
-        public static void ApplyRotateFlip(Image img, bool maintainExif, RotateFlipType expectedOrientation, bool downSizeOnly)
+        public static void ApplyRotateFlip(Image img, bool maintainExif, RotateFlipType expectedOrientation, bool rotateVertPictures)
         {
-            ImageUtility.ApplyRotation(img, img, maintainExif, expectedOrientation, downSizeOnly);
+            ImageUtility.ApplyRotation(img, img, maintainExif, expectedOrientation, rotateVertPictures);
         }
 
         /// <summary>
         /// Auto rotates an image if it does not match the provided orientation constants.
         /// </summary>
-        public static void ApplyRotation(Image img, Image imgExif, bool maintainExif, RotateFlipType expectedOrientation, bool downSizeOnly)
+        public static void ApplyRotation(Image img, Image imgExif, bool maintainExif, RotateFlipType expectedOrientation, bool rotateVertPictures)
         {
             // When maintainExif is false, or there is no usable EXIF orientation, the image's
             // width and height decide instead.
@@ -687,9 +687,9 @@ namespace ImageTools2
                     img.RotateFlip(expectedOrientation);
                 }
             }
-            else if (downSizeOnly)
+            else if (rotateVertPictures)
             {
-                // Portrait or square images are turned 180 degrees when downSizeOnly is set.
+                // Portrait or square images are turned 180 degrees when rotateVertPictures is set.
                 img.RotateFlip(RotateFlipType.Rotate180FlipNone);
             }
         }
