@@ -56,10 +56,10 @@ namespace SELVEMEX
       int photoRotation;
 
       /// <summary>
-      /// Returns a shallow copy in which every position and length is multiplied by scaleFactor.
-      /// Flags, tilt angle, rotation, PhotoWidth and PhotoHeight are carried over unchanged. For
-      /// example, a factor of 0.5 moves ChinLevel 800 to 400, while PhotoHeight stays at its old
-      /// value.
+      /// Returns a shallow copy in which every position and length, PhotoWidth and PhotoHeight
+      /// included, is multiplied by scaleFactor. Flags, tilt angle and rotation are carried over
+      /// unchanged. For example, a factor of 0.5 moves ChinLevel 800 to 400 and PhotoHeight 1600
+      /// to 800.
       /// </summary>
       [MethodImpl(MethodImplOptions.NoInlining)]
       public Biometry Scale(Double scaleFactor)
@@ -92,6 +92,9 @@ namespace SELVEMEX
          // HeadTiltAngle_FrontView is not scaled, because uniform scaling does not change an
          // angle.
          dstBiometry.HeadTiltCenterPoint_FrontView = PointFUtils.ScalePoint(this.HeadTiltCenterPoint_FrontView, scaleFactor);
+
+         dstBiometry.PhotoWidth = (Int32)Math.Round(this.PhotoWidth * scaleFactor);
+         dstBiometry.PhotoHeight = (Int32)Math.Round(this.PhotoHeight * scaleFactor);
 
          return dstBiometry;
       }
