@@ -162,10 +162,11 @@ namespace IdPhotoLayouts
                     }
 
                     // Ensures the list is never empty when the executable folder holds no
-                    // templates.
+                    // templates: a blank 10x15 page is saved there and loaded.
                     if (templateFiles.Length == 0)
                     {
                         string fileName = "page_empty_" + DateTime.Now.ToString("yyyyMMddhhmmss") + ".xml";
+                        new NestingObject(ToMillimetreSize(UnitValue.Mm(102m), UnitValue.Mm(152m)), "Templates", "-", "-").SaveToFile(Path.Combine(templatesFolder, fileName));
                         NestingObject n = NestingObject.LoadFromFile(Path.Combine(templatesFolder, fileName), true);
                         n.AssociatedPaper = "-";
                         n.AssociatedPrinter = "-";
