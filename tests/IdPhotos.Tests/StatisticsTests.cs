@@ -104,6 +104,12 @@ namespace IdPhotos.Tests
                 Assert.Equal(Enumerable.Range(-6, 7).Select(d => DateTime.Today.AddDays(d)), days.Select(d => d.ArgumentDate));
                 Assert.Equal(5, days.Single(d => d.ArgumentDate == day).Amount);
                 Assert.Equal(0, days.Where(d => d.ArgumentDate != day).Sum(d => d.Amount));
+                // Grouped by week: the seven days are one week, from the period's first day.
+                Field<DevExpress.XtraEditors.ComboBoxEdit>(window, "agregationComboBoxEdit").SelectedIndex = 2;
+                DateAgrSummaryItem[] weeks = Field<System.Windows.Forms.BindingSource>(window, "printsDateAgrSummaryBindingSource").List.Cast<DateAgrSummaryItem>().ToArray();
+                Assert.Equal(new[] { DateTime.Today.AddDays(-6) }, weeks.Select(w => w.ArgumentDate));
+                Assert.Equal(5, weeks[0].Amount);
+                Field<DevExpress.XtraEditors.ComboBoxEdit>(window, "agregationComboBoxEdit").SelectedIndex = 1;
 
                 // Exports only: the burn leaves the burns grid, though the daily grouping stays.
                 var burns = Field<System.Windows.Forms.BindingSource>(window, "burnsBindingSource");

@@ -388,18 +388,20 @@ namespace IdPhotos
         }
 
         /// <summary>
-        /// Группировка по номера недели в году
+        /// Groups by tip and by the week of CreateDate, counted in seven-day steps from midnight of
+        /// FromDate; the key date is the week's first day, as the weekly zero-filling steps.
         /// </summary>
         private IdPhotos.Statistics.PrintsDateAgrSummaryItem[] getPrintsWeeklySummaryItemsForChart(IEnumerable<OrdersWithoutThumbnails> data)
         {
+            DateTime firstDay = dateFilterControl.DateFilter.FromDate.Date;
             var result = from o in data
                             where o.IsPrintsType == true
-                            group o by new { o.IDTip, o.CreateDate } into g
+                            group o by new { o.IDTip, Week = (o.CreateDate.Date - firstDay).Days / 7 } into g
                             let sum =
                             new
                             {
                                 IDTip = g.Key.IDTip,
-                                Date = g.Key.CreateDate.AddDays(System.Globalization.CultureInfo.CurrentCulture.Calendar.GetWeekOfYear(g.Key.CreateDate, System.Globalization.CalendarWeekRule.FirstDay, System.Globalization.CultureInfo.CurrentCulture.DateTimeFormat.FirstDayOfWeek) * -7),
+                                Date = firstDay.AddDays(g.Key.Week * 7),
                                 Count = g.Sum(o => o.CountHeads)
                             }
                             select new IdPhotos.Statistics.PrintsDateAgrSummaryItem
