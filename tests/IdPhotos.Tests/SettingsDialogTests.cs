@@ -189,6 +189,15 @@ namespace IdPhotos.Tests
                 Assert.Equal(chosen == 4 ? "After Backup" : "Before Backup", settings.PhotographerName);
                 Assert.NotNull(HelperClasses.PrinterProfileManager.ImportFromFile(HelperClasses.PrinterProfileManager.GetFilePath()).GetProfileFor("Backup printer", "10x15"));
             }
+            // A backup saved under a name of the user's own: its count for the progress bar is no error.
+            string renamed = Path.Combine(Path.GetTempPath(), "backup.bkp");
+            File.Copy(archive, renamed, true);
+            using (var form = new BackupOptionsForm(false))
+            {
+                Field<OpenFileDialog>(form, "openFileDialog_lngi").FileName = renamed;
+                AnsweringNo(() => Call(form, "CalculateAllFilesToRestore"), "MessageBoxForm", DialogResult.OK);
+                Assert.False(Field<bool>(form, "wasErrorDuringProcess"));
+            }
             using (held)
                 Assert.Equal("old", new StreamReader(held.CreateViewStream()).ReadToEnd().TrimEnd('\0'));
             Assert.Equal("new", File.ReadAllText(probe));
@@ -200,12 +209,12 @@ namespace IdPhotos.Tests
             settings.SettingsLoaded += loaded;
             using (var form = Open())
             {
-                // The archive asked for first is the one restored above (Mono's file dialog keeps an OK set
-                // from outside when its closing is not taken as a cancel); OK goes on without a restart.
+                // The archive asked for first is the one restored above, under the user's name (Mono's file dialog keeps
+                // an OK set from outside when its closing is not taken as a cancel); OK goes on without a restart.
                 Action chooseArchive = () =>
                 {
                     var dialog = Field<OpenFileDialog>(Application.OpenForms.OfType<BackupOptionsForm>().First(), "openFileDialog_lngi");
-                    dialog.FileName = archive;
+                    dialog.FileName = renamed;
                     typeof(FileDialog).GetField("disable_form_closed_event", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(dialog, true);
                 };
                 AnsweringNo(() => AnsweringNo(() => form.GetType().GetMethod("restoreButton_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty }),

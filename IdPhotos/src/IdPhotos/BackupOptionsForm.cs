@@ -523,11 +523,12 @@ namespace IdPhotos
 
                     // Takes the five underscore-separated parts that come before the last part of
                     // the chosen path. Example: "N_a_b_c_d_e_f.bkp" gives "a_b_c_d_e". A name with
-                    // fewer than six parts throws, and the catch below handles it.
+                    // fewer than six parts (saved under a name of the user's own) leaves it empty.
                     string[] split = openFileDialog_lngi.FileName.Split('_');
-                    restoreBKInfo = split[split.Length - 6] + "_" + split[split.Length - 5] +
-                                     "_" + split[split.Length - 4] + "_" + split[split.Length - 3] +
-                                     "_" + split[split.Length - 2];
+                    if (split.Length >= 6)
+                        restoreBKInfo = split[split.Length - 6] + "_" + split[split.Length - 5] +
+                                         "_" + split[split.Length - 4] + "_" + split[split.Length - 3] +
+                                         "_" + split[split.Length - 2];
                 }
             }
             catch (Exception ex)
@@ -783,7 +784,8 @@ namespace IdPhotos
                 colorProfCBox.Checked = colorProfCBox.Enabled = allProgramCBox.Checked = allProgramCBox.Enabled = allLayoutsCBox.Checked = allLayoutsCBox.Enabled = false; // has preceedence then IsBackup state
                 commentLabel_lngi.Text = openFileDialog_lngi.FileName;
                 commentLabel_lngi.Text = commentLabel_lngi.Text.Substring(commentLabel_lngi.Text.LastIndexOf(Path.DirectorySeparatorChar) + 1);
-                commentLabel_lngi.Text = commentLabel_lngi.Text.Remove(commentLabel_lngi.Text.IndexOf('_') - 4); // NameApp yyyy_mm_dd_hh_mm_ss.bkp remove yyyy_mm_dd_hh_mm_ss.bkp
+                if (commentLabel_lngi.Text.IndexOf('_') >= 4) // a name of the user's own is shown whole
+                    commentLabel_lngi.Text = commentLabel_lngi.Text.Remove(commentLabel_lngi.Text.IndexOf('_') - 4); // NameApp yyyy_mm_dd_hh_mm_ss.bkp remove yyyy_mm_dd_hh_mm_ss.bkp
 
                 RestoreOptions availableOptions = getRestoreOptions();
                 allProgramCBox.Enabled = allProgramCBox.Checked = availableOptions.HasFlag(RestoreOptions.ProgramSettings);
