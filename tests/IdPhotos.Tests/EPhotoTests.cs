@@ -100,7 +100,7 @@ namespace IdPhotos.Tests
             using (var bmp = ImagingTests.DrawFace())
                 bmp.Save(path, ImageFormat.Jpeg);
             string shown = null;
-            bool sendEnabled = true;
+            bool sendEnabled = true, navigationEnabled = false;
             int ticks = 0;
             var flags = BindingFlags.Instance | BindingFlags.NonPublic;
             var previous = SynchronizationContext.Current;
@@ -123,10 +123,12 @@ namespace IdPhotos.Tests
                             return;
                         // The window's send checks run when it is shown: in demo mode they block Send with their message.
                         string text = ((Control)typeof(CalteLixSendForm).GetField("validationFailedInfoLabel", flags).GetValue(sending)).Text;
-                        if (text == "" && ++ticks < 200)
+                        // With no ePhotos left they end without a message, on the transaction they open.
+                        if (text == "" && typeof(CalteLixSendForm).GetField("ePhotoId", flags).GetValue(sending) == null && ++ticks < 200)
                             return;
                         shown = text;
                         sendEnabled = ((Control)typeof(CalteLixSendForm).GetField("SendButton", flags).GetValue(sending)).Enabled;
+                        navigationEnabled = ((Control)typeof(CalteLixSendForm).GetField("navigationPanel", flags).GetValue(sending)).Enabled;
                         sending.Close();
                     };
                     timer.Start();
@@ -136,6 +138,12 @@ namespace IdPhotos.Tests
                     Assert.Equal(LngProvider.Translate(StringId.Lcs_Error_CheckDemoMode), shown);
                     Assert.False(sendEnabled);
                     Assert.False(Directory.Exists(Path.Combine(Data, "ephoto", "ephotos")));
+                    // No ePhotos left: the checks end on the account panel, whose link can be clicked again.
+                    Settings.Default.FrancePrintoutsLeft = 0;
+                    shown = null;
+                    timer.Start();
+                    typeof(PhotoChildForm).GetMethod("uploadToButton_Click", flags).Invoke(form, new object[] { null, EventArgs.Empty });
+                    Assert.True(navigationEnabled);
                 }
             }
             finally

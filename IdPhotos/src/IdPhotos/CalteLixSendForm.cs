@@ -1053,6 +1053,7 @@ namespace IdPhotos
             svProgressPanel.Visible = false;
             svDXProgressPanelForDark_lngi.Visible = false;
             svDXProgressPanelForLight_lngi.Visible = false;
+            navigationPanel.Enabled = true; // the progress panel disabled it; the account panel's link must be clickable
 
             // A failure panel shown before stays above the account panel.
             infoPanel.Visible = true;
