@@ -349,7 +349,7 @@ namespace IdPhotos
                                 + @"\IdPrintLayouts\" + currentIdSpec.Lang + @"\" + currentIdSpec.SpecName;
                             string fileName2 = removeOldAndGenerateNewName(path3, "CalteLix.xml");
                             File.Move(path3 + @"\CalteLix.xml", path3 + @"\" + fileName2);
-                            string path4 = path + @"\" + (i + 1).ToString();
+                            string path4 = path + @"\" + i.ToString();
                             string fileName3 = removeOldAndGenerateNewName(path4, "Thumbnail.xml");
                             File.Move(path4 + @"\Thumbnail.xml", path4 + @"\" + fileName3);
                             path4 = path + @"\1";
