@@ -63,6 +63,7 @@ namespace IdPhotos.Tests
                 using (var page = new NestingConfigControl())
                 {
                     page.UpdateData(null, null);
+                    page.TopDivideLineColor = Color.Red;   // the first colour draws the line (it had no image yet)
                     Accepting(() => Call(page, "lyAddNewButton_Click", page, EventArgs.Empty));
 
                     string file = Path.Combine(folder, "Nesting", "layout1.xml");

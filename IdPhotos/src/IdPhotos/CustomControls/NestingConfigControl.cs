@@ -518,9 +518,8 @@ namespace IdPhotos.CustomControls
                     topDivideLineColor = value;
                     templatesList.SetTopBackgroundColor(selectedMainText, selectedAddText, noSelectedMainText, noSelectedAddText, divideLineColor, contentPanel.BackColor, topDivideLineColor);
                     templatesList.Invalidate();
-                    // Redraws the line image at its current width and at the height of the
-                    // existing image, which must already be a Bitmap.
-                    templateConfigDivideLine.Image = ItemHelper.DrawHorizontalLine(templateConfigDivideLine.Width, this.topDivideLineColor, ((Bitmap)templateConfigDivideLine.Image).Height);
+                    // Redraws the line image at the line's current width and height.
+                    templateConfigDivideLine.Image = ItemHelper.DrawHorizontalLine(templateConfigDivideLine.Width, this.topDivideLineColor, templateConfigDivideLine.Height);
                     templateConfigDivideLine.BackColor = this.topDivideLineColor;
                 }
             }
