@@ -88,6 +88,13 @@ namespace IdPhotos.Tests
                     template.TextContentList.Add(textBox);
                     template.SaveToFile();
 
+                    // A group with a description (listed as "name - description") loads its own file, with no warning.
+                    PhotoService.loadedNestingGroups.Single(g => g.groupName == "layout1(1)").GroupDescription = "Passport";
+                    page.UpdateData("layout1(1)", null);
+                    bool warned = false;
+                    SettingsDialogTests.AnsweringNo(() => Call(page, "groupComboBox_SelectedIndexChanged", page, EventArgs.Empty), first: () => warned = true);
+                    Assert.False(warned);
+
                     // ...come back where they were when the group is chosen again,
                     Call(page, "groupComboBox_SelectedIndexChanged", page, EventArgs.Empty);
                     NestingObject reloaded = list.Items.Single();

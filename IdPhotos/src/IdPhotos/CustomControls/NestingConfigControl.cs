@@ -179,17 +179,17 @@ namespace IdPhotos.CustomControls
             if (!lockEvents)
             {                            
                 lockEvents = true;
-                string groupNameValue = groupComboBox.SelectedItem as string;
+                string groupNameValue = SelectedGroupName();
                 lockEvents = false;      
  
                 NestingObject selectedTempl = templatesList.GetSelectedTemplate;
-                // The file name comes from the combo text with spaces and hyphens turned into
+                // The file name comes from the group name with spaces and hyphens turned into
                 // underscores. "Passport - EU" becomes "groupPassport___EU.xml".
-                string path = Globals.LauncherFolder + "Nesting/"+"group"+groupComboBox.Text.Replace(" ","_").Replace("-", "_")+".xml";
+                string path = Globals.LauncherFolder + "Nesting/"+"group"+groupNameValue.Replace(" ","_").Replace("-", "_")+".xml";
                 if (Functions.FileExists(path))
                 {
                     Nest nest = new Nest(this.Printer_GeneratePreview,false, 
-                                         this.groupComboBox.Text, "","","");
+                                         groupNameValue, "","","");
                     this.panel2.Cursor = Cursors.WaitCursor;
                     nest.LoadGroup();
                     using(Graph.SuspendRender())
@@ -221,7 +221,7 @@ namespace IdPhotos.CustomControls
                             templatesList.Nest = nest;
                             if (selectedTempl != null) templatesList.SetSelectedTemplate(selectedTempl);
                         }
-                        // Matched on the exact selected item text against the group name.
+                        // Matched on the exact group name.
                         NestingGroup g = lstGroups.Find(delegate (NestingGroup k) { return k.groupName == groupNameValue; });
                         if (g == null)
                         {
@@ -242,6 +242,16 @@ namespace IdPhotos.CustomControls
                     MessageBox.Show(Globals.Translation.GetMiscText("ConfigGroupMissing") + path, Globals.Translation.GetMiscText("AnErrorOccured"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
             }
+        }
+
+        /// <summary>
+        /// The group name of the combo text, which is "name - description" for a group with a
+        /// description.
+        /// </summary>
+        private string SelectedGroupName()
+        {
+            NestingGroup described = lstGroups.Find(k => !String.IsNullOrEmpty(k.GroupDescription) && groupComboBox.Text == string.Format("{0} - {1}", k.groupName, k.GroupDescription));
+            return described != null ? described.groupName : groupComboBox.Text;
         }
 
         private void templatesList_ChangeSelection(NestingObject nobj)
