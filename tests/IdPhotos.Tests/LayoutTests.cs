@@ -139,6 +139,9 @@ namespace IdPhotos.Tests
                     NestingTemplatesList list = Field<NestingTemplatesList>(page, "templatesList");
                     Assert.Equal(new[] { "layout2" }, list.Items.Select(t => t.NestingName));
                     string file = list.Items[0].SourceFileName;
+                    NestingGroup group = PhotoService.loadedNestingGroups.Single(g => g.groupName.StartsWith("layout2"));
+                    group.GroupDescription = "Passport";   // listed as "name - description"
+                    page.UpdateData(group.groupName, null);
 
                     list.TemplatesListBox.SelectedIndex = 0;
                     Call(list, "deleteButton_Click", list, EventArgs.Empty);

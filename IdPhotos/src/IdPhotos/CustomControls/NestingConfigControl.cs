@@ -279,7 +279,7 @@ namespace IdPhotos.CustomControls
             bool exists = false;
             foreach (NestingGroup g in lstGroups)
             {
-                if (g.groupName == groupComboBox.SelectedItem.ToString())
+                if (g.groupName == SelectedGroupName())
                 {
                     if (g.printers.Count > 0)
                     {
@@ -307,8 +307,8 @@ namespace IdPhotos.CustomControls
                     // Remembers the selection so it can be restored after the list is rebuilt.
                     int itemIndex = templatesList.SelectedIndex;
                     lockEvents = true;
-                    NestingGroup g = lstGroups.Find(delegate (NestingGroup k) { return k.groupName == groupComboBox.SelectedItem as string; });
-                    Nest nest = new Nest(this.Printer_GeneratePreview,false, this.groupComboBox.Text, "", "", "");
+                    NestingGroup g = lstGroups.Find(delegate (NestingGroup k) { return k.groupName == SelectedGroupName(); });
+                    Nest nest = new Nest(this.Printer_GeneratePreview,false, SelectedGroupName(), "", "", "");
                     nest.LoadGroup();
                     // A group whose last template was deleted has no entry to mark.
                     if (nest.list.Count > 0)
