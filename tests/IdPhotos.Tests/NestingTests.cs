@@ -169,6 +169,12 @@ namespace IdPhotos.Tests
             Rectangle at150 = box.GetRealUnitRectangle(150m).ToRectangle();
             Assert.Equal(331, at150.X);
             Assert.Equal(207, at150.Width);
+
+            // A drag passing over the box leaves its image.
+            box.ImageContent = new IdImage();
+            typeof(PhotoContent).GetMethod("OnDragOver", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(box, new object[] { new System.Windows.Forms.DragEventArgs(new System.Windows.Forms.DataObject(), 0, 0, 0, System.Windows.Forms.DragDropEffects.All, System.Windows.Forms.DragDropEffects.None) });
+            Assert.NotNull(box.ImageContent);
         }
 
         [Fact]

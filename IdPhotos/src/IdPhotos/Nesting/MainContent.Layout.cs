@@ -41,7 +41,7 @@ namespace IdPhotos.Nesting
             set { this.idPhotoData = value; }
         }
 
-        /// <summary>The image shown in the box; null while a drag passes over it.</summary>
+        /// <summary>The image shown in the box; a drop on a photo box clears it.</summary>
         public IdImage ImageContent
         {
             get { return this.imageContent; }

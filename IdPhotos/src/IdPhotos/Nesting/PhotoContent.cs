@@ -182,7 +182,7 @@ namespace IdPhotos.Nesting
         /// </summary>
         protected override void OnDragDrop(DragEventArgs drgevent)
         {
-            // Dragging over or dropping on a cell drops its image content.
+            // Dropping on a cell drops its image content.
             ImageContent = null;
             Addition = false;
             Invalidate();
@@ -194,7 +194,6 @@ namespace IdPhotos.Nesting
         /// </summary>
         protected override void OnDragOver(DragEventArgs drgevent)
         {
-            ImageContent = null;
             Addition = false;
             Invalidate();
             base.OnDragOver(drgevent);
