@@ -368,6 +368,13 @@ namespace IdPhotos.Tests
                 Assert.True(canvas.CanRedo);
                 canvas.Redo();
                 Assert.True(canvas.CurrentImage.GetPixel(150, 105).R > 200);
+                // a stroke on a picture smaller than the view (painted centred) repaints where it is shown
+                canvas.Zoom = 50;
+                canvas.PaintOnce();
+                var repainted = new System.Collections.Generic.List<Rectangle>();
+                canvas.Invalidated += (s, e) => repainted.Add(e.InvalidRect);
+                canvas.Click(System.Windows.Forms.MouseButtons.Left, new Point(120, 100));
+                Assert.All(repainted, r => Assert.True(r.Contains(120, 100), r.ToString()));
                 // painting a zoomed, scrolled part leaves the picture where it is
                 canvas.Zoom = 400;
                 canvas.ScrollOffset = new Point(400, 0);

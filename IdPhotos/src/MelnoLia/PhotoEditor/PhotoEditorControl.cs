@@ -1183,8 +1183,6 @@ namespace MelnoLia.PhotoEditor
             if (changedRect.HasValue)
             {
                 Rectangle invalidRect = ToViewRect(changedRect.Value);
-                // The image offset is added here on top of ToViewRect.
-                invalidRect.Offset(imageOffset);
                 invalidRect.Inflate(2, 2);
                 InvalidateNow(invalidRect);
             }
