@@ -82,7 +82,7 @@ namespace IdPhotos.Tests
                 dir = Path.GetDirectoryName(dir);
             dir = Path.Combine(dir, "IdPhotos", "src", "IdPhotos", "Documents");
             foreach (string file in new[] { "IdSpecification.cs", "IdSpecification.Countries.cs", "IdSpecification.CountriesByRegion.cs", "IdSpecification.OtherSizesAndPolish.cs", "IdSpecification.PolishDocuments.cs",
-                "IdSpecification.PolishStudentIds.cs", "IdSpecification.PolishOldDocuments.cs", "Dok.Create.cs", "IdSpecifications.cs" })
+                "IdSpecification.PolishStudentIds.cs", "IdSpecification.PolishOldDocuments.cs", "Dok.Create.cs", "IdSpecifications.cs", "IdSpecification.Generated.cs" })
                 foreach (Match m in Regex.Matches(File.ReadAllText(Path.Combine(dir, file)), @"static (?:internal )?IdSpecification (\w+)\(\)"))
                 {
                     MethodInfo factory = typeof(IdSpecification).GetMethod(m.Groups[1].Value, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static);
@@ -90,7 +90,7 @@ namespace IdPhotos.Tests
                     if (factory.GetCustomAttribute<IdSpecMethodAttribute>() == null || Regex.IsMatch(factory.Name, "AdditionalPhoto|PassfotoOrganisation"))
                         continue;
                     IdSpecification spec = (IdSpecification)factory.Invoke(null, null);
-                    Assert.True(spec != null && spec.Size.Width.Value > 0 && spec.Size.Height.Value > 0 && spec.FaceHeightProc > 0 && spec.FaceHeightProc < 1, file + ": " + factory.Name);
+                    Assert.True(spec != null && spec.Size.Width.Value > 0 && spec.Size.Height.Value > 0 && spec.FaceHeightProc > 0 && spec.FaceHeightProc < 1 && spec.TopOffsetProc + spec.FaceHeightProc <= 1, file + ": " + factory.Name);
                 }
         }
 

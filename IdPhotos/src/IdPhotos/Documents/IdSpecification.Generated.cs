@@ -16,13 +16,11 @@ namespace IdPhotos.Documents
         [IdSpecMethod(ProgramModes.All), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static IdSpecification IdP_Create_CF_Passport_EmbassyInFrance_40x40()
         {
-            // A TopOffsetProc of 0.6 combined with a FaceHeightProc of 0.5 adds up to more than
-            // the full height (0.6 + 0.5 = 1.1). So the two fractions must not be read as parts of
-            // the height that add up to one. Keep them as they are unless the layout code that
-            // consumes them is checked.
+            // TopOffsetProc is measured from the photo top down to the crown, so the half-height
+            // face starts at 0.4 and ends a tenth above the bottom edge, as in the 45x45 format below.
             IdSpecification ret = new IdSpecification("FR_CF_PASSPORT_EMBASSY_IN_FRANCE_40x40", DocumentType.Passport, PTLang.GetText("FrenchEmbassyPassport40x40"), new UnitSize(40, 40, LengthUnit.Millimeter), 200);
             ret.FaceHeightProc = 0.5;
-            ret.TopOffsetProc = 0.6;
+            ret.TopOffsetProc = 0.4;
             ret.PrintCount = 10;
             ret.IncreasePassportPhotoSize = true;
             return ret;
