@@ -117,8 +117,36 @@ namespace IdPhotos.Tests
             Assert.Equal("IdPhotos.PhotoChildForm|IdPhotos.PhotoChildForm,IdPhotos.PrintChildForm", inOwnDomain(run => run.PhotoThroughTheTray()));
         }
 
+        [Fact]
+        public void MainWindowKeepsTheSizeTheUserDragsItTo()
+        {
+            Assert.Equal("1200x900", inOwnDomain(run => run.DragToSize(1200, 900)));
+        }
+
         public class MainWindowRun : MarshalByRefObject
         {
+            public string DragToSize(int width, int height)
+            {
+                MelnoLia.Lng.Initialize(Documents.ProgramMode.BrandName, AppDomain.CurrentDomain.BaseDirectory, new MelnoLia.LngResourceItem[0]);
+                MelnoLia.Lng.SetCurrent("en-US");
+                IdPhotos.Properties.Settings settings = IdPhotos.Properties.Settings.Default;
+                int oldWidth = settings.opWindowSizeX, oldHeight = settings.opWindowSizeY;
+                using (MainForm form = new MainForm(new string[0], CustomLookForm.FormStyles.Default))
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    // a drag on the window's edge: ResizeBegin, the new size, ResizeEnd
+                    typeof(Form).GetMethod("OnResizeBegin", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { EventArgs.Empty });
+                    form.Size = new System.Drawing.Size(width, height);
+                    typeof(Form).GetMethod("OnResizeEnd", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { EventArgs.Empty });
+                    string saved = settings.opWindowSizeX + "x" + settings.opWindowSizeY;
+                    settings.opWindowSizeX = oldWidth;
+                    settings.opWindowSizeY = oldHeight;
+                    settings.Save();
+                    return saved;
+                }
+            }
+
             public string PhotoThroughTheTray()
             {
                 MelnoLia.Lng.Initialize(Documents.ProgramMode.BrandName, AppDomain.CurrentDomain.BaseDirectory, new MelnoLia.LngResourceItem[0]);

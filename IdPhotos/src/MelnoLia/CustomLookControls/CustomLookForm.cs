@@ -807,6 +807,8 @@ namespace MelnoLia.CustomLookControls
                     restoreControl.Visible = false;
             }
 
+            // The base lays out the docked and anchored children and raises Resize.
+            base.OnResize(e);
         }
 
 
