@@ -287,8 +287,9 @@ namespace IdPhotos.Tests
             {
                 while (!done)
                 {
+                    // A window under an open file dialog is answered once that dialog is closed.
                     foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == window).ToList())
-                        box.BeginInvoke(new Action(() => { first?.Invoke(); box.DialogResult = answer; }));
+                        box.BeginInvoke(new Action(() => { if (window != "DialogForm" && Application.OpenForms.Cast<Form>().Any(f => f.GetType().Name == "DialogForm")) return; first?.Invoke(); box.DialogResult = answer; }));
                     System.Threading.Thread.Sleep(200);
                 }
             });
