@@ -163,6 +163,10 @@ namespace IdPhotos.Tests
                     Assert.InRange(c.G, 0, 10);
                     Assert.InRange(c.B, 0, 10);
                 }
+                // a correction given the transform converts its result too (contrast 1 keeps pure red)
+                using (var corrections = new BitmapCorrections { Contrast = 1 })
+                    corrections.Apply(bmp, false, transform);
+                Assert.InRange(bmp.GetPixel(0, 0).R, 210, 228);
             }
         }
 

@@ -833,6 +833,10 @@ namespace MelnoLia.Imaging
                             }
                         });
                     }
+
+                    // the corrected pixels are then converted by the colour transform, if one is given
+                    if (icmTransform != null)
+                        icmTransform.TranslateBitmapBits(td.data);
                 }
                 finally
                 {
