@@ -189,6 +189,15 @@ namespace IdPhotos.Tests
             var grey = System.Drawing.Color.FromArgb(100, 100, 100);
             Assert.True(Corrected(grey, c => c.Exposure = 50).R > 120);
             Assert.True(Corrected(grey, c => c.Exposure = -50).R < 85);
+            // with sharpening against the cached mask as well (a flat grey has nothing to sharpen)
+            using (var bmp = new Bitmap(4, 4, PixelFormat.Format32bppArgb))
+            using (var corrections = new BitmapCorrections { Exposure = 50, Sharpness = 10 })
+            {
+                using (var g = Graphics.FromImage(bmp))
+                    g.Clear(grey);
+                corrections.Apply(bmp, true);
+                Assert.True(bmp.GetPixel(1, 1).R > 120, bmp.GetPixel(1, 1).ToString());
+            }
             var red = Corrected(System.Drawing.Color.FromArgb(200, 60, 40), c => c.BWMode = 1);
             Assert.Equal(red.R, red.G);
             Assert.Equal(red.G, red.B);

@@ -766,6 +766,13 @@ namespace MelnoLia.Imaging
                                             // written.
                                             dataPointer[3] = 255;
                                             opSharpnessClassic(ref dataPointer[2], ref dataPointer[1], ref dataPointer[0], unsharpLinePointer[2], unsharpLinePointer[1], unsharpLinePointer[0]);
+                                            // exposure, colour and contrast as in the plain loop
+                                            RGB rgb = new RGB(dataPointer[2], dataPointer[1], dataPointer[0]);
+                                            td.bc.opGamma(ref rgb);
+                                            td.bc.opTone(ref rgb);
+                                            dataPointer[2] = rgb.Red;
+                                            dataPointer[1] = rgb.Green;
+                                            dataPointer[0] = rgb.Blue;
                                             if (td.bc.gray128 != null)
                                             {
                                                 opGrayClassic(ref dataPointer[2], ref dataPointer[1], ref dataPointer[0], td.bc.gray128);
