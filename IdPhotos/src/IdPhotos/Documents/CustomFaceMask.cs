@@ -89,9 +89,8 @@ namespace IdPhotos.Documents
                 // The scaled bitmap is square, sized top-to-bottom anchor span inclusive; anchors
                 // 10 and 109 give 100 by 100.
                 Bitmap scaledMask = ImageHelper.Scale(this.Mask, maskBottomLinePos - maskTopLinePos + 1, maskBottomLinePos - maskTopLinePos + 1);
-                // Centres the scaled bitmap horizontally on the centre line; the converted
-                // HorzCenterAnchor is not used for this.
-                int xPos = xCenterLinePos - scaledMask.Width / 2;
+                // Shifts left so the horizontal centre anchor lands on the centre line.
+                int xPos = xCenterLinePos - horzCenterLinePos;
                 // Shifts up so the top anchor lands on the top guide line.
                 int yPos = yTopLinePos - maskTopLinePos;
 
