@@ -378,7 +378,7 @@ namespace nHIxWtpfcdgbCG0oSdE
                 int x = layout.Location.X - rectangle.Left;
                 int num2 = num - rectangle.Top;
                 int num3 = layout.BaselineY - rectangle.Top;
-                DrawBaseline(graphics, (int)((double)num2 * a));
+                DrawBaseline(graphics, (int)((double)num3 * a));
                 document.Marker.Draw(graphics, (int)((double)x * a), (int)((double)num2 * a), (int)((double)num3 * a), document.ReferenceHeight);
             }
             Bitmap result = bitmap;
