@@ -141,6 +141,25 @@ namespace IdPhotos.Tests
                 Call(filter, "applyButton_Click", null, EventArgs.Empty);
                 Assert.Equal(DateFilterType.PeriodLast30Days, filter.DateFilter.FilterType);
             }
+
+            // Demo data set in the settings (prints shown): the window opens on generated orders, not the stored ones.
+            Settings.StatisticsGerenateDemoData = true;
+            try
+            {
+                using (var window = new StatisticsChildForm())
+                {
+                    window.LanguageChanged();
+                    Field<DevExpress.XtraEditors.CheckEdit>(window, "printsCheckEdit").Checked = true;
+                    window.Initialize();
+                    var shown = Field<System.Windows.Forms.BindingSource>(window, "ordersWithoutThumbnailBindingSource").List.Cast<OrdersWithoutThumbnails>().ToArray();
+                    Assert.NotEmpty(shown);
+                    Assert.All(shown, o => Assert.StartsWith("Demo ", o.CustomerName));
+                }
+            }
+            finally
+            {
+                Settings.StatisticsGerenateDemoData = false;
+            }
         }
 
         [Fact]

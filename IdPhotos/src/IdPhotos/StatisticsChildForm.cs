@@ -609,6 +609,10 @@ namespace IdPhotos
                 DefDateFilterType = Settings.DefaultStatisticDateFilterType;
             }
 
+            // useDemoData is read before SelectFilter, so the load that the initial selection
+            // triggers already takes the demo orders when they are set.
+            useDemoData = Settings.StatisticsGerenateDemoData;
+
             // The handler is attached before SelectFilter so the initial selection already loads
             // data.
             dateFilterControl.SelectedDateIndexChanged += dateFilterControl_DateFilterChanged;
@@ -619,9 +623,6 @@ namespace IdPhotos
             BurnSpliterPosition = Settings.BurnSpliterPposition;
             EmailSpliterPosition = Settings.EmailSpliterPposition;
             GraphSplitterPosition = Settings.GraphSpliterPposition;
-            // useDemoData is read after SelectFilter has run. Any load that filter selection
-            // triggers therefore happens before this flag is set.
-            useDemoData = Settings.StatisticsGerenateDemoData;
 
             // SelectedPageChanged is subscribed here and removed in FormClosing, so it is only
             // active between Initialize and closing.
