@@ -142,6 +142,10 @@ namespace IdPhotos.Tests
             NestingObject loaded = NestingObject.LoadFromFile(file, false);
 
             Assert.Equal(file, loaded.SourceFileName);
+            // Kept as a layout file alone in its folder (no xml beside it), the page knows its file too.
+            string layout = TempFile("template" + EnviromentValues.NestingExtension);
+            saved.SaveToFile(layout);
+            Assert.Equal(layout, NestingObject.LoadFromFile(layout, false).SourceFileName);
             Assert.Equal(7, loaded.PosWeight);
             Assert.Equal(102m, loaded.MySize.Width.ConvertTo(Unit.Mm).Value);
             Assert.Equal(152m, loaded.MySize.Height.ConvertTo(Unit.Mm).Value);

@@ -775,6 +775,8 @@ namespace IdPhotos.Nesting
                 tmp = (NestingObject)obj;
 
                 result = tmp;
+                // SourceFileName is the file the page was loaded from.
+                result.sourceFileName = fileName;
 
                 foreach (PhotoContent pc in result.PhotoContentList)
                 {
@@ -878,9 +880,6 @@ namespace IdPhotos.Nesting
                                 {
                                     qc.Initialize(tmp.CurrentDPI);
                                 }
-
-                                // SourceFileName is set once a page file of the folder loads.
-                                result.sourceFileName = fileName;
                             }
                         }
 
