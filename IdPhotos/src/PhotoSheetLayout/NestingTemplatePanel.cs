@@ -370,13 +370,13 @@ namespace PhotoSheetLayout
 
                 // A template passes only if it matches the group filter and the availability rule.
                 // With no filter, only templates with a copy count above zero show; the first
-                // configured group name shows every template. With IncludeUncertified set, a
-                // template must also report IsAvailable to be shown; with it cleared, availability
-                // is not checked.
+                // configured group name shows every template. With IncludeUncertified set,
+                // availability is not checked; with it cleared, a template must also report
+                // IsAvailable to be shown.
                 vis &= ((groupFilter == null && item.GetCount() > 0) ||
                         groupFilter == currentGroupName ||
                         item.GetNestingObject().GroupName == groupFilter) &&
-                       (item.IsAvailable() || !includeUncertified);
+                       (item.IsAvailable() || includeUncertified);
 
                 item.Visible = vis;
                 if (item.GetCount() > 0)
