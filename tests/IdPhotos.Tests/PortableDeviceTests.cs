@@ -132,6 +132,28 @@ namespace IdPhotos.Tests
             thread.Start();
             Assert.True(thread.Join(30000));
             Assert.NotNull(shown);
+
+            // Cancel pressed while the first file is copied: the rest is not copied and the device is let go.
+            device = Connect();
+            files = FilesOf(device.FillContents()).ToList();
+            thread = new Thread(() =>
+            {
+                using (var form = PortableFilesImportForm.Create(device, files, target))
+                {
+                    form.PortableFiles = new List<string>();
+                    var cancel = (System.Windows.Forms.Button)typeof(PortableFilesImportForm).GetField("cancelButton", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+                    device.OnFileTransferFinished += (file, success) => form.Invoke(new Action(() => cancel.PerformClick()));
+                    form.ShowDialog();
+                }
+            });
+            thread.IsBackground = true;
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            Assert.True(thread.Join(30000));
+            for (int i = 0; i < 50 && device.IsConnected; i++)
+                Thread.Sleep(100);
+            Assert.False(device.IsConnected);
+            Assert.Equal(new[] { "IMG_0001.JPG" }, Directory.GetFiles(target).Select(Path.GetFileName));
         }
 
         [Fact]

@@ -116,6 +116,9 @@ namespace IdPhotos
             {
                 try
                 {
+                    // After Cancel the form is closed: the rest of the file being copied is not shown.
+                    if (cancelImport)
+                        return;
                     // Device events arrive off the UI thread, so the progress bar is updated
                     // through Invoke.
                     this.Invoke(new MethodInvoker(delegate()
@@ -178,6 +181,8 @@ namespace IdPhotos
             }
 
             device.DownloadFiles(toExport.ToArray(), destinationPath);
+            // A cancelled download ends before its last file's progress disconnects the device.
+            device.Disconnect();
         }
 
         private void setUIColors() {
@@ -192,11 +197,12 @@ namespace IdPhotos
         private void cancelButton_Click(object sender, EventArgs e)
         {
             cancelImport = true;
+            device.CancelDownload = true;
             Close();
         }
 
         /// <summary>
-        /// Set only by the cancel button; nothing shown here reads it.
+        /// Set only by the cancel button; the progress handler then leaves the closed form alone.
         /// </summary>
         private bool cancelImport { set; get; }
         public List<string> PortableFiles { set; get; }
