@@ -64,6 +64,11 @@ namespace IdPhotos.Tests
             res.SaveToFile(Path.Combine(dir, "Resources_fr-FR.lng"));
             Assert.Equal("fr-FR", LngResource.LoadFromFile(Path.Combine(dir, "Resources_fr-FR.lng")).CultureCode);
             Assert.False(res.IsNew());
+
+            LngResource english = LngResource.LoadFromFile(englishFile);
+            LngResourceItem[] extra = { new LngResourceItem("IdPhotos", "Extra", "Extra") };
+            Assert.Equal(english.Count + 1, LngResource.CreateNew(english, extra).Count);
+            Assert.Equal(LngResource.LoadFromFile(englishFile).Count, english.Count);
             Lng.Initialize("IdPhotos", AppDomain.CurrentDomain.BaseDirectory, new LngResourceItem[0]);
             Lng.SetCurrent("en-US");
             Directory.Delete(dir, true);

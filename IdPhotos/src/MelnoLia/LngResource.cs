@@ -222,22 +222,23 @@ namespace MelnoLia
         }
 
         /// <summary>
-        /// Adds the extra items into the reference list itself, so they stay there after this call
-        /// and a second call adds them again.
+        /// Adds the extra items to a copy of the reference list, so the reference itself is left
+        /// as it was.
         /// </summary>
         public static LngResource CreateNew(LngResource referenceEnglish, LngResourceItem[] additionalItems)
         {
             LngResource lngResource = new LngResource();
             lngResource.isReferenceEnglish = false;
+            List<LngResourceItem> referenceItems = new List<LngResourceItem>(referenceEnglish.Items);
 
             // insert additional items
             if (additionalItems != null)
             {
                 for (int i = additionalItems.Length - 1; i >= 0; i--)
-                    referenceEnglish.Items.Insert(0, additionalItems[i]);
+                    referenceItems.Insert(0, additionalItems[i]);
             }
 
-            foreach (LngResourceItem item in referenceEnglish.Items)
+            foreach (LngResourceItem item in referenceItems)
             {
                 // Copies only name, English text and hash; no translated value is set, and each
                 // item is marked New.
