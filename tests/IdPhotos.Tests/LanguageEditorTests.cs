@@ -68,6 +68,7 @@ namespace IdPhotos.Tests
             LngResource english = LngResource.LoadFromFile(englishFile);
             LngResourceItem[] extra = { new LngResourceItem("IdPhotos", "Extra", "Extra") };
             Assert.Equal(english.Count + 1, LngResource.CreateNew(english, extra).Count);
+            Assert.Equal("", LngResource.CreateNew(english, extra).CultureCode);
             Assert.Equal(LngResource.LoadFromFile(englishFile).Count, english.Count);
             Lng.Initialize("IdPhotos", AppDomain.CurrentDomain.BaseDirectory, new LngResourceItem[0]);
             Lng.SetCurrent("en-US");

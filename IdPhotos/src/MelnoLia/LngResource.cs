@@ -223,11 +223,12 @@ namespace MelnoLia
 
         /// <summary>
         /// Adds the extra items to a copy of the reference list, so the reference itself is left
-        /// as it was.
+        /// as it was. The culture is invariant until the language is saved to its file.
         /// </summary>
         public static LngResource CreateNew(LngResource referenceEnglish, LngResourceItem[] additionalItems)
         {
             LngResource lngResource = new LngResource();
+            lngResource.culture = CultureInfo.InvariantCulture;
             lngResource.isReferenceEnglish = false;
             List<LngResourceItem> referenceItems = new List<LngResourceItem>(referenceEnglish.Items);
 
