@@ -12,7 +12,7 @@ namespace MelnoLia.SDKPrinters
         /// </summary>
         Unknown = 0,
         Other = 1,
-        Error = 2,
+        NoError = 2,
         LowPaper = 3,        
         NoPaper = 4,
         LowToner = 5,
