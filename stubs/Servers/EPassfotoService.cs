@@ -34,7 +34,6 @@ namespace Servers
         {
             host.Map("POST", "/api/session", Open);
             host.Map("PATCH", "/api/session", Update);
-            host.Map("POST", "/api/session/login", Login);
             host.Map("GET", "/api/session/", r => PerSession(r));
             host.Map("PATCH", "/api/session/", r => PerSession(r));
             host.Map("POST", "/api/session/", r => PerSession(r));
@@ -107,24 +106,6 @@ namespace Servers
             return n == 0 ? Fail(Error.SessionNotFound, "No open session.", 404) : HttpResult.Json(new { });
         }
 
-        /// <summary>POST api/session/login: the account's open sessions become authorized.</summary>
-        private HttpResult Login(HttpRequestData req)
-        {
-            string account = Account(req);
-            if (account == null) return Fail(Error.Unauthorized, "Login refused for this account.", 401);
-            int n = 0;
-            lock (sync)
-                foreach (var id in SessionsOf(account).ToList())
-                {
-                    var s = Load(id);
-                    if ((string)s["State"] != "open") continue;
-                    s["LoggedIn"] = true;
-                    Save(id, s);
-                    n++;
-                }
-            return n == 0 ? Fail(Error.SessionNotFound, "No open session to log in.", 404) : HttpResult.Json(new { });
-        }
-
         private HttpResult PerSession(HttpRequestData req)
         {
             string account = Account(req);
@@ -148,6 +129,11 @@ namespace Servers
                         Save(id, s);
                         bool ok = (bool)s["LoggedIn"];
                         return HttpResult.Json(new { IsAuthorizedToEPass = ok, Status = ok ? 0 : 1 });
+                    case "POST login":
+                        // the session becomes authorized
+                        s["LoggedIn"] = true;
+                        Save(id, s);
+                        return HttpResult.Json(new { });
                     case "PATCH close":
                         s["State"] = "closed";
                         Save(id, s);

@@ -191,6 +191,12 @@ namespace IdPhotos.Tests
             Assert.Equal("Unknown account.", refused.InnerException.Message);
             var session = GermanEPassfoto.EPassSession.OpenSession().Result;
             Assert.False(GermanEPassfoto.EPassSession.ForceRefreshAuthorizationStatus().Result);
+            // a login authorizes the session it names, not the account's other open session
+            var client = new GermanEPassfoto.EPassSessionClient();
+            var other = client.OpenSessionAsync(new GermanEPassfoto.EPassSessionOpenRequest()).Result;
+            client.LoginSessionAsync(other.SessionId).Wait();
+            Assert.True(client.KeepAliveAsync(other.SessionId).Result.IsAuthorizedToEPass);
+            Assert.False(GermanEPassfoto.EPassSession.ForceRefreshAuthorizationStatus().Result);
 
             string photo = Path.Combine(OnlineStandIns.Data, "ep-face.jpg");
             using (var bmp = ImagingTests.DrawFace(true))

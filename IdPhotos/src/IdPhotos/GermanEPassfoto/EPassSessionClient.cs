@@ -83,7 +83,7 @@ namespace IdPhotos.GermanEPassfoto {
 		}
 
 		public async Task LoginSessionAsync(Guid sessionId) {
-			var request = new RestRequest($"{EPassfotoUrl}/login")
+			var request = new RestRequest($"{EPassfotoUrl}/{sessionId}/login")
 				.AddHeader("X-AccountId", EPassfotoPublicKey);
 
 			var response = await client.ExecutePostAsync(request);
