@@ -348,7 +348,7 @@ namespace IdPhotos
                             string path3 = Package.IDPhotoFile.BaseFolder + @"\" + Package.IDPhotoFile.Configuration_FolderName
                                 + @"\IdPrintLayouts\" + currentIdSpec.Lang + @"\" + currentIdSpec.SpecName;
                             string fileName2 = removeOldAndGenerateNewName(path3, "CalteLix.xml");
-                            File.Move(path3 + @"\CalteLix.xml", path3 + @"\" + fileName2);
+                            File.Copy(path3 + @"\CalteLix.xml", path3 + @"\" + fileName2);
                             string path4 = path + @"\" + i.ToString();
                             string fileName3 = removeOldAndGenerateNewName(path4, "Thumbnail.xml");
                             File.Move(path4 + @"\Thumbnail.xml", path4 + @"\" + fileName3);
