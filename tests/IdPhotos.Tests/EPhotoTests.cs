@@ -102,6 +102,7 @@ namespace IdPhotos.Tests
             string shown = null;
             bool sendEnabled = true, navigationEnabled = false;
             int ticks = 0;
+            string kept = null;
             var flags = BindingFlags.Instance | BindingFlags.NonPublic;
             var previous = SynchronizationContext.Current;
             var posted = new System.Collections.Concurrent.ConcurrentQueue<Action>();
@@ -129,6 +130,39 @@ namespace IdPhotos.Tests
                         shown = text;
                         sendEnabled = ((Control)typeof(CalteLixSendForm).GetField("SendButton", flags).GetValue(sending)).Enabled;
                         navigationEnabled = ((Control)typeof(CalteLixSendForm).GetField("navigationPanel", flags).GetValue(sending)).Enabled;
+                        if (kept == null && Settings.Default.FrancePrintoutsLeft == 0)
+                        {
+                            // a layout set as default stays the configuration's, the first time and with ten backups
+                            if (Lng.CurrentResource == null)
+                            {
+                                Lng.Initialize("IdPhotos", AppDomain.CurrentDomain.BaseDirectory, new LngResourceItem[0]);
+                                Lng.SetCurrent("en-US"); // the format's language names the folders, as in the program
+                            }
+                            var spec = (IdSpecification)typeof(CalteLixSendForm).GetField("currentIdSpec", flags).GetValue(sending);
+                            string config = Path.Combine(IDPhotoFile.BaseFolder, "Configuration", "IdPrintLayouts", spec.Lang, spec.SpecName);
+                            string albums = Path.Combine(IDPhotoFile.BaseFolder, "Albums", "CalteLix", spec.Lang, spec.SpecName, "Thumbnail");
+                            var setAsDefault = typeof(CalteLixSendForm).GetMethod("pagesViewer_OnSetAsDefaultForFormat", flags);
+                            Directory.CreateDirectory(Path.Combine(config, "CalteLix"));
+                            File.WriteAllText(Path.Combine(config, "CalteLix.xml"), "<layouts/>");
+                            try
+                            {
+                                File.WriteAllText(Path.Combine(config, "CalteLix", "Thumbnail.xml"), "first");
+                                setAsDefault.Invoke(sending, new object[] { false });
+                                for (int i = 2; i <= 10; i++)
+                                    foreach (string name in new[] { "Thumbnail.xml", "IDPhoto.xml", "PrintSettings.xml" })
+                                        File.WriteAllText(Path.Combine(Directory.CreateDirectory(Path.Combine(albums, i.ToString())).FullName, name), "old");
+                                File.WriteAllText(Path.Combine(config, "CalteLix", "Thumbnail.xml"), "second");
+                                Thread.Sleep(1000); // the configuration's dated copy is named to the second
+                                setAsDefault.Invoke(sending, new object[] { false });
+                                kept = File.ReadAllText(Path.Combine(config, "CalteLix", "Thumbnail.xml"));
+                            }
+                            catch (TargetInvocationException ex)
+                            {
+                                kept = ex.InnerException.Message;
+                            }
+                            Directory.Delete(config, true);
+                            Directory.Delete(albums, true);
+                        }
                         sending.Close();
                     };
                     timer.Start();
@@ -144,6 +178,7 @@ namespace IdPhotos.Tests
                     timer.Start();
                     typeof(PhotoChildForm).GetMethod("uploadToButton_Click", flags).Invoke(form, new object[] { null, EventArgs.Empty });
                     Assert.True(navigationEnabled);
+                    Assert.Equal("second", kept);
                 }
             }
             finally

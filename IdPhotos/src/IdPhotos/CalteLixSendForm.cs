@@ -369,7 +369,7 @@ namespace IdPhotos
                 // File.Copy throws if the target exists, so folder 1 must have been shifted to 2
                 // by the loop above.
                 File.Copy(fileName, path + @"\1\Thumbnail.xml");
-                string sourceFileName = path + @"\2\Thumbnail.xml";
+                string sourceFileName = path + @"\1\Thumbnail.xml";
                 FileSystemSafeAccess.CopyFile(sourceFileName, fileName);
                 File.Copy(Package.IDPhotoFile.BaseFolder + @"\Configuration\IdPrintLayouts\" + currentIdSpec.Lang + @"\" + currentIdSpec.SpecName + @"\CalteLix.xml",
                     Package.IDPhotoFile.BaseFolder + @"\Configuration\IdPrintLayouts\" + currentIdSpec.Lang + @"\" + currentIdSpec.SpecName + @"\CalteLix_" + DateTime.UtcNow.ToString("yyyyMMdd_HHmmss") + ".xml");
