@@ -23,6 +23,17 @@ namespace IdPhotos.Tests
             {
                 AppDomain.Unload(domain);
             }
+
+            // A panel's label paints its text once, centred in its height (Label's own paint drew it again at the top).
+            using (var label = new MelnoLia.Controls.TextLabel { Size = new System.Drawing.Size(200, 60), Text = "Hello World", ForeColor = System.Drawing.Color.Black })
+            using (var bmp = new System.Drawing.Bitmap(200, 60))
+            using (var g = System.Drawing.Graphics.FromImage(bmp))
+            {
+                g.Clear(System.Drawing.Color.White);
+                typeof(Control).GetMethod("OnPaint", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(label, new object[] { new PaintEventArgs(g, label.ClientRectangle) });
+                Func<int, int, bool> inked = (top, bottom) => Enumerable.Range(top, bottom - top).Any(y => Enumerable.Range(0, 200).Any(x => bmp.GetPixel(x, y).R < 128));
+                Assert.Equal("False True", inked(0, 15) + " " + inked(15, 45));
+            }
         }
 
         public class PanelRun : MarshalByRefObject

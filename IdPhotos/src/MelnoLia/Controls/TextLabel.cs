@@ -77,8 +77,8 @@ namespace MelnoLia.Controls
 
             this.DrawContent(gr, drawableArea, this.scaleFactor);
 
-            // Called last so that Paint subscribers draw over the custom text.
-            base.OnPaint(e);
+            // Label's own paint is not called: it would draw the text a second time, placed by
+            // TextAlign instead of DrawContent's layout (so Paint subscribers are not raised).
         }
         private TextFormatFlags getTextFormatFlags()
         {
