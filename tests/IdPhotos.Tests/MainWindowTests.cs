@@ -71,6 +71,15 @@ namespace IdPhotos.Tests
                     Assert.True(((System.Drawing.Rectangle)link.GetValue(strip)).Right <= ((System.Drawing.Rectangle)close.GetValue(strip)).Left);
                 }
             }
+
+            // A caption button's CheckedChanged handler reads the new state.
+            using (var button = new SimpleCustomLookButton { ButtonMode = SimpleCustomLookButton.ButtonModes.CheckBox })
+            {
+                bool seen = false;
+                button.CheckedChanged += (s, e) => seen = button.Checked;
+                button.Checked = true;
+                Assert.True(seen);
+            }
         }
 
         /// <summary>

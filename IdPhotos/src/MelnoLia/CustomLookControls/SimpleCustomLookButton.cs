@@ -336,12 +336,13 @@ public class SimpleCustomLookButton : Button
 		get => _checked;
 		set
 		{
-			// CheckedChanged fires before the new value is stored, so a handler reading Checked
-			// still sees the old state.
-			if (_checked != value)
+			// The new value is stored before CheckedChanged fires, so a handler reading Checked
+			// sees the new state.
+			bool changed = _checked != value;
+			_checked = value;
+			if (changed)
 				checkedChangedHandler?.Invoke(this, new EventArgs());
 
-			_checked = value;
 			Refresh();
 		}
 	}
