@@ -381,7 +381,10 @@ namespace MelnoLia.CustomLookControls
         [System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
         protected virtual void UpdateCustomLook()
         {
-            FormBorderStyle = FormBorderStyle.None;
+            // Set only when it differs: each set raises StyleChanged, which for the custom look
+            // calls this method again.
+            if (FormBorderStyle != FormBorderStyle.None)
+                FormBorderStyle = FormBorderStyle.None;
 
             // When a decoration image is set outside the designer, decoration, caption control and
             // all corner images are cleared and the top fill becomes FixedSizeImage; the property
@@ -405,7 +408,8 @@ namespace MelnoLia.CustomLookControls
 
             int minHeight = (imageTopLeft != null ? imageTopLeft.Height : 0) + (imageBottomLeft != null ? imageBottomLeft.Height : 0);
 
-            base.FormBorderStyle = FormBorderStyle.None;
+            if (base.FormBorderStyle != FormBorderStyle.None)
+                base.FormBorderStyle = FormBorderStyle.None;
 
             if (FitHorizontal)
             {
