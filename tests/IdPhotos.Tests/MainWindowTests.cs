@@ -80,6 +80,16 @@ namespace IdPhotos.Tests
                 button.Checked = true;
                 Assert.True(seen);
             }
+
+            // A custom-look window (double buffered) paints its background into the paint's graphics.
+            using (var form = new CustomLookForm(CustomLookForm.FormStyles.CustomLook) { Size = new System.Drawing.Size(300, 200) })
+            using (var bmp = new System.Drawing.Bitmap(300, 200))
+            using (var g = System.Drawing.Graphics.FromImage(bmp))
+            {
+                g.Clear(System.Drawing.Color.White);
+                typeof(Control).GetMethod("OnPaint", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { new PaintEventArgs(g, form.ClientRectangle) });
+                Assert.Equal(((System.Drawing.Bitmap)IDPhotos.New_MDIForm.BackImage).GetPixel(0, 0), bmp.GetPixel(150, 100));
+            }
         }
 
         /// <summary>

@@ -896,19 +896,12 @@ namespace MelnoLia.CustomLookControls
                 // Copy the image onto the Bitmap
                 graphics.DrawImageUnscaled(cachedWindowBitmap, 0, 0);
             }
-            // Draws through CreateGraphics instead of e.Graphics, so the paint clip region is not
-            // used and the whole window is drawn each time.
-            using (Graphics g = this.CreateGraphics())
-            {
-                // Draw on the form the new Bitmap image
-                g.DrawImageUnscaled(windowImage, 0, 0);
+            // Draw on the form the new Bitmap image, through the paint's own graphics: with double
+            // buffering that is the buffer shown afterwards.
+            e.Graphics.DrawImageUnscaled(windowImage, 0, 0);
 
-                // Dispose of the window image as no longer needed and create overhead
-                windowImage.Dispose();
-                // g is already disposed by the using block; calling Dispose twice on Graphics is
-                // allowed.
-                g.Dispose();
-            }
+            // Dispose of the window image as no longer needed and create overhead
+            windowImage.Dispose();
         }
 
         /// <summary>
