@@ -135,6 +135,13 @@ namespace IdPhotos.Tests
                 // the marks: the first photo's crop passed the checks, the third has no face
                 Assert.True(items[0].PhotoFile.FormatInfo.State.IsCorrect());
                 Assert.False(items[2].PhotoFile.FormatInfo.State.IsCorrect());
+
+                // a click on the check strip at a thumbnail's left edge checks it and tells the strip
+                bool told = false;
+                strip.CheckedItemsChanged += (s, e) => told = true;
+                Cursor.Position = strip.PointToScreen(new Point(items[1].Left + 2, items[1].Top + 2));
+                Mouse(items[1], "OnMouseDown", MouseButtons.Left, 2, 2);
+                Assert.Equal("True True", items[1].IsChecked + " " + told);
             }
         }
 

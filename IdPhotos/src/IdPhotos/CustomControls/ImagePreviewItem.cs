@@ -24,6 +24,7 @@ namespace IdPhotos.CustomControls
         Rectangle selectionRect;        
 
         bool isFocused;
+        bool isChecked;
         bool drawFocusFrame = true;
 
         public ImagePreviewItem(ImagesPreview parentPreview, PhotoFile photoFile)
@@ -59,7 +60,20 @@ namespace IdPhotos.CustomControls
         }
 
         [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-        public bool IsChecked { get; set; }
+        public bool IsChecked
+        {
+            get { return isChecked; }
+            set
+            {
+                // A change repaints the marker and tells the panel.
+                if (isChecked != value)
+                {
+                    isChecked = value;
+                    Invalidate();
+                    if (CheckedChanged != null) CheckedChanged(this, new EventArgs());
+                }
+            }
+        }
 
         [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
         public bool IsSelected { get; set; }
