@@ -249,6 +249,7 @@ namespace IdPhotos.Tests
             Assert.Equal((int)(65000 / (8 * 25.4)), cx2.CurrentMedia.RemainsCount); // one 65 m roll of 8-inch prints
             Assert.Equal(PrinterBrand.Citizen, cx2.PrinterBrand);
             Assert.Equal("CX2", cx2.PrinterModelText);
+            Assert.Equal(PrinterBrand.DNP, new MelnoLia.SDKPrinters.DNP.DnpDPQW410Printer().PrinterBrand); // the CZ01 handling under the DP-QW410 driver
         }
 
         [Fact]

@@ -13,8 +13,8 @@ namespace MelnoLia.SDKPrinters.DNP
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				// Null signals this printer uses no driver of its own.
-				return null;
+				// The registry's DP-QW410 entry: brand, model and connections are read through it.
+				return PrinterDrivers.DNP_DPQW410;
 			}
 		}
 	}
