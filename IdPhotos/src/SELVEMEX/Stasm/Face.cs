@@ -46,9 +46,9 @@ namespace SELVEMEX.Stasm
         private void setBodyX()
         {
             List<PointF> pointsList = ConvertPointsToFloats(StasmFaceDetectResult._points);
-            if (Profile == FaceProfile.HalfLeft || Profile == FaceProfile.HalfRight)
+            if (Profile == FaceProfile.Left || Profile == FaceProfile.Right)
             {
-                // For half profiles the four image corners join the point list. They use Width-1
+                // For left and right profiles the four image corners join the point list. They use Width-1
                 // and Height-1, the last valid pixel indices.
                 pointsList.Add(new PointF(0, 0));
                 pointsList.Add(new PointF(0, _imageSize.Height - 1));
