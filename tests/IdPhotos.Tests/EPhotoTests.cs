@@ -103,6 +103,7 @@ namespace IdPhotos.Tests
             bool sendEnabled = true, navigationEnabled = false;
             int ticks = 0;
             string kept = null;
+            bool stayed = false;
             var flags = BindingFlags.Instance | BindingFlags.NonPublic;
             var previous = SynchronizationContext.Current;
             var posted = new System.Collections.Concurrent.ConcurrentQueue<Action>();
@@ -162,6 +163,10 @@ namespace IdPhotos.Tests
                             }
                             Directory.Delete(config, true);
                             Directory.Delete(albums, true);
+                            // a send the service refuses (station not paired) leaves the window open
+                            Settings.Default.ePhoto_v2_StationCode = "999";
+                            SettingsDialogTests.AnsweringNo(() => typeof(CalteLixSendForm).GetMethod("onSendClick", flags).Invoke(sending, new object[] { null, EventArgs.Empty }), answer: DialogResult.OK);
+                            stayed = sending.Visible;
                         }
                         sending.Close();
                     };
@@ -179,6 +184,7 @@ namespace IdPhotos.Tests
                     typeof(PhotoChildForm).GetMethod("uploadToButton_Click", flags).Invoke(form, new object[] { null, EventArgs.Empty });
                     Assert.True(navigationEnabled);
                     Assert.Equal("second", kept);
+                    Assert.True(stayed);
                 }
             }
             finally

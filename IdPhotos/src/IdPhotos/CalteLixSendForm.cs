@@ -1673,8 +1673,9 @@ namespace IdPhotos
         }
 
         /// <summary>
-        /// Waits in one-second steps until the form is visible, hides it, then prints through the
-        /// ePhoto service; an exception becomes a failed response.
+        /// Waits in one-second steps until the form is visible, then prints through the ePhoto
+        /// service and hides the form once sent; an exception becomes a failed response and the
+        /// (modal) form stays shown, as hiding it would end it.
         /// </summary>
         private UploadResponse uploadPhotos() {
 			for (;;) 
@@ -1684,7 +1685,6 @@ namespace IdPhotos
 				Thread.Sleep(1000);
 
 			    if (Visible) {
-			        Hide();
 			        break;
 			    }
 			}
@@ -1696,6 +1696,7 @@ namespace IdPhotos
 		        return new UploadResponse(false, ex.Message);
 		    }
 
+		    Hide();
 		    return new UploadResponse(true);
 		}
 
