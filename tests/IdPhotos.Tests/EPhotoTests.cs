@@ -185,6 +185,15 @@ namespace IdPhotos.Tests
                     Assert.True(navigationEnabled);
                     Assert.Equal("second", kept);
                     Assert.True(stayed);
+                    // opening the window raises its Shown event
+                    bool raised = false;
+                    using (var again = new CalteLixSendForm(((PhotoBox)typeof(PhotoChildForm).GetField("photoBox", flags).GetValue(form)).PhotoFile, IdCollection.Instance.FindByID("FR_RESIDENCE_PERMIT"), null))
+                    {
+                        again.Shown += (s, e) => raised = true;
+                        again.Show();
+                        Application.DoEvents();
+                    }
+                    Assert.True(raised);
                 }
             }
             finally

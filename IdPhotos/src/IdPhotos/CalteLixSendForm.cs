@@ -228,6 +228,7 @@ namespace IdPhotos
         /// once, else the send checks run.
         /// </summary>
         protected override void OnShown(EventArgs e) {
+            base.OnShown(e);
             bool finished = false;
 
             using (new StepTimer("pagesViewer.FinishLayout()"))
