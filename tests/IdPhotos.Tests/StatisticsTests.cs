@@ -117,6 +117,10 @@ namespace IdPhotos.Tests
                 Field<DevExpress.XtraEditors.CheckEdit>(window, "exportCheckEdit").Checked = true;
                 Assert.Equal(0, burns.Count);
                 Assert.Equal(1, Field<System.Windows.Forms.BindingSource>(window, "exportsBindingSource").Count);
+                // Burns too: no order is both, then the burns box cleared: the export is shown again.
+                Field<DevExpress.XtraEditors.CheckEdit>(window, "burnCheckEdit").Checked = true;
+                Field<DevExpress.XtraEditors.CheckEdit>(window, "burnCheckEdit").Checked = false;
+                Assert.Equal(1, Field<System.Windows.Forms.BindingSource>(window, "exportsBindingSource").Count);
                 Field<DevExpress.XtraEditors.CheckEdit>(window, "exportCheckEdit").Checked = false;
                 Assert.Equal(1, burns.Count);
 

@@ -506,13 +506,13 @@ namespace IdPhotos
         }
 
         /// <summary>
-        /// This only refreshes once the order source has a current item. Before the first load,
-        /// Position is negative, so toggling a check box does nothing. The grids take the chosen
+        /// This only refreshes once the orders have been loaded. Before the first load, the order
+        /// source has no data, so toggling a check box does nothing. The grids take the chosen
         /// types too, also when the grouping stays the same.
         /// </summary>
         private void typesCheckEdit_CheckedChanged(object sender, EventArgs e)
         {
-            if (ordersWithoutThumbnailBindingSource.Position >= 0)
+            if (ordersWithoutThumbnailBindingSource.DataSource != null)
             {
                 RefreshData();
                 dataBindingSource_CurrentItemChanged(sender, e);
