@@ -109,7 +109,7 @@ namespace IdPhotos
                     ((XYDiagram)printSummaryChart.Diagram).AxisX.DateTimeGridAlignment = DevExpress.XtraCharts.DateTimeMeasurementUnit.Month;
                     ((XYDiagram)printSummaryChart.Diagram).AxisX.DateTimeOptions.Format = DateTimeFormat.Custom;
                     ((XYDiagram)printSummaryChart.Diagram).AxisX.DateTimeOptions.FormatString = "dd:MM";
-                    ((XYDiagram)printSummaryChart.Diagram).AxisX.Range.MinValue = new DateTime(filter.FromDate.Year, filter.FromDate.Month, filter.FromDate.Day);
+                    ((XYDiagram)printSummaryChart.Diagram).AxisX.Range.MinValue = new DateTime(filter.FromDate.Year, filter.FromDate.Month, 1);
                     ((XYDiagram)printSummaryChart.Diagram).AxisX.Range.MaxValue = new DateTime(filter.ToDate.Year, filter.ToDate.Month, filter.ToDate.Day);
                     break;
             }
