@@ -148,6 +148,14 @@ namespace IdPhotos.Tests
                 filter.SelectCustomDatePeriod(new DateTime(2024, 3, 15), new DateTime(2024, 5, 15));
                 Field<DevExpress.XtraEditors.ComboBoxEdit>(window, "agregationComboBoxEdit").SelectedIndex = 3;
                 Assert.Equal(new DateTime(2024, 3, 1), ((DevExpress.XtraCharts.XYDiagram)Field<DevExpress.XtraCharts.ChartControl>(window, "printSummaryChart").Diagram).AxisX.Range.MinValue);
+                // A control that allows the last seven days only: the last 30 days chosen, Apply keeps the filter.
+                var edit = new DevExpress.XtraEditors.PopupContainerEdit();
+                var limited = new DateFilterControl(edit, DateFilterAllowTypes.PeriodLast7Days, DateFilterType.PeriodLast7Days);
+                Call(edit, "ShowPopup");
+                Field<DevExpress.XtraEditors.CheckEdit>(limited, "last30DaysCheckEdit").Checked = true;
+                Call(limited, "applyButton_Click", null, EventArgs.Empty);
+                Assert.Equal(DateFilterType.PeriodLast7Days, limited.DateFilter.FilterType);
+                edit.ClosePopup();
             }
 
             // Demo data set in the settings (prints shown): the window opens on generated orders, not the stored ones.

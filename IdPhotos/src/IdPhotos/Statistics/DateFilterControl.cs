@@ -293,14 +293,15 @@ namespace IdPhotos.Statistics
         }
 
         /// <summary>
-        /// The popup closes whether or not the filter changed. OwnerEdit is the editor the popup is
-        /// open under.
+        /// An incomplete option, or one whose type is not in allowedFilterTypes, is not applied and
+        /// the popup stays open. Otherwise the popup closes whether or not the filter changed.
+        /// OwnerEdit is the editor the popup is open under.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void applyButton_Click(object sender, EventArgs e)
         {
             DateFilter newDateFilter = this.getDateFilterFromControlStates();
-            if (newDateFilter == null) return;
+            if (newDateFilter == null || (allowedFilterTypes & (DateFilterAllowTypes)(1 << (int)newDateFilter.FilterType)) == 0) return;
             if (!this.dateFilter.Equals(newDateFilter))
             {
                 this.dateFilter = newDateFilter;
