@@ -144,6 +144,10 @@ namespace IdPhotos.Tests
                 Field<DevExpress.XtraEditors.CheckEdit>(filter, "selYearCheckEdit").Checked = true;
                 Call(filter, "applyButton_Click", null, EventArgs.Empty);
                 Assert.Equal(DateFilterType.PeriodLast30Days, filter.DateFilter.FilterType);
+                // So does the week option before a week is picked.
+                Field<DevExpress.XtraEditors.CheckEdit>(filter, "selWeekCheckEdit").Checked = true;
+                Call(filter, "applyButton_Click", null, EventArgs.Empty);
+                Assert.Equal(DateFilterType.PeriodLast30Days, filter.DateFilter.FilterType);
                 // A period from mid-March grouped by month: the axis starts at the first month's point, 1 March.
                 filter.SelectCustomDatePeriod(new DateTime(2024, 3, 15), new DateTime(2024, 5, 15));
                 Field<DevExpress.XtraEditors.ComboBoxEdit>(window, "agregationComboBoxEdit").SelectedIndex = 3;

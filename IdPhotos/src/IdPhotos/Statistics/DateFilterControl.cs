@@ -111,15 +111,16 @@ namespace IdPhotos.Statistics
 
         /// <summary>
         /// Builds a filter from the controls. The first checked edit, in this order, wins. Returns
-        /// null when nothing is checked, or when the checked Period, Month or Year option is incomplete.
+        /// null when nothing is checked, or when the checked Period, Week, Month, Year or Ten day
+        /// option is incomplete.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         private DateFilter getDateFilterFromControlStates()
         {
             // Preset types carry default dates. Month, Year and Day leave EndDate at its default.
             // Week and Ten day set EndDate equal to StartDate. Month gives day 1 of the chosen
-            // month, for example item "03" gives month 3. The Week, Ten day and Day casts throw if
-            // the selected option's editor is empty.
+            // month, for example item "03" gives month 3. The Day cast throws if its editor is
+            // empty.
             DateFilter result;
 
             if (wholeTimeCheckEdit.Checked)
@@ -151,7 +152,7 @@ namespace IdPhotos.Statistics
                                 EndDate = ((DateTime)selPeriodEndDateEdit_lngi.EditValue).Date
                             };
             else
-            if (selWeekCheckEdit.Checked)
+            if (selWeekCheckEdit.Checked && selWeekPopupContainerEdit.EditValue is DateTime)
                 result = new DateFilter()
                 {
                     FilterType = DateFilterType.Week,
@@ -173,7 +174,7 @@ namespace IdPhotos.Statistics
                                 StartDate = new DateTime(Convert.ToInt32(selYearSpinEdit_lngi.EditValue), 1, 1) 
                             };
             else
-            if (selDecadeCheckEdit.Checked)
+            if (selDecadeCheckEdit.Checked && selDecadePopupContainerEdit.EditValue is DateTime)
                 result = new DateFilter()
                 {
                     FilterType = DateFilterType.Decade,
