@@ -82,6 +82,15 @@ namespace IdPhotos.Tests
                 Assert.Equal(Color.White.ToArgb(), sheet.GetPixel((int)(51f / 25.4f * 300f), (int)(32.5f / 25.4f * 300f)).ToArgb());
                 Assert.Equal(Color.White.ToArgb(), sheet.GetPixel(600, 1700).ToArgb());
             }
+
+            // Disposing the processor releases the colour transform it built for a printer profile.
+            var profile = IdPhotos.HelperClasses.PrinterProfile.Zero("P", "102x152");
+            profile.IcmProfilePath = (string)typeof(ImagingTests).GetMethod("MakeWideGamutProfile", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).Invoke(null, null);
+            profile.IcmProcessor = IdPhotos.HelperClasses.BaseProfile.IcmProcessors.Software;
+            IcmTransform transform;
+            using (var processor = new NestingProcessor(false))
+                transform = processor.GetIcmTransformFromCache(profile, null);
+            Assert.True(transform.IsDisposed && ((IcmPrintTransform)transform).PrinterProfile.IsDisposed, "transform not released");
         }
 
         [Fact]

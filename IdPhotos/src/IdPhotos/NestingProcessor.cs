@@ -313,6 +313,8 @@ namespace IdPhotos
             foreach (Bitmap bmp in this.imagesCache.Values)
                 bmp.Dispose();
             this.imagesCache.Clear();
+            foreach (NestingProcessor.ProcessedPicInfo pic in this.procPics)
+                pic.Dispose();
             this.procPics.Clear();
         }
 
@@ -479,6 +481,13 @@ namespace IdPhotos
             if (!this.isDisposed)
             {
                 Clear();
+                // The transforms and the printer profiles they were built on were opened here; the default profile is shared.
+                foreach (IcmTransform transform in this.icmTransformsCache.Values)
+                {
+                    transform.Dispose();
+                    ((IcmPrintTransform)transform).PrinterProfile.Dispose();
+                }
+                this.icmTransformsCache.Clear();
                 this.isDisposed = true;
             }
         }
