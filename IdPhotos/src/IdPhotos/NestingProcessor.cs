@@ -202,6 +202,11 @@ namespace IdPhotos
             [MethodImpl(MethodImplOptions.NoInlining)]
             public void Dispose()
             {
+                if (this.ProcessedImage != null)
+                {
+                    this.ProcessedImage.Dispose();
+                    this.ProcessedImage = null;
+                }
             }
         }
 
