@@ -92,10 +92,20 @@ namespace IdPhotos.Tests
                 using (var timer = new System.Windows.Forms.Timer { Interval = 50 })
                 {
                     var flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
-                    ((DevExpress.XtraEditors.TextEdit)typeof(SupportForm).GetField("subjectTextEdit_lngi", flags).GetValue(form)).Text = "Without log";
+                    var subjectEdit = (DevExpress.XtraEditors.TextEdit)typeof(SupportForm).GetField("subjectTextEdit_lngi", flags).GetValue(form);
+                    subjectEdit.Text = "Without log";
                     timer.Tick += (s, e) => System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm")?.Close();
                     timer.Start();
                     typeof(SupportForm).GetMethod("submitButton_Click", flags).Invoke(form, new object[] { null, EventArgs.Empty });
+                    // a send the service fails (it cannot store it) keeps what the user wrote
+                    string feedback = Path.Combine(OnlineStandIns.Data, "feedback");
+                    Directory.Move(feedback, feedback + "-kept");
+                    File.WriteAllText(feedback, "");
+                    subjectEdit.Text = "Kept";
+                    typeof(SupportForm).GetMethod("submitButton_Click", flags).Invoke(form, new object[] { null, EventArgs.Empty });
+                    File.Delete(feedback);
+                    Directory.Move(feedback + "-kept", feedback);
+                    Assert.Equal("Kept", subjectEdit.Text);
                 }
             }
             finally

@@ -190,9 +190,9 @@ namespace IdPhotos
 
         /// <summary>
         /// Sends through the feedback API, not SMTP. Only a "status" of "0" counts as success; any
-        /// other value, including a missing one, shows the failure box.
+        /// other value, including a missing one, shows the failure box and returns false.
         /// </summary>
-        private void SendEMail(string address, string subject, string body)
+        private bool SendEMail(string address, string subject, string body)
         {
             var parameters = new Dictionary<string, object>()
             {
@@ -224,6 +224,7 @@ namespace IdPhotos
                     MessageBox.Show("Sending message failed.", "Fail");
                     break;
             }
+            return status == "0";
         }
 
         /// <summary>
@@ -250,7 +251,7 @@ namespace IdPhotos
 
         /// <summary>
         /// The order matters: the log is attached before the body is built and sent, and the data
-        /// is cleared only after SendEMail has shown its result.
+        /// is cleared only after SendEMail has shown its result, and only when the message was sent.
         /// </summary>
         private void submitButton_Click(object sender, EventArgs e)
         {
@@ -261,8 +262,8 @@ namespace IdPhotos
             SetHandlersForAttachLog(attachLogFile, attachLogFile.Checked);
             string subject = subjectTextEdit_lngi.Text;
             string body = FormatMessage(address);
-            SendEMail("support@feedback.example", subject, body);
-            ClearData();
+            if (SendEMail("support@feedback.example", subject, body))
+                ClearData();
         }
 
         /// <summary>
