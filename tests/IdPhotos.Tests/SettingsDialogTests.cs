@@ -139,6 +139,8 @@ namespace IdPhotos.Tests
             string layouts = Path.Combine(Path.GetTempPath(), "backup-layouts");
             Directory.CreateDirectory(layouts);
             File.WriteAllText(Path.Combine(layouts, "group1.xml"), "<layout />");
+            string accented = Path.Combine(layouts, "skupina_\u010d.xml");   // a name written in code page 1250
+            File.WriteAllText(accented, "<layout />");
             string archive = Path.Combine(Path.GetTempPath(), "IdPhotos 1.0 2026_01_02_03_04_05.bkp");
             File.Delete(archive);
             StatisticsStorage.StatisticsDb.InitializeDatabase(false, MelnoLia.Settings.AppData.GetAppDataPath(), "IDP_Stats");
@@ -175,6 +177,7 @@ namespace IdPhotos.Tests
             settings.PhotographerName = "After Backup";
             settings.Save();
             File.Delete(HelperClasses.PrinterProfileManager.GetFilePath());
+            File.Delete(accented);
             // Only the parts chosen are restored: the colour profiles alone leave the settings as they are.
             foreach (int chosen in new[] { 4, 1 | 2 | 4 | 8 })
             {
@@ -189,6 +192,7 @@ namespace IdPhotos.Tests
                 Assert.Equal(chosen == 4 ? "After Backup" : "Before Backup", settings.PhotographerName);
                 Assert.NotNull(HelperClasses.PrinterProfileManager.ImportFromFile(HelperClasses.PrinterProfileManager.GetFilePath()).GetProfileFor("Backup printer", "10x15"));
             }
+            Assert.True(File.Exists(accented));
             // A backup saved under a name of the user's own: its count for the progress bar is no error.
             string renamed = Path.Combine(Path.GetTempPath(), "backup.bkp");
             File.Copy(archive, renamed, true);

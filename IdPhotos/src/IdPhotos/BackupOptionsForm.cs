@@ -307,7 +307,7 @@ namespace IdPhotos
         {
             try
             {
-                using (ZipFile zip = new ZipFile(data.ToString()))
+                using (ZipFile zip = ZipFile.Read(data.ToString(), new ReadOptions { Encoding = Encoding.GetEncoding(1250) }))
                 {
                     elementsInRestoreZip = zip.Entries.Count;
 
@@ -578,8 +578,8 @@ namespace IdPhotos
             {
                 string pathToLayouts = Tools.GetLayoutsFolder();
 
-                // Entry names are encoded with code page 1250. getRestoreOptions reads with the
-                // same code page, so names outside ASCII survive the round trip.
+                // Entry names are encoded with code page 1250. getRestoreOptions and the restore read
+                // with the same code page, so names outside ASCII survive the round trip.
                 using (ZipFile zip = new ZipFile(Encoding.GetEncoding(1250)))
                 {
                     if (restoreOptions.HasFlag(RestoreOptions.AllLayouts))
