@@ -336,12 +336,18 @@ namespace IdPhotos
         /// <summary>
         /// The file name is the group name plus its string hash, lower-cased. String hash codes can
         /// differ between runs or processes, so the same group can produce different names.
-        /// Negative hashes keep their minus sign. Example: a hash of 42 formats as "00042".
+        /// Negative hashes keep their minus sign. Example: a hash of 42 formats as "00042". While a
+        /// preset of that name exists the number is counted up, so a second new layout of the same
+        /// group does not overwrite the first.
         /// </summary>
         private string genNewFileName()
         {
             string identifier = NestingObject.Current.GroupName;
-            string fname = string.Format(identifier + "_" + "{0:D5}.nlay", (int) (identifier).GetHashCode()).ToLower();
+            int number = (int) (identifier).GetHashCode();
+            string fname;
+            do
+                fname = string.Format(identifier + "_" + "{0:D5}.nlay", number++).ToLower();
+            while (File.Exists(toFullPathName(fname)));
 
             return fname;
         }
