@@ -381,8 +381,9 @@ namespace IdPhotos.Package
                 {
                     continue;
                 }
-                // A format whose row would reach past the main element's height gets empty bounds,
-                // so it is neither drawn nor found by hit testing.
+                // A format whose row would reach past the main element's height is put past the
+                // control's right edge, so it is neither drawn nor found by hit testing; it keeps its
+                // width and height for a later layout, where it may fit.
                 if (yStartPos + element.Bounds.Height < CurrentMainElement.Bounds.Height)
                 {
                     element.Bounds = new Rectangle(xStartPos, yStartPos, element.Bounds.Width, element.Bounds.Height);
@@ -399,7 +400,7 @@ namespace IdPhotos.Package
                 }
                 else
                 {
-                    element.Bounds = Rectangle.Empty;
+                    element.Bounds = new Rectangle(Width, yStartPos, element.Bounds.Width, element.Bounds.Height);
                 }
             }
             // Nested groups are laid out after this group's own formats, in order of their current
