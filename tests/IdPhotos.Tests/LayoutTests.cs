@@ -27,7 +27,7 @@ namespace IdPhotos.Tests
         }
 
         /// <summary>Runs the action while the first dialog it opens is answered with its accept button.</summary>
-        private static void Accepting(Action action)
+        private static void Accepting(Action action, Action<Form> fill = null)
         {
             var timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>
@@ -36,6 +36,7 @@ namespace IdPhotos.Tests
                 if (dialog != null)
                 {
                     timer.Stop();
+                    fill?.Invoke(dialog);
                     ((Button)dialog.AcceptButton).PerformClick();
                 }
             };
@@ -116,6 +117,10 @@ namespace IdPhotos.Tests
                         Assert.True(sheet.GetPixel((int)(27.5 / 25.4 * 100), (int)(32.5 / 25.4 * 100)).B > 180);   // the photo, above the demo mark
                         Assert.Equal(Color.White.ToArgb(), sheet.GetPixel((int)(80 / 25.4 * 100), (int)(42.5 / 25.4 * 100)).ToArgb());
                     }
+
+                    // A template named with a hyphen: its group is listed under its own name and chosen.
+                    Accepting(() => Call(page, "lyAddNewButton_Click", page, EventArgs.Empty), d => d.Controls.OfType<TextBox>().First().Text = "Passport-EU");
+                    Assert.Equal("Passport-EU(1)", Field<DevExpress.XtraEditors.ComboBoxEdit>(page, "groupComboBox").SelectedItem);
                 }
             }
             finally

@@ -86,14 +86,13 @@ namespace IdPhotos.CustomControls
 
                 List<string> gnames = new List<string>();
                 string key = "";
-                // A file named group*.xml becomes a display name with "group" removed and
-                // underscores turned into spaces: "groupPhoto_Set.xml" gives "Photo Set".
+                // A file named group*.xml gives the group name it holds: its file name has the
+                // spaces and hyphens of the name as underscores, so "Photo-Set" is in
+                // "groupPhoto_Set.xml" and could not be read back from it.
                 foreach (string file in Directory.GetFiles(Globals.LauncherFolder + "Nesting/", "group*.xml"))
                 {
-                    string name = Path.GetFileNameWithoutExtension(file);
+                    string name = (string)System.Xml.Linq.XDocument.Load(file).Root.Attribute("name");
 
-                    name = name.Replace("group", "");
-                    name = name.Replace("_", " ");
                     gnames.Add(name);
                 }
 
@@ -377,12 +376,8 @@ namespace IdPhotos.CustomControls
             string key = "";
             foreach (string file in Directory.GetFiles(Globals.LauncherFolder + "Nesting/", "group*.xml"))
             {
-                string name = Path.GetFileNameWithoutExtension(file);
-
-                // Here underscores are replaced before "group" is removed, which is the reverse of
-                // the order used in UpdateData.
-                name = name.Replace("_", " ");
-                name = name.Replace("group", "");
+                // The group name the file holds, as in UpdateData.
+                string name = (string)System.Xml.Linq.XDocument.Load(file).Root.Attribute("name");
 
                 gnames.Add(name);
             }
