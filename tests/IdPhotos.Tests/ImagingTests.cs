@@ -381,6 +381,14 @@ namespace IdPhotos.Tests
                 Assert.True(canvas.CanRedo);
                 canvas.Redo();
                 Assert.True(canvas.CurrentImage.GetPixel(150, 105).R > 200);
+                // a key item's edit comes back on redo
+                using (var history = new MelnoLia.PhotoEditor.PhotoEditorHistoryManager(bmp, true))
+                {
+                    history.AddItem(canvas.CurrentImage, new Rectangle(140, 90, 20, 20), true);
+                    history.Undo();
+                    history.Redo();
+                    Assert.True(history.CurrentPhoto.GetPixel(150, 105).R > 200);
+                }
                 // a stroke on a picture smaller than the view (painted centred) repaints where it is shown
                 canvas.Zoom = 50;
                 canvas.PaintOnce();

@@ -235,11 +235,12 @@ namespace MelnoLia.PhotoEditor
 
          Rectangle changedRegion;
 
-         // A key item is not painted here. The image is rebuilt from the current undo list, which
-         // at this point does not yet contain the item.
+         // For a key item the image is rebuilt from the current undo list, which at this point
+         // does not yet contain the item, and the item is then painted over it.
          if (item.KeyItem)
          {
             RecreateCurrentStatePhoto();
+            AddToCurrentStatePhoto(item);
 
             changedRegion = new Rectangle(0, 0, this.currentStatePhoto.Width, this.currentStatePhoto.Height);
          }
