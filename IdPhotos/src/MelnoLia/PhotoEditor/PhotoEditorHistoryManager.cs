@@ -50,7 +50,11 @@ namespace MelnoLia.PhotoEditor
          Rectangle sourceRect = new Rectangle(0, 0, sourceBitmap.Width, sourceBitmap.Height);
          Rectangle cropRect = Rectangle.Intersect(sourceRect, crop);
 
-         return bmpImage.Clone(cropRect, bmpImage.PixelFormat);
+         // The clone has its own pixels, so the full copy is disposed once it is made.
+         Bitmap croppedImage = bmpImage.Clone(cropRect, bmpImage.PixelFormat);
+         bmpImage.Dispose();
+
+         return croppedImage;
       }
 
       [MethodImpl(MethodImplOptions.NoInlining)]
@@ -106,6 +110,7 @@ namespace MelnoLia.PhotoEditor
                AddToBitmap(this.oryginalPhoto, item);
             }
 
+            item.Dispose();
             this.undoList.RemoveAt(0);
          }
       }
@@ -115,6 +120,7 @@ namespace MelnoLia.PhotoEditor
       {
          while (this.undoList.Count > 0)
          {
+            this.undoList[0].Dispose();
             this.undoList.RemoveAt(0);
          }
       }
@@ -124,6 +130,7 @@ namespace MelnoLia.PhotoEditor
       {
          while (this.redoList.Count > 0)
          {
+            this.redoList[0].Dispose();
             this.redoList.RemoveAt(0);
          }
       }
@@ -214,6 +221,8 @@ namespace MelnoLia.PhotoEditor
             changedRegion = item.ChangeRegion;
          }
 
+         // The undone item is replaced by the redo entry and is no longer held anywhere.
+         item.Dispose();
          this.redoList.Insert(0, redoItem);
 
          return changedRegion;
@@ -255,6 +264,7 @@ namespace MelnoLia.PhotoEditor
          // The snapshot stored for undo is taken after the step has been applied.
          PhotoEditorHistoryItem undoItem = new PhotoEditorHistoryItem(CropBitmap(this.currentStatePhoto, item.ChangeRegion), item.ChangeRegion, item.KeyItem);
 
+         item.Dispose();
          this.undoList.Add(undoItem);
 
          return changedRegion;
@@ -301,6 +311,12 @@ namespace MelnoLia.PhotoEditor
          {
             oryginalPhoto.Dispose();
             oryginalPhoto = null;
+         }
+
+         if (undoList != null)
+         {
+            ClearUndoList();
+            ClearRedoList();
          }
 
          undoList = null;
