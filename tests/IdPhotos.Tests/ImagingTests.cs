@@ -381,6 +381,11 @@ namespace IdPhotos.Tests
                 Assert.True(canvas.CanRedo);
                 canvas.Redo();
                 Assert.True(canvas.CurrentImage.GetPixel(150, 105).R > 200);
+                // a stroke over the picture's left edge lands where it was painted
+                canvas.Click(System.Windows.Forms.MouseButtons.Right, new Point(150, 60));
+                canvas.Click(System.Windows.Forms.MouseButtons.Left, new Point(3, 60));
+                var dab = canvas.ToImagePoint(new Point(3, 60));
+                Assert.Equal(System.Drawing.Color.Blue.ToArgb(), canvas.CurrentImage.GetPixel(dab.X + 8, dab.Y).ToArgb());
                 // a key item's edit comes back on redo
                 using (var history = new MelnoLia.PhotoEditor.PhotoEditorHistoryManager(bmp, true))
                 {

@@ -180,7 +180,8 @@ namespace MelnoLia.PhotoEditor
       public void AddItem(Bitmap sourcePicture, Rectangle changeRegion, bool isKeyItem)
       {
          // The item is built from sourcePicture, cropped to changeRegion. The stored rectangle is
-         // the requested one, not the clipped one.
+         // the clipped one, so the snapshot goes back where it was taken from.
+         changeRegion.Intersect(new Rectangle(0, 0, sourcePicture.Width, sourcePicture.Height));
          PhotoEditorHistoryItem item = new PhotoEditorHistoryItem(CropBitmap(sourcePicture, changeRegion), changeRegion, isKeyItem);
 
          AddItem(item);
