@@ -401,6 +401,9 @@ namespace IdPhotos.Tests
                 canvas.Invalidated += (s, e) => repainted.Add(e.InvalidRect);
                 canvas.Click(System.Windows.Forms.MouseButtons.Left, new Point(120, 100));
                 Assert.All(repainted, r => Assert.True(r.Contains(120, 100), r.ToString()));
+                // a stroke beside the picture (the empty part of the view) records nothing and throws nothing
+                canvas.Click(System.Windows.Forms.MouseButtons.Right, new Point(100, 100));
+                canvas.Click(System.Windows.Forms.MouseButtons.Left, new Point(5, 5));
                 // painting a zoomed, scrolled part leaves the picture where it is
                 canvas.Zoom = 400;
                 canvas.ScrollOffset = new Point(400, 0);

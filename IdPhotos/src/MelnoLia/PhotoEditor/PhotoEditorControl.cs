@@ -1191,7 +1191,8 @@ namespace MelnoLia.PhotoEditor
         void Tool_Committed(object sender, PhotoEditorChangesArgs e)
         {
             Rectangle? changedRect = e.ChangeRegion;
-            if (changedRect.HasValue)
+            // A stroke wholly off the picture changed nothing, so nothing is recorded.
+            if (changedRect.HasValue && changedRect.Value.IntersectsWith(new Rectangle(Point.Empty, CurrentImage.Size)))
             {
                 // The committed change is recorded in the document before invalidating, so the
                 // repaint shows it and undo includes it.
